@@ -1,0 +1,333 @@
+namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
+{
+    using Autodesk.Revit.DB;
+    using EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF;
+    using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models;
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    
+    public partial class OIFHDDKFJEPALMNJJAEGOPDLGBIOLEALACLC
+    {
+        private void HNHBKGPNABBBELFGMIBFBJLMEOPBNEKKDFKK(LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL other)
+        {
+            DDMLLOCAFMPLPIIFCPHAFNPKIIJEHGFNMNCJ otherFrame = other.FrameFamilyInstance;
+            ElementId otherCategoryId;
+            if (otherFrame == null)
+            {
+                otherCategoryId = null;
+            }
+            else
+            {
+                otherCategoryId = ((Element)otherFrame.FamilyInstance).Category.Id;
+            }
+            DDMLLOCAFMPLPIIFCPHAFNPKIIJEHGFNMNCJ ownFrame = CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.FrameFamilyInstance;
+            ElementId ownCategoryId;
+            if (ownFrame == null)
+            {
+                ownCategoryId = null;
+            }
+            else
+            {
+                ownCategoryId = ((Element)ownFrame.FamilyInstance).Category.Id;
+            }
+            // Settings are copied only when both frames have the same category. Two configurations
+            // that both lack a frame also compare equal here, so the copy is still called, with a
+            // null frame.
+            if (otherCategoryId == ownCategoryId)
+            {
+                PICLAIHDFDDNGKGLDCFOCHFECEAAPEJJFIDG(other.FrameFamilyInstance);
+            }
+        }
+
+        private void AGJNNCAAPMOGEOEIHJDOIIPCJLAGGNPNPEPI(LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL other)
+        {
+            // The frame of the other configuration is read without a null check, so the other
+            // configuration must have a frame when this runs.
+            for (int index = 0; index < other.FrameFamilyInstance.FrameFamilySymbol.JNCJJBCGOIBDEAHMLHJFIOPPCDNECKPDOBFP(); ++index)
+            {
+                foreach (KFLKCHOBBLFLGNIBLOOPNIPBALHKLKAIMOGC otherInsert in other.ACAHNLKDAIPEFPOPCIHFNDABBBGNGFPAPCOF(index))
+                {
+                    // An insert is matched by slot index and position condition. It is copied only
+                    // when one exists at that place and its category equals the other insert's
+                    // category.
+                    KFLKCHOBBLFLGNIBLOOPNIPBALHKLKAIMOGC ownInsert = CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.BJHAFNIFBFLCEFHHECIKKLENEPIDFBMDHGFO(index, (Melvemex.SwitchRangeConfigurator.Shared.Enums.Positions)otherInsert.PositionCondition);
+                    if (ownInsert != null && ((Element)otherInsert.FamilyInstance).Category.Id == ((Element)ownInsert.FamilyInstance).Category.Id)
+                    {
+                        PKMLOGHMAHIFGOBABKGAMPAFOJOJDBNAJBPG(otherInsert, ownInsert);
+                    }
+                }
+            }
+        }
+
+        private void KPGJNILJOLFEMMAFMAPOLLHPBIFMKEANCJHE(LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL other)
+        {
+            // These closure objects hold the loop state and the box list, and the per-index lookup
+            // below reads from them.
+            ajg boxClosure = new ajg();
+            List<PCKAEKBEGEBDHLDGKBIHIJJEPBKDNFLCPAML> otherBoxes = other.JunctionBoxFamilyInstanceByDistances;
+            boxClosure.JLCGPEDMIEHDJHNGAPMDFNJFBDIBMCCDJLJD = CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.JunctionBoxFamilyInstanceByDistances;
+            int ownCount = boxClosure.JLCGPEDMIEHDJHNGAPMDFNJFBDIBMCCDJLJD.Count;
+            ajh loopClosure = new ajh();
+            loopClosure.HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN = boxClosure;
+            for (loopClosure.CDENIGMIMKFIEBGNPDHJAINJHMIANMJDLNKM = 0; loopClosure.CDENIGMIMKFIEBGNPDHJAINJHMIANMJDLNKM < ownCount; ++loopClosure.CDENIGMIMKFIEBGNPDHJAINJHMIANMJDLNKM)
+            {
+                int otherCount = otherBoxes.Count;
+                // Stop when the other list is empty, or when the counts differ and this index goes
+                // past the other list. For example, with 3 own boxes and 2 other boxes, only
+                // indices 0 and 1 are processed.
+                if (otherCount == 0 || ownCount != otherCount && loopClosure.CDENIGMIMKFIEBGNPDHJAINJHMIANMJDLNKM >= otherCount)
+                {
+                    break;
+                }
+                PCKAEKBEGEBDHLDGKBIHIJJEPBKDNFLCPAML otherBox = otherBoxes.FirstOrDefault(loopClosure.CBDNNPHONCJDLPCCAHFGHBLGPEPLNGEAPKPB);
+                if (otherBox != null)
+                {
+                    AJPDGICCELAJHBIOGAPHIOGIHAJAGJFHJHEB(otherBox, loopClosure.CDENIGMIMKFIEBGNPDHJAINJHMIANMJDLNKM);
+                    // The other box's spouts are passed as the target and this configuration's
+                    // spouts as the source, at the same index. Swapping them reverses which side
+                    // is written.
+                    CNAEMKGIDKCOCAIIBMEHEFEAMMGPHHCAJCDB(otherBox.SpoutFamilyInstances, loopClosure.HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.JLCGPEDMIEHDJHNGAPMDFNJFBDIBMCCDJLJD[loopClosure.CDENIGMIMKFIEBGNPDHJAINJHMIANMJDLNKM].SpoutFamilyInstances);
+                }
+            }
+        }
+
+        private void CNAEMKGIDKCOCAIIBMEHEFEAMMGPHHCAJCDB(List<OCHKFAGDFODAFINAFEFLNDDINJKGJJBMOMPK> targetSpouts, List<OCHKFAGDFODAFINAFEFLNDDINJKGJJBMOMPK> sourceSpouts)
+        {
+            foreach (OCHKFAGDFODAFINAFEFLNDDINJKGJJBMOMPK sourceSpout in sourceSpouts)
+            {
+                foreach (OCHKFAGDFODAFINAFEFLNDDINJKGJJBMOMPK targetSpout in targetSpouts)
+                {
+                    // Spouts are paired by extrusion number, not by list position. Every pair with
+                    // an equal number is processed, so duplicate numbers apply more than once.
+                    if (sourceSpout.ExtrusionNumber == targetSpout.ExtrusionNumber)
+                    {
+                        ParameterSet targetParameters = ((Element)targetSpout.FamilyInstance).Parameters;
+                        ParameterSet sourceParameters = ((Element)sourceSpout.FamilyInstance).Parameters;
+                        PGAMOEDCPAFABJIIPNAIDACGDBFHDBNIOBNL(targetParameters, sourceParameters);
+                    }
+                }
+            }
+        }
+
+        private void NJAECJOOPHEFOPFJPBGIEEPIKKMFBCHIJHOO(FamilyInstance familyInstance)
+        {
+            aji closure = new aji();
+            closure.AHPKGHOPLMCBECBEEPOGIKDNPAKHDMJIBHOO = familyInstance;
+            closure.GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC = this;
+            // If this check on the instance passes, the method ends before any transaction is
+            // opened.
+            if (MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.IEEFLFDDKLFBDLGHKDPMPIKFJLAOIJPLIBOP(closure.AHPKGHOPLMCBECBEEPOGIKDNPAKHDMJIBHOO))
+            {
+                return;
+            }
+            var transactionName = default(string);
+            // When this check passes, work is done only if the work plane is flipped. An unflipped
+            // plane in this branch leads to no transaction.
+            if (MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.CPDKBMINCGJDFICKHENDKGJDNBAHFLNINEGA(EBPPPAAAANOLLPNNACBJBEADNPNCEIPAHHIG))
+            {
+                if (EBPPPAAAANOLLPNNACBJBEADNPNCEIPAHHIG.IsWorkPlaneFlipped)
+                {
+                    transactionName = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(247898);
+                    MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(DFGPBFANEHKDPHKGHOKBHIBBGDCJDKJONMHJ, transactionName, FailurePreprocessorIgnoreDuplicates, closure.GGIBLAFCPALIFFFDBFLOLDFHAGBEDHNONOPH);
+                    return;
+                }
+            }
+            else if (!MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.CPDKBMINCGJDFICKHENDKGJDNBAHFLNINEGA(closure.AHPKGHOPLMCBECBEEPOGIKDNPAKHDMJIBHOO))
+            {
+                ajj innerClosure = new ajj();
+                innerClosure.HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN = closure;
+                transactionName = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(247936);
+                // The value is computed before the transaction is opened and stored in the
+                // closure, so the transaction body uses the value taken at that moment.
+                innerClosure.KNMPJCEEGABDMKILOOIIIKFDOHKEHEGIPMEO = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.IJJLDHADKPHGFGGKDLFEGCBNEBFADNEOBGLA(EBPPPAAAANOLLPNNACBJBEADNPNCEIPAHHIG);
+                MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(DFGPBFANEHKDPHKGHOKBHIBBGDCJDKJONMHJ, transactionName, FailurePreprocessorIgnoreDuplicates, innerClosure.MBPMOCFOFCIMHKEMICMPJGAOCNGEEKJGOPME);
+            }
+        }
+
+        private void GFJAIPNEJMENNGLIIHJBNDMDLJKMAGKBLJOA(List<FamilyInstance> instances, double mountingHeight, double? currentHeight)
+        {
+            // Without a known current height there is no offset to apply, so nothing moves.
+            if (!currentHeight.HasValue)
+            {
+                return;
+            }
+            // The offset is the difference between the wanted height and the current one, so parts
+            // only ever move relative to where they are. For example, a mounting height of 1.20
+            // and a current height of 1.05 give a move of +0.15 along Z.
+            double offset = mountingHeight - currentHeight.Value;
+            // The main instance and every listed instance move by the same offset, which keeps
+            // their positions relative to each other.
+            GFJAIPNEJMENNGLIIHJBNDMDLJKMAGKBLJOA(EBPPPAAAANOLLPNNACBJBEADNPNCEIPAHHIG, offset);
+            foreach (FamilyInstance instance in instances)
+            {
+                GFJAIPNEJMENNGLIIHJBNDMDLJKMAGKBLJOA(instance, offset);
+            }
+        }
+
+        private void GFJAIPNEJMENNGLIIHJBNDMDLJKMAGKBLJOA(FamilyInstance familyInstance, double offset)
+        {
+            ((Location)MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.NDJIDMIOOJBLLMHLAICCNDNEDHFCAPPKIHJP(familyInstance)).Move(MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.IDDNLALAIODKEJPJLPJHOLJDNDDGGFNCKLMG.HEMMKJOHAINCDIDEFGKIEKOAOGLDMLPKNAOL(new XYZ(0.0, 0.0, offset)));
+        }
+
+        /// <summary>
+        /// All values go into the closure so the cover update runs inside one named transaction.
+        /// </summary>
+        private void LLHNNLEJKBCKFDBMFAPDMJBBBNHKNNJHAFMF(FJNGAAAHJHDJLININAEOLHMKENAFEFAMFJPO cover, CoverProperties coverProperties, double firstValue, double secondValue, int? optionalNumber, double thirdValue, double fourthValue)
+        {
+            ajk closure = new ajk();
+            closure.PILGCLACPMHJFCBLNJOFDBKGNGPFGDNEIELO = cover;
+            closure.CKAKALCMOFDIHAFCJNJINJOPGEHKHHCFAPCD = coverProperties;
+            closure.DAGNEAHPKMDOOGLHPEPGFPEJGKLMKLGNLOMK = firstValue;
+            closure.BOAFDBNBOACOECDAPAAGIMBOEFFGHBDOBIAD = secondValue;
+            closure.MGHILICIOALBIHIJIEHPIACODMJAEKAGMKGB = optionalNumber;
+            closure.CJGCOPPNLKPCKEGFIJEPJFPFFAAHIBJNHNNM = thirdValue;
+            closure.JKMMNPFPEHPJDFHPNDJDGHCKJANMKLJFJNKF = fourthValue;
+            string transactionName = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(247976);
+            MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(DFGPBFANEHKDPHKGHOKBHIBBGDCJDKJONMHJ, transactionName, FailurePreprocessorIgnoreDuplicates, closure.LLKEFDLMPPNNFADBFLBJIOJHOJEGDMIMIBBB);
+        }
+
+        private void DBAEAHINKCIFANOFLNLJNOEIJJJIPJDOKFIK(FJNGAAAHJHDJLININAEOLHMKENAFEFAMFJPO cover, CoverProperties coverProperties)
+        {
+            ajl closure = new ajl();
+            closure.PILGCLACPMHJFCBLNJOFDBKGNGPFGDNEIELO = cover;
+            closure.CKAKALCMOFDIHAFCJNJINJOPGEHKHHCFAPCD = coverProperties;
+            string transactionName = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(248064);
+            MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(DFGPBFANEHKDPHKGHOKBHIBBGDCJDKJONMHJ, transactionName, FailurePreprocessorIgnoreDuplicates, closure.HENOEMHIEMALCAOBEGGIJBMOILFNLGBMBFCN);
+        }
+
+        private bool EMIOOCNEDGNBENHONJPBIBDNLBJGONCALHGH(Family family)
+        {
+            // A family counts as unusable when it is null, no longer valid in the document, or has
+            // the invalid id.
+            return family == null || ((Element)family).IsValidObject == false || ((Element)family).Id == ElementId.InvalidElementId;
+        }
+
+        private bool ELDGDEDOFPOMIBONEOMKGMNGGAFNAJCIMMHP(LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL configuration, View view)
+        {
+            ajm closure = new ajm();
+            closure.JMEJBCEABIHLNPCIPCEGCOLHNIDEPKLOFKGC = view;
+            // The single & makes all four checks run even after one fails. The result is true only
+            // when the frame lookup returns nothing and every cover, insert and junction box meets
+            // its check. An empty collection counts as meeting its check.
+            return ((MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.MIBDMBHCNEIFEPMLKOIICMNDEPCKMBKCOMEK(configuration.FrameFamilyInstance.FamilyInstance, closure.JMEJBCEABIHLNPCIPCEGCOLHNIDEPKLOFKGC).Count == 0 ? 1 : 0) & (configuration.CoverFamilyInstances.All(closure.FKPAJAMEOIELNPDDMHHAHILODEGMBPNBNLLF) ? 1 : 0) & (configuration.InsertFamilyInstances.All(closure.IOLBEHOIMELIGIKEEJFMPAKJDPNFOMPHOKIG) ? 1 : 0) & (configuration.JunctionBoxFamilyInstances.All(closure.PAOGJOIEPPDBMOHOGGGOPNFFPHIMOHCPLJND) ? 1 : 0)) != 0;
+        }
+
+        private void GJPJJNGACEGEHMFIIDDKNEHDCNCKOBGPAKPC(FamilyInstance source, FamilyInstance target)
+        {
+            ajn closure = new ajn();
+            closure.JCABEDJNJPOANNIHFGBIHLNINCKCPPEBJNEE = target;
+            closure.MCGFHILMOLJCFKFLLEGMHGOLDLLFPCPHJKII = source;
+            var transactionName = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(248158);
+            closure.IHCIOFMDGBIJLFCNGODKGNOCEOMGBKGINLGF = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.HNBOENNNIOAAAEEMNMCABEEDPGIAFKEFNGMO(closure.MCGFHILMOLJCFKFLLEGMHGOLDLLFPCPHJKII);
+            // If the lookup on the source returns null, no transaction is opened and the target
+            // stays unchanged.
+            if (closure.IHCIOFMDGBIJLFCNGODKGNOCEOMGBKGINLGF != null)
+            {
+                // This transaction passes None as its failure option, while the others here pass
+                // FailurePreprocessorIgnoreDuplicates.
+                MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(DFGPBFANEHKDPHKGHOKBHIBBGDCJDKJONMHJ, transactionName, PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC.None, closure.LLHNHKKMCDJGFHGBGJHMBDFDJPAACHIBAFLG);
+            }
+        }
+
+        private sealed class aij
+        {
+            public OIFHDDKFJEPALMNJJAEGOPDLGBIOLEALACLC GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC;
+
+            public List<FamilyInstance> LHMDKGGHKAAPIPFAOFIKMOOPOGMOKOEHPMDE;
+
+            public List<FamilyInstance> HKPNONLCGPJIGHGJAPNCAHCOGGEONOJDMEBL;
+
+            public aij()
+            {
+            }
+
+            internal void CCHCEOENKGNDKFFBBBGGJHCMNGMMDPJBFOPL()
+            {
+                GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC.GDEFKHAFFGIKBHKNJLAEHDJMMFICCBCNCIHP.Write(GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC.CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ);
+            }
+
+            internal void HDMMCLDABJPLCEHFEGPKJPHJDEDAJKACGPMI()
+            {
+                // All listed instances are deleted in one call, by their element ids.
+                GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC.DFGPBFANEHKDPHKGHOKBHIBBGDCJDKJONMHJ.Delete(HKPNONLCGPJIGHGJAPNCAHCOGGEONOJDMEBL.Select(delegate (FamilyInstance item)
+                {
+                    return ((Element)item).Id;
+                }).ToList());
+            }
+        }
+
+        private sealed class aik
+        {
+            public double? KOFPJFNCPABNBAFFPLLIAKAHHEMOJJMFGHBH;
+
+            public aij HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN;
+
+            public aik()
+            {
+            }
+
+            internal void PIDGCBGEDDKPHGMPJJFAKHFGEOHAIHCEDMJN()
+            {
+                // MountingHeight must have a value here; reading Value on an empty nullable throws
+                // InvalidOperationException.
+                HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC.GFJAIPNEJMENNGLIIHJBNDMDLJKMAGKBLJOA(HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.LHMDKGGHKAAPIPFAOFIKMOOPOGMOKOEHPMDE, HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC.HMPCBDIHEEDLNIOPDJAPAOGPEBEAMHNPDCBP.MountingHeight.Value, KOFPJFNCPABNBAFFPLLIAKAHHEMOJJMFGHBH);
+            }
+        }
+
+        [Serializable]
+        private sealed partial class ail
+        {
+            /// <summary>
+            /// This single shared instance carries the lambda bodies, and the static fields below
+            /// hold the delegates created from them.
+            /// </summary>
+            public static readonly ail eiu = new ail();
+
+            public static Func<FJNGAAAHJHDJLININAEOLHMKENAFEFAMFJPO, bool> eiv;
+
+            public static Func<FJNGAAAHJHDJLININAEOLHMKENAFEFAMFJPO, FamilyInstance> eiw;
+
+            public static Func<KFLKCHOBBLFLGNIBLOOPNIPBALHKLKAIMOGC, bool> eix;
+
+            public static Func<KFLKCHOBBLFLGNIBLOOPNIPBALHKLKAIMOGC, FamilyInstance> eiy;
+
+            public static Func<PCKAEKBEGEBDHLDGKBIHIJJEPBKDNFLCPAML, bool> eiz;
+
+            public static Func<PCKAEKBEGEBDHLDGKBIHIJJEPBKDNFLCPAML, FamilyInstance> eja;
+
+            public static Func<ODIFBFECLJNIGJDEIIACNGNDHPMDDNHAPLJE, bool> ejb;
+
+            public static Func<ODIFBFECLJNIGJDEIIACNGNDHPMDDNHAPLJE, FamilyInstance> ejc;
+
+            public static Func<GANKKBLDPKGOHBIOEBNIKGLHBAFDHAGIKBJK, bool> ejd;
+
+            public static Func<GANKKBLDPKGOHBIOEBNIKGLHBAFDHAGIKBJK, FamilyInstance> eje;
+
+            public static Func<FamilyInstance, ElementId> ejf;
+
+            public static Func<FunctionGroupProperties, int> ejg;
+
+            public static Func<IGrouping<int, FunctionGroupProperties>, FunctionGroupProperties> ejh;
+
+            public static Func<FunctionGroupProperties, int> eji;
+
+            public static Func<FunctionGroupProperties, bool> ejj;
+
+            internal bool ejk(FJNGAAAHJHDJLININAEOLHMKENAFEFAMFJPO item)
+            {
+                return item != null;
+            }
+
+            internal FamilyInstance ejl(FJNGAAAHJHDJLININAEOLHMKENAFEFAMFJPO item)
+            {
+                return item.FamilyInstance;
+            }
+
+            internal bool ejm(KFLKCHOBBLFLGNIBLOOPNIPBALHKLKAIMOGC item)
+            {
+                return item != null;
+            }
+        }
+    }
+}

@@ -1,0 +1,482 @@
+namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
+{
+    public partial class OIFHDDKFJEPALMNJJAEGOPDLGBIOLEALACLC
+    {
+        /// <summary>
+        /// Copies per-view display settings from each source item on the given level to the target
+        /// item in the same position on that level. A pair is copied only when both symbols give
+        /// the same key, so differing parts are left alone. A position with no target item is
+        /// skipped.
+        /// </summary>
+        private void OEOKGCPCKFENOPFPHCBALMKJMLFOMKAEKPFG(int level, EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL source, Autodesk.Revit.DB.View view)
+        {
+            foreach (EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.FJNGAAAHJHDJLININAEOLHMKENAFEFAMFJPO sourceItem in source.IDFKMODKMLJNINDBOLHOBHCCLILJJGODEOAC(System.Convert.ToDouble(level)))
+            {
+                EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.FJNGAAAHJHDJLININAEOLHMKENAFEFAMFJPO targetItem = CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.GPNJFCLCNOOHLJDANJEKJDJKAGGOKACLFAMN(System.Convert.ToDouble(level), (Melvemex.SwitchRangeConfigurator.Shared.Enums.Positions)sourceItem.PositionCondition);
+
+                if (targetItem != null)
+                {
+                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF sourceSymbol = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF(sourceItem.FamilyInstance.Symbol);
+                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF targetSymbol = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF(targetItem.FamilyInstance.Symbol);
+
+                    string sourceKey = sourceSymbol.AIGLKFIECOGLMLPBHBEPBLMCPABHMPNGPBHB();
+                    string targetKey = targetSymbol.AIGLKFIECOGLMLPBHBEPBLMCPABHMPNGPBHB();
+
+                    // Equal keys are the only guard against copying settings between different
+                    // part types that share a position.
+                    if (string.Equals(sourceKey, targetKey))
+                    {
+                        ECAEBADNHPMHDHKLJNKFCFMIEGGHPODLONGO(sourceItem, targetItem, view);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Copies the frame's view settings only when the source and target frames use the same
+        /// symbol key; otherwise the frame is left unchanged.
+        /// </summary>
+        private void GINCOGLJKKLMHHPCACEBAKJHFBEPHDMJPAFM(EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL source, Autodesk.Revit.DB.View view)
+        {
+            string sourceKey = source.FrameFamilyInstance.FrameFamilySymbol.AIGLKFIECOGLMLPBHBEPBLMCPABHMPNGPBHB();
+
+            string targetKey = CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.FrameFamilyInstance.FrameFamilySymbol.AIGLKFIECOGLMLPBHBEPBLMCPABHMPNGPBHB();
+
+            if (string.Equals(sourceKey, targetKey))
+            {
+                ECAEBADNHPMHDHKLJNKFCFMIEGGHPODLONGO(source.FrameFamilyInstance, CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.FrameFamilyInstance, view);
+            }
+        }
+
+        /// <summary>
+        /// Same matching rule as the level walk above, applied to the second kind of per-level
+        /// item: a target is found by level and position, and a copy is made only when the symbol
+        /// keys are equal.
+        /// </summary>
+        private void HPLHOCKIAFALPAAEDBCOPJIOOINPOMCJJHDA(int level, EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL source, Autodesk.Revit.DB.View view)
+        {
+            foreach (EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.KFLKCHOBBLFLGNIBLOOPNIPBALHKLKAIMOGC sourceItem in source.ACAHNLKDAIPEFPOPCIHFNDABBBGNGFPAPCOF(System.Convert.ToDouble(level)))
+            {
+                EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.KFLKCHOBBLFLGNIBLOOPNIPBALHKLKAIMOGC targetItem = CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.BJHAFNIFBFLCEFHHECIKKLENEPIDFBMDHGFO(System.Convert.ToDouble(level), (Melvemex.SwitchRangeConfigurator.Shared.Enums.Positions)sourceItem.PositionCondition);
+
+                if (targetItem != null)
+                {
+                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF sourceSymbol = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF(sourceItem.FamilyInstance.Symbol);
+                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF targetSymbol = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF(targetItem.FamilyInstance.Symbol);
+
+                    string sourceKey = sourceSymbol.AIGLKFIECOGLMLPBHBEPBLMCPABHMPNGPBHB();
+                    string targetKey = targetSymbol.AIGLKFIECOGLMLPBHBEPBLMCPABHMPNGPBHB();
+
+                    if (string.Equals(sourceKey, targetKey))
+                    {
+                        ECAEBADNHPMHDHKLJNKFCFMIEGGHPODLONGO(sourceItem, targetItem, view);
+                    }
+                }
+            }
+        }
+
+        private void PJEDAKAHENLCKCJIOCEPNCHCCDJPDHOKJKAM(EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL source, Autodesk.Revit.DB.View view)
+        {
+            // Holds the target combination's junction box list so the per-index lookup and the
+            // predicate see the same list.
+            OIFHDDKFJEPALMNJJAEGOPDLGBIOLEALACLC.aiy targetState = new OIFHDDKFJEPALMNJJAEGOPDLGBIOLEALACLC.aiy();
+
+            System.Collections.Generic.List<EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.PCKAEKBEGEBDHLDGKBIHIJJEPBKDNFLCPAML> sourceBoxes = source.JunctionBoxFamilyInstanceByDistances;
+
+            targetState.HHEMJNDBNOKBFPNAEOIOENAFAPIADHDPAEMF =
+                CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.JunctionBoxFamilyInstanceByDistances;
+
+            int sourceCount = sourceBoxes.Count;
+            int targetCount = targetState.HHEMJNDBNOKBFPNAEOIOENAFAPIADHDPAEMF.Count;
+
+            // With no source boxes there is nothing to copy from, so the method returns before
+            // building any loop state.
+            if (sourceCount == 0)
+            {
+                return;
+            }
+
+            // The loop index lives on the shared state object instead of a local because the match
+            // predicate reads it. The index must stay on that object or the predicate would test a
+            // stale value.
+            OIFHDDKFJEPALMNJJAEGOPDLGBIOLEALACLC.aiz loopState = new OIFHDDKFJEPALMNJJAEGOPDLGBIOLEALACLC.aiz();
+            loopState.HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN = targetState;
+
+            // Walks the target list, not the source list. When the counts differ, only the first
+            // min(source, target) indices are visited: 3 source and 5 target boxes stop after
+            // index 2, while 5 source and 3 target boxes stop after index 2 because the loop bound
+            // is the target count.
+            for (loopState.CDENIGMIMKFIEBGNPDHJAINJHMIANMJDLNKM = 0; loopState.CDENIGMIMKFIEBGNPDHJAINJHMIANMJDLNKM < targetCount; loopState.CDENIGMIMKFIEBGNPDHJAINJHMIANMJDLNKM++)
+            {
+                // Only needed when the target list is longer; with equal counts the loop bound
+                // already keeps the index below the source count.
+                if (sourceCount != targetCount && loopState.CDENIGMIMKFIEBGNPDHJAINJHMIANMJDLNKM >= sourceCount)
+                {
+                    break;
+                }
+
+                // The source box is chosen by the predicate on the loop state rather than by
+                // index, so a target index may match no source box. In that case nothing is copied
+                // for that index and the loop moves on.
+                EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.PCKAEKBEGEBDHLDGKBIHIJJEPBKDNFLCPAML matchingBox =
+                    System.Linq.Enumerable.FirstOrDefault(sourceBoxes,
+                    loopState.EIDPOICNNCBNMKMHDHKNJDPCIBGHPOCIABKH);
+
+                if (matchingBox != null)
+                {
+                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF sourceSymbol = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF(matchingBox.FamilyInstance.Symbol);
+
+                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF targetSymbol = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF(loopState.HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.HHEMJNDBNOKBFPNAEOIOENAFAPIADHDPAEMF[loopState.CDENIGMIMKFIEBGNPDHJAINJHMIANMJDLNKM].FamilyInstance.Symbol);
+
+                    string sourceKey = sourceSymbol.AIGLKFIECOGLMLPBHBEPBLMCPABHMPNGPBHB();
+                    string targetKey = targetSymbol.AIGLKFIECOGLMLPBHBEPBLMCPABHMPNGPBHB();
+
+                    if (string.Equals(sourceKey, targetKey))
+                    {
+                        ECAEBADNHPMHDHKLJNKFCFMIEGGHPODLONGO(matchingBox, loopState.HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.HHEMJNDBNOKBFPNAEOIOENAFAPIADHDPAEMF[loopState.CDENIGMIMKFIEBGNPDHJAINJHMIANMJDLNKM], view);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Covers are drawn in a slightly lighter grey (80) than inserts, plates and probes (79),
+        /// which keeps them apart in the colour passed on.
+        /// </summary>
+        private Autodesk.Revit.DB.FamilyInstance BHAKNOOPCEBFELFOBOEBECPOGNGJGFDBIFJK(Autodesk.Revit.DB.FamilySymbol symbol, int level, Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.CoverProperties properties)
+        {
+            return CIDKCNLJIAOKCEPLPAIDMNHMHOHEMDEPAFPH(symbol, level,
+                new System.Windows.Media.Color
+                {
+                    R = 80,
+                    G = 80,
+                    B = 80
+                
+                }, properties.Width, (Melvemex.SwitchRangeConfigurator.Shared.Enums.Positions)properties.Position);
+        }
+
+        /// <summary>
+        /// Places a part inside the current frame at the given level. It uses the frame extrusion
+        /// picked by the placement predicate and shifts the point sideways by half the width for a
+        /// left or right position. The point is then moved into model coordinates and the part is
+        /// created in its own transaction that ignores duplicate warnings.
+        /// </summary>
+        private Autodesk.Revit.DB.FamilyInstance CIDKCNLJIAOKCEPLPAIDMNHMHOHEMDEPAFPH(Autodesk.Revit.DB.FamilySymbol symbol, int level, System.Windows.Media.Color color, double width, Melvemex.SwitchRangeConfigurator.Shared.Enums.Positions position)
+        {
+            OIFHDDKFJEPALMNJJAEGOPDLGBIOLEALACLC.ajb placement = new OIFHDDKFJEPALMNJJAEGOPDLGBIOLEALACLC.ajb();
+            placement.DEDFMHPAOJNILDCEGGHNLPIEIPHHCMMLGHPI = color;
+            placement.GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC = this;
+            placement.FBAOBJGHLLBNJNECPODOJMFDICHBBILAGOEG = symbol;
+
+            EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.DDMLLOCAFMPLPIIFCPHAFNPKIIJEHGFNMNCJ frame =
+                CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.FrameFamilyInstance;
+
+            // The level index is offset by a value derived from the frame's orientation, so the
+            // same level number can pick a different extrusion in another orientation.
+            placement.DHGHNIMHEIJJNHAKGFJLFMODPCHMPNBCAOEI =
+                level + HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IBIDODEKJELBLKMACJBBJDLKEKOOFNLFLLKJ.NBOBFABIAAIJDDIJNFEHOGCIGCFCJHMNNHKN(HMPCBDIHEEDLNIOPDJAPAOGPEBEAMHNPDCBP.FrameProperties.Orientation);
+
+            placement.HGINNDNJGDKEFJAGGNDNKNFMNKGKICOEJGKD =
+                
+                System.Linq.Enumerable.FirstOrDefault(frame.FrameExtrusions, placement.CCFGDJPMOPHEGENHEFLBBLMIPBPOBIHHEHKC);
+
+            // A frame without a matching extrusion has no insertion point, so placement stops with
+            // an exception instead of creating a part at an undefined spot.
+            if (placement.HGINNDNJGDKEFJAGGNDNKNFMNKGKICOEJGKD == null)
+            {
+                throw new FHBIMKPIINIIABMLIGBBMMDGFBJPGJABFIFC.ODGLIELJCNPFIHEBAMNKKPCIMFDALDCCIOOA(1397883132);
+            }
+
+            placement.EIIDBMLOKPIHKOENPFJDMHDJLNHDCCMLCIIO = placement.HGINNDNJGDKEFJAGGNDNKNFMNKGKICOEJGKD.InsertionPoint;
+
+            // The half width is converted before use. For a width of 80, a Left position shifts
+            // the point by the converted value of 40 toward negative X and a Right position shifts
+            // it toward positive X.
+            double offset = DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.KHBLKJLAJAECLKJOFPMFEFMAGJKBDGDPDFIB.MMJFIAPEGHDDLGIHIIGEBBBONPANEJJMCLCI(width / 2);
+
+            // Left is tested first, so a value that has both the Left and Right flags is shifted
+            // left. Positions with neither flag, such as Full, stay centred on the extrusion.
+            if (position.HasFlag(Melvemex.SwitchRangeConfigurator.Shared.Enums.Positions.Left))
+            {
+                placement.EIIDBMLOKPIHKOENPFJDMHDJLNHDCCMLCIIO =
+                    placement.EIIDBMLOKPIHKOENPFJDMHDJLNHDCCMLCIIO.Add(new Autodesk.Revit.DB.XYZ(-offset, 0, 0));
+            }
+            else if (position.HasFlag(Melvemex.SwitchRangeConfigurator.Shared.Enums.Positions.Right))
+            {
+                placement.EIIDBMLOKPIHKOENPFJDMHDJLNHDCCMLCIIO =
+                    placement.EIIDBMLOKPIHKOENPFJDMHDJLNHDCCMLCIIO.Add(new Autodesk.Revit.DB.XYZ(offset, 0, 0));
+            }
+
+            Autodesk.Revit.DB.GeometryInstance geometryInstance =
+                ANEAANFJNOIGLJGBBICANIDHLCLECOKOGMCD.HAOCJMDJFAHBMGJDPCHJHCCCFBBAEHJBGDHD(frame.FamilyInstance);
+
+            // The offset is applied in the frame family's own coordinates and only then
+            // transformed. Reversing these two steps would shift along model X instead of along
+            // the frame.
+            placement.EIIDBMLOKPIHKOENPFJDMHDJLNHDCCMLCIIO = geometryInstance.Transform.OfPoint(placement.EIIDBMLOKPIHKOENPFJDMHDJLNHDCCMLCIIO);
+
+            string transactionName = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(247316);
+
+            return MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(
+                
+                DFGPBFANEHKDPHKGHOKBHIBBGDCJDKJONMHJ,
+                
+                transactionName,
+                
+                FailurePreprocessorIgnoreDuplicates,
+                
+                placement.ECGNFKNHOIFPLAJMFPFNHAADPLOKGEJDHGJB,
+                
+                null, 
+                
+                null);
+        }
+
+        /// <summary>
+        /// Floor probes always use the Full position, so they are never shifted sideways whatever
+        /// their properties say.
+        /// </summary>
+        private Autodesk.Revit.DB.FamilyInstance IBFBKGBHCLLCBHAIOCKMJHHFHGFDOLBKAGHK(Autodesk.Revit.DB.FamilySymbol symbol, int level, Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.FloorProbeProperties properties)
+        {
+            return CIDKCNLJIAOKCEPLPAIDMNHMHOHEMDEPAFPH(symbol, level,
+                new System.Windows.Media.Color
+                {
+                    R = 79,
+                    G = 79,
+                    B = 79,
+
+                }, properties.Width, Melvemex.SwitchRangeConfigurator.Shared.Enums.Positions.Full);
+        }
+
+        private Autodesk.Revit.DB.FamilyInstance BMAGKNNNBMKJJLPJMCKMBPNCLFEGFGEHNBKP(Autodesk.Revit.DB.FamilySymbol symbol, int level, Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.InsertProperties properties)
+        {
+            return CIDKCNLJIAOKCEPLPAIDMNHMHOHEMDEPAFPH(symbol, level,
+                new System.Windows.Media.Color
+                {
+                    R = 79,
+                    G = 79,
+                    B = 79,
+
+                }, properties.Width, (Melvemex.SwitchRangeConfigurator.Shared.Enums.Positions)properties.Position);
+        }
+
+        /// <summary>
+        /// Places the frame itself. In hosted mode it uses one of three creation paths: one when
+        /// the host check passes, one when no host face is known, and one on the stored face. In
+        /// free-standing mode the point is lowered before creation.
+        /// </summary>
+        private Autodesk.Revit.DB.FamilyInstance ANCKLEPDDGCKHKOFIHGNEIAOEOJADEJGEPBO(Autodesk.Revit.DB.FamilySymbol symbol, Autodesk.Revit.DB.XYZ location)
+        {
+            OIFHDDKFJEPALMNJJAEGOPDLGBIOLEALACLC.ajc placement = new OIFHDDKFJEPALMNJJAEGOPDLGBIOLEALACLC.ajc();
+            placement.GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC = this;
+            placement.ILKJENBDBEJNFHIHEMMEEMGPKJHJDIOLLIAK = location;
+            placement.FBAOBJGHLLBNJNECPODOJMFDICHBBILAGOEG = symbol;
+            placement.NAOFMNHLFMMDKKGBOGGIEMHNHFAGKIOEJCFL = EBPPPAAAANOLLPNNACBJBEADNPNCEIPAHHIG.HandOrientation;
+            placement.FHCIKIGAAKEDHDADKOFDADMNDGHOKJLPALIF = EBPPPAAAANOLLPNNACBJBEADNPNCEIPAHHIG.HostFace;
+
+            if (HMPCBDIHEEDLNIOPDJAPAOGPEBEAMHNPDCBP.Hosted)
+            {
+                // When this host check passes, the instance is created on the active view's sketch
+                // plane with the stored hand orientation instead of on a face.
+                if (MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.IEEFLFDDKLFBDLGHKDPMPIKFJLAOIJPLIBOP(EBPPPAAAANOLLPNNACBJBEADNPNCEIPAHHIG))
+                {
+                    OIFHDDKFJEPALMNJJAEGOPDLGBIOLEALACLC.ajd hostedPlacement = new OIFHDDKFJEPALMNJJAEGOPDLGBIOLEALACLC.ajd();
+                    hostedPlacement.HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN = placement;
+                    hostedPlacement.DMJHDHFPCLGMCFHJOCPHBCHOEJBLNEHHHDCF = DFGPBFANEHKDPHKGHOKBHIBBGDCJDKJONMHJ.ActiveView.SketchPlane;
+                    hostedPlacement.NGHCEMJCICECJNPCCDPJKKEAGMCBOPKMMHHK = EBPPPAAAANOLLPNNACBJBEADNPNCEIPAHHIG.HandOrientation;
+
+                    string transactionName = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(247364);
+
+                    return MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(
+                        
+                        DFGPBFANEHKDPHKGHOKBHIBBGDCJDKJONMHJ,
+                        
+                        transactionName, 
+                        
+                        FailurePreprocessorIgnoreDuplicates, 
+                        
+                        hostedPlacement.FEGBFOIODKEEPMCEBEPEMIEBIPFLNEDLDCNN, 
+                        
+                        null, 
+                        
+                        null);
+                }else if (placement.FHCIKIGAAKEDHDADKOFDADMNDGHOKJLPALIF == null)
+                {
+                    string transactionName = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(247486);
+
+                    return MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(
+                        
+                        DFGPBFANEHKDPHKGHOKBHIBBGDCJDKJONMHJ,
+                        
+                        transactionName,
+                        
+                        FailurePreprocessorIgnoreDuplicates, 
+                        
+                        placement.LIDOBNDEBDENEBFLAFHJJPLNJLMLIMKLGBII, 
+                        
+                        null, 
+                        
+                        null);
+                }
+                else
+                {
+                    string transactionName = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(247620);
+
+                    return MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(
+                        
+                        DFGPBFANEHKDPHKGHOKBHIBBGDCJDKJONMHJ,
+                        
+                        transactionName,
+                        
+                        FailurePreprocessorIgnoreDuplicates, 
+                        
+                        placement.NEDLHKPJJANHNNBHFOJBANEAKOKJPOLLFALL, 
+                        
+                        null, 
+                        
+                        null);
+                }
+
+            }
+            else
+            {
+                // In free-standing mode the Z value is reduced by the converted project elevation
+                // of the stored element's level, so the given location is treated as relative to
+                // that level.
+                placement.ILKJENBDBEJNFHIHEMMEEMGPKJHJDIOLLIAK = new Autodesk.Revit.DB.XYZ(
+                    placement.ILKJENBDBEJNFHIHEMMEEMGPKJHJDIOLLIAK.X,
+                    placement.ILKJENBDBEJNFHIHEMMEEMGPKJHJDIOLLIAK.Y,
+                    placement.ILKJENBDBEJNFHIHEMMEEMGPKJHJDIOLLIAK.Z-
+                    DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.KHBLKJLAJAECLKJOFPMFEFMAGJKBDGDPDFIB.DAAEIFPKBGGAILFNLOBKCAGMMJLNNHJFEAKL(
+                        MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.JMOKMFDMKJJEMDKPNBEFAEEDHPCDEGNEKCAE(
+                            EBPPPAAAANOLLPNNACBJBEADNPNCEIPAHHIG).ProjectElevation));
+
+                string transactionName = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(247748);
+
+                return MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(
+                    
+                    DFGPBFANEHKDPHKGHOKBHIBBGDCJDKJONMHJ,
+                    
+                    transactionName, 
+                    
+                    FailurePreprocessorIgnoreDuplicates, 
+                    
+                    placement.JJJPCKMIBECOAGBGKGHCBKIMBCJCICDPADOO, 
+                    
+                    null, 
+                    
+                    null);
+            }
+
+        }
+
+        /// <summary>
+        /// Mounting plates are always centred like floor probes, using the Full position.
+        /// </summary>
+        private Autodesk.Revit.DB.FamilyInstance AMNPDGNMBABGFNLHINKDLBILIEANICIKHDFC(Autodesk.Revit.DB.FamilySymbol symbol, int level, Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.MountingPlateProperties properties)
+        {
+            return CIDKCNLJIAOKCEPLPAIDMNHMHOHEMDEPAFPH(symbol, level,
+                new System.Windows.Media.Color
+                {
+                    R = 79,
+                    G = 79,
+                    B = 79,
+
+                }, properties.Width, Melvemex.SwitchRangeConfigurator.Shared.Enums.Positions.Full);
+        }
+
+        /// <summary>
+        /// Places a part directly on the given planar face at the given location, in its own
+        /// transaction.
+        /// </summary>
+        private Autodesk.Revit.DB.FamilyInstance OKGMDJDLJGCFKCNDNDDOGAHCOGKCGILBDAJO(Autodesk.Revit.DB.FamilySymbol symbol, Autodesk.Revit.DB.XYZ location, Autodesk.Revit.DB.PlanarFace face)
+        {
+            OIFHDDKFJEPALMNJJAEGOPDLGBIOLEALACLC.aje placement = new OIFHDDKFJEPALMNJJAEGOPDLGBIOLEALACLC.aje();
+            placement.GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC = this;
+            placement.CFOGHKLDMLCDICKGHLHLDLNIJBPBJLKGCEBA = face;
+            placement.ILKJENBDBEJNFHIHEMMEEMGPKJHJDIOLLIAK = location;
+            placement.FBAOBJGHLLBNJNECPODOJMFDICHBBILAGOEG = symbol;
+
+            string transactionName = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(247838);
+
+            return MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(
+                
+                DFGPBFANEHKDPHKGHOKBHIBBGDCJDKJONMHJ,
+                
+                transactionName,
+                
+                FailurePreprocessorIgnoreDuplicates,
+                
+                placement.CCOHILNFFPPHLPANMHEIEHKBNLJKNDCBEBBJ,
+                
+                null, 
+                
+                null);
+        }
+
+        /// <summary>
+        /// Copies the source instance's per-view settings in the given view to the target. When the
+        /// source yields no settings, it returns before opening a transaction, so no empty
+        /// transaction is committed.
+        /// </summary>
+        private void ECAEBADNHPMHDHKLJNKFCFMIEGGHPODLONGO(EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.MDFIEGODNCBHPOOBCGEEIGMHPANNAEGBFEDP source, EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.MDFIEGODNCBHPOOBCGEEIGMHPANNAEGBFEDP target, Autodesk.Revit.DB.View view)
+        {
+            OIFHDDKFJEPALMNJJAEGOPDLGBIOLEALACLC.ajf copyState = new OIFHDDKFJEPALMNJJAEGOPDLGBIOLEALACLC.ajf();
+            copyState.ECNDMKDAOJJHFPECBGJKANJNMFDMDCBKFPHH = target;
+            copyState.GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC = this;
+            copyState.JMEJBCEABIHLNPCIPCEGCOLHNIDEPKLOFKGC = view;
+
+            copyState.BDKABNPHAOGGNHNJOMDFFAIADJLNFMBFBCMB = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.MIBDMBHCNEIFEPMLKOIICMNDEPCKMBKCOMEK(
+                source.FamilyInstance,
+                copyState.JMEJBCEABIHLNPCIPCEGCOLHNIDEPKLOFKGC);
+
+            if (copyState.BDKABNPHAOGGNHNJOMDFFAIADJLNFMBFBCMB.Count == 0)
+            {
+                return;
+            }
+
+            string transactionName = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(247290);
+
+            // Unlike the placement paths, this transaction uses no duplicate-ignoring failure
+            // handling.
+            MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(
+                
+                DFGPBFANEHKDPHKGHOKBHIBBGDCJDKJONMHJ,
+                
+                transactionName,
+                
+                PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC.None,
+                
+                copyState.PJEOOGPCIJFPPBEHDCBCKDABMCDMILAPIOKE, 
+                
+                null, 
+                
+                null);
+        }
+
+        /// <summary>
+        /// Walks every level the source frame symbol reports and pairs items by level and position.
+        /// A pair is handed on only when both instances share a category, so a position filled by a
+        /// different kind of part is skipped.
+        /// </summary>
+        private void AEFHCJMDOALADEPJBDEEEIMLGFPCIGDCGCHE(EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL source)
+        {
+            for (int level = 0; level < source.FrameFamilyInstance.FrameFamilySymbol.JNCJJBCGOIBDEAHMLHJFIOPPCDNECKPDOBFP(); level++)
+            {
+                foreach (EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.FJNGAAAHJHDJLININAEOLHMKENAFEFAMFJPO sourceItem in source.IDFKMODKMLJNINDBOLHOBHCCLILJJGODEOAC(System.Convert.ToDouble(level)))
+                {
+                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.FJNGAAAHJHDJLININAEOLHMKENAFEFAMFJPO targetItem = CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.GPNJFCLCNOOHLJDANJEKJDJKAGGOKACLFAMN(level, (Melvemex.SwitchRangeConfigurator.Shared.Enums.Positions)sourceItem.PositionCondition);
+
+                    // The category check stands in for the symbol key comparison used by the
+                    // per-view copies, so pairs of the same category but different types still
+                    // match here.
+                    if (targetItem != null && sourceItem.FamilyInstance.Category.Id == targetItem.FamilyInstance.Category.Id)
+                    {
+                        CKBKAOCHHJAGGFIDCOGFAJIBMKICGFIHOBJK(sourceItem, targetItem);
+                    }
+                }
+            }
+        }
+    }
+
+}

@@ -1,0 +1,24 @@
+using Autodesk.Revit.DB.ExtensibleStorage;
+
+namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
+{
+    /// <summary>
+    /// Reads an extensible-storage field's spec as the add-in's unit-type enum.
+    /// </summary>
+    public class IFieldImpl : IField
+    {
+        /// <summary>
+        /// Custom method
+        /// </summary>
+        /// <param name="field">Inherited</param>
+        public AdaptedUnitType EMMGEABLFHACIDECHAFLGENBMNGPBDEJPGBN(Autodesk.Revit.DB.ExtensibleStorage.Field field)
+        {
+            return ForgeTypeIdToEnumConverter.BCHKAOMEPJLPABODOINNNPJPFOHJDJECLPNJ(field.GetSpecTypeId());
+        }
+
+        public IFieldImpl()
+        {
+            PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
+        }
+    }
+}

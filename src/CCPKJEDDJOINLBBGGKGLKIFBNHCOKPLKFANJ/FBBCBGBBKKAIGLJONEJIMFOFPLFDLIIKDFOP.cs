@@ -1,0 +1,58 @@
+namespace CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ
+{
+    /// <summary>
+    /// Loads the floor-probe family from a downloaded file into the target document.
+    /// </summary>
+    public class FBBCBGBBKKAIGLJONEJIMFOFPLFDLIIKDFOP : FIBMPAFLCCOINMIBDFKDOBBKFIKFOPPEFNHH
+    {
+        private readonly Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.FloorProbeProperties floorProbeProperties;
+
+        public FBBCBGBBKKAIGLJONEJIMFOFPLFDLIIKDFOP(
+            Autodesk.Revit.DB.Document document,
+            Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.FloorProbeProperties floorProbeProperties,
+            KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK.EHJAONBLLHEGEOOCANBFCAOAOKOGCAPHNNBN familyProvider,
+            FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.EFIIODLPNKMIPEHDOLHBINFPAOHOMAMFLDKL downloadManager,
+            bool hosted,
+            HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.APLABDKMHFPAAKNMMLPEABKDALOFGNPHENJK options
+        ) : base(document, familyProvider, downloadManager, hosted, options)
+        {
+            PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
+            
+            // floorProbeProperties is not null-checked, so a null argument fails on the next line
+            // with NullReferenceException.
+            this.floorProbeProperties = floorProbeProperties;
+            BaseFamilyVersion = floorProbeProperties.BaseFamilyVersion;
+        }
+
+        protected override string FamilyName
+        {
+            get
+            {
+                return floorProbeProperties.FamilyName;
+            }
+        }
+
+        /// <summary>
+        /// The path is resolved by family name alone; the hosted flag is not passed, unlike for
+        /// inserts.
+        /// </summary>
+        protected override Autodesk.Revit.DB.Family MIDMBOFBGGGKBJHFMHPKGAHLPGPDHLBAJFME()
+        {
+            string familyPath = DownloadManager.LCFIKIBIJAANEILBBLEFAGIILCPKPPHKOICN(FamilyName);
+
+            // The family file is opened as a separate document and has to be closed whether or not
+            // loading succeeds.
+            Autodesk.Revit.DB.Document familyDocument = Document.Application.OpenDocumentFile(familyPath);
+            try
+            {
+                return familyDocument.LoadFamily(Document, GEPMHJEMPOFKIBIHHEOCIFDKGDDCFBALPDFE.HGNCBAOIGLICOBOLIOMIDGAJJIEIGBLJDMOP.DKHGOLGEJKLOFKEOJCIHKPAGKOJLDBPGOBAB());
+            }
+            finally
+            {
+                // It is closed without saving, so the downloaded file is never modified; this runs
+                // after LoadFamily has returned or thrown.
+                familyDocument.Close(false);
+            }
+        }
+    }
+}

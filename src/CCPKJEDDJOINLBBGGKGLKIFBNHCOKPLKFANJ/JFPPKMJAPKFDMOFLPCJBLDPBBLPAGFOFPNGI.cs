@@ -1,0 +1,46 @@
+using Autodesk.Revit.DB;
+using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models;
+
+namespace CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ
+{
+    /// <summary>
+    /// Places a mounting plate family using the same open, load and close steps as the other
+    /// component kinds.
+    /// </summary>
+    public class JFPPKMJAPKFDMOFLPCJBLDPBBLPAGFOFPNGI : FIBMPAFLCCOINMIBDFKDOBBKFIKFOPPEFNHH
+    {
+        private readonly MountingPlateProperties mountingPlateProperties;
+
+        public JFPPKMJAPKFDMOFLPCJBLDPBBLPAGFOFPNGI(Document document, MountingPlateProperties properties,
+    KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK.EHJAONBLLHEGEOOCANBFCAOAOKOGCAPHNNBN context,
+    FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.EFIIODLPNKMIPEHDOLHBINFPAOHOMAMFLDKL options, bool hosted,
+    HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.APLABDKMHFPAAKNMMLPEABKDALOFGNPHENJK handler) : base(document, context, options, hosted, handler)
+        {
+            PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
+            // Unlike the other two kinds, a null properties object is not rejected here, so the
+            // next line throws NullReferenceException instead.
+            mountingPlateProperties = properties;
+            BaseFamilyVersion = properties.BaseFamilyVersion;
+        }
+
+        protected override string FamilyName => mountingPlateProperties.FamilyName;
+
+        protected override Family MIDMBOFBGGGKBJHFMHPKGAHLPGPDHLBAJFME()
+        {
+            // Plates are fetched by MountingPlateId rather than Id, and with no hosted flag.
+            var filePath = DownloadManager.HPJLACKJBCMCLHJIACCBCDACONOFINHOBMPL(mountingPlateProperties.MountingPlateId, FamilyName);
+
+            var openedDocument = Document.Application.OpenDocumentFile(filePath);
+
+            try
+            {
+                return openedDocument.LoadFamily(Document,
+                    GEPMHJEMPOFKIBIHHEOCIFDKGDDCFBALPDFE.HGNCBAOIGLICOBOLIOMIDGAJJIEIGBLJDMOP.DKHGOLGEJKLOFKEOJCIHKPAGKOJLDBPGOBAB());
+            }
+            finally
+            {
+                openedDocument.Close(false);
+            }
+        }
+    }
+}

@@ -1,0 +1,48 @@
+namespace DorriZo.Handlers
+{
+    using Autodesk.Revit.DB;
+    using Melvemex.MiriNor.Shared.Revit.BL.General;
+
+    public static class FamilyTypeHandler
+    {
+        public static FamilyType Duplicate(this FamilyType source, string name, Document document,
+    NewTransaction transaction)
+        {
+            // Renaming only works on the family manager's current type, so the source is made
+            // current briefly and the previous current type restored afterwards.
+            TransactionHelper.Do(document, transaction, () =>
+            {
+                FamilyType activeType = document.FamilyManager.CurrentType;
+                document.FamilyManager.CurrentType = source;
+                document.FamilyManager.RenameCurrentType(name);
+                document.FamilyManager.CurrentType = activeType;
+            });
+
+            // No copy is made; the same type, now renamed, is returned.
+            return source;
+        }
+
+        public static ElementId ReadParameter(this FamilyType familyType, Document document, FamilyParameter parameter)
+        {
+            return familyType.AsElementId(parameter);
+        }
+
+        public static void SetParameter(this FamilyType familyType, Document document, FamilyParameter parameter,
+            ElementId id, NewTransaction transaction)
+        {
+            // The write, and its transaction, is skipped when the type already holds this id.
+            if (familyType.ReadParameter(document, parameter) != id)
+            {
+                TransactionHelper.Do(document, transaction, () =>
+                {
+                    FamilyType currentType = document.FamilyManager.CurrentType;
+                    // FamilyManager.Set acts on the current type, so the target is swapped in and
+                    // the prior current type put back.
+                    document.FamilyManager.CurrentType = familyType;
+                    document.FamilyManager.Set(parameter, id);
+                    document.FamilyManager.CurrentType = currentType;
+                });
+            }
+        }
+    }
+}

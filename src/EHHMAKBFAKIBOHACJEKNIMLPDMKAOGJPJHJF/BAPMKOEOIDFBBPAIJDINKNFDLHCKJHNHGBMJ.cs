@@ -1,0 +1,19 @@
+using Autodesk.Revit.DB;
+
+namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
+{
+    public class BAPMKOEOIDFBBPAIJDINKNFDLHCKJHNHGBMJ : PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF
+    {
+        public BAPMKOEOIDFBBPAIJDINKNFDLHCKJHNHGBMJ(FamilySymbol familySymbol) : base(familySymbol)
+        {
+
+        }
+
+        /// <summary>
+        /// Reads the symbol parameter as a double; it throws if the lookup returns null.
+        /// </summary>
+        public override double HCJABCJFFCHCHEHMDFNLGNJJACEMBLFANPGC() => GetParameter().AsDouble();
+
+        private Parameter GetParameter() => MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.ICEGOAOBHLKBCICOIGDBFKNEBJHMNHKLMHEL(FamilySymbol, FNMDAHNGFEHOHAKFBMMPNFKJCCCMHALFOIGL.PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.NFBIGBKBFIJOJJDEIFMPCBIOFAGOLGGIEDML);
+    }
+}

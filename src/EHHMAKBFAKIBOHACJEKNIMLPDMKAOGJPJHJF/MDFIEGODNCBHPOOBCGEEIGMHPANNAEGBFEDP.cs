@@ -1,0 +1,91 @@
+using System;
+using Autodesk.Revit.DB;
+
+namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
+{
+  /// <summary>
+  /// Base for a placed fitting that can be compared with another fitting and numbered. Subclasses
+  /// decide validity through IsValid.
+  /// </summary>
+  public abstract class MDFIEGODNCBHPOOBCGEEIGMHPANNAEGBFEDP {
+    protected readonly HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.DIOPHPHBGDCKANOOBPBFILLFPDGABJMOOBHD MGICCAMAACJGCAIEKAMFAOOLPBGCAOGLDMHN;
+
+    private readonly FamilyInstance familyInstance;
+
+    /// <summary>
+    /// Both the instance and the classifier are required, and a null argument throws before any
+    /// field is assigned.
+    /// </summary>
+    protected MDFIEGODNCBHPOOBCGEEIGMHPANNAEGBFEDP(FamilyInstance instance, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.DIOPHPHBGDCKANOOBPBFILLFPDGABJMOOBHD classifier) {
+      PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
+      if (instance == null) {
+        throw new ArgumentNullException(
+          CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(
+            203352));
+      }
+
+      if (classifier == null) {
+        throw new ArgumentNullException(
+          CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(
+            233872));
+      }
+
+      MGICCAMAACJGCAIEKAMFAOOLPBGCAOGLDMHN = classifier;
+      familyInstance = instance;
+    }
+
+    public abstract bool IsValid { get; }
+
+    public FamilyInstance FamilyInstance => familyInstance;
+
+    /// <summary>
+    /// Two fittings match only when both are valid. If neither symbol wrapper yields a non-blank
+    /// value, the match falls back to comparing the instance name and family name, ignoring case.
+    /// Otherwise the symbol wrappers decide.
+    /// </summary>
+    public virtual bool MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(MDFIEGODNCBHPOOBCGEEIGMHPANNAEGBFEDP other) {
+      bool result = false;
+      if (IsValid && other != null && other.IsValid) {
+        PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF ownSymbol = new PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF(FamilyInstance.Symbol);
+        PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF otherSymbol = new PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF(other.FamilyInstance.Symbol);
+        if (string.IsNullOrWhiteSpace(ownSymbol.AIGLKFIECOGLMLPBHBEPBLMCPABHMPNGPBHB()) && string.IsNullOrWhiteSpace(otherSymbol.AIGLKFIECOGLMLPBHBEPBLMCPABHMPNGPBHB())) {
+          result = string.Equals(FamilyInstance.Name, other.FamilyInstance.Name, StringComparison.OrdinalIgnoreCase);
+          result &= string.Equals(FamilyInstance.Symbol.FamilyName, other.FamilyInstance.Symbol.FamilyName, StringComparison.OrdinalIgnoreCase);
+        } else {
+          result = ownSymbol.MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(otherSymbol);
+        }
+      }
+      return result;
+    }
+
+    /// <summary>
+    /// The number is written only when the numbering parameter exists and is writable; otherwise
+    /// the call does nothing. The write runs inside a wrapped transaction whose failure handling
+    /// suppresses duplicate-instance warnings, so overlapping fittings do not block it.
+    /// </summary>
+    public void FMKBNOGPALFHCCIPLFCHOHLGBFOJFGGHOOBH(int elementNumber) {
+      string text = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(
+        233914);
+      Parameter numberParameter = GPKAHEHIKJJAAEJMAJGBOHINACOHLCJHDFPH(FamilyInstance);
+      if (numberParameter != null && !numberParameter.IsReadOnly) {
+        MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(FamilyInstance.Document, text,
+          new BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE.PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC(new FailureDefinitionId[] {
+            BuiltInFailures.OverlapFailures.DuplicateInstances
+          }), delegate()
+          {
+            numberParameter.Set(elementNumber);
+          }, null, null);
+      }
+    }
+
+    /// <summary>
+    /// Both subclasses read the numbering parameter through this helper, and the insert fitting
+    /// also reads its position from it.
+    /// </summary>
+    protected Parameter GPKAHEHIKJJAAEJMAJGBOHINACOHLCJHDFPH(FamilyInstance instance) {
+      return GEBEHEDLCMKAHOBJEJJCPBIALCFEMCDEIKHG.PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.ICEGOAOBHLKBCICOIGDBFKNEBJHMNHKLMHEL(instance,
+        FNMDAHNGFEHOHAKFBMMPNFKJCCCMHALFOIGL.NICMMOPHPDHGDHLPKMJHFOLBBGDIABMLDGKA
+          .DHDOJEMNGEBDMOGBMPPJDAMAFPCGLKDONOCC);
+    }
+  }
+}

@@ -1,0 +1,63 @@
+namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
+{
+    /// <summary>
+    /// Container for one symbol's geometry, split into solids, curves, texts and hatches; all four
+    /// are created in the constructor and are never null after it.
+    /// </summary>
+    public class SymbolGeometry : CIAACEFEPEIFCDLLMEHIFLEOPFIHADNNJNCO
+    {
+        #region Fields
+
+        private EHCGEPHGHIOLFHNGGKAINFOINOEFDLIHHDID _curves;
+        private PCFENNNKOBHDBCHICELMHONDJCOGAJJGLLMN _hatches;
+        private AMGHHIDPMGGCFKMDHGBCMDEHDFPDIKIKEBIL _solids;
+        private DOAKMMKDLECDMOGLDONOJGDPKODJIEGANMLM _texts;
+
+        #endregion Fields
+
+        #region Properties
+
+        public EHCGEPHGHIOLFHNGGKAINFOINOEFDLIHHDID Curves
+        {
+            get { return _curves; }
+            // Private setter so callers fill the collection that exists rather than replace it.
+            private set { _curves = value; }
+        }
+
+        public PCFENNNKOBHDBCHICELMHONDJCOGAJJGLLMN Hatches
+        {
+            get { return _hatches; }
+            private set { _hatches = value; }
+        }
+
+        public AMGHHIDPMGGCFKMDHGBCMDEHDFPDIKIKEBIL Solids
+        {
+            get { return _solids; }
+            private set { _solids = value; }
+        }
+
+        public DOAKMMKDLECDMOGLDONOJGDPKODJIEGANMLM Texts
+        {
+            get { return _texts; }
+            private set { _texts = value; }
+        }
+
+        #endregion Properties
+
+        #region Constructors
+
+        /// <summary>
+        /// Each collection starts empty; a symbol with no geometry still has four empty
+        /// collections, not nulls.
+        /// </summary>
+        public SymbolGeometry() : base()
+        {
+            Solids = new BLEECLJBLJFINDNNBAAHPPNELCIMHMIMALMA();
+            Curves = new HOCPMLCEDIFNAHMHAIPOPJAADALALKPBDJMI();
+            Texts = new TextCollection();
+            Hatches = new HatchCollection();
+        }
+
+        #endregion Constructors
+    }
+}

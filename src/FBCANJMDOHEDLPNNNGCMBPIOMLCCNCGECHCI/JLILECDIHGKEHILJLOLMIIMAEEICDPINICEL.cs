@@ -1,0 +1,7 @@
+namespace FBCANJMDOHEDLPNNNGCMBPIOMLCCNCGECHCI
+{
+    /// <summary>
+    /// Handler signature for double-click events; the second argument carries the event data.
+    /// </summary>
+    public delegate void DoubleClickEventHandler(object sender, JAOGMEKEOMODCBPEGEMIMCIMHPJHPLBHKHAO doubleClickEventArgs);
+}

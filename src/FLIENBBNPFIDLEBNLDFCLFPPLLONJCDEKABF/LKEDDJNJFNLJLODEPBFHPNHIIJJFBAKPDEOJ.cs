@@ -1,0 +1,211 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Xml.Linq;
+using HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO;
+
+namespace FLIENBBNPFIDLEBNLDFCLFPPLLONJCDEKABF
+{
+	/// <summary>
+	/// Cache of localized strings per group, filled one embedded XML resource at a time from the
+	/// assembly at the given path.
+	/// </summary>
+	internal class LKEDDJNJFNLJLODEPBFHPNHIIJJFBAKPDEOJ
+	{
+		public LKEDDJNJFNLJLODEPBFHPNHIIJJFBAKPDEOJ(string a)
+		{
+			PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
+			this.stringsByCode = new Dictionary<int, MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ>();
+			this.stringsByKey = new Dictionary<string, MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ>();
+			this.keyNamesByCode = new Dictionary<int, string>();
+			if (string.IsNullOrWhiteSpace(a))
+			{
+				throw new ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(277608));
+			}
+			// Recursion is allowed because lookups enter the write lock in EnsureLoaded and then
+			// the read lock.
+			this.cacheLock = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+			this.assemblyPath = a;
+		}
+
+		public string Get(int languageCode, string strLanguage, bool fallBack)
+		{
+			// Loading happens before the read lock, since a read lock cannot be upgraded to a
+			// write lock.
+			this.EnsureLoaded(languageCode);
+			this.cacheLock.EnterReadLock();
+			MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ localizedString;
+			try
+			{
+				// Throws if the code is in no loaded resource, including when its group resource
+				// lacks it.
+				localizedString = this.stringsByCode[languageCode];
+			}
+			finally
+			{
+				this.cacheLock.ExitReadLock();
+			}
+			return localizedString.PDLOINBBDOOAJGBPMHNADGDGDBJPAFHJLELC(PMLCIAHGNBFCBNOKGFHBIDNPDCIHFBPJNOBA.CNKCFNNEKODNLKCCGMLMIBADHICCCGPGGOMD(strLanguage), fallBack) ?? string.Empty;
+		}
+
+		public string Get(string strLanguageKey, string strLanguage, bool fallBack)
+		{
+			this.EnsureLoaded(strLanguageKey);
+			this.cacheLock.EnterReadLock();
+			MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ localizedString;
+			try
+			{
+				localizedString = this.stringsByKey[strLanguageKey];
+			}
+			finally
+			{
+				this.cacheLock.ExitReadLock();
+			}
+			return localizedString.PDLOINBBDOOAJGBPMHNADGDGDBJPAFHJLELC(PMLCIAHGNBFCBNOKGFHBIDNPDCIHFBPJNOBA.CNKCFNNEKODNLKCCGMLMIBADHICCCGPGGOMD(strLanguage), fallBack) ?? string.Empty;
+		}
+
+		public string Get(int languageCode, string strLanguage, bool fallBack, params object[] parameters)
+		{
+			// The text is fetched first, then its placeholders are filled from the parameters.
+			return new MKKMKJMJIGBFBGLIAMDANDFMNCDHIEJDCPLC(this.Get(languageCode, strLanguage, fallBack), strLanguage)
+			{
+				Parameters = parameters
+			}.KIKAGDCKGFOJGBNPKHNEHNFEPAEMPGDACHHK(fallBack);
+		}
+
+		public string Get(string strLanguageKey, string strLanguage, bool fallBack, params object[] parameters)
+		{
+			return new MKKMKJMJIGBFBGLIAMDANDFMNCDHIEJDCPLC(this.Get(strLanguageKey, strLanguage, fallBack), strLanguage)
+			{
+				Parameters = parameters
+			}.KIKAGDCKGFOJGBNPKHNEHNFEPAEMPGDACHHK(fallBack);
+		}
+
+		public int GHENPBDADBIJHAKDKFDMEJJHHHHAAAHJFPLB(string a)
+		{
+			this.EnsureLoaded(a);
+			this.cacheLock.EnterReadLock();
+			try
+			{
+				// Linear scan with case-insensitive match; an unknown key throws after the lock is
+				// released by finally.
+				foreach (KeyValuePair<int, string> keyValuePair in this.keyNamesByCode)
+				{
+					if (keyValuePair.Value.Equals(a, StringComparison.InvariantCultureIgnoreCase))
+					{
+						return keyValuePair.Key;
+					}
+				}
+				throw new KGFBBAPKMJDIPGGGKMFLFJAHGCIAMGDIBDMM(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(277644) + a + CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(277726));
+			}
+			finally
+			{
+				this.cacheLock.ExitReadLock();
+			}
+		}
+
+		internal MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ HLMDKFMACHDGIPJLKHAGBMCMADNGKJDBPCOC(string a)
+		{
+			this.EnsureLoaded(a);
+			this.cacheLock.EnterReadLock();
+			MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ localizedString;
+			try
+			{
+				localizedString = this.stringsByKey[a];
+			}
+			finally
+			{
+				this.cacheLock.ExitReadLock();
+			}
+			return localizedString;
+		}
+
+		private void EnsureLoaded(int languageCode)
+		{
+			// A write lock is taken even to check, so concurrent first loads cannot add the same
+			// group twice.
+			this.cacheLock.EnterWriteLock();
+			try
+			{
+				if (!this.stringsByCode.ContainsKey(languageCode))
+				{
+					string text = NEBELNJGCPMJHBNCKCKFGBFCBPCGDPMIOEHH.LFHMDPKFCGOABALLLPPDGLNGHFGCICANBINK(languageCode) + CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(20338);
+					this.LoadResource(text);
+				}
+			}
+			finally
+			{
+				this.cacheLock.ExitWriteLock();
+			}
+		}
+
+		private void EnsureLoaded(string languageKey)
+		{
+			this.cacheLock.EnterWriteLock();
+			try
+			{
+				string text;
+				// A key too short to name a group loads nothing, and the following lookup then
+				// throws.
+				if (!this.stringsByKey.ContainsKey(languageKey) && NEBELNJGCPMJHBNCKCKFGBFCBPCGDPMIOEHH.LFHMDPKFCGOABALLLPPDGLNGHFGCICANBINK(languageKey, out text))
+				{
+					text += CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(20338);
+					this.LoadResource(text);
+				}
+			}
+			finally
+			{
+				this.cacheLock.ExitWriteLock();
+			}
+		}
+
+		private void LoadResource(string resourceName)
+		{
+			Assembly assembly = Assembly.LoadFrom(this.assemblyPath);
+			// The first resource whose name contains the group file name is taken; none found
+			// leaves a null name.
+			string name = (from item in assembly.GetManifestResourceNames()
+				where item.Contains(resourceName)
+				select item).FirstOrDefault<string>();
+			XDocument xdocument = XDocument.Load(assembly.GetManifestResourceStream(name));
+			if (xdocument.Root != null)
+			{
+				List<MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ> list = (from item in xdocument.Root.Elements(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(20944))
+					select new MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ(item)).ToList<MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ>();
+				// The field names of the type named after the resource give the keys, and their
+				// values the codes.
+				foreach (FieldInfo fieldInfo in assembly.GetType(Path.GetFileNameWithoutExtension(resourceName)).GetFields())
+				{
+					int num = Convert.ToInt32(fieldInfo.GetValue(null));
+					// Add throws on a code already present, so two fields sharing a value stop the
+					// load.
+					this.keyNamesByCode.Add(num, fieldInfo.Name);
+				}
+				using (List<MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ>.Enumerator enumerator2 = list.GetEnumerator())
+				{
+					while (enumerator2.MoveNext())
+					{
+						MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ localizedString = enumerator2.Current;
+						this.stringsByCode.Add(localizedString.Code, localizedString);
+						// Every code in the XML needs a matching field, otherwise the key lookup
+						// throws part way and leaves some entries already added.
+						this.stringsByKey.Add(this.keyNamesByCode[localizedString.Code], localizedString);
+					}
+				}
+			}
+		}
+
+		private readonly string assemblyPath;
+
+		private readonly Dictionary<int, MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ> stringsByCode;
+
+		private readonly Dictionary<string, MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ> stringsByKey;
+
+		private readonly Dictionary<int, string> keyNamesByCode;
+
+		private readonly ReaderWriterLockSlim cacheLock;
+	}
+}

@@ -1,0 +1,43 @@
+using System;
+using System.Collections.Generic;
+using Newtonsoft.Json;
+
+namespace FNAANKGJGIIEMEBEIGJKPOAHGEGDMMHBPPFO
+{
+    /// <summary>
+    /// JSON keys follow the common logging schema field names; changing them breaks consumers that
+    /// expect those names.
+    /// </summary>
+    public class EcsDocument
+    {
+        /// <summary>
+        /// Nullable, so an unset timestamp serializes as null instead of DateTime.MinValue.
+        /// </summary>
+        [JsonProperty("@timestamp")]
+        public DateTime? Timestamp { get; set; }
+
+        [JsonProperty("tags")]
+        public IList<string> Tags { get; set; }
+
+        /// <summary>
+        /// Always created with the supported version, so ecs.version is present unless replaced.
+        /// </summary>
+        [JsonProperty("ecs")]
+        public EcsVersion Ecs { get; set; } = new EcsVersion();
+
+        [JsonProperty("event")]
+        public EcsEvent Event { get; set; }
+
+        [JsonProperty("file")]
+        public EcsFile File { get; set; }
+
+        [JsonProperty("source")]
+        public BPIFDDDIMFDJGBMLHBNPDAJKGCKGOIJIHNJA Source { get; set; }
+
+        [JsonProperty("user")]
+        public MOIFIPAJNHPLPDFOFMDMCBEEMDEMLNOMPKKD User { get; set; }
+
+        [JsonProperty("host")]
+        public GKFCJHMKPGBBEGEFBBBAOJBIACPKBBFEAPNE Host { get; set; }
+    }
+}

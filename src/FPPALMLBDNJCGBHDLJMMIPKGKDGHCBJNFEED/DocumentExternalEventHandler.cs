@@ -1,0 +1,62 @@
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
+namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
+{
+    /// <summary>
+    /// Runs the model update on the Revit API thread via an ExternalEvent; Revit calls Execute when
+    /// the event is raised.
+    /// </summary>
+    public class DocumentExternalEventHandler : IExternalEventHandler
+    {
+        private UIControlledApplication uiControlledApplication;
+        private Document document;
+        private ExternalEvent externalEvent;
+        private static DocumentExternalEventHandler instance;
+        /// <summary>
+        /// Checks instance before returning it, so using it before Initialize or after Terminate
+        /// fails the check.
+        /// </summary>
+        public static DocumentExternalEventHandler Instance
+        {
+            get
+            {
+                GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(instance, CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(198434));
+                return instance;
+            }
+        }
+        static DocumentExternalEventHandler()
+        {
+            PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
+        }
+        private DocumentExternalEventHandler(UIControlledApplication application)
+        {
+            PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
+            uiControlledApplication = application;
+            // The event is created once per instance and is tied to this handler.
+            externalEvent = ExternalEvent.Create(this);
+        }
+        public static void Initialize(UIControlledApplication application)
+        {
+            instance = new DocumentExternalEventHandler(application);
+        }
+        public static void Terminate()
+        {
+            instance = null;
+        }
+        private void Run()
+        {
+            // document must be set before the event runs; the check stops the update when it is
+            // not.
+            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(document, CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(198456));
+            new PGCHFNGELGLELMADGLEDOLLOCAMBOACOCOFM(document).DEDCJNCIECFAFJPGKAKFIILDGIIFHIGNNJID();
+        }
+        public void Execute(UIApplication application)
+        {
+            Run();
+        }
+        public string GetName()
+        {
+            return GetType().Name;
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI.Selection;
+using ScElectricalSystem.ElectroTags;
+using Melvemex.MiriNor.ScElectricalSystem.Electrofitting.Wires.WireExtension.RulesWireExtension.WireExtensionParameter.TagExtensionParameter;
+using Melvemex.MiriNor.Shared.Revit.BL.General;
+using Melvemex.MiriNor.Shared.Revit.DL.Parameters;
+
+namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
+{
+    /// <summary>
+    /// Filter out singleTags and SymbolIDTags.
+    /// </summary>
+    public class TagSelectionFilter : ISelectionFilter
+    {
+        #region Methods
+
+        /// <summary>
+        /// Only family instances that pass the shared filter can be picked, and tags whose type
+        /// holds a symbol ID or whose family is excluded by the family check are left out.
+        /// </summary>
+        public bool AllowElement(Element elem)
+        {
+            return elem is FamilyInstance && AEGBEIEHEBNGABNICLCILHALGFBGDDOMOLNP.Instance.PassesFilter(elem) && (!JLCOJAOLHFEJDPKMIADMGLDDCIJBMHJNDNIG.KKGPNBPALEINICIOHMLDHNEILNHDKOAHEODM((elem as FamilyInstance).Symbol) && !GALDIDEMFFCHHLAAPLOHPIFCPNHPPOACDNIL.IKHDFFCDIAPIMBKFOCLNOGMECBLLCDFDJIGB((elem as FamilyInstance).Symbol.Family));
+        }
+
+        /// <summary>
+        /// References (faces, edges) are never selectable; only whole elements.
+        /// </summary>
+        public bool AllowReference(Reference r, XYZ p)
+        {
+            return false;
+        }
+        #endregion
+    }
+}

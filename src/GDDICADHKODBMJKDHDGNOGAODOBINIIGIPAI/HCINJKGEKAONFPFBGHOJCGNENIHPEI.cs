@@ -1,0 +1,20 @@
+using System.IO;
+using Autodesk.Revit.DB;
+using Melvemex.Revit.Utils.Extensions;
+using Melvemex.Revit.Utils.MEP;
+
+namespace GDDICADHKODBMJKDHDGNOGAODOBINIIGIPAI
+{
+    public interface IObjectWriter
+    {
+        /// <summary>
+        /// Writes value to the supplied TextWriter using the given context.
+        /// </summary>
+        void Write(IFEOPHPGALAFCMPFFHNMCDKKPNPAFKHHEOHJ context, object value, TextWriter writer);
+    }
+
+    public interface IMemberWriter
+    {
+        void Write(BIKHNKOPJPIINIGGHEHJKEAHOBIAPLMIMGBG context, object value, TextWriter writer);
+    }
+}

@@ -1,0 +1,83 @@
+using System;
+
+namespace HDHJIDLFMJLDGNBMOABJLCDDBJJJACPBAOHD;
+
+/// <summary>
+/// Hosts the sign-in status window as a WPF child of a native owner window, marshalling every
+/// window call onto the window's dispatcher.
+/// </summary>
+public class LoginWindowHost : DMMIOEPOLFLGIOHOKHHEDBHBEHNLPEGCCAIF
+{
+	private readonly IntPtr ownerHandle;
+
+	private readonly HCEDJPKDLNDOFEILFEMFFAEIDAEMGAJAKACC.DFPAFMHGDDOJOPJHIKDJPAOKPHHJJGBBGOPI viewModel;
+
+	private readonly IPMOOCHDPDOOMJNPJEFBBNDAEDKJFFADEADO.KHCOCOBJDIDHPNMCMCIDHKHNOFLIBBINPDFC window;
+
+	public LoginWindowHost(IntPtr owner)
+	{
+		PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
+		// A zero handle is rejected because the window must have a real owner to stay above the
+		// host application.
+		if (owner == IntPtr.Zero)
+		{
+			throw new ArgumentOutOfRangeException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(268844));
+		}
+		ownerHandle = owner;
+		window = new IPMOOCHDPDOOMJNPJEFBBNDAEDKJFFADEADO.KHCOCOBJDIDHPNMCMCIDHKHNOFLIBBINPDFC();
+		viewModel = new HCEDJPKDLNDOFEILFEMFFAEIDAEMGAJAKACC.DFPAFMHGDDOJOPJHIKDJPAOKPHHJJGBBGOPI();
+		window.DataContext = viewModel;
+		// Owner is set through the interop helper since the host is a native handle, not a WPF
+		// Window.
+		new System.Windows.Interop.WindowInteropHelper(window).Owner = owner;
+	}
+
+	public event EventHandler NOLKJFMFFABANBOJCEGGLEMJDFJLBFKECJIG;
+
+	public void LGNEEBLFCFGJNJKEBMEOPBFFKIMMPMLLKNBI()
+	{
+		// The window is closed before the owner handle is passed on, so the call on the next line
+		// runs after the window is gone.
+		window.Dispatcher.Invoke(new Action(CloseWindow));
+		BGNECBBHPCHLFNPPKCCOLADDNCOLNLJJLCKD.IAMBKKJKMMBPECJOKAJOCINPHJLMANNKBJIM.MEHAHDJKGPJHNDEKLLAPAPHGJACNHKEEKGNM(ownerHandle);
+	}
+
+	public void NLMKEACKPGOKJDGAMEPABCEHHGJBEDEHKJCF()
+	{
+		window.Dispatcher.Invoke(new Action(UpdateViewModel));
+	}
+
+	public void EMMGHGJPFNJNKDHECHNHMEODDFBNFNMAHLOI()
+	{
+		// Skips the show when already visible so OnWindowClosed is not subscribed twice.
+		if (!window.IsVisible)
+		{
+			window.Dispatcher.Invoke(new Action(ShowWindow));
+		}
+	}
+
+	private void OnWindowClosed(object sender, EventArgs e)
+	{
+		NOLKJFMFFABANBOJCEGGLEMJDFJLBFKECJIG?.Invoke(this, new EventArgs());
+	}
+
+	private void CloseWindow()
+	{
+		// Unsubscribing first means a close requested by code never raises the closed event; only
+		// a user close does.
+		window.Closed -= OnWindowClosed;
+		window.Close();
+	}
+
+	private void UpdateViewModel()
+	{
+		viewModel.NLMKEACKPGOKJDGAMEPABCEHHGJBEDEHKJCF();
+	}
+
+	private void ShowWindow()
+	{
+		// Subscribed just before showing, matching the removal in CloseWindow.
+		window.Closed += OnWindowClosed;
+		window.Show();
+	}
+}

@@ -1,0 +1,368 @@
+using AIMLFJOHBNALIPLLMGACMPMJCGBOGIAOPPGC;
+using System;
+using System.IO;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+
+namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
+{
+	public static class ABMCJMMPKNPIBGONFCKJJELBDJLFCFFOLKAG
+	{
+		private static DOCAPLNJNKJAELFEHFLLLNIADELJNBPJEPAP executingAssemblyContext;
+
+		/// <summary>
+		/// ThreadStatic gives each thread its own slot. Threads that run lookups at the same time
+		/// therefore do not overwrite each other's calling-module context. The slot is null on a
+		/// thread until that thread makes its first lookup.
+		/// </summary>
+		[ThreadStatic]
+		internal static CEKOENHIDAJKBOHIJGBPPGFOBCNGHMPANDKG NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII;
+
+		/// <summary>
+		/// Reads and writes go to the active provider. After a provider swap, this therefore
+		/// reports and changes the new provider's language, not the previous one.
+		/// </summary>
+		public static string LanguageCurrent
+		{
+			get
+			{
+				return LanguageInstance.LanguageCurrent;
+			}
+			set
+			{
+				LanguageInstance.LanguageCurrent = value;
+			}
+		}
+
+		/// <summary>
+		/// Kept separately so that a null passed to KGGAKPBGFAJOADBOFGKOJALCNJODAEBPCEJK can fall
+		/// back to it.
+		/// </summary>
+		private static readonly EBFGBNLMOHFIPHHNBCINEBGNNICBHOOILFIF defaultLanguageInstance;
+
+		private static EBFGBNLMOHFIPHHNBCINEBGNNICBHOOILFIF languageInstance;
+
+		private static EBFGBNLMOHFIPHHNBCINEBGNNICBHOOILFIF LanguageInstance
+		{
+			get
+			{
+				return languageInstance;
+			}
+			set
+			{
+				languageInstance = value;
+			}
+		}
+
+		/// <summary>
+		/// The call on the next line runs before the default provider is built, so it has completed
+		/// by the time any provider exists. Afterwards the default provider becomes the active one,
+		/// which means LanguageInstance is never null after type initialization.
+		/// </summary>
+		static ABMCJMMPKNPIBGONFCKJJELBDJLFCFFOLKAG()
+		{
+			PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
+			defaultLanguageInstance = new BMOMGOJDPAOLKHFGEEPGNFEEDPPCDJOLNFFA();
+			languageInstance = defaultLanguageInstance;
+		}
+
+		/// <summary>
+		/// Plugs in a replacement text provider. Passing null restores the built-in default instead
+		/// of leaving no provider, so later lookups cannot hit a null instance. The swap is a plain
+		/// static write and is seen by all threads.
+		/// </summary>
+		public static void KGGAKPBGFAJOADBOFGKOJALCNJODAEBPCEJK(EBFGBNLMOHFIPHHNBCINEBGNNICBHOOILFIF instance)
+		{
+			if (instance == null)
+			{
+				LanguageInstance = defaultLanguageInstance;
+			}
+			else
+			{
+				LanguageInstance = instance;
+			}
+		}
+
+		/// <summary>
+		/// NoInlining keeps this method as its own stack frame. If it were inlined into the caller,
+		/// GetCallingAssembly would report the caller's caller, and the wrong module's language
+		/// file would be chosen. Every public lookup below carries the same attribute for this
+		/// reason.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static int EJBNJNHCHIDGIPGEAJDIAELPJLGHFDGOPKNN(string key)
+		{
+			// The per-thread context must be set before delegating, because the provider call on
+			// the next line runs with whatever context this thread holds at that moment.
+			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			return LanguageInstance.EJBNJNHCHIDGIPGEAJDIAELPJLGHFDGOPKNN(key);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ MAGBFPDDEGFPLLGIOHCDNAGEGKJCBCKOKDLE(string key)
+		{
+			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			return LanguageInstance.MAGBFPDDEGFPLLGIOHCDNAGEGKJCBCKOKDLE(key);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static bool IOOJGDAEBPKLEGFDNCPDFNGJGCDBMDAHPGCC(string key, ref int id)
+		{
+			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			return LanguageInstance.IOOJGDAEBPKLEGFDNCPDFNGJGCDBMDAHPGCC(key, ref id);
+		}
+
+		/// <summary>
+		/// Number-based lookup that always passes true for the flag. The overloads with
+		/// MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP let the caller choose that flag.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static string FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(int id)
+		{
+			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			return LanguageInstance.MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(id, true);
+		}
+
+		/// <summary>
+		/// The values are handed to the provider, which fills them into the text looked up by
+		/// number.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static string FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(int id, params object[] parameters)
+		{
+			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			return LanguageInstance.MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(id, true, parameters);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static string FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(int id, object arg1)
+		{
+			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			return LanguageInstance.MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(id, true, arg1);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static string FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(int id, object arg1, object arg2)
+		{
+			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			return LanguageInstance.MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(id, true, arg1, arg2);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static string FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(int id, object arg1, object arg2, object arg3)
+		{
+			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			return LanguageInstance.MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(id, true, arg1, arg2, arg3);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static string FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(int id, object arg1, object arg2, object arg3, object arg4)
+		{
+			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			return LanguageInstance.MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(id, true, arg1, arg2, arg3, arg4);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static string FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(int id, object arg1, object arg2, object arg3, object arg4, object arg5)
+		{
+			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			return LanguageInstance.MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(id, true, arg1, arg2, arg3, arg4, arg5);
+		}
+
+		/// <summary>
+		/// Try-style lookup. The bool result reports whether the provider resolved the number, and
+		/// the provider may write the text into the ref argument.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static bool DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(int id, ref string text)
+		{
+			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			return LanguageInstance.DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(id, ref text);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static bool DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(int id, bool option, ref string text)
+		{
+			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			return LanguageInstance.DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(id, option, ref text);
+		}
+
+		/// <summary>
+		/// Try-style lookup by key. The ref argument receives whatever text the provider writes.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static bool LMGDFBPOIOEONLFCEAGEIEDFCCANCFJALPAP(string key, ref string text)
+		{
+			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			return LanguageInstance.LMGDFBPOIOEONLFCEAGEIEDFCCANCFJALPAP(key, ref text);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static bool LMGDFBPOIOEONLFCEAGEIEDFCCANCFJALPAP(string key, bool option, ref string text)
+		{
+			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			return LanguageInstance.LMGDFBPOIOEONLFCEAGEIEDFCCANCFJALPAP(key, option, ref text);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static string LMGDFBPOIOEONLFCEAGEIEDFCCANCFJALPAP(string key)
+		{
+			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			return LanguageInstance.LMGDFBPOIOEONLFCEAGEIEDFCCANCFJALPAP(key);
+		}
+
+		/// <summary>
+		/// Lookup by key together with an index. The key and index are passed through unchanged to
+		/// the provider.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static bool FKDELHDIMPFMPBNACNCAHINLBMOLOGIOAGCK(string key, int index, ref string text)
+		{
+			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			return LanguageInstance.FKDELHDIMPFMPBNACNCAHINLBMOLOGIOAGCK(key, index, ref text);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static bool FKDELHDIMPFMPBNACNCAHINLBMOLOGIOAGCK(string key, int index, bool option, ref string text)
+		{
+			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			return LanguageInstance.FKDELHDIMPFMPBNACNCAHINLBMOLOGIOAGCK(key, index, option, ref text);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static string FKDELHDIMPFMPBNACNCAHINLBMOLOGIOAGCK(string key, int index)
+		{
+			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			return LanguageInstance.FKDELHDIMPFMPBNACNCAHINLBMOLOGIOAGCK(key, index);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static string FKDELHDIMPFMPBNACNCAHINLBMOLOGIOAGCK(string key, int index, params object[] parameters)
+		{
+			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			return LanguageInstance.FKDELHDIMPFMPBNACNCAHINLBMOLOGIOAGCK(key, index, parameters);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static string NOPDGGGFLABPOPPJDOBDKABNJIJJMODCPEDP(string key, int index, bool option)
+		{
+			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			return LanguageInstance.NOPDGGGFLABPOPPJDOBDKABNJIJJMODCPEDP(key, index, option);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static string NOPDGGGFLABPOPPJDOBDKABNJIJJMODCPEDP(string key, int index, bool option, params object[] parameters)
+		{
+			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			return LanguageInstance.NOPDGGGFLABPOPPJDOBDKABNJIJJMODCPEDP(key, index, option, parameters);
+		}
+
+		/// <summary>
+		/// Lookup by key within the given section, passed through unchanged to the provider.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static bool BDEJHJPEAPHOHIOJCEDAHILAMBINGMPLCOGG(string key, string section, ref string text)
+		{
+			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			return LanguageInstance.BDEJHJPEAPHOHIOJCEDAHILAMBINGMPLCOGG(key, section, ref text);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static bool BDEJHJPEAPHOHIOJCEDAHILAMBINGMPLCOGG(string key, string section, bool option, ref string text)
+		{
+			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			return LanguageInstance.BDEJHJPEAPHOHIOJCEDAHILAMBINGMPLCOGG(key, section, option, ref text);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static string BDEJHJPEAPHOHIOJCEDAHILAMBINGMPLCOGG(string key, string section)
+		{
+			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			return LanguageInstance.BDEJHJPEAPHOHIOJCEDAHILAMBINGMPLCOGG(key, section);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static string NKEOBAFFFECCCDIHLEKKBFJMBOIEJAOONKJI(string key, string section, bool option)
+		{
+			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			return LanguageInstance.NKEOBAFFFECCCDIHLEKKBFJMBOIEJAOONKJI(key, section, option);
+		}
+
+		/// <summary>
+		/// Same as FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK, but the caller supplies the flag instead
+		/// of it being fixed at true.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static string MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(int id, bool option)
+		{
+			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			return LanguageInstance.MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(id, option);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static string MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(int id, bool option, object arg1)
+		{
+			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			return LanguageInstance.MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(id, option, arg1);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static string MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(int id, bool option, object arg1, object arg2)
+		{
+			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			return LanguageInstance.MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(id, option, arg1, arg2);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static string MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(int id, bool option, object arg1, object arg2, object arg3)
+		{
+			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			return LanguageInstance.MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(id, option, arg1, arg2, arg3);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static string MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(int id, bool option, object arg1, object arg2, object arg3, object arg4)
+		{
+			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			return LanguageInstance.MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(id, option, arg1, arg2, arg3, arg4);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static string MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(int id, bool option, object arg1, object arg2, object arg3, object arg4, object arg5)
+		{
+			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			return LanguageInstance.MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(id, option, arg1, arg2, arg3, arg4, arg5);
+		}
+
+		/// <summary>
+		/// Picks the language context for the module that made the call. A module gets a
+		/// file-name-based context in two cases: it is this assembly itself, or it is marked with
+		/// IEBCACCKELKIFPENEHHDOFKDLHBAKDEJHJPC. Any other module is wrapped as an assembly object.
+		/// </summary>
+		private static CEKOENHIDAJKBOHIJGBPPGFOBCNGHMPANDKG GetAssemblyContext(Assembly assembly)
+		{
+			// When a cached context exists, it is returned without examining the assembly
+			// argument.
+			if (executingAssemblyContext != null)
+			{
+				return executingAssemblyContext;
+			}
+			// Only this assembly's context is cached. It is keyed by the file name without
+			// extension, so for example "Tools.dll" becomes "Tools".
+			if (assembly == Assembly.GetExecutingAssembly())
+			{
+				executingAssemblyContext = new DOCAPLNJNKJAELFEHFLLLNIADELJNBPJEPAP(Path.GetFileNameWithoutExtension(Assembly.GetExecutingAssembly().Location));
+				return executingAssemblyContext;
+			}
+			else if (assembly.GetCustomAttribute<IEBCACCKELKIFPENEHHDOFKDLHBAKDEJHJPC>() != null)
+			{
+				// Marked assemblies get a new context object on every call; it is not cached.
+				return new DOCAPLNJNKJAELFEHFLLLNIADELJNBPJEPAP(Path.GetFileNameWithoutExtension(assembly.Location));
+			}
+			else
+			{
+				return new OEFKIHFDGCNOENCCFPCFCLNEFNALHMPFMPHK(assembly);
+			}
+		}
+	}
+}

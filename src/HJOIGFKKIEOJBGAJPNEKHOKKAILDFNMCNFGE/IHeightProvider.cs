@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
+{
+	public interface IHeightProvider
+	{
+		double GetHeight(FamilyInstance familyInstance);
+	}
+}

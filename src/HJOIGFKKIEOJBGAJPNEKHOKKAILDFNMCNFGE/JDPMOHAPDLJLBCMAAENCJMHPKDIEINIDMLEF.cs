@@ -1,0 +1,101 @@
+using Autodesk.Revit.DB;
+using System;
+using System.Linq;
+
+namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
+{
+    public class JDPMOHAPDLJLBCMAAENCJMHPKDIEINIDMLEF : HDDLJNECDOHBFMBEBDKLNBMJGKAFCOFNIKII
+    {
+        #region Declarations
+
+        /// <summary>
+        /// The current Revit document.
+        /// </summary>
+        private readonly Document document;
+
+        #endregion
+        #region Constructors
+
+
+        public JDPMOHAPDLJLBCMAAENCJMHPKDIEINIDMLEF(Document document)
+        {
+            this.document = document ?? throw new ArgumentNullException(nameof(document));
+        }
+
+        #endregion
+        #region Public methods
+
+
+        /// <summary>
+        /// Returns the height of the fitting's location above its level, in the units of the
+        /// location point, by subtracting the level's converted project elevation from the
+        /// location's Z.
+        /// </summary>
+        public double CELHLFBJPHOGLMMKDPBILDOGIFMCJCCDNGLM(FamilyInstance familyInstance)
+        {
+            var level = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.JMOKMFDMKJJEMDKPNBEFAEEDHPCDEGNEKCAE(familyInstance);
+
+            // The level is looked up in a fixed order: the instance's own level, then its host's
+            // level, then the nearest level below the fitting.
+            if (level == null)
+            {
+                level = GetHostLevel(familyInstance);
+            }
+
+            if (level == null)
+            {
+                level = GetLevelBelow(MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.PFEOKFBJEFHLKBGPKODEBGMFCJCIGLJNMCOD(familyInstance).Z);
+            }
+
+            if (level == null)
+            {
+                // Reached only when none of the three lookups found a level, for example when
+                // every level lies at or above the fitting.
+                throw new FHBIMKPIINIIABMLIGBBMMDGFBJPGJABFIFC.ODGLIELJCNPFIHEBAMNKKPCIMFDALDCCIOOA(1397883122);
+            }
+
+            var levelElevation = DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.KHBLKJLAJAECLKJOFPMFEFMAGJKBDGDPDFIB.DAAEIFPKBGGAILFNLOBKCAGMMJLNNHJFEAKL(level.ProjectElevation);
+
+            return MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.PFEOKFBJEFHLKBGPKODEBGMFCJCIGLJNMCOD(familyInstance).Z - levelElevation;
+        }
+
+        /// <summary>
+        /// Picks the highest level whose project elevation lies strictly below the converted
+        /// elevation, and returns null when there is no such level.
+        /// </summary>
+        private Level GetLevelBelow(double elevation)
+        {
+            return MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.JJHENNOBFBDEJNBJHGEIJDEADCGFMOIAEGEJ
+                .DJDOEOKFNFNJHKONIBLEFIEEGMDHBHHEFFGK<Level>(document)
+                .OrderBy(
+                    item => item.ProjectElevation)
+                .ToList()
+                .Where(item => item.ProjectElevation < DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.KHBLKJLAJAECLKJOFPMFEFMAGJKBDGDPDFIB.MMJFIAPEGHDDLGIHIIGEBBBONPANEJJMCLCI(elevation))
+                .LastOrDefault();
+        }
+
+        private Level GetHostLevel(FamilyInstance familyInstance)
+        {
+            Level level = null;
+            var host = familyInstance.Host;
+
+            if (host != null)
+            {
+                level = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.JMOKMFDMKJJEMDKPNBEFAEEDHPCDEGNEKCAE(host);
+
+                // An MEP curve host may have no level through the general lookup, so its reference
+                // level is used instead.
+                if (level == null &&
+                    host is MEPCurve)
+                {
+                    level = (host as MEPCurve).ReferenceLevel;
+                }
+            }
+
+            return level;
+        }
+
+        #endregion
+
+    }
+}

@@ -1,0 +1,109 @@
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
+{
+    public class PECCIDAMCIHMAGIICEEDGMJHEHHJDGIFONHC : ABDEDENJGBMLCFLMPDJOEEMMKFMKFGCMJIEH
+    {
+        #region Declarations
+
+        private readonly UIApplication uiApplication;
+        private Action<object, List<Element>> elementsPlacedCallback;
+        private Action<object> placementFinishedCallback;
+
+        #endregion
+        #region Constructors
+
+        public PECCIDAMCIHMAGIICEEDGMJHEHHJDGIFONHC(
+            UIApplication uiApplication)
+        {
+            if (uiApplication == null)
+            {
+                throw new ArgumentNullException(nameof(uiApplication));
+            }
+            this.uiApplication = uiApplication;
+        }
+
+        #endregion
+        #region Public methods
+
+
+        /// <summary>
+        /// Stores both callbacks and starts a placement; the callbacks are replaced on each call,
+        /// so a later call overrides the callbacks of one still running.
+        /// </summary>
+        public void NEDCILKFNNIJDPGGGHOINHPGHKBPAHNMNDLH(
+            ElementType elementType,
+            bool option,
+            object data,
+            Action<object, List<Element>> elementsPlaced,
+            Action<object> placementFinished)
+        {
+            if (elementType == null)
+            {
+                throw new ArgumentNullException(nameof(elementType));
+            }
+            if (data == null)
+            {
+                throw new ArgumentNullException(nameof(data));
+            }
+            if (elementsPlaced == null)
+            {
+                throw new ArgumentNullException(nameof(elementsPlaced));
+            }
+            if (placementFinished == null)
+            {
+                throw new ArgumentNullException(nameof(placementFinished));
+            }
+
+            elementsPlacedCallback = elementsPlaced;
+            placementFinishedCallback = placementFinished;
+
+            var placement = new NPKOOFIFGMHOMICIDKMEPICFNEOCNMGGCFAD.EGICPPAGOBPNKPOCGDFFCHEPJJNMMGPHDPDH(
+                uiApplication, elementType, option, data);
+
+            // This is called again on the placement when a completed round yields elements, before
+            // the finished callback runs.
+            placement.BHICEBDGAEHKCGGNBBLLMINCIEHLJCCBHFHN();
+
+            placement.GBMMBIFIDLPLHLMPMMIHAKCLAMLNBPLPHOJF(OnPlacementCompleted);
+        }
+
+        /// <summary>
+        /// Every round reports its elements, even an empty list; only a round that placed elements
+        /// ends the placement and raises the finished callback.
+        /// </summary>
+        private void OnPlacementCompleted(
+            object sender,
+            NPKOOFIFGMHOMICIDKMEPICFNEOCNMGGCFAD.KPFNOFDODJEAFOCMPJACGJMCKHHFPBKKLIJB args)
+        {
+            elementsPlacedCallback(
+                args.Data,
+                args.LstElements);
+
+            NPKOOFIFGMHOMICIDKMEPICFNEOCNMGGCFAD.EGICPPAGOBPNKPOCGDFFCHEPJJNMMGPHDPDH placement;
+
+            // Relies on the sender being the placement created above; any other sender leaves this
+            // null and the calls below would throw.
+            placement = sender as NPKOOFIFGMHOMICIDKMEPICFNEOCNMGGCFAD.EGICPPAGOBPNKPOCGDFFCHEPJJNMMGPHDPDH;
+
+            if (args.LstElements.Any())
+            {
+                placement.BHICEBDGAEHKCGGNBBLLMINCIEHLJCCBHFHN();
+
+                placementFinishedCallback(args.Data);
+                return;
+            }
+
+            // With no elements placed, the handler is passed to the placement again so the next
+            // completion comes back here.
+            placement.DDKPANGMDENHKFCJELNCPMJJOFFEALBDFNJA(OnPlacementCompleted);
+        }
+
+        #endregion
+
+    }
+}

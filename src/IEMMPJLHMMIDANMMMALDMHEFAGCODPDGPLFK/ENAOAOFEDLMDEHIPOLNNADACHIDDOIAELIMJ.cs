@@ -1,0 +1,4 @@
+namespace IEMMPJLHMMIDANMMMALDMHEFAGCODPDGPLFK
+{
+	public delegate void MessageEventHandler(object sender, MKFKFODKBNBIFLFKIKAJOKBABJJDNOKCGDBK e);
+}

@@ -1,0 +1,4 @@
+namespace IEMMPJLHMMIDANMMMALDMHEFAGCODPDGPLFK
+{
+	public delegate void StatusEventHandler(object sender, CAINLEDMNPONFICKIGDFIKCOBGBEJJOGGFDF e);
+}

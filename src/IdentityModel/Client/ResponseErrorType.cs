@@ -1,0 +1,14 @@
+namespace IdentityModel.Client
+{
+	/// <summary>
+	/// None means the response carried no error.
+	/// </summary>
+	public enum ResponseErrorType
+	{
+		None,
+		Protocol,
+		Http,
+		Exception,
+		PolicyViolation
+	}
+}

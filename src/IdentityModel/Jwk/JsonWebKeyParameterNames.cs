@@ -1,0 +1,7 @@
+namespace IdentityModel.Jwk
+{
+	public static class JsonWebKeyParameterNames
+	{
+		public const string X = "x";
+	}
+}

@@ -1,0 +1,8 @@
+namespace IdentityModel.OidcClient.Browser
+{
+	public enum DisplayMode
+	{
+		Visible,
+		Hidden
+	}
+}

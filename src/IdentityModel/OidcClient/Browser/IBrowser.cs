@@ -1,0 +1,9 @@
+using System.Threading.Tasks;
+
+namespace IdentityModel.OidcClient.Browser
+{
+	public interface IBrowser
+	{
+		Task<BrowserResult> InvokeAsync(BrowserOptions options);
+	}
+}

@@ -1,0 +1,12 @@
+using log4net.Core;
+
+namespace JDHJJHJNHMPDDBMPJFELIPJPJEBNMJJBKCOC
+{
+	/// <summary>
+	/// Batch overload of the event appender.
+	/// </summary>
+	public interface IBulkEventAppender : IEventAppender
+	{
+		void DoAppend(ami[] loggingEvents);
+	}
+}

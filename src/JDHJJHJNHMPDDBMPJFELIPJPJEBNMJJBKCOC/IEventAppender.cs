@@ -1,0 +1,13 @@
+using log4net.Core;
+
+namespace JDHJJHJNHMPDDBMPJFELIPJPJEBNMJJBKCOC
+{
+	public interface IEventAppender
+	{
+		void Close();
+
+		void DoAppend(ami loggingEvent);
+
+		string Name { get; set; }
+	}
+}

@@ -1,0 +1,37 @@
+using System;
+using System.Windows;
+using DevExpress.Data;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
+using Autodesk.Revit.Attributes;
+
+namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
+{
+    public class GHKAPONJBNDJACHKMAMDEFGOBEAOJOPMDGIM : JKIOHOHKDONNCFBHCCLFPIHBPCMOIGAGPENN
+    {
+		public GHKAPONJBNDJACHKMAMDEFGOBEAOJOPMDGIM(Autodesk.Revit.DB.Family family, Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.FrameProperties properties, bool flag, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.APLABDKMHFPAAKNMMLPEABKDALOFGNPHENJK settings) : base(family, properties, flag, settings)
+		{
+			PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
+		}
+		
+		/// <summary>
+		/// Sets up a frame symbol inside a wrapped document operation: it rotates the frame
+		/// geometry by pi, then writes the gang count and the GTIN.
+		/// </summary>
+		public override void DOHIDLIPBHFAMACKPJPIBCBDHLNMEPKOJANB(Autodesk.Revit.DB.FamilySymbol symbol)
+		{
+			EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.PNLDDNOBBHPCNKHHHJJAHAFNGFJMKCHHHJKO symbolEditor = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.PNLDDNOBBHPCNKHHHJJAHAFNGFJMKCHHHJKO(symbol);
+			// The message text is looked up by numeric id and is used as the label for the wrapped
+			// operation.
+			string message = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(248222);
+			MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(symbol.Document, message, BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE.PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC.None, () =>
+			{
+				// Rotates by half a turn (pi radians) so the frame faces the opposite way from the
+				// other variant.
+				HCGKHJKFAGMGEIPLGICLGPCKPMNLOBEPIOKH(symbolEditor, LMFEHIAHFEDBOBPJBKJMGBPODCBHAOGDJMHD, JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL, Math.PI);
+				symbolEditor.APKBAKEGBIEPIDNGHBINPFDGMPEKKHFOBNOO(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.NumberOfGangs);
+				symbolEditor.IEAKLLBEFOCDBDDLMHOFNPEIEEHGGAGHGNIH(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.GTIN);
+			}, null, null);
+		}
+	}
+}

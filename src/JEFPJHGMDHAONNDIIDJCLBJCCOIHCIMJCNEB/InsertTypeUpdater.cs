@@ -1,0 +1,78 @@
+using System;
+using System.Diagnostics.CodeAnalysis;
+using System.Runtime.CompilerServices;
+using JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB;
+using Autodesk.Revit.DB;
+using MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL = LGFNKPNOIMHMMOJPJGBPOIPMFNALOPOPDBDE.MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL;
+using Autodesk.Revit.DB.ExtensibleStorage;
+using ALUM.CommandManagement;
+using ALUM.Views;
+using ALUM.Views.ViewModel;
+using AdWin = global::Autodesk.Windows;
+namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
+{
+	/// <summary>
+	/// Writes an insert's catalogue data into the component type named by FamilySymbolName. A null
+	/// properties object throws ArgumentNullException in the constructor.
+	/// </summary>
+	public class InsertTypeUpdater : EHHLCEEFPBIGFFCIENJBLLGLKFGNIHCMLIOH
+	{
+		private readonly Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.InsertProperties insertProperties;
+		public InsertTypeUpdater(Autodesk.Revit.DB.Family family, Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.InsertProperties properties, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.APLABDKMHFPAAKNMMLPEABKDALOFGNPHENJK context) : base(family, context)
+		{
+			PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
+			this.insertProperties = properties ?? throw new ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(248366));
+		}
+
+		/// <summary>
+		/// The base class picks which type of the family is updated by this name.
+		/// </summary>
+		protected override string FamilySymbolName
+		{
+			get
+			{
+				return this.insertProperties.FamilySymbolName;
+			}
+		}
+
+		public override void DOHIDLIPBHFAMACKPJPIBCBDHLNMEPKOJANB(Autodesk.Revit.DB.FamilySymbol familySymbol)
+		{
+			InsertTypeUpdater.ParameterAssignment assignment = new InsertTypeUpdater.ParameterAssignment();
+			assignment.owner = this;
+			assignment.writer = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.OLOBKDMJLOFGPKCAOJEKMOPDKCBFLPCNKGBH(familySymbol);
+			string transactionName = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(248222);
+			// The writes are grouped in one wrapped model change on the type's document, under the
+			// same change name that the other two updaters use.
+			MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(familySymbol.Document, transactionName, BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE.PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC.None, new Action(assignment.Apply), null, null);
+		}
+
+		private sealed class ParameterAssignment
+		{
+			public EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.OLOBKDMJLOFGPKCAOJEKMOPDKCBFLPCNKGBH writer;
+			public InsertTypeUpdater owner;
+			public ParameterAssignment()
+			{
+				PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
+			}
+
+			internal void Apply()
+			{
+				this.writer.DCAMLGPNEIEMCODAILEHKLBKOMMFCNFOIEAL(this.owner.insertProperties.Manufacturer);
+				this.writer.BEIKNFPHHEADEJCLFKBFIPEJCBOBBKGGKOLE(this.owner.insertProperties.ArticleDescription);
+				this.writer.BOPIDMIBDNIFHAAAPKKNHHFKICNDOLPLEHEA(this.owner.insertProperties.ArticleDescription);
+				this.writer.IEAKLLBEFOCDBDDLMHOFNPEIEEHGGAGHGNIH(this.owner.insertProperties.GTIN);
+				this.writer.EENJNFDBEPPFPMAIJDCDHFFCINJANGFDACMN(this.owner.insertProperties.GLN);
+				this.writer.MHHIENHCFBMEJMOIHIGAOADKAALKMPJDFGIF(this.owner.insertProperties.ETIM);
+				this.writer.LPEBOCPLNENMPPAHBNGDIOOJJENBNMGNJLOG(this.owner.insertProperties.ManufacturerArticleNumber);
+				this.writer.EEAPFBGIBHKNJCLOPAMMDODKKAGLPBBPBDIL(this.owner.insertProperties.ManufacturerURL);
+				this.writer.PEJHPIKMHJOILCBJJFIPIACDGDOOLJBIENMD(this.owner.insertProperties.ManufacturerType);
+				this.writer.KGOMBMMACFIIKMHKFCDCLOAOPPMLGICJMMOJ(this.owner.insertProperties.Width);
+				this.writer.OEOJNKKHKFGDLECDGPFOBNODIPDMIOAGLKDH(this.owner.insertProperties.Height);
+				this.writer.BOIEKKJNHPLELPIILHJFFENECDHBGEGCAHMB(this.owner.insertProperties.Depth);
+				// Only the insert writes a rounding radius, as the last value after Width, Height
+				// and Depth.
+				this.writer.IPBJHJFKMEAMOEKLKINHIDNPNIFCENKINDMD(this.owner.insertProperties.RoundingRadius);
+			}
+		}
+	}
+}

@@ -1,0 +1,124 @@
+namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
+{
+    /// <summary>
+    /// Fills a frame family type with product data, dimensions and placement angles taken from one
+    /// FrameProperties object, which is fixed at construction.
+    /// </summary>
+    public class JKIOHOHKDONNCFBHCCLFPIHBPCMOIGAGPENN : EHHLCEEFPBIGFFCIENJBLLGLKFGNIHCMLIOH
+    {
+        protected readonly Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.FrameProperties JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL;
+
+        protected readonly bool LMFEHIAHFEDBOBPJBKJMGBPODCBHAOGDJMHD;
+
+        /// <summary>
+        /// frameProperties must not be null; isHosted picks which angle set the placement step
+        /// writes.
+        /// </summary>
+        public JKIOHOHKDONNCFBHCCLFPIHBPCMOIGAGPENN(Autodesk.Revit.DB.Family family, Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.FrameProperties frameProperties, bool isHosted, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.APLABDKMHFPAAKNMMLPEABKDALOFGNPHENJK options) : base(family, options) {
+            PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
+            
+            // Checked here so a missing model fails at construction, not later inside the
+            // transaction.
+            if (frameProperties == null)
+            {
+                throw new System.ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(245272));
+            }
+            
+            JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL = frameProperties;
+            LMFEHIAHFEDBOBPJBKJMGBPODCBHAOGDJMHD = isHosted;
+        }
+
+        protected override string FamilySymbolName
+        {
+            get {
+                return JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.FamilySymbolName;
+            }
+        }
+
+        /// <summary>
+        /// Runs every write for this symbol through a single Wrap call, so the angles and the
+        /// product data are applied as one named change to the symbol's document.
+        /// </summary>
+        public override void DOHIDLIPBHFAMACKPJPIBCBDHLNMEPKOJANB(Autodesk.Revit.DB.FamilySymbol familySymbol)
+        {
+            var frameParameters = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.PNLDDNOBBHPCNKHHHJJAHAFNGFJMKCHHHJKO(familySymbol);
+            
+            string transactionName = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(248222);
+            
+            // The symbol's document is used for the transaction, while the material lookup below
+            // uses the family's document.
+            MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(
+                ((Autodesk.Revit.DB.Element)familySymbol).Document,
+                transactionName,
+                () => {
+                    // Angles go in first; 0.0 is the rotation a hosted frame keeps when it is not
+                    // vertical.
+                    HCGKHJKFAGMGEIPLGICLGPCKPMNLOBEPIOKH(frameParameters, LMFEHIAHFEDBOBPJBKJMGBPODCBHAOGDJMHD, JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL, 0.0);
+
+                    frameParameters.DCAMLGPNEIEMCODAILEHKLBKOMMFCNFOIEAL(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.Manufacturer);
+                    frameParameters.NALFFKEAIMPNBLBLHIPKKPBBEOKJNODDHENF(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.Series);
+                    frameParameters.OMHIGBBCGKOJOKMOPEBOKHOJGHAIPALCONIL(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.FrameType);
+                    // ArticleType feeds two setters and ArticleDescription feeds two, so both
+                    // parameters of each pair stay equal.
+                    frameParameters.OMEPLCJLOBBKIMOHFHMGPFJNAHJBCJFHMKKL(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.ArticleType);
+                    frameParameters.IIODGPCDDKAKAPGJOKHFFGEAMBMKHPPAIHMI(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.ArticleType);
+                    frameParameters.BEIKNFPHHEADEJCLFKBFIPEJCBOBBKGGKOLE(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.ArticleDescription);
+                    frameParameters.BOPIDMIBDNIFHAAAPKKNHHFKICNDOLPLEHEA(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.ArticleDescription);
+                    frameParameters.IEAKLLBEFOCDBDDLMHOFNPEIEEHGGAGHGNIH(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.GTIN);
+                    frameParameters.EENJNFDBEPPFPMAIJDCDHFFCINJANGFDACMN(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.GLN);
+                    frameParameters.MHHIENHCFBMEJMOIHIGAOADKAALKMPJDFGIF(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.ETIM);
+                    frameParameters.LPEBOCPLNENMPPAHBNGDIOOJJENBNMGNJLOG(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.ManufacturerArticleNumber);
+                    frameParameters.PEJHPIKMHJOILCBJJFIPIACDGDOOLJBIENMD(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.ManufacturerType);
+                    // The material value is first resolved against the family's document, and that
+                    // result is written rather than the raw model value.
+                    var material = new KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK.ECCEOMEGGBIMBDIIHIDBFNONCNOPCMLBGCGI(((Autodesk.Revit.DB.Element)Family).Document).GBHOKONJLIFEICGDPEFGLDONACNEECDEOFCO(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.Material);
+                    frameParameters.KECEHKFLHNBHCDDHJOCPMGNJMCKDPGIMFEPE(material);
+                    frameParameters.EEAPFBGIBHKNJCLOPAMMDODKKAGLPBBPBDIL(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.ManufacturerURL);
+                    frameParameters.APKBAKEGBIEPIDNGHBINPFDGMPEKKHFOBNOO(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.NumberOfGangs);
+                    frameParameters.KGOMBMMACFIIKMHKFCDCLOAOPPMLGICJMMOJ(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.Width);
+                    frameParameters.OEOJNKKHKFGDLECDGPFOBNODIPDMIOAGLKDH(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.Height);
+                    frameParameters.BOIEKKJNHPLELPIILHJFFENECDHBGEGCAHMB(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.Depth);
+                    frameParameters.IPBJHJFKMEAMOEKLKINHIDNPNIFCENKINDMD(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.RoundingRadius);
+                    frameParameters.KNBCALKMNEOHLIILOJCLHKCEHDCELJFIHHLN(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.GangWidth);
+                    frameParameters.OAOEIMAIIJCGEMBANMJMOCLLNBLILHGAHBOD(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.GangHeight);
+                    frameParameters.MKBNCGDBEPILJLBEHILENKKABDGMIMBCLNKL(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.RoundingGang);
+                    frameParameters.FPLKEDIAIILNMHGOAKDNEEMKKJPHBOBBHAMN(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.Thickness);
+                });
+        }
+
+        /// <summary>
+        /// Writes three angles in radians. 1.5707963267948966 is pi/2, a quarter turn. Hosted: the
+        /// first two angles are 0 and the third is pi/2 for vertical, else defaultRotation. Free:
+        /// the first angle is pi/2, the second is 0, and the third is pi/2 for vertical, else 0.
+        /// </summary>
+        protected void HCGKHJKFAGMGEIPLGICLGPCKPMNLOBEPIOKH(
+            EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.PNLDDNOBBHPCNKHHHJJAHAFNGFJMKCHHHJKO parameters,
+            bool isHosted,
+            Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.FrameProperties frameProperties,
+            double defaultRotation
+        )
+        {
+            // The hosted branch returns early, so the free-standing values below never overwrite
+            // it.
+            if (isHosted)
+            {
+                parameters.GMLIBPHAHJOKNLFEPFMFFOPCIIDKCKHLONLN(0d);
+                parameters.LOHJFHLADANNKMCJCDJJNAADCDFFKKIGJPLN(0d);
+
+                var hostedRotation = frameProperties.Orientation == Melvemex.SwitchRangeConfigurator.Shared.Enums.ElementOrientations.Vertical ? 1.5707963267948966d : defaultRotation;
+                
+                parameters.JILJPNFAIEJJKGMPHPBKKHFEOBGFMOGFKOEN(hostedRotation);
+                return;
+            }
+
+            // Unhosted frames get a fixed quarter turn here no matter what their orientation is.
+            parameters.GMLIBPHAHJOKNLFEPFMFFOPCIIDKCKHLONLN(1.5707963267948966d);
+            parameters.LOHJFHLADANNKMCJCDJJNAADCDFFKKIGJPLN(0d);
+
+            // For an unhosted frame defaultRotation is ignored, and a frame that is not vertical
+            // always gets 0.
+            var rotation = frameProperties.Orientation == Melvemex.SwitchRangeConfigurator.Shared.Enums.ElementOrientations.Vertical ? 1.5707963267948966d : 0d;
+            parameters.JILJPNFAIEJJKGMPHPBKKHFEOBGFMOGFKOEN(rotation);
+        }
+    }
+}

@@ -1,0 +1,62 @@
+using System;
+using Autodesk.Revit.DB;
+namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
+{
+    /// <summary>
+    /// Configures a spout family type. Spouts carry no orientation and add the series that junction
+    /// boxes do not write.
+    /// </summary>
+    public class KKKFAIFCFODIHPKGGMEIFEDGFGPIFDLNEBIB : EHHLCEEFPBIGFFCIENJBLLGLKFGNIHCMLIOH
+    {
+        private readonly Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.SpoutProperties spoutProperties;
+        public KKKFAIFCFODIHPKGGMEIFEDGFGPIFDLNEBIB(Autodesk.Revit.DB.Family family, Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.SpoutProperties properties, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.APLABDKMHFPAAKNMMLPEABKDALOFGNPHENJK converter)
+            : base(family, converter)
+        {
+            if (properties == null)
+            {
+                throw new ArgumentNullException("OOGNGFHFKECJNAFKILG");
+            }
+
+            this.spoutProperties = properties;
+        }
+
+        protected override string FamilySymbolName
+        {
+            get
+            {
+                return this.spoutProperties.FamilySymbolName;
+            }
+        }
+
+        /// <summary>
+        /// All parameter writes run inside one wrapped call on the symbol's document, so they are
+        /// applied together.
+        /// </summary>
+        public override void DOHIDLIPBHFAMACKPJPIBCBDHLNMEPKOJANB(Autodesk.Revit.DB.FamilySymbol familySymbol)
+        {
+            var parameters =
+                new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.NLNEKGNOGJKLJBKLNCNPEPIHPIHHPJPGHNGL(familySymbol);
+
+            MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(
+               familySymbol.Document,
+               "HLAKGBLCNEEHHDALOPP",
+               BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE.PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC.None,
+               () =>
+               {
+                   parameters.DCAMLGPNEIEMCODAILEHKLBKOMMFCNFOIEAL(this.spoutProperties.Manufacturer);
+                   parameters.OMEPLCJLOBBKIMOHFHMGPFJNAHJBCJFHMKKL(this.spoutProperties.ArticleType);
+                   parameters.IIODGPCDDKAKAPGJOKHFFGEAMBMKHPPAIHMI(this.spoutProperties.ArticleType);
+                   parameters.BEIKNFPHHEADEJCLFKBFIPEJCBOBBKGGKOLE(this.spoutProperties.ArticleDescription);
+                   parameters.BOPIDMIBDNIFHAAAPKKNHHFKICNDOLPLEHEA(this.spoutProperties.ArticleDescription);
+
+                   parameters.IEAKLLBEFOCDBDDLMHOFNPEIEEHGGAGHGNIH(this.spoutProperties.GTIN);
+                   parameters.EENJNFDBEPPFPMAIJDCDHFFCINJANGFDACMN(this.spoutProperties.GLN);
+                   parameters.MHHIENHCFBMEJMOIHIGAOADKAALKMPJDFGIF(this.spoutProperties.ETIM);
+                   parameters.EEAPFBGIBHKNJCLOPAMMDODKKAGLPBBPBDIL(this.spoutProperties.ManufacturerURL);
+                   parameters.NALFFKEAIMPNBLBLHIPKKPBBEOKJNODDHENF(this.spoutProperties.Series);
+               },
+               null,
+               null);
+        }
+    }
+}

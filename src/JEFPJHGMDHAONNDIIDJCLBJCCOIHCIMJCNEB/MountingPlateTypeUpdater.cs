@@ -1,0 +1,82 @@
+using System;
+using System.Diagnostics.CodeAnalysis;
+using System.Runtime.CompilerServices;
+using JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB;
+using Autodesk.Revit.DB;
+using MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL = LGFNKPNOIMHMMOJPJGBPOIPMFNALOPOPDBDE.MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL;
+using Autodesk.Revit.DB.ExtensibleStorage;
+using ALUM.CommandManagement;
+using ALUM.Views;
+using ALUM.Views.ViewModel;
+using AdWin = global::Autodesk.Windows;
+namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
+{
+	/// <summary>
+	/// Writes a mounting plate's catalogue data into the component type named by FamilySymbolName.
+	/// The properties object is required; a null one throws ArgumentNullException when the updater
+	/// is built.
+	/// </summary>
+	public class MountingPlateTypeUpdater : EHHLCEEFPBIGFFCIENJBLLGLKFGNIHCMLIOH
+	{
+		private readonly Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.MountingPlateProperties mountingPlateProperties;
+		public MountingPlateTypeUpdater(Autodesk.Revit.DB.Family family, Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.MountingPlateProperties properties, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.APLABDKMHFPAAKNMMLPEABKDALOFGNPHENJK context) : base(family, context)
+		{
+			PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
+			this.mountingPlateProperties = properties ?? throw new ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(248316));
+		}
+
+		/// <summary>
+		/// The base class selects the target type by this name. A name that matches no type leaves
+		/// the values with no type to go into.
+		/// </summary>
+		protected override string FamilySymbolName
+		{
+			get
+			{
+				return this.mountingPlateProperties.FamilySymbolName;
+			}
+		}
+
+		public override void DOHIDLIPBHFAMACKPJPIBCBDHLNMEPKOJANB(Autodesk.Revit.DB.FamilySymbol familySymbol)
+		{
+			MountingPlateTypeUpdater.ParameterAssignment assignment = new MountingPlateTypeUpdater.ParameterAssignment();
+			assignment.owner = this;
+			assignment.writer = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.EMBFKGINCDPGIODHMCHFANIHPFOHOKCAHFBD(familySymbol);
+			string transactionName = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(248222);
+			// Every write happens inside one wrapped model change on the type's document. Apply
+			// only runs when the wrapper calls it, so the owner and writer fields must be set
+			// before this call.
+			MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(familySymbol.Document, transactionName, BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE.PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC.None, new Action(assignment.Apply), null, null);
+		}
+
+		private sealed class ParameterAssignment
+		{
+			public EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.EMBFKGINCDPGIODHMCHFANIHPFOHOKCAHFBD writer;
+			public MountingPlateTypeUpdater owner;
+			public ParameterAssignment()
+			{
+				PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
+			}
+
+			internal void Apply()
+			{
+				// Unlike the floor probe, the plate writes neither Series nor ArticleType.
+				// ArticleDescription is still passed to two separate writer members.
+				this.writer.DCAMLGPNEIEMCODAILEHKLBKOMMFCNFOIEAL(this.owner.mountingPlateProperties.Manufacturer);
+				this.writer.BEIKNFPHHEADEJCLFKBFIPEJCBOBBKGGKOLE(this.owner.mountingPlateProperties.ArticleDescription);
+				this.writer.BOPIDMIBDNIFHAAAPKKNHHFKICNDOLPLEHEA(this.owner.mountingPlateProperties.ArticleDescription);
+				this.writer.IEAKLLBEFOCDBDDLMHOFNPEIEEHGGAGHGNIH(this.owner.mountingPlateProperties.GTIN);
+				this.writer.EENJNFDBEPPFPMAIJDCDHFFCINJANGFDACMN(this.owner.mountingPlateProperties.GLN);
+				this.writer.MHHIENHCFBMEJMOIHIGAOADKAALKMPJDFGIF(this.owner.mountingPlateProperties.ETIM);
+				this.writer.LPEBOCPLNENMPPAHBNGDIOOJJENBNMGNJLOG(this.owner.mountingPlateProperties.ManufacturerArticleNumber);
+				this.writer.EEAPFBGIBHKNJCLOPAMMDODKKAGLPBBPBDIL(this.owner.mountingPlateProperties.ManufacturerURL);
+				this.writer.PEJHPIKMHJOILCBJJFIPIACDGDOOLJBIENMD(this.owner.mountingPlateProperties.ManufacturerType);
+				// The dimensions are written after the text and code values, in the same order as
+				// the other updaters.
+				this.writer.KGOMBMMACFIIKMHKFCDCLOAOPPMLGICJMMOJ(this.owner.mountingPlateProperties.Width);
+				this.writer.OEOJNKKHKFGDLECDGPFOBNODIPDMIOAGLKDH(this.owner.mountingPlateProperties.Height);
+				this.writer.BOIEKKJNHPLELPIILHJFFENECDHBGEGCAHMB(this.owner.mountingPlateProperties.Depth);
+			}
+		}
+	}
+}

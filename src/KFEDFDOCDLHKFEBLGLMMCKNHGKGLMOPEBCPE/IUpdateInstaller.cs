@@ -1,0 +1,7 @@
+namespace KFEDFDOCDLHKFEBLGLMMCKNHGKGLMOPEBCPE
+{
+	internal interface IUpdateInstaller
+	{
+		void Install();
+	}
+}

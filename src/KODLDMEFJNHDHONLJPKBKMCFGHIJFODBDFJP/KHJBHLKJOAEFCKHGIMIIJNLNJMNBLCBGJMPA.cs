@@ -1,0 +1,4 @@
+namespace KODLDMEFJNHDHONLJPKBKMCFGHIJFODBDFJP
+{
+	public delegate void LoggerEventHandler(object sender, PGHNGAMANMFNKFHLHELAACPOEGGHDNGPGEFK e);
+}

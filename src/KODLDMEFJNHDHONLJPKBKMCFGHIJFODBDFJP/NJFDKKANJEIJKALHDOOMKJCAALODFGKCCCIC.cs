@@ -1,0 +1,4 @@
+namespace KODLDMEFJNHDHONLJPKBKMCFGHIJFODBDFJP
+{
+	public delegate void RepositoryEventHandler(object sender, PJKACFMLGBGNBNMLENGKKEHKECEEOGFFEPIO e);
+}

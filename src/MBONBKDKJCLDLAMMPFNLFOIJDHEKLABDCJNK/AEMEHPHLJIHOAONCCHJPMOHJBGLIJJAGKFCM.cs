@@ -1,0 +1,133 @@
+using System;
+using System.Collections;
+using System.Reflection;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+
+namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
+{
+	/// <summary>
+	/// Keyboard search and paging for a LookUpEdit; every action does nothing when the editor is
+	/// not a LookUpEdit or its data source is not an ICollection.
+	/// </summary>
+	public class AEMEHPHLJIHOAONCCHJPMOHJBGLIJJAGKFCM : CHMMBPJMHMJAJBEGPGDDGJHMMBIOKDOELCDL
+	{
+		public AEMEHPHLJIHOAONCCHJPMOHJBGLIJJAGKFCM(PopupBaseAutoSearchEdit edit)
+			: base(edit)
+		{
+		}
+
+		/// <summary>
+		/// Throws if the item type has no property of that name.
+		/// </summary>
+		private object GetPropertyValue(object source, string propertyName)
+		{
+			if (source == null)
+			{
+				return null;
+			}
+			return source.GetType().GetProperty(propertyName).GetValue(source, null);
+		}
+
+		private int GetCount()
+		{
+			LookUpEdit toolTipBaseAutoSearch = FBBHKHPDDPNLGJGNNMLOPMOLEHPNCPGJEHEL as LookUpEdit;
+			if (toolTipBaseAutoSearch == null)
+			{
+				return 0;
+			}
+			ICollection lookUpEditBaseComboDataSource = ((RepositoryItemLookUpEditBase)toolTipBaseAutoSearch.Properties).DataSource as ICollection;
+			if (lookUpEditBaseComboDataSource != null)
+			{
+				return lookUpEditBaseComboDataSource.Count;
+			}
+			return 0;
+		}
+
+		/// <summary>
+		/// Selects the first item whose display text starts with the search text and is not already
+		/// selected, so repeating a search steps to the next match.
+		/// </summary>
+		protected override void FHAIMPNGONBPFFBKAEALIEHNGMADMAIDALBN(string searchText, bool ignoreCase)
+		{
+			LookUpEdit toolTipBaseAutoSearch = FBBHKHPDDPNLGJGNNMLOPMOLEHPNCPGJEHEL as LookUpEdit;
+			if (toolTipBaseAutoSearch == null)
+			{
+				return;
+			}
+			ICollection lookUpEditBaseComboDataSource = ((RepositoryItemLookUpEditBase)toolTipBaseAutoSearch.Properties).DataSource as ICollection;
+			if (lookUpEditBaseComboDataSource == null)
+			{
+				return;
+			}
+			PBFMGBOGDMGCKJNEKDCHFGHEBDLAADJKBDJO(searchText);
+			int num = -1;
+			foreach (object o in lookUpEditBaseComboDataSource)
+			{
+				// num counts every item, including nulls, so it stays equal to the list index.
+				num++;
+				if (o != null)
+				{
+					object obj = GetPropertyValue(o, ((RepositoryItemLookUpEditBase)toolTipBaseAutoSearch.Properties).DisplayMember);
+					string text = (obj == null) ? string.Empty : obj.ToString();
+					if (text.StartsWith(BHGPCNDKMCOFHKPCNKELNKAJOACNOFHEBJIL, ignoreCase ? StringComparison.InvariantCultureIgnoreCase : StringComparison.InvariantCulture) && toolTipBaseAutoSearch.ItemIndex != num)
+					{
+						break;
+					}
+				}
+			}
+			// When nothing matches the loop finishes with num at Count - 1, so the last item gets
+			// selected.
+			toolTipBaseAutoSearch.ItemIndex = num;
+		}
+
+		protected override void DHGGANOHCOFLGMEAAFMHPJKHHLOHIEANHOKM()
+		{
+			LookUpEdit toolTipBaseAutoSearch = FBBHKHPDDPNLGJGNNMLOPMOLEHPNCPGJEHEL as LookUpEdit;
+			if (toolTipBaseAutoSearch == null)
+			{
+				return;
+			}
+			if (toolTipBaseAutoSearch.ItemIndex < GetCount() - 1)
+			{
+				toolTipBaseAutoSearch.ItemIndex++;
+			}
+		}
+
+		protected override void MBKDIFKIAGKBEFFDDCEMEEKEAHNLADFIGMPG()
+		{
+			LookUpEdit lookUpEdit = FBBHKHPDDPNLGJGNNMLOPMOLEHPNCPGJEHEL as LookUpEdit;
+			if (lookUpEdit == null)
+			{
+				return;
+			}
+			// Page down moves by the visible row count and stops at the last item; e.g. index 3, 8
+			// rows, 6 items gives 5.
+			lookUpEdit.ItemIndex = Math.Min(lookUpEdit.ItemIndex + lookUpEdit.Properties.DropDownRows, GetCount() - 1);
+		}
+
+		protected override void DIPOAOJIHGNKAJPMFLPPNHKAEGKNAMHJAMFK()
+		{
+			LookUpEdit toolTipBaseAutoSearch = FBBHKHPDDPNLGJGNNMLOPMOLEHPNCPGJEHEL as LookUpEdit;
+			if (toolTipBaseAutoSearch == null)
+			{
+				return;
+			}
+			// Page up stops at the first item instead of going negative.
+			toolTipBaseAutoSearch.ItemIndex = Math.Max(toolTipBaseAutoSearch.ItemIndex - toolTipBaseAutoSearch.Properties.DropDownRows, 0);
+		}
+
+		protected override void GIIHHLJHNCPNDJIKDPHEOMOFFMKMPHAEOPLM()
+		{
+			LookUpEdit toolTipBaseAutoSearch = FBBHKHPDDPNLGJGNNMLOPMOLEHPNCPGJEHEL as LookUpEdit;
+			if (toolTipBaseAutoSearch == null)
+			{
+				return;
+			}
+			if (toolTipBaseAutoSearch.ItemIndex > 0)
+			{
+				toolTipBaseAutoSearch.ItemIndex--;
+			}
+		}
+	}
+}

@@ -1,0 +1,126 @@
+using System;
+using System.Collections.Generic;
+using DevExpress.XtraTreeList;
+using Melvemex.Shared.General.TransferLayer;
+
+namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
+{
+	/// <summary>
+	/// Wraps a collection of dto into comfy VTItem objects
+	/// </summary>
+	public class VTItemAdapter : TreeList.IVirtualTreeListData
+	{
+		/// <summary>
+		/// Holds the source collection; items are built from it only on the first read of Items, so
+		/// later changes to it are not picked up unless Add is called.
+		/// </summary>
+		private DTOCollection dtoCollection;
+		private Type itemType;
+
+		/// <summary>
+		/// Creates a new virtual adapter
+		/// </summary>
+		/// <remarks>
+		/// Virtual adapter authomatically constructs <c>VTItem</c> subclasses target type object
+		/// for each dto in <c>DTOCollection</c>
+		/// </remarks>
+		/// <param name="collection">The <c>DTOCollection</c> to adapt</param>
+		/// <param name="vtItemType">A subtype of <c>VTItem</c></param>
+		public VTItemAdapter(DTOCollection collection, Type vtItemType)
+		{
+			PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
+
+			GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(collection);
+			GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(vtItemType);
+			GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.True(vtItemType.IsSubclassOf(typeof(EKKECOJELJNOILIBFHGIJIGANPKCNGOEDMMN)));
+
+			// The argument checks above must pass before any state is stored; vtItemType has to
+			// derive from EKKECOJELJNOILIBFHGIJIGANPKCNGOEDMMN.
+			dtoCollection = collection;
+			itemType = vtItemType;
+		}
+
+		/// <summary>
+		/// Null until first use; both Items and Add create the list lazily, so code inside the
+		/// class should not assume it exists.
+		/// </summary>
+		protected List<EKKECOJELJNOILIBFHGIJIGANPKCNGOEDMMN> items;
+
+		public List<EKKECOJELJNOILIBFHGIJIGANPKCNGOEDMMN> Items
+		{
+			get
+			{
+				// Populates once only. If Add runs before Items is first read, the list is already
+				// non-null, so the collection is never copied in and only the added items appear.
+				if (items == null)
+				{
+					items = new List<EKKECOJELJNOILIBFHGIJIGANPKCNGOEDMMN>();
+					PopulateItems();
+				}
+
+				return items;
+			}
+		}
+
+		protected virtual void PopulateItems()
+		{
+			for (int i = 0; i < dtoCollection.Count; i++)
+			{
+				Add(dtoCollection[i]);
+			}
+		}
+
+		private EKKECOJELJNOILIBFHGIJIGANPKCNGOEDMMN CreateVTItem(DTO dto)
+		{
+			GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(itemType);
+
+			// The lookup uses the DTO's runtime type, so the item type needs a public constructor
+			// taking exactly that type; a base-typed parameter alone will not match.
+			var paramCtor = itemType.GetConstructor(new[] { dto.GetType() });
+			GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(paramCtor);
+
+			var vtItem = paramCtor.Invoke(new object[] { dto });
+			GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.True(vtItem is EKKECOJELJNOILIBFHGIJIGANPKCNGOEDMMN);
+
+			return vtItem as EKKECOJELJNOILIBFHGIJIGANPKCNGOEDMMN;
+		}
+
+		/// <summary>
+		/// Adds the dto to the list of items
+		/// </summary>
+		/// <param name="dto"></param>
+		public virtual EKKECOJELJNOILIBFHGIJIGANPKCNGOEDMMN Add(DTO dto)
+		{
+			EKKECOJELJNOILIBFHGIJIGANPKCNGOEDMMN vtItem = null;
+			{
+				// Every added DTO gets a fresh wrapper; adding the same DTO twice gives two
+				// separate items.
+				vtItem = CreateVTItem(dto);
+			}
+
+			if (items == null)
+			{
+				items = new List<EKKECOJELJNOILIBFHGIJIGANPKCNGOEDMMN>();
+			}
+
+			items.Add(vtItem);
+
+			return vtItem;
+		}
+
+		void TreeList.IVirtualTreeListData.VirtualTreeGetChildNodes(VirtualTreeGetChildNodesInfo info)
+		{
+			// The adapter exposes a flat list: every wrapped item is returned as a child of the
+			// root.
+			info.Children = Items;
+		}
+
+		void TreeList.IVirtualTreeListData.VirtualTreeGetCellValue(VirtualTreeGetCellValueInfo info)
+		{
+		}
+
+		void TreeList.IVirtualTreeListData.VirtualTreeSetCellValue(VirtualTreeSetCellValueInfo info)
+		{
+		}
+	}
+}

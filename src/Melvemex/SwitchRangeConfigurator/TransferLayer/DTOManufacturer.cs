@@ -1,0 +1,13 @@
+namespace Melvemex.SwitchRangeConfigurator.TransferLayer
+{
+    public class DTOManufacturer : DTO
+    {
+        public string Name { get; set; }
+        /// <summary>
+        /// This constructor adds no setup, so Name starts as null.
+        /// </summary>
+        public DTOManufacturer()
+        {
+        }
+    }
+}

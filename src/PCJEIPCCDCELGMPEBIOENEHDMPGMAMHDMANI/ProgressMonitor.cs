@@ -1,0 +1,108 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace PCJEIPCCDCELGMPEBIOENEHDMPGMAMHDMANI
+{
+	/// <summary>
+	/// COM class for the host; exposes no class interface, so callers reach it only through the
+	/// interfaces it implements.
+	/// </summary>
+	[Guid("D51BD3B1-B6C1-4B14-BED2-A6E3D7737974")]
+	[ClassInterface(ClassInterfaceType.None)]
+	[ComVisible(true)]
+	public class ProgressMonitor : GFBDGKPHCLBEPBFFEFBPKNAMGGMIAGCKPPJA
+	{
+		public void Create(IntPtr hWnd, out PIMNBFPDEAMMCBDIPACIJJPBAKAJKIKHJDIP pProgressMonitorUpdater)
+		{
+			// Set first so a failed construction leaves the caller with null rather than an
+			// unassigned out value.
+			pProgressMonitorUpdater = null;
+			try
+			{
+				this.progressForm = new PDMIKKMGMLMJEJNKKKKMLHFHAPKDFHFMLANO(hWnd);
+				// The form itself is handed back as the updater, so updates from the host go
+				// straight to the window this monitor shows.
+				pProgressMonitorUpdater = this.progressForm;
+			}
+			catch (Exception ex)
+			{
+				MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK.BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(ex);
+			}
+		}
+
+		/// <summary>
+		/// Shows the form only when it is hidden, then forces an immediate repaint so progress
+		/// appears even while the host keeps the message loop busy.
+		/// </summary>
+		public void JIDMFNPEKNCHIPJKFGCGPIKNDBALAMBIGNCN()
+		{
+			try
+			{
+				GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(this.progressForm);
+				if (!this.progressForm.Visible)
+				{
+					this.progressForm.EMMGHGJPFNJNKDHECHNHMEODDFBNFNMAHLOI();
+				}
+				this.progressForm.Update();
+			}
+			catch (Exception ex)
+			{
+				MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK.BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(ex);
+			}
+		}
+
+		public void FNBEPFFBMKKGCDJIEAJNBLFNOBJDKAHAADHG()
+		{
+			try
+			{
+				GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(this.progressForm);
+				// Each progress change re-runs the show-and-repaint step above.
+				this.progressForm.PPHPEEEPPPPPDDJIEKNEGFPJEGBLALADKPEL(new EventHandler(this.OnProgressChanged));
+			}
+			catch (Exception ex)
+			{
+				MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK.BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(ex);
+			}
+		}
+
+		public void CHHHOMMKMINHLMOOAMOPFMOFKBPCFONHOFNI()
+		{
+			try
+			{
+				GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(this.progressForm);
+				this.progressForm.Hide();
+			}
+			catch (Exception ex)
+			{
+				MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK.BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(ex);
+			}
+		}
+
+		public void GKMKJPMFDMIHGFGGHBKBHIAIKDGBGPNKBDPO()
+		{
+			try
+			{
+				GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(this.progressForm);
+				// After this call progressForm is not reassigned, so later calls still act on the
+				// same form.
+				this.progressForm.LGNEEBLFCFGJNJKEBMEOPBFFKIMMPMLLKNBI();
+			}
+			catch (Exception ex)
+			{
+				MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK.BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(ex);
+			}
+		}
+
+		public ProgressMonitor()
+		{
+			PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
+		}
+
+		private void OnProgressChanged(object sender, EventArgs e)
+		{
+			this.JIDMFNPEKNCHIPJKFGCGPIKNDBALAMBIGNCN();
+		}
+
+		private PDMIKKMGMLMJEJNKKKKMLHFHAPKDFHFMLANO progressForm;
+	}
+}

@@ -1,0 +1,16 @@
+#pragma warning disable 1591
+
+public static class SSStrings
+{
+    public const int SS_EXCEPTION_WRONG_TIME = 1397948417;
+    public const int SS_LOGIN_TITLE = 1397948418;
+    public const int SS_AUTHENTICATION_FAILED = 1397948419;
+    public const int SS_CANCEL = 1397948420;
+    public const int SS_BROWSER_AUTHENTICATION_STARTED = 1397948421;
+    public const int SS_BROWSER_AUTHENTICATION_TIMEOUT = 1397948422;
+    public const int SS_AUTHENTICATED_BROWSER_MESSAGE = 1397948423;
+    public const int SS_AUTHENTICATION_FAILED_BROWSER_MESSAGE = 1397948424;
+    public const int SS_CLOSE = 1397948425;
+    public const int SS_AUTHENTICATION_COMPLETE_BROWSER_TITLE = 1397948426;
+    public const int SS_AUTHENTICATION_FAILED_BROWSER_TITLE = 1397948427;
+}

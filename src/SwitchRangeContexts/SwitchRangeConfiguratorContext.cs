@@ -1,0 +1,115 @@
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
+using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models;
+using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Services.VersionCheckService;
+using Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels;
+using Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.Views;
+using Melvemex.SwitchRangeConfigurator.Shared.Enums;
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Threading;
+namespace SwitchRangeContexts
+{
+    /// <summary>
+    /// Opens the switch range dialog for the active view and places the configured range into the
+    /// document when the user confirms.
+    /// </summary>
+    public class SwitchRangeConfiguratorContext : BaseContext
+    {
+        public SwitchRangeConfiguratorContext(UIDocument uiDocument) : base(uiDocument)
+        {
+           
+        }
+        /// <summary>
+        /// Returns Failed for schedule views, Cancelled when the version check fails, and Succeeded
+        /// otherwise, including when the dialog was closed without placing anything.
+        /// </summary>
+        public Result Execute()
+        {
+            // The thread cultures are captured first so the finally block can restore them whether
+            // the command returns normally or throws.
+            CultureInfo originalCulture = Thread.CurrentThread.CurrentCulture;
+            CultureInfo originalUICulture = Thread.CurrentThread.CurrentUICulture;
+            SwitchRangeGroupProperties properties = null;
+            try
+            {
+                // Both the process-wide defaults and the current thread are set, so threads
+                // started during the command also pick up the application culture.
+                CultureInfo.DefaultThreadCurrentCulture = Cultures.CultureProvider.ApplicationCulture;
+                CultureInfo.DefaultThreadCurrentUICulture = Cultures.CultureProvider.ApplicationCulture;
+                Thread.CurrentThread.CurrentCulture = Cultures.CultureProvider.ApplicationCulture;
+                Thread.CurrentThread.CurrentUICulture = Cultures.CultureProvider.ApplicationCulture;
+                Result result = Result.Cancelled;
+                // A schedule has no model space to place elements into, so the command stops here
+                // with a message and returns Failed.
+                if (UIDocument.ActiveView is ViewSchedule)
+                {
+                    ServiceLocation.ServiceLocator.Instance.Resolve<MessageBoxServices.MessageBoxService>("12084351-1C0F-49FA-A187-60F04128DB3F").Show(Texts.Translator.Translate(1397883049, ServiceLocation.ServiceLocator.Instance.Resolve<AppServices.AppInformation>("12084351-1C0F-49FA-A187-60F04128DB3F").AppGenericName), Texts.Translator.Translate(1095761929), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.None);
+                    result = Result.Failed;
+                    return result;
+                }
+                // The mounting height is offered only in views other than 3D and section views.
+                bool showMountingHeight = !Is3DViewActive && !IsSectionViewActive;
+                if (IsApplicationUpToDate())
+                {
+                    InitializeSettings();
+                    InitializeDocument();
+                    // Initialize runs before Refresh on the same resolved manager, and both run
+                    // before InitializeConfiguration.
+                    ServiceLocation.ServiceLocator.Instance.Resolve<SettingsServices.ProjectSettingsManager>("12084351-1C0F-49FA-A187-60F04128DB3F").Initialize();
+                    ServiceLocation.ServiceLocator.Instance.Resolve<SettingsServices.ProjectSettingsManager>("12084351-1C0F-49FA-A187-60F04128DB3F").Refresh();
+                    InitializeConfiguration();
+                    MainViewModel mainViewModel = new MainViewModel(ServiceLocation.ServiceLocator.Instance.Resolve<SettingsServices.SettingsManager>("12084351-1C0F-49FA-A187-60F04128DB3F").SwitchRangeConfiguration, showMountingHeight, false);
+                    try
+                    {
+                        // The returned view model replaces the local one, so the finally block
+                        // removes events from the instance the dialog handed back.
+                        mainViewModel = ServiceLocation.ServiceLocator.Instance.Resolve<AppServices.DialogService>("12084351-1C0F-49FA-A187-60F04128DB3F").ShowMainDialog(mainViewModel);
+                        // An error on the main view model or on any single gang skips placement
+                        // entirely, even if the user confirmed.
+                        if (!mainViewModel.ErrorOccurred && !mainViewModel.SwitchRangeViewModel.Items.Any((GangViewModel item) => item.ErrorOccurred))
+                        {
+                            // The properties are built before the DialogResult check, so they are
+                            // assigned even when the dialog was not confirmed and can be attached
+                            // to an exception.
+                            properties = mainViewModel.BuildSwitchRangeGroupProperties();
+                            SetCoverTypeDescription(properties, mainViewModel.SelectedCoverTypeDescription);
+                            if (mainViewModel.DialogResult.GetValueOrDefault())
+                            {
+                                // In views where the mounting height was hidden, it is cleared so
+                                // that placement does not use a value the user never saw.
+                                if (!showMountingHeight)
+                                {
+                                    properties.MountingHeight = null;
+                                }
+                                ((PlacementServices.ISwitchRangePlacer)new PlacementServices.SwitchRangePlacer(ServiceLocation.ServiceLocator.Instance.Resolve<PlacementServices.FamilyService>("12084351-1C0F-49FA-A187-60F04128DB3F"), UIDocument.Document, ULSwitchRangeConfiguratorFeedback, ServiceLocation.ServiceLocator.Instance.Resolve<SettingsServices.UserSettingsManager>("12084351-1C0F-49FA-A187-60F04128DB3F"), ServiceLocation.ServiceLocator.Instance.Resolve<SettingsServices.ProjectSettingsManager>("12084351-1C0F-49FA-A187-60F04128DB3F"), ServiceLocation.ServiceLocator.Instance.Resolve<PlacementServices.SymbolService>("12084351-1C0F-49FA-A187-60F04128DB3F"), ServiceLocation.ServiceLocator.Instance.Resolve<PlacementServices.LayerService>("12084351-1C0F-49FA-A187-60F04128DB3F"), ServiceLocation.ServiceLocator.Instance.Resolve<PlacementServices.ElectroService>("12084351-1C0F-49FA-A187-60F04128DB3F"), ServiceLocation.ServiceLocator.Instance.Resolve<SettingsServices.SettingsManager>("12084351-1C0F-49FA-A187-60F04128DB3F").Localization, ServiceLocation.ServiceLocator.Instance.Resolve<PlacementServices.SharedParameterService>("12084351-1C0F-49FA-A187-60F04128DB3F"))).Place(properties);
+                            }
+                        }
+                    } finally
+                    {
+                        // The finally block removes the events even if placement throws.
+                        mainViewModel.RemoveEvents();
+                    }
+                    result = Result.Succeeded;
+                }
+                return result;
+            } catch (Exception exception)
+            {
+                // The built properties are attached to the exception data, and it is rethrown with
+                // its stack trace kept. The value is null if the failure came before they were
+                // built.
+                exception.Data.Add("de2a873d", properties?.ToString());
+                throw;
+            } finally
+            {
+                // The process-wide defaults are reset to null rather than to captured values,
+                // because the code never reads them before overwriting them.
+                CultureInfo.DefaultThreadCurrentCulture = null;
+                CultureInfo.DefaultThreadCurrentUICulture = null;
+                Thread.CurrentThread.CurrentCulture = originalCulture;
+                Thread.CurrentThread.CurrentUICulture = originalUICulture;
+            }
+        }
+    }
+}

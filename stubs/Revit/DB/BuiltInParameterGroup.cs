@@ -1,0 +1,14 @@
+// Stands in for Revit's API: Autodesk.Revit.DB.BuiltInParameterGroup.
+namespace Autodesk.Revit.DB;
+
+public enum BuiltInParameterGroup
+{
+    INVALID = -1,
+    PG_GENERAL = -5000100,
+    PG_GEOMETRY = -5000101,
+    PG_CONSTRAINTS = -5000102,
+    PG_ELECTRICAL = -5000103,
+    PG_TEXT = -5000104,
+    PG_VISIBILITY = -5000105,
+    PG_ROOF_SLAB_ARCHANGLE_CONST = -5000106
+}

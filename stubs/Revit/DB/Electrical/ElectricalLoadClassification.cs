@@ -1,0 +1,4 @@
+// Stands in for Revit's API: Autodesk.Revit.DB.Electrical.ElectricalLoadClassification.
+namespace Autodesk.Revit.DB.Electrical;
+
+public class ElectricalLoadClassification : Autodesk.Revit.DB.Element { }

@@ -1,0 +1,40 @@
+// Stands in for Revit's API: Autodesk.Revit.DB.FilteredElementCollector.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Autodesk.Revit.DB;
+
+public class FilteredElementCollector : IEnumerable<Element>
+{
+    IEnumerable<Element> elements;
+
+    public FilteredElementCollector(Document document) { elements = document.Elements.ToList(); }
+    public FilteredElementCollector(Document document, ICollection<ElementId> ids) { elements = ids.Select(document.GetElement).Where(e => e != null).ToList(); }
+
+    public FilteredElementCollector(Document document, ElementId viewId)
+    {
+        var view = document.GetElement(viewId);
+        elements = document.Elements.Where(e => !(e is ElementType) && !(e is View) && (e.OwnerViewId == viewId || e.OwnerViewId == ElementId.InvalidElementId) && !e.IsHidden((View)view)).ToList();
+    }
+
+    FilteredElementCollector Where(Func<Element, bool> predicate) { elements = elements.Where(predicate); return this; }
+
+    public FilteredElementCollector OfClass(Type type) => Where(type.IsInstanceOfType);
+    public FilteredElementCollector OfCategory(BuiltInCategory category) => OfCategoryId(new ElementId(category));
+    public FilteredElementCollector OfCategoryId(ElementId categoryId) => Where(e => e.Category?.Id == categoryId);
+    public FilteredElementCollector WhereElementIsElementType() => Where(e => e is ElementType);
+    public FilteredElementCollector WhereElementIsNotElementType() => Where(e => !(e is ElementType));
+    public FilteredElementCollector WherePasses(ElementFilter filter) => Where(filter.PassesFilter);
+    public FilteredElementCollector Excluding(ICollection<ElementId> ids) => Where(e => !ids.Contains(e.Id));
+
+    public IList<Element> ToElements() => elements.ToList();
+    public ICollection<ElementId> ToElementIds() => elements.Select(e => e.Id).ToList();
+    public Element FirstElement() => elements.FirstOrDefault();
+    public ElementId FirstElementId() => FirstElement()?.Id ?? ElementId.InvalidElementId;
+    public int GetElementCount() => elements.Count();
+
+    public IEnumerator<Element> GetEnumerator() => elements.GetEnumerator();
+    IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+}

@@ -1,0 +1,4 @@
+// Stands in for Revit's API: Autodesk.Revit.DB.Mechanical.Space.
+namespace Autodesk.Revit.DB.Mechanical;
+
+public class Space : Autodesk.Revit.DB.Element { }

@@ -1,0 +1,61 @@
+// Stands in for Revit's API: Autodesk.Revit.DB.Parameter.
+using System;
+using System.Globalization;
+
+namespace Autodesk.Revit.DB;
+
+public class Parameter
+{
+    object value;
+
+    public Parameter(Element element, Definition definition, StorageType storageType, object value = null)
+    {
+        Element = element; Definition = definition; StorageType = storageType; this.value = value;
+    }
+
+    public Element Element { get; }
+    public Definition Definition { get; }
+    public StorageType StorageType { get; }
+    public bool IsReadOnly { get; set; }
+    public bool IsShared => Definition is ExternalDefinition;
+    public Guid GUID => (Definition as ExternalDefinition)?.GUID ?? throw new Exceptions.InvalidOperationException("Not a shared parameter.");
+    public ElementId Id => Definition is InternalDefinition d ? new ElementId(d.BuiltInParameter) : new ElementId(Math.Abs((long)Definition.Name.GetHashCode()));
+    public bool HasValue => value != null;
+    public DisplayUnitType DisplayUnitType { get; set; } = DisplayUnitType.DUT_UNDEFINED;
+    public ForgeTypeId GetUnitTypeId() => new ForgeTypeId("autodesk.unit:" + DisplayUnitType);
+
+    public string AsString() => StorageType == StorageType.String ? (string)value : null;
+    public double AsDouble() => StorageType == StorageType.Double && value != null ? (double)value : 0.0;
+    public int AsInteger() => StorageType == StorageType.Integer && value != null ? (int)value : 0;
+    public ElementId AsElementId() => StorageType == StorageType.ElementId ? (ElementId)value ?? ElementId.InvalidElementId : ElementId.InvalidElementId;
+
+    public string AsValueString() => StorageType switch
+    {
+        StorageType.Double => AsDouble().ToString(CultureInfo.CurrentCulture),
+        StorageType.Integer => AsInteger().ToString(CultureInfo.CurrentCulture),
+        StorageType.ElementId => Element?.Document?.GetElement(AsElementId())?.Name,
+        _ => AsString()
+    };
+
+    public bool Set(string newValue) => Assign(StorageType.String, newValue);
+    public bool Set(double newValue) => Assign(StorageType.Double, newValue);
+    public bool Set(int newValue) => Assign(StorageType.Integer, newValue);
+    public bool Set(ElementId newValue) => Assign(StorageType.ElementId, newValue);
+
+    public bool SetValueString(string text)
+    {
+        if (StorageType == StorageType.Double && double.TryParse(text, NumberStyles.Float, CultureInfo.CurrentCulture, out var d)) return Set(d);
+        if (StorageType == StorageType.Integer && int.TryParse(text, NumberStyles.Integer, CultureInfo.CurrentCulture, out var i)) return Set(i);
+        return StorageType == StorageType.String && Set(text);
+    }
+
+    bool Assign(StorageType type, object newValue)
+    {
+        if (IsReadOnly) throw new Exceptions.InvalidOperationException("The parameter is read-only.");
+        if (type != StorageType) throw new Exceptions.InvalidOperationException("The storage type of the parameter is " + StorageType + ".");
+        var old = value;
+        Element?.Document?.Changed(Element, () => value = old);
+        value = newValue;
+        return true;
+    }
+}

@@ -1,0 +1,11 @@
+// Stands in for Revit's API: Autodesk.Revit.DB.PartType.
+namespace Autodesk.Revit.DB;
+
+public enum PartType
+{
+    Undefined = 0,
+    Union = 1,
+    Offset = 2,
+    TapAdjustable = 3,
+    PanelBoard = 4
+}

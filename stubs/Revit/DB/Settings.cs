@@ -1,0 +1,20 @@
+// Stands in for Revit's API: Autodesk.Revit.DB.Settings.
+using System.Collections.Generic;
+
+namespace Autodesk.Revit.DB;
+
+public class Settings
+{
+    readonly Dictionary<BuiltInCategory, Category> categories = new Dictionary<BuiltInCategory, Category>();
+    public Categories Categories { get; } = new Categories();
+
+    internal Category GetCategory(BuiltInCategory builtInCategory)
+    {
+        if (!categories.TryGetValue(builtInCategory, out var category))
+        {
+            categories[builtInCategory] = category = new Category(builtInCategory);
+            Categories.Insert(category);
+        }
+        return category;
+    }
+}

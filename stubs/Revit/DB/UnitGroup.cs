@@ -1,0 +1,4 @@
+// Stands in for Revit's API: Autodesk.Revit.DB.UnitGroup.
+namespace Autodesk.Revit.DB;
+
+public enum UnitGroup {  }

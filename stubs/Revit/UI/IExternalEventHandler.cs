@@ -1,0 +1,4 @@
+// Stands in for Revit's API: Autodesk.Revit.UI.IExternalEventHandler.
+namespace Autodesk.Revit.UI;
+
+public interface IExternalEventHandler { }

@@ -11,6 +11,7 @@ public class Application
     public string VersionName { get; set; } = "Autodesk Revit 2021";
     public string VersionBuild { get; set; } = "20200426_1515(x64)";
     public DocumentSet Documents { get; } = new DocumentSet();
+    public Creation.Application Create { get; } = new Creation.Application();
 
     public event EventHandler<ApplicationInitializedEventArgs> ApplicationInitialized;
     public event EventHandler<DocumentOpenedEventArgs> DocumentOpened;

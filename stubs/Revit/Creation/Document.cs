@@ -1,8 +1,52 @@
 // Stands in for Revit's API: Autodesk.Revit.Creation.Document.
+using System.Collections.Generic;
+using System.Linq;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.DB.Structure;
+
 namespace Autodesk.Revit.Creation;
 
-public class Document
+public class Document : ItemFactoryBase
 {
-    readonly DB.Document document;
-    public Document(DB.Document document) { this.document = document; }
+    public Document(DB.Document document) : base(document) { }
+
+    public FamilyInstance NewFamilyInstance(XYZ location, FamilySymbol symbol, StructuralType structuralType) => Place(location, symbol, null, null, null);
+    public FamilyInstance NewFamilyInstance(XYZ location, FamilySymbol symbol, View specView) => Place(location, symbol, null, null, specView);
+    public FamilyInstance NewFamilyInstance(XYZ location, FamilySymbol symbol, Element host, StructuralType structuralType) => Place(location, symbol, null, host, null);
+    public FamilyInstance NewFamilyInstance(XYZ location, FamilySymbol symbol, Level level, StructuralType structuralType) => Place(location, symbol, null, level, null);
+    public FamilyInstance NewFamilyInstance(XYZ location, FamilySymbol symbol, XYZ referenceDirection, Element host, StructuralType structuralType) => Place(location, symbol, referenceDirection, host, null);
+
+    public FamilyInstance NewFamilyInstance(Reference reference, XYZ location, XYZ referenceDirection, FamilySymbol symbol)
+    {
+        var instance = Place(location, symbol, referenceDirection, Owner.GetElement(reference), null);
+        instance.HostFace = reference;
+        return instance;
+    }
+
+    public DetailCurve NewDetailCurve(View view, Curve geometryCurve)
+    {
+        Owner.RequireTransaction();
+        DetailCurve curve = geometryCurve is Line ? new DetailLine() : new DetailCurve();
+        curve.Location = new LocationCurve(geometryCurve);
+        curve.OwnerViewId = view.Id;
+        curve.Category = Category.GetCategory(Owner, BuiltInCategory.OST_Lines);
+        return Owner.Add(curve);
+    }
+
+    FamilyInstance Place(XYZ location, FamilySymbol symbol, XYZ referenceDirection, Element host, View view)
+    {
+        Owner.RequireTransaction();
+        if (!symbol.IsActive) throw new Exceptions.ArgumentException("The symbol is not active.");
+        var instance = new FamilyInstance { Symbol = symbol, Location = new LocationPoint(location) };
+        if (referenceDirection != null && !referenceDirection.IsZeroLength())
+        {
+            instance.HandOrientation = referenceDirection.Normalize();
+            instance.FacingOrientation = XYZ.BasisZ.CrossProduct(instance.HandOrientation);
+            ((LocationPoint)instance.Location).Rotation = System.Math.Atan2(instance.HandOrientation.Y, instance.HandOrientation.X);
+        }
+        if (host is Level level) instance.LevelId = level.Id;
+        else if (host != null) { instance.Host = host; instance.LevelId = host.LevelId; }
+        if (view != null) { instance.OwnerViewId = view.Id; instance.LevelId = view.GenLevel?.Id ?? ElementId.InvalidElementId; }
+        return Owner.Add(instance);
+    }
 }

@@ -1,8 +1,15 @@
 // Stands in for Revit's API: Autodesk.Revit.Creation.FamilyItemFactory.
+using Autodesk.Revit.DB;
+
 namespace Autodesk.Revit.Creation;
 
-public class FamilyItemFactory
+public class FamilyItemFactory : ItemFactoryBase
 {
-    readonly DB.Document document;
-    public FamilyItemFactory(DB.Document document) { this.document = document; }
+    public FamilyItemFactory(DB.Document document) : base(document) { }
+
+    public Extrusion NewExtrusion(bool isSolid, CurveArrArray profile, SketchPlane sketchPlane, double end)
+    {
+        Owner.RequireTransaction();
+        return Owner.Add(new Extrusion { IsSolid = isSolid, Sketch = profile, SketchPlane = sketchPlane, EndOffset = end });
+    }
 }

@@ -17,5 +17,11 @@ public class Category
     public CategoryNameMap SubCategories { get; } = new CategoryNameMap();
     public CategoryType CategoryType { get; set; } = CategoryType.Model;
 
+    public GraphicsStyle GraphicsStyle { get; set; }
+    public GraphicsStyle GetGraphicsStyle(GraphicsStyleType type) => GraphicsStyle;
+    public bool get_AllowsVisibilityControl(View view) => true;
+    public bool get_Visible(View view) => !view.GetCategoryHidden(Id);
+    public void set_Visible(View view, bool visible) => view.SetCategoryHidden(Id, !visible);
+
     public static Category GetCategory(Document document, BuiltInCategory builtInCategory) => document.Settings.GetCategory(builtInCategory);
 }

@@ -8,14 +8,14 @@ namespace Autodesk.Revit.DB;
 
 public class Element
 {
-    readonly ParameterSet parameters = new ParameterSet();
-    readonly Dictionary<Guid, Entity> entities = new Dictionary<Guid, Entity>();
+    ParameterSet parameters = new ParameterSet();
+    Dictionary<Guid, Entity> entities = new Dictionary<Guid, Entity>();
 
     public Document Document { get; internal set; }
     public ElementId Id { get; internal set; } = ElementId.InvalidElementId;
-    public string UniqueId { get; } = Guid.NewGuid().ToString();
+    public string UniqueId { get; private set; } = Guid.NewGuid().ToString();
     public virtual string Name { get; set; } = "";
-    public Category Category { get; set; }
+    public virtual Category Category { get; set; }
     public ElementId LevelId { get; set; } = ElementId.InvalidElementId;
     public ElementId GroupId { get; set; } = ElementId.InvalidElementId;
     public ElementId OwnerViewId { get; set; } = ElementId.InvalidElementId;
@@ -54,6 +54,14 @@ public class Element
     public IList<Guid> GetEntitySchemaGuids() => entities.Keys.ToList();
 
     internal virtual bool DependsOn(Element other) => false;
+
+    internal void CopyFrom(Element source)
+    {
+        UniqueId = Guid.NewGuid().ToString();
+        parameters = new ParameterSet();
+        entities = new Dictionary<Guid, Entity>(source.entities);
+        foreach (Parameter p in source.Parameters) AddParameter(p.Definition, p.StorageType, p.Value).IsReadOnly = p.IsReadOnly;
+    }
 
     public static ChangeType GetChangeTypeAny() => ChangeType.Any();
     public static ChangeType GetChangeTypeElementAddition() => ChangeType.Addition();

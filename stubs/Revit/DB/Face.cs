@@ -1,4 +1,9 @@
 // Stands in for Revit's API: Autodesk.Revit.DB.Face.
 namespace Autodesk.Revit.DB;
 
-public class Face { }
+public abstract class Face : GeometryObject
+{
+    public ElementId MaterialElementId { get; set; } = ElementId.InvalidElementId;
+    public Mesh Mesh { get; set; } = new Mesh();
+    public Mesh Triangulate() => Mesh;
+}

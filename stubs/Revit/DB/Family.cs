@@ -1,4 +1,16 @@
 // Stands in for Revit's API: Autodesk.Revit.DB.Family.
+using System.Collections.Generic;
+using System.Linq;
+
 namespace Autodesk.Revit.DB;
 
-public class Family : Element { }
+public class Family : Element
+{
+    public Category FamilyCategory { get => Category; set => Category = value; }
+    public bool IsEditable { get; set; } = true;
+    public bool IsInPlace { get; set; }
+    public Document FamilyDocument { get; set; }
+
+    public ISet<ElementId> GetFamilySymbolIds() =>
+        new HashSet<ElementId>(Document.Elements.OfType<FamilySymbol>().Where(s => s.Family == this).Select(s => s.Id));
+}

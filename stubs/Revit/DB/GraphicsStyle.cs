@@ -1,4 +1,8 @@
 // Stands in for Revit's API: Autodesk.Revit.DB.GraphicsStyle.
 namespace Autodesk.Revit.DB;
 
-public class GraphicsStyle : Element { }
+public class GraphicsStyle : Element
+{
+    public Category GraphicsStyleCategory { get; set; }
+    public GraphicsStyleType GraphicsStyleType { get; set; }
+}

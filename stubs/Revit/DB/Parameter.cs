@@ -21,6 +21,7 @@ public class Parameter
     public Guid GUID => (Definition as ExternalDefinition)?.GUID ?? throw new Exceptions.InvalidOperationException("Not a shared parameter.");
     public ElementId Id => Definition is InternalDefinition d ? new ElementId(d.BuiltInParameter) : new ElementId(Math.Abs((long)Definition.Name.GetHashCode()));
     public bool HasValue => value != null;
+    internal object Value => value;
     public DisplayUnitType DisplayUnitType { get; set; } = DisplayUnitType.DUT_UNDEFINED;
     public ForgeTypeId GetUnitTypeId() => new ForgeTypeId("autodesk.unit:" + DisplayUnitType);
 

@@ -10,5 +10,6 @@ public class ParameterSet : IEnumerable
     public int Size => parameters.Count;
     public bool IsEmpty => parameters.Count == 0;
     public bool Insert(Parameter parameter) { if (parameters.Contains(parameter)) return false; parameters.Add(parameter); return true; }
+    public bool Remove(Parameter parameter) => parameters.Remove(parameter);
     public IEnumerator GetEnumerator() => parameters.GetEnumerator();
 }

@@ -8,4 +8,14 @@ public abstract class Curve : GeometryObject
     public abstract double Length { get; }
     public abstract XYZ GetEndPoint(int index);
     public abstract Curve CreateTransformed(Transform transform);
+    public Curve Clone() => CreateTransformed(Transform.Identity);
+
+    public IntersectionResult Project(XYZ point)
+    {
+        XYZ a = GetEndPoint(0), b = GetEndPoint(1), d = b - a;
+        var t = d.IsZeroLength() ? 0 : d.DotProduct(point - a) / d.DotProduct(d);
+        if (IsBound) t = System.Math.Max(0, System.Math.Min(1, t));
+        var nearest = a + d * t;
+        return new IntersectionResult(nearest, t, nearest.DistanceTo(point));
+    }
 }

@@ -4,5 +4,5 @@ namespace Autodesk.Revit.DB;
 public class DetailCurve : Element
 {
     public Curve GeometryCurve => (Location as LocationCurve)?.Curve;
-    public GraphicsStyle LineStyle { get; set; }
+    public Element LineStyle { get; set; }
 }

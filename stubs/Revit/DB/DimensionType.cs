@@ -1,4 +1,4 @@
 // Stands in for Revit's API: Autodesk.Revit.DB.DimensionType.
 namespace Autodesk.Revit.DB;
 
-public class DimensionType : ElementType { }
+public class DimensionType : LineAndTextAttrSymbol { }

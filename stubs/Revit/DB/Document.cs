@@ -23,6 +23,7 @@ public class Document
         Application = application ?? new Application();
         Create = new Creation.Document(this);
         FamilyCreate = new Creation.FamilyItemFactory(this);
+        Settings = new Settings(this);
     }
 
     public Application Application { get; }
@@ -37,7 +38,7 @@ public class Document
     public View ActiveView { get; set; }
     public Family OwnerFamily { get; set; }
     public ProjectInfo ProjectInformation { get; set; }
-    public Settings Settings { get; } = new Settings();
+    public Settings Settings { get; }
     public Units Units { get; set; } = new Units(UnitSystem.Metric);
     public FamilyManager FamilyManager => IsFamilyDocument ? familyManager ??= new FamilyManager(this) : null;
     internal Transaction ActiveTransaction { get; set; }

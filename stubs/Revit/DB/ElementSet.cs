@@ -12,5 +12,6 @@ public class ElementSet : IEnumerable
     public bool Insert(Element element) { if (elements.Contains(element)) return false; elements.Add(element); return true; }
     public bool Contains(Element element) => elements.Contains(element);
     public void Clear() => elements.Clear();
+    public bool Erase(Element element) => elements.Remove(element);
     public IEnumerator GetEnumerator() => elements.GetEnumerator();
 }

@@ -9,7 +9,7 @@ public class NurbSpline : Curve
     readonly IList<XYZ> points;
     public NurbSpline(IList<XYZ> controlPoints) { points = controlPoints; }
     public IList<XYZ> CtrlPoints => points;
-    public bool isClosed => points.Count > 2 && points[0].IsAlmostEqualTo(points[points.Count - 1]);
+    public bool isClosed { get; set; }
     public override bool IsClosed => isClosed;
     public override double Length => points.Zip(points.Skip(1), (a, b) => a.DistanceTo(b)).Sum();
     public override XYZ GetEndPoint(int index) => index == 0 ? points[0] : points[points.Count - 1];

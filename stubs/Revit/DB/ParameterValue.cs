@@ -1,4 +1,4 @@
 // Stands in for Revit's API: Autodesk.Revit.DB.ParameterValue.
 namespace Autodesk.Revit.DB;
 
-public class ParameterValue { }
+public abstract class ParameterValue { }

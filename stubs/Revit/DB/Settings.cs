@@ -5,6 +5,8 @@ namespace Autodesk.Revit.DB;
 
 public class Settings
 {
+    public Settings(Document document) { ElectricalSetting = new Electrical.ElectricalSetting(document); }
+    public Electrical.ElectricalSetting ElectricalSetting { get; }
     readonly Dictionary<BuiltInCategory, Category> categories = new Dictionary<BuiltInCategory, Category>();
     public Categories Categories { get; } = new Categories();
 

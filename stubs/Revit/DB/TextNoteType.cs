@@ -1,4 +1,4 @@
 // Stands in for Revit's API: Autodesk.Revit.DB.TextNoteType.
 namespace Autodesk.Revit.DB;
 
-public class TextNoteType : ElementType { }
+public class TextNoteType : LineAndTextAttrSymbol { }

@@ -6,6 +6,6 @@ namespace Autodesk.Revit.UI;
 public abstract class RibbonButton : RibbonItem
 {
     protected RibbonButton(ButtonData data) : base(data) { Image = data.Image; LargeImage = data.LargeImage; }
-    public ImageSource Image { get; set; }
-    public ImageSource LargeImage { get; set; }
+    public ImageSource Image { get => Host.Image; set => Host.Image = value; }
+    public ImageSource LargeImage { get => Host.LargeImage; set => Host.LargeImage = value; }
 }

@@ -8,7 +8,14 @@ public class RibbonPanel
 {
     readonly List<RibbonItem> items = new List<RibbonItem>();
 
-    public RibbonPanel(string name) { Name = name; Title = name; }
+    public RibbonPanel(string name)
+    {
+        Name = name;
+        Title = name;
+        Host = new Autodesk.Windows.RibbonPanel { Source = { Id = name, Title = name, AutomationName = name } };
+    }
+
+    internal Autodesk.Windows.RibbonPanel Host { get; }
 
     public string Name { get; set; }
     public string Title { get; set; }
@@ -24,6 +31,7 @@ public class RibbonPanel
             _ => throw new Exceptions.ArgumentException(data.GetType().Name)
         };
         items.Add(item);
+        Host.Source.Items.Add(item.Host);
         return item;
     }
 

@@ -5,7 +5,8 @@ namespace Autodesk.Revit.UI;
 
 public class UIApplication
 {
-    public UIApplication(Application application) { Application = application; }
+    public UIApplication(Application application) { Application = application; Active = this; }
+    internal static UIApplication Active { get; private set; }
     public Application Application { get; }
     public UIDocument ActiveUIDocument { get; set; }
 }

@@ -4,6 +4,8 @@ using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.ApplicationServices;
 using Autodesk.Windows;
+using RibbonPanel = Autodesk.Revit.UI.RibbonPanel;
+using RibbonTab = Autodesk.Windows.RibbonTab;
 
 namespace Autodesk.Revit.UI;
 
@@ -16,7 +18,7 @@ public class UIControlledApplication
     {
         ControlledApplication = controlledApplication;
         if (!ComponentManager.Ribbon.Tabs.Any(t => t.Name == AddInsTab))
-            ComponentManager.Ribbon.Tabs.Add(new RibbonTab { Id = AddInsTab, Name = AddInsTab, Title = AddInsTab });
+            ComponentManager.Ribbon.Tabs.Add(new RibbonTab { Id = AddInsTab, Name = AddInsTab, Title = AddInsTab, AutomationName = AddInsTab });
     }
 
     public ControlledApplication ControlledApplication { get; }
@@ -27,7 +29,7 @@ public class UIControlledApplication
     {
         if (panels.ContainsKey(tabName)) throw new Exceptions.ArgumentException("Tab exists: " + tabName);
         panels[tabName] = new List<RibbonPanel>();
-        ComponentManager.Ribbon.Tabs.Add(new RibbonTab { Id = tabName, Name = tabName, Title = tabName });
+        ComponentManager.Ribbon.Tabs.Add(new RibbonTab { Id = tabName, Name = tabName, Title = tabName, AutomationName = tabName });
     }
 
     public RibbonPanel CreateRibbonPanel(string panelName) => CreateRibbonPanel(AddInsTab, panelName);
@@ -37,6 +39,7 @@ public class UIControlledApplication
         if (!panels.TryGetValue(tabName, out var list)) throw new Exceptions.ArgumentException("No tab: " + tabName);
         var panel = new RibbonPanel(panelName);
         list.Add(panel);
+        ComponentManager.Ribbon.Tabs.First(t => t.Name == tabName).Panels.Add(panel.Host);
         return panel;
     }
 

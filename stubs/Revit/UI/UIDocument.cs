@@ -1,6 +1,6 @@
 // Stands in for Revit's API: Autodesk.Revit.UI.UIDocument.
+using System.Collections.Generic;
 using Autodesk.Revit.DB;
-using Autodesk.Revit.UI.Selection;
 
 namespace Autodesk.Revit.UI;
 
@@ -11,4 +11,11 @@ public class UIDocument
     public UIApplication Application { get; }
     public Selection.Selection Selection { get; } = new Selection.Selection();
     public View ActiveView { get => Document.ActiveView; set => Document.ActiveView = value; }
+    public ICollection<ElementId> ShownElements { get; private set; } = new List<ElementId>();
+    public ElementType PlacementRequest { get; private set; }
+
+    public void ShowElements(ElementId elementId) => ShownElements = new List<ElementId> { elementId };
+    public void ShowElements(ICollection<ElementId> elementIds) => ShownElements = elementIds;
+    public void ShowElements(Element element) => ShowElements(element.Id);
+    public void PostRequestForElementTypePlacement(ElementType elementType) => PlacementRequest = elementType;
 }

@@ -1,4 +1,6 @@
 // Stands in for Revit's API (AdWindows): Autodesk.Windows.RibbonTab.
+using System.Collections.ObjectModel;
+
 namespace Autodesk.Windows;
 
 public class RibbonTab
@@ -8,4 +10,5 @@ public class RibbonTab
     public string Title { get; set; }
     public string AutomationName { get; set; }
     public bool IsVisible { get; set; } = true;
+    public ObservableCollection<RibbonPanel> Panels { get; } = new ObservableCollection<RibbonPanel>();
 }

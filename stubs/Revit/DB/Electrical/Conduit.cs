@@ -1,4 +1,4 @@
 // Stands in for Revit's API: Autodesk.Revit.DB.Electrical.Conduit.
 namespace Autodesk.Revit.DB.Electrical;
 
-public class Conduit : Autodesk.Revit.DB.MEPCurve { }
+public class Conduit : MEPCurve { }

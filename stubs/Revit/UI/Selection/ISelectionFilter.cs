@@ -1,4 +1,10 @@
 // Stands in for Revit's API: Autodesk.Revit.UI.Selection.ISelectionFilter.
+using Autodesk.Revit.DB;
+
 namespace Autodesk.Revit.UI.Selection;
 
-public interface ISelectionFilter { }
+public interface ISelectionFilter
+{
+    bool AllowElement(Element elem);
+    bool AllowReference(Reference reference, XYZ position);
+}

@@ -1,0 +1,10 @@
+// Stands in for Revit's API: Autodesk.Revit.DB.Electrical.ElectricalDemandFactorValue.
+namespace Autodesk.Revit.DB.Electrical;
+
+public class ElectricalDemandFactorValue
+{
+    public ElectricalDemandFactorValue(double minRange, double maxRange, double factor) { MinRange = minRange; MaxRange = maxRange; Factor = factor; }
+    public double MinRange { get; }
+    public double MaxRange { get; }
+    public double Factor { get; }
+}

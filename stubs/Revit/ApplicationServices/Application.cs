@@ -20,9 +20,19 @@ public class Application
     public event EventHandler<DocumentChangedEventArgs> DocumentChanged;
     public event EventHandler<FailuresProcessingEventArgs> FailuresProcessing;
 
+    public string Username { get; set; } = System.Environment.UserName;
+
+    public Document OpenDocumentFile(ModelPath modelPath, OpenOptions openOptions) => OpenDocumentFile(ModelPathUtils.ConvertModelPathToUserVisiblePath(modelPath));
+
     public Document OpenDocumentFile(string fileName)
     {
+        foreach (Document open in Documents) if (open.PathName == fileName) return open;
         var document = new Document(this) { PathName = fileName, Title = System.IO.Path.GetFileNameWithoutExtension(fileName) };
+        if (string.Equals(System.IO.Path.GetExtension(fileName), ".rfa", StringComparison.OrdinalIgnoreCase))
+        {
+            document.IsFamilyDocument = true;
+            document.OwnerFamily = document.Add(new Family { Name = document.Title });
+        }
         Documents.Insert(document);
         DocumentOpened?.Invoke(this, new DocumentOpenedEventArgs(document));
         return document;

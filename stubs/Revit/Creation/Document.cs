@@ -38,6 +38,7 @@ public class Document : ItemFactoryBase
         Owner.RequireTransaction();
         if (!symbol.IsActive) throw new Exceptions.ArgumentException("The symbol is not active.");
         var instance = new FamilyInstance { Symbol = symbol, Location = new LocationPoint(location) };
+        foreach (var p in symbol.Family?.InstanceParameters ?? new List<FamilyParameter>()) instance.AddParameter(p.Definition, p.StorageType);
         if (referenceDirection != null && !referenceDirection.IsZeroLength())
         {
             instance.HandOrientation = referenceDirection.Normalize();

@@ -17,6 +17,7 @@ public class Document
     readonly List<FailureMessage> failures = new List<FailureMessage>();
     long nextId = 100000;
     FamilyManager familyManager;
+    readonly WorksetTable worksetTable = new WorksetTable();
 
     public Document(Application application = null)
     {
@@ -35,6 +36,12 @@ public class Document
     public bool IsWorkshared { get; set; }
     public bool IsModified { get; private set; }
     public bool IsModifiable => ActiveTransaction != null;
+    public IDictionary<ElementId, string> ElementOwners { get; } = new Dictionary<ElementId, string>();
+    public IDictionary<ElementId, ModelUpdatesStatus> CentralUpdates { get; } = new Dictionary<ElementId, ModelUpdatesStatus>();
+    public BindingMap ParameterBindings { get; } = new BindingMap();
+    public WorksetTable GetWorksetTable() => worksetTable;
+    public bool HasAllChangesFromCentral() => CentralUpdates.Count == 0;
+    public ModelPath GetWorksharingCentralModelPath() => ModelPathUtils.ConvertUserVisiblePathToModelPath(PathName);
     public View ActiveView { get; set; }
     public Family OwnerFamily { get; set; }
     public ProjectInfo ProjectInformation { get; set; }
@@ -75,6 +82,31 @@ public class Document
             foreach (var dependent in elements.Values.Where(e => e.DependsOn(element)).ToList()) queue.Enqueue(dependent);
         }
         return gone;
+    }
+
+    public Family LoadFamily(Document targetDocument, IFamilyLoadOptions familyLoadOptions)
+    {
+        if (!IsFamilyDocument) throw new Exceptions.InvalidOperationException("This is not a family document.");
+        if (targetDocument.IsModifiable) throw new Exceptions.InvalidOperationException("The target document is modifiable.");
+        return FamilyLoading.Load(this, targetDocument, familyLoadOptions);
+    }
+
+    public bool LoadFamily(string filename) => LoadFamily(filename, null, out _);
+    public bool LoadFamily(string filename, out Family family) => LoadFamily(filename, null, out family);
+
+    public bool LoadFamily(string filename, IFamilyLoadOptions familyLoadOptions, out Family family)
+    {
+        RequireTransaction();
+        var source = FamilyLoading.Open(this, filename);
+        var existing = source == null ? null : Elements.OfType<Family>().FirstOrDefault(f => f.Name == source.Title);
+        family = source == null ? null : FamilyLoading.Load(source, this, familyLoadOptions);
+        return family != null && family != existing;
+    }
+
+    public Document EditFamily(Family loadedFamily)
+    {
+        if (IsModifiable) throw new Exceptions.InvalidOperationException("The document is modifiable.");
+        return FamilyLoading.Edit(loadedFamily);
     }
 
     public void PostFailure(FailureMessage message) { RequireTransaction(); failures.Add(message); }

@@ -23,4 +23,8 @@ public class ElementId : IEquatable<ElementId>, IComparable<ElementId>
 
     public static bool operator ==(ElementId a, ElementId b) => a is null ? b is null : a.Equals(b);
     public static bool operator !=(ElementId a, ElementId b) => !(a == b);
+    public static bool operator <(ElementId a, ElementId b) => a.Value < b.Value;
+    public static bool operator >(ElementId a, ElementId b) => a.Value > b.Value;
+    public static bool operator <=(ElementId a, ElementId b) => a.Value <= b.Value;
+    public static bool operator >=(ElementId a, ElementId b) => a.Value >= b.Value;
 }

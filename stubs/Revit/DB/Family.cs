@@ -9,7 +9,7 @@ public class Family : Element
     public Category FamilyCategory { get => Category; set => Category = value; }
     public bool IsEditable { get; set; } = true;
     public bool IsInPlace { get; set; }
-    public Document FamilyDocument { get; set; }
+    internal IList<FamilyParameter> InstanceParameters { get; set; } = new List<FamilyParameter>();
 
     public ISet<ElementId> GetFamilySymbolIds() =>
         new HashSet<ElementId>(Document.Elements.OfType<FamilySymbol>().Where(s => s.Family == this).Select(s => s.Id));

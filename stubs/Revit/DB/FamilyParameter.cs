@@ -20,5 +20,5 @@ public class FamilyParameter
     public bool CanAssignFormula => StorageType != StorageType.String;
     public ParameterSet AssociatedParameters { get; } = new ParameterSet();
     public DisplayUnitType DisplayUnitType { get; set; } = DisplayUnitType.DUT_UNDEFINED;
-    public ForgeTypeId GetUnitTypeId() => new ForgeTypeId("autodesk.unit:" + DisplayUnitType);
+    public ForgeTypeId GetUnitTypeId() => UnitUtils.ToUnitTypeId(DisplayUnitType);
 }

@@ -1,4 +1,4 @@
 // Stands in for Revit's API: Autodesk.Revit.DB.FilterStringRuleEvaluator.
 namespace Autodesk.Revit.DB;
 
-public class FilterStringRuleEvaluator { }
+public abstract class FilterStringRuleEvaluator { }

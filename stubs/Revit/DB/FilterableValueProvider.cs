@@ -1,4 +1,4 @@
 // Stands in for Revit's API: Autodesk.Revit.DB.FilterableValueProvider.
 namespace Autodesk.Revit.DB;
 
-public class FilterableValueProvider { }
+public abstract class FilterableValueProvider { }

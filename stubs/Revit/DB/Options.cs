@@ -6,4 +6,5 @@ public class Options
     public View View { get; set; }
     public bool ComputeReferences { get; set; }
     public bool IncludeNonVisibleObjects { get; set; }
+    public ViewDetailLevel DetailLevel { get; set; } = ViewDetailLevel.Medium;
 }

@@ -22,8 +22,9 @@ public class Parameter
     public ElementId Id => Definition is InternalDefinition d ? new ElementId(d.BuiltInParameter) : new ElementId(Math.Abs((long)Definition.Name.GetHashCode()));
     public bool HasValue => value != null;
     internal object Value => value;
+    internal void Load(object newValue) => value = newValue;
     public DisplayUnitType DisplayUnitType { get; set; } = DisplayUnitType.DUT_UNDEFINED;
-    public ForgeTypeId GetUnitTypeId() => new ForgeTypeId("autodesk.unit:" + DisplayUnitType);
+    public ForgeTypeId GetUnitTypeId() => UnitUtils.ToUnitTypeId(DisplayUnitType);
 
     public string AsString() => StorageType == StorageType.String ? (string)value : null;
     public double AsDouble() => StorageType == StorageType.Double && value != null ? (double)value : 0.0;

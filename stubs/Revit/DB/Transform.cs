@@ -28,6 +28,8 @@ public class Transform
         return new Transform(origin.Subtract(rotation.OfVector(origin)), rotation.BasisX, rotation.BasisY, rotation.BasisZ);
     }
 
+    public Transform ScaleBasisAndOrigin(double scale) => new Transform(Origin.Multiply(scale), BasisX.Multiply(scale), BasisY.Multiply(scale), BasisZ.Multiply(scale));
+
     public XYZ OfVector(XYZ v) => BasisX.Multiply(v.X).Add(BasisY.Multiply(v.Y)).Add(BasisZ.Multiply(v.Z));
     public XYZ OfPoint(XYZ p) => Origin.Add(OfVector(p));
     public Transform Multiply(Transform right) => new Transform(OfPoint(right.Origin), OfVector(right.BasisX), OfVector(right.BasisY), OfVector(right.BasisZ));

@@ -38,6 +38,7 @@ public class Selection
 
     public XYZ PickPoint() => Next<XYZ>();
     public XYZ PickPoint(string statusPrompt) => Next<XYZ>();
+    public XYZ PickPoint(ObjectSnapTypes snapSettings) => Next<XYZ>();
     public XYZ PickPoint(ObjectSnapTypes snapSettings, string statusPrompt) => Next<XYZ>();
 
     public PickedBox PickBox(PickBoxStyle style) => Next<PickedBox>();

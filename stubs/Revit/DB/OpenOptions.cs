@@ -1,0 +1,9 @@
+// Stands in for Revit's API: Autodesk.Revit.DB.OpenOptions.
+namespace Autodesk.Revit.DB;
+
+public class OpenOptions
+{
+    WorksetConfiguration configuration = new WorksetConfiguration();
+    public WorksetConfiguration GetOpenWorksetsConfiguration() => configuration;
+    public void SetOpenWorksetsConfiguration(WorksetConfiguration config) => configuration = config;
+}

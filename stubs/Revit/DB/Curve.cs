@@ -8,6 +8,9 @@ public abstract class Curve : GeometryObject
     public abstract double Length { get; }
     public abstract XYZ GetEndPoint(int index);
     public abstract Curve CreateTransformed(Transform transform);
+    public virtual double GetEndParameter(int index) => index == 0 ? 0 : Length;
+    public virtual XYZ Evaluate(double parameter, bool normalized) =>
+        GetEndPoint(0) + (GetEndPoint(1) - GetEndPoint(0)) * (normalized ? parameter : parameter / Length);
     public Curve Clone() => CreateTransformed(Transform.Identity);
 
     public IntersectionResult Project(XYZ point)

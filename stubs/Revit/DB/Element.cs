@@ -57,6 +57,13 @@ public class Element
 
     internal virtual bool DependsOn(Element other) => false;
 
+    internal Element Clone()
+    {
+        var copy = (Element)MemberwiseClone();
+        copy.CopyFrom(this);
+        return copy;
+    }
+
     internal void CopyFrom(Element source)
     {
         UniqueId = Guid.NewGuid().ToString();

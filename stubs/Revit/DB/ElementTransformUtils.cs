@@ -19,14 +19,17 @@ public static class ElementTransformUtils
         }
     }
 
-    public static ICollection<ElementId> CopyElements(Document document, ICollection<ElementId> elementIds, XYZ translation)
+    public static ICollection<ElementId> CopyElements(Document document, ICollection<ElementId> elementIds, XYZ translation) =>
+        CopyElements(document, elementIds, document, Transform.CreateTranslation(translation), null);
+
+    public static ICollection<ElementId> CopyElements(Document source, ICollection<ElementId> elementIds, Document document, Transform transform, CopyPasteOptions options)
     {
         document.RequireTransaction();
+        var translation = transform?.Origin ?? XYZ.Zero;
         var copies = new List<ElementId>();
-        foreach (var source in elementIds.Select(document.GetElement))
+        foreach (var element in elementIds.Select(source.GetElement))
         {
-            var copy = (Element)typeof(object).GetMethod("MemberwiseClone", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(source, null);
-            copy.CopyFrom(source);
+            var copy = element.Clone();
             if (copy.Location is LocationPoint p) copy.Location = new LocationPoint(p.Point.Add(translation)) { Rotation = p.Rotation };
             else if (copy.Location is LocationCurve c) copy.Location = new LocationCurve(c.Curve.CreateTransformed(Transform.CreateTranslation(translation)));
             copies.Add(document.Add(copy).Id);

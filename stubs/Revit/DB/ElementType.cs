@@ -8,9 +8,8 @@ public class ElementType : Element
     public virtual ElementType Duplicate(string name)
     {
         Document.RequireTransaction();
-        var copy = (ElementType)MemberwiseClone();
+        var copy = (ElementType)Clone();
         copy.Name = name;
-        copy.CopyFrom(this);
         return Document.Add(copy);
     }
 }

@@ -38,8 +38,7 @@ public class View : Element
     public ElementId Duplicate(ViewDuplicateOption option)
     {
         Document.RequireTransaction();
-        var copy = (View)MemberwiseClone();
-        copy.CopyFrom(this);
+        var copy = (View)Clone();
         copy.Name = Name + " Copy 1";
         if (option == ViewDuplicateOption.AsDependent) copy.PrimaryViewId = Id;
         return Document.Add(copy).Id;

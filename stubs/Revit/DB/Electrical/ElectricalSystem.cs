@@ -4,12 +4,10 @@ using System.Linq;
 
 namespace Autodesk.Revit.DB.Electrical;
 
-public class ElectricalSystem : Element
+public class ElectricalSystem : MEPSystem
 {
     public ElectricalSystemType SystemType { get; set; }
     public CircuitType CircuitType { get; set; } = CircuitType.Circuit;
-    public FamilyInstance BaseEquipment { get; private set; }
-    public ElementSet Elements { get; } = new ElementSet();
     public string CircuitNumber { get; set; } = "";
     public string LoadName { get; set; } = "";
     public string PanelName => BaseEquipment?.Name ?? "";

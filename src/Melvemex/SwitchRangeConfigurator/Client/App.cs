@@ -213,7 +213,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client
                 // ChangeVisibilityOfAllRevitTabs. Both must stay in step.
                 var fileName = StringResources.Get(3304) + addInName;
 
-                var brandingLocs = brandingLocalizations.BrandingLocalizations.GetAppConfig(bmsevt.Localization);
+                var brandingLocs = brandingLocalizations.BrandingLocalizations.GetByLocalizationKey(bmsevt.Localization);
 
                 // The split button's internal name is made from the prefix and this assembly's
                 // file name. The name-based hiding later looks for that ending.

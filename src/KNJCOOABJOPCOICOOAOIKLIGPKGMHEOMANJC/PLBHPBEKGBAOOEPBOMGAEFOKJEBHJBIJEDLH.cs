@@ -1,0 +1,15 @@
+using System;
+
+namespace KNJCOOABJOPCOICOOAOIKLIGPKGMHEOMANJC
+{
+    /// <summary>
+    /// Exception logger: writes the exception to the add-in's log.
+    /// </summary>
+    public static class PLBHPBEKGBAOOEPBOMGAEFOKJEBHJBIJEDLH
+    {
+        public static void NDEPPKLCGBEMCHMKBBJPCMMFMGLNBEDMMHBD(Exception exception)
+        {
+            Melvemex.SharedUtilities.LogMessage.Error(exception.Message, exception);
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using System;
+using System.Net.Http;
+using System.Text;
+using System.Threading.Tasks;
+using Melvemex.SharedUtilities;
+using Newtonsoft.Json;
+
+namespace Melvemex.AutoUpdateSystem.SkdBls
+{
+    public interface IUsageReporter
+    {
+        Task ReportAsync(string feature);
+    }
+
+    /// <summary>
+    /// Tells the analytics server which feature was used; nothing is sent when the add-in's
+    /// settings name no server.
+    /// </summary>
+    public class UsageReporter : IUsageReporter
+    {
+        public async Task ReportAsync(string feature)
+        {
+            string url = AppSettings.Instance[StringResources.Get(2826)];
+            if (string.IsNullOrWhiteSpace(url))
+            {
+                return;
+            }
+            string body = JsonConvert.SerializeObject(new { Application = RevitHost.ApplicationName, Feature = feature, Date = DateTime.UtcNow });
+            using (var httpClient = new HttpClient(new LoggingDelegatingHandler(new ExceptionDelegatingHandler(new DefaultHttpMessageHandler()))))
+            {
+                (await httpClient.PostAsync(url, new StringContent(body, Encoding.UTF8, "application/json")).ConfigureAwait(false)).EnsureSuccessStatusCode();
+            }
+        }
+    }
+}

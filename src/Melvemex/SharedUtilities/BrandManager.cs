@@ -1,0 +1,19 @@
+using Autodesk.Revit.ApplicationServices;
+using Melvemex.AutoUpdateSystem.SkdBls;
+using Melvemex.SwitchRangeConfigurator.Client.BusinessLogicLayer;
+
+namespace Melvemex.SharedUtilities
+{
+    /// <summary>
+    /// Gives the add-in's windows the name and icon of the session's branding.
+    /// </summary>
+    public static class BrandManager
+    {
+        public static void ChangeApplicationNameAndIcons(ControlledApplication application)
+        {
+            BrandingInfo branding = AppConfigHelper.Instance.Resolve<IBrandingManager>(StringResources.Get(2206)).Current;
+            RevitHost.ApplicationName = branding.ApplicationName;
+            RevitHost.ApplicationIcon = branding.ApplicationIcon;
+        }
+    }
+}

@@ -1,0 +1,12 @@
+// Stands in for Revit's API (not Revit): a plain in-memory replacement so the add-in builds and runs without Revit.
+using System;
+
+namespace Autodesk.Revit.DB.Events
+{
+    public class DocumentOpenedEventArgs : EventArgs
+    {
+        public DocumentOpenedEventArgs(Document document) { Document = document; }
+
+        public Document Document { get; }
+    }
+}

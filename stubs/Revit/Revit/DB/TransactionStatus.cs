@@ -1,0 +1,5 @@
+// Stands in for Revit's API (not Revit): a plain in-memory replacement so the add-in builds and runs without Revit.
+namespace Autodesk.Revit.DB
+{
+    public enum TransactionStatus { Uninitialized, Started, RolledBack, Committed }
+}

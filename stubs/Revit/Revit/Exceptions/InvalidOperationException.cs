@@ -1,0 +1,8 @@
+// Stands in for Revit's API (not Revit): a plain in-memory replacement so the add-in builds and runs without Revit.
+namespace Autodesk.Revit.Exceptions
+{
+    public class InvalidOperationException : ApplicationException
+    {
+        public InvalidOperationException(string message) : base(message) { }
+    }
+}

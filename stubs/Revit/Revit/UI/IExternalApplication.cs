@@ -1,0 +1,9 @@
+// Stands in for Revit's API (not Revit): a plain in-memory replacement so the add-in builds and runs without Revit.
+namespace Autodesk.Revit.UI
+{
+    public interface IExternalApplication
+    {
+        Result OnStartup(UIControlledApplication application);
+        Result OnShutdown(UIControlledApplication application);
+    }
+}

@@ -1,13 +1,13 @@
 namespace EncodedStrings
 {
     /// <summary>
-    /// Hidden-string lookup: the id stands for its text.
+    /// Hidden-string lookup: hands on to CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP (the id as decimal text).
     /// </summary>
     public static class StringTable
     {
         public static string Decode(int id)
         {
-            return id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(id);
         }
     }
 }

@@ -28,7 +28,6 @@ namespace SwitchRangeCommands
    using Cultures;
    using ElementRelations;
    using FamilyHelpers;
-   using Localization;
    using Services;
    using StringTables;
    using SwitchRangeModels;

@@ -1,0 +1,13 @@
+namespace RevitIntegration
+{
+    /// <summary>
+    /// Hidden-string lookup: hands on to CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP (the id as decimal text).
+    /// </summary>
+    public static class EncodedStrings
+    {
+        public static string Get(int id)
+        {
+            return CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(id);
+        }
+    }
+}

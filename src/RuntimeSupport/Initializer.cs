@@ -1,0 +1,12 @@
+namespace RuntimeSupport
+{
+    /// <summary>
+    /// Obfuscator runtime call: nothing to do here.
+    /// </summary>
+    public static class Initializer
+    {
+        public static void Initialize()
+        {
+        }
+    }
+}

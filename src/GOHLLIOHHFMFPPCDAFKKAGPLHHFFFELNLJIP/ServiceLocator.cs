@@ -17,6 +17,7 @@ namespace GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP
         private static ServiceLocator instance;
         private readonly ReaderWriterLockSlim serviceLock;
         private readonly IDictionary<Type, object> services;
+        private readonly IDictionary<string, IDictionary<Type, object>> keyedServices;
         static ServiceLocator()
         {
             PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
@@ -27,6 +28,7 @@ namespace GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP
             PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
             serviceLock = new ReaderWriterLockSlim();
             services = new Dictionary<Type, object>();
+            keyedServices = new Dictionary<string, IDictionary<Type, object>>();
         }
         public static ServiceLocator Instance
         {
@@ -74,6 +76,52 @@ namespace GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP
                 if (!this.services.ContainsKey(serviceType))
                     throw new KeyNotFoundException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(7638));
                 return (T)this.services[serviceType];
+            }
+            finally
+            {
+                this.serviceLock.ExitReadLock();
+            }
+        }
+
+        /// <summary>
+        /// Registers a service under a key and a type; a later registration for the same key and
+        /// type replaces the earlier one.
+        /// </summary>
+        public void Register(string key, Type serviceType, object service)
+        {
+            if (serviceType == null)
+                throw new ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(7610));
+            if (service == null)
+                throw new ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(7620));
+            this.serviceLock.EnterWriteLock();
+            try
+            {
+                if (!this.keyedServices.TryGetValue(key, out IDictionary<Type, object> byType))
+                    this.keyedServices[key] = byType = new Dictionary<Type, object>();
+                byType[serviceType] = service;
+            }
+            finally
+            {
+                this.serviceLock.ExitWriteLock();
+            }
+        }
+
+        public void RegisterInstance(string key, Type serviceType, object service) => Register(key, serviceType, service);
+
+        public void RegisterComponents(string key, Type serviceType, object service) => Register(key, serviceType, service);
+
+        /// <summary>
+        /// Throws KeyNotFoundException when nothing was registered under the key for T (exact type,
+        /// as in Resolve&lt;T&gt;()).
+        /// </summary>
+        public T Resolve<T>(string key)
+        {
+            this.serviceLock.EnterReadLock();
+            try
+            {
+                if (!this.keyedServices.TryGetValue(key, out IDictionary<Type, object> byType) || !byType.ContainsKey(typeof(T)))
+                    throw new KeyNotFoundException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(7638));
+                return (T)byType[typeof(T)];
             }
             finally
             {

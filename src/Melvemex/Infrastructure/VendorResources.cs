@@ -1,0 +1,10 @@
+namespace Melvemex.Infrastructure
+{
+    /// <summary>
+    /// Keyed service registry under another name: hands on to GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.ServiceLocator.
+    /// </summary>
+    public static class VendorResources
+    {
+        public static GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.ServiceLocator Instance => GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.ServiceLocator.Instance;
+    }
+}

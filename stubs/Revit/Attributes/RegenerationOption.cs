@@ -1,5 +1,4 @@
-// Stands in for Revit's API (not Revit): a plain in-memory replacement so the add-in builds and runs without Revit.
-namespace Autodesk.Revit.Attributes
-{
-    public enum RegenerationOption { Manual }
-}
+// Stands in for Revit's API: Autodesk.Revit.Attributes.RegenerationOption.
+namespace Autodesk.Revit.Attributes;
+
+public enum RegenerationOption { Manual = 1 }

@@ -1,13 +1,11 @@
-// Stands in for Revit's API (not Revit): a plain in-memory replacement so the add-in builds and runs without Revit.
+// Stands in for Revit's API: Autodesk.Revit.Attributes.TransactionAttribute.
 using System;
 
-namespace Autodesk.Revit.Attributes
-{
-    [AttributeUsage(AttributeTargets.Class)]
-    public class TransactionAttribute : Attribute
-    {
-        public TransactionAttribute(TransactionMode mode) { Mode = mode; }
+namespace Autodesk.Revit.Attributes;
 
-        public TransactionMode Mode { get; }
-    }
+[AttributeUsage(AttributeTargets.Class)]
+public class TransactionAttribute : Attribute
+{
+    public TransactionAttribute(TransactionMode mode) { Mode = mode; }
+    public TransactionMode Mode { get; }
 }

@@ -1,5 +1,4 @@
-// Stands in for Revit's API (not Revit): a plain in-memory replacement so the add-in builds and runs without Revit.
-namespace Autodesk.Revit.Attributes
-{
-    public enum TransactionMode { Automatic, Manual, ReadOnly }
-}
+// Stands in for Revit's API: Autodesk.Revit.Attributes.TransactionMode.
+namespace Autodesk.Revit.Attributes;
+
+public enum TransactionMode { Manual = 1, ReadOnly = 2 }

@@ -1,8 +1,8 @@
-// Stands in for Revit's API (not Revit): a plain in-memory replacement so the add-in builds and runs without Revit.
-namespace Autodesk.Revit.Exceptions
+// Stands in for Revit's API: Autodesk.Revit.Exceptions.ArgumentException.
+namespace Autodesk.Revit.Exceptions;
+
+public class ArgumentException : ApplicationException
 {
-    public class ArgumentException : ApplicationException
-    {
-        public ArgumentException(string message) : base(message) { }
-    }
+    public ArgumentException() { }
+    public ArgumentException(string message) : base(message) { }
 }

@@ -1,8 +1,7 @@
-// Stands in for Revit's API (not Revit): a plain in-memory replacement so the add-in builds and runs without Revit.
-namespace Autodesk.Revit.Exceptions
+// Stands in for Revit's API: Autodesk.Revit.Exceptions.ModificationOutsideTransactionException.
+namespace Autodesk.Revit.Exceptions;
+
+public class ModificationOutsideTransactionException : ApplicationException
 {
-    public class ModificationOutsideTransactionException : InvalidOperationException
-    {
-        public ModificationOutsideTransactionException(string message) : base(message) { }
-    }
+    public ModificationOutsideTransactionException() : base("Attempt to modify the model outside of a transaction.") { }
 }

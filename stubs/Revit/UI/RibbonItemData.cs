@@ -1,14 +1,10 @@
-// Stands in for Revit's API (not Revit): a plain in-memory replacement so the add-in builds and runs without Revit.
-namespace Autodesk.Revit.UI
+// Stands in for Revit's API: Autodesk.Revit.UI.RibbonItemData.
+namespace Autodesk.Revit.UI;
+
+public abstract class RibbonItemData
 {
-    public abstract class RibbonItemData
-    {
-        protected RibbonItemData(string name) { Name = name; }
-
-        public string Name { get; }
-
-        public string Text { get; set; }
-
-        internal abstract RibbonItem CreateItem();
-    }
+    protected RibbonItemData(string name, string text) { Name = name; Text = text; }
+    public string Name { get; set; }
+    public string Text { get; set; }
+    public string ToolTip { get; set; }
 }

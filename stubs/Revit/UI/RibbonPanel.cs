@@ -1,27 +1,31 @@
-// Stands in for Revit's API (not Revit): a plain in-memory replacement so the add-in builds and runs without Revit.
+// Stands in for Revit's API: Autodesk.Revit.UI.RibbonPanel.
+using System;
 using System.Collections.Generic;
 
-namespace Autodesk.Revit.UI
+namespace Autodesk.Revit.UI;
+
+public class RibbonPanel
 {
-    public class RibbonPanel
+    readonly List<RibbonItem> items = new List<RibbonItem>();
+
+    public RibbonPanel(string name) { Name = name; Title = name; }
+
+    public string Name { get; set; }
+    public string Title { get; set; }
+    public bool Visible { get; set; } = true;
+    public bool Enabled { get; set; } = true;
+
+    public RibbonItem AddItem(RibbonItemData data)
     {
-        private readonly List<RibbonItem> items = new List<RibbonItem>();
-
-        public RibbonPanel(string name) { Name = name; }
-
-        public string Name { get; set; }
-
-        public string Title { get; set; }
-
-        public bool Visible { get; set; } = true;
-
-        public RibbonItem AddItem(RibbonItemData itemData)
+        RibbonItem item = data switch
         {
-            var item = itemData.CreateItem();
-            items.Add(item);
-            return item;
-        }
-
-        public IList<RibbonItem> GetItems() => new List<RibbonItem>(items);
+            PushButtonData push => new PushButton(push),
+            SplitButtonData split => new SplitButton(split),
+            _ => throw new Exceptions.ArgumentException(data.GetType().Name)
+        };
+        items.Add(item);
+        return item;
     }
+
+    public IList<RibbonItem> GetItems() => items;
 }

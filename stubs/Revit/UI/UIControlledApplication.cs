@@ -1,68 +1,50 @@
-// Stands in for Revit's API (not Revit): a plain in-memory replacement so the add-in builds and runs without Revit.
+// Stands in for Revit's API: Autodesk.Revit.UI.UIControlledApplication.
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.ApplicationServices;
 using Autodesk.Windows;
 
-namespace Autodesk.Revit.UI
+namespace Autodesk.Revit.UI;
+
+public class UIControlledApplication
 {
-    /// <summary>Records the tabs and panels an add-in creates; panels outside a named tab go to the add-ins tab.</summary>
-    public class UIControlledApplication
+    public const string AddInsTab = "Add-Ins";
+    readonly Dictionary<string, List<RibbonPanel>> panels = new Dictionary<string, List<RibbonPanel>> { [AddInsTab] = new List<RibbonPanel>() };
+
+    public UIControlledApplication(ControlledApplication controlledApplication)
     {
-        public const string AddInsTab = "Add-Ins";
-        private readonly Dictionary<string, List<RibbonPanel>> panels = new Dictionary<string, List<RibbonPanel>> { { AddInsTab, new List<RibbonPanel>() } };
+        ControlledApplication = controlledApplication;
+        if (!ComponentManager.Ribbon.Tabs.Any(t => t.Name == AddInsTab))
+            ComponentManager.Ribbon.Tabs.Add(new RibbonTab { Id = AddInsTab, Name = AddInsTab, Title = AddInsTab });
+    }
 
-        /// <summary>Revit keeps the full application here, out of the add-in's reach during startup.</summary>
-        private readonly UIApplication m_uiapplication;
+    public ControlledApplication ControlledApplication { get; }
+    public AddInId ActiveAddInId { get; set; }
+    public bool IsLateAddinLoading { get; set; }
 
-        public UIControlledApplication(UIApplication uiApplication)
-        {
-            m_uiapplication = uiApplication;
-            ControlledApplication = new ControlledApplication(uiApplication.Application);
-        }
+    public void CreateRibbonTab(string tabName)
+    {
+        if (panels.ContainsKey(tabName)) throw new Exceptions.ArgumentException("Tab exists: " + tabName);
+        panels[tabName] = new List<RibbonPanel>();
+        ComponentManager.Ribbon.Tabs.Add(new RibbonTab { Id = tabName, Name = tabName, Title = tabName });
+    }
 
-        public ControlledApplication ControlledApplication { get; }
+    public RibbonPanel CreateRibbonPanel(string panelName) => CreateRibbonPanel(AddInsTab, panelName);
 
-        public bool IsLateAddinLoading { get; set; }
+    public RibbonPanel CreateRibbonPanel(string tabName, string panelName)
+    {
+        if (!panels.TryGetValue(tabName, out var list)) throw new Exceptions.ArgumentException("No tab: " + tabName);
+        var panel = new RibbonPanel(panelName);
+        list.Add(panel);
+        return panel;
+    }
 
-        public IEnumerable<string> TabNames => panels.Keys;
+    public List<RibbonPanel> GetRibbonPanels() => GetRibbonPanels(AddInsTab);
 
-        public void CreateRibbonTab(string tabName)
-        {
-            if (panels.ContainsKey(tabName))
-            {
-                throw new Exceptions.ArgumentException("A tab with this name already exists.");
-            }
-            panels.Add(tabName, new List<RibbonPanel>());
-            ComponentManager.Ribbon.Tabs.Add(new RibbonTab { Id = tabName, Name = tabName, Title = tabName });
-        }
-
-        public RibbonPanel CreateRibbonPanel(string panelName) => CreateRibbonPanel(AddInsTab, panelName);
-
-        public RibbonPanel CreateRibbonPanel(string tabName, string panelName)
-        {
-            if (!panels.TryGetValue(tabName, out var list))
-            {
-                throw new Exceptions.ArgumentException("No tab with this name exists.");
-            }
-            if (list.Any(p => p.Name == panelName))
-            {
-                throw new Exceptions.ArgumentException("A panel with this name already exists on the tab.");
-            }
-            var panel = new RibbonPanel(panelName);
-            list.Add(panel);
-            return panel;
-        }
-
-        public List<RibbonPanel> GetRibbonPanels() => GetRibbonPanels(AddInsTab);
-
-        public List<RibbonPanel> GetRibbonPanels(string tabName)
-        {
-            if (!panels.TryGetValue(tabName, out var list))
-            {
-                throw new Exceptions.ArgumentException("No tab with this name exists.");
-            }
-            return new List<RibbonPanel>(list);
-        }
+    public List<RibbonPanel> GetRibbonPanels(string tabName)
+    {
+        if (!panels.TryGetValue(tabName, out var list)) throw new Exceptions.ArgumentException("No tab: " + tabName);
+        return list.ToList();
     }
 }

@@ -1,10 +1,14 @@
-// Stands in for Revit's API (not Revit): a plain in-memory replacement so the add-in builds and runs without Revit.
-namespace Autodesk.Revit.UI
-{
-    public class UIDocument
-    {
-        public UIDocument(Autodesk.Revit.DB.Document document) { Document = document; }
+// Stands in for Revit's API: Autodesk.Revit.UI.UIDocument.
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI.Selection;
 
-        public Autodesk.Revit.DB.Document Document { get; }
-    }
+namespace Autodesk.Revit.UI;
+
+public class UIDocument
+{
+    public UIDocument(Document document) { Document = document; Application = new UIApplication(document.Application) { ActiveUIDocument = this }; }
+    public Document Document { get; }
+    public UIApplication Application { get; }
+    public Selection.Selection Selection { get; } = new Selection.Selection();
+    public View ActiveView { get => Document.ActiveView; set => Document.ActiveView = value; }
 }

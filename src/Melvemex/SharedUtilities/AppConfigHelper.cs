@@ -1,0 +1,10 @@
+namespace Melvemex.SharedUtilities
+{
+    /// <summary>
+    /// Keyed service registry under another name: hands on to GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.ServiceLocator.
+    /// </summary>
+    public static class AppConfigHelper
+    {
+        public static GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.ServiceLocator Instance => GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.ServiceLocator.Instance;
+    }
+}

@@ -2,6 +2,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -31,7 +32,17 @@ namespace DevExpress.Utils
         public string FormatString { get; set; } = "";
     }
 
-    public class DefaultBoolean { }
+    public class ImageCollection : Component, ISupportInitialize
+    {
+        public ImageCollection() { }
+        public ImageCollection(IContainer container) { container.Add(this); }
+        public ImageList.ImageCollection Images => list.Images;
+        public Size ImageSize { get { return list.ImageSize; } set { list.ImageSize = value; } }
+        public void AddImage(Image image) => list.Images.Add(image);
+        public void BeginInit() { }
+        public void EndInit() { }
+        private readonly ImageList list = new ImageList();
+    }
 }
 
 namespace DevExpress.Utils.Drawing

@@ -10,7 +10,7 @@ using DevExpress.XtraEditors.Registrator;
 
 namespace DevExpress.XtraEditors.Repository
 {
-    public class RepositoryItem : Component
+    public class RepositoryItem : Component, ISupportInitialize
     {
         private int updateCount;
 
@@ -37,6 +37,8 @@ namespace DevExpress.XtraEditors.Repository
 
         internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e) => ButtonClick?.Invoke(sender, e);
 
+        public void BeginInit() => BeginUpdate();
+        public void EndInit() => EndUpdate();
         public virtual void BeginUpdate() => updateCount++;
 
         public virtual void EndUpdate()

@@ -275,12 +275,24 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)base.Properties;
         public event ButtonPressedEventHandler ButtonClick;
 
+        // Without buttons of its own the editor shows its default one.
+        protected virtual ButtonPredefines DefaultButtonKind => ButtonPredefines.Ellipsis;
+
+        private System.Collections.Generic.IEnumerable<EditorButton> ShownButtons
+        {
+            get
+            {
+                if (Properties.Buttons.Count == 0) { yield return new EditorButton(DefaultButtonKind); yield break; }
+                foreach (EditorButton button in Properties.Buttons) if (button.Visible) yield return button;
+            }
+        }
+
         protected int ButtonsWidth
         {
             get
             {
                 int width = 0;
-                foreach (EditorButton button in Properties.Buttons) if (button.Visible) width += button.Width > 0 ? button.Width : 17;
+                foreach (EditorButton button in ShownButtons) width += button.Width > 0 ? button.Width : 17;
                 return width;
             }
         }
@@ -294,9 +306,8 @@ namespace DevExpress.XtraEditors
         {
             base.OnPaint(e);
             int x = ClientSize.Width - 1 - ButtonsWidth;
-            foreach (EditorButton button in Properties.Buttons)
+            foreach (EditorButton button in ShownButtons)
             {
-                if (!button.Visible) continue;
                 int width = button.Width > 0 ? button.Width : 17;
                 Rectangle r = new Rectangle(x, 1, width, ClientSize.Height - 2);
                 if (button.Kind == ButtonPredefines.Combo) ControlPaint.DrawComboButton(e.Graphics, r, Enabled ? ButtonState.Normal : ButtonState.Inactive);
@@ -309,9 +320,8 @@ namespace DevExpress.XtraEditors
         {
             base.OnMouseDown(e);
             int x = ClientSize.Width - 1 - ButtonsWidth;
-            foreach (EditorButton button in Properties.Buttons)
+            foreach (EditorButton button in ShownButtons)
             {
-                if (!button.Visible) continue;
                 int width = button.Width > 0 ? button.Width : 17;
                 if (e.X >= x && e.X < x + width) { OnClickButton(button); return; }
                 x += width;
@@ -337,12 +347,8 @@ namespace DevExpress.XtraEditors
     {
         private Form popupForm;
 
-        public PopupBaseEdit()
-        {
-            Properties.Buttons.Add(new EditorButton(ButtonPredefines.Combo));
-        }
-
         public override string EditorTypeName => "PopupBaseEdit";
+        protected override ButtonPredefines DefaultButtonKind => ButtonPredefines.Combo;
         public bool IsPopupOpen => popupForm != null && popupForm.Visible;
         protected internal Form PopupForm => popupForm;
         public event EventHandler Popup;

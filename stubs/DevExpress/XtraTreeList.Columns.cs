@@ -34,6 +34,8 @@ namespace DevExpress.XtraTreeList.Columns
         public object Tag { get; set; }
         public int MinWidth { get; set; } = 20;
         public int SortIndex { get; set; } = -1;
+        public int ImageIndex { get; set; } = -1;
+        public Type ColumnType => TreeList?.GetColumnType(this) ?? typeof(object);
         public RepositoryItem ColumnEdit { get; set; }
         public TreeListOptionsColumn OptionsColumn { get; } = new TreeListOptionsColumn();
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
@@ -110,6 +112,8 @@ namespace DevExpress.XtraTreeList.Columns
         {
             this.treeList = treeList;
         }
+
+        public TreeList TreeList => treeList;
 
         public TreeListColumn this[int index] => (TreeListColumn)InnerList[index];
         public TreeListColumn this[string fieldName] => ColumnByFieldName(fieldName);

@@ -25,7 +25,7 @@ namespace DevExpress.XtraTreeList
 
     public enum HitInfoType { None, Empty, Column, ColumnEdge, BehindColumn, Cell, Button, Row, RowIndent, NodeCheckBox, RowIndicator }
 
-    public enum TreeListDragNodesMode { Standard, Advanced }
+    public enum TreeListDragNodesMode { Standard, Advanced, Single, Multiple }
 
     public class TreeListOptionsBehavior
     {
@@ -582,6 +582,25 @@ namespace DevExpress.XtraTreeList
             return string.Compare(a.ToString(), b.ToString(), StringComparison.CurrentCulture);
         }
 
+        public TreeListColumn GetSortColumn(int sortIndex) =>
+            Columns.Cast<TreeListColumn>().Where(c => c.SortOrder != SortOrder.None).OrderBy(c => c.SortIndex).ElementAtOrDefault(sortIndex);
+
+        public int SortedColumnCount => Columns.Cast<TreeListColumn>().Count(c => c.SortOrder != SortOrder.None);
+
+        public void ClearSorting()
+        {
+            BeginSort();
+            foreach (TreeListColumn column in Columns) column.SortOrder = SortOrder.None;
+            EndSort();
+        }
+
+        internal Type GetColumnType(TreeListColumn column)
+        {
+            object value = null;
+            NodesIterator.DoOperation(n => { if (value == null) value = n.GetValue(column); });
+            return value?.GetType() ?? typeof(object);
+        }
+
         public virtual void FilterNodes()
         {
             if (!OptionsBehavior.EnableFiltering) return;
@@ -772,7 +791,12 @@ namespace DevExpress.XtraTreeList
                     : new[] { new Point(x, y - 2), new Point(x + 6, y - 2), new Point(x + 3, y + 2) };
                 cache.Graphics.FillPolygon(SystemBrushes.ControlDark, glyph);
             }
-            foreach (DrawElementInfo element in info.InnerElements) element.ElementPainter.DrawObject(element.ElementInfo);
+            foreach (DrawElementInfo element in info.InnerElements)
+            {
+                element.ElementInfo.Cache = cache;
+                element.ElementInfo.Graphics = cache.Graphics;
+                element.ElementPainter.DrawObject(element.ElementInfo);
+            }
         }
 
         private void DrawRow(Graphics g, RowInfo row)

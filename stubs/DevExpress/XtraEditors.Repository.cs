@@ -2,6 +2,7 @@
 using System;
 using System.Collections;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
@@ -192,10 +193,18 @@ namespace DevExpress.XtraEditors.Repository
             DrawItem?.Invoke(OwnerEdit, e);
             if (e.Handled) return;
             args.DrawBackground();
-            TextRenderer.DrawText(args.Graphics, GetItemText(e.Item), args.Font, args.Bounds, args.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.LeftAndRightPadding);
+            Rectangle text = args.Bounds;
+            Image image = GetItemImage(e.Item);
+            if (image != null)
+            {
+                args.Graphics.DrawImage(image, text.Left + 1, text.Top + (text.Height - image.Height) / 2);
+                text = new Rectangle(text.Left + image.Width + 2, text.Top, Math.Max(0, text.Width - image.Width - 2), text.Height);
+            }
+            TextRenderer.DrawText(args.Graphics, GetItemText(e.Item), args.Font, text, args.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.LeftAndRightPadding);
         }
 
         protected virtual string GetItemText(object item) => Convert.ToString(item);
+        protected virtual Image GetItemImage(object item) => null;
 
         public override void Assign(RepositoryItem item)
         {
@@ -236,6 +245,13 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         protected override string GetItemText(object item) => item is ImageComboBoxItem i ? i.Description : base.GetItemText(item);
+
+        protected override Image GetItemImage(object item)
+        {
+            int index = item is ImageComboBoxItem i ? i.ImageIndex : -1;
+            ImageList.ImageCollection images = SmallImages is ImageList list ? list.Images : (SmallImages as ImageCollection)?.Images;
+            return images != null && index >= 0 && index < images.Count ? images[index] : null;
+        }
 
         public override void Assign(RepositoryItem item)
         {

@@ -173,6 +173,7 @@ namespace DevExpress.XtraEditors
         // Pasting goes through this control's WndProc as WM_PASTE, so overrides can check the text first.
         public void Paste()
         {
+            PasteCount++;
             Message m = Message.Create(Handle, DevExpress.XtraEditors.MaskBox.WmPaste, IntPtr.Zero, IntPtr.Zero);
             WndProc(ref m);
         }
@@ -184,6 +185,7 @@ namespace DevExpress.XtraEditors
         }
 
         internal void PasteFromBox() => Paste();
+        internal int PasteCount { get; private set; }
 
         internal void ForwardKeyDown(KeyEventArgs e) => OnKeyDown(e);
         internal void ForwardKeyPress(KeyPressEventArgs e) => OnKeyPress(e);
@@ -246,8 +248,13 @@ namespace DevExpress.XtraEditors
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
+            int pasted = owner.PasteCount;
             owner.ForwardKeyDown(e);
-            if (e.KeyData == (Keys.Control | Keys.V)) e.Handled = e.SuppressKeyPress = true;
+            if (e.KeyData == (Keys.Control | Keys.V))
+            {
+                if (!e.Handled && owner.PasteCount == pasted) owner.PasteFromBox();
+                e.Handled = e.SuppressKeyPress = true;
+            }
             if (!e.Handled) base.OnKeyDown(e);
         }
 
@@ -263,10 +270,6 @@ namespace DevExpress.XtraEditors
             if (!e.Handled) base.OnKeyUp(e);
         }
 
-        protected override void OnValidating(CancelEventArgs e)
-        {
-            base.OnValidating(e);
-        }
     }
 
     public class ButtonEdit : TextEdit

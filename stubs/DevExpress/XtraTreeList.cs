@@ -1063,6 +1063,7 @@ namespace DevExpress.XtraTreeList
                     return;
                 default: return;
             }
+            incrementalText = "";
             if (visible.Count == 0) return;
             target = Math.Max(0, Math.Min(visible.Count - 1, target));
             TreeListNode node = visible[target];

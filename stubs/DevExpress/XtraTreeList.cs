@@ -285,6 +285,7 @@ namespace DevExpress.XtraTreeList
         {
             if (node == focusedNode) return;
             CloseEditor();
+            if (activeEditor != null) return;
             TreeListNode old = focusedNode;
             focusedNode = node;
             if (node != null) Selection.Set(node);
@@ -300,6 +301,7 @@ namespace DevExpress.XtraTreeList
             {
                 if (value == focusedColumn) return;
                 CloseEditor();
+                if (activeEditor != null) return;
                 focusedColumn = value;
                 Invalidate();
                 FocusedColumnChanged?.Invoke(this, EventArgs.Empty);

@@ -7,6 +7,6 @@ namespace Melvemex.DataAnalytics.Transmitter.Models
     /// </summary>
     public abstract class EntityModel
     {
-        internal EcsEvent Event { get; set; }
+        internal EcsEvent Event { get; set; } = new EcsEvent();
     }
 }

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Melvemex.Shared.General.Exceptions;
 using Melvemex.Shared.General.Localization;
 using Melvemex.Shared.General.UserinterfaceLayer.Resources;
+using ProgressMonitoring;
 
 namespace Melvemex.Shared.General.UserinterfaceLayer.General.ProgressMonitor
 {

@@ -1,0 +1,14 @@
+namespace Melvemex.Shared.General.Localization
+{
+    /// <summary>
+    /// Default message texts; a text is its id as decimal text, followed by its arguments.
+    /// </summary>
+    public static class EDaltavoLocalization
+    {
+        public static string GetDefaultString(MessageIdentifier id, params object[] args)
+        {
+            string text = ((int)id).ToString();
+            return args.Length == 0 ? text : text + " " + string.Join(" ", args);
+        }
+    }
+}

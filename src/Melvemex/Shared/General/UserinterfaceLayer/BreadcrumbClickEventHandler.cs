@@ -1,0 +1,3 @@
+namespace Melvemex.Shared.General.UserinterfaceLayer {
+   public delegate void BreadcrumbClickEventHandler(object sender, BreadcrumbClickEventArgs e);
+}

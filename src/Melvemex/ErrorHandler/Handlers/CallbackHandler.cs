@@ -2,7 +2,7 @@ using System;
 
 using static System.Reflection.Assembly;
 
-using BPNMBILDGJGLGEEPKFEJGNFFEGPKLCMLFJEF;
+using DGBAFPDDFCECEMPOCNGDKFIMPCNJLDELANOC = ExceptionHandling.IExceptionHandler;
 using CALVARA;
 using Strings = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP;
 namespace Melvemex.ErrorHandler.Handlers

@@ -2,7 +2,7 @@ using System;
 
 using static System.Reflection.Assembly;
 
-using BPNMBILDGJGLGEEPKFEJGNFFEGPKLCMLFJEF;
+using DGBAFPDDFCECEMPOCNGDKFIMPCNJLDELANOC = ExceptionHandling.IExceptionHandler;
 using CALVARA;
 using Strings = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP;
 namespace Melvemex.ErrorHandler.Handlers
@@ -14,8 +14,8 @@ namespace Melvemex.ErrorHandler.Handlers
     public sealed class DefaultExceptionTypeHandler : DGBAFPDDFCECEMPOCNGDKFIMPCNJLDELANOC
     {
         private readonly Type _exceptionType;
-        private readonly FDPKAOLLKLNMBAMDFFDLDPNIENFKPNMAPIEA.PHJGBBPLAFAEOPPADEFKCIJLLMGCJLPMCBDD _messageSource;
-        public DefaultExceptionTypeHandler(FDPKAOLLKLNMBAMDFFDLDPNIENFKPNMAPIEA.PHJGBBPLAFAEOPPADEFKCIJLLMGCJLPMCBDD messageSource, Type exceptionType)
+        private readonly FDPKAOLLKLNMBAMDFFDLDPNIENFKPNMAPIEA.ITextProvider _messageSource;
+        public DefaultExceptionTypeHandler(FDPKAOLLKLNMBAMDFFDLDPNIENFKPNMAPIEA.ITextProvider messageSource, Type exceptionType)
         {
             if (messageSource == null)
             {
@@ -32,7 +32,7 @@ namespace Melvemex.ErrorHandler.Handlers
         {
             // The message comes from the message source combined with the handling instance id;
             // the original exception is not set as inner exception.
-            return CreateException(FDPKAOLLKLNMBAMDFFDLDPNIENFKPNMAPIEA.KJOHDCKACGFAMLIDFAHEEBNHGJIKNEDDNELI.GIJDOAIFMALJENNCMEBJBHBHGCBHIEMPJBBF(_messageSource.BAHEENPGJGCEFEKCDBEPMABBJNJOJHDJFHPN(), handlingInstanceId));
+            return CreateException(FDPKAOLLKLNMBAMDFFDLDPNIENFKPNMAPIEA.KJOHDCKACGFAMLIDFAHEEBNHGJIKNEDDNELI.GIJDOAIFMALJENNCMEBJBHBHGCBHIEMPJBBF(_messageSource.GetText(), handlingInstanceId));
         }
         private System.Exception CreateException(string message)
         {

@@ -3,7 +3,7 @@ using System.Text;
 
 using static System.Reflection.Assembly;
 
-using BPNMBILDGJGLGEEPKFEJGNFFEGPKLCMLFJEF;
+using DGBAFPDDFCECEMPOCNGDKFIMPCNJLDELANOC = ExceptionHandling.IExceptionHandler;
 using CALVARA;
 using Strings = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP;
 

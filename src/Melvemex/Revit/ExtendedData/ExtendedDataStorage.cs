@@ -11,7 +11,7 @@ namespace Melvemex.Revit.ExtendedData
     /// Keeps one ExtendedData object per element as a single string field in extensible storage;
     /// the string is serialized XML, deflated, then Base64 encoded.
     /// </summary>
-    public class ExtendedDataStorage : IExtendedDataStorage
+    public class ExtendedDataStorage : FDCFKDOHPLJMHANEBOLEJFMFDBNLBKIJOMFI.IExtendedDataAccessor
     {
         private readonly DataContractSerializer serializer;
 

@@ -15,7 +15,7 @@ using Melvemex.SwitchRangeConfigurator.TransferLayer;
 
 namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
 {
-    public class IGIEBNDJJMEFIDDFFIKAHJJBLPJJIMBPJHAJ : AOEMADDCEGLABHDLHKMPNBNKBKKHEGDONGME, IDisposable
+    public class IGIEBNDJJMEFIDDFFIKAHJJBLPJJIMBPJHAJ : Melvemex.SwitchRangeConfigurator.Client.InfrastructureLayer.WebApi.IWebApiClient, IDisposable
     {
         private readonly string articleProviderName;
 
@@ -117,6 +117,12 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
             }
         }
 
+        public Melvemex.SwitchRangeConfigurator.Client.InfrastructureLayer.WebApi.IWebApiClient Series => this;
+
+        public Melvemex.SwitchRangeConfigurator.Client.InfrastructureLayer.WebApi.IWebApiClient FrameTypes => this;
+
+        public Melvemex.SwitchRangeConfigurator.Client.InfrastructureLayer.WebApi.IWebApiClient CoverTypes => this;
+
         /// <summary>
         /// Dispose only releases the HTTP client. Calls made afterwards fail inside HttpClient.
         /// </summary>
@@ -134,14 +140,14 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
             {
                 throw new ArgumentOutOfRangeException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(31332));
             }
-            KIAAPPGONDBNPGBLEJKPLOIALFKAPMOKFIPB.KOPKGKLMLDJBHEEGGPLIJKONPHHPPOPNLEPD uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(249164), new object[]
+            UrlBuilding.UrlBuilder uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(249164), new object[]
             {
                 (int)category
             });
             return await this.GetJsonAsync<DTOCategory>(uri);
         }
 
-        public async Task<IEnumerable<DTOConfiguration>> MAFIIGHKNONNGPMCAIDNLBEFCOPNLIMANJEM(int frameId, List<int> coverTypeIds, ElementOrientations orientation)
+        public async Task<IEnumerable<DTOConfiguration>> GetConfigurationsAsync(int frameId, List<int> coverTypeIds, ElementOrientations orientation)
         {
             // Ids start at 1, so zero and negative values are rejected before any request is sent.
             bool flag = frameId < 1;
@@ -166,7 +172,7 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
             {
                 throw new ArgumentOutOfRangeException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(249242));
             }
-            KIAAPPGONDBNPGBLEJKPLOIALFKAPMOKFIPB.KOPKGKLMLDJBHEEGGPLIJKONPHHPPOPNLEPD uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(249268), new object[]
+            UrlBuilding.UrlBuilder uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(249268), new object[]
             {
                 frameId,
                 (int)orientation
@@ -186,7 +192,7 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
             {
                 throw new ArgumentOutOfRangeException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(249300));
             }
-            KIAAPPGONDBNPGBLEJKPLOIALFKAPMOKFIPB.KOPKGKLMLDJBHEEGGPLIJKONPHHPPOPNLEPD uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(249332), new object[]
+            UrlBuilding.UrlBuilder uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(249332), new object[]
             {
                 this.articleProviderName,
                 coverClassesId,
@@ -195,7 +201,7 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
             return await this.DownloadFileAsync(uri);
         }
 
-        public async Task<CNOFNOODDJJHPCMGCCGJMOFLBKBJNNEGICHP> ICINLBAMEJJNKEJHLMJILGAIDDHGFJJMOAAD(Functions function)
+        public async Task<CNOFNOODDJJHPCMGCCGJMOFLBKBJNNEGICHP> GetCoverFunctionImageAsync(Functions function)
         {
             // Any named Functions value is accepted here, with no excluded member.
             bool flag = !Enum.IsDefined(typeof(Functions), function);
@@ -203,28 +209,28 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
             {
                 throw new ArgumentOutOfRangeException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(249432));
             }
-            KIAAPPGONDBNPGBLEJKPLOIALFKAPMOKFIPB.KOPKGKLMLDJBHEEGGPLIJKONPHHPPOPNLEPD uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(249452), new object[]
+            UrlBuilding.UrlBuilder uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(249452), new object[]
             {
                 (int)function
             });
             return await this.DownloadFileAsync(uri);
         }
 
-        public async Task<CNOFNOODDJJHPCMGCCGJMOFLBKBJNNEGICHP> ABFCENEFKDLCIHANLBLNPEEOPNPKHPDFDDBM(Functions function)
+        public async Task<CNOFNOODDJJHPCMGCCGJMOFLBKBJNNEGICHP> GetFloorProbeFunctionImageAsync(Functions function)
         {
             bool flag = !Enum.IsDefined(typeof(Functions), function);
             if (flag)
             {
                 throw new ArgumentOutOfRangeException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(249432));
             }
-            KIAAPPGONDBNPGBLEJKPLOIALFKAPMOKFIPB.KOPKGKLMLDJBHEEGGPLIJKONPHHPPOPNLEPD uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(249488), new object[]
+            UrlBuilding.UrlBuilder uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(249488), new object[]
             {
                 (int)function
             });
             return await this.DownloadFileAsync(uri);
         }
 
-        public async Task<int> PKBBNOGLONAEFIBHBHHIEJHOHJGCNBHLDFGP(string coverGTIN)
+        public async Task<int> GetCoverTypeInitialPositionAsync(string coverGTIN)
         {
             // Whitespace-only GTINs are rejected along with null and empty ones.
             bool flag = string.IsNullOrWhiteSpace(coverGTIN);
@@ -232,21 +238,21 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
             {
                 throw new ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(249546));
             }
-            KIAAPPGONDBNPGBLEJKPLOIALFKAPMOKFIPB.KOPKGKLMLDJBHEEGGPLIJKONPHHPPOPNLEPD uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(249568), new object[]
+            UrlBuilding.UrlBuilder uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(249568), new object[]
             {
                 coverGTIN
             });
             return await this.GetJsonAsync<int>(uri);
         }
 
-        public async Task<IEnumerable<DTOCoverType>> BHPGNCCECHDDGNCLOOCIMDDEBMJEGIONKPHF(int frameTypeId)
+        public async Task<IEnumerable<DTOCoverType>> GetCoverTypesByUniqueFrameTypeIdAsync(int frameTypeId)
         {
             bool flag = frameTypeId < 1;
             if (flag)
             {
                 throw new ArgumentOutOfRangeException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(249612));
             }
-            KIAAPPGONDBNPGBLEJKPLOIALFKAPMOKFIPB.KOPKGKLMLDJBHEEGGPLIJKONPHHPPOPNLEPD uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(249638), new object[]
+            UrlBuilding.UrlBuilder uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(249638), new object[]
             {
                 frameTypeId
             });
@@ -262,65 +268,65 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
             }
             // The hosted flag is appended as an extra query value after the language and
             // localization values that BuildUri adds.
-            KIAAPPGONDBNPGBLEJKPLOIALFKAPMOKFIPB.KOPKGKLMLDJBHEEGGPLIJKONPHHPPOPNLEPD uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(249690), new object[]
+            UrlBuilding.UrlBuilder uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(249690), new object[]
             {
                 this.articleProviderName,
                 frameId,
                 this.revitVersion
-            }).IOLAIIKFNKBENKCHDMJPHIIOMMFBINICIGLG(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(249768), hosted);
+            }).AddParameter(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(249768), hosted);
             return await this.DownloadFileAsync(uri);
         }
 
-        public async Task<CNOFNOODDJJHPCMGCCGJMOFLBKBJNNEGICHP> HLFMBNIJOKOCCPDMNIBBPIKFHPLPIBDFIMND(int frameId)
+        public async Task<CNOFNOODDJJHPCMGCCGJMOFLBKBJNNEGICHP> GetFramePreviewByFrameIdAsync(int frameId)
         {
             bool flag = frameId < 1;
             if (flag)
             {
                 throw new ArgumentOutOfRangeException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(246136));
             }
-            KIAAPPGONDBNPGBLEJKPLOIALFKAPMOKFIPB.KOPKGKLMLDJBHEEGGPLIJKONPHHPPOPNLEPD uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(249784), new object[]
+            UrlBuilding.UrlBuilder uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(249784), new object[]
             {
                 frameId
             });
             return await this.DownloadFileAsync(uri);
         }
 
-        public async Task<IEnumerable<DTOFrame>> EAGGPOBPONFDPKEFCHNDHKJECIKANAFNMNCH(int frameTypeId)
+        public async Task<IEnumerable<DTOFrame>> GetFramesByFrameTypeIdAsync(int frameTypeId)
         {
             bool flag = frameTypeId < 1;
             if (flag)
             {
                 throw new ArgumentOutOfRangeException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(249612));
             }
-            KIAAPPGONDBNPGBLEJKPLOIALFKAPMOKFIPB.KOPKGKLMLDJBHEEGGPLIJKONPHHPPOPNLEPD uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(249820), new object[]
+            UrlBuilding.UrlBuilder uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(249820), new object[]
             {
                 frameTypeId
             });
             return await this.GetJsonAsync<IEnumerable<DTOFrame>>(uri);
         }
 
-        public async Task<DTOFrameType> PHEECOMFAGHAJDDCKCKBOBLJILFDIHLLBCMI(string frameGTIN)
+        public async Task<DTOFrameType> GetFrameTypeByGTINAsync(string frameGTIN)
         {
             bool flag = string.IsNullOrWhiteSpace(frameGTIN);
             if (flag)
             {
                 throw new ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(249866));
             }
-            KIAAPPGONDBNPGBLEJKPLOIALFKAPMOKFIPB.KOPKGKLMLDJBHEEGGPLIJKONPHHPPOPNLEPD uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(249888), new object[]
+            UrlBuilding.UrlBuilder uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(249888), new object[]
             {
                 frameGTIN
             });
             return await this.GetJsonAsync<DTOFrameType>(uri);
         }
 
-        public async Task<IEnumerable<DTOFrameType>> CNCHLBHONBCIOMBCOOHJAPKOBIHKOBJHMDKF(int programId)
+        public async Task<IEnumerable<DTOFrameType>> GetFrameTypesByProgramIdAsync(int programId)
         {
             bool flag = programId < 1;
             if (flag)
             {
                 throw new ArgumentOutOfRangeException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(249932));
             }
-            KIAAPPGONDBNPGBLEJKPLOIALFKAPMOKFIPB.KOPKGKLMLDJBHEEGGPLIJKONPHHPPOPNLEPD uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(249954), new object[]
+            UrlBuilding.UrlBuilder uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(249954), new object[]
             {
                 programId
             });
@@ -329,14 +335,14 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
 
         public async Task<CNOFNOODDJJHPCMGCCGJMOFLBKBJNNEGICHP> AHMLCBKBMAABDCPGPEGAPOPKGGOGJFFGIEAP()
         {
-            KIAAPPGONDBNPGBLEJKPLOIALFKAPMOKFIPB.KOPKGKLMLDJBHEEGGPLIJKONPHHPPOPNLEPD uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(250004), new object[]
+            UrlBuilding.UrlBuilder uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(250004), new object[]
             {
                 this.revitVersion
             });
             return await this.DownloadFileAsync(uri);
         }
 
-        public async Task<IEnumerable<DTOJunctionBox>> MBEIKCLEJJNAMOBJKJBAHIJFLKPNNHDBJALC(int frameProductLineId, WallType wallType, ElementOrientations orientation, decimal maxElementNumber)
+        public async Task<IEnumerable<DTOJunctionBox>> GetJunctionBoxes(int frameProductLineId, WallType wallType, ElementOrientations orientation, decimal maxElementNumber)
         {
             bool flag = !Enum.IsDefined(typeof(WallType), wallType);
             if (flag)
@@ -361,7 +367,7 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
             {
                 throw new ArgumentOutOfRangeException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(4644));
             }
-            KIAAPPGONDBNPGBLEJKPLOIALFKAPMOKFIPB.KOPKGKLMLDJBHEEGGPLIJKONPHHPPOPNLEPD uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(250112), new object[]
+            UrlBuilding.UrlBuilder uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(250112), new object[]
             {
                 (int)wallType,
                 (int)orientation,
@@ -392,7 +398,7 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
             JHMGDDPNINMDPHEOPJJJMAHLHLCIMCAKFJIA.PMDDDGAMJCJJFKHODEIFDBGKIMAIGLKFDGLH.GKFPMBNLKFCIBJGHCEKIGAECBOLPCFMPPAJA(localization);
             JHMGDDPNINMDPHEOPJJJMAHLHLCIMCAKFJIA.PMDDDGAMJCJJFKHODEIFDBGKIMAIGLKFDGLH.GBFHDACILPHEMMPCABFLLAEDKELHPCHBGPON(language);
             JHMGDDPNINMDPHEOPJJJMAHLHLCIMCAKFJIA.PMDDDGAMJCJJFKHODEIFDBGKIMAIGLKFDGLH.ODEPOLMDIIHLGDFLHPLNLECIOINMCCDBOIAC(revitVersion);
-            KIAAPPGONDBNPGBLEJKPLOIALFKAPMOKFIPB.KOPKGKLMLDJBHEEGGPLIJKONPHHPPOPNLEPD uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(250374), new object[]
+            UrlBuilding.UrlBuilder uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(250374), new object[]
             {
                 familyName,
                 localization,
@@ -412,17 +418,17 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
             }
             // The path uses the instance Revit version, and the hosted flag is appended as a query
             // value.
-            KIAAPPGONDBNPGBLEJKPLOIALFKAPMOKFIPB.KOPKGKLMLDJBHEEGGPLIJKONPHHPPOPNLEPD uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(250606), new object[]
+            UrlBuilding.UrlBuilder uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(250606), new object[]
             {
                 junctionBoxId,
                 this.revitVersion
-            }).IOLAIIKFNKBENKCHDMJPHIIOMMFBINICIGLG(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(249768), hosted);
+            }).AddParameter(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(249768), hosted);
             return await this.DownloadFileAsync(uri);
         }
 
         public async Task<IEnumerable<DTOManufacturer>> IHCBKIFBIMHOHNLPHJJPGOAOHCOHOGFBMPAN()
         {
-            KIAAPPGONDBNPGBLEJKPLOIALFKAPMOKFIPB.KOPKGKLMLDJBHEEGGPLIJKONPHHPPOPNLEPD uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(250702), new object[]
+            UrlBuilding.UrlBuilder uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(250702), new object[]
             {
                 this.articleProviderName
             });
@@ -431,7 +437,7 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
 
         public async Task<CNOFNOODDJJHPCMGCCGJMOFLBKBJNNEGICHP> BKPMJDCGDKJOMKOEDFGFMIJCBOPMADGOPKDP()
         {
-            KIAAPPGONDBNPGBLEJKPLOIALFKAPMOKFIPB.KOPKGKLMLDJBHEEGGPLIJKONPHHPPOPNLEPD uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(250740), new object[]
+            UrlBuilding.UrlBuilder uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(250740), new object[]
             {
                 this.revitVersion
             });
@@ -440,7 +446,7 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
 
         public async Task<CNOFNOODDJJHPCMGCCGJMOFLBKBJNNEGICHP> NGJGOPKGPCPLBOEIMFFJLFNHIAIIMNADBKBN()
         {
-            KIAAPPGONDBNPGBLEJKPLOIALFKAPMOKFIPB.KOPKGKLMLDJBHEEGGPLIJKONPHHPPOPNLEPD uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(250806), new object[]
+            UrlBuilding.UrlBuilder uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(250806), new object[]
             {
                 this.revitVersion
             });
@@ -450,18 +456,18 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
         /// <summary>
         /// The series id is not range-checked, so zero or negative values reach the service.
         /// </summary>
-        public async Task<IEnumerable<DTOProgram>> PFJFOIIACOFDCFPFDKCLLFNPHAEADLHFAIBH(int seriesId)
+        public async Task<IEnumerable<DTOProgram>> GetProgramsBySeriesIdAsync(int seriesId)
         {
-            KIAAPPGONDBNPGBLEJKPLOIALFKAPMOKFIPB.KOPKGKLMLDJBHEEGGPLIJKONPHHPPOPNLEPD uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(250866), new object[]
+            UrlBuilding.UrlBuilder uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(250866), new object[]
             {
                 seriesId
             });
             return await this.GetJsonAsync<IEnumerable<DTOProgram>>(uri);
         }
 
-        public async Task<IEnumerable<DTOSeries>> BNBMFDEEAHEDEJDANCIEGAIMPPGDDNFPAHMB()
+        public async Task<IEnumerable<DTOSeries>> GetSeriesAsync()
         {
-            KIAAPPGONDBNPGBLEJKPLOIALFKAPMOKFIPB.KOPKGKLMLDJBHEEGGPLIJKONPHHPPOPNLEPD uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(250908), new object[]
+            UrlBuilding.UrlBuilder uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(250908), new object[]
             {
                 this.articleProviderName
             });
@@ -475,7 +481,7 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
             {
                 throw new ArgumentOutOfRangeException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(250972));
             }
-            KIAAPPGONDBNPGBLEJKPLOIALFKAPMOKFIPB.KOPKGKLMLDJBHEEGGPLIJKONPHHPPOPNLEPD uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(250990), new object[]
+            UrlBuilding.UrlBuilder uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(250990), new object[]
             {
                 spoutId,
                 this.revitVersion
@@ -488,7 +494,7 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
         /// </summary>
         public async Task<IEnumerable<DTOSpout>> GPOIICNNCIFGDPOHIFOKJMEFKNBBGGDKOGEF(int frameProductLineId)
         {
-            KIAAPPGONDBNPGBLEJKPLOIALFKAPMOKFIPB.KOPKGKLMLDJBHEEGGPLIJKONPHHPPOPNLEPD uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(251060), new object[]
+            UrlBuilding.UrlBuilder uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(251060), new object[]
             {
                 this.articleProviderName,
                 frameProductLineId
@@ -496,13 +502,13 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
             return await this.GetJsonAsync<IEnumerable<DTOSpout>>(uri);
         }
 
-        private KIAAPPGONDBNPGBLEJKPLOIALFKAPMOKFIPB.KOPKGKLMLDJBHEEGGPLIJKONPHHPPOPNLEPD BuildUri(string rawUri, params object[] args)
+        private UrlBuilding.UrlBuilder BuildUri(string rawUri, params object[] args)
         {
-            KIAAPPGONDBNPGBLEJKPLOIALFKAPMOKFIPB.KOPKGKLMLDJBHEEGGPLIJKONPHHPPOPNLEPD uri = new KIAAPPGONDBNPGBLEJKPLOIALFKAPMOKFIPB.KOPKGKLMLDJBHEEGGPLIJKONPHHPPOPNLEPD(rawUri);
+            UrlBuilding.UrlBuilder uri = new UrlBuilding.UrlBuilder(rawUri);
             // The positional arguments are applied first, and the language and localization query
             // values are appended after them. Every endpoint therefore carries both values,
             // including the download endpoints.
-            uri.KHCBMFFOCFLGNPOHDFMOJDEJEFCHBDADFKGJ(args).IOLAIIKFNKBENKCHDMJPHIIOMMFBINICIGLG(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(233660), this.language).IOLAIIKFNKBENKCHDMJPHIIOMMFBINICIGLG(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(233672), this.localization);
+            uri.WithArguments(args).AddParameter(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(233660), this.language).AddParameter(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(233672), this.localization);
             return uri;
         }
 
@@ -534,7 +540,7 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
             }
         }
 
-        private async Task<CNOFNOODDJJHPCMGCCGJMOFLBKBJNNEGICHP> DownloadFileAsync(KIAAPPGONDBNPGBLEJKPLOIALFKAPMOKFIPB.KOPKGKLMLDJBHEEGGPLIJKONPHHPPOPNLEPD uri)
+        private async Task<CNOFNOODDJJHPCMGCCGJMOFLBKBJNNEGICHP> DownloadFileAsync(UrlBuilding.UrlBuilder uri)
         {
             HttpResponseMessage responseMessage = null;
             try
@@ -557,7 +563,7 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
                 // disposed on this path. Whoever consumes the result owns that stream.
                 return new CNOFNOODDJJHPCMGCCGJMOFLBKBJNNEGICHP(stream, fileName);
             }
-            catch (EKEFDMODHPAGMDHAEOMEDGAOBHBOJNGDPFHN.CGHCOJJOLDPAPJNCDKOMCDBBBBPEDCPONNEJ ex)
+            catch (HttpExceptions.ServiceException ex)
             {
                 responseMessage?.Dispose();
                 if (ex.HttpStatusCode == HttpStatusCode.NotFound)
@@ -577,7 +583,7 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
             }
         }
 
-        private async Task<T> GetJsonAsync<T>(KIAAPPGONDBNPGBLEJKPLOIALFKAPMOKFIPB.KOPKGKLMLDJBHEEGGPLIJKONPHHPPOPNLEPD uri)
+        private async Task<T> GetJsonAsync<T>(UrlBuilding.UrlBuilder uri)
         {
             HttpResponseMessage responseMessage = await this.SendGetAsync(uri.ToString()).ConfigureAwait(false);
             string content = await responseMessage.Content.ReadAsStringAsync();
@@ -611,7 +617,7 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
             {
                 // The status code goes into the exception as a typed value, so callers such as
                 // DownloadFileAsync can branch on it without parsing the message text.
-                throw new EKEFDMODHPAGMDHAEOMEDGAOBHBOJNGDPFHN.CGHCOJJOLDPAPJNCDKOMCDBBBBPEDCPONNEJ(string.Format(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(233688), responseMessage.StatusCode, responseMessage.ReasonPhrase), responseMessage.StatusCode);
+                throw new HttpExceptions.ServiceException(string.Format(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(233688), responseMessage.StatusCode, responseMessage.ReasonPhrase), responseMessage.StatusCode);
             }
         }
 

@@ -25,7 +25,7 @@ namespace HttpHandlers
                 response= await base.SendAsync(request,cancellationToken);
                 // Runs only once a response has arrived. An exception thrown here is handled by
                 // the catch blocks below like a transport failure.
-                DPNLJBDEHKKOPODOJPLJGEMICMBLHMNHDDIK.JALMPIHLCJJGKHFMJJPOKEKKPNAGCFKHHGOB.Instance.DMMCBFMDIIDKBIJHLDIIHEBPLCMFEMAAIHGO(response);
+                WebProxyHandling.WebProxyErrorChecker.Instance.ThrowOnProxyError(response);
                 return response;
             }
                 catch(HttpExceptions.WebProxyException)
@@ -39,7 +39,7 @@ namespace HttpHandlers
                     response?.Dispose();
                     // Gets the request as well as the exception, so the report can say which call
                     // failed.
-                    DPNLJBDEHKKOPODOJPLJGEMICMBLHMNHDDIK.JALMPIHLCJJGKHFMJJPOKEKKPNAGCFKHHGOB.Instance.DMMCBFMDIIDKBIJHLDIIHEBPLCMFEMAAIHGO( ex, request );
+                    WebProxyHandling.WebProxyErrorChecker.Instance.ThrowOnProxyError( ex, request );
                     throw;
                 }
         }

@@ -19,9 +19,9 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
     {
         private readonly string articleProviderName;
 
-        private readonly OPIPCEALLBAIEAJHKCGELMCBCAENBDJCACNK.OIGMPJKNMOEOJJDGLKOPMFHOEKFAJGLOCEBH exceptionHandlingSystem;
+        private readonly Authentication.IAuthenticationService exceptionHandlingSystem;
 
-        private readonly KFEDFDOCDLHKFEBLGLMMCKNHGKGLMOPEBCPE.EECOINFFHGBNKINKEJEMJCECFEDHPCOOHDDD webApiProxyCertificateProvider;
+        private readonly KFEDFDOCDLHKFEBLGLMMCKNHGKGLMOPEBCPE.IUpdateService webApiProxyCertificateProvider;
 
         private readonly string revitVersion;
 
@@ -37,7 +37,7 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
 
         private string localization;
 
-        public IGIEBNDJJMEFIDDFFIKAHJJBLPJJIMBPJHAJ(string webApiUrl, string articleProviderName, string productName, string language, string localization, bool webApiProxyUseCache, string revitVersion, OPIPCEALLBAIEAJHKCGELMCBCAENBDJCACNK.OIGMPJKNMOEOJJDGLKOPMFHOEKFAJGLOCEBH exceptionHandlingSystem, KFEDFDOCDLHKFEBLGLMMCKNHGKGLMOPEBCPE.EECOINFFHGBNKINKEJEMJCECFEDHPCOOHDDD webApiProxyCertificateProvider)
+        public IGIEBNDJJMEFIDDFFIKAHJJBLPJJIMBPJHAJ(string webApiUrl, string articleProviderName, string productName, string language, string localization, bool webApiProxyUseCache, string revitVersion, Authentication.IAuthenticationService exceptionHandlingSystem, KFEDFDOCDLHKFEBLGLMMCKNHGKGLMOPEBCPE.IUpdateService webApiProxyCertificateProvider)
         {
             // This static call runs before any argument check, so it happens even when
             // construction then fails.
@@ -504,7 +504,8 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
 
         private UrlBuilding.UrlBuilder BuildUri(string rawUri, params object[] args)
         {
-            UrlBuilding.UrlBuilder uri = new UrlBuilding.UrlBuilder(rawUri);
+            // The route templates are hidden strings; the add-in's config gives each its form.
+            UrlBuilding.UrlBuilder uri = new UrlBuilding.UrlBuilder(AppSettings.Instance[rawUri] ?? rawUri);
             // The positional arguments are applied first, and the language and localization query
             // values are appended after them. Every endpoint therefore carries both values,
             // including the download endpoints.
@@ -517,7 +518,7 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
         /// </summary>
         private static string GetProductVersion()
         {
-            return IBKKGGBLGENDJOEBINJGAMNOJEKGGMEKHIEM.JCANBFLLNLENBIOMEBLDFKAFEODDFHKEEOKB.Instance.Resolve<FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.AOBIHEEBNHLJJMKKBKKPNNKEKBLIDDEHACKO>(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(2206)).Version;
+            return IBKKGGBLGENDJOEBINJGAMNOJEKGGMEKHIEM.JCANBFLLNLENBIOMEBLDFKAFEODDFHKEEOKB.Instance.Resolve<FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.IClientSettings>(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(2206)).Version;
         }
 
         private async Task<HttpResponseMessage> SendGetAsync(string requestUri)
@@ -635,7 +636,7 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
             // The handler is wrapped several times before the certificate provider receives it.
             // The innermost wrapper sees the request last, so changing the order changes which
             // layer handles a request or an exception first.
-            this.httpClient = new HttpClient(this.webApiProxyCertificateProvider.MPNMPFMDGGJDADGJGDFNAOEBHOGAJGIJFOIH(this.exceptionHandlingSystem.ECBLJMKAIDBGHKDFMFNPHEPLPLAIFPCEABKH(new OEHINCHKFHJPPKLMOCELOEPPDFFMBFBLJFMN.KCHBJECOEDPKHLMJCDCLJNHFJLMEDBIGKOOM(new OEHINCHKFHJPPKLMOCELOEPPDFFMBFBLJFMN.EGDDHEIABFNIEJCPJEOKECKDOCKFFMICJECO(new OEHINCHKFHJPPKLMOCELOEPPDFFMBFBLJFMN.IAHDCLKMDNCJEKBJKMHCHLOPDANEDNCJHIMG(webRequestHandler))))))
+            this.httpClient = new HttpClient(this.webApiProxyCertificateProvider.CreateMessageHandler(this.exceptionHandlingSystem.CreateAuthenticationHandler(new HttpHandlers.ExceptionLoggingHandler(new MessageHandlers.ServiceAvailabilityHandler(new HttpHandlers.ResponseCheckingHandler(webRequestHandler))))))
             {
                 // Every request path built by BuildUri is resolved against this base address. The
                 // constructor rejects a blank URL, but a malformed one still throws here, while

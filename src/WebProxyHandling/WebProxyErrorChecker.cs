@@ -24,7 +24,7 @@ namespace WebProxyHandling
 			WebProxyErrorType webProxyErrorType = GetProxyErrorType(response);
 			if (webProxyErrorType != WebProxyErrorType.None)
 			{
-				throw new EKEFDMODHPAGMDHAEOMEDGAOBHBOJNGDPFHN.IKBMHKDLMELDKJEEEHPOBPOAHDJFGDGOHNBN(webProxyErrorType);
+				throw new HttpExceptions.WebProxyException(webProxyErrorType);
 			}
 		}
 
@@ -34,7 +34,7 @@ namespace WebProxyHandling
 			// stack trace, so it is not wrapped again.
 			for (Exception current = exception; current != null; current = current.InnerException)
 			{
-				if (current is EKEFDMODHPAGMDHAEOMEDGAOBHBOJNGDPFHN.IKBMHKDLMELDKJEEEHPOBPOAHDJFGDGOHNBN proxyException)
+				if (current is HttpExceptions.WebProxyException proxyException)
 				{
 					ExceptionDispatchInfo.Capture(proxyException).Throw();
 				}
@@ -42,7 +42,7 @@ namespace WebProxyHandling
 			WebProxyErrorType webProxyErrorType = GetProxyErrorType(exception, request);
 			if (webProxyErrorType != WebProxyErrorType.None)
 			{
-				throw new EKEFDMODHPAGMDHAEOMEDGAOBHBOJNGDPFHN.IKBMHKDLMELDKJEEEHPOBPOAHDJFGDGOHNBN(webProxyErrorType, exception);
+				throw new HttpExceptions.WebProxyException(webProxyErrorType, exception);
 			}
 		}
 

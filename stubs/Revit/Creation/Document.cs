@@ -45,8 +45,7 @@ public class Document : ItemFactoryBase
             instance.FacingOrientation = XYZ.BasisZ.CrossProduct(instance.HandOrientation);
             ((LocationPoint)instance.Location).Rotation = System.Math.Atan2(instance.HandOrientation.Y, instance.HandOrientation.X);
         }
-        if (host is Level level) instance.LevelId = level.Id;
-        else if (host != null) { instance.Host = host; instance.LevelId = host.LevelId; }
+        if (host != null) { instance.Host = host; instance.LevelId = host is Level ? host.Id : host.LevelId; }
         if (view != null) { instance.OwnerViewId = view.Id; instance.LevelId = view.GenLevel?.Id ?? ElementId.InvalidElementId; }
         return Owner.Add(instance);
     }

@@ -56,7 +56,7 @@ public class Parameter
         if (IsReadOnly) throw new Exceptions.InvalidOperationException("The parameter is read-only.");
         if (type != StorageType) throw new Exceptions.InvalidOperationException("The storage type of the parameter is " + StorageType + ".");
         var old = value;
-        Element?.Document?.Changed(Element, () => value = old);
+        Element?.Document?.Changed(Element, () => value = old, Id);
         value = newValue;
         return true;
     }

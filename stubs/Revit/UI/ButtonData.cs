@@ -6,6 +6,7 @@ namespace Autodesk.Revit.UI;
 public abstract class ButtonData : RibbonItemData
 {
     protected ButtonData(string name, string text) : base(name, text) { }
-    public ImageSource Image { get; set; }
-    public ImageSource LargeImage { get; set; }
+    internal object image, largeImage;
+    public ImageSource Image { get => (ImageSource)image; set => image = value; }
+    public ImageSource LargeImage { get => (ImageSource)largeImage; set => largeImage = value; }
 }

@@ -5,7 +5,7 @@ namespace Autodesk.Revit.UI;
 
 public abstract class RibbonButton : RibbonItem
 {
-    protected RibbonButton(ButtonData data) : base(data) { Image = data.Image; LargeImage = data.LargeImage; }
-    public ImageSource Image { get => Host.Image; set => Host.Image = value; }
-    public ImageSource LargeImage { get => Host.LargeImage; set => Host.LargeImage = value; }
+    protected RibbonButton(ButtonData data) : base(data) { Host.image = data.image; Host.largeImage = data.largeImage; }
+    public ImageSource Image { get => (ImageSource)Host.image; set => Host.image = value; }
+    public ImageSource LargeImage { get => (ImageSource)Host.largeImage; set => Host.largeImage = value; }
 }

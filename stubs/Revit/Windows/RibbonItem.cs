@@ -10,6 +10,7 @@ public class RibbonItem
     public string AutomationName { get; set; }
     public object ToolTip { get; set; }
     public bool IsVisible { get; set; } = true;
-    public ImageSource Image { get; set; }
-    public ImageSource LargeImage { get; set; }
+    internal object image, largeImage;
+    public ImageSource Image { get => (ImageSource)image; set => image = value; }
+    public ImageSource LargeImage { get => (ImageSource)largeImage; set => largeImage = value; }
 }

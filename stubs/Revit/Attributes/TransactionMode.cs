@@ -1,4 +1,4 @@
 // Stands in for Revit's API: Autodesk.Revit.Attributes.TransactionMode.
 namespace Autodesk.Revit.Attributes;
 
-public enum TransactionMode { Manual = 1, ReadOnly = 2 }
+public enum TransactionMode { Manual = 1 }

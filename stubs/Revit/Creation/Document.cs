@@ -47,6 +47,10 @@ public class Document : ItemFactoryBase
         }
         if (host != null) { instance.Host = host; instance.LevelId = host is Level ? host.Id : host.LevelId; }
         if (view != null) { instance.OwnerViewId = view.Id; instance.LevelId = view.GenLevel?.Id ?? ElementId.InvalidElementId; }
-        return Owner.Add(instance);
+        var twin = Owner.Elements.OfType<FamilyInstance>().FirstOrDefault(i => i.Symbol == symbol && (i.Location as LocationPoint)?.Point.IsAlmostEqualTo(location) == true);
+        Owner.Add(instance);
+        if (twin != null)
+            Owner.PostFailure(new FailureMessage(BuiltInFailures.OverlapFailures.DuplicateInstances).SetFailingElements(new List<ElementId> { twin.Id, instance.Id }));
+        return instance;
     }
 }

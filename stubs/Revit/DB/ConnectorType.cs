@@ -3,9 +3,6 @@ namespace Autodesk.Revit.DB;
 
 public enum ConnectorType
 {
-    Invalid = 0,
     End = 1,
-    Curve = 2,
-    Physical = 3,
-    Logical = 4
+    Curve = 2
 }

@@ -3,9 +3,5 @@ namespace Autodesk.Revit.DB;
 
 public enum Domain
 {
-    DomainUndefined = 0,
-    DomainHvac = 1,
-    DomainElectrical = 2,
-    DomainPiping = 3,
-    DomainCableTrayConduit = 4
+    DomainElectrical = 2
 }

@@ -3,6 +3,5 @@ namespace Autodesk.Revit.DB;
 
 public enum DuplicateTypeAction
 {
-    UseDestinationTypes = 0,
-    Abort = 1
+    UseDestinationTypes = 0
 }

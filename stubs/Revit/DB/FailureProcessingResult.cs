@@ -1,4 +1,4 @@
 // Stands in for Revit's API: Autodesk.Revit.DB.FailureProcessingResult.
 namespace Autodesk.Revit.DB;
 
-public enum FailureProcessingResult { Continue, ProceedWithRollBack, ProceedWithCommit, WaitForUserInput }
+public enum FailureProcessingResult { Continue, ProceedWithRollBack, ProceedWithCommit }

@@ -1,4 +1,4 @@
 // Stands in for Revit's API: Autodesk.Revit.DB.FailureSeverity.
 namespace Autodesk.Revit.DB;
 
-public enum FailureSeverity { None, Warning, Error, DocumentCorruption }
+public enum FailureSeverity { None, Warning, Error }

@@ -3,10 +3,5 @@ namespace Autodesk.Revit.DB;
 
 public enum FamilyHostingBehavior
 {
-    None = 0,
-    Wall = 1,
-    Floor = 2,
-    Ceiling = 3,
-    Roof = 4,
-    Face = 5
+    None = 0
 }

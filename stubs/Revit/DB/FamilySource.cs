@@ -3,6 +3,5 @@ namespace Autodesk.Revit.DB;
 
 public enum FamilySource
 {
-    Family = 0,
-    Project = 1
+    Family = 0
 }

@@ -1,4 +1,4 @@
 // Stands in for Revit's API: Autodesk.Revit.DB.GraphicsStyleType.
 namespace Autodesk.Revit.DB;
 
-public enum GraphicsStyleType { Projection = 1, Cut = 2 }
+public enum GraphicsStyleType { Projection = 1 }

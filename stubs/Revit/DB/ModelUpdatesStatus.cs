@@ -1,4 +1,4 @@
 // Stands in for Revit's API: Autodesk.Revit.DB.ModelUpdatesStatus.
 namespace Autodesk.Revit.DB;
 
-public enum ModelUpdatesStatus { CurrentWithCentral = 0, NotYetInCentral = 1, DeletedInCentral = 2, UpdatedInCentral = 3 }
+public enum ModelUpdatesStatus { CurrentWithCentral = 0, DeletedInCentral = 2, UpdatedInCentral = 3 }

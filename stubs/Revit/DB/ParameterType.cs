@@ -6,7 +6,6 @@ public enum ParameterType
     Invalid = 0,
     Text = 1,
     Integer = 2,
-    Number = 3,
     Length = 4,
     YesNo = 5,
     ElectricalPotential = 6,

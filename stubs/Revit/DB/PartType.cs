@@ -3,7 +3,6 @@ namespace Autodesk.Revit.DB;
 
 public enum PartType
 {
-    Undefined = 0,
     Union = 1,
     Offset = 2,
     TapAdjustable = 3,

@@ -1,4 +1,4 @@
 // Stands in for Revit's API: Autodesk.Revit.DB.TagOrientation.
 namespace Autodesk.Revit.DB;
 
-public enum TagOrientation { Horizontal = 0, Vertical = 1, AnyModelDirection = 2 }
+public enum TagOrientation { Horizontal = 0, Vertical = 1 }

@@ -1,4 +1,4 @@
 // Stands in for Revit's API: Autodesk.Revit.DB.TransactionStatus.
 namespace Autodesk.Revit.DB;
 
-public enum TransactionStatus { Uninitialized = 0, Started = 1, RolledBack = 2, Committed = 3, Pending = 4, Error = 5, Proceed = 6 }
+public enum TransactionStatus { Uninitialized = 0, Started = 1, RolledBack = 2, Committed = 3, Error = 5 }

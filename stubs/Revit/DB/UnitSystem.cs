@@ -1,4 +1,4 @@
 // Stands in for Revit's API: Autodesk.Revit.DB.UnitSystem.
 namespace Autodesk.Revit.DB;
 
-public enum UnitSystem { Imperial = 0, Metric = 1 }
+public enum UnitSystem { Metric = 1 }

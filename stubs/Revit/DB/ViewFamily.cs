@@ -1,4 +1,4 @@
 // Stands in for Revit's API: Autodesk.Revit.DB.ViewFamily.
 namespace Autodesk.Revit.DB;
 
-public enum ViewFamily { Invalid = 0, ThreeDimensional = 102, FloorPlan = 109 }
+public enum ViewFamily { ThreeDimensional = 102, FloorPlan = 109 }

@@ -3,7 +3,6 @@ namespace Autodesk.Revit.DB;
 
 public enum ViewType
 {
-    Undefined = 0,
     FloorPlan = 1,
     CeilingPlan = 2,
     Elevation = 3,

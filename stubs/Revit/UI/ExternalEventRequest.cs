@@ -1,4 +1,4 @@
 // Stands in for Revit's API: Autodesk.Revit.UI.ExternalEventRequest.
 namespace Autodesk.Revit.UI;
 
-public enum ExternalEventRequest { Accepted = 0, Pending = 1, Denied = 2, TimedOut = 3 }
+public enum ExternalEventRequest { Accepted = 0, Denied = 2 }

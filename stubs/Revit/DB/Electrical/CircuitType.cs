@@ -1,4 +1,4 @@
 // Stands in for Revit's API: Autodesk.Revit.DB.Electrical.CircuitType.
 namespace Autodesk.Revit.DB.Electrical;
 
-public enum CircuitType { Circuit = 0, Spare = 1, Space = 2 }
+public enum CircuitType { Circuit = 0 }

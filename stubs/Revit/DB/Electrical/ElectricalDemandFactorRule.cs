@@ -1,4 +1,4 @@
 // Stands in for Revit's API: Autodesk.Revit.DB.Electrical.ElectricalDemandFactorRule.
 namespace Autodesk.Revit.DB.Electrical;
 
-public enum ElectricalDemandFactorRule { Constant = 0, QuantitySingleValue = 1, QuantityIncremental = 2, LoadTableSingleValue = 3, LoadTableIncremental = 4 }
+public enum ElectricalDemandFactorRule { Constant = 0 }

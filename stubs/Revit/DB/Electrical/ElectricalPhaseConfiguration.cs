@@ -1,4 +1,4 @@
 // Stands in for Revit's API: Autodesk.Revit.DB.Electrical.ElectricalPhaseConfiguration.
 namespace Autodesk.Revit.DB.Electrical;
 
-public enum ElectricalPhaseConfiguration { Undefined = 0, Wye = 1, Delta = 2 }
+public enum ElectricalPhaseConfiguration { Wye = 1 }

@@ -8,7 +8,6 @@ public enum ElectricalSystemType
     PowerCircuit = 2,
     PowerBalanced = 3,
     PowerUnBalanced = 4,
-    Telephone = 5,
     Security = 6,
     FireAlarm = 7,
     NurseCall = 8,

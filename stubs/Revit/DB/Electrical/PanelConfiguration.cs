@@ -1,4 +1,4 @@
 // Stands in for Revit's API: Autodesk.Revit.DB.Electrical.PanelConfiguration.
 namespace Autodesk.Revit.DB.Electrical;
 
-public enum PanelConfiguration { OneColumn = 0, TwoColumnsCircuitsAcross = 1, TwoColumnsCircuitsDown = 2 }
+public enum PanelConfiguration { }

@@ -1,4 +1,4 @@
 // Stands in for Revit's API: Autodesk.Revit.DB.ExtensibleStorage.AccessLevel.
 namespace Autodesk.Revit.DB.ExtensibleStorage;
 
-public enum AccessLevel { Public = 1, Vendor = 2, Application = 3 }
+public enum AccessLevel { Public = 1 }

@@ -3,7 +3,5 @@ namespace Autodesk.Revit.UI.Selection;
 
 public enum PickBoxStyle
 {
-    Crossing = 0,
-    Enclosing = 1,
-    Directional = 2
+    Crossing = 0
 }

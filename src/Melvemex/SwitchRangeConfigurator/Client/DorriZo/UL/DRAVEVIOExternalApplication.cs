@@ -141,7 +141,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.DorriZo.UL
 
             // The application info is registered before the controller starts, so it has to be
             // complete at this point, including every branding entry.
-            Licensing.ApplicationRegistry.Instance.Register("YOUR_APP_ID", typeof(AppSettings.ApplicationInfo), appInfo);
+            Licensing.ApplicationRegistry.Instance.Register(Melvemex.SharedUtilities.StringResources.Get(2206), typeof(AppSettings.ApplicationInfo), appInfo);
 
             // Startup in the shared framework finishes the add-in start, and its result is passed
             // straight back to Revit.

@@ -21,7 +21,7 @@ internal static class Program
         string className = (string)addIn.Element("FullClassName");
         Console.WriteLine("Add-in: " + className + " in " + assemblyPath);
 
-        var uiApplication = new UIApplication(new Autodesk.Revit.ApplicationServices.Application("2024"));
+        var uiApplication = new UIApplication(new Autodesk.Revit.ApplicationServices.Application { VersionNumber = "2024" });
         var application = new UIControlledApplication(uiApplication);
         Assembly assembly = Assembly.LoadFrom(assemblyPath);
         try
@@ -34,7 +34,7 @@ internal static class Program
             Console.WriteLine("OnStartup threw: " + exception);
         }
 
-        foreach (string tab in application.TabNames)
+        foreach (string tab in Autodesk.Windows.ComponentManager.Ribbon.Tabs.Select(t => t.Name))
         {
             foreach (RibbonPanel panel in application.GetRibbonPanels(tab))
             {
@@ -55,16 +55,16 @@ internal static class Program
             return 0;
         }
         // The pressed button names the command's assembly; without one, the add-in's assembly.
-        PushButton pressed = application.TabNames.SelectMany(application.GetRibbonPanels).SelectMany(p => p.GetItems())
+        PushButton pressed = Autodesk.Windows.ComponentManager.Ribbon.Tabs.Select(t => t.Name).SelectMany(application.GetRibbonPanels).SelectMany(p => p.GetItems())
             .SelectMany(i => (i as SplitButton)?.GetItems() ?? new[] { i as PushButton }.Where(b => b != null).ToList())
             .FirstOrDefault(b => b.ClassName == args[0]);
         Assembly commandAssembly = pressed == null ? assembly : Assembly.LoadFrom(pressed.AssemblyName);
-        uiApplication.ActiveUIDocument = new UIDocument(new Document("Example project"));
+        uiApplication.ActiveUIDocument = new UIDocument(new Document(uiApplication.Application) { Title = "Example project" });
         string message = string.Empty;
         try
         {
             var command = (IExternalCommand)Activator.CreateInstance(commandAssembly.GetType(args[0], true));
-            Result result = command.Execute(new ExternalCommandData { Application = uiApplication }, ref message, new ElementSet());
+            Result result = command.Execute(new ExternalCommandData(uiApplication), ref message, new ElementSet());
             Console.WriteLine(args[0] + ".Execute: " + result + (message.Length > 0 ? " (" + message + ")" : ""));
         }
         catch (Exception exception)

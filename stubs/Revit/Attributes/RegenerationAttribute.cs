@@ -1,13 +1,11 @@
-// Stands in for Revit's API (not Revit): a plain in-memory replacement so the add-in builds and runs without Revit.
+// Stands in for Revit's API: Autodesk.Revit.Attributes.RegenerationAttribute.
 using System;
 
-namespace Autodesk.Revit.Attributes
-{
-    [AttributeUsage(AttributeTargets.Class)]
-    public class RegenerationAttribute : Attribute
-    {
-        public RegenerationAttribute(RegenerationOption option) { Option = option; }
+namespace Autodesk.Revit.Attributes;
 
-        public RegenerationOption Option { get; }
-    }
+[AttributeUsage(AttributeTargets.Class)]
+public class RegenerationAttribute : Attribute
+{
+    public RegenerationAttribute(RegenerationOption option) { Option = option; }
+    public RegenerationOption Option { get; }
 }

@@ -1,21 +1,14 @@
-// Stands in for Revit's API (not Revit): a plain in-memory replacement so the add-in builds and runs without Revit.
-namespace Autodesk.Revit.DB
+// Stands in for Revit's API: Autodesk.Revit.DB.Material.
+namespace Autodesk.Revit.DB;
+
+public class Material : Element
 {
-    public class Material : Element
+    public Color Color { get; set; } = new Color(127, 127, 127);
+    public string MaterialClass { get; set; } = "";
+
+    public static ElementId Create(Document document, string name)
     {
-        private Color color = new Color(0, 0, 0);
-
-        public Material(Document document, string name) : base(document) { Name = name; }
-
-        /// <summary>Like Revit, changing the colour needs an open transaction.</summary>
-        public Color Color
-        {
-            get => color;
-            set
-            {
-                Document.CheckModifiable();
-                color = value;
-            }
-        }
+        document.RequireTransaction();
+        return document.Add(new Material { Name = name }).Id;
     }
 }

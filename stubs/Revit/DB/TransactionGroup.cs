@@ -1,47 +1,51 @@
-// Stands in for Revit's API (not Revit): a plain in-memory replacement so the add-in builds and runs without Revit.
-namespace Autodesk.Revit.DB
+// Stands in for Revit's API: Autodesk.Revit.DB.TransactionGroup.
+using System;
+
+namespace Autodesk.Revit.DB;
+
+public class TransactionGroup : IDisposable
 {
-    /// <summary>Gathers the transactions made while it is open into one undo step.</summary>
-    public class TransactionGroup : System.IDisposable
+    readonly Document document;
+    string name;
+    int mark;
+    TransactionStatus status = TransactionStatus.Uninitialized;
+
+    public TransactionGroup(Document document) : this(document, null) { }
+    public TransactionGroup(Document document, string name) { this.document = document; this.name = name; }
+
+    public string GetName() => name;
+    public TransactionStatus GetStatus() => status;
+    public bool HasStarted() => status == TransactionStatus.Started;
+
+    public TransactionStatus Start(string name) { this.name = name; return Start(); }
+
+    public TransactionStatus Start()
     {
-        private readonly Document document;
+        if (document.ActiveTransaction != null) throw new Exceptions.InvalidOperationException("A transaction is open.");
+        document.OpenGroups++;
+        mark = document.UndoMark;
+        return status = TransactionStatus.Started;
+    }
 
-        public TransactionGroup(Document document, string name)
-        {
-            this.document = document;
-            Name = name;
-        }
+    public TransactionStatus Commit() => End(TransactionStatus.Committed);
+    public TransactionStatus Assimilate() => End(TransactionStatus.Committed);
 
-        public string Name { get; }
+    public TransactionStatus RollBack()
+    {
+        document.UndoTo(mark);
+        return End(TransactionStatus.RolledBack);
+    }
 
-        public TransactionStatus Status { get; private set; }
+    TransactionStatus End(TransactionStatus result)
+    {
+        if (!HasStarted()) throw new Exceptions.InvalidOperationException("The group has not been started.");
+        if (document.ActiveTransaction != null) throw new Exceptions.InvalidOperationException("A transaction is still open.");
+        if (--document.OpenGroups == 0) document.ForgetUndo();
+        return status = result;
+    }
 
-        public TransactionStatus Start()
-        {
-            document.OpenGroups++;
-            return Status = TransactionStatus.Started;
-        }
-
-        public TransactionStatus Assimilate() => Close(TransactionStatus.Committed);
-
-        public TransactionStatus RollBack() => Close(TransactionStatus.RolledBack);
-
-        private TransactionStatus Close(TransactionStatus status)
-        {
-            if (Status != TransactionStatus.Started)
-            {
-                throw new Exceptions.InvalidOperationException("The transaction group has not been started.");
-            }
-            document.OpenGroups--;
-            return Status = status;
-        }
-
-        public void Dispose()
-        {
-            if (Status == TransactionStatus.Started)
-            {
-                RollBack();
-            }
-        }
+    public void Dispose()
+    {
+        if (HasStarted()) RollBack();
     }
 }

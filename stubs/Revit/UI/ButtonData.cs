@@ -1,8 +1,11 @@
-// Stands in for Revit's API (not Revit): a plain in-memory replacement so the add-in builds and runs without Revit.
-namespace Autodesk.Revit.UI
+// Stands in for Revit's API: Autodesk.Revit.UI.ButtonData.
+using System.Windows.Media;
+
+namespace Autodesk.Revit.UI;
+
+public abstract class ButtonData : RibbonItemData
 {
-    public abstract class ButtonData : RibbonItemData
-    {
-        protected ButtonData(string name, string text) : base(name) { Text = text; }
-    }
+    protected ButtonData(string name, string text) : base(name, text) { }
+    public ImageSource Image { get; set; }
+    public ImageSource LargeImage { get; set; }
 }

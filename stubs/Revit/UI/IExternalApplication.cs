@@ -1,9 +1,8 @@
-// Stands in for Revit's API (not Revit): a plain in-memory replacement so the add-in builds and runs without Revit.
-namespace Autodesk.Revit.UI
+// Stands in for Revit's API: Autodesk.Revit.UI.IExternalApplication.
+namespace Autodesk.Revit.UI;
+
+public interface IExternalApplication
 {
-    public interface IExternalApplication
-    {
-        Result OnStartup(UIControlledApplication application);
-        Result OnShutdown(UIControlledApplication application);
-    }
+    Result OnStartup(UIControlledApplication application);
+    Result OnShutdown(UIControlledApplication application);
 }

@@ -1,16 +1,9 @@
-// Stands in for Revit's API (not Revit): a plain in-memory replacement so the add-in builds and runs without Revit.
-namespace Autodesk.Revit.UI
+// Stands in for Revit's API: Autodesk.Revit.UI.PushButton.
+namespace Autodesk.Revit.UI;
+
+public class PushButton : RibbonButton
 {
-    public class PushButton : RibbonButton
-    {
-        public PushButton(PushButtonData data) : base(data.Name, data.Text)
-        {
-            AssemblyName = data.AssemblyName;
-            ClassName = data.ClassName;
-        }
-
-        public string AssemblyName { get; }
-
-        public string ClassName { get; }
-    }
+    public PushButton(PushButtonData data) : base(data) { AssemblyName = data.AssemblyName; ClassName = data.ClassName; }
+    public string AssemblyName { get; set; }
+    public string ClassName { get; set; }
 }

@@ -1,5 +1,4 @@
-// Stands in for Revit's API (not Revit): a plain in-memory replacement so the add-in builds and runs without Revit.
-namespace Autodesk.Revit.UI
-{
-    public enum Result { Failed = -1, Succeeded = 0, Cancelled = 1 }
-}
+// Stands in for Revit's API: Autodesk.Revit.UI.Result.
+namespace Autodesk.Revit.UI;
+
+public enum Result { Failed = -1, Succeeded = 0, Cancelled = 1 }

@@ -1,10 +1,7 @@
-// Stands in for Revit's API (not Revit): a plain in-memory replacement so the add-in builds and runs without Revit.
-namespace Autodesk.Revit.UI
-{
-    public class SplitButtonData : ButtonData
-    {
-        public SplitButtonData(string name, string text) : base(name, text) { }
+// Stands in for Revit's API: Autodesk.Revit.UI.SplitButtonData.
+namespace Autodesk.Revit.UI;
 
-        internal override RibbonItem CreateItem() => new SplitButton(Name, Text);
-    }
+public class SplitButtonData : ButtonData
+{
+    public SplitButtonData(string name, string text) : base(name, text) { }
 }

@@ -93,7 +93,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client
                 a.ControlledApplication.DocumentOpened += new EventHandler<Autodesk.Revit.DB.Events.DocumentOpenedEventArgs>(EnsureSharedByMaterialExistance);
 
                 var brandingLocalizations =
-                    AppConfigHelper.Instance.Resolve<Brandings>(StringResources.Get(2206));
+                    AppConfigHelper.Instance.Resolve<AppSettings.ApplicationInfo>(StringResources.Get(2206));
 
                 AppConfigHelper.Instance.RegisterComponents(
                     StringResources.Get(2206),

@@ -1,9 +1,6 @@
-// Stands in for Revit's API (not Revit): a plain in-memory replacement so the add-in builds and runs without Revit.
+// Stands in for Revit's API: Autodesk.Revit.DB.Events.ApplicationInitializedEventArgs.
 using System;
 
-namespace Autodesk.Revit.DB.Events
-{
-    public class ApplicationInitializedEventArgs : EventArgs
-    {
-    }
-}
+namespace Autodesk.Revit.DB.Events;
+
+public class ApplicationInitializedEventArgs : EventArgs { }

@@ -1,12 +1,10 @@
-// Stands in for Revit's API (not Revit): a plain in-memory replacement so the add-in builds and runs without Revit.
+// Stands in for Revit's API: Autodesk.Revit.DB.Events.DocumentOpenedEventArgs.
 using System;
 
-namespace Autodesk.Revit.DB.Events
-{
-    public class DocumentOpenedEventArgs : EventArgs
-    {
-        public DocumentOpenedEventArgs(Document document) { Document = document; }
+namespace Autodesk.Revit.DB.Events;
 
-        public Document Document { get; }
-    }
+public class DocumentOpenedEventArgs : EventArgs
+{
+    public DocumentOpenedEventArgs(Document document) { Document = document; }
+    public Document Document { get; }
 }

@@ -1,0 +1,9 @@
+/// <summary>
+/// Checks under another name: hand on to Assertions.Assert.
+/// </summary>
+public static class Check
+{
+    public static void NotNull(object value, string explanation) => Assertions.Assert.NotNull(value, explanation);
+
+    public static void True(bool value) => Assertions.Assert.True(value);
+}

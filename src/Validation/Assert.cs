@@ -1,0 +1,10 @@
+namespace Validation
+{
+    /// <summary>
+    /// Checks under another name: hand on to Assertions.Assert.
+    /// </summary>
+    public static class Assert
+    {
+        public static void True(bool value) => Assertions.Assert.True(value);
+    }
+}

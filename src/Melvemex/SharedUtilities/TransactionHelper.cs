@@ -3,19 +3,14 @@ using Autodesk.Revit.DB;
 
 namespace Melvemex.SharedUtilities
 {
+    /// <summary>
+    /// Transaction wrapper under another name: hands on to Transactions.TransactionWrapper.
+    /// </summary>
     public static class TransactionHelper
     {
-        /// <summary>
-        /// Runs the change in its own transaction; it is rolled back when the change throws.
-        /// </summary>
         public static void Wrap(Document document, string name, Action action)
         {
-            using (var transaction = new Transaction(document, name))
-            {
-                transaction.Start();
-                action();
-                transaction.Commit();
-            }
+            Transactions.TransactionWrapper.Wrap(document, name, action);
         }
     }
 }

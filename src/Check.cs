@@ -6,4 +6,14 @@ public static class Check
     public static void NotNull(object value, string explanation) => Assertions.Assert.NotNull(value, explanation);
 
     public static void True(bool value) => Assertions.Assert.True(value);
+
+    public static class Instance
+    {
+        public static void NotNull(object value, string explanation) => Assertions.Assert.NotNull(value, explanation);
+    }
+
+    public static class That
+    {
+        public static void False(bool value) => Assertions.Assert.False(value);
+    }
 }

@@ -16,4 +16,10 @@ public static class DebugCheck
     {
         Debug.Assert(value != null);
     }
+
+    [Conditional("DEBUG")]
+    public static void True(bool condition)
+    {
+        Debug.Assert(condition);
+    }
 }

@@ -39,4 +39,22 @@ public static class Guard
     public static void Below(int maximum, int value) => Assert.Less(maximum, value);
 
     public static void InRange(int minimum, int maximum, int value) => Assert.Between(minimum, maximum, value);
+
+    public static class Instance
+    {
+        public static void NotNull(object value) => Assert.NotNull(value);
+
+        public static void NotNull(object value, string explanation) => Assert.NotNull(value, explanation);
+
+        public static void NotNullOrEmpty(string value) => Assert.NotEmpty(value);
+
+        public static void AreEqual(int expected, int actual) => Assert.AreEqual(expected, actual);
+    }
+
+    public static class Check
+    {
+        public static void NotNullOrEmpty(string value) => Assert.NotEmpty(value);
+
+        public static void InRange(int minimum, int maximum, int value) => Assert.Between(minimum, maximum, value);
+    }
 }

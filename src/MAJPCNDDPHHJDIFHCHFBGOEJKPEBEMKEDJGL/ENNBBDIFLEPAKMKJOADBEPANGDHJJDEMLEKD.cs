@@ -12,5 +12,10 @@ namespace MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL
         {
             Transactions.TransactionWrapper.Wrap(document, transactionName, failuresPreprocessor, actionTry, actionCatch, actionFinally);
         }
+
+        public static TResult Wrap<TResult>(Document document, string transactionName, IFailuresPreprocessor failuresPreprocessor, Func<TResult> functionTry, Action actionCatch = null, Action actionFinally = null)
+        {
+            return Transactions.TransactionWrapper.Wrap(document, transactionName, failuresPreprocessor, functionTry, actionCatch, actionFinally);
+        }
     }
 }

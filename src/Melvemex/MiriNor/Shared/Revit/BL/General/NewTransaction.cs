@@ -14,6 +14,7 @@ namespace Melvemex.MiriNor.Shared.Revit.BL.General
         DoNotUse = No,
         RequiresExisting = No,
         Yes = 1,
+        Do = Yes,
         New = Yes,
         Always = Yes,
         Required = Yes,

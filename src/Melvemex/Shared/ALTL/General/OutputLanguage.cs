@@ -30,9 +30,9 @@ namespace Melvemex.Shared.ALTL.General
 
                 private string code;
 
-                private readonly Melvemex.Shared.General.LanguageSystem.EOutputLanguage outputLanguage;
+                private readonly Melvemex.LanguageSystem.EOutputLanguage outputLanguage;
 
-                private OutputLanguage(Melvemex.Shared.General.LanguageSystem.EOutputLanguage language)
+                private OutputLanguage(Melvemex.LanguageSystem.EOutputLanguage language)
                 {
                         outputLanguage = language;
                 }
@@ -61,7 +61,7 @@ namespace Melvemex.Shared.ALTL.General
                         }
                 }
 
-                public Melvemex.Shared.General.LanguageSystem.EOutputLanguage EOutputLanguage => outputLanguage;
+                public Melvemex.LanguageSystem.EOutputLanguage EOutputLanguage => outputLanguage;
 
                 /// <summary>
                 /// Part before the first hyphen, so "NL-BE" gives "NL".
@@ -85,23 +85,23 @@ namespace Melvemex.Shared.ALTL.General
                                 {
                                         return -1;
                                 }
-                                if (language != Melvemex.Shared.General.LanguageSystem.EOutputLanguage.EN_EN)
+                                if (language != Melvemex.LanguageSystem.EOutputLanguage.EN_EN)
                                 {
-                                        if (language != Melvemex.Shared.General.LanguageSystem.EOutputLanguage.NL_NL)
+                                        if (language != Melvemex.LanguageSystem.EOutputLanguage.NL_NL)
                                         {
-                                                if (language != Melvemex.Shared.General.LanguageSystem.EOutputLanguage.NL_BE)
+                                                if (language != Melvemex.LanguageSystem.EOutputLanguage.NL_BE)
                                                 {
-                                                        if (language != Melvemex.Shared.General.LanguageSystem.EOutputLanguage.FR_FR)
+                                                        if (language != Melvemex.LanguageSystem.EOutputLanguage.FR_FR)
                                                         {
-                                                                if (language != Melvemex.Shared.General.LanguageSystem.EOutputLanguage.FR_BE)
+                                                                if (language != Melvemex.LanguageSystem.EOutputLanguage.FR_BE)
                                                                 {
-                                                                        if (language != Melvemex.Shared.General.LanguageSystem.EOutputLanguage.RO_RO)
+                                                                        if (language != Melvemex.LanguageSystem.EOutputLanguage.RO_RO)
                                                                         {
-                                                                                if (language != Melvemex.Shared.General.LanguageSystem.EOutputLanguage.DE_DE)
+                                                                                if (language != Melvemex.LanguageSystem.EOutputLanguage.DE_DE)
                                                                                 {
-                                                                                        if (language != Melvemex.Shared.General.LanguageSystem.EOutputLanguage.IT_IT)
+                                                                                        if (language != Melvemex.LanguageSystem.EOutputLanguage.IT_IT)
                                                                                         {
-                                                                                                if (language != Melvemex.Shared.General.LanguageSystem.EOutputLanguage.ES_ES)
+                                                                                                if (language != Melvemex.LanguageSystem.EOutputLanguage.ES_ES)
                                                                                                 {
                                                                                                         return -1;
                                                                                                 }
@@ -137,7 +137,7 @@ namespace Melvemex.Shared.ALTL.General
                                 {
                                         // Enum.GetValues also returns zero, the undefined entry,
                                         // which is filtered out here.
-                                        languages = (from item in (from Melvemex.Shared.General.LanguageSystem.EOutputLanguage item in Enum.GetValues(typeof(Melvemex.Shared.General.LanguageSystem.EOutputLanguage))
+                                        languages = (from item in (from Melvemex.LanguageSystem.EOutputLanguage item in Enum.GetValues(typeof(Melvemex.LanguageSystem.EOutputLanguage))
                                                                    where item != 0
                                                                    select item)
                                                      select new OutputLanguage(item)).ToList();
@@ -176,7 +176,7 @@ namespace Melvemex.Shared.ALTL.General
                 /// <summary>
                 /// Returns null for zero, because Languages leaves it out.
                 /// </summary>
-                public static OutputLanguage FromOutputLanguage(Melvemex.Shared.General.LanguageSystem.EOutputLanguage language)
+                public static OutputLanguage FromOutputLanguage(Melvemex.LanguageSystem.EOutputLanguage language)
                 {
                         return (from item in Languages
                                 where item.IsOutputLanguage(language)
@@ -209,7 +209,7 @@ namespace Melvemex.Shared.ALTL.General
                         return result;
                 }
 
-                public bool IsOutputLanguage(Melvemex.Shared.General.LanguageSystem.EOutputLanguage language)
+                public bool IsOutputLanguage(Melvemex.LanguageSystem.EOutputLanguage language)
                 {
                         return EOutputLanguage == language;
                 }
@@ -221,15 +221,15 @@ namespace Melvemex.Shared.ALTL.General
                 private OutputLanguage GetMajorSubstitute()
                 {
                         OutputLanguage result = null;
-                        var substitute = Melvemex.Shared.General.LanguageSystem.EOutputLanguage.Undefinded;
-                        Melvemex.Shared.General.LanguageSystem.EOutputLanguage current = EOutputLanguage;
-                        if (current == Melvemex.Shared.General.LanguageSystem.EOutputLanguage.EN_EN)
+                        var substitute = Melvemex.LanguageSystem.EOutputLanguage.Undefinded;
+                        Melvemex.LanguageSystem.EOutputLanguage current = EOutputLanguage;
+                        if (current == Melvemex.LanguageSystem.EOutputLanguage.EN_EN)
                         {
-                                substitute = Melvemex.Shared.General.LanguageSystem.EOutputLanguage.Undefinded;
+                                substitute = Melvemex.LanguageSystem.EOutputLanguage.Undefinded;
                         }
                         else
                         {
-                                substitute = Melvemex.Shared.General.LanguageSystem.EOutputLanguage.EN_EN;
+                                substitute = Melvemex.LanguageSystem.EOutputLanguage.EN_EN;
                         }
                         // Undefinded is compared with 0 here, so it is taken to be the zero value,
                         // which Languages leaves out.
@@ -247,18 +247,18 @@ namespace Melvemex.Shared.ALTL.General
                 private OutputLanguage GetMinorSubstitute()
                 {
                         OutputLanguage result = null;
-                        var substitute = Melvemex.Shared.General.LanguageSystem.EOutputLanguage.Undefinded;
+                        var substitute = Melvemex.LanguageSystem.EOutputLanguage.Undefinded;
                         var current = EOutputLanguage;
-                        if (current != Melvemex.Shared.General.LanguageSystem.EOutputLanguage.NL_BE)
+                        if (current != Melvemex.LanguageSystem.EOutputLanguage.NL_BE)
                         {
-                                if (current == Melvemex.Shared.General.LanguageSystem.EOutputLanguage.FR_BE)
+                                if (current == Melvemex.LanguageSystem.EOutputLanguage.FR_BE)
                                 {
-                                        substitute = Melvemex.Shared.General.LanguageSystem.EOutputLanguage.FR_FR;
+                                        substitute = Melvemex.LanguageSystem.EOutputLanguage.FR_FR;
                                 }
                         }
                         else
                         {
-                                substitute = Melvemex.Shared.General.LanguageSystem.EOutputLanguage.NL_NL;
+                                substitute = Melvemex.LanguageSystem.EOutputLanguage.NL_NL;
                         }
                         if (substitute != 0)
                         {

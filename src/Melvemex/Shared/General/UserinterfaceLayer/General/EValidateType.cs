@@ -1,0 +1,11 @@
+namespace Melvemex.Shared.General.UserinterfaceLayer.General
+{
+    /// <summary>
+    /// Which numbers a numeric control accepts.
+    /// </summary>
+    public enum EValidateType
+    {
+        Integer,
+        Double
+    }
+}

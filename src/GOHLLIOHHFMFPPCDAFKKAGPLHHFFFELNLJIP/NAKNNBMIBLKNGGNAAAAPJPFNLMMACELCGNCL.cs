@@ -1,0 +1,42 @@
+using System;
+using Assertions;
+
+namespace GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP
+{
+    /// <summary>
+    /// Checks under obfuscated names: each hands on to Assertions.Assert, which throws an
+    /// EStabiException when the check fails.
+    /// </summary>
+    public static class NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL
+    {
+        /// <summary>NotNull.</summary>
+        public static void DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(object reference) => Assert.NotNull(reference);
+
+        /// <summary>NotNull with an explanation.</summary>
+        public static void DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(object reference, string explanation) => Assert.NotNull(reference, explanation);
+
+        /// <summary>NotEmpty.</summary>
+        public static void IPCCCKOFDGPFLBHLNEPFGNMHLIONNCFICHJM(string value) => Assert.NotEmpty(value);
+
+        public static void True(bool value) => Assert.True(value);
+
+        public static void False(bool value) => Assert.False(value);
+
+        /// <summary>Greater: the second value is above the first.</summary>
+        public static void GPKLAGNCFNIEPGCEGEBJHCADOENNNMMEBEPL(int first, int second) => Assert.Greater(first, second);
+
+        /// <summary>GreaterOrEqual: the second value is at least the first.</summary>
+        public static void HOJCPNAFOLADJBPHKAHMOHLKOJENNKOCGDBF(int first, int second) => Assert.GreaterOrEqual(first, second);
+
+        public static void Less(int maximum, int actual) => Assert.Less(maximum, actual);
+
+        /// <summary>Between.</summary>
+        public static void GOFDNOBMMICADIOJNDEKOLHODMIBFCGCPKCB(int minimum, int maximum, int value) => Assert.Between(minimum, maximum, value);
+
+        /// <summary>AreEqual.</summary>
+        public static void GGKHLOACAEAGOOFBKHCJIGNFBEAPODCFDAMB(int first, int second) => Assert.AreEqual(first, second);
+
+        /// <summary>IsOfType.</summary>
+        public static void FNMOOFCNFDHGPMCABLLAHIJMIFDOKEMGFJCO(Type expectedType, object value) => Assert.IsOfType(expectedType, value);
+    }
+}

@@ -8,12 +8,17 @@ namespace MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL
     /// </summary>
     public static class ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD
     {
-        public static void Wrap(Document document, string transactionName, IFailuresPreprocessor failuresPreprocessor, Action actionTry, Action actionCatch = null, Action actionFinally = null)
+        public static void Wrap(this Document document, string transactionName, Action action)
+        {
+            Transactions.TransactionWrapper.Wrap(document, transactionName, action);
+        }
+
+        public static void Wrap(this Document document, string transactionName, IFailuresPreprocessor failuresPreprocessor, Action actionTry, Action actionCatch = null, Action actionFinally = null)
         {
             Transactions.TransactionWrapper.Wrap(document, transactionName, failuresPreprocessor, actionTry, actionCatch, actionFinally);
         }
 
-        public static TResult Wrap<TResult>(Document document, string transactionName, IFailuresPreprocessor failuresPreprocessor, Func<TResult> functionTry, Action actionCatch = null, Action actionFinally = null)
+        public static TResult Wrap<TResult>(this Document document, string transactionName, IFailuresPreprocessor failuresPreprocessor, Func<TResult> functionTry, Action actionCatch = null, Action actionFinally = null)
         {
             return Transactions.TransactionWrapper.Wrap(document, transactionName, failuresPreprocessor, functionTry, actionCatch, actionFinally);
         }

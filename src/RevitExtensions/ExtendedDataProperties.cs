@@ -4,7 +4,7 @@ using System.Linq;
 using System.Xml.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Plumbing;
-using Melvemex.DaltavoCAD.Shared.Revit.BL.General;
+using Melvemex.MiriNor.Shared.Revit.BL.General;
 using Parameter = Autodesk.Revit.DB.Parameter;
 
 namespace RevitExtensions

@@ -11,27 +11,32 @@ namespace Melvemex.MiriNor.Shared.Revit.BL.General
     /// </summary>
     public static class TransactionHelper
     {
-        public static void Do(Document document, NewTransaction newTransaction, Action action)
+        public static void Do(this Document document, NewTransaction newTransaction, Action action)
         {
             Do(document, newTransaction, nameof(TransactionHelper), null, action);
         }
 
-        public static void Do(Document document, NewTransaction newTransaction, int transactionNameId, Action action)
+        public static void Do(this Document document, NewTransaction newTransaction, int transactionNameId, Action action)
         {
             Do(document, newTransaction, CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(transactionNameId), null, action);
         }
 
-        public static void Do(Document document, NewTransaction newTransaction, IFailuresPreprocessor failuresPreprocessor, Action action)
+        public static void Do(this Document document, NewTransaction newTransaction, IFailuresPreprocessor failuresPreprocessor, Action action)
         {
             Do(document, newTransaction, nameof(TransactionHelper), failuresPreprocessor, action);
         }
 
-        public static void Do(Document document, NewTransaction newTransaction, int transactionNameId, IFailuresPreprocessor failuresPreprocessor, Action action)
+        public static void Do(this Document document, NewTransaction newTransaction, int transactionNameId, IFailuresPreprocessor failuresPreprocessor, Action action)
         {
             Do(document, newTransaction, CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(transactionNameId), failuresPreprocessor, action);
         }
 
-        public static TResult Do<TResult>(Document document, NewTransaction newTransaction, IFailuresPreprocessor failuresPreprocessor, Func<TResult> function)
+        public static TResult Do<TResult>(this Document document, NewTransaction newTransaction, Func<TResult> function)
+        {
+            return Do(document, newTransaction, null, function);
+        }
+
+        public static TResult Do<TResult>(this Document document, NewTransaction newTransaction, IFailuresPreprocessor failuresPreprocessor, Func<TResult> function)
         {
             if (newTransaction == NewTransaction.No)
                 return function();
@@ -41,7 +46,7 @@ namespace Melvemex.MiriNor.Shared.Revit.BL.General
         /// <summary>
         /// The failures the preprocessor leaves are cleared when the transaction rolls back.
         /// </summary>
-        public static void Do_WithClearAfterRollback(Document document, NewTransaction newTransaction, IFailuresPreprocessor failuresPreprocessor, Action action)
+        public static void Do_WithClearAfterRollback(this Document document, NewTransaction newTransaction, IFailuresPreprocessor failuresPreprocessor, Action action)
         {
             Do(document, newTransaction, nameof(TransactionHelper), failuresPreprocessor, action);
         }
@@ -51,7 +56,7 @@ namespace Melvemex.MiriNor.Shared.Revit.BL.General
         /// roll it back on commit, when failures remain. Without a transaction of its own the status
         /// is Uninitialized.
         /// </summary>
-        public static Tuple<TResult, TransactionStatus> Do_WithClearAfterRollbackReturnStatus<TResult>(Document document, NewTransaction newTransaction, IFailuresPreprocessor failuresPreprocessor, Func<TResult> function)
+        public static Tuple<TResult, TransactionStatus> Do_WithClearAfterRollbackReturnStatus<TResult>(this Document document, NewTransaction newTransaction, IFailuresPreprocessor failuresPreprocessor, Func<TResult> function)
         {
             if (newTransaction == NewTransaction.No)
                 return Tuple.Create(function(), TransactionStatus.Uninitialized);

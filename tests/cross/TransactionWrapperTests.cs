@@ -34,5 +34,16 @@ namespace Tests.Cross
             Assert.Null(document.GetElement(material.Id));
             Assert.False(document.IsModifiable);
         }
+
+        [Fact]
+        public void NotRequiredRunsInTheCallersTransaction()
+        {
+            var document = new Document();
+            bool modifiable = true;
+
+            document.Do(NewTransaction.Not_Required, () => modifiable = document.IsModifiable);
+
+            Assert.False(modifiable);
+        }
     }
 }

@@ -230,7 +230,7 @@ namespace Melvemex.ErrorHandler.Handlers
 
                 // Task.Run moves the await off the calling thread so blocking on Result does not
                 // deadlock a UI synchronization context; failures surface as AggregateException.
-                var response = Task.Run(() => _httpClient.PostAsync(Strings.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(267478), multipartcontent)).Result;
+                var response = Task.Run(() => _httpClient.PostAsync(AppSettings.Instance[Strings.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(267478)], multipartcontent)).Result;
 
 
             }

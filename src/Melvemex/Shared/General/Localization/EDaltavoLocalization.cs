@@ -5,9 +5,9 @@ namespace Melvemex.Shared.General.Localization
     /// </summary>
     public static class EDaltavoLocalization
     {
-        public static string GetDefaultString(MessageIdentifier id, params object[] args)
+        public static string GetDefaultString(int id, params object[] args)
         {
-            string text = ((int)id).ToString();
+            string text = id.ToString();
             return args.Length == 0 ? text : text + " " + string.Join(" ", args);
         }
     }

@@ -3,10 +3,10 @@ namespace Melvemex.Shared.General.Localization
     /// <summary>
     /// Ids of the default message texts.
     /// </summary>
-    public enum MessageIdentifier
+    public static class MessageIdentifier
     {
-        COMMON___PROGRESS_CANCEL_TITLE,
-        COMMON___PROGRESS_CANCEL_MESSAGE,
-        CANCELED_BY_USER
+        public const int COMMON___PROGRESS_CANCEL_TITLE = 1;
+        public const int COMMON___PROGRESS_CANCEL_MESSAGE = 2;
+        public const int CANCELED_BY_USER = 3;
     }
 }

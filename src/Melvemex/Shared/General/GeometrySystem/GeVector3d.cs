@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
-using EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH;
+using AENHOALCPEMHMHBJKAFFEHPJICHOECDGKMDD = ConnectorConversion.IVector3d;
 namespace Melvemex.Shared.General.GeometrySystem
 {
     /// <summary>

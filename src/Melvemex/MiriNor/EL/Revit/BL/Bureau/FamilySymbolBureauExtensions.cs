@@ -55,13 +55,13 @@ namespace Melvemex.MiriNor.EL.Revit.BL.Bureau
                 symbolId = symbolIdParameter.AsString();
                 if (string.IsNullOrEmpty(symbolId))
                 {
-                    Logger.write_error("FamilySymbol:" + source.Family.Name + " has invalid SymbolId.");
+                    Melvemex.MiriNor.Shared.Revit.BL.Platform.Logger.write_error("FamilySymbol:" + source.Family.Name + " has invalid SymbolId.");
                 }
             }
 
             else
             {
-                Logger.write_error("FamilySymbol:" + source.Family.Name + " has no SymbolId Parameter.");
+                Melvemex.MiriNor.Shared.Revit.BL.Platform.Logger.write_error("FamilySymbol:" + source.Family.Name + " has no SymbolId Parameter.");
             }
 
             return symbolId;
@@ -76,7 +76,7 @@ namespace Melvemex.MiriNor.EL.Revit.BL.Bureau
                 // then stops the write, so a missing parameter is never silently ignored.
                 if (parameter == null)
                 {
-                    Logger.write_error("FamilySymbol:" + source.Family.Name + " has invalid SymbolId.");
+                    Melvemex.MiriNor.Shared.Revit.BL.Platform.Logger.write_error("FamilySymbol:" + source.Family.Name + " has invalid SymbolId.");
                 }
 
                 parameter.CheckNull("parameter");

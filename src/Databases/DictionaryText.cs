@@ -1,5 +1,5 @@
 #pragma warning disable
-using Melvemex.LanguageSystem;
+using Melvemex.Shared.General.LanguageSystem;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Xml.Linq;
+using Language = Melvemex.Shared.ALTL.General.OutputLanguage;
 
 namespace Melvemex.Shared.General.LanguageSystem
 {
@@ -123,7 +124,7 @@ namespace Melvemex.Shared.General.LanguageSystem
       XAttribute XAttribute = null;
       // Minor substitutes are always tried, even when fallBack is No, walking the chain until an
       // attribute is found or the chain ends.
-      for (Language substitute = language; ((XAttribute == null) && (substitute != null)); substitute = substitute.GetSubstituteLanguage(Language.ESubstituteLanguage.Minor))
+      for (Language substitute = language; ((XAttribute == null) && (substitute != null)); substitute = substitute.GetSubstitute(Language.ESubstituteLanguage.Minor))
       {
         XAttribute = this.element.Attribute(substitute.Code);
       }
@@ -132,7 +133,7 @@ namespace Melvemex.Shared.General.LanguageSystem
       {
         // Major substitutes are tried only with FallBack.Yes, and this chain starts from the
         // requested language, not from the last minor substitute.
-        for (Language substitute = language.GetSubstituteLanguage(Language.ESubstituteLanguage.Major); ((XAttribute == null) && (substitute != null)); substitute = substitute.GetSubstituteLanguage(Language.ESubstituteLanguage.Major))
+        for (Language substitute = language.GetSubstitute(Language.ESubstituteLanguage.Major); ((XAttribute == null) && (substitute != null)); substitute = substitute.GetSubstitute(Language.ESubstituteLanguage.Major))
         {
           XAttribute = this.element.Attribute(substitute.Code);
         }

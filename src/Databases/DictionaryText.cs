@@ -1,5 +1,5 @@
 #pragma warning disable
-using Melvemex.Shared.General.LanguageSystem;
+using Melvemex.LanguageSystem;
 using System;
 using System.Collections.Generic;
 using System.Linq;

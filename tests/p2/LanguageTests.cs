@@ -1,5 +1,6 @@
 using Melvemex.Shared.ALTL.General;
 using Melvemex.Shared.General.LanguageSystem;
+using Melvemex.LanguageSystem;
 using Xunit;
 
 namespace Tests.P2

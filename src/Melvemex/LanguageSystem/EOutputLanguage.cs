@@ -1,4 +1,4 @@
-namespace Melvemex.Shared.General.LanguageSystem
+namespace Melvemex.LanguageSystem
 {
     /// <summary>
     /// Undefinded is the zero value, so an unset language reads as it.

@@ -1,6 +1,4 @@
 using Autodesk.Revit.DB;
-using RVSCBLGeneral.General;
-using Melvemex.MiriNor.Shared.Revit.BL.Debug;
 using System;
 using System.Collections.Generic;
 using System.Reflection;

@@ -2,7 +2,6 @@ using System;
 
 namespace Melvemex.MiriNor.EL.Revit.BL.Shared.DialogResults
 {
-    using Melvemex.MiriNor.Shared.Resources;
     using System;
 
     /// <summary>

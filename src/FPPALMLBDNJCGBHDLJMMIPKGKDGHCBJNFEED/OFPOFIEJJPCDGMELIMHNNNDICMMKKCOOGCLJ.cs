@@ -1,4 +1,6 @@
 using System.IO;
+using CIKNDBKMIPBLOLLLDJLAOJKADOBBMCLLNKIB = Melvemex.MiriNor.EL.BL.FamilyUtilities.NameSolver.IFamilyNameSolver;
+using DJDFKCHNAMIJJFCEHLBBBPHOMCPELOIFINJJ = Melvemex.MiriNor.EL.BL.FamilyUtilities.NameSolver.IFamilySymbolNameSolver;
 
 namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 {

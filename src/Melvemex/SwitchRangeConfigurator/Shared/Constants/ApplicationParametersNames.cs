@@ -38,5 +38,27 @@ namespace Melvemex.SwitchRangeConfigurator.Shared.Constants
 
         public static readonly StringId
             ManufacturerType = new StringId("ManufacturerTypeParameterName");
+
+        // Geometry and configuration fields, read and written the same way as the article fields.
+        public static readonly StringId FrameType = new StringId("FrameTypeParameterName");
+        public static readonly StringId Material = new StringId("MaterialParameterName");
+        public static readonly StringId Orientation = new StringId("OrientationParameterName");
+        public static readonly StringId NumberOfGangs = new StringId("NumberOfGangsParameterName");
+        public static readonly StringId Width = new StringId("WidthParameterName");
+        public static readonly StringId Height = new StringId("HeightParameterName");
+        public static readonly StringId Depth = new StringId("DepthParameterName");
+        public static readonly StringId Thickness = new StringId("ThicknessParameterName");
+        public static readonly StringId RoundingRadius = new StringId("RoundingRadiusParameterName");
+        public static readonly StringId GangWidth = new StringId("GangWidthParameterName");
+        public static readonly StringId GangHeight = new StringId("GangHeightParameterName");
+        public static readonly StringId RoundingGang = new StringId("RoundingGangParameterName");
+        public static readonly StringId BaseFamilyVersion = new StringId("BaseFamilyVersionParameterName");
+        public static readonly StringId CoverType = new StringId("CoverTypeParameterName");
+        public static readonly StringId Function = new StringId("FunctionParameterName");
+        public static readonly StringId NumberOfRepresentation = new StringId("NumberOfRepresentationParameterName");
+        public static readonly StringId StabiCADCategory = new StringId("StabiCADCategoryParameterName");
+        public static readonly StringId ElementNumber = new StringId("ElementNumberParameterName");
+        public static readonly StringId Position = new StringId("PositionParameterName");
+        public static readonly StringId Power = new StringId("PowerParameterName");
     }
 }

@@ -85,8 +85,8 @@ namespace Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models
         }
 
         public CoverProperties(
-            FamilySymbol coverFamilySymbol,
-            FamilyInstance coverFamilyInstance,
+            CoverFamilySymbol coverFamilySymbol,
+            GLOBALAPI.ELECTRODOMAIN.BL.FamilyInstanceModel coverFamilyInstance,
             bool hasAnnotation,
             bool hasDefaultAnnotation = true)
         {

@@ -49,7 +49,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models
 
         public InsertProperties(
             FamilyInsert familyInsert,
-            RVSCBLSharedParameterSystem.Models.FamilyInstance insertFamilyInstance,
+            GLOBALAPI.ELECTRODOMAIN.BL.FamilyInstanceModel insertFamilyInstance,
             Version configurationVersion)
         {
             if (familyInsert == null)

@@ -1,0 +1,6 @@
+namespace Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Functions
+{
+    public static class GeneralFunctions
+    {
+    }
+}

@@ -191,7 +191,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Managers
 
                 if (_webApiBaseUrl == null)
                 {
-                    _webApiBaseUrl = AppConfiguration.Instance[EncryptedStrings.Get(2206)];
+                    _webApiBaseUrl = AppSettings.Instance[EncryptedStrings.Get(2206)];
 
                     if (string.IsNullOrEmpty(_webApiBaseUrl))
                     {
@@ -350,7 +350,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Managers
         {
             get
             {
-                var key = AppConfiguration.Instance[EncryptedStrings.Get(246402)];
+                var key = AppSettings.Instance[EncryptedStrings.Get(246402)];
 
                 if (!string.IsNullOrWhiteSpace(key))
                 {

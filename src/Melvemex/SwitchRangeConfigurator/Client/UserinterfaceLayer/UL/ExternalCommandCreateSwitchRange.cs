@@ -40,8 +40,8 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.UL
             transactionGroup.Start();
             try
             {
-                CreateSwitchRangeController controller = new CreateSwitchRangeController(uiApplication.ActiveUIDocument);
-                result = controller.Run();
+                SwitchRangeContexts.SwitchRangeConfiguratorContext controller = new SwitchRangeContexts.SwitchRangeConfiguratorContext(uiApplication.ActiveUIDocument);
+                result = controller.Execute();
             }
             catch (Exception ex)
             {

@@ -37,8 +37,8 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.UL
             b.Start();
             try
             {
-                var c = new Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.Commands.EditSwitchRangeHandler(uiApplication.ActiveUIDocument);
-                a = c.Run();
+                var c = new SwitchRangeCommands.EditSwitchRangeCommand(uiApplication.ActiveUIDocument);
+                a = c.Execute();
             }
             catch (Exception ex)
             {

@@ -2,6 +2,7 @@ using Melvemex.Apps.PresentationFramework.MVVM;
 using Melvemex.Apps.PresentationFramework.Views.Services;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Helpers;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Managers;
+using Melvemex.SwitchRangeConfigurator.Client.InfrastructureLayer.WebApi;
 using Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.Commands;
 using Melvemex.SwitchRangeConfigurator.Shared.Enums;
 using Melvemex.SwitchRangeConfigurator.TransferLayer;
@@ -25,7 +26,7 @@ public class FunctionGroupViewModel : BaseViewModel
     private readonly IMessageBoxService _messageBox;
     private readonly ISettingsManager _settingsManager;
     private readonly ITranslationManager _translationManager;
-    private readonly WebApiClient.WebApiClient _webApiClient;
+    private readonly IWebApiClient _webApiClient;
 
     private ObservableCollection<SubmenuViewModel> _categoryViewModels;
     private int _columnSpan;
@@ -45,7 +46,7 @@ public class FunctionGroupViewModel : BaseViewModel
         _messageBox = Container.Instance.Resolve<IMessageBoxService>(nameof(IMessageBoxService));
         _settingsManager = Container.Instance.Resolve<ISettingsManager>(nameof(ISettingsManager));
         _translationManager = Container.Instance.Resolve<ITranslationManager>(nameof(ITranslationManager));
-        _webApiClient = Container.Instance.Resolve<WebApiClient.WebApiClient>(nameof(WebApiClient.WebApiClient));
+        _webApiClient = Container.Instance.Resolve<IWebApiClient>(nameof(IWebApiClient));
 
         ClearCurrentConfiguration = new RelayCommand(ClearContent, CanClearContent);
 

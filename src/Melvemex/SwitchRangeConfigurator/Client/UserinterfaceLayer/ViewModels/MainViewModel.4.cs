@@ -2,7 +2,6 @@ using Melvemex.Apps.PresentationFramework.MVVM;
 using Melvemex.SwitchRangeConfigurator.Client.AccessLayer;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Logic;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models;
-using Melvemex.SwitchRangeConfigurator.Client.TransferLayer;
 using Melvemex.SwitchRangeConfigurator.Shared;
 using Melvemex.SwitchRangeConfigurator.Shared.Enums;
 using Melvemex.SwitchRangeConfigurator.TransferLayer;

@@ -9,6 +9,7 @@ using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.EventSystem;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Properties;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Tools;
+using Melvemex.SharedUtilities;
 
 namespace Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Managers
 {
@@ -299,7 +300,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Managers
 
                 if (directory == null)
                 {
-                    Logger.Error(GetType().Namespace, EncryptedStrings.Get(246330) + _settingsFilePath);
+                    LogMessage.Error(GetType().Namespace + EncryptedStrings.Get(246330) + _settingsFilePath, null);
                     
                     return;
                 }
@@ -341,7 +342,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Managers
             }
             catch (Exception e)
             {
-                ExceptionManager.Handle(EncryptedStrings.Get(2766), e);
+                LogMessage.Error(EncryptedStrings.Get(2766), e);
             }
         }
 
@@ -392,7 +393,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Managers
                         catch (Exception e)
                         {
                             e.Data.Add(EncryptedStrings.Get(246550), settings.Language);
-                            ExceptionManager.Handle(EncryptedStrings.Get(2766), e);
+                            LogMessage.Error(EncryptedStrings.Get(2766), e);
                         }
 
                         try
@@ -402,7 +403,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Managers
                         catch (Exception e)
                         {
                             e.Data.Add(EncryptedStrings.Get(246646), settings.Localization);
-                            ExceptionManager.Handle(EncryptedStrings.Get(2766), e);
+                            LogMessage.Error(EncryptedStrings.Get(2766), e);
                         }
 
                         try
@@ -412,7 +413,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Managers
                         catch (Exception e)
                         {
                             e.Data.Add(EncryptedStrings.Get(246750), settings.ProxyUserName);
-                            ExceptionManager.Handle(EncryptedStrings.Get(2766), e);
+                            LogMessage.Error(EncryptedStrings.Get(2766), e);
                         }
 
                         try
@@ -421,12 +422,12 @@ namespace Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Managers
                         }
                         catch (Exception e)
                         {
-                            ExceptionManager.Handle(EncryptedStrings.Get(2766), e);
+                            LogMessage.Error(EncryptedStrings.Get(2766), e);
                         }
 
                         SwitchRangeConfiguration = settings.SwitchRangeConfiguration;
 
-                        if (SwitchRangeConfiguration.FunctionGroupProperties.Any(item => item.GangNumber == -1))
+                        if (SwitchRangeConfiguration?.FunctionGroupProperties.Any(item => item.GangNumber == -1) == true)
                         {
                             for (var i = 0; i < SwitchRangeConfiguration.FunctionGroupProperties.Count; i++)
                             {
@@ -449,7 +450,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Managers
             }
             catch (Exception e)
             {
-                ExceptionManager.Handle(EncryptedStrings.Get(2766), e);
+                LogMessage.Error(EncryptedStrings.Get(2766), e);
             }
         }
 

@@ -16,12 +16,44 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer
         {
         }
 
+        /// <summary>
+        /// Setting a key that is not there yet adds it at the end.
+        /// </summary>
+        public TValue this[TKey key]
+        {
+            get => this[IndexOfKey(key)].Value;
+            set
+            {
+                int index = IndexOfKey(key);
+                if (index < 0)
+                {
+                    Add(new KeyValuePair<TKey, TValue>(key, value));
+                }
+                else
+                {
+                    this[index] = new KeyValuePair<TKey, TValue>(key, value);
+                }
+            }
+        }
+
         public void AddRange(IEnumerable<KeyValuePair<TKey, TValue>> pairs)
         {
             foreach (KeyValuePair<TKey, TValue> pair in pairs)
             {
                 Add(pair);
             }
+        }
+
+        private int IndexOfKey(TKey key)
+        {
+            for (int i = 0; i < Count; i++)
+            {
+                if (EqualityComparer<TKey>.Default.Equals(this[i].Key, key))
+                {
+                    return i;
+                }
+            }
+            return -1;
         }
 
         public static implicit operator ObservableDictionary<TKey, TValue>(SortedDictionary<TKey, TValue> dictionary)

@@ -6,10 +6,10 @@ namespace AIMLFJOHBNALIPLLMGACMPMJCGBOGIAOPPGC
 	/// Locator that ignores the number or key and always names the same file, built from the given
 	/// base name plus a fixed suffix.
 	/// </summary>
-	internal class FixedDataFileLocator : CEKOENHIDAJKBOHIJGBPPGFOBCNGHMPANDKG
+	internal class DOCAPLNJNKJAELFEHFLLLNIADELJNBPJEPAP : CEKOENHIDAJKBOHIJGBPPGFOBCNGHMPANDKG
 	{
 		private readonly string baseName;
-		public FixedDataFileLocator(string baseName)
+		public DOCAPLNJNKJAELFEHFLLLNIADELJNBPJEPAP(string baseName)
 		{
 			PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
 			if (string.IsNullOrWhiteSpace(baseName))

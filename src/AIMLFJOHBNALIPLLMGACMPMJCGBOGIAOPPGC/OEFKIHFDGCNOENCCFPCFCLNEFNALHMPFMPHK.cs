@@ -11,26 +11,26 @@ namespace AIMLFJOHBNALIPLLMGACMPMJCGBOGIAOPPGC
 	/// Maps a two-character message prefix to the file name of an assembly in the same folder that
 	/// carries a matching manifest resource. The maps are shared across instances per folder.
 	/// </summary>
-	internal class AssemblyDataFileLocator : CEKOENHIDAJKBOHIJGBPPGFOBCNGHMPANDKG
+	internal class OEFKIHFDGCNOENCCFPCFCLNEFNALHMPFMPHK : CEKOENHIDAJKBOHIJGBPPGFOBCNGHMPANDKG
 	{
 		private readonly static object syncRoot;
 		private readonly static Dictionary<string, Dictionary<string, string>> dataFileNamesByFolder;
 		private readonly string assemblyFolder;
-		internal AssemblyDataFileLocator(Assembly assembly)
+		internal OEFKIHFDGCNOENCCFPCFCLNEFNALHMPFMPHK(Assembly assembly)
 		{
 			PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
 			if (assembly == null)
 			{
 				throw new ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(277886));
 			}
-			this.assemblyFolder = AssemblyDataFileLocator.GetAssemblyFolder(assembly);
+			this.assemblyFolder = OEFKIHFDGCNOENCCFPCFCLNEFNALHMPFMPHK.GetAssemblyFolder(assembly);
 			// The per-folder map is built only once under the lock. Later instances for the same
 			// folder reuse it.
-			lock (AssemblyDataFileLocator.syncRoot)
+			lock (OEFKIHFDGCNOENCCFPCFCLNEFNALHMPFMPHK.syncRoot)
 			{
-				if (!AssemblyDataFileLocator.dataFileNamesByFolder.ContainsKey(this.assemblyFolder))
+				if (!OEFKIHFDGCNOENCCFPCFCLNEFNALHMPFMPHK.dataFileNamesByFolder.ContainsKey(this.assemblyFolder))
 				{
-					AssemblyDataFileLocator.LoadDataFileNames(this.assemblyFolder);
+					OEFKIHFDGCNOENCCFPCFCLNEFNALHMPFMPHK.LoadDataFileNames(this.assemblyFolder);
 				}
 			}
 		}
@@ -50,7 +50,7 @@ namespace AIMLFJOHBNALIPLLMGACMPMJCGBOGIAOPPGC
 			string fileName;
 			// Lookup reads the shared map without the lock. This relies on each folder map being
 			// filled completely inside the constructor lock before it is returned.
-			if (!AssemblyDataFileLocator.dataFileNamesByFolder[this.assemblyFolder].TryGetValue(prefix, out fileName))
+			if (!OEFKIHFDGCNOENCCFPCFCLNEFNALHMPFMPHK.dataFileNamesByFolder[this.assemblyFolder].TryGetValue(prefix, out fileName))
 			{
 				throw new HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.KGFBBAPKMJDIPGGGKMFLFJAHGCIAMGDIBDMM(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(277920) + prefix + CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(277972));
 			}
@@ -75,7 +75,7 @@ namespace AIMLFJOHBNALIPLLMGACMPMJCGBOGIAOPPGC
 			// The prefix is the first two characters after trimming, so " AB12" maps by "AB".
 			string prefix = a.Trim().Substring(0, 2);
 			string fileName;
-			if (!AssemblyDataFileLocator.dataFileNamesByFolder[this.assemblyFolder].TryGetValue(prefix, out fileName))
+			if (!OEFKIHFDGCNOENCCFPCFCLNEFNALHMPFMPHK.dataFileNamesByFolder[this.assemblyFolder].TryGetValue(prefix, out fileName))
 			{
 				throw new HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.KGFBBAPKMJDIPGGGKMFLFJAHGCIAMGDIBDMM(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(277920) + prefix + CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(277972));
 			}
@@ -119,18 +119,18 @@ namespace AIMLFJOHBNALIPLLMGACMPMJCGBOGIAOPPGC
 				}
 			}
 		}
-		static AssemblyDataFileLocator()
+		static OEFKIHFDGCNOENCCFPCFCLNEFNALHMPFMPHK()
 		{
 			PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
-			AssemblyDataFileLocator.syncRoot = new object();
-			AssemblyDataFileLocator.dataFileNamesByFolder = new Dictionary<string, Dictionary<string, string>>();
+			OEFKIHFDGCNOENCCFPCFCLNEFNALHMPFMPHK.syncRoot = new object();
+			OEFKIHFDGCNOENCCFPCFCLNEFNALHMPFMPHK.dataFileNamesByFolder = new Dictionary<string, Dictionary<string, string>>();
 		}
 	}
 
 	[AttributeUsage(AttributeTargets.Assembly, AllowMultiple = false)]
-	public class MessageResourcesAttribute : Attribute
+	public class IEBCACCKELKIFPENEHHDOFKDLHBAKDEJHJPC : Attribute
 	{
-		public MessageResourcesAttribute()
+		public IEBCACCKELKIFPENEHHDOFKDLHBAKDEJHJPC()
 		{
 			PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
 		}

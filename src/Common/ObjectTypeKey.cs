@@ -1,4 +1,5 @@
 using System;
+using HIMDKFFEIBJPPGJIPJIGFOFEEBAALCPHLIIG = System.HashCode;
 
 namespace Common
 {

@@ -3,6 +3,7 @@ using System.Linq;
 using System.IO;
 
 using Melvemex.MiriNor.EL.Revit.BL.Shared;
+using FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED;
 
 namespace ContentManagement
 {

@@ -69,7 +69,7 @@ namespace DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM
 
             if (application == null)
             {
-                throw new ArgumentNullException("IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(253772)");
+                throw new ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(253772));
             }
             
             Int32.TryParse(application?.VersionNumber, out var revitVersion);
@@ -88,7 +88,7 @@ namespace DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM
             // back to the main window.
             if (isRevit2019OrLater)
             {
-                IntPtr childHandle = FindChildWindow(intPtr, "IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(253798)", null);
+                IntPtr childHandle = FindChildWindow(intPtr, CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(253798), null);
                 
                 if (childHandle != IntPtr.Zero)
                 {

@@ -12,7 +12,7 @@ namespace DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM
     {
         public static Double ToDisplayUnits(AdaptedDisplayUnitType unitType, Double value, Autodesk.Revit.ApplicationServices.Application application) {
 	        if (application == null) {
-		        throw new ArgumentNullException("IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(253772)");
+		        throw new ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(253772));
 	        }
 
 	        switch (unitType) {
@@ -59,7 +59,7 @@ namespace DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM
 		        default:
 			        // Only this fallback uses the application, but a null application is rejected
 			        // for every unit type.
-			        return PlatformClassLoader<IUnitUtils>.LEFOIGJIIJELHBNMBPOPAGGCFEPLJMBGAJPG(application).BHNLKIMPGIDJGGOPNBLMPNFINBIEKKKJFLPK(value, unitType);
+			        return PlatformClassLoader<IUnitUtils>.LoadForThisVersion(application).ConvertFromInternalUnits(value, unitType);
 	        }
 
 	        return value;
@@ -112,7 +112,7 @@ namespace DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM
 			        value = UnitConverter.MetersPerSecondToFeetPerSecond(value);
 			        break;
 		        default:
-			        return PlatformClassLoader<IUnitUtils>.LEFOIGJIIJELHBNMBPOPAGGCFEPLJMBGAJPG(application).DHCJODGKONHCOPKNBLGBLNJCALKAAPOBAAPA(value, unitType);
+			        return PlatformClassLoader<IUnitUtils>.LoadForThisVersion(application).ConvertToInternalUnits(value, unitType);
 	        }
 
 	        return value;

@@ -8,6 +8,8 @@ using Melvemex.Shared.General.UserinterfaceLayer.Messages;
 
 using MsgDlgType = Melvemex.Shared.General.LanguageSystem.MsgDlgType;
 using MsgDlgBtn = Melvemex.Shared.General.LanguageSystem.MsgDlgBtn;
+using DaltavoMessageBoxResult = Melvemex.Shared.General.UserinterfaceLayer.Messages.StabiMessageBoxResult;
+using DaltavoDialogButtons = Melvemex.Shared.General.UserinterfaceLayer.Messages.StabiDialogButtons;
 
 namespace DOLCEFKCGCGEJGGIMEADOCIGBJMAIHEEGGAN
 {
@@ -363,7 +365,7 @@ namespace DOLCEFKCGCGEJGGIMEADOCIGBJMAIHEEGGAN
         /// </summary>
         public static MsgDlgBtn ShowMessageDialog(MsgDlgType dialogType, int buttons, string caption, string title, string description, StringBuilder details)
         {
-            using (var dialog = new OMIJAKGAAAGJBNGPEKPBLINKIEMCGFGPIIHN())
+            using (var dialog = new Dialogs.MessageDialog())
             {
                 // Both Replace calls map different source strings to the same replacement; their
                 // order matters only if one source string contains the other.
@@ -431,7 +433,7 @@ namespace DOLCEFKCGCGEJGGIMEADOCIGBJMAIHEEGGAN
                 // builder adds nothing.
                 if (details != null && details.Length > 0)
                 {
-                    dialog.OOPHPFPBELBBCAOMDPIEHHEEKDJJBDDICAKN(details.ToString());
+                    dialog.AddDetails(details.ToString());
                 }
                 // Button slots are numbered from 1 in the order the flags are tested, not in their
                 // bit order. For example, buttons = 3 gives slot 1 = No and slot 2 = Yes. Bits
@@ -441,85 +443,85 @@ namespace DOLCEFKCGCGEJGGIMEADOCIGBJMAIHEEGGAN
                 // bit below the sign bit.
                 if ((buttons & ButtonIgnore) > 0)
                 {
-                    dialog.JBJDFFBDIHFHCBFLDOPOADIJGKCAPOAJIAEF(buttonIndex, MessageCaptionIgnore);
-                    dialog.PDFIHHLJDGAAHFBIIKKGPGOAIHIALNEIKEAD(buttonIndex, MsgDlgBtn.mbIgnore);
+                    dialog.SetButtonText(buttonIndex, MessageCaptionIgnore);
+                    dialog.SetButtonResult(buttonIndex, MsgDlgBtn.mbIgnore);
                     buttonIndex++;
                 }
                 if ((buttons & ButtonRetry) > 0)
                 {
-                    dialog.JBJDFFBDIHFHCBFLDOPOADIJGKCAPOAJIAEF(buttonIndex, MessageCaptionRetry);
-                    dialog.PDFIHHLJDGAAHFBIIKKGPGOAIHIALNEIKEAD(buttonIndex, MsgDlgBtn.mbRetry);
+                    dialog.SetButtonText(buttonIndex, MessageCaptionRetry);
+                    dialog.SetButtonResult(buttonIndex, MsgDlgBtn.mbRetry);
                     buttonIndex++;
                 }
                 if ((buttons & ButtonAbort) > 0)
                 {
-                    dialog.JBJDFFBDIHFHCBFLDOPOADIJGKCAPOAJIAEF(buttonIndex, MessageCaptionAbort);
-                    dialog.PDFIHHLJDGAAHFBIIKKGPGOAIHIALNEIKEAD(buttonIndex, MsgDlgBtn.mbAbort);
+                    dialog.SetButtonText(buttonIndex, MessageCaptionAbort);
+                    dialog.SetButtonResult(buttonIndex, MsgDlgBtn.mbAbort);
                     buttonIndex++;
                 }
                 if ((buttons & ButtonCancel) > 0)
                 {
-                    dialog.JBJDFFBDIHFHCBFLDOPOADIJGKCAPOAJIAEF(buttonIndex, MessageCaptionCancel);
-                    dialog.PDFIHHLJDGAAHFBIIKKGPGOAIHIALNEIKEAD(buttonIndex, MsgDlgBtn.mbCancel);
+                    dialog.SetButtonText(buttonIndex, MessageCaptionCancel);
+                    dialog.SetButtonResult(buttonIndex, MsgDlgBtn.mbCancel);
                     buttonIndex++;
                 }
                 if ((buttons & ButtonOK) > 0)
                 {
-                    dialog.JBJDFFBDIHFHCBFLDOPOADIJGKCAPOAJIAEF(buttonIndex, MessageCaptionOK);
-                    dialog.PDFIHHLJDGAAHFBIIKKGPGOAIHIALNEIKEAD(buttonIndex, MsgDlgBtn.mbOK);
+                    dialog.SetButtonText(buttonIndex, MessageCaptionOK);
+                    dialog.SetButtonResult(buttonIndex, MsgDlgBtn.mbOK);
                     buttonIndex++;
                 }
                 if ((buttons & ButtonAll) > 0)
                 {
-                    dialog.JBJDFFBDIHFHCBFLDOPOADIJGKCAPOAJIAEF(buttonIndex, MessageCaptionAll);
-                    dialog.PDFIHHLJDGAAHFBIIKKGPGOAIHIALNEIKEAD(buttonIndex, MsgDlgBtn.mbAll);
+                    dialog.SetButtonText(buttonIndex, MessageCaptionAll);
+                    dialog.SetButtonResult(buttonIndex, MsgDlgBtn.mbAll);
                     buttonIndex++;
                 }
                 if ((buttons & ButtonNoToAll) > 0)
                 {
-                    dialog.JBJDFFBDIHFHCBFLDOPOADIJGKCAPOAJIAEF(buttonIndex, MessageCaptionNoToAll);
-                    dialog.PDFIHHLJDGAAHFBIIKKGPGOAIHIALNEIKEAD(buttonIndex, MsgDlgBtn.mbNoToAll);
+                    dialog.SetButtonText(buttonIndex, MessageCaptionNoToAll);
+                    dialog.SetButtonResult(buttonIndex, MsgDlgBtn.mbNoToAll);
                     buttonIndex++;
                 }
                 if ((buttons & ButtonNo) > 0)
                 {
-                    dialog.JBJDFFBDIHFHCBFLDOPOADIJGKCAPOAJIAEF(buttonIndex, MessageCaptionNo);
-                    dialog.PDFIHHLJDGAAHFBIIKKGPGOAIHIALNEIKEAD(buttonIndex, MsgDlgBtn.mbNo);
+                    dialog.SetButtonText(buttonIndex, MessageCaptionNo);
+                    dialog.SetButtonResult(buttonIndex, MsgDlgBtn.mbNo);
                     buttonIndex++;
                 }
                 if ((buttons & ButtonYesToAll) > 0)
                 {
-                    dialog.JBJDFFBDIHFHCBFLDOPOADIJGKCAPOAJIAEF(buttonIndex, MessageCaptionYesToAll);
-                    dialog.PDFIHHLJDGAAHFBIIKKGPGOAIHIALNEIKEAD(buttonIndex, MsgDlgBtn.mbYesToAll);
+                    dialog.SetButtonText(buttonIndex, MessageCaptionYesToAll);
+                    dialog.SetButtonResult(buttonIndex, MsgDlgBtn.mbYesToAll);
                     buttonIndex++;
                 }
                 if ((buttons & ButtonYes) > 0)
                 {
-                    dialog.JBJDFFBDIHFHCBFLDOPOADIJGKCAPOAJIAEF(buttonIndex, MessageCaptionYes);
-                    dialog.PDFIHHLJDGAAHFBIIKKGPGOAIHIALNEIKEAD(buttonIndex, MsgDlgBtn.mbYes);
+                    dialog.SetButtonText(buttonIndex, MessageCaptionYes);
+                    dialog.SetButtonResult(buttonIndex, MsgDlgBtn.mbYes);
                     buttonIndex++;
                 }
                 // These checks are independent ifs, but dialogType matches at most one of them, so
                 // only one style call is made.
                 if (dialogType == MsgDlgType.mtWarning)
                 {
-                    dialog.JJLMBBCDJOJHMDHCCNNJONFEKIBBLFAKBFDD();
+                    dialog.ShowWarning();
                 }
                 if (dialogType == MsgDlgType.mtError)
                 {
-                    dialog.PKEDOPNNKJEEHPPGJEOLPLNIFOHEJMOLJJKE();
+                    dialog.ShowError();
                 }
                 if (dialogType == MsgDlgType.mtInformation)
                 {
-                    dialog.AGJEGGFJBJMIGLKMGKBFFJHNJOFDLADDCABL();
+                    dialog.ShowInformation();
                 }
                 if (dialogType == MsgDlgType.mtConfirmation)
                 {
-                    dialog.JJCCFFHECNGPAPHPLLHGFCFJFOPEFIOLIJJD();
+                    dialog.ShowQuestion();
                 }
                 if (dialogType == MsgDlgType.mtCustom)
                 {
-                    dialog.IIJHGAMNPLPDHFLGELBBBFNFNFJOMMIMEMBF();
+                    dialog.ShowPlain();
                 }
 
                 // The dialog is modal and owner-less here; Result is read before the using block
@@ -752,7 +754,7 @@ namespace DOLCEFKCGCGEJGGIMEADOCIGBJMAIHEEGGAN
             {
                 return ret;
             }
-            throw new CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.KGFBBAPKMJDIPGGGKMFLFJAHGCIAMGDIBDMM(CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().LastErrorMessage);
+            throw new HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.KGFBBAPKMJDIPGGGKMFLFJAHGCIAMGDIBDMM(CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().LastErrorMessage);
         }
 
         protected static string GetText(int textId, object arg1, object arg2, object arg3, object arg4, object arg5)
@@ -762,7 +764,7 @@ namespace DOLCEFKCGCGEJGGIMEADOCIGBJMAIHEEGGAN
             {
                 return ret;
             }
-            throw new CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.KGFBBAPKMJDIPGGGKMFLFJAHGCIAMGDIBDMM(CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().LastErrorMessage);
+            throw new HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.KGFBBAPKMJDIPGGGKMFLFJAHGCIAMGDIBDMM(CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().LastErrorMessage);
         }
 
         /// <summary>

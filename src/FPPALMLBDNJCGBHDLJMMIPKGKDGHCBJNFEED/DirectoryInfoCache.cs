@@ -71,6 +71,16 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         /// Drops both cached lists and refreshes the directory state, so the next lookup rereads
         /// the disk; child caches are discarded, not cleared one by one.
         /// </summary>
+        public FileInfo GetFile(string strFileName)
+        {
+            return FindFile(strFileName);
+        }
+
+        public void Refresh()
+        {
+            Clear();
+        }
+
         public void Clear()
         {
             m_lstFileInfos = null;

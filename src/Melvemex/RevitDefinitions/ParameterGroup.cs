@@ -1,4 +1,4 @@
-using Revit.Attributes.Extensions;
+using Attributes;
 
 namespace Melvemex.RevitDefinitions
 {

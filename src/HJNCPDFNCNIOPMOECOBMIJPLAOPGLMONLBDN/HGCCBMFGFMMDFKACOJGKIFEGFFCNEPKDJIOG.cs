@@ -1,0 +1,14 @@
+using System;
+
+namespace HJNCPDFNCNIOPMOECOBMIJPLAOPGLMONLBDN
+{
+    /// <summary>
+    /// The update file could not be read from the response or written to disk in time.
+    /// </summary>
+    public class HGCCBMFGFMMDFKACOJGKIFEGFFCNEPKDJIOG : Exception
+    {
+        public HGCCBMFGFMMDFKACOJGKIFEGFFCNEPKDJIOG(string message, Exception innerException) : base(message, innerException)
+        {
+        }
+    }
+}

@@ -1,0 +1,49 @@
+using CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP;
+
+namespace TranslationSystem
+{
+	/// <summary>
+	/// Translates a text id or key into a language; hands on to the shared translator.
+	/// </summary>
+	public class Translator
+	{
+		private static Translator instance;
+
+		public static Translator Instance
+		{
+			get
+			{
+				if (instance == null)
+				{
+					instance = new Translator();
+				}
+				return instance;
+			}
+		}
+
+		/// <summary>
+		/// An id without text gives an empty string, or the id itself when ifNoneDefault is set.
+		/// </summary>
+		public string Translate(int textId, string languageCode, bool ifNoneDefault)
+		{
+			string text = string.Empty;
+			string error = string.Empty;
+			if (!BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().FKDELHDIMPFMPBNACNCAHINLBMOLOGIOAGCK(languageCode, textId, ref text, ref error) && ifNoneDefault)
+			{
+				text = textId.ToString();
+			}
+			return text;
+		}
+
+		public string Translate(string key, string languageCode, bool ifNoneDefault)
+		{
+			string text = string.Empty;
+			string error = string.Empty;
+			if (!BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().BDEJHJPEAPHOHIOJCEDAHILAMBINGMPLCOGG(languageCode, key, ref text, ref error) && ifNoneDefault)
+			{
+				text = key;
+			}
+			return text;
+		}
+	}
+}

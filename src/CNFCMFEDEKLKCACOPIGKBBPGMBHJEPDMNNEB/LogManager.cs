@@ -15,9 +15,9 @@ namespace CNFCMFEDEKLKCACOPIGKBBPGMBHJEPDMNNEB
         /// Volatile so the unlocked null check in the getter sees a logger fully published by
         /// another thread.
         /// </summary>
-        private static volatile LBGAMJKMLHDFDGHPEDNAPNGOBCOMNCFNJFOA currentLogger;
+        private static volatile IJLogger currentLogger;
 
-        public static LBGAMJKMLHDFDGHPEDNAPNGOBCOMNCFNJFOA CurrentLogger
+        public static IJLogger CurrentLogger
         {
             get
             {
@@ -29,7 +29,7 @@ namespace CNFCMFEDEKLKCACOPIGKBBPGMBHJEPDMNNEB
                     {
                         if (currentLogger == null)
                         {
-                            currentLogger = new IDJENMAELEIEMHOGKJGOMMGFFDAAADFDCNEA();
+                            currentLogger = new Logging.FileLogger();
                         }
                     }
                 }
@@ -49,11 +49,11 @@ namespace CNFCMFEDEKLKCACOPIGKBBPGMBHJEPDMNNEB
         /// Replaces the logger for all later calls. Null is rejected, so the getter only ever falls
         /// back to the default before any logger is set.
         /// </summary>
-        public static void SetLogger(LBGAMJKMLHDFDGHPEDNAPNGOBCOMNCFNJFOA logger)
+        public static void SetLogger(IJLogger logger)
         {
             if (logger == null)
             {
-                throw new ArgumentNullException("IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(31316)");
+                throw new ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(31316));
             }
 
             CurrentLogger = logger;
@@ -105,7 +105,7 @@ namespace CNFCMFEDEKLKCACOPIGKBBPGMBHJEPDMNNEB
 
         public static void GetLevel(out Level level)
         {
-            CurrentLogger.JMOKMFDMKJJEMDKPNBEFAEEDHPCDEGNEKCAE(out level);
+            CurrentLogger.GetLevel(out level);
         }
 
         public static void Info(string module, LogMessages messageType, string message)
@@ -120,7 +120,7 @@ namespace CNFCMFEDEKLKCACOPIGKBBPGMBHJEPDMNNEB
         
         public static void SetLevel(string module, Level level)
         {
-            CurrentLogger.INODIOKOCILFIDJJNJGKHMHDFFKPJGDGGECP(module, level);
+            CurrentLogger.SetModuleLevel(module, level);
         }
         
         /// <summary>
@@ -133,29 +133,29 @@ namespace CNFCMFEDEKLKCACOPIGKBBPGMBHJEPDMNNEB
             // built.
             if (!Enum.IsDefined(typeof(LogMessages), messageType))
             {
-                throw new ArgumentOutOfRangeException("IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(253724)");
+                throw new ArgumentOutOfRangeException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(253724));
             }
 
             // At least one pair is required; an empty array is treated like null.
             if (parameters == null || parameters.Length == 0)
             {
-                throw new ArgumentNullException("IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(221540)");
+                throw new ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(221540));
             }
 
             // An odd count would leave a name without a value and index past the end in the loop
             // below.
             if (parameters.Length % 2 != 0)
             {
-                throw new ArgumentException("IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(221540)");
+                throw new ArgumentException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(221540));
             }
 
             // A null message gives an empty prefix rather than an exception.
             StringBuilder stringBuilder = new StringBuilder(message ?? string.Empty);
-            stringBuilder.Append("IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(7402)");
+            stringBuilder.Append(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(7402));
             
             for (int index = 0; index < parameters.Length; index += 2)
             {
-                stringBuilder.AppendFormat("IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(253750)", parameters[index], parameters[index + 1]);
+                stringBuilder.AppendFormat(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(253750), parameters[index], parameters[index + 1]);
             }
 
             string customMessage = stringBuilder.ToString();
@@ -164,7 +164,7 @@ namespace CNFCMFEDEKLKCACOPIGKBBPGMBHJEPDMNNEB
 
         public static void SetLevel(Level level)
         {
-            CurrentLogger.KAFAFMNBBDIIFJKBAHOHIOPMAFNPMAFAHKKH(level);
+            CurrentLogger.SetLevel(level);
         }
         
         public static void Warning(string module, LogMessages messageType, string message)

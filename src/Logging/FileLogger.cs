@@ -12,7 +12,7 @@ namespace Logging
 {
 	[ClassInterface(ClassInterfaceType.None)]
 	[Guid("4B425605-4382-4D4C-A509-5A47D1E358F0")]
-	internal class FileLogger : ILogger
+	internal class FileLogger : CNFCMFEDEKLKCACOPIGKBBPGMBHJEPDMNNEB.IJLogger
 	{
 		/// <summary>
 		/// Every instance resets Type, Level and Filename to their defaults, but Configure does
@@ -209,6 +209,14 @@ namespace Logging
 			log4net.Core.Level log4netLevel = FileLogger.ToLog4NetLevel(level);
 			((Logger)FileLogger.log.Logger).Level = log4netLevel;
 			FileLogger.Level = level;
+		}
+
+		/// <summary>
+		/// Every module writes through the one file log, so a module's level is the log's level.
+		/// </summary>
+		public void SetModuleLevel(string module, Level level)
+		{
+			this.SetLevel(level);
 		}
 
 		public void Warning(string module, string customMessage)

@@ -265,7 +265,7 @@ namespace Logging
 			}
 			PatternLayout patternLayout = new PatternLayout
 			{
-				ConversionPattern = EncodedStrings.Table.Get(253284)
+				ConversionPattern = AppSettings.Instance[EncodedStrings.Table.Get(253284)] ?? EncodedStrings.Table.Get(253284)
 			};
 			patternLayout.ActivateOptions();
 			Hierarchy hierarchy = (Hierarchy)LogManager.GetRepository();
@@ -276,7 +276,7 @@ namespace Logging
 			// are kept besides the current one.
 			rollingFileAppender.RollingStyle = RollingFileAppender.RollingMode.Composite;
 			rollingFileAppender.MaxSizeRollBackups = 14;
-			rollingFileAppender.DatePattern = EncodedStrings.Table.Get(253384);
+			rollingFileAppender.DatePattern = AppSettings.Instance[EncodedStrings.Table.Get(253384)] ?? EncodedStrings.Table.Get(253384);
 			rollingFileAppender.MaximumFileSize = EncodedStrings.Table.Get(253404);
 			// The active file keeps the same name; only rolled files get the date or counter
 			// added, placed before the extension because of PreserveLogFileNameExtension.

@@ -1,0 +1,36 @@
+using System;
+using System.IO;
+using CNFCMFEDEKLKCACOPIGKBBPGMBHJEPDMNNEB;
+using Melvemex.Logger;
+using Xunit;
+
+namespace Tests.P7
+{
+    /// <summary>
+    /// The logging facade writes through its default file logger; its parameter list comes in
+    /// name/value pairs.
+    /// </summary>
+    public class LogManagerTests
+    {
+        [Fact]
+        public void MessagesReachTheLogFile()
+        {
+            string text = "p7-" + Guid.NewGuid().ToString("N");
+            LogManager.Error("P7", text);
+            string file = (string)typeof(LogManager).Assembly.GetType("Logging.FileLogger").GetProperty("Filename").GetValue(null);
+            using (var reader = new StreamReader(new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+            {
+                Assert.Contains(text, reader.ReadToEnd());
+            }
+        }
+
+        [Fact]
+        public void ParametersMustComeInPairs()
+        {
+            Assert.Throws<ArgumentException>(() => LogManager.InfoWithParameters("P7", LogMessages.START_EXECUTING, "m", "a", 1, "b"));
+            Assert.Throws<ArgumentNullException>(() => LogManager.InfoWithParameters("P7", LogMessages.START_EXECUTING, "m"));
+            Assert.Throws<ArgumentOutOfRangeException>(() => LogManager.InfoWithParameters("P7", (LogMessages)99, "m", "a", 1));
+            Assert.Throws<ArgumentNullException>(() => LogManager.SetLogger(null));
+        }
+    }
+}

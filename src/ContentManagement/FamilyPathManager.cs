@@ -69,7 +69,7 @@ namespace ContentManagement
                 if (directoryInfoFamilies == null)
                 {
                     // Fails early if Initialize has not yet supplied the content folder.
-                    Assertions.NotNull(contentFolder, EncodedStrings.Get(198514));
+                    Assertions.Assert.NotNull(contentFolder, EncodedStrings.Get(198514));
                     directoryInfoFamilies = new DirectoryInfo(Path.Combine(Path.Combine(Melvemex.Shared.StabiCAD.BusinessLayer.SettingSystem.BLPathSettingManager.Instance().getFamiliesDir(), contentFolder), EncodedStrings.Get(198550)));
                 }
                 return directoryInfoFamilies;
@@ -96,7 +96,7 @@ namespace ContentManagement
                 {
                     // This assertion repeats the check made by DirectoryInfoFamilies, which it
                     // depends on.
-                    Assertions.NotNull(contentFolder, EncodedStrings.Get(198514));
+                    Assertions.Assert.NotNull(contentFolder, EncodedStrings.Get(198514));
                     directoryInfoComposite = DirectoryHelper.GetSubDirectory(DirectoryInfoFamilies, EncodedStrings.Get(198574));
                 }
                 return directoryInfoComposite;
@@ -109,7 +109,7 @@ namespace ContentManagement
             {
                 if (directoryInfoCompositeMountingBoxes == null)
                 {
-                    Assertions.NotNull(contentFolder, EncodedStrings.Get(198514));
+                    Assertions.Assert.NotNull(contentFolder, EncodedStrings.Get(198514));
                     directoryInfoCompositeMountingBoxes = DirectoryHelper.GetSubDirectory(DirectoryInfoComposite, EncodedStrings.Get(198596));
                 }
                 return directoryInfoCompositeMountingBoxes;
@@ -122,7 +122,7 @@ namespace ContentManagement
             {
                 if (directoryInfoCompositeFrames == null)
                 {
-                    Assertions.NotNull(contentFolder, EncodedStrings.Get(198514));
+                    Assertions.Assert.NotNull(contentFolder, EncodedStrings.Get(198514));
                     directoryInfoCompositeFrames = DirectoryHelper.GetSubDirectory(DirectoryInfoComposite, EncodedStrings.Get(198628));
                 }
                 return directoryInfoCompositeFrames;
@@ -199,7 +199,7 @@ namespace ContentManagement
                 {
                     // The content folder is asserted here even though the image path below does
                     // not use it. Initialize must still have run first.
-                    Assertions.NotNull(contentFolder, EncodedStrings.Get(198514));
+                    Assertions.Assert.NotNull(contentFolder, EncodedStrings.Get(198514));
                     directoryInfoImages = new DirectoryInfo(Path.Combine(Melvemex.Shared.StabiCAD.BusinessLayer.SettingSystem.BLPathSettingManager.Instance().getImagesDir(), EncodedStrings.Get(198550)));
                 }
                 return directoryInfoImages;

@@ -1,8 +1,9 @@
 using Melvemex.ErrorHandler;
 using Melvemex.ErrorHandler.Utils;
-using Melvemex.ErrorHandler.Utils.ResultHandler;
+using ExceptionHandling;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.ExceptionServices;
 namespace ErrorHandling
 {
@@ -35,7 +36,7 @@ namespace ErrorHandling
                     {
                         new DefaultExceptionHandler()
                     })
-                }),
+                }.ToDictionary(e => e.ExceptionType)),
             new ExceptionPolicy(
                 "NoLog",
                 new List<ExceptionPolicyEntry>
@@ -44,7 +45,7 @@ namespace ErrorHandling
                     {
                         new DefaultExceptionHandler()
                     })
-                }),
+                }.ToDictionary(e => e.ExceptionType)),
         };
             _manager = new ExceptionManager(Policies);
         }

@@ -7,7 +7,7 @@ namespace ExceptionHandling
 	/// Takes an exception together with a handler ID and returns an exception, which may differ
 	/// from the one passed in.
 	/// </summary>
-	public interface IExceptionHandler
+	public interface IExceptionHandler : BPNMBILDGJGLGEEPKFEJGNFFEGPKLCMLFJEF.DGBAFPDDFCECEMPOCNGDKFIMPCNJLDELANOC
 	{
 		Exception HandleException(Exception exception,
 			Guid handlerId);

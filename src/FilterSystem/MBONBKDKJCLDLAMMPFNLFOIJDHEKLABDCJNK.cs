@@ -1,7 +1,3 @@
-using DevExpress.XtraTreeList;
-using RVSCBLFamilySystem;
-using RVSCBLGeneral;
-using Melvemex.Shared.General.ReaderLayer.ProjectSystem;
 using Melvemex.Shared.General.TransferLayer;
 using Melvemex.Shared.General.TransferLayer.ExpressionSystem;
 using Melvemex.Shared.General.UserinterfaceLayer;

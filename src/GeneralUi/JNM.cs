@@ -1,4 +1,6 @@
 using Melvemex.Shared.General.UserinterfaceLayer.General;
+using GeneralFilterAction = FilterSystem.FilterActionItem;
+using GeneralFilterDataType = FilterSystem.FilterDataTypeItem;
 using System;
 using System.Collections.Generic;
 using System.Linq;

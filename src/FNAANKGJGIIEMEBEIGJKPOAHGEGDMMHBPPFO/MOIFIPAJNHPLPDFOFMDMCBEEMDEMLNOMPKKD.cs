@@ -1,0 +1,9 @@
+namespace FNAANKGJGIIEMEBEIGJKPOAHGEGDMMHBPPFO
+{
+    /// <summary>
+    /// The "user" part of an ECS log document; no fields are filled in by this add-in.
+    /// </summary>
+    public class MOIFIPAJNHPLPDFOFMDMCBEEMDEMLNOMPKKD
+    {
+    }
+}

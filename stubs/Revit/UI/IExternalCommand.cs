@@ -1,8 +1,9 @@
-// Stands in for Revit's API (not Revit): a plain in-memory replacement so the add-in builds and runs without Revit.
-namespace Autodesk.Revit.UI
+// Stands in for Revit's API: Autodesk.Revit.UI.IExternalCommand.
+using Autodesk.Revit.DB;
+
+namespace Autodesk.Revit.UI;
+
+public interface IExternalCommand
 {
-    public interface IExternalCommand
-    {
-        Result Execute(ExternalCommandData commandData, ref string message, Autodesk.Revit.DB.ElementSet elements);
-    }
+    Result Execute(ExternalCommandData commandData, ref string message, ElementSet elements);
 }

@@ -1,16 +1,12 @@
-// Stands in for Revit's API (not Revit): a plain in-memory replacement so the add-in builds and runs without Revit.
-namespace Autodesk.Revit.UI
+// Stands in for Revit's API: Autodesk.Revit.UI.RibbonItem.
+namespace Autodesk.Revit.UI;
+
+public abstract class RibbonItem
 {
-    public abstract class RibbonItem
-    {
-        protected RibbonItem(string name, string text) { Name = name; ItemText = text; }
-
-        public string Name { get; }
-
-        public string ItemText { get; set; }
-
-        public string ToolTip { get; set; }
-
-        public bool Visible { get; set; } = true;
-    }
+    protected RibbonItem(RibbonItemData data) { Name = data.Name; ItemText = data.Text; ToolTip = data.ToolTip; }
+    public string Name { get; }
+    public string ItemText { get; set; }
+    public string ToolTip { get; set; }
+    public bool Visible { get; set; } = true;
+    public bool Enabled { get; set; } = true;
 }

@@ -1,23 +1,22 @@
-// Stands in for Revit's API (not Revit): a plain in-memory replacement so the add-in builds and runs without Revit.
+// Stands in for Revit's API: Autodesk.Revit.UI.SplitButton.
 using System.Collections.Generic;
 
-namespace Autodesk.Revit.UI
+namespace Autodesk.Revit.UI;
+
+public class SplitButton : RibbonButton
 {
-    public class SplitButton : RibbonButton
+    readonly List<PushButton> items = new List<PushButton>();
+
+    public SplitButton(SplitButtonData data) : base(data) { }
+
+    public bool IsSynchronizedWithCurrentItem { get; set; } = true;
+
+    public PushButton AddPushButton(PushButtonData data)
     {
-        private readonly List<PushButton> items = new List<PushButton>();
-
-        public SplitButton(string name, string text) : base(name, text) { }
-
-        public bool IsSynchronizedWithCurrentItem { get; set; } = true;
-
-        public PushButton AddPushButton(PushButtonData buttonData)
-        {
-            var button = new PushButton(buttonData);
-            items.Add(button);
-            return button;
-        }
-
-        public IList<PushButton> GetItems() => new List<PushButton>(items);
+        var button = new PushButton(data);
+        items.Add(button);
+        return button;
     }
+
+    public IList<PushButton> GetItems() => items;
 }

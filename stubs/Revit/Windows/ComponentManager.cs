@@ -1,13 +1,10 @@
-// Stands in for Revit's API (not Revit): a plain in-memory replacement so the add-in builds and runs without Revit.
+// Stands in for Revit's API (AdWindows): Autodesk.Windows.ComponentManager.
 using System;
 
-namespace Autodesk.Windows
-{
-    /// <summary>The Revit main window and its ribbon.</summary>
-    public static class ComponentManager
-    {
-        public static IntPtr ApplicationWindow { get; set; } = IntPtr.Zero;
+namespace Autodesk.Windows;
 
-        public static RibbonControl Ribbon { get; } = new RibbonControl();
-    }
+public static class ComponentManager
+{
+    public static IntPtr ApplicationWindow { get; set; } = IntPtr.Zero;
+    public static RibbonControl Ribbon { get; } = new RibbonControl();
 }

@@ -1,10 +1,10 @@
-// Stands in for Revit's API (not Revit): a plain in-memory replacement so the add-in builds and runs without Revit.
-using System.Collections.Generic;
+// Stands in for Revit's API (AdWindows): Autodesk.Windows.RibbonControl.
+using System.Collections.ObjectModel;
 
-namespace Autodesk.Windows
+namespace Autodesk.Windows;
+
+public class RibbonControl
 {
-    public class RibbonControl
-    {
-        public List<RibbonTab> Tabs { get; } = new List<RibbonTab> { new RibbonTab { Id = "Add-Ins", Name = "Add-Ins", Title = "Add-Ins" } };
-    }
+    public ObservableCollection<RibbonTab> Tabs { get; } = new ObservableCollection<RibbonTab>();
+    public RibbonTab ActiveTab { get; set; }
 }

@@ -4,6 +4,7 @@ using System.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using Melvemex.Revit.Utils.RevitSelection;
+using ESelectionType = Melvemex.MiriNor.Shared.Revit.UL.General.ESelectionType;
 
 namespace ElementSelection
 {

@@ -1,0 +1,6 @@
+/// <summary>
+/// A main electrical system of a panel; PanelLoadData only holds these.
+/// </summary>
+public class ElectricalSystemGroup
+{
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace FBCANJMDOHEDLPNNNGCMBPIOMLCCNCGECHCI
+{
+    /// <summary>
+    /// Event data of a double click.
+    /// </summary>
+    public class JAOGMEKEOMODCBPEGEMIMCIMHPJHPLBHKHAO : EventArgs
+    {
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+using System.Windows.Forms;
+
+namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
+{
+    /// <summary>
+    /// Wraps a native window handle so it can own WinForms dialogs.
+    /// </summary>
+    public class MCMEJKMNKGDBAOPOAECBADMCDJHHCPCAGDEK : IWin32Window
+    {
+        public MCMEJKMNKGDBAOPOAECBADMCDJHHCPCAGDEK(IntPtr handle)
+        {
+            Handle = handle;
+        }
+
+        public IntPtr Handle { get; }
+    }
+}

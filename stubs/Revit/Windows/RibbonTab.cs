@@ -8,4 +8,5 @@ public class RibbonTab
     public string Title { get; set; }
     public string AutomationName { get; set; }
     public bool IsVisible { get; set; } = true;
+    public System.Collections.ObjectModel.ObservableCollection<RibbonPanel> Panels { get; } = new System.Collections.ObjectModel.ObservableCollection<RibbonPanel>();
 }

@@ -1,16 +1,15 @@
 using System;
-using System.Diagnostics;
 using System.Windows.Forms;
 
-namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
+namespace FBCANJMDOHEDLPNNNGCMBPIOMLCCNCGECHCI
 {
     /// <summary>
-    /// The main window of the host process (Revit), used as owner of the add-in's dialogs.
+    /// Revit's main window, used as owner of the add-in's dialogs and as target of posted keys.
     /// </summary>
     public class LLBMPHKNBDELDCDCMPEPEHBMFAGOGFLHOIHM : IWin32Window
     {
         public static LLBMPHKNBDELDCDCMPEPEHBMFAGOGFLHOIHM Instance { get; } = new LLBMPHKNBDELDCDCMPEPEHBMFAGOGFLHOIHM();
 
-        public IntPtr Handle => Process.GetCurrentProcess().MainWindowHandle;
+        public IntPtr Handle => Autodesk.Windows.ComponentManager.ApplicationWindow;
     }
 }

@@ -1,0 +1,7 @@
+// Stands in for Revit's API (AdWindows): Autodesk.Windows.RibbonPanel.
+namespace Autodesk.Windows;
+
+public class RibbonPanel
+{
+    public RibbonPanelSource Source { get; set; } = new RibbonPanelSource();
+}

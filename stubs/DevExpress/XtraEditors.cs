@@ -173,6 +173,7 @@ namespace DevExpress.XtraEditors
         // Pasting goes through this control's WndProc as WM_PASTE, so overrides can check the text first.
         public void Paste()
         {
+            PasteCount++;
             Message m = Message.Create(Handle, DevExpress.XtraEditors.MaskBox.WmPaste, IntPtr.Zero, IntPtr.Zero);
             WndProc(ref m);
         }
@@ -184,6 +185,7 @@ namespace DevExpress.XtraEditors
         }
 
         internal void PasteFromBox() => Paste();
+        internal int PasteCount { get; private set; }
 
         internal void ForwardKeyDown(KeyEventArgs e) => OnKeyDown(e);
         internal void ForwardKeyPress(KeyPressEventArgs e) => OnKeyPress(e);
@@ -246,8 +248,13 @@ namespace DevExpress.XtraEditors
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
+            int pasted = owner.PasteCount;
             owner.ForwardKeyDown(e);
-            if (e.KeyData == (Keys.Control | Keys.V)) e.Handled = e.SuppressKeyPress = true;
+            if (e.KeyData == (Keys.Control | Keys.V))
+            {
+                if (!e.Handled && owner.PasteCount == pasted) owner.PasteFromBox();
+                e.Handled = e.SuppressKeyPress = true;
+            }
             if (!e.Handled) base.OnKeyDown(e);
         }
 
@@ -263,10 +270,6 @@ namespace DevExpress.XtraEditors
             if (!e.Handled) base.OnKeyUp(e);
         }
 
-        protected override void OnValidating(CancelEventArgs e)
-        {
-            base.OnValidating(e);
-        }
     }
 
     public class ButtonEdit : TextEdit
@@ -275,12 +278,24 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)base.Properties;
         public event ButtonPressedEventHandler ButtonClick;
 
+        // Without buttons of its own the editor shows its default one.
+        protected virtual ButtonPredefines DefaultButtonKind => ButtonPredefines.Ellipsis;
+
+        private System.Collections.Generic.IEnumerable<EditorButton> ShownButtons
+        {
+            get
+            {
+                if (Properties.Buttons.Count == 0) { yield return new EditorButton(DefaultButtonKind); yield break; }
+                foreach (EditorButton button in Properties.Buttons) if (button.Visible) yield return button;
+            }
+        }
+
         protected int ButtonsWidth
         {
             get
             {
                 int width = 0;
-                foreach (EditorButton button in Properties.Buttons) if (button.Visible) width += button.Width > 0 ? button.Width : 17;
+                foreach (EditorButton button in ShownButtons) width += button.Width > 0 ? button.Width : 17;
                 return width;
             }
         }
@@ -294,9 +309,8 @@ namespace DevExpress.XtraEditors
         {
             base.OnPaint(e);
             int x = ClientSize.Width - 1 - ButtonsWidth;
-            foreach (EditorButton button in Properties.Buttons)
+            foreach (EditorButton button in ShownButtons)
             {
-                if (!button.Visible) continue;
                 int width = button.Width > 0 ? button.Width : 17;
                 Rectangle r = new Rectangle(x, 1, width, ClientSize.Height - 2);
                 if (button.Kind == ButtonPredefines.Combo) ControlPaint.DrawComboButton(e.Graphics, r, Enabled ? ButtonState.Normal : ButtonState.Inactive);
@@ -309,9 +323,8 @@ namespace DevExpress.XtraEditors
         {
             base.OnMouseDown(e);
             int x = ClientSize.Width - 1 - ButtonsWidth;
-            foreach (EditorButton button in Properties.Buttons)
+            foreach (EditorButton button in ShownButtons)
             {
-                if (!button.Visible) continue;
                 int width = button.Width > 0 ? button.Width : 17;
                 if (e.X >= x && e.X < x + width) { OnClickButton(button); return; }
                 x += width;
@@ -337,12 +350,8 @@ namespace DevExpress.XtraEditors
     {
         private Form popupForm;
 
-        public PopupBaseEdit()
-        {
-            Properties.Buttons.Add(new EditorButton(ButtonPredefines.Combo));
-        }
-
         public override string EditorTypeName => "PopupBaseEdit";
+        protected override ButtonPredefines DefaultButtonKind => ButtonPredefines.Combo;
         public bool IsPopupOpen => popupForm != null && popupForm.Visible;
         protected internal Form PopupForm => popupForm;
         public event EventHandler Popup;

@@ -25,7 +25,7 @@ namespace DevExpress.XtraTreeList
 
     public enum HitInfoType { None, Empty, Column, ColumnEdge, BehindColumn, Cell, Button, Row, RowIndent, NodeCheckBox, RowIndicator }
 
-    public enum TreeListDragNodesMode { Standard, Advanced }
+    public enum TreeListDragNodesMode { Standard, Advanced, Single, Multiple }
 
     public class TreeListOptionsBehavior
     {
@@ -285,6 +285,7 @@ namespace DevExpress.XtraTreeList
         {
             if (node == focusedNode) return;
             CloseEditor();
+            if (activeEditor != null) return;
             TreeListNode old = focusedNode;
             focusedNode = node;
             if (node != null) Selection.Set(node);
@@ -300,6 +301,7 @@ namespace DevExpress.XtraTreeList
             {
                 if (value == focusedColumn) return;
                 CloseEditor();
+                if (activeEditor != null) return;
                 focusedColumn = value;
                 Invalidate();
                 FocusedColumnChanged?.Invoke(this, EventArgs.Empty);
@@ -582,6 +584,25 @@ namespace DevExpress.XtraTreeList
             return string.Compare(a.ToString(), b.ToString(), StringComparison.CurrentCulture);
         }
 
+        public TreeListColumn GetSortColumn(int sortIndex) =>
+            Columns.Cast<TreeListColumn>().Where(c => c.SortOrder != SortOrder.None).OrderBy(c => c.SortIndex).ElementAtOrDefault(sortIndex);
+
+        public int SortedColumnCount => Columns.Cast<TreeListColumn>().Count(c => c.SortOrder != SortOrder.None);
+
+        public void ClearSorting()
+        {
+            BeginSort();
+            foreach (TreeListColumn column in Columns) column.SortOrder = SortOrder.None;
+            EndSort();
+        }
+
+        internal Type GetColumnType(TreeListColumn column)
+        {
+            object value = null;
+            NodesIterator.DoOperation(n => { if (value == null) value = n.GetValue(column); });
+            return value?.GetType() ?? typeof(object);
+        }
+
         public virtual void FilterNodes()
         {
             if (!OptionsBehavior.EnableFiltering) return;
@@ -772,7 +793,12 @@ namespace DevExpress.XtraTreeList
                     : new[] { new Point(x, y - 2), new Point(x + 6, y - 2), new Point(x + 3, y + 2) };
                 cache.Graphics.FillPolygon(SystemBrushes.ControlDark, glyph);
             }
-            foreach (DrawElementInfo element in info.InnerElements) element.ElementPainter.DrawObject(element.ElementInfo);
+            foreach (DrawElementInfo element in info.InnerElements)
+            {
+                element.ElementInfo.Cache = cache;
+                element.ElementInfo.Graphics = cache.Graphics;
+                element.ElementPainter.DrawObject(element.ElementInfo);
+            }
         }
 
         private void DrawRow(Graphics g, RowInfo row)
@@ -1039,6 +1065,7 @@ namespace DevExpress.XtraTreeList
                     return;
                 default: return;
             }
+            incrementalText = "";
             if (visible.Count == 0) return;
             target = Math.Max(0, Math.Min(visible.Count - 1, target));
             TreeListNode node = visible[target];

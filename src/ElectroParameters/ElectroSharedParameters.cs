@@ -1,5 +1,5 @@
 using System;
-using ParameterDefinitions;
+using Parameters;
 using RuntimeSupport;
 using Melvemex.Revit.Utils.RevitDefinitions;
 using static Localization.StringTable;

@@ -3,19 +3,19 @@ namespace Autodesk.Revit.DB;
 
 public class BoundingBoxXYZ
 {
-    readonly bool[] enabled = { true, true };
+    readonly bool[,] enabled = { { true, true, true }, { true, true, true } };
 
     public XYZ Min { get; set; } = XYZ.Zero;
     public XYZ Max { get; set; } = XYZ.Zero;
     public Transform Transform { get; set; } = Transform.Identity;
     public bool Enabled { get; set; } = true;
-    public bool MinEnabled { get => enabled[0]; set => enabled[0] = value; }
-    public bool MaxEnabled { get => enabled[1]; set => enabled[1] = value; }
+    public bool MinEnabled { get => get_MinEnabled(0) && get_MinEnabled(1) && get_MinEnabled(2); set { for (int i = 0; i < 3; i++) enabled[0, i] = value; } }
+    public bool MaxEnabled { get => get_MaxEnabled(0) && get_MaxEnabled(1) && get_MaxEnabled(2); set { for (int i = 0; i < 3; i++) enabled[1, i] = value; } }
 
     public XYZ get_Bounds(int bound) => bound == 0 ? Min : Max;
     public void set_Bounds(int bound, XYZ value) { if (bound == 0) Min = value; else Max = value; }
-    public bool get_BoundEnabled(int bound, int dimension) => enabled[bound];
-    public void set_BoundEnabled(int bound, int dimension, bool value) => enabled[bound] = value;
-    public bool get_MinEnabled(int dimension) => enabled[0];
-    public bool get_MaxEnabled(int dimension) => enabled[1];
+    public bool get_BoundEnabled(int bound, int dimension) => enabled[bound, dimension];
+    public void set_BoundEnabled(int bound, int dimension, bool value) => enabled[bound, dimension] = value;
+    public bool get_MinEnabled(int dimension) => enabled[0, dimension];
+    public bool get_MaxEnabled(int dimension) => enabled[1, dimension];
 }

@@ -183,7 +183,7 @@ namespace Melvemex.DaltavoCAD.Shared.Revit.BL.Platform
       TransactionStatus transactionStatus = TransactionStatus.Uninitialized;
       if (this.IsDone)
       {
-        Logger.write_error("End called without Start", Array.Empty<object>());
+        Melvemex.MiriNor.Shared.Revit.BL.Platform.Logger.write_error("End called without Start", Array.Empty<object>());
         return TransactionStatus.Error;
       }
       if (this._subTransactions.Count == 0 && this._rootTransaction != null)
@@ -192,7 +192,7 @@ namespace Melvemex.DaltavoCAD.Shared.Revit.BL.Platform
         {
           this._rootTransaction.Dispose();
           this._rootTransaction = null;
-          Logger.write_error("Transaction is not in a State of Start", Array.Empty<object>());
+          Melvemex.MiriNor.Shared.Revit.BL.Platform.Logger.write_error("Transaction is not in a State of Start", Array.Empty<object>());
           return TransactionStatus.Error;
         }
         // Disposing and clearing in finally leaves the root closed even when RollBack throws.
@@ -213,7 +213,7 @@ namespace Melvemex.DaltavoCAD.Shared.Revit.BL.Platform
         SubTransaction subTransaction = this._subTransactions.Pop();
         if (!subTransaction.HasStarted())
         {
-          Logger.write_error("Transaction is not in a State of Start", Array.Empty<object>());
+          Melvemex.MiriNor.Shared.Revit.BL.Platform.Logger.write_error("Transaction is not in a State of Start", Array.Empty<object>());
           return TransactionStatus.Error;
         }
         transactionStatus = subTransaction.RollBack();

@@ -1,6 +1,8 @@
 using System.IO;
 using System.Linq;
 using Melvemex.MiriNor.EL.Revit.BL.Shared;
+using FamilyFileProvider = ContentManagement.FamilyPathManager;
+using FamilyNameSolver = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.OFPOFIEJJPCDGMELIMHNNNDICMMKKCOOGCLJ;
 
 namespace Melvemex.MiriNor.EL.BL.FamilyUtilities.NameSolver
 {
@@ -40,13 +42,13 @@ namespace Melvemex.MiriNor.EL.BL.FamilyUtilities.NameSolver
 
         private FileInfo GetFileInfo(string familyName)
             => FamilyFileProvider.Instance
-                                 .GetFamilyFileInfo(
+                                 .FindCustomFamilyFile(
                                       familyName,
                                       RefreshFileCache);
 
         private FileInfo GetFallbackFileInfo(string familyName)
             => FamilyFileProvider.Instance
-                                 .GetFallbackFamilyFileInfo(
+                                 .FindFamilyFile(
                                       familyName,
                                       RefreshFileCache);
     }

@@ -1,6 +1,8 @@
 using System.IO;
 using System.Linq;
 using Melvemex.MiriNor.EL.Revit.BL.Shared;
+using FamilyFileProvider = ContentManagement.FamilyPathManager;
+using FamilyNameSolver = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.OFPOFIEJJPCDGMELIMHNNNDICMMKKCOOGCLJ;
 
 namespace Melvemex.MiriNor.EL.BL.FamilyUtilities.NameSolver
 {
@@ -24,7 +26,7 @@ namespace Melvemex.MiriNor.EL.BL.FamilyUtilities.NameSolver
                     // The error names only the first candidate with its extension, or an empty
                     // string when there are no candidates.
                     throw FamilyFileProvider.Instance
-                                            .CreateScheduleNotFoundException(
+                                            .CreateScheduleFamilyNotFoundException(
                                                  IFamilySymbolNameSolver.LstFamilyNamesWithExtension
                                                                         .FirstOrDefault() ??
                                                  string.Empty);
@@ -39,7 +41,7 @@ namespace Melvemex.MiriNor.EL.BL.FamilyUtilities.NameSolver
 
         private FileInfo GetFileInfo(string familyName)
             => FamilyFileProvider.Instance
-                                 .GetScheduleFileInfo(
+                                 .FindScheduleFamilyFile(
                                       familyName,
                                       RefreshFileCache);
     }

@@ -1,6 +1,8 @@
 using System.IO;
 using System.Linq;
 using Melvemex.MiriNor.EL.Revit.BL.Shared;
+using FamilyFileProvider = ContentManagement.FamilyPathManager;
+using FamilyNameSolver = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.OFPOFIEJJPCDGMELIMHNNNDICMMKKCOOGCLJ;
 
 namespace Melvemex.MiriNor.EL.BL.FamilyUtilities.NameSolver
 {
@@ -24,7 +26,7 @@ namespace Melvemex.MiriNor.EL.BL.FamilyUtilities.NameSolver
                     // The error uses the first candidate name with its extension, or an empty
                     // string if the list is empty.
                     throw FamilyFileProvider.Instance
-                                            .CreateTagNotFoundException(
+                                            .CreateElTagNotFoundException(
                                                  IFamilySymbolNameSolver.LstFamilyNamesWithExtension
                                                                         .FirstOrDefault() ??
                                                  string.Empty);
@@ -39,7 +41,7 @@ namespace Melvemex.MiriNor.EL.BL.FamilyUtilities.NameSolver
 
         private FileInfo GetFileInfo(string familyName)
             => FamilyFileProvider.Instance
-                                 .GetTagFileInfo(
+                                 .FindElTagFile(
                                       familyName,
                                       RefreshFileCache);
     }

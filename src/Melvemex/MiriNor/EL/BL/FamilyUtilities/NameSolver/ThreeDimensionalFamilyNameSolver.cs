@@ -1,6 +1,8 @@
 using System.IO;
 using System.Linq;
 using Melvemex.MiriNor.EL.Revit.BL.Shared;
+using FamilyFileProvider = ContentManagement.FamilyPathManager;
+using FamilyNameSolver = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.OFPOFIEJJPCDGMELIMHNNNDICMMKKCOOGCLJ;
 
 namespace Melvemex.MiriNor.EL.BL.FamilyUtilities.NameSolver
 {
@@ -26,7 +28,7 @@ namespace Melvemex.MiriNor.EL.BL.FamilyUtilities.NameSolver
         /// </summary>
         private FileInfo GetFileInfo(string familyName)
             => FamilyFileProvider.Instance
-                                 .GetThreeDimensionalFileInfo(
+                                 .FindModelFamilyFile(
                                       familyName,
                                       RefreshFileCache);
     }

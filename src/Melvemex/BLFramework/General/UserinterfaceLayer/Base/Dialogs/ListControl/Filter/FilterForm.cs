@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Threading;
 using System.Data;
 using Melvemex.Shared.General.UserinterfaceLayer.General;
+using ComparisonOperator = FilterSystem.FilterActionItem;
 
 namespace Melvemex.BLFramework.General.UserinterfaceLayer.Base.Dialogs.ListControl.Filter
 {

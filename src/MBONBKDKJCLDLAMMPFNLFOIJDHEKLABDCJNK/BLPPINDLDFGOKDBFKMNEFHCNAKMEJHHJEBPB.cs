@@ -1,0 +1,16 @@
+using System;
+
+namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
+{
+    /// <summary>
+    /// Error reporter under an obfuscated name: hands on to ExceptionHandling.ExceptionHandler (the
+    /// exception is handled, not rethrown).
+    /// </summary>
+    public static class BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB
+    {
+        public static void GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(Exception exception)
+        {
+            ExceptionHandling.ExceptionHandler.Handle(exception);
+        }
+    }
+}

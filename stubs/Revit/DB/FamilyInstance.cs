@@ -12,7 +12,9 @@ public class FamilyInstance : Instance
     public Element Host { get; set; }
     public Reference HostFace { get; set; }
     public Element SuperComponent { get; set; }
-    public MEPModel MEPModel { get; set; }
+    MEPModel mepModel;
+    public MEPModel MEPModel { get => mepModel ??= new MEPModel(this); set => mepModel = value; }
+    public override string Name { get => Symbol?.Name ?? base.Name; set => base.Name = value; }
     public StructuralType StructuralType { get; set; }
     public bool Mirrored { get; set; }
     public bool IsWorkPlaneFlipped { get; set; }

@@ -42,6 +42,7 @@ public class UIControlledApplication
     public RibbonPanel CreateRibbonPanel(string tabName, string panelName)
     {
         if (!panels.TryGetValue(tabName, out var list)) throw new Exceptions.ArgumentException("No tab: " + tabName);
+        if (list.Any(p => p.Name == panelName)) throw new Exceptions.ArgumentException("Panel exists: " + panelName);
         var panel = new RibbonPanel(panelName);
         list.Add(panel);
         ComponentManager.Ribbon.Tabs.First(t => t.Name == tabName).Panels.Add(panel.Host);

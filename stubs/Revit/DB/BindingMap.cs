@@ -10,6 +10,5 @@ public class BindingMap
     public Binding this[Definition key] => bindings.TryGetValue(key, out var b) ? b : null;
     public bool Contains(Definition key) => bindings.ContainsKey(key);
     public bool Insert(Definition key, Binding item) { if (bindings.ContainsKey(key)) return false; bindings[key] = item; return true; }
-    public bool ReInsert(Definition key, Binding item) { bindings[key] = item; return true; }
     public bool Remove(Definition key) => bindings.Remove(key);
 }

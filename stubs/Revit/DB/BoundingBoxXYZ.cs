@@ -9,8 +9,6 @@ public class BoundingBoxXYZ
     public XYZ Max { get; set; } = XYZ.Zero;
     public Transform Transform { get; set; } = Transform.Identity;
     public bool Enabled { get; set; } = true;
-    public bool MinEnabled { get => enabled[0]; set => enabled[0] = value; }
-    public bool MaxEnabled { get => enabled[1]; set => enabled[1] = value; }
 
     public XYZ get_Bounds(int bound) => bound == 0 ? Min : Max;
     public void set_Bounds(int bound, XYZ value) { if (bound == 0) Min = value; else Max = value; }

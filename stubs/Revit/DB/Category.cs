@@ -21,7 +21,6 @@ public class Category
     public GraphicsStyle GetGraphicsStyle(GraphicsStyleType type) => GraphicsStyle;
     public bool get_AllowsVisibilityControl(View view) => true;
     public bool get_Visible(View view) => !view.GetCategoryHidden(Id);
-    public void set_Visible(View view, bool visible) => view.SetCategoryHidden(Id, !visible);
 
     public static Category GetCategory(Document document, BuiltInCategory builtInCategory) => document.Settings.GetCategory(builtInCategory);
 }

@@ -8,6 +8,5 @@ public class ConnectorManager
     public ConnectorManager(Element owner) { Owner = owner; }
     public Element Owner { get; }
     public ConnectorSet Connectors { get; } = new ConnectorSet();
-    public ConnectorSet UnusedConnectors { get { var set = new ConnectorSet(); foreach (Connector c in Connectors) if (!c.IsConnected) set.Insert(c); return set; } }
     public Connector Lookup(int index) => Connectors.Cast<Connector>().FirstOrDefault(c => c.Id == index);
 }

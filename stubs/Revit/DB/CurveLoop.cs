@@ -10,8 +10,6 @@ public class CurveLoop : IEnumerable<Curve>
     readonly List<Curve> curves = new List<Curve>();
     public static CurveLoop Create(IList<Curve> curves) { var loop = new CurveLoop(); loop.curves.AddRange(curves); return loop; }
     public void Append(Curve curve) => curves.Add(curve);
-    public int NumberOfCurves() => curves.Count;
-    public double GetExactLength() => curves.Sum(c => c.Length);
     public IEnumerator<Curve> GetEnumerator() => curves.GetEnumerator();
     IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
 }

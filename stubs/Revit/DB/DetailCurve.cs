@@ -3,6 +3,5 @@ namespace Autodesk.Revit.DB;
 
 public class DetailCurve : Element
 {
-    public Curve GeometryCurve => (Location as LocationCurve)?.Curve;
     public Element LineStyle { get; set; }
 }

@@ -112,7 +112,6 @@ public class Document
     public void PostFailure(FailureMessage message) { RequireTransaction(); failures.Add(message); }
     public void Regenerate() => RequireTransaction();
     public Units GetUnits() => Units;
-    public void SetUnits(Units units) { RequireTransaction(); Units = units; }
 
     public bool Close() => Close(true);
     public bool Close(bool saveModified)
@@ -159,17 +158,12 @@ public class Document
 
     internal TransactionStatus Finish(Transaction transaction, int mark, bool commit)
     {
-        if (commit) UpdaterRegistry.Run(this, added, modified, deleted, changedParameters);
+        if (commit) UpdaterRegistry.Run(this, modified, changedParameters);
         if (commit && failures.Count > 0)
         {
             var accessor = new FailuresAccessor(this, failures, transaction.GetName());
             var result = transaction.GetFailureHandlingOptions().Preprocessor?.PreprocessFailures(accessor) ?? FailureProcessingResult.Continue;
-            if (result == FailureProcessingResult.Continue)
-            {
-                var args = new FailuresProcessingEventArgs(accessor);
-                Application.RaiseFailuresProcessing(args);
-                result = args.ProcessingResult;
-            }
+            if (result == FailureProcessingResult.Continue) Application.RaiseFailuresProcessing(new FailuresProcessingEventArgs(accessor));
             commit = result != FailureProcessingResult.ProceedWithRollBack && failures.All(f => f.Severity == FailureSeverity.Warning);
         }
         var changes = new DocumentChangedEventArgs(this, added.ToList(), modified.ToList(), deleted.ToList(), new List<string> { transaction.GetName() });

@@ -6,5 +6,4 @@ public class Edge : GeometryObject
     public Edge(Curve curve) { Curve = curve; }
     Curve Curve { get; }
     public Curve AsCurve() => Curve;
-    public double ApproximateLength => Curve.Length;
 }

@@ -42,7 +42,6 @@ public class Element
     public Parameter get_Parameter(Definition definition) => All.FirstOrDefault(p => p.Definition == definition);
     public Parameter LookupParameter(string name) => All.FirstOrDefault(p => p.Definition.Name == name);
     public IList<Parameter> GetParameters(string name) => All.Where(p => p.Definition.Name == name).ToList();
-    public IList<Parameter> GetOrderedParameters() => All.ToList();
 
     public virtual ElementId GetTypeId() => TypeId;
     public void ChangeTypeId(ElementId typeId) { var old = TypeId; Document?.Changed(this, () => TypeId = old); TypeId = typeId; }
@@ -52,8 +51,6 @@ public class Element
 
     public Entity GetEntity(Schema schema) => entities.TryGetValue(schema.GUID, out var entity) ? entity : new Entity();
     public void SetEntity(Entity entity) { Document?.Changed(this, null); entities[entity.Schema.GUID] = entity; }
-    public bool DeleteEntity(Schema schema) { Document?.Changed(this, null); return entities.Remove(schema.GUID); }
-    public IList<Guid> GetEntitySchemaGuids() => entities.Keys.ToList();
 
     internal virtual bool DependsOn(Element other) => false;
 
@@ -72,10 +69,6 @@ public class Element
         foreach (Parameter p in source.Parameters) AddParameter(p.Definition, p.StorageType, p.Value).IsReadOnly = p.IsReadOnly;
     }
 
-    public static ChangeType GetChangeTypeAny() => ChangeType.Any();
-    public static ChangeType GetChangeTypeElementAddition() => ChangeType.Addition();
-    public static ChangeType GetChangeTypeElementDeletion() => ChangeType.Deletion();
-    public static ChangeType GetChangeTypeGeometry() => ChangeType.Geometry();
-    public static ChangeType GetChangeTypeParameter(ElementId parameterId) => ChangeType.OfParameter(parameterId);
-    public static ChangeType GetChangeTypeParameter(Parameter parameter) => ChangeType.OfParameter(parameter.Id);
+    public static ChangeType GetChangeTypeParameter(ElementId parameterId) => new ChangeType(parameterId);
+    public static ChangeType GetChangeTypeParameter(Parameter parameter) => new ChangeType(parameter.Id);
 }

@@ -7,5 +7,4 @@ public abstract class ElementLogicalFilter : ElementFilter
 {
     protected ElementLogicalFilter(IList<ElementFilter> filters) { Filters = filters; }
     protected IList<ElementFilter> Filters { get; }
-    public IList<ElementFilter> GetFilters() => Filters;
 }

@@ -10,6 +10,5 @@ public class ElementMulticategoryFilter : ElementFilter
     protected ElementMulticategoryFilter() : this(new List<BuiltInCategory>()) { }
     public ElementMulticategoryFilter(ICollection<BuiltInCategory> categories) : this(categories, false) { }
     public ElementMulticategoryFilter(ICollection<BuiltInCategory> categories, bool inverted) { categoryIds = new HashSet<ElementId>(categories.Select(c => new ElementId(c))); Inverted = inverted; }
-    public ICollection<BuiltInCategory> GetCategories() => categoryIds.Select(id => (BuiltInCategory)id.IntegerValue).ToList();
     protected override bool Passes(Element element) => element.Category != null && categoryIds.Contains(element.Category.Id);
 }

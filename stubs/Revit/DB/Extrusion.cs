@@ -6,6 +6,5 @@ public class Extrusion : Element
     public bool IsSolid { get; set; }
     public CurveArrArray Sketch { get; set; }
     public SketchPlane SketchPlane { get; set; }
-    public double StartOffset { get; set; }
     public double EndOffset { get; set; }
 }

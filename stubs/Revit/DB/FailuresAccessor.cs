@@ -16,12 +16,10 @@ public class FailuresAccessor
     }
 
     public Document GetDocument() => document;
-    public string GetTransactionName() => transactionName;
     public IList<FailureMessageAccessor> GetFailureMessages() => failures.Select(f => new FailureMessageAccessor(f)).ToList();
     public IList<FailureMessageAccessor> GetFailureMessages(FailureSeverity severity) => GetFailureMessages().Where(f => f.GetSeverity() == severity).ToList();
     public FailureSeverity GetSeverity() => failures.Count == 0 ? FailureSeverity.None : failures.Max(f => f.Severity);
     public void DeleteWarning(FailureMessageAccessor failure) { if (failure.Message.Severity == FailureSeverity.Warning) failures.Remove(failure.Message); }
-    public void DeleteAllWarnings() => failures.RemoveAll(f => f.Severity == FailureSeverity.Warning);
 
     public void ResolveFailure(FailureMessageAccessor failure)
     {

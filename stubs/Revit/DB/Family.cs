@@ -8,7 +8,6 @@ public class Family : Element
 {
     public Category FamilyCategory { get => Category; set => Category = value; }
     public bool IsEditable { get; set; } = true;
-    public bool IsInPlace { get; set; }
     internal IList<FamilyParameter> InstanceParameters { get; set; } = new List<FamilyParameter>();
 
     public ISet<ElementId> GetFamilySymbolIds() =>

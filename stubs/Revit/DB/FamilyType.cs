@@ -15,5 +15,4 @@ public class FamilyType
     public double? AsDouble(FamilyParameter parameter) => Values.TryGetValue(parameter, out var v) && v is double d ? d : (double?)null;
     public int? AsInteger(FamilyParameter parameter) => Values.TryGetValue(parameter, out var v) && v is int i ? i : (int?)null;
     public ElementId AsElementId(FamilyParameter parameter) => Values.TryGetValue(parameter, out var v) ? v as ElementId : null;
-    public string AsValueString(FamilyParameter parameter) => Values.TryGetValue(parameter, out var v) ? System.Convert.ToString(v, System.Globalization.CultureInfo.CurrentCulture) : null;
 }

@@ -4,5 +4,4 @@ namespace Autodesk.Revit.DB;
 public class FilledRegionType : LineAndTextAttrSymbol
 {
     public ElementId ForegroundPatternId { get; set; } = ElementId.InvalidElementId;
-    public ElementId FillPatternId { get => ForegroundPatternId; set => ForegroundPatternId = value; }
 }

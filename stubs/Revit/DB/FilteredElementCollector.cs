@@ -27,13 +27,10 @@ public class FilteredElementCollector : IEnumerable<Element>
     public FilteredElementCollector WhereElementIsElementType() => Where(e => e is ElementType);
     public FilteredElementCollector WhereElementIsNotElementType() => Where(e => !(e is ElementType));
     public FilteredElementCollector WherePasses(ElementFilter filter) => Where(filter.PassesFilter);
-    public FilteredElementCollector Excluding(ICollection<ElementId> ids) => Where(e => !ids.Contains(e.Id));
 
     public IList<Element> ToElements() => elements.ToList();
     public ICollection<ElementId> ToElementIds() => elements.Select(e => e.Id).ToList();
     public Element FirstElement() => elements.FirstOrDefault();
-    public ElementId FirstElementId() => FirstElement()?.Id ?? ElementId.InvalidElementId;
-    public int GetElementCount() => elements.Count();
 
     public IEnumerator<Element> GetEnumerator() => elements.GetEnumerator();
     IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();

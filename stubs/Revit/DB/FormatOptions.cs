@@ -17,7 +17,6 @@ public class FormatOptions
     public double Accuracy { get; set; } = 0.01;
 
     public ForgeTypeId GetUnitTypeId() => unit;
-    public void SetUnitTypeId(ForgeTypeId unitTypeId) => unit = unitTypeId;
     public ForgeTypeId GetSymbolTypeId() => symbol;
     public void SetSymbolTypeId(ForgeTypeId symbolTypeId) => symbol = symbolTypeId;
 

@@ -4,5 +4,4 @@ namespace Autodesk.Revit.DB;
 public abstract class GeometryObject
 {
     public ElementId GraphicsStyleId { get; set; } = ElementId.InvalidElementId;
-    public bool IsElementGeometry { get; set; } = true;
 }

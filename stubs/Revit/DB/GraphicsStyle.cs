@@ -3,6 +3,5 @@ namespace Autodesk.Revit.DB;
 
 public class GraphicsStyle : Element
 {
-    public Category GraphicsStyleCategory { get; set; }
     public GraphicsStyleType GraphicsStyleType { get; set; }
 }

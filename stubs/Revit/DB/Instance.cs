@@ -4,5 +4,4 @@ namespace Autodesk.Revit.DB;
 public abstract class Instance : Element
 {
     public abstract Transform GetTransform();
-    public Transform GetTotalTransform() => GetTransform();
 }

@@ -4,7 +4,6 @@ namespace Autodesk.Revit.DB;
 public class Material : Element
 {
     public Color Color { get; set; } = new Color(127, 127, 127);
-    public string MaterialClass { get; set; } = "";
 
     public static ElementId Create(Document document, string name)
     {

@@ -8,7 +8,6 @@ public class NurbSpline : Curve
 {
     readonly IList<XYZ> points;
     public NurbSpline(IList<XYZ> controlPoints) { points = controlPoints; }
-    public IList<XYZ> CtrlPoints => points;
     public bool isClosed { get; set; }
     public override bool IsClosed => isClosed;
     public override double Length => points.Zip(points.Skip(1), (a, b) => a.DistanceTo(b)).Sum();

@@ -4,6 +4,5 @@ namespace Autodesk.Revit.DB;
 public class OpenOptions
 {
     WorksetConfiguration configuration = new WorksetConfiguration();
-    public WorksetConfiguration GetOpenWorksetsConfiguration() => configuration;
     public void SetOpenWorksetsConfiguration(WorksetConfiguration config) => configuration = config;
 }

@@ -1,6 +1,5 @@
 // Stands in for Revit's API: Autodesk.Revit.DB.Parameter.
 using System;
-using System.Globalization;
 
 namespace Autodesk.Revit.DB;
 
@@ -33,8 +32,8 @@ public class Parameter
 
     public string AsValueString() => StorageType switch
     {
-        StorageType.Double => AsDouble().ToString(CultureInfo.CurrentCulture),
-        StorageType.Integer => AsInteger().ToString(CultureInfo.CurrentCulture),
+        StorageType.Double => AsDouble().ToString(System.Globalization.CultureInfo.CurrentCulture),
+        StorageType.Integer => AsInteger().ToString(System.Globalization.CultureInfo.CurrentCulture),
         StorageType.ElementId => Element?.Document?.GetElement(AsElementId())?.Name,
         _ => AsString()
     };
@@ -43,13 +42,6 @@ public class Parameter
     public bool Set(double newValue) => Assign(StorageType.Double, newValue);
     public bool Set(int newValue) => Assign(StorageType.Integer, newValue);
     public bool Set(ElementId newValue) => Assign(StorageType.ElementId, newValue);
-
-    public bool SetValueString(string text)
-    {
-        if (StorageType == StorageType.Double && double.TryParse(text, NumberStyles.Float, CultureInfo.CurrentCulture, out var d)) return Set(d);
-        if (StorageType == StorageType.Integer && int.TryParse(text, NumberStyles.Integer, CultureInfo.CurrentCulture, out var i)) return Set(i);
-        return StorageType == StorageType.String && Set(text);
-    }
 
     bool Assign(StorageType type, object newValue)
     {

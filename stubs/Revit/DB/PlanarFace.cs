@@ -4,5 +4,4 @@ namespace Autodesk.Revit.DB;
 public class PlanarFace : Face
 {
     public XYZ Origin { get; set; } = XYZ.Zero;
-    public XYZ FaceNormal { get; set; } = XYZ.BasisZ;
 }

@@ -4,7 +4,6 @@ namespace Autodesk.Revit.DB;
 public class ProjectInfo : Element
 {
     public string Number { get; set; } = "";
-    public string Address { get; set; } = "";
     public string OrganizationDescription { get => organizationDescription; set { var old = organizationDescription; Document?.Changed(this, () => organizationDescription = old); organizationDescription = value; } }
     string organizationDescription = "";
 }

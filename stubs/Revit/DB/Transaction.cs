@@ -16,10 +16,8 @@ public class Transaction : IDisposable
 
     public bool IsValidObject => document != null;
     public string GetName() => name;
-    public void SetName(string name) => this.name = name;
     public TransactionStatus GetStatus() => status;
     public bool HasStarted() => status == TransactionStatus.Started;
-    public bool HasEnded() => status == TransactionStatus.Committed || status == TransactionStatus.RolledBack;
     public FailureHandlingOptions GetFailureHandlingOptions() => options;
     public void SetFailureHandlingOptions(FailureHandlingOptions options) => this.options = options;
 

@@ -31,7 +31,7 @@ public static class UpdaterRegistry
     public static void RemoveAllTriggers(UpdaterId id) => triggers[id].Clear();
     public static void RemoveDocumentTriggers(UpdaterId id, Document document) => triggers[id].RemoveAll(t => t.Document == document);
 
-    internal static void Run(Document document, List<ElementId> added, List<ElementId> modified, List<ElementId> deleted, Dictionary<ElementId, HashSet<ElementId>> parameters)
+    internal static void Run(Document document, List<ElementId> modified, Dictionary<ElementId, HashSet<ElementId>> parameters)
     {
         foreach (var pair in updaters.ToList())
         {
@@ -39,13 +39,10 @@ public static class UpdaterRegistry
             var data = new UpdaterData(document);
             foreach (var trigger in triggers[pair.Key].Where(t => t.Document == null || t.Document == document))
             {
-                bool Passes(ElementId id) => trigger.Filter == null || trigger.Filter.PassesFilter(document, id);
-                if (trigger.Change.Matches(ChangeType.Kind.Addition)) data.Add(added.Where(Passes), data.Added, trigger.Change);
-                if (trigger.Change.Matches(ChangeType.Kind.Deletion)) data.Add(deleted, data.Deleted, trigger.Change);
-                data.Add(modified.Where(id => Passes(id) && (trigger.Change.Matches(ChangeType.Kind.Any) || trigger.Change.Matches(ChangeType.Kind.Geometry)
-                    || trigger.Change.ParameterId != null && parameters.TryGetValue(id, out var p) && p.Contains(trigger.Change.ParameterId))), data.Modified, trigger.Change);
+                data.Add(modified.Where(id => (trigger.Filter == null || trigger.Filter.PassesFilter(document, id))
+                    && parameters.TryGetValue(id, out var changed) && changed.Contains(trigger.Change.ParameterId)), trigger.Change);
             }
-            if (data.Added.Count + data.Modified.Count + data.Deleted.Count > 0) pair.Value.Updater.Execute(data);
+            if (data.Modified.Count > 0) pair.Value.Updater.Execute(data);
         }
     }
 }

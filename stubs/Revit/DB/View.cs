@@ -20,7 +20,6 @@ public class View : Element
     public XYZ UpDirection { get; set; } = XYZ.BasisY;
     public XYZ ViewDirection { get; set; } = XYZ.BasisZ;
     public bool CropBoxVisible { get; set; }
-    public BoundingBoxXYZ CropBox { get; set; }
     public ViewDetailLevel DetailLevel { get; set; } = ViewDetailLevel.Coarse;
     public ElementId PrimaryViewId { get; set; } = ElementId.InvalidElementId;
 
@@ -29,7 +28,6 @@ public class View : Element
     public void SetCategoryHidden(ElementId categoryId, bool hide) { Document?.Changed(this, null); if (hide) hiddenCategories.Add(categoryId); else hiddenCategories.Remove(categoryId); }
     public OverrideGraphicSettings GetElementOverrides(ElementId elementId) => elementOverrides.TryGetValue(elementId, out var o) ? o : new OverrideGraphicSettings();
     public void SetElementOverrides(ElementId elementId, OverrideGraphicSettings overrides) { Document?.Changed(this, null); elementOverrides[elementId] = overrides; }
-    public OverrideGraphicSettings GetCategoryOverrides(ElementId categoryId) => categoryOverrides.TryGetValue(categoryId, out var o) ? o : new OverrideGraphicSettings();
     public void SetCategoryOverrides(ElementId categoryId, OverrideGraphicSettings overrides) { Document?.Changed(this, null); categoryOverrides[categoryId] = overrides; }
     public ElementId GetPrimaryViewId() => PrimaryViewId;
     public ICollection<ElementId> GetDependentViewIds() => Document.Elements.OfType<View>().Where(v => v.PrimaryViewId == Id).Select(v => v.Id).ToList();

@@ -4,5 +4,4 @@ namespace Autodesk.Revit.DB;
 public class Viewport : Element
 {
     public ElementId ViewId { get; set; } = ElementId.InvalidElementId;
-    public ElementId SheetId { get; set; } = ElementId.InvalidElementId;
 }

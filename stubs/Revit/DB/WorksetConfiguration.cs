@@ -7,5 +7,4 @@ public class WorksetConfiguration
 {
     readonly List<WorksetId> open = new List<WorksetId>();
     public void Open(IList<WorksetId> worksetIds) => open.AddRange(worksetIds);
-    public IList<WorksetId> GetOpenWorksetsIds() => open;
 }

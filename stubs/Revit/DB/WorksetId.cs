@@ -5,7 +5,6 @@ namespace Autodesk.Revit.DB;
 
 public class WorksetId : IEquatable<WorksetId>
 {
-    public static readonly WorksetId InvalidWorksetId = new WorksetId(-1);
     public WorksetId(int id) { IntegerValue = id; }
     public int IntegerValue { get; }
     public bool Equals(WorksetId other) => other is not null && other.IntegerValue == IntegerValue;

@@ -31,7 +31,6 @@ public class XYZ
     public bool IsZeroLength() => GetLength() < 1e-9;
     public bool IsAlmostEqualTo(XYZ source) => IsAlmostEqualTo(source, 1e-9);
     public bool IsAlmostEqualTo(XYZ source, double tolerance) => DistanceTo(source) <= tolerance;
-    public double AngleTo(XYZ source) => Math.Acos(Math.Max(-1, Math.Min(1, Normalize().DotProduct(source.Normalize()))));
 
     public double AngleOnPlaneTo(XYZ right, XYZ normal)
     {

@@ -12,8 +12,6 @@ public class ExternalEvent : IDisposable
 
     public static ExternalEvent Create(IExternalEventHandler handler) => new ExternalEvent(handler);
 
-    public bool IsPending => false;
-
     public ExternalEventRequest Raise()
     {
         if (disposed || UIApplication.Active == null) return ExternalEventRequest.Denied;

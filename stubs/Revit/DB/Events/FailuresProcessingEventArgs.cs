@@ -8,6 +8,4 @@ public class FailuresProcessingEventArgs : EventArgs
     readonly FailuresAccessor accessor;
     public FailuresProcessingEventArgs(FailuresAccessor accessor) { this.accessor = accessor; }
     public FailuresAccessor GetFailuresAccessor() => accessor;
-    public FailureProcessingResult ProcessingResult { get; private set; } = FailureProcessingResult.Continue;
-    public void SetProcessingResult(FailureProcessingResult result) => ProcessingResult = result;
 }

@@ -9,8 +9,6 @@ public class Field
     public string FieldName { get; }
     public Type ValueType { get; }
     public Schema Schema { get; internal set; }
-    public string Documentation { get; internal set; } = "";
-    public UnitType UnitType { get; internal set; } = UnitType.UT_Undefined;
-    internal ForgeTypeId Spec { get; set; } = new ForgeTypeId();
-    public ForgeTypeId GetSpecTypeId() => Spec;
+    public UnitType UnitType => UnitType.UT_Undefined;
+    public ForgeTypeId GetSpecTypeId() => new ForgeTypeId();
 }

@@ -22,9 +22,7 @@ public class Schema
     public string VendorId { get; }
     public AccessLevel ReadAccessLevel { get; internal set; }
     public AccessLevel WriteAccessLevel { get; internal set; }
-    public IList<Field> ListFields() => fields.ToList();
     public Field GetField(string name) => fields.FirstOrDefault(f => f.FieldName == name);
 
     public static Schema Lookup(Guid guid) => schemas.TryGetValue(guid, out var schema) ? schema : null;
-    public static IList<Schema> ListSchemas() => schemas.Values.ToList();
 }

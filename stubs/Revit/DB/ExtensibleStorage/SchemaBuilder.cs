@@ -22,7 +22,7 @@ public class SchemaBuilder
     {
         var field = new Field(fieldName, fieldType);
         fields.Add(field);
-        return new FieldBuilder(field);
+        return new FieldBuilder();
     }
 
     public Schema Finish()

@@ -8,5 +8,16 @@ public class UIApplication
     public UIApplication(Application application) { Application = application; Active = this; }
     internal static UIApplication Active { get; private set; }
     public Application Application { get; }
-    public UIDocument ActiveUIDocument { get; set; }
+    UIDocument activeUIDocument;
+
+    public UIDocument ActiveUIDocument
+    {
+        get => activeUIDocument;
+        set
+        {
+            activeUIDocument = value;
+            if (value != null) value.Application = this;
+            Active = this;
+        }
+    }
 }

@@ -8,7 +8,7 @@ public class UIDocument
 {
     public UIDocument(Document document) { Document = document; Application = new UIApplication(document.Application) { ActiveUIDocument = this }; }
     public Document Document { get; }
-    public UIApplication Application { get; }
+    public UIApplication Application { get; internal set; }
     public Selection.Selection Selection { get; } = new Selection.Selection();
     public View ActiveView { get => Document.ActiveView; set => Document.ActiveView = value; }
     public ICollection<ElementId> ShownElements { get; private set; } = new List<ElementId>();

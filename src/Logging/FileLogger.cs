@@ -12,7 +12,7 @@ namespace Logging
 {
 	[ClassInterface(ClassInterfaceType.None)]
 	[Guid("4B425605-4382-4D4C-A509-5A47D1E358F0")]
-	internal class FileLogger : ILogger
+	internal class FileLogger : CNFCMFEDEKLKCACOPIGKBBPGMBHJEPDMNNEB.IJLogger
 	{
 		/// <summary>
 		/// Every instance resets Type, Level and Filename to their defaults, but Configure does
@@ -211,6 +211,14 @@ namespace Logging
 			FileLogger.Level = level;
 		}
 
+		/// <summary>
+		/// Every module writes through the one file log, so a module's level is the log's level.
+		/// </summary>
+		public void SetModuleLevel(string module, Level level)
+		{
+			this.SetLevel(level);
+		}
+
 		public void Warning(string module, string customMessage)
 		{
 			FileLogger.log.Warn(module + EncodedStrings.Table.Get(21854) + customMessage);
@@ -257,7 +265,7 @@ namespace Logging
 			}
 			PatternLayout patternLayout = new PatternLayout
 			{
-				ConversionPattern = EncodedStrings.Table.Get(253284)
+				ConversionPattern = AppSettings.Instance[EncodedStrings.Table.Get(253284)] ?? EncodedStrings.Table.Get(253284)
 			};
 			patternLayout.ActivateOptions();
 			Hierarchy hierarchy = (Hierarchy)LogManager.GetRepository();
@@ -268,7 +276,7 @@ namespace Logging
 			// are kept besides the current one.
 			rollingFileAppender.RollingStyle = RollingFileAppender.RollingMode.Composite;
 			rollingFileAppender.MaxSizeRollBackups = 14;
-			rollingFileAppender.DatePattern = EncodedStrings.Table.Get(253384);
+			rollingFileAppender.DatePattern = AppSettings.Instance[EncodedStrings.Table.Get(253384)] ?? EncodedStrings.Table.Get(253384);
 			rollingFileAppender.MaximumFileSize = EncodedStrings.Table.Get(253404);
 			// The active file keeps the same name; only rolled files get the date or counter
 			// added, placed before the extension because of PreserveLogFileNameExtension.

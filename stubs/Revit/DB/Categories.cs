@@ -6,8 +6,18 @@ namespace Autodesk.Revit.DB;
 
 public class Categories : IEnumerable
 {
-    readonly List<Category> categories = new List<Category>();
+    readonly Dictionary<BuiltInCategory, Category> categories = new Dictionary<BuiltInCategory, Category>();
+
     public int Size => categories.Count;
-    internal void Insert(Category category) => categories.Add(category);
-    public IEnumerator GetEnumerator() => categories.GetEnumerator();
+
+    public Category this[BuiltInCategory builtInCategory]
+    {
+        get
+        {
+            if (!categories.TryGetValue(builtInCategory, out var category)) categories[builtInCategory] = category = new Category(builtInCategory);
+            return category;
+        }
+    }
+
+    public IEnumerator GetEnumerator() => categories.Values.GetEnumerator();
 }

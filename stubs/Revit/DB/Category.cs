@@ -22,5 +22,5 @@ public class Category
     public bool get_AllowsVisibilityControl(View view) => true;
     public bool get_Visible(View view) => !view.GetCategoryHidden(Id);
 
-    public static Category GetCategory(Document document, BuiltInCategory builtInCategory) => document.Settings.GetCategory(builtInCategory);
+    public static Category GetCategory(Document document, BuiltInCategory builtInCategory) => document.Settings.Categories[builtInCategory];
 }

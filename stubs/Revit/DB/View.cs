@@ -30,6 +30,15 @@ public class View : Element
     public void SetElementOverrides(ElementId elementId, OverrideGraphicSettings overrides) { Document?.Changed(this, null); elementOverrides[elementId] = overrides; }
     public void SetCategoryOverrides(ElementId categoryId, OverrideGraphicSettings overrides) { Document?.Changed(this, null); categoryOverrides[categoryId] = overrides; }
     public ElementId GetPrimaryViewId() => PrimaryViewId;
+
+    public void HideElements(ICollection<ElementId> elementIds)
+    {
+        foreach (var element in elementIds.Select(Document.GetElement))
+        {
+            Document.Changed(element, () => element.HiddenInViews.Remove(Id));
+            element.HiddenInViews.Add(Id);
+        }
+    }
     public ICollection<ElementId> GetDependentViewIds() => Document.Elements.OfType<View>().Where(v => v.PrimaryViewId == Id).Select(v => v.Id).ToList();
     public ICollection<ElementId> GetTemplateParameterIds() => Parameters.Cast<Parameter>().Select(p => p.Id).ToList();
 

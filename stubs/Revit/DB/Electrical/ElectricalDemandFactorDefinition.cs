@@ -10,7 +10,8 @@ public class ElectricalDemandFactorDefinition : Element
 
     public ElectricalDemandFactorRule RuleType { get; set; } = ElectricalDemandFactorRule.Constant;
     public IList<ElectricalDemandFactorValue> GetValues() => values.ToList();
-    public void SetValues(IList<ElectricalDemandFactorValue> newValues) { values.Clear(); values.AddRange(newValues); }
+    public void AddValue(ElectricalDemandFactorValue value) { Document?.Changed(this, null); values.Add(value); }
+    public void RemoveValue(ElectricalDemandFactorValue value) { Document?.Changed(this, null); values.Remove(value); }
 
     public double GetApplicableDemandFactor(double value)
     {

@@ -4,7 +4,7 @@ namespace Autodesk.Revit.DB.Electrical;
 public class ElectricalDemandFactorValue
 {
     public ElectricalDemandFactorValue(double minRange, double maxRange, double factor) { MinRange = minRange; MaxRange = maxRange; Factor = factor; }
-    public double MinRange { get; }
-    public double MaxRange { get; }
-    public double Factor { get; }
+    public double MinRange { get; set; }
+    public double MaxRange { get; set; }
+    public double Factor { get; set; }
 }

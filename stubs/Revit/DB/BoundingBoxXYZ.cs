@@ -9,8 +9,6 @@ public class BoundingBoxXYZ
     public XYZ Max { get; set; } = XYZ.Zero;
     public Transform Transform { get; set; } = Transform.Identity;
     public bool Enabled { get; set; } = true;
-    public bool MinEnabled { get => get_MinEnabled(0) && get_MinEnabled(1) && get_MinEnabled(2); set { for (int i = 0; i < 3; i++) enabled[0, i] = value; } }
-    public bool MaxEnabled { get => get_MaxEnabled(0) && get_MaxEnabled(1) && get_MaxEnabled(2); set { for (int i = 0; i < 3; i++) enabled[1, i] = value; } }
 
     public XYZ get_Bounds(int bound) => bound == 0 ? Min : Max;
     public void set_Bounds(int bound, XYZ value) { if (bound == 0) Min = value; else Max = value; }

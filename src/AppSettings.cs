@@ -23,7 +23,7 @@ public class AppSettings
     /// </summary>
     public string this[string key] => settings[key]?.Value;
 
-    public class ApplicationInfo : Melvemex.AutoUpdateSystem.SkdBls.Brandings
+    public class ApplicationInfo : ApplicationConfiguration
     {
     }
 

@@ -4,4 +4,5 @@ namespace Autodesk.Windows;
 public class RibbonPanel
 {
     public RibbonPanelSource Source { get; set; } = new RibbonPanelSource();
+    public bool IsVisible { get; set; } = true;
 }

@@ -6,6 +6,7 @@ namespace Autodesk.Windows;
 public class RibbonPanelSource
 {
     public string Id { get; set; }
+    public string Title { get; set; }
     public string AutomationName { get; set; }
     public ObservableCollection<RibbonItem> Items { get; } = new ObservableCollection<RibbonItem>();
 }

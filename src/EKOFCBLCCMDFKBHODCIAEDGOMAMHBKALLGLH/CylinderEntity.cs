@@ -1,5 +1,5 @@
+using HKIIPFOBGABNIFGELFCDBJAIJFBDDGHIECCJ = ConnectorConversion.IPoint3d;
 using Autodesk.Revit.DB;
-using RVSCBLFamilySystem;
 using Melvemex.Shared.General.GeometrySystem;
 
 namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH

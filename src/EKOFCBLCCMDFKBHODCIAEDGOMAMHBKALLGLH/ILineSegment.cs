@@ -1,3 +1,4 @@
+using AENHOALCPEMHMHBJKAFFEHPJICHOECDGKMDD = ConnectorConversion.IVector3d;
 using System;
 using System.Runtime.InteropServices;
 using Autodesk.Revit.DB;

@@ -1,3 +1,4 @@
+using HKIIPFOBGABNIFGELFCDBJAIJFBDDGHIECCJ = ConnectorConversion.IPoint3d;
 using Melvemex.Shared.General.GeometrySystem;
 
 namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH

@@ -1,0 +1,9 @@
+namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
+{
+    /// <summary>
+    /// The boundary loops of a hatch; starts empty.
+    /// </summary>
+    public class JLMCMOECPIGJBFKALHIPOKMEABIJLPHGBMIE : AELMBFDKMCAIAKLOLIHOLDMNDEDNIPNIPDCO
+    {
+    }
+}

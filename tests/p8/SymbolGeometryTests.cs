@@ -1,0 +1,25 @@
+using EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH;
+using Xunit;
+
+namespace Tests.P8
+{
+    public class SymbolGeometryTests
+    {
+        [Fact]
+        public void SolidsAreCreatedIntoTheGeometrysCollections()
+        {
+            var geometry = new SymbolGeometry();
+            var solids = (BLEECLJBLJFINDNNBAAHPPNELCIMHMIMALMA)geometry.Solids;
+            Assert.IsType<CylinderEntity>(solids.NHHDBDFOMADMLKCAFCKMNBMFPFHAFMDLNJFO());
+            Assert.IsType<SphereEntity>(solids.HIBEKOGPFAJLDBFMCMIEBJFJHNJGCGIPLNGA());
+            Assert.Equal(2, solids.Solids.Count);
+
+            var hatches = (HatchCollection)geometry.Hatches;
+            Assert.Same(hatches.AddHatch(), hatches.Hatches[0]);
+
+            var corners = new AHAGBHOCOJDIHEEFHKMHPJJOODNILBNAIMFE();
+            corners.Add(1, 2, 3);
+            Assert.Equal(2, corners.Get(0).Y);
+        }
+    }
+}

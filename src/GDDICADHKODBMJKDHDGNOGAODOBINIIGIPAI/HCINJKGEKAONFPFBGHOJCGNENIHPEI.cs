@@ -1,7 +1,5 @@
 using System.IO;
 using Autodesk.Revit.DB;
-using Melvemex.Revit.Utils.Extensions;
-using Melvemex.Revit.Utils.MEP;
 
 namespace GDDICADHKODBMJKDHDGNOGAODOBINIIGIPAI
 {

@@ -1,0 +1,9 @@
+namespace EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE
+{
+    /// <summary>
+    /// Map between a source and a destination type.
+    /// </summary>
+    public class EELMGJBKDBMJMDLMKKKACEABBDIECMNEABDM
+    {
+    }
+}

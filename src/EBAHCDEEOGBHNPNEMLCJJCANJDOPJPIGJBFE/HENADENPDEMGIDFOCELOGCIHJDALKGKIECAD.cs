@@ -1,0 +1,9 @@
+namespace EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE
+{
+    /// <summary>
+    /// Common base of the mapping expressions.
+    /// </summary>
+    public interface HENADENPDEMGIDFOCELOGCIHJDALKGKIECAD
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE
+{
+    /// <summary>
+    /// Configuration of a mapping between two types.
+    /// </summary>
+    public interface MPIDPEDJIFMDMCOPGMHLMCLIKPONAGNOOLOE<TSource, TDestination>
+    {
+    }
+}

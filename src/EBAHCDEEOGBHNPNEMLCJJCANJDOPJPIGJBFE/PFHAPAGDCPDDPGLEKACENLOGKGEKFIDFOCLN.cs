@@ -1,0 +1,9 @@
+namespace EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE
+{
+    /// <summary>
+    /// The source and destination type of a map.
+    /// </summary>
+    public class PFHAPAGDCPDDPGLEKACENLOGKGEKFIDFOCLN
+    {
+    }
+}

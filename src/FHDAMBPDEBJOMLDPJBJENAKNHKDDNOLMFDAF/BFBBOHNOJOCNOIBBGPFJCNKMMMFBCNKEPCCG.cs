@@ -1,0 +1,9 @@
+namespace FHDAMBPDEBJOMLDPJBJENAKNHKDDNOLMFDAF
+{
+    /// <summary>
+    /// How several elements are checked for editability.
+    /// </summary>
+    public enum BFBBOHNOJOCNOIBBGPFJCNKMMMFBCNKEPCCG
+    {
+    }
+}

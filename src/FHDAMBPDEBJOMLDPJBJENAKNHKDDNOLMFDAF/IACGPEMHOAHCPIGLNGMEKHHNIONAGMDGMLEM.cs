@@ -1,0 +1,9 @@
+namespace FHDAMBPDEBJOMLDPJBJENAKNHKDDNOLMFDAF
+{
+    /// <summary>
+    /// Raised when an element's extended-data schema is met while checking editability.
+    /// </summary>
+    public class IACGPEMHOAHCPIGLNGMEKHHNIONAGMDGMLEM : System.EventArgs
+    {
+    }
+}

@@ -1,0 +1,15 @@
+namespace FNMDAHNGFEHOHAKFBMMPNFKJCCCMHALFOIGL
+{
+	/// <summary>
+	/// Key of a parameter looked up by its name.
+	/// </summary>
+	public class MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG
+	{
+		public MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG(string name)
+		{
+			Name = name;
+		}
+
+		public string Name { get; }
+	}
+}

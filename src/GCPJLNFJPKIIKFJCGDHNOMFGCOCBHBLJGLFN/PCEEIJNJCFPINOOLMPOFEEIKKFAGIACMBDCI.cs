@@ -1,0 +1,9 @@
+namespace GCPJLNFJPKIIKFJCGDHNOMFGCOCBHBLJGLFN
+{
+    /// <summary>
+    /// A profile of mapping configurations.
+    /// </summary>
+    public interface PCEEIJNJCFPINOOLMPOFEEIKKFAGIACMBDCI
+    {
+    }
+}

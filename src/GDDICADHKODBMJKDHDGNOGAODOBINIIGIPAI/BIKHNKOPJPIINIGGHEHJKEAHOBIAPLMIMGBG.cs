@@ -1,0 +1,9 @@
+namespace GDDICADHKODBMJKDHDGNOGAODOBINIIGIPAI
+{
+    /// <summary>
+    /// Context of writing a member.
+    /// </summary>
+    public class BIKHNKOPJPIINIGGHEHJKEAHOBIAPLMIMGBG
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace GDDICADHKODBMJKDHDGNOGAODOBINIIGIPAI
+{
+    /// <summary>
+    /// Context of writing an object.
+    /// </summary>
+    public class IFEOPHPGALAFCMPFFHNMCDKKPNPAFKHHEOHJ
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DPHPOBMCNBALFJDBCGMKAJDBEKCKEGCDCGPJ
+{
+    /// <summary>
+    /// The repository a logger belongs to.
+    /// </summary>
+    public interface IBECKFBDDEFDEELEIJHCEDBGNEHBEHMGKGPK
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DPHPOBMCNBALFJDBCGMKAJDBEKCKEGCDCGPJ
+{
+    /// <summary>
+    /// The repository an internal logger belongs to.
+    /// </summary>
+    public interface KFHHACCMMHKJPOBOILOPNMMIBBLPCFLPHMJC
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace JDHJJHJNHMPDDBMPJFELIPJPJEBNMJJBKCOC
+{
+    /// <summary>
+    /// The appenders of a logger hierarchy.
+    /// </summary>
+    public interface FLOMGNIEEAMMMHGMOGJANHOEHIIGFANFJPBF
+    {
+    }
+}

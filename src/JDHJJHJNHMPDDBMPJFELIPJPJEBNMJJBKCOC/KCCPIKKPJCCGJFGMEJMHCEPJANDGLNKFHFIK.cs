@@ -1,0 +1,9 @@
+namespace JDHJJHJNHMPDDBMPJFELIPJPJEBNMJJBKCOC
+{
+    /// <summary>
+    /// A logger held by a logger hierarchy.
+    /// </summary>
+    public interface KCCPIKKPJCCGJFGMEJMHCEPJANDGLNKFHFIK
+    {
+    }
+}

@@ -6,7 +6,7 @@ using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models;
 
 namespace FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ {
     using AppEventAppender = NAHJEJIAMCFAMAAHLOGCLPBGMLIGNHCKEANJ.KHONOAACIGFAIOLCKOFGJCFFJJMLKOBKLCKK;
-    using ProjectContext = MFLEPANENMFLPKFGINALHIJHKKJOMKMMOBDJ;
+    using ProjectContext = IProjectContext;
     using ProjectInformation = KODLGMKHFKHCIJPIFHLFNFONKEFMCAIHNEFL.NKCFHFGBBFKFADAGIAKMEFKGIFGOPHIJKPBB;
     using Strings = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP;
     /// <summary>
@@ -60,7 +60,7 @@ namespace FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ {
                 return;
             }
             _sentProjectIds.Add(projectUniqueId);
-            ProjectInformation projectInformation = _projectContext.KMEIKNKPOLBMLBOGHLKNBDEMPNHEKBLABLNJ();
+            ProjectInformation projectInformation = _projectContext.GetProjectInformation();
             if (projectInformation == null) {
                 return;
             }
@@ -71,7 +71,7 @@ namespace FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ {
             }
         }
         public void AFEEHHFMKINLPKGIKCAFNIOCBODDCOINEIKF() {
-            _appEventAppender.HFIBODNCBMJHBHIMEDJIIAAHBCEMCPJOFABC(new AppEventModel(AppEventType.Start) { ProjectId = _projectContext.ProjectUniqueIdentifier });
+            _appEventAppender.Transmit(new AppEventModel(AppEventType.Start) { ProjectId = _projectContext.ProjectUniqueIdentifier });
         }
         public void EHKBLIJFOOEPIKJLCINGKODMNDFPOBPJNCAM(AppEventType type, string customProperty) {
             // Any value not defined in AppEventType is rejected. The exception type is
@@ -80,10 +80,10 @@ namespace FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ {
                 throw new ArgumentNullException(Strings.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(246068));
             }
             // The event is stamped with the current project id, read at send time.
-            _appEventAppender.HFIBODNCBMJHBHIMEDJIIAAHBCEMCPJOFABC(new AppEventModel(type) { ProjectId = _projectContext.ProjectUniqueIdentifier });
+            _appEventAppender.Transmit(new AppEventModel(type) { ProjectId = _projectContext.ProjectUniqueIdentifier });
         }
         public void NFHOCNGDFBGAKFDNPDFJEABEPPLBOCIACLMC() {
-            _appEventAppender.HFIBODNCBMJHBHIMEDJIIAAHBCEMCPJOFABC(new AppEventModel(AppEventType.Logout) { ProjectId = _projectContext.ProjectUniqueIdentifier });
+            _appEventAppender.Transmit(new AppEventModel(AppEventType.Logout) { ProjectId = _projectContext.ProjectUniqueIdentifier });
         }
         void SendCovers(SwitchRangeGroupProperties currentConfigurator) {
             List<FunctionGroupProperties> spoutsFunctions = (from f in currentConfigurator.FunctionGroupProperties where f.CoverProperties != null select f)
@@ -264,7 +264,7 @@ namespace FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ {
             return spouts;
         }
         void SendProjectInformation(ProjectInformation projectInformation) {
-            _appEventAppender.HFIBODNCBMJHBHIMEDJIIAAHBCEMCPJOFABC(new ProjectInformationModel {
+            _appEventAppender.Transmit(new ProjectInformationModel {
                 ProjectId = projectInformation.BKENAGGDNOODHIAGIPCDELNNNLLKGPHOLJLD,
                 Parameters = projectInformation.FIDHPCOOOJDCJLBELBCONKNBFPDKLLDNDGMG
                     .Select(p => new ParameterModel {
@@ -369,7 +369,7 @@ namespace FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ {
                 }
             };
 
-            _appEventAppender.HFIBODNCBMJHBHIMEDJIIAAHBCEMCPJOFABC(new AppEventPlacerModel {
+            _appEventAppender.Transmit(new AppEventPlacerModel {
                 Element = element,
                 ProjectId = _projectContext.ProjectUniqueIdentifier
             });
@@ -395,7 +395,7 @@ namespace FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ {
                 }
             };
 
-            _appEventAppender.HFIBODNCBMJHBHIMEDJIIAAHBCEMCPJOFABC(new AppEventPlacerModel {
+            _appEventAppender.Transmit(new AppEventPlacerModel {
                 Element = element,
                 ProjectId = _projectContext.ProjectUniqueIdentifier
             });
@@ -421,7 +421,7 @@ namespace FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ {
                 }
             };
 
-            _appEventAppender.HFIBODNCBMJHBHIMEDJIIAAHBCEMCPJOFABC(new AppEventPlacerModel {
+            _appEventAppender.Transmit(new AppEventPlacerModel {
                 Element = element,
                 ProjectId = _projectContext.ProjectUniqueIdentifier
             });
@@ -447,7 +447,7 @@ namespace FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ {
                 }
             };
 
-            _appEventAppender.HFIBODNCBMJHBHIMEDJIIAAHBCEMCPJOFABC(new AppEventPlacerModel {
+            _appEventAppender.Transmit(new AppEventPlacerModel {
                 Element = element,
                 ProjectId = _projectContext.ProjectUniqueIdentifier
             });
@@ -473,7 +473,7 @@ namespace FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ {
                 }
             };
 
-            _appEventAppender.HFIBODNCBMJHBHIMEDJIIAAHBCEMCPJOFABC(new AppEventPlacerModel {
+            _appEventAppender.Transmit(new AppEventPlacerModel {
                 Element = element,
                 ProjectId = _projectContext.ProjectUniqueIdentifier
             });
@@ -498,7 +498,7 @@ namespace FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ {
                 }
             };
 
-            _appEventAppender.HFIBODNCBMJHBHIMEDJIIAAHBCEMCPJOFABC(new AppEventPlacerModel {
+            _appEventAppender.Transmit(new AppEventPlacerModel {
                 Element = element,
                 ProjectId = _projectContext.ProjectUniqueIdentifier
             });
@@ -619,7 +619,7 @@ namespace FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ {
                     Z = (int)z
                 }
             };
-            _appEventAppender.HFIBODNCBMJHBHIMEDJIIAAHBCEMCPJOFABC(new AppEventPlacerModel {
+            _appEventAppender.Transmit(new AppEventPlacerModel {
                 Element = elementModel,
                 ProjectId = _projectContext.ProjectUniqueIdentifier
             });

@@ -1,9 +1,10 @@
 namespace Melvemex.DataAnalytics.Transmitter.Models
 {
     /// <summary>
-    /// Adds no members; exists as a distinct sealed article type.
+    /// Adds the manufacturer's article type.
     /// </summary>
     public sealed class ArticleModel : ArticleBaseModel
     {
+        public string Type { get; set; }
     }
 }

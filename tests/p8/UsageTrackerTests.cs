@@ -1,0 +1,45 @@
+using System.Collections.Generic;
+using FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ;
+using KODLGMKHFKHCIJPIFHLFNFONKEFMCAIHNEFL;
+using Melvemex.DataAnalytics.Transmitter.Models;
+using NAHJEJIAMCFAMAAHLOGCLPBGMLIGNHCKEANJ;
+using Xunit;
+
+namespace Tests.P8
+{
+    public class UsageTrackerTests
+    {
+        private class Appender : KHONOAACIGFAIOLCKOFGJCFFJJMLKOBKLCKK
+        {
+            public readonly List<EntityModel> Sent = new List<EntityModel>();
+            public void Transmit(AppEventModel model) => Sent.Add(model);
+            public void Transmit(ProjectInformationModel model) => Sent.Add(model);
+        }
+
+        private class Project : IProjectContext
+        {
+            public NKCFHFGBBFKFADAGIAKMEFKGIFGOPHIJKPBB Information;
+            public string ProjectUniqueIdentifier => "P1";
+            public NKCFHFGBBFKFADAGIAKMEFKGIFGOPHIJKPBB GetProjectInformation() => Information;
+        }
+
+        [Fact]
+        public void StartAndProjectInformationGoToTheAppender()
+        {
+            var appender = new Appender();
+            var information = new NKCFHFGBBFKFADAGIAKMEFKGIFGOPHIJKPBB { BKENAGGDNOODHIAGIPCDELNNNLLKGPHOLJLD = "P1", KJIDEMOCMLOKAEBMPJGEEMMBFEOEMBNBFIFB = true };
+            information.FIDHPCOOOJDCJLBELBCONKNBFPDKLLDNDGMG.Add(new ProjectInformationParameter { Name = "Area", Value = "12", LKPHCDFFMEOBHJDJOLDDBBFMIAEGFPCDGCPA = 5 });
+            var tracker = new CJHCOADJPGKHFFLOLGEFJANODPDKJAPAIJFH(appender, new Project { Information = information });
+
+            tracker.AFEEHHFMKINLPKGIKCAFNIOCBODDCOINEIKF();
+            Assert.Equal("P1", ((AppEventModel)appender.Sent[0]).ProjectId);
+
+            tracker.JEEDLHKIDFKNBGDFCPODFPCBKFACCHHBDPGI();
+            var sent = Assert.IsType<ProjectInformationModel>(appender.Sent[1]);
+            Assert.Equal("5", sent.Parameters[0].ElementId);
+            // The information of a project is sent once per session.
+            tracker.JEEDLHKIDFKNBGDFCPODFPCBKFACCHHBDPGI();
+            Assert.Equal(2, appender.Sent.Count);
+        }
+    }
+}

@@ -5,7 +5,8 @@ using Melvemex.SwitchRangeConfigurator.Shared.Constants;
 namespace PlacementServices
 {
     /// <summary>
-    /// Writes a gang's electrical data (function, power) onto its placed cover.
+    /// Writes a gang's electrical data onto its placed cover: its function (the cover's annotation)
+    /// and power.
     /// </summary>
     public class ElectroService
     {
@@ -18,7 +19,7 @@ namespace PlacementServices
 
         public void SetElectricalData(FamilyInstance cover, CoverProperties coverProperties)
         {
-            sharedParameterService.Set(cover, ApplicationParametersNames.Function, coverProperties.FunctionId);
+            sharedParameterService.Set(cover, ApplicationParametersNames.Annotation, coverProperties.FunctionId);
             sharedParameterService.Set(cover, ApplicationParametersNames.Power, coverProperties.Power);
         }
     }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
@@ -19,7 +20,8 @@ namespace PlacementServices
     /// Places a configured switch range as family instances: the frame at the range's point, raised
     /// by the mounting height above the level, and per gang its cover, insert, junction box,
     /// mounting plate and floor probe, the gangs one gang pitch apart along the frame's
-    /// orientation and centred on the frame. Each part's type takes the part's article data.
+    /// orientation and centred on the frame. Each part's type takes the part's article data, each
+    /// instance notes which part it is, and the parts make one group.
     /// </summary>
     public class SwitchRangePlacer : ISwitchRangePlacer
     {
@@ -61,6 +63,7 @@ namespace PlacementServices
         private readonly LayerService layerService;
         private readonly ElectroService electroService;
         private readonly SharedParameterService sharedParameterService;
+        private readonly List<ElementId> placed = new List<ElementId>();
 
         public SwitchRangePlacer(FamilyService familyService, Document document, SwitchRangeConfiguratorFeedback feedback, ISettingsManager userSettingsManager, ProjectSettingsManager projectSettingsManager, SymbolService symbolService, LayerService layerService, ElectroService electroService, string localization, SharedParameterService sharedParameterService)
         {
@@ -80,6 +83,7 @@ namespace PlacementServices
                 Level level = layerService.GetLevel(document);
                 FrameProperties frame = properties.FrameProperties;
                 XYZ origin = new XYZ(properties.X, properties.Y, properties.Z + (level?.Elevation ?? 0) + (properties.MountingHeight ?? 0) / MillimetresPerFoot);
+                placed.Clear();
                 if (PlacePart(frame, frame.FamilyName, frame.FamilySymbolName, origin, level) == null)
                 {
                     return;
@@ -116,6 +120,8 @@ namespace PlacementServices
                         PlacePart(gang.FloorProbeProperties, gang.FloorProbeProperties.FamilyName, gang.FloorProbeProperties.FamilySymbolName, point, level);
                     }
                 }
+                // The range's parts make one group, so the range can be picked and edited as a whole.
+                document.Create.NewGroup(placed);
             });
         }
 
@@ -135,7 +141,10 @@ namespace PlacementServices
             {
                 sharedParameterService.Set(symbol, parameter.Name, part.GetType().GetProperty(parameter.Property)?.GetValue(part));
             }
-            return document.Create.NewFamilyInstance(point, symbol, level, StructuralType.NonStructural);
+            FamilyInstance instance = document.Create.NewFamilyInstance(point, symbol, level, StructuralType.NonStructural);
+            SwitchRangeServices.SwitchRangePartMatcher.SetPart(instance, part.GetType().Name);
+            placed.Add(instance.Id);
+            return instance;
         }
 
         private void SetGang(FamilyInstance instance, double elementNumber, int position)

@@ -22,7 +22,7 @@ namespace GLOBALAPI.ELECTRODOMAIN.BL
 
         public double Power => FamilyInstance.LookupParameter(ApplicationParametersNames.Power.Text)?.AsDouble() ?? 0;
 
-        public int Annotation => FamilyInstance.LookupParameter(new StringId("AnnotationParameterName").Text)?.AsInteger() ?? 0;
+        public int Annotation => FamilyInstance.LookupParameter(ApplicationParametersNames.Annotation.Text)?.AsInteger() ?? 0;
 
         public int Annotation2 => FamilyInstance.LookupParameter(new StringId("Annotation2ParameterName").Text)?.AsInteger() ?? 0;
 

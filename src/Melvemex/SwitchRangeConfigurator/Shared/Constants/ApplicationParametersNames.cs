@@ -60,5 +60,6 @@ namespace Melvemex.SwitchRangeConfigurator.Shared.Constants
         public static readonly StringId ElementNumber = new StringId("ElementNumberParameterName");
         public static readonly StringId Position = new StringId("PositionParameterName");
         public static readonly StringId Power = new StringId("PowerParameterName");
+        public static readonly StringId Annotation = new StringId("AnnotationParameterName");
     }
 }

@@ -1,0 +1,204 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.DB.ExtensibleStorage;
+using GLOBALAPI.ELECTRODOMAIN.BL;
+using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.FamilySymbols;
+using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Handling.FamilyConfiguration;
+using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models;
+using Melvemex.SwitchRangeConfigurator.Shared.Constants;
+using SwitchRangeModels;
+
+namespace SwitchRangeServices
+{
+    /// <summary>
+    /// Tells whether an element is a switch range part.
+    /// </summary>
+    public interface IFamilyFilter
+    {
+        bool IsSwitchRangePart(Element element);
+    }
+
+    /// <summary>
+    /// Tells which part of a switch range an element is: the name of its properties model.
+    /// </summary>
+    public interface IFilterMatcher
+    {
+        string GetPart(Element element);
+    }
+
+    /// <summary>
+    /// Reads a placed switch range's configuration back from its parts.
+    /// </summary>
+    public interface IPropertiesProvider
+    {
+        SwitchRangeGroupProperties GetProperties(SwitchRangeGroup switchRangeGroup);
+    }
+
+    public interface ISwitchRangeGroupService
+    {
+        SwitchRangeGroup GetSwitchRangeGroup(FamilyInstance familyInstance);
+
+        SwitchRangeGroupProperties GetProperties(SwitchRangeGroup switchRangeGroup);
+    }
+
+    /// <summary>
+    /// Knows a part by the note the placer leaves on each instance it places, kept in the
+    /// add-in's own storage on the element.
+    /// </summary>
+    public class SwitchRangePartMatcher : IFamilyFilter, IFilterMatcher
+    {
+        private const string PartField = "Part";
+
+        private static readonly Guid SchemaId = new Guid("5c7e0b3a-6f1d-4a8e-9b2c-3d4e5f607182");
+
+        public bool IsSwitchRangePart(Element element) => !string.IsNullOrEmpty(GetPart(element));
+
+        public string GetPart(Element element)
+        {
+            Schema schema = Schema.Lookup(SchemaId);
+            return schema == null ? null : element.GetEntity(schema).Get<string>(PartField);
+        }
+
+        public static void SetPart(Element element, string part)
+        {
+            Schema schema = Schema.Lookup(SchemaId);
+            if (schema == null)
+            {
+                var builder = new SchemaBuilder(SchemaId).SetSchemaName(nameof(SwitchRangePartMatcher));
+                builder.AddSimpleField(PartField, typeof(string));
+                schema = builder.Finish();
+            }
+            var entity = new Entity(schema);
+            entity.Set(PartField, part);
+            element.SetEntity(entity);
+        }
+    }
+
+    /// <summary>
+    /// Reads each part's data from its type and instance, the gangs in order along the frame, and
+    /// the mounting height as the frame's height above its level.
+    /// </summary>
+    public class SwitchRangePropertiesProvider : IPropertiesProvider
+    {
+        private const double MillimetresPerFoot = 304.8;
+
+        public SwitchRangeGroupProperties GetProperties(SwitchRangeGroup switchRangeGroup)
+        {
+            FamilyInstance frame = switchRangeGroup.FrameFamilyInstance.FamilyInstance;
+            var frameProperties = new FrameProperties(new FrameFamilySymbol(frame.Symbol), 1m, frame.Symbol.FamilyName);
+            List<FamilyInstanceModel> covers = InGangOrder(switchRangeGroup.CoverFamilyInstances);
+            List<FamilyInstanceModel> inserts = InGangOrder(switchRangeGroup.InsertFamilyInstances);
+            var gangs = new List<FunctionGroupProperties>();
+            for (int i = 0; i < covers.Count; i++)
+            {
+                InsertProperties insert = i < inserts.Count ? new InsertProperties(new FamilyInsert(inserts[i].FamilyInstance.Symbol), inserts[i], null) : null;
+                gangs.Add(new FunctionGroupProperties(new CoverProperties(new CoverFamilySymbol(covers[i].FamilyInstance.Symbol), covers[i], false), insert, null, null, null) { GangNumber = i });
+            }
+            double levelElevation = (frame.Document.GetElement(frame.LevelId) as Level)?.Elevation ?? 0;
+            double mountingHeight = (((LocationPoint)frame.Location).Point.Z - levelElevation) * MillimetresPerFoot;
+            return new SwitchRangeGroupProperties(frameProperties, gangs, mountingHeight, frame.Host != null);
+        }
+
+        private static List<FamilyInstanceModel> InGangOrder(IEnumerable<FamilyInstanceModel> parts)
+        {
+            return parts.OrderBy(part => ((LocationPoint)part.FamilyInstance.Location).Point.X).ThenByDescending(part => ((LocationPoint)part.FamilyInstance.Location).Point.Z).ToList();
+        }
+    }
+
+    /// <summary>
+    /// Finds the switch range a picked part belongs to: the group it was placed in, its parts
+    /// sorted by kind.
+    /// </summary>
+    public class SwitchRangeGroupService : ISwitchRangeGroupService
+    {
+        private readonly IFamilyFilter familyFilter;
+        private readonly IPropertiesProvider propertiesProvider;
+        private readonly IFilterMatcher filterMatcher;
+
+        public SwitchRangeGroupService(IFamilyFilter familyFilter, IPropertiesProvider propertiesProvider, IFilterMatcher filterMatcher)
+        {
+            this.familyFilter = familyFilter;
+            this.propertiesProvider = propertiesProvider;
+            this.filterMatcher = filterMatcher;
+        }
+
+        /// <summary>
+        /// Null when the part is in no group.
+        /// </summary>
+        public SwitchRangeGroup GetSwitchRangeGroup(FamilyInstance familyInstance)
+        {
+            Document document = familyInstance.Document;
+            if (!(document.GetElement(familyInstance.GroupId) is Group group))
+            {
+                return null;
+            }
+            var switchRangeGroup = new SwitchRangeGroup(group);
+            foreach (FamilyInstance member in group.GetMemberIds().Select(document.GetElement).OfType<FamilyInstance>().Where(familyFilter.IsSwitchRangePart))
+            {
+                switch (filterMatcher.GetPart(member))
+                {
+                    case nameof(FrameProperties):
+                        switchRangeGroup.FrameFamilyInstance = new FamilyInstanceModel(member);
+                        break;
+                    case nameof(CoverProperties):
+                        switchRangeGroup.CoverFamilyInstances.Add(new FamilyInstanceModel(member));
+                        break;
+                    case nameof(InsertProperties):
+                        switchRangeGroup.InsertFamilyInstances.Add(new FamilyInstanceModel(member));
+                        break;
+                    case nameof(JunctionBoxProperties):
+                        switchRangeGroup.JunctionBoxFamilyInstances.Add(new JunctionBoxInstance(member));
+                        break;
+                    case nameof(MountingPlateProperties):
+                        switchRangeGroup.MountingPlateFamilyInstances.Add(new FamilyInstanceModel(member));
+                        break;
+                    case nameof(FloorProbeProperties):
+                        switchRangeGroup.FloorProbeFamilyInstances.Add(new FamilyInstanceModel(member));
+                        break;
+                }
+            }
+            return switchRangeGroup;
+        }
+
+        public SwitchRangeGroupProperties GetProperties(SwitchRangeGroup switchRangeGroup)
+        {
+            return propertiesProvider.GetProperties(switchRangeGroup);
+        }
+    }
+
+    public interface ISimilarSwitchRangeGroupFinder
+    {
+        List<SwitchRangeGroup> FindSimilarGroups(SwitchRangeGroup switchRangeGroup);
+    }
+
+    /// <summary>
+    /// Finds the other switch ranges of the document configured like the given one.
+    /// </summary>
+    public class SimilarSwitchRangeGroupFinder : ISimilarSwitchRangeGroupFinder
+    {
+        private readonly Document document;
+        private readonly ISwitchRangeGroupService switchRangeGroupService;
+        private readonly IFamilyFilter familyFilter;
+        private readonly IFilterMatcher filterMatcher;
+
+        public SimilarSwitchRangeGroupFinder(Document document, ISwitchRangeGroupService switchRangeGroupService, IFamilyFilter familyFilter, IFilterMatcher filterMatcher)
+        {
+            this.document = document;
+            this.switchRangeGroupService = switchRangeGroupService;
+            this.familyFilter = familyFilter;
+            this.filterMatcher = filterMatcher;
+        }
+
+        public List<SwitchRangeGroup> FindSimilarGroups(SwitchRangeGroup switchRangeGroup)
+        {
+            SwitchRangeGroupProperties properties = switchRangeGroupService.GetProperties(switchRangeGroup);
+            return new FilteredElementCollector(document).OfClass(typeof(FamilyInstance)).Cast<FamilyInstance>()
+                .Where(instance => familyFilter.IsSwitchRangePart(instance) && filterMatcher.GetPart(instance) == nameof(FrameProperties) && instance.GroupId != switchRangeGroup.Group.Id)
+                .Select(switchRangeGroupService.GetSwitchRangeGroup)
+                .Where(group => group != null && switchRangeGroupService.GetProperties(group).IsSimilar(properties))
+                .ToList();
+        }
+    }
+}

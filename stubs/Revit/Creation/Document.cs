@@ -38,15 +38,19 @@ public class Document : ItemFactoryBase
         Owner.RequireTransaction();
         if (!symbol.IsActive) throw new Exceptions.ArgumentException("The symbol is not active.");
         var instance = new FamilyInstance { Symbol = symbol, Location = new LocationPoint(location) };
+        foreach (var p in symbol.Family?.InstanceParameters ?? new List<FamilyParameter>()) instance.AddParameter(p.Definition, p.StorageType);
         if (referenceDirection != null && !referenceDirection.IsZeroLength())
         {
             instance.HandOrientation = referenceDirection.Normalize();
             instance.FacingOrientation = XYZ.BasisZ.CrossProduct(instance.HandOrientation);
             ((LocationPoint)instance.Location).Rotation = System.Math.Atan2(instance.HandOrientation.Y, instance.HandOrientation.X);
         }
-        if (host is Level level) instance.LevelId = level.Id;
-        else if (host != null) { instance.Host = host; instance.LevelId = host.LevelId; }
+        if (host != null) { instance.Host = host; instance.LevelId = host is Level ? host.Id : host.LevelId; }
         if (view != null) { instance.OwnerViewId = view.Id; instance.LevelId = view.GenLevel?.Id ?? ElementId.InvalidElementId; }
-        return Owner.Add(instance);
+        var twin = Owner.Elements.OfType<FamilyInstance>().FirstOrDefault(i => i.Symbol == symbol && (i.Location as LocationPoint)?.Point.IsAlmostEqualTo(location) == true);
+        Owner.Add(instance);
+        if (twin != null)
+            Owner.PostFailure(new FailureMessage(BuiltInFailures.OverlapFailures.DuplicateInstances).SetFailingElements(new List<ElementId> { twin.Id, instance.Id }));
+        return instance;
     }
 }

@@ -19,7 +19,7 @@ namespace Melvemex.AutoUpdateSystem.SkdBls
             {
                 string key = StringResources.Get(2206);
                 string localization = AppConfigHelper.Instance.Resolve<IBrandingManagerSettedEvent>(key).Localization;
-                return AppConfigHelper.Instance.Resolve<Brandings>(key).BrandingLocalizations.GetByLocalizationKey(localization);
+                return AppConfigHelper.Instance.Resolve<AppSettings.ApplicationInfo>(key).BrandingLocalizations.GetByLocalizationKey(localization);
             }
         }
     }

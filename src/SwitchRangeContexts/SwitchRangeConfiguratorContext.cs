@@ -45,7 +45,7 @@ namespace SwitchRangeContexts
                 // with a message and returns Failed.
                 if (UIDocument.ActiveView is ViewSchedule)
                 {
-                    ServiceLocation.ServiceLocator.Instance.Resolve<MessageBoxServices.MessageBoxService>("12084351-1C0F-49FA-A187-60F04128DB3F").Show(Texts.Translator.Translate(1397883049, ServiceLocation.ServiceLocator.Instance.Resolve<AppServices.AppInformation>("12084351-1C0F-49FA-A187-60F04128DB3F").AppGenericName), Texts.Translator.Translate(1095761929), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.None);
+                    ServiceLocation.ServiceLocator.Instance.Resolve<MessageBoxServices.MessageBoxService>(StringTable.Get(2206)).Show(Texts.Translator.Translate(1397883049, ServiceLocation.ServiceLocator.Instance.Resolve<AppServices.AppInformation>(StringTable.Get(2206)).AppGenericName), Texts.Translator.Translate(1095761929), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.None);
                     result = Result.Failed;
                     return result;
                 }
@@ -57,15 +57,15 @@ namespace SwitchRangeContexts
                     InitializeDocument();
                     // Initialize runs before Refresh on the same resolved manager, and both run
                     // before InitializeConfiguration.
-                    ServiceLocation.ServiceLocator.Instance.Resolve<SettingsServices.ProjectSettingsManager>("12084351-1C0F-49FA-A187-60F04128DB3F").Initialize();
-                    ServiceLocation.ServiceLocator.Instance.Resolve<SettingsServices.ProjectSettingsManager>("12084351-1C0F-49FA-A187-60F04128DB3F").Refresh();
+                    ServiceLocation.ServiceLocator.Instance.Resolve<SettingsServices.ProjectSettingsManager>(StringTable.Get(2206)).Initialize();
+                    ServiceLocation.ServiceLocator.Instance.Resolve<SettingsServices.ProjectSettingsManager>(StringTable.Get(2206)).Refresh();
                     InitializeConfiguration();
-                    MainViewModel mainViewModel = new MainViewModel(ServiceLocation.ServiceLocator.Instance.Resolve<SettingsServices.SettingsManager>("12084351-1C0F-49FA-A187-60F04128DB3F").SwitchRangeConfiguration, showMountingHeight, false);
+                    MainViewModel mainViewModel = new MainViewModel(ServiceLocation.ServiceLocator.Instance.Resolve<Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Managers.SettingsManager>(StringTable.Get(2206)).SwitchRangeConfiguration, showMountingHeight, false);
                     try
                     {
                         // The returned view model replaces the local one, so the finally block
                         // removes events from the instance the dialog handed back.
-                        mainViewModel = ServiceLocation.ServiceLocator.Instance.Resolve<AppServices.DialogService>("12084351-1C0F-49FA-A187-60F04128DB3F").ShowMainDialog(mainViewModel);
+                        mainViewModel = ServiceLocation.ServiceLocator.Instance.Resolve<AppServices.DialogService>(StringTable.Get(2206)).ShowMainDialog(mainViewModel);
                         // An error on the main view model or on any single gang skips placement
                         // entirely, even if the user confirmed.
                         if (!mainViewModel.ErrorOccurred && !mainViewModel.SwitchRangeViewModel.Items.Any((GangViewModel item) => item.ErrorOccurred))
@@ -83,7 +83,7 @@ namespace SwitchRangeContexts
                                 {
                                     properties.MountingHeight = null;
                                 }
-                                ((PlacementServices.ISwitchRangePlacer)new PlacementServices.SwitchRangePlacer(ServiceLocation.ServiceLocator.Instance.Resolve<PlacementServices.FamilyService>("12084351-1C0F-49FA-A187-60F04128DB3F"), UIDocument.Document, ULSwitchRangeConfiguratorFeedback, ServiceLocation.ServiceLocator.Instance.Resolve<SettingsServices.UserSettingsManager>("12084351-1C0F-49FA-A187-60F04128DB3F"), ServiceLocation.ServiceLocator.Instance.Resolve<SettingsServices.ProjectSettingsManager>("12084351-1C0F-49FA-A187-60F04128DB3F"), ServiceLocation.ServiceLocator.Instance.Resolve<PlacementServices.SymbolService>("12084351-1C0F-49FA-A187-60F04128DB3F"), ServiceLocation.ServiceLocator.Instance.Resolve<PlacementServices.LayerService>("12084351-1C0F-49FA-A187-60F04128DB3F"), ServiceLocation.ServiceLocator.Instance.Resolve<PlacementServices.ElectroService>("12084351-1C0F-49FA-A187-60F04128DB3F"), ServiceLocation.ServiceLocator.Instance.Resolve<SettingsServices.SettingsManager>("12084351-1C0F-49FA-A187-60F04128DB3F").Localization, ServiceLocation.ServiceLocator.Instance.Resolve<PlacementServices.SharedParameterService>("12084351-1C0F-49FA-A187-60F04128DB3F"))).Place(properties);
+                                ((PlacementServices.ISwitchRangePlacer)new PlacementServices.SwitchRangePlacer(ServiceLocation.ServiceLocator.Instance.Resolve<PlacementServices.FamilyService>(StringTable.Get(2206)), UIDocument.Document, ULSwitchRangeConfiguratorFeedback, ServiceLocation.ServiceLocator.Instance.Resolve<Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Managers.SettingsManager>(StringTable.Get(2206)), ServiceLocation.ServiceLocator.Instance.Resolve<SettingsServices.ProjectSettingsManager>(StringTable.Get(2206)), ServiceLocation.ServiceLocator.Instance.Resolve<PlacementServices.SymbolService>(StringTable.Get(2206)), ServiceLocation.ServiceLocator.Instance.Resolve<PlacementServices.LayerService>(StringTable.Get(2206)), ServiceLocation.ServiceLocator.Instance.Resolve<PlacementServices.ElectroService>(StringTable.Get(2206)), ServiceLocation.ServiceLocator.Instance.Resolve<Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Managers.SettingsManager>(StringTable.Get(2206)).Localization, ServiceLocation.ServiceLocator.Instance.Resolve<PlacementServices.SharedParameterService>(StringTable.Get(2206)))).Place(properties);
                             }
                         }
                     } finally

@@ -1,6 +1,6 @@
 using System;
 using System.Globalization;
-using HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.FLIENBBNPFIDLEBNLDFCLFPPLLONJCDEKABF;
+using FLIENBBNPFIDLEBNLDFCLFPPLLONJCDEKABF;
 
 namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 {
@@ -94,17 +94,17 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
                 
         public int EJBNJNHCHIDGIPGEAJDIAELPJLGHFDGOPKNN(string key)
         {
-            return JLKNCMOJAKIPDGALGEGLOFKJLHGHLOILEOMM.Instance.EJBNJNHCHIDGIPGEAJDIAELPJLGHFDGOPKNN(key);
+            return EncryptedDataFileManager.Instance.GetMessageNumber(key);
         }
 
         public MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ MAGBFPDDEGFPLLGIOHCDNAGEGKJCBCKOKDLE(string key)
         {
-            return JLKNCMOJAKIPDGALGEGLOFKJLHGHLOILEOMM.Instance.MAGBFPDDEGFPLLGIOHCDNAGEGKJCBCKOKDLE(key); 
+            return EncryptedDataFileManager.Instance.GetMessageEntry(key); 
         }
 
         public bool IOOJGDAEBPKLEGFDNCPDFNGJGCDBMDAHPGCC(string key, ref int id)
         {
-            return JLKNCMOJAKIPDGALGEGLOFKJLHGHLOILEOMM.Instance.IOOJGDAEBPKLEGFDNCPDFNGJGCDBMDAHPGCC(key, ref id); 
+            return EncryptedDataFileManager.Instance.TryGetMessageNumber(key, ref id); 
         }
 
         public bool DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(int id, ref string text)
@@ -163,7 +163,7 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
                 throw new ArgumentException(TEXT_LANGUAGE_CODE_INCORRECT + languageCode);
             }
 
-            text = JLKNCMOJAKIPDGALGEGLOFKJLHGHLOILEOMM.Instance.NPBNBIOFDDOIEKONDEMDAMOBFKBACNIBAMCB(id, languageCode, fallback);
+            text = EncryptedDataFileManager.Instance.GetMessage(id, languageCode, fallback);
             // Reports success only for text that is not blank. The out text is assigned either
             // way.
             return string.IsNullOrWhiteSpace(text) == false;
@@ -181,7 +181,7 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
                 throw new ArgumentException(TEXT_LANGUAGE_CODE_INCORRECT + languageCode);
             }
 
-            return JLKNCMOJAKIPDGALGEGLOFKJLHGHLOILEOMM.Instance.NPBNBIOFDDOIEKONDEMDAMOBFKBACNIBAMCB(id, languageCode, true);
+            return EncryptedDataFileManager.Instance.GetMessage(id, languageCode, true);
         }
 
         public string NOPDGGGFLABPOPPJDOBDKABNJIJJMODCPEDP(string languageCode, int id, bool fallback)
@@ -196,7 +196,7 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
                 throw new ArgumentException(TEXT_LANGUAGE_CODE_INCORRECT + languageCode);
             }
 
-            return JLKNCMOJAKIPDGALGEGLOFKJLHGHLOILEOMM.Instance.NPBNBIOFDDOIEKONDEMDAMOBFKBACNIBAMCB(id, languageCode, fallback);
+            return EncryptedDataFileManager.Instance.GetMessage(id, languageCode, fallback);
         }
 
         public string NOPDGGGFLABPOPPJDOBDKABNJIJJMODCPEDP(string languageCode, int id, bool fallback, params object[] parameters)
@@ -211,7 +211,7 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
                 throw new ArgumentException(TEXT_LANGUAGE_CODE_INCORRECT + languageCode);
             }
 
-            return JLKNCMOJAKIPDGALGEGLOFKJLHGHLOILEOMM.Instance.NPBNBIOFDDOIEKONDEMDAMOBFKBACNIBAMCB(id, languageCode, fallback, parameters);
+            return EncryptedDataFileManager.Instance.GetMessage(id, languageCode, fallback, parameters);
         }
 
         public bool BDEJHJPEAPHOHIOJCEDAHILAMBINGMPLCOGG(string languageCode, string key, ref string text)
@@ -291,7 +291,7 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
                 throw new ArgumentException(TEXT_LANGUAGE_CODE_INCORRECT + languageCode);
             }
 
-            text = JLKNCMOJAKIPDGALGEGLOFKJLHGHLOILEOMM.Instance.NPBNBIOFDDOIEKONDEMDAMOBFKBACNIBAMCB(key, languageCode, fallback);
+            text = EncryptedDataFileManager.Instance.GetMessage(key, languageCode, fallback);
             return string.IsNullOrWhiteSpace(text) == false;
         }
 
@@ -307,7 +307,7 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
                 throw new ArgumentException(TEXT_LANGUAGE_CODE_INCORRECT + languageCode);
             }
 
-            return JLKNCMOJAKIPDGALGEGLOFKJLHGHLOILEOMM.Instance.NPBNBIOFDDOIEKONDEMDAMOBFKBACNIBAMCB(key, languageCode, true);
+            return EncryptedDataFileManager.Instance.GetMessage(key, languageCode, true);
         }
 
         public string NKEOBAFFFECCCDIHLEKKBFJMBOIEJAOONKJI(string languageCode, string key, bool fallback)
@@ -318,7 +318,7 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
             // from the store is swallowed, and an empty string is returned.
             try
             {
-                CurrentCulture = JLKNCMOJAKIPDGALGEGLOFKJLHGHLOILEOMM.Instance.NPBNBIOFDDOIEKONDEMDAMOBFKBACNIBAMCB(key, languageCode, fallback);
+                CurrentCulture = EncryptedDataFileManager.Instance.GetMessage(key, languageCode, fallback);
             }
             catch (Exception)
             {
@@ -415,7 +415,7 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 
             // Five arguments are always passed, including trailing nulls. The formatting is left
             // to the store, which receives the padded array even when fewer placeholders are used.
-            text = JLKNCMOJAKIPDGALGEGLOFKJLHGHLOILEOMM.Instance.NPBNBIOFDDOIEKONDEMDAMOBFKBACNIBAMCB(id, languageCode, fallback, new object[] { arg1, arg2, arg3, arg4, arg5 });
+            text = EncryptedDataFileManager.Instance.GetMessage(id, languageCode, fallback, new object[] { arg1, arg2, arg3, arg4, arg5 });
             // A text that is only whitespace counts as not found, even though it is still written
             // to text.
             return string.IsNullOrWhiteSpace(text) == false;

@@ -179,7 +179,7 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
             });
             // The cover type ids travel as a JSON array in the POST body, while the frame id and
             // the orientation are in the path. For ids 3 and 7 the body is [3,7].
-            HttpResponseMessage responseMessage = await this.SendPostAsync(uri.ToString(), new StringContent(JsonConvert.SerializeObject(coverTypeIds), Encoding.UTF8, CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(64238))).ConfigureAwait(false);
+            HttpResponseMessage responseMessage = await this.SendPostAsync(uri.ToString(), new StringContent(JsonConvert.SerializeObject(coverTypeIds), Encoding.UTF8, FormOf(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(64238)))).ConfigureAwait(false);
             string content = await responseMessage.Content.ReadAsStringAsync();
             return JsonConvert.DeserializeObject<List<DTOConfiguration>>(content);
         }
@@ -504,8 +504,7 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
 
         private UrlBuilding.UrlBuilder BuildUri(string rawUri, params object[] args)
         {
-            // The route templates are hidden strings; the add-in's config gives each its form.
-            UrlBuilding.UrlBuilder uri = new UrlBuilding.UrlBuilder(AppSettings.Instance[rawUri] ?? rawUri);
+            UrlBuilding.UrlBuilder uri = new UrlBuilding.UrlBuilder(FormOf(rawUri));
             // The positional arguments are applied first, and the language and localization query
             // values are appended after them. Every endpoint therefore carries both values,
             // including the download endpoints.
@@ -514,11 +513,20 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
         }
 
         /// <summary>
+        /// Route templates and the media type are hidden strings; the add-in's config gives each its
+        /// form, keyed by the hidden string.
+        /// </summary>
+        private static string FormOf(string hidden)
+        {
+            return AppSettings.Instance[hidden] ?? hidden;
+        }
+
+        /// <summary>
         /// The version is resolved from a shared instance each time a client is built.
         /// </summary>
         private static string GetProductVersion()
         {
-            return IBKKGGBLGENDJOEBINJGAMNOJEKGGMEKHIEM.JCANBFLLNLENBIOMEBLDFKAFEODDFHKEEOKB.Instance.Resolve<FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.IClientSettings>(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(2206)).Version;
+            return ServiceLocator.Instance.Resolve<Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Managers.ISettingsManager>(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(2206)).Version;
         }
 
         private async Task<HttpResponseMessage> SendGetAsync(string requestUri)
@@ -651,7 +659,7 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
             // Clearing first makes sure JSON is the only accepted media type, even after a
             // rebuild.
             this.httpClient.DefaultRequestHeaders.Accept.Clear();
-            this.httpClient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(64238)));
+            this.httpClient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue(FormOf(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(64238))));
             this.httpClient.DefaultRequestHeaders.Add(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(233844), this.revitVersion);
         }
     }

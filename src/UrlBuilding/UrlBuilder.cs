@@ -45,6 +45,16 @@ namespace UrlBuilding
             return this;
         }
 
+        /// <summary>
+        /// The query separators and the pair format are hidden strings; the add-in's config gives
+        /// each its form, keyed by the hidden string.
+        /// </summary>
+        private static string FormOf( int id )
+        {
+            string hidden = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE( id );
+            return AppSettings.Instance[hidden] ?? hidden;
+        }
+
         public override string ToString()
         {
             StringBuilder builder = new StringBuilder();
@@ -57,19 +67,19 @@ namespace UrlBuilding
             {
                 // Ordinal comparison matches the separator character exactly, whatever the current
                 // culture.
-                if( format.IndexOf(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE( 36868 ) , System.StringComparison.Ordinal) < 0)
+                if( format.IndexOf(FormOf( 36868 ) , System.StringComparison.Ordinal) < 0)
                 {
-                    builder.Append( CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE( 36868 ) );
+                    builder.Append( FormOf( 36868 ) );
                 }
                 else
                 {
-                    builder.Append( CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE( 18652 ) );
+                    builder.Append( FormOf( 18652 ) );
                 }
                 // Each pair is written with a trailing joiner, so pairs can be appended without
                 // checking whether one is the last.
                 foreach( var item in parameters )
                 {
-                    builder.AppendFormat( CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE( 267588 ), item.Item1, item.Item2);
+                    builder.AppendFormat( FormOf( 267588 ), item.Item1, item.Item2);
                 }
                 // Drops the joiner left after the final pair. This runs only when at least one
                 // pair was written.

@@ -45,38 +45,44 @@ namespace CatalogueStandIn
 
         public CatalogueServer(string dataFile = null)
         {
-            data = JObject.Parse(File.ReadAllText(dataFile ?? Path.Combine(Path.GetDirectoryName(typeof(CatalogueServer).Assembly.Location), "catalogue.json")));
+            data = JObject.Parse(File.ReadAllText(dataFile ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "catalogue.json")));
             Route(249164, (a, b) => Where("categories", "FunctionCategory", a[0]).FirstOrDefault());
             Route(249268, (a, b) =>
             {
                 var coverTypeIds = JArray.Parse(b).Select(i => (string)i).ToList();
-                return new JArray(Where("configurations", "FrameId", a[0]).Where(c => (string)c["Orientation"] == a[1] && coverTypeIds.Contains((string)c["CoverTypeId"])));
+                return List(Where("configurations", "FrameId", a[0]).Where(c => (string)c["Orientation"] == a[1] && coverTypeIds.Contains((string)c["CoverTypeId"])));
             });
             Route(249568, (a, b) => Items("coverTypes").Where(c => c["GTINs"].Any(g => (string)g == a[0])).Select(c => c["Id"]).FirstOrDefault());
-            Route(249638, (a, b) => new JArray(Where("coverTypes", "FrameTypeId", a[0])));
-            Route(249820, (a, b) => new JArray(Where("frames", "FrameTypeId", a[0])));
+            Route(249638, (a, b) => List(Where("coverTypes", "FrameTypeId", a[0])));
+            Route(249820, (a, b) => List(Where("frames", "FrameTypeId", a[0])));
             Route(249888, (a, b) => Where("frameTypes", "GTIN", a[0]).FirstOrDefault());
-            Route(249954, (a, b) => new JArray(Where("frameTypes", "ProgramId", a[0])));
+            Route(249954, (a, b) => List(Where("frameTypes", "ProgramId", a[0])));
             // Wall type 0 (unknown) matches every wall type; a box fits when it takes at least the
             // frame's number of elements.
-            Route(250112, (a, b) => new JArray(Where("junctionBoxes", "ProductLineId", a[3]).Where(j =>
+            Route(250112, (a, b) => List(Where("junctionBoxes", "ProductLineId", a[3]).Where(j =>
                 (a[0] == "0" || (string)j["WallType"] == a[0]) && (string)j["Orientation"] == a[1] && (decimal)j["ElementNumber"] >= decimal.Parse(a[2], System.Globalization.CultureInfo.InvariantCulture))));
-            Route(250702, (a, b) => new JArray(Items("manufacturers")));
-            Route(250866, (a, b) => new JArray(Where("programs", "SeriesId", a[0])));
-            Route(250908, (a, b) => new JArray(Items("series")));
-            Route(251060, (a, b) => new JArray(Where("spouts", "ProductLineId", a[1])));
+            Route(250702, (a, b) => List(Items("manufacturers")));
+            Route(250866, (a, b) => List(Where("programs", "SeriesId", a[0])));
+            Route(250908, (a, b) => List(Items("series")));
+            Route(251060, (a, b) => List(Where("spouts", "ProductLineId", a[1])));
         }
 
         public string BaseUrl { get; private set; }
 
-        /// <summary>Listens on a free port of 127.0.0.1 and answers requests in the background.</summary>
-        public CatalogueServer Start()
+        /// <summary>
+        /// Listens at the given address (by default a free port of 127.0.0.1) and answers requests
+        /// in the background.
+        /// </summary>
+        public CatalogueServer Start(string baseUrl = null)
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            BaseUrl = "http://127.0.0.1:" + port + "/api/";
+            if (baseUrl == null)
+            {
+                var probe = new TcpListener(IPAddress.Loopback, 0);
+                probe.Start();
+                baseUrl = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/api/";
+                probe.Stop();
+            }
+            BaseUrl = baseUrl;
             listener.Prefixes.Add(BaseUrl);
             listener.Start();
             new Thread(Serve) { IsBackground = true }.Start();
@@ -92,6 +98,16 @@ namespace CatalogueStandIn
         {
             string pattern = Regex.Replace(Regex.Escape(RouteTemplates[id]), @"\\\{\d+}", "([^/]+)");
             routes.Add(Tuple.Create(new Regex("^" + pattern + "$"), answer));
+        }
+
+        private static JArray List(IEnumerable<JToken> items)
+        {
+            var list = new JArray();
+            foreach (JToken item in items)
+            {
+                list.Add(item.DeepClone());
+            }
+            return list;
         }
 
         private IEnumerable<JToken> Items(string collection)

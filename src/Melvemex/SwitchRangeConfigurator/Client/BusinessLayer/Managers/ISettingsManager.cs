@@ -24,6 +24,8 @@ namespace Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Managers
 
         bool UseWebApiCache { get; }
 
+        string Version { get; }
+
         void Save();
     }
 }

@@ -1,0 +1,30 @@
+using System;
+using System.IO;
+
+namespace JHMGDDPNINMDPHEOPJJJMAHLHLCIMCAKFJIA
+{
+   /// <summary>
+   /// Checks values that become parts of a path or address: each must be given and hold no
+   /// character a file name may not hold.
+   /// </summary>
+   public static class PMDDDGAMJCJJFKHODEIFDBGKIMAIGLKFDGLH
+   {
+      public static void GKFPMBNLKFCIBJGHCEKIGAECBOLPCFMPPAJA(string localization) => CheckPathPart(localization, nameof(localization));
+
+      public static void GBFHDACILPHEMMPCABFLLAEDKELHPCHBGPON(string language) => CheckPathPart(language, nameof(language));
+
+      public static void ODEPOLMDIIHLGDFLHPLNLECIOINMCCDBOIAC(string revitVersion) => CheckPathPart(revitVersion, nameof(revitVersion));
+
+      private static void CheckPathPart(string value, string name)
+      {
+         if (string.IsNullOrWhiteSpace(value))
+         {
+            throw new ArgumentNullException(name);
+         }
+         if (value.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)
+         {
+            throw new ArgumentException(value, name);
+         }
+      }
+   }
+}

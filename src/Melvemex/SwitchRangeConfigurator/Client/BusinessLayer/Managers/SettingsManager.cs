@@ -337,7 +337,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Managers
                     
                     serializer.Serialize(writer, settings);
 
-                    ProxyCredentialHelper.SetCredentials(ProxyUserName, ProxyPassword);
+                    WebProxyHandling.WebProxyErrorChecker.SetProxyCredentials(ProxyUserName, ProxyPassword);
                 }
             }
             catch (Exception e)

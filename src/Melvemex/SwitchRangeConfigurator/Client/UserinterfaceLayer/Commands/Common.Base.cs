@@ -29,7 +29,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.Commands
             var c = ObjectManager.Instance.Resolve<ApplicationIdentity>(StringTable.Get(2206));
             var d = a.Application.VersionNumber;
             // Proxy credentials are set before the web API client is built.
-            ProxySettings.SetCredentials(b.ProxyUserName, b.ProxyPassword);
+            WebProxyHandling.WebProxyErrorChecker.SetProxyCredentials(b.ProxyUserName, b.ProxyPassword);
             IWebApiClient e = new WebApiClient(b.WebApiBaseUrl, c.AppGuid, StringTable.Get(2206), b.Language, b.Localization, b.UseWebApiCache, d, ObjectManager.Instance.Resolve<AuthenticationService>(StringTable.Get(2206)), ObjectManager.Instance.Resolve<UpdateChecker>(StringTable.Get(2206)));
             ObjectManager.Instance.Register(StringTable.Get(2206), typeof(IWebApiClient), e);
             var f = new ProductService(e, c.AppGenericName, d);

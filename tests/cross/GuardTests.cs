@@ -11,7 +11,7 @@ namespace Tests.Cross
         {
             var exception = Assert.Throws<EStabiException>(() => Guard.NotNull(null, "document"));
 
-            Assert.Equal(XSeverity.CommandFatal, exception.Severity);
+            Assert.Equal((int)XSeverity.CommandFatal, exception.Severity);
         }
 
         [Fact]
@@ -21,7 +21,7 @@ namespace Tests.Cross
 
             var exception = Assert.Throws<EStabiException>(() => Guard.InRange(1, 3, 4));
 
-            Assert.Contains(4, exception.Parameters);
+            Assert.Equal(4, exception.Parameter(2));
         }
     }
 }

@@ -62,6 +62,21 @@ namespace Melvemex.Shared.General.Exceptions
         }
 
         /// <summary>
+        /// As the constructor above, with the exception that caused this one as its inner exception.
+        /// </summary>
+        public EDaltavoException(Exception innerException, int iErrorCode, params object[] parameterList)
+            : base(null, innerException)
+        {
+            RuntimeSupport.ModuleInitializer.EnsureInitialized();
+            this._parameterList = parameterList;
+            this._iErrorCode = iErrorCode;
+            this._iErrorSeverity = (int)XSeverity.SEVERITY_EXCEPTION;
+            this._iILOffSet = 0;
+            Serialize();
+            DetermineCallerDetails();
+        }
+
+        /// <summary>
         /// No parameter list is set, so _parameterList stays null, Count is 0 and the message ends
         /// after the severity marker.
         /// </summary>

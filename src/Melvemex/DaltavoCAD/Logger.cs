@@ -1,17 +1,14 @@
-using log4net;
-
 namespace Melvemex.DaltavoCAD
 {
     /// <summary>
-    /// Error log of the DaltavoCAD layer, written to the log the add-in configured.
+    /// Error log of the DaltavoCAD layer (its callers' bare "Logger" would otherwise name the
+    /// Melvemex.Logger namespace): hands on to the MiriNor journal, Melvemex.MiriNor.Shared.Revit.BL.Platform.Logger.
     /// </summary>
     public static class Logger
     {
-        private static readonly ILog Log = LogManager.GetLogger(typeof(Logger));
-
         public static void write_error(string format, params object[] args)
         {
-            Log.ErrorFormat(format, args);
+            Melvemex.MiriNor.Shared.Revit.BL.Platform.Logger.write_error(format, args);
         }
     }
 }

@@ -1,0 +1,10 @@
+namespace Verification
+{
+    /// <summary>
+    /// Checks under another name: hand on to Assertions.Assert.
+    /// </summary>
+    public static class Ensure
+    {
+        public static void True(bool value) => Assertions.Assert.True(value);
+    }
+}

@@ -1,0 +1,12 @@
+/// <summary>
+/// Obfuscator runtime call: nothing to do here.
+/// </summary>
+public static class ModuleSetup
+{
+    public static class Initializer
+    {
+        public static void EnsureInitialized()
+        {
+        }
+    }
+}

@@ -6,6 +6,7 @@ using Xunit;
 
 namespace Tests.P8
 {
+    [Collection("WinForms")]
     public class LinkMessageBoxTests
     {
         [Fact]

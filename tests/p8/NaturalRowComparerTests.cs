@@ -4,6 +4,7 @@ using Xunit;
 
 namespace Tests.P8
 {
+    [Collection("WinForms")]
     public class NaturalRowComparerTests
     {
         [Fact]

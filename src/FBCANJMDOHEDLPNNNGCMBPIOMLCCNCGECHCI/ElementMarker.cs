@@ -6,6 +6,8 @@ using Melvemex.Shared.InterfaceLayer;
 using System.Collections.Generic;
 using System.Linq;
 
+using MAMNALBDIJHFHNLFINAKGLKOIINJEAHPJFPP = DorriZo.Revit.Shared.General.Selection.SelectionWrapper;
+
 namespace FBCANJMDOHEDLPNNNGCMBPIOMLCCNCGECHCI
 {
     /// <summary>
@@ -124,7 +126,7 @@ namespace FBCANJMDOHEDLPNNNGCMBPIOMLCCNCGECHCI
 			
             var selection = new MAMNALBDIJHFHNLFINAKGLKOIINJEAHPJFPP(m_safeDocument.UIDocument, true);
 			
-            var selectedIds = selection.KNFMMOKGPOLJBPLNMMEMIMJFJCDFEPBPOAOD();
+            var selectedIds = selection.GetElementIds();
 			
             if (selectedIds == null || selectedIds.Count == 0)
                 return;

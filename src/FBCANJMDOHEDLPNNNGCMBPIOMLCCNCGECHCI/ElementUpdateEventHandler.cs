@@ -5,6 +5,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
+using MAMNALBDIJHFHNLFINAKGLKOIINJEAHPJFPP = DorriZo.Revit.Shared.General.Selection.SelectionWrapper;
+
 namespace FBCANJMDOHEDLPNNNGCMBPIOMLCCNCGECHCI
 {
     /// <summary>

@@ -4,6 +4,8 @@ using Autodesk.Revit.UI;
 using Autodesk.Revit.UI.Selection;
 using System.Collections.Generic;
 
+using MAMNALBDIJHFHNLFINAKGLKOIINJEAHPJFPP = DorriZo.Revit.Shared.General.Selection.SelectionWrapper;
+
 namespace FBCANJMDOHEDLPNNNGCMBPIOMLCCNCGECHCI
 {
     /// <summary>
@@ -23,7 +25,7 @@ namespace FBCANJMDOHEDLPNNNGCMBPIOMLCCNCGECHCI
             MAMNALBDIJHFHNLFINAKGLKOIINJEAHPJFPP selection = new MAMNALBDIJHFHNLFINAKGLKOIINJEAHPJFPP(_uiDocument, true);
             // References that do not resolve to a Space are skipped, so the result may be shorter
             // than the pick or empty.
-            IList<Reference> list = selection.DGLMMPINDHMKDCBOLEBKOFNDBMEPFGILNBHC(ObjectType.Element, new MBFGDDMGGPDCAMHPBEPMPLBLFCFEPHLEFNEG());
+            IList<Reference> list = selection.PickObjects(ObjectType.Element, new MBFGDDMGGPDCAMHPBEPMPLBLFCFEPHLEFNEG());
             List<Space> list2 = new List<Space>();
             foreach (Reference item in list)
             {
@@ -39,7 +41,7 @@ namespace FBCANJMDOHEDLPNNNGCMBPIOMLCCNCGECHCI
         public Space PickSpace()
         {
             MAMNALBDIJHFHNLFINAKGLKOIINJEAHPJFPP selection = new MAMNALBDIJHFHNLFINAKGLKOIINJEAHPJFPP(_uiDocument, true);
-            Reference reference = selection.EFALKGAAFADEGHKNCBAFNCIHCHHNJGKOCBIA(ObjectType.Element, new MBFGDDMGGPDCAMHPBEPMPLBLFCFEPHLEFNEG());
+            Reference reference = selection.PickObject(ObjectType.Element, new MBFGDDMGGPDCAMHPBEPMPLBLFCFEPHLEFNEG());
             // A null reference means nothing was picked, and the method returns null instead of
             // throwing.
             if (reference == null)
@@ -54,7 +56,7 @@ namespace FBCANJMDOHEDLPNNNGCMBPIOMLCCNCGECHCI
             MAMNALBDIJHFHNLFINAKGLKOIINJEAHPJFPP selection = new MAMNALBDIJHFHNLFINAKGLKOIINJEAHPJFPP(_uiDocument, true);
             // A crossing box is requested, so elements touching the box count as well as those
             // inside it.
-            PickedBox value = selection.JBOKMECLFCGJJJIJGGHHAGLEOKHMPJOBEMKD(PickBoxStyle.Crossing, ".EditBoundary");
+            PickedBox value = selection.PickBox(PickBoxStyle.Crossing, ".EditBoundary");
             min = value.Min;
             max = value.Max;
         }

@@ -28,6 +28,11 @@ namespace Melvemex.MiriNor.Shared.Revit.BL.General
             return FindField(ReadFields(element, schema), fieldName)?.Value;
         }
 
+        public static bool HasExtendedDataField(this Element element, string fieldName)
+        {
+            return element.ReadExtendedDataField(fieldName) != null;
+        }
+
         public static void StoreExtendedDataField(this Element element, string fieldName, string value, NewTransaction newTransaction)
         {
             Schema schema = GetSchema();

@@ -13,6 +13,7 @@ using Autodesk.Revit.DB.Electrical;
 using Autodesk.Revit.DB.Plumbing;
 
 using Autodesk.Revit.UI;
+using FilterItemBase = GeneralUi.GeneralFilterItem;
 
 
 

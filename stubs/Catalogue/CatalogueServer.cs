@@ -136,17 +136,27 @@ namespace CatalogueStandIn
                 string body = new StreamReader(context.Request.InputStream).ReadToEnd();
                 string path = Uri.UnescapeDataString(context.Request.Url.AbsolutePath.Substring(new Uri(BaseUrl).AbsolutePath.Length));
                 JToken answer = null;
-                foreach (var route in routes)
+                int status = 404;
+                try
                 {
-                    Match match = route.Item1.Match(path);
-                    if (match.Success)
+                    foreach (var route in routes)
                     {
-                        answer = route.Item2(match.Groups.Cast<Group>().Skip(1).Select(g => g.Value).ToArray(), body);
-                        break;
+                        Match match = route.Item1.Match(path);
+                        if (match.Success)
+                        {
+                            answer = route.Item2(match.Groups.Cast<Group>().Skip(1).Select(g => g.Value).ToArray(), body);
+                            status = answer == null ? 404 : 200;
+                            break;
+                        }
                     }
                 }
+                catch (Exception)
+                {
+                    // A request the data can't answer (a malformed value or body) is a bad request.
+                    status = 400;
+                }
                 byte[] bytes = Encoding.UTF8.GetBytes(answer == null ? "" : answer.ToString(Formatting.None));
-                context.Response.StatusCode = answer == null ? 404 : 200;
+                context.Response.StatusCode = status;
                 context.Response.ContentType = "application/json";
                 context.Response.OutputStream.Write(bytes, 0, bytes.Length);
                 context.Response.Close();

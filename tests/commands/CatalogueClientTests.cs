@@ -51,8 +51,8 @@ namespace Tests.Commands
             ServiceLocator.Instance.Register(key, typeof(ITranslationManager), new TranslationManager());
             var settings = new SettingsManager("CommandsTests", new Dictionary<string, int> { { "DE", 1 } }, new Dictionary<string, string> { { "de", "Deutsch" } }, false);
             ServiceLocator.Instance.Register(key, typeof(ISettingsManager), settings);
-            server = new CatalogueServer().Start(settings.WebApiBaseUrl);
-            client = new IGIEBNDJJMEFIDDFFIKAHJJBLPJJIMBPJHAJ(settings.WebApiBaseUrl, "provider", "product", "de", "DE", false, "2024", new PassThrough(), new PassThrough());
+            server = new CatalogueServer().Start();
+            client = new IGIEBNDJJMEFIDDFFIKAHJJBLPJJIMBPJHAJ(server.BaseUrl, "provider", "product", "de", "DE", false, "2024", new PassThrough(), new PassThrough());
         }
 
         public void Dispose()

@@ -6,7 +6,6 @@ using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Interfaces;
 using Melvemex.SwitchRangeConfigurator.Shared.Enums;
 using Melvemex.SwitchRangeConfigurator.TransferLayer;
 using Autodesk.Revit.DB;
-using static Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Functions.GeneralFunctions;
 
 namespace Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models
 {

@@ -3,7 +3,6 @@ using System.Xml.Serialization;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Common;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Handling.FamilyConfiguration;
 using Melvemex.SwitchRangeConfigurator.TransferLayer;
-using static Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Functions.GeneralFunctions;
 
 namespace Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models
 {

@@ -42,7 +42,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Handling.FamilyC
         public string SeriesName => GetSeries();
         public string CoverType => Text(ApplicationParametersNames.CoverType);
         public Material MaterialId => FamilySymbol.Document?.GetElement(FamilySymbol.LookupParameter(ApplicationParametersNames.Material.Text)?.AsElementId() ?? ElementId.InvalidElementId) as Material;
-        public global::Melvemex.SwitchRangeConfigurator.Shared.Enums.Functions Function => (global::Melvemex.SwitchRangeConfigurator.Shared.Enums.Functions)Integer(ApplicationParametersNames.Function);
+        public Functions Function => (Functions)Integer(ApplicationParametersNames.Function);
         public int NumberOfRepresentation => Integer(ApplicationParametersNames.NumberOfRepresentation);
         public string StabiCADCategory => Text(ApplicationParametersNames.StabiCADCategory);
     }

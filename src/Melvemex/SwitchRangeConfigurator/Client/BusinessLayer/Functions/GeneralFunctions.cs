@@ -1,6 +1,0 @@
-namespace Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Functions
-{
-    public static class GeneralFunctions
-    {
-    }
-}

@@ -9,7 +9,7 @@ using DevExpress.XtraEditors.Controls;
 
 namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 {
-	public class ColumnsCheckBox : FIJGLPPDCKMJIFKEPFPFHCBDEJJOLLGFHMIG
+	public class ColumnsCheckBox : MyForm
 	{
 		protected NJICOFIIFGIEEGGAINANLBHPLEHONGAENHGE columns;
 		private System.Windows.Forms.ToolTip toolTip1;
@@ -62,7 +62,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			// away.
 			columns = source;
 			ArrayList list = new ArrayList();
-			FBMMOFLLKJPOMIHFCFCIJLOGHBFAHNONDIME comparer = new FBMMOFLLKJPOMIHFCFCIJLOGHBFAHNONDIME();
+			VisibleIndexComparer comparer = new VisibleIndexComparer();
 			for (int i = 0; i < source.LNKHEHJMMIILDNNDBDELMKCKENFNLPFMNKIL(); i++)
 			{
 				KEMDJFMMEPADNANEEOEALNFMDBHLDKNLBOCE column = source.HPABOEDFODMGCNHCOPNKONBIKKBGBEFEDGII(i);

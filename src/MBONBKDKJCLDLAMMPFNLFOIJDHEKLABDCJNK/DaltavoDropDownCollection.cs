@@ -262,7 +262,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
     /// entry. SelectedItem holds either that entry's text or the chosen image index as a string,
     /// and ItemSelected is raised after it is set.
     /// </summary>
-    public class DaltavoImageComboBoxDropDown : FIJGLPPDCKMJIFKEPFPFHCBDEJJOLLGFHMIG
+    public class DaltavoImageComboBoxDropDown : MyForm
     {
         
         private System.ComponentModel.Container components;

@@ -10,7 +10,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK {
     /// Modal dialog around a MonthCalendar and a text box. The selected date is always read from
     /// SelectionStart, so the text box is only a view of it.
     /// </summary>
-    public class DatePicker : FIJGLPPDCKMJIFKEPFPFHCBDEJJOLLGFHMIG {
+    public class DatePicker : MyForm {
         private Button okButton;
         private Button cancelButton;
         private Button previousYearButton;

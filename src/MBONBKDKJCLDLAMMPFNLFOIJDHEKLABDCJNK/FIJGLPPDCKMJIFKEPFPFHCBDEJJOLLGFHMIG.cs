@@ -3,9 +3,9 @@ using System.Windows.Forms;
 namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 {
     /// <summary>
-    /// Base form of the add-in's dialogs.
+    /// Base form of the add-in's dialogs: MyForm under its obfuscated name.
     /// </summary>
-    public class FIJGLPPDCKMJIFKEPFPFHCBDEJJOLLGFHMIG : Form
+    public class FIJGLPPDCKMJIFKEPFPFHCBDEJJOLLGFHMIG : MyForm
     {
     }
 }

@@ -190,11 +190,11 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK {
             // check and the call.
             FilterChangedEventHandler handler = FilterChanged;
             if(handler != null) {
-                FilterChangedEventArgs args = new FilterChangedEventArgs();
+                FilterEventArgs args = new FilterEventArgs();
 
                 // Every row is reported, including ones with no column or empty text, so listeners
                 // must skip those themselves.
-                filterRows.ForEach(item => args.LstFilterParts.Add(new FilterChangedEventArgs.FilterPart {
+                filterRows.ForEach(item => args.LstFilterParts.Add(new FilterEventArgs.FilterPart {
                     TreeListColumn = item.cmbFilterColumn.SelectedItem as TreeListColumn,
                     Value = item.tbxFilterValue.Text.Trim()
                 }));
@@ -246,7 +246,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK {
 
         }
 
-        public delegate void FilterChangedEventHandler(object sender, FilterChangedEventArgs e);
+        public delegate void FilterChangedEventHandler(object sender, FilterEventArgs e);
         public event FilterChangedEventHandler FilterChanged;
 
         protected override void Dispose(bool disposing) {

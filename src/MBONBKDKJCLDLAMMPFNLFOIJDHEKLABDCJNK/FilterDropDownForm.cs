@@ -14,7 +14,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 	/// </summary>
 	public class FilterDropDownForm : XtraForm
 	{
-		private readonly MKOCPOJNGJOBKFJFFGGMHLLGOHELCMKJONJO ownerControl;
+		private readonly ExtendedTreeList ownerControl;
 
 		private bool itemSelected;
 
@@ -24,7 +24,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 
 		internal ListBoxControl listBox;
 
-		public FilterDropDownForm(MKOCPOJNGJOBKFJFFGGMHLLGOHELCMKJONJO owner)
+		public FilterDropDownForm(ExtendedTreeList owner)
 		{
 			PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
 			this.InitializeComponent();

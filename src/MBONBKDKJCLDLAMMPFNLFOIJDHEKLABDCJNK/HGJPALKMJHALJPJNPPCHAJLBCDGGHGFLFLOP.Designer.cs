@@ -33,7 +33,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
         protected System.Windows.Forms.Panel pnlPadBottom;
         protected System.Windows.Forms.Panel pnlFill;
         protected System.Windows.Forms.Panel pnlFilter;
-        public MKOCPOJNGJOBKFJFFGGMHLLGOHELCMKJONJO tlObjects;
+        public ExtendedTreeList tlObjects;
         public System.Windows.Forms.Button btnCancel;
         public System.Windows.Forms.Button btnOK;
         public System.Windows.Forms.Panel pnlBottom;
@@ -49,7 +49,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             this.btnErase = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
             this.pnlGrid = new System.Windows.Forms.Panel();
-            this.tlObjects = new MKOCPOJNGJOBKFJFFGGMHLLGOHELCMKJONJO();
+            this.tlObjects = new ExtendedTreeList();
             this.colName = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.repNameTextEdit = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
             this.cmnuObjects = new System.Windows.Forms.ContextMenuStrip(this.components);
@@ -148,7 +148,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             this.colName});
             this.tlObjects.ContextMenuStrip = this.cmnuObjects;
             this.tlObjects.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tlObjects.KeyNavigation = MKOCPOJNGJOBKFJFFGGMHLLGOHELCMKJONJO.EKeyNavigation.eClassic;
+            this.tlObjects.KeyNavigation = ExtendedTreeList.EKeyNavigation.eClassic;
             this.tlObjects.Location = new System.Drawing.Point(0, 0);
             this.tlObjects.LookAndFeel.Style = DevExpress.LookAndFeel.LookAndFeelStyle.Style3D;
             this.tlObjects.LookAndFeel.UseDefaultLookAndFeel = false;

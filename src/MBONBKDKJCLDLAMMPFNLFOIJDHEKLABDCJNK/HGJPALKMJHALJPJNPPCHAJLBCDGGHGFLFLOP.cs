@@ -12,7 +12,7 @@ using Melvemex.Shared.General.BusinessLayer.ObjectManager;
 
 namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 {
-    public partial class HGJPALKMJHALJPJNPPCHAJLBCDGGHGFLFLOP : FIJGLPPDCKMJIFKEPFPFHCBDEJJOLLGFHMIG
+    public partial class HGJPALKMJHALJPJNPPCHAJLBCDGGHGFLFLOP : MyForm
     {
         protected bool isLoaded = false;
 
@@ -191,18 +191,18 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             {
                 this.LoadFilterColumns();
 
-                this.TreeListRoot = new GFBGJMCJCIBAKGAMJOFBNPKDFANCIHAIBKFM(pObjectCol, this.GetObjectType());
+                this.TreeListRoot = new VTItemAdapter(pObjectCol, this.GetObjectType());
             }
         }
 
         protected virtual Type GetObjectType()
         {
-            return typeof(EKKECOJELJNOILIBFHGIJIGANPKCNGOEDMMN);
+            return typeof(DorriZo_Interface.UiUtility.VirtualTreeItem);
         }
 
-        protected GFBGJMCJCIBAKGAMJOFBNPKDFANCIHAIBKFM TreeListRoot
+        protected VTItemAdapter TreeListRoot
         {
-            get { return this.tlObjects.DataSource as GFBGJMCJCIBAKGAMJOFBNPKDFANCIHAIBKFM; }
+            get { return this.tlObjects.DataSource as VTItemAdapter; }
             set
             {
                 // Rebinds only on a real change. Each LoadGridObjects call creates a new root, so
@@ -228,16 +228,16 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             this.cmnuPasteFromClipboard.Enabled = this.copiedObjects.Count > 0;
         }
 
-        public EKKECOJELJNOILIBFHGIJIGANPKCNGOEDMMN GetObjectFromNode(TreeListNode pNode)
+        public DorriZo_Interface.UiUtility.VirtualTreeItem GetObjectFromNode(TreeListNode pNode)
         {
             GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(pNode);
 
-            return pNode.TreeList.GetDataRecordByNode(pNode) as EKKECOJELJNOILIBFHGIJIGANPKCNGOEDMMN;
+            return pNode.TreeList.GetDataRecordByNode(pNode) as DorriZo_Interface.UiUtility.VirtualTreeItem;
         }
 
         public DTO GetDTOFromNode(TreeListNode pNode)
         {
-            EKKECOJELJNOILIBFHGIJIGANPKCNGOEDMMN LoadPresavedNodeModel = this.GetObjectFromNode(pNode);
+            DorriZo_Interface.UiUtility.VirtualTreeItem LoadPresavedNodeModel = this.GetObjectFromNode(pNode);
             if (LoadPresavedNodeModel == null) return null;
 
             return LoadPresavedNodeModel.DTO;
@@ -245,7 +245,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 
         public void cmdInsert_Click(Object sender, EventArgs e)
         {
-            FMLAACKMOPCFHNEDEDOCBNBCGOFAKCMEIOOB ObjectForm = this.GetFrmObjectProperties();
+            ObjectEditForm ObjectForm = this.GetFrmObjectProperties();
             GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(ObjectForm);
 
             try
@@ -299,7 +299,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
                     var SourcePresavedDto = GetDTOFromNode(LoadSelectedNodeModel);
                     GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(SourcePresavedDto);
 
-                    FMLAACKMOPCFHNEDEDOCBNBCGOFAKCMEIOOB ObjectForm = this.GetFrmObjectProperties();
+                    ObjectEditForm ObjectForm = this.GetFrmObjectProperties();
                     GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(ObjectForm);
 
                     try
@@ -423,9 +423,9 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             }
         }
 
-        public virtual FMLAACKMOPCFHNEDEDOCBNBCGOFAKCMEIOOB GetFrmObjectProperties()
+        public virtual ObjectEditForm GetFrmObjectProperties()
         {
-            return new FMLAACKMOPCFHNEDEDOCBNBCGOFAKCMEIOOB();
+            return new ObjectEditForm();
         }
 
         public void cmdSelectAll_Click(Object sender, EventArgs e)

@@ -8,7 +8,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 	/// <summary>
 	/// The ListDialog is a simple Dialog to show a list of option.
 	/// </summary>
-	public class ListDialog : FIJGLPPDCKMJIFKEPFPFHCBDEJJOLLGFHMIG
+	public class ListDialog : MyForm
 	{
 		#region Private Variable
 

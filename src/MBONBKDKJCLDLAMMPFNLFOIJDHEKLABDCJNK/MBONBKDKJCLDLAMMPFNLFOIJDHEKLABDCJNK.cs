@@ -567,9 +567,9 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 
     public class OpacitySetting : OINPFGKDGNLMFFNPDJJLOCLEOLOPHBIBLHKA
     {
-        private FDPDCFDGGMEOALECEPMBHFMNDIKFLMKLEPGB transparency;
+        private OptionalByte transparency;
 
-        public OpacitySetting(FDPDCFDGGMEOALECEPMBHFMNDIKFLMKLEPGB a)
+        public OpacitySetting(OptionalByte a)
         {
             this.Transparency = a;
         }
@@ -579,7 +579,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             this.Opacity = a;
         }
 
-        public FDPDCFDGGMEOALECEPMBHFMNDIKFLMKLEPGB Transparency
+        public OptionalByte Transparency
         {
             get
             {
@@ -618,20 +618,20 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
                 if (value >= 1.0)
                 {
                     transparency =
-                        new FDPDCFDGGMEOALECEPMBHFMNDIKFLMKLEPGB(false, 255);
+                        new OptionalByte(false, 255);
                 }
                 else if (value < 0.0)
                 {
                     // Negative values are clamped to (true, 0), which reads back as 0.0.
                     transparency =
-                        new FDPDCFDGGMEOALECEPMBHFMNDIKFLMKLEPGB(true, 0);
+                        new OptionalByte(true, 0);
                 }
                 else
                 {
                     // The cast truncates toward zero. For example, 0.5 * 255 = 127.5 is stored as
                     // 127 and reads back as about 0.498, so a round trip can lose up to 1/255.
                     transparency =
-                        new FDPDCFDGGMEOALECEPMBHFMNDIKFLMKLEPGB(true, (byte)(value * 255.0));
+                        new OptionalByte(true, (byte)(value * 255.0));
                 }
             }
         }

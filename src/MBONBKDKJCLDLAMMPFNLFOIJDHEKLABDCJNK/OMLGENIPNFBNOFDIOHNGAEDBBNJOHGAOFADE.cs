@@ -50,7 +50,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 		/// </summary>
 		internal virtual void AJLGMPFBIOCLBCGECFGBIIGPLCAPDBPGPHLI(Graphics graphics, Rectangle bounds, Font font, Color color, int mode)
 		{
-			HEOLAGHDBICFFLGMMMFJEEPKJGICCGAKOODE.FEPEFHDNHBIHJIDEKFPDODBCDILABLMJHIII(Description, Weight, graphics, bounds, font, color, mode);
+			ColorPaintHelper.DrawLineSample(Description, Weight, graphics, bounds, font, color, mode);
 		}
 	}
 }

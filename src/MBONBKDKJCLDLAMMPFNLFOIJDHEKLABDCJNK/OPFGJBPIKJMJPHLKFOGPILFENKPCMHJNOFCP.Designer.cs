@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 {
     public partial class OPFGJBPIKJMJPHLKFOGPILFENKPCMHJNOFCP
-        : FIJGLPPDCKMJIFKEPFPFHCBDEJJOLLGFHMIG
+        : MyForm
     {
         protected override void Dispose(bool disposing)
         {
@@ -127,7 +127,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             this.Text = "BIM View Settings";
             this.helpProvider.SetHelpNavigator(this, System.Windows.Forms.HelpNavigator.TopicId);
             this.helpProvider.SetShowHelp(this, true);
-            this.CMLNCNACJAGDNLHDMNCPFFMFOFGCDLIOKGHG += new System.EventHandler(this.btnCancel_Click);
+            this.EscapePressed += new System.EventHandler(this.btnCancel_Click);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Dialog_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.trbTransparency)).EndInit();
             this.ResumeLayout(false);

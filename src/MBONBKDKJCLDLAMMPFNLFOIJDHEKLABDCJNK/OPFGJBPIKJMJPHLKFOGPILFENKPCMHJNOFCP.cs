@@ -7,10 +7,10 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
     /// Dialog met instellingen BIM Weergaveinstellingen
     /// </summary>
     public partial class OPFGJBPIKJMJPHLKFOGPILFENKPCMHJNOFCP
-        : FIJGLPPDCKMJIFKEPFPFHCBDEJJOLLGFHMIG
+        : MyForm
     {
         private readonly OINPFGKDGNLMFFNPDJJLOCLEOLOPHBIBLHKA transparencyTarget;
-        private readonly FDPDCFDGGMEOALECEPMBHFMNDIKFLMKLEPGB originalTransparency;
+        private readonly OptionalByte originalTransparency;
 
         private string topicID;
 
@@ -104,9 +104,9 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
         /// <summary>
         /// Geef de waarde van de invoer als instelling terug
         /// </summary>
-        public FDPDCFDGGMEOALECEPMBHFMNDIKFLMKLEPGB DMENIDKCMFHODPKLEICFDNOKGNAFKIOFICEI()
+        public OptionalByte DMENIDKCMFHODPKLEICFDNOKGNAFKIOFICEI()
         {
-            return new FDPDCFDGGMEOALECEPMBHFMNDIKFLMKLEPGB(!chkColor.Checked, GetTransparencyValue());
+            return new OptionalByte(!chkColor.Checked, GetTransparencyValue());
         }
 
         /// <summary>

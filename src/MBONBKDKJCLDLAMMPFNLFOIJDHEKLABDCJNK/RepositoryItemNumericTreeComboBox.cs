@@ -21,7 +21,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
     [UserRepositoryItem("RegisterNumericTreeComboBox")]
     public class RepositoryItemNumericTreeComboBox : LMHLFCAFAJDILBPKJMAHHCJJECGDFDEGFKPN
     {
-        private LLNAJDJMPPKABHBONNBALIHELNLMEDBEGDJH helper;
+        private EStabiNumericTextBox helper;
 
         /// <summary>
         /// Registration runs from the static constructor so the editor is known to the editor
@@ -38,7 +38,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
             // Each repository item gets its own helper, so editors sharing this item share one set
             // of limits and one current value.
-            helper = new LLNAJDJMPPKABHBONNBALIHELNLMEDBEGDJH();
+            helper = new EStabiNumericTextBox();
             // At design time MaxLength and the button style are left unchanged so the designer
             // serializes what the user set.
             if (!base.DesignMode)
@@ -547,7 +547,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             }
         }
 
-        public LLNAJDJMPPKABHBONNBALIHELNLMEDBEGDJH Helper
+        public EStabiNumericTextBox Helper
         {
             get { return helper; }
         }

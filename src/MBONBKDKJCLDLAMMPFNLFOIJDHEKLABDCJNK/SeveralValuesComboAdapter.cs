@@ -7,7 +7,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 	/// Stands in for a single-value control while several selected items disagree: a hidden
 	/// AutoComboBox is laid over the control and lists each distinct value.
 	/// </summary>
-	public abstract class SeveralValuesComboAdapter : HDHAEKPLAGJKNGAIHMFEIJBJFOIDBLOOJPFA
+	public abstract class SeveralValuesComboAdapter : DataItemBase
 	{
 		private AutoComboBox autoComboBox;
 

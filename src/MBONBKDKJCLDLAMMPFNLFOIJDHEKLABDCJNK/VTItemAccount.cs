@@ -3,7 +3,7 @@ using DevExpress.XtraTreeList;
 using Melvemex.Shared.General.TransferLayer;
 namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 {
-	public abstract class VTItemAccount : EKKECOJELJNOILIBFHGIJIGANPKCNGOEDMMN
+	public abstract class VTItemAccount : DorriZo_Interface.UiUtility.VirtualTreeItem
 	{
 		/// <summary>
 		/// Plain backing field with no validation; null is kept as it is.

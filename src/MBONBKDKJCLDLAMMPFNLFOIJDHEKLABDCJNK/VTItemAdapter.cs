@@ -32,10 +32,10 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 
 			GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(collection);
 			GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(vtItemType);
-			GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.True(vtItemType.IsSubclassOf(typeof(EKKECOJELJNOILIBFHGIJIGANPKCNGOEDMMN)));
+			GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.True(vtItemType.IsSubclassOf(typeof(DorriZo_Interface.UiUtility.VirtualTreeItem)));
 
 			// The argument checks above must pass before any state is stored; vtItemType has to
-			// derive from EKKECOJELJNOILIBFHGIJIGANPKCNGOEDMMN.
+			// derive from DorriZo_Interface.UiUtility.VirtualTreeItem.
 			dtoCollection = collection;
 			itemType = vtItemType;
 		}
@@ -44,9 +44,9 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 		/// Null until first use; both Items and Add create the list lazily, so code inside the
 		/// class should not assume it exists.
 		/// </summary>
-		protected List<EKKECOJELJNOILIBFHGIJIGANPKCNGOEDMMN> items;
+		protected List<DorriZo_Interface.UiUtility.VirtualTreeItem> items;
 
-		public List<EKKECOJELJNOILIBFHGIJIGANPKCNGOEDMMN> Items
+		public List<DorriZo_Interface.UiUtility.VirtualTreeItem> Items
 		{
 			get
 			{
@@ -54,7 +54,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 				// non-null, so the collection is never copied in and only the added items appear.
 				if (items == null)
 				{
-					items = new List<EKKECOJELJNOILIBFHGIJIGANPKCNGOEDMMN>();
+					items = new List<DorriZo_Interface.UiUtility.VirtualTreeItem>();
 					PopulateItems();
 				}
 
@@ -70,7 +70,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			}
 		}
 
-		private EKKECOJELJNOILIBFHGIJIGANPKCNGOEDMMN CreateVTItem(DTO dto)
+		private DorriZo_Interface.UiUtility.VirtualTreeItem CreateVTItem(DTO dto)
 		{
 			GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(itemType);
 
@@ -80,18 +80,18 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(paramCtor);
 
 			var vtItem = paramCtor.Invoke(new object[] { dto });
-			GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.True(vtItem is EKKECOJELJNOILIBFHGIJIGANPKCNGOEDMMN);
+			GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.True(vtItem is DorriZo_Interface.UiUtility.VirtualTreeItem);
 
-			return vtItem as EKKECOJELJNOILIBFHGIJIGANPKCNGOEDMMN;
+			return vtItem as DorriZo_Interface.UiUtility.VirtualTreeItem;
 		}
 
 		/// <summary>
 		/// Adds the dto to the list of items
 		/// </summary>
 		/// <param name="dto"></param>
-		public virtual EKKECOJELJNOILIBFHGIJIGANPKCNGOEDMMN Add(DTO dto)
+		public virtual DorriZo_Interface.UiUtility.VirtualTreeItem Add(DTO dto)
 		{
-			EKKECOJELJNOILIBFHGIJIGANPKCNGOEDMMN vtItem = null;
+			DorriZo_Interface.UiUtility.VirtualTreeItem vtItem = null;
 			{
 				// Every added DTO gets a fresh wrapper; adding the same DTO twice gives two
 				// separate items.
@@ -100,7 +100,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 
 			if (items == null)
 			{
-				items = new List<EKKECOJELJNOILIBFHGIJIGANPKCNGOEDMMN>();
+				items = new List<DorriZo_Interface.UiUtility.VirtualTreeItem>();
 			}
 
 			items.Add(vtItem);

@@ -35,6 +35,15 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
       hWnd = handle;
     }
 
+    /// <summary>The main window of the host process, as owner of modeless forms.</summary>
+    public static Win32Window Instance
+    {
+      get
+      {
+        return new Win32Window(System.Diagnostics.Process.GetCurrentProcess().MainWindowHandle);
+      }
+    }
+
     /// <summary>Returns the Win32 hWnd</summary>
     public System.IntPtr Handle
     {

@@ -1,0 +1,11 @@
+using DevExpress.XtraEditors.Controls;
+
+namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
+{
+	/// <summary>
+	/// Localizer the ExtendedTreeList makes active for the editors' texts.
+	/// </summary>
+	public class HDNMNMDOGHEHGKEPFHOPPDAMKMFIEFBHDJAI : Localizer
+	{
+	}
+}

@@ -1,0 +1,54 @@
+using System.Drawing;
+using DevExpress.XtraEditors;
+using DevExpress.XtraTreeList.Nodes;
+using MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK;
+using Xunit;
+
+namespace Tests.P3
+{
+    public class ExtendedTreeListTests
+    {
+        private class FilteredTree : ExtendedTreeList
+        {
+            public BOLBFEGJDBAOBGLFNDNOKHJGEGPBFJBAGIIB Popup;
+
+            protected override BOLBFEGJDBAOBGLFNDNOKHJGEGPBFJBAGIIB CreateColumnFilterPopup()
+            {
+                return Popup = base.CreateColumnFilterPopup();
+            }
+        }
+
+        [Fact]
+        public void ValuePickedInTheColumnFilterHidesOtherRowsAndGraysTheWayThere()
+        {
+            using (var tree = new FilteredTree { ColumnFiltering = true })
+            {
+                tree.Columns.AddField("Kind");
+                tree.Columns.AddField("Name");
+                TreeListNode panel = tree.AppendNode(new object[] { "Panel", "P1" }, null);
+                TreeListNode circuit = tree.AppendNode(new object[] { "Circuit", "C1" }, panel);
+                TreeListNode socket = tree.AppendNode(new object[] { "Socket", "S1" }, panel);
+                TreeListNode other = tree.AppendNode(new object[] { "Panel", "P2" }, null);
+
+                FilterDropDownForm dropDown = tree.Popup.LALNKHOIPKOPNMIKFCHAKBJBIDONFMHOBPLH(tree.Columns[0], new Rectangle(0, 0, 10, 10));
+                var list = (ListBoxControl)dropDown.Controls[0];
+                Assert.Equal(new[] { "Circuit", "Panel", "Socket" }, new[] { list.Items[0].ToString(), list.Items[1].ToString(), list.Items[2].ToString() });
+                Assert.Same(tree.Columns[0], tree.Popup.FilterShowingColumn);
+
+                list.SelectedIndex = 2;
+
+                Assert.Null(tree.Popup.FilterShowingColumn);
+                Assert.True(tree.ColumnFilterConditions.DJCLDGKFDGIJOFLHCAJLMIKNNDIMCHIPMMPO(tree.Columns[0]));
+                Assert.True(socket.Visible);
+                Assert.True(panel.Visible);
+                Assert.False(circuit.Visible);
+                Assert.False(other.Visible);
+                Assert.Equal(new[] { panel }, tree.FilteredVisibleNodes);
+
+                tree.ColumnFilterConditions.Clear();
+                Assert.True(other.Visible && circuit.Visible);
+                Assert.Empty(tree.FilteredVisibleNodes);
+            }
+        }
+    }
+}

@@ -1,14 +1,9 @@
-using Melvemex.Shared.General.BusinessLayer.Exceptions;
-using BCEABDCKGHGMEEFMFIODFHELABDKFKLFPDPH.HOBMMANBLCEKMFGKGPNLNABDGHMFPJDBPACF;
 using System;
 using System.Linq;
 using System.Windows.Forms;
 using Melvemex.Shared.General.UserinterfaceLayer.General;
 using MelveMex.CodeStyle.Resources;
 using Melvemex.Shared.General.PresentationLayer.General;
-using Melvemex.SystemManagement.SystemManager.BusinessService;
-using Melvemex.SystemManagement.VersionManager.BusinessEntity;
-using Melvemex.SystemManagement.SystemManager.BusinessEntity;
 using Melvemex.Shared.General.BusinessLayer.Service;
 using Melvemex.Shared.General.Exceptions;
 

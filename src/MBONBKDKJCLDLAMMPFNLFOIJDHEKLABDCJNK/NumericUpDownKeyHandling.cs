@@ -4,7 +4,6 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
     using System.ComponentModel;
     using System.Drawing;
     using System.Globalization;
-    using Melvemex.Shared.General.BusinesslLayer.General.Globalization;
 
     /// <summary>
     /// Numeric up-down that applies typed text at once: empty text becomes the minimum, and

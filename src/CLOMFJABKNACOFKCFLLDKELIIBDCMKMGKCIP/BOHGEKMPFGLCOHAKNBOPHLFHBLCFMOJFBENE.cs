@@ -35,6 +35,14 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 			return text;
 		}
 
+		/// <summary>
+		/// The text of the id, filled with the values given.
+		/// </summary>
+		public static string FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(int textId, params object[] args)
+		{
+			return string.Format(FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(textId), args);
+		}
+
 		public bool DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(int textId, ref string text)
 		{
 			text = textId.ToString(CultureInfo.InvariantCulture);

@@ -19,7 +19,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 		private System.Windows.Forms.Button uiMoveUp;
 		private System.Windows.Forms.Button uiMoveDown;
 		private System.Windows.Forms.Button btnCancel;
-		internal AIOLDCDEEIBOIDALAPJKMJBFOLNLFINJNGGF uiIncWidth;
+		internal UserControls.NumericTextBox uiIncWidth;
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.Label label4;
 		protected OHMJPLKKNMKECFGHNALLKMHNEFAGMMFEKNBC uiInnerList;
@@ -289,7 +289,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			this.btnCancel = new System.Windows.Forms.Button();
 			this.label4 = new System.Windows.Forms.Label();
 			this.uiInnerList = new OHMJPLKKNMKECFGHNALLKMHNEFAGMMFEKNBC();
-			this.uiIncWidth = new AIOLDCDEEIBOIDALAPJKMJBFOLNLFINJNGGF();
+			this.uiIncWidth = new UserControls.NumericTextBox();
 			this.SuspendLayout();
 			//
 			// label1

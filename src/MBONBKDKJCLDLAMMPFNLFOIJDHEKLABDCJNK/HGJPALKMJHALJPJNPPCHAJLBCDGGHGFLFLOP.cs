@@ -252,7 +252,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             {
                 if (ObjectForm.ShowDialog() == DialogResult.OK)
                 {
-                    var LoadPresavedDto = ObjectForm.FLPLEPPDGAMGCKGKHOHEKMDCIDKEKPNHHNKJ();
+                    var LoadPresavedDto = ObjectForm.GetDto();
                     GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(LoadPresavedDto);
 
                     var AbortColor = this.TreeListRoot.Add(LoadPresavedDto);

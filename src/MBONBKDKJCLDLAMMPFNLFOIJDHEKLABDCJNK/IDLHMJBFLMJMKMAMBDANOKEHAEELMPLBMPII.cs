@@ -27,17 +27,17 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
                 bool flag = this.Control != null;
                 if (flag)
                 {
-                    bool flag2 = this.Control is AIOLDCDEEIBOIDALAPJKMJBFOLNLFINJNGGF;
+                    bool flag2 = this.Control is UserControls.NumericTextBox;
                     if (flag2)
                     {
-                        ((this.Control as AIOLDCDEEIBOIDALAPJKMJBFOLNLFINJNGGF)).MaximumValue = this.maximumValue;
+                        ((this.Control as UserControls.NumericTextBox)).MaximumValue = this.maximumValue;
                     }
                     else
                     {
-                        bool flag3 = this.Control is CEDIKICPIELNMNOLFLIANJDIMAKLMADALNEK;
+                        bool flag3 = this.Control is DorriZo.Common.NumericComboBox;
                         if (flag3)
                         {
-                            ((this.Control as CEDIKICPIELNMNOLFLIANJDIMAKLMADALNEK)).MaximumValue = this.maximumValue;
+                            ((this.Control as DorriZo.Common.NumericComboBox)).MaximumValue = this.maximumValue;
                         }
                     }
                 }
@@ -62,17 +62,17 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
                 bool flag = this.Control != null;
                 if (flag)
                 {
-                    bool flag2 = this.Control is AIOLDCDEEIBOIDALAPJKMJBFOLNLFINJNGGF;
+                    bool flag2 = this.Control is UserControls.NumericTextBox;
                     if (flag2)
                     {
-                        ((this.Control as AIOLDCDEEIBOIDALAPJKMJBFOLNLFINJNGGF)).MinimumValue = this.minimumValue;
+                        ((this.Control as UserControls.NumericTextBox)).MinimumValue = this.minimumValue;
                     }
                     else
                     {
-                        bool flag3 = this.Control is CEDIKICPIELNMNOLFLIANJDIMAKLMADALNEK;
+                        bool flag3 = this.Control is DorriZo.Common.NumericComboBox;
                         if (flag3)
                         {
-                            ((this.Control as CEDIKICPIELNMNOLFLIANJDIMAKLMADALNEK)).MinimumValue = this.minimumValue;
+                            ((this.Control as DorriZo.Common.NumericComboBox)).MinimumValue = this.minimumValue;
                         }
                     }
                 }
@@ -96,7 +96,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
                 this.currentValue = value;
                 // Every assignment, including null, goes through the same follow-up call after the
                 // field is set.
-                this.NGANAPMNKCHBOIGBDKDPDJCANNIKMFEAEGLE();
+                this.UpdateControl();
             }
         }
 
@@ -135,7 +135,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
                     nullable = default(double?);
                 }
                 this.currentValue = nullable;
-                this.NGANAPMNKCHBOIGBDKDPDJCANNIKMFEAEGLE();
+                this.UpdateControl();
             }
         }
 
@@ -260,12 +260,12 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             // current form.
             if (valueChanged)
             {
-                object obj = this.EPKGPFALGPCIMDPFOEMDHMODOKEHHNOGPCDC(this.currentValue);
+                object obj = this.GetNewValue(this.currentValue);
                 // This cast requires the control to be of this type. With any other control,
                 // reading NumberType throws.
-                GKCMPAKMGCKPDPOPAJGFCEPFGCJJJFMBKKND numberType = (this.Control as AIOLDCDEEIBOIDALAPJKMJBFOLNLFINJNGGF).NumberType;
-                GKCMPAKMGCKPDPOPAJGFCEPFGCJJJFMBKKND selectedType = numberType;
-                GKCMPAKMGCKPDPOPAJGFCEPFGCJJJFMBKKND switchType = selectedType;
+                Melvemex.Shared.General.UserinterfaceLayer.General.EValidateType numberType = (this.Control as UserControls.NumericTextBox).NumberType;
+                Melvemex.Shared.General.UserinterfaceLayer.General.EValidateType selectedType = numberType;
+                Melvemex.Shared.General.UserinterfaceLayer.General.EValidateType switchType = selectedType;
                 // The branch for type value 0 goes through AsInteger, so the stored value is
                 // whole. Every other type value keeps a double.
                 if (switchType == 0)
@@ -295,14 +295,14 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             }
         }
 
-        public override object EPKGPFALGPCIMDPFOEMDHMODOKEHHNOGPCDC(object originalValue)
+        public override object GetNewValue(object originalValue)
         {
             object result = originalValue;
             // The control must be of this type here as well, or reading AllowEmptyValue throws.
-            bool allowEmptyValue = (this.Control as AIOLDCDEEIBOIDALAPJKMJBFOLNLFINJNGGF).AllowEmptyValue;
-            GKCMPAKMGCKPDPOPAJGFCEPFGCJJJFMBKKND numberType = (this.Control as AIOLDCDEEIBOIDALAPJKMJBFOLNLFINJNGGF).NumberType;
-            GKCMPAKMGCKPDPOPAJGFCEPFGCJJJFMBKKND selectedType = numberType;
-            GKCMPAKMGCKPDPOPAJGFCEPFGCJJJFMBKKND switchType = selectedType;
+            bool allowEmptyValue = (this.Control as UserControls.NumericTextBox).AllowEmptyValue;
+            Melvemex.Shared.General.UserinterfaceLayer.General.EValidateType numberType = (this.Control as UserControls.NumericTextBox).NumberType;
+            Melvemex.Shared.General.UserinterfaceLayer.General.EValidateType selectedType = numberType;
+            Melvemex.Shared.General.UserinterfaceLayer.General.EValidateType switchType = selectedType;
             if (switchType == 0)
             {
                 bool valueChanged = this.ValueChanged;

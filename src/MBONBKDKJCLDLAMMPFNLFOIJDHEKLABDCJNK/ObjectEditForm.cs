@@ -175,6 +175,22 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             }
         }
 
+        /// <summary>
+        /// The manager that stores the records; derived forms give their own.
+        /// </summary>
+        protected virtual IBLObjectManager CreateObjectManager()
+        {
+            return new BLObjectManager();
+        }
+
+        /// <summary>
+        /// A new record of the kind the form edits; derived forms give their own DTO type.
+        /// </summary>
+        protected virtual DTO CreateDto()
+        {
+            return new DTO();
+        }
+
         protected virtual void InitializeData()
         {
         }
@@ -260,7 +276,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             }
             else
             {
-                (fieldComboBox as DataItemString).AJGAAJJOFAECMFADAODFIAFJMCPPHPKCGAJD(value);
+                (fieldComboBox as DataItemString).AddValue(value);
 
                 // When the combo box is visible it takes the place of the plain control in the
                 // row, copying its tab order and anchoring so the layout and tab sequence stay

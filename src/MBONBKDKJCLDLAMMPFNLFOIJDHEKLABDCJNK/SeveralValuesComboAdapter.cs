@@ -95,7 +95,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 						autoComboBox.SeparatorIndex = (Control as AutoComboBox).SeparatorIndex + 1;
 					}
 				}
-				if (JCHAINLMNGGAAIHMDDIELLPHFMGABLMCJDIK && !ContainsItem(firstValue))
+				if (AutoAddMultipleValues && !ContainsItem(firstValue))
 				{
 					autoComboBox.Items.Add(firstValue);
 				}
@@ -115,7 +115,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 				// uses it to undo a user's pick.
 				originalIndex = autoComboBox.SelectedIndex;
 			}
-			if (JCHAINLMNGGAAIHMDDIELLPHFMGABLMCJDIK && !ContainsItem(secondValue))
+			if (AutoAddMultipleValues && !ContainsItem(secondValue))
 			{
 				autoComboBox.Items.Add(secondValue);
 			}
@@ -242,7 +242,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 		/// Hides and empties the overlay, shows the control again and clears the several-values
 		/// state, so the next ShowSeveralValues rebuilds the list.
 		/// </summary>
-		public override void NGANAPMNKCHBOIGBDKDPDJCANNIKMFEAEGLE()
+		public override void UpdateControl()
 		{
 			showsSeveralValues = false;
 			if (autoComboBox != null)
@@ -258,7 +258,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 		/// Focus goes to the overlay only when it is visible and enabled, else to the base
 		/// behaviour.
 		/// </summary>
-		public override void GIIAFPPAKOMNBGEHDAAGDDDBFHLGKMLDKIPD()
+		public override void SetFocus()
 		{
 			if (autoComboBox.Visible && autoComboBox.Enabled)
 			{
@@ -266,7 +266,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			}
 			else
 			{
-				base.GIIAFPPAKOMNBGEHDAAGDDDBFHLGKMLDKIPD();
+				base.SetFocus();
 			}
 		}
 

@@ -1,4 +1,4 @@
-using AHHPIBBOPALCGIDDDHLELMCAOLOOHNBGFBAN.GHIGMMMMKONCLHIDMELNIIJEKCHNIGIDJCE;
+using RVSCBLGeneral;
 using System;
 using System.Collections.Generic;
 using System.Windows;
@@ -322,12 +322,12 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			// Values are compared as DateTime but shown as ToString text, so the display depends
 			// on the current culture's format.
 			if( value != m_date )
-				PKKFFDNNFFBOLNKJMAKMDLLHGGNKMNFKKLLK( m_date.ToString(), value.ToString() );
+				ShowSeveralValues( m_date.ToString(), value.ToString() );
 		}
 
 		public override void Reset()
 		{
-			NPFMGHCFODHHBJFOOMOLPLOJFBALLEFLNBPM( m_date.ToString() );
+			RestoreValue( m_date.ToString() );
 		}
 
 		public override void ANGCOPJHJIHDJBJHMKEOIOFCDAKEJFJLNHKN()
@@ -607,12 +607,12 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			// Plain string comparison, so it is case sensitive and a null value differs from the
 			// empty string.
 			if( value != m_string )
-				PKKFFDNNFFBOLNKJMAKMDLLHGGNKMNFKKLLK( m_string, value );
+				ShowSeveralValues( m_string, value );
 		}
 
 		public override void Reset()
 		{
-			NPFMGHCFODHHBJFOOMOLPLOJFBALLEFLNBPM( m_string );
+			RestoreValue( m_string );
 		}
 
 		public override void ANGCOPJHJIHDJBJHMKEOIOFCDAKEJFJLNHKN()

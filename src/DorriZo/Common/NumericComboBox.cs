@@ -10,7 +10,7 @@ namespace DorriZo.Common;
 [ToolboxBitmap(typeof(NumericComboBox))]
 [DesignerCategory("Code")]
 [ToolboxItem(true)]
-public class NumericComboBox : BaseComboBox
+public class NumericComboBox : MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK.AutoComboBox
 {
 	private NumericValidator validator;
 

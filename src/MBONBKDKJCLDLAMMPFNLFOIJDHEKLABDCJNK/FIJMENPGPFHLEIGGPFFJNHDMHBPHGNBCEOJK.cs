@@ -1,0 +1,10 @@
+namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
+{
+	/// <summary>
+	/// A data item bound to a control.
+	/// </summary>
+	public interface FIJMENPGPFHLEIGGPFFJNHDMHBPHGNBCEOJK
+	{
+		System.Windows.Forms.Control Control { get; }
+	}
+}

@@ -1,0 +1,9 @@
+namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
+{
+	/// <summary>
+	/// A numeric data item.
+	/// </summary>
+	public interface NGHBCEBOPOMBJPLGFINCDBGLKIAHGCGGIFMD : EDGGDPHDGFAPLAOFFMCECDPGAHEKKCIPLCKH
+	{
+	}
+}

@@ -4,7 +4,6 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK {
     using System.ComponentModel;
     using System.Windows.Forms;
     using System.Drawing.Printing;
-    using ABOABDPKNGGJOLLFNBBOPBNDIFNKHAAGENPJ;
 
     /// <summary>
     /// Modal dialog around a MonthCalendar and a text box. The selected date is always read from

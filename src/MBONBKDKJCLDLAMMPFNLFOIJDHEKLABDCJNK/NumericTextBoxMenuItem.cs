@@ -19,6 +19,11 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
         /// <summary>
         /// These are static, so every menu item shares one check image and one image list.
         /// </summary>
+        public NumericTextBoxMenuItem()
+            : base(new JCINHAMNCBPGCIDDGKPBOEOIAHFOIAGALNIM())
+        {
+        }
+
         private static System.Drawing.Image checkedImage;
         private static System.Windows.Forms.ImageList imageListWithCheckedImage;
         private static Image CheckedImage

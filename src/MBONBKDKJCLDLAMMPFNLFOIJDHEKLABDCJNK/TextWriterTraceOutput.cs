@@ -4,7 +4,6 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK {
     using System.Drawing.Printing;
     using System.Drawing;
     using System.Windows.Forms;
-    using ABOABDPKNGGJOLLFNBBOPBNDIFNKHAAGENPJ;
     
     /// <summary>
     /// Collects written text in the StringWriter buffer; Flush and Close send that buffer to a

@@ -1,0 +1,7 @@
+namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
+{
+    /// <summary>
+    /// Handler of CancellableComboBox.SelectedIndexChanging.
+    /// </summary>
+    public delegate void LHKCKBHNKOHBAIHMINIFCHINCJBHJBCGGPDB(object sender, SelectedIndexChangingEventArgs e);
+}

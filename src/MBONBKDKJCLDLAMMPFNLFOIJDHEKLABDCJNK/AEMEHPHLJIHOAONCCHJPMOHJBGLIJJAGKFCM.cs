@@ -10,7 +10,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 	/// Keyboard search and paging for a LookUpEdit; every action does nothing when the editor is
 	/// not a LookUpEdit or its data source is not an ICollection.
 	/// </summary>
-	public class AEMEHPHLJIHOAONCCHJPMOHJBGLIJJAGKFCM : CHMMBPJMHMJAJBEGPGDDGJHMMBIOKDOELCDL
+	public class AEMEHPHLJIHOAONCCHJPMOHJBGLIJJAGKFCM : SwiRaC.AutoSearchHandler
 	{
 		public AEMEHPHLJIHOAONCCHJPMOHJBGLIJJAGKFCM(PopupBaseAutoSearchEdit edit)
 			: base(edit)
@@ -31,7 +31,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 
 		private int GetCount()
 		{
-			LookUpEdit toolTipBaseAutoSearch = FBBHKHPDDPNLGJGNNMLOPMOLEHPNCPGJEHEL as LookUpEdit;
+			LookUpEdit toolTipBaseAutoSearch = editor as LookUpEdit;
 			if (toolTipBaseAutoSearch == null)
 			{
 				return 0;
@@ -48,9 +48,9 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 		/// Selects the first item whose display text starts with the search text and is not already
 		/// selected, so repeating a search steps to the next match.
 		/// </summary>
-		protected override void FHAIMPNGONBPFFBKAEALIEHNGMADMAIDALBN(string searchText, bool ignoreCase)
+		protected override void Search(string searchText, bool ignoreCase)
 		{
-			LookUpEdit toolTipBaseAutoSearch = FBBHKHPDDPNLGJGNNMLOPMOLEHPNCPGJEHEL as LookUpEdit;
+			LookUpEdit toolTipBaseAutoSearch = editor as LookUpEdit;
 			if (toolTipBaseAutoSearch == null)
 			{
 				return;
@@ -60,7 +60,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			{
 				return;
 			}
-			PBFMGBOGDMGCKJNEKDCHFGHEBDLAADJKBDJO(searchText);
+			AppendSearchText(searchText);
 			int num = -1;
 			foreach (object o in lookUpEditBaseComboDataSource)
 			{
@@ -70,7 +70,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 				{
 					object obj = GetPropertyValue(o, ((RepositoryItemLookUpEditBase)toolTipBaseAutoSearch.Properties).DisplayMember);
 					string text = (obj == null) ? string.Empty : obj.ToString();
-					if (text.StartsWith(BHGPCNDKMCOFHKPCNKELNKAJOACNOFHEBJIL, ignoreCase ? StringComparison.InvariantCultureIgnoreCase : StringComparison.InvariantCulture) && toolTipBaseAutoSearch.ItemIndex != num)
+					if (text.StartsWith(searchText, ignoreCase ? StringComparison.InvariantCultureIgnoreCase : StringComparison.InvariantCulture) && toolTipBaseAutoSearch.ItemIndex != num)
 					{
 						break;
 					}
@@ -81,9 +81,9 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			toolTipBaseAutoSearch.ItemIndex = num;
 		}
 
-		protected override void DHGGANOHCOFLGMEAAFMHPJKHHLOHIEANHOKM()
+		protected override void MoveNext()
 		{
-			LookUpEdit toolTipBaseAutoSearch = FBBHKHPDDPNLGJGNNMLOPMOLEHPNCPGJEHEL as LookUpEdit;
+			LookUpEdit toolTipBaseAutoSearch = editor as LookUpEdit;
 			if (toolTipBaseAutoSearch == null)
 			{
 				return;
@@ -94,9 +94,9 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			}
 		}
 
-		protected override void MBKDIFKIAGKBEFFDDCEMEEKEAHNLADFIGMPG()
+		protected override void MovePageDown()
 		{
-			LookUpEdit lookUpEdit = FBBHKHPDDPNLGJGNNMLOPMOLEHPNCPGJEHEL as LookUpEdit;
+			LookUpEdit lookUpEdit = editor as LookUpEdit;
 			if (lookUpEdit == null)
 			{
 				return;
@@ -106,9 +106,9 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			lookUpEdit.ItemIndex = Math.Min(lookUpEdit.ItemIndex + lookUpEdit.Properties.DropDownRows, GetCount() - 1);
 		}
 
-		protected override void DIPOAOJIHGNKAJPMFLPPNHKAEGKNAMHJAMFK()
+		protected override void MovePageUp()
 		{
-			LookUpEdit toolTipBaseAutoSearch = FBBHKHPDDPNLGJGNNMLOPMOLEHPNCPGJEHEL as LookUpEdit;
+			LookUpEdit toolTipBaseAutoSearch = editor as LookUpEdit;
 			if (toolTipBaseAutoSearch == null)
 			{
 				return;
@@ -117,9 +117,9 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			toolTipBaseAutoSearch.ItemIndex = Math.Max(toolTipBaseAutoSearch.ItemIndex - toolTipBaseAutoSearch.Properties.DropDownRows, 0);
 		}
 
-		protected override void GIIHHLJHNCPNDJIKDPHEOMOFFMKMPHAEOPLM()
+		protected override void MovePrevious()
 		{
-			LookUpEdit toolTipBaseAutoSearch = FBBHKHPDDPNLGJGNNMLOPMOLEHPNCPGJEHEL as LookUpEdit;
+			LookUpEdit toolTipBaseAutoSearch = editor as LookUpEdit;
 			if (toolTipBaseAutoSearch == null)
 			{
 				return;

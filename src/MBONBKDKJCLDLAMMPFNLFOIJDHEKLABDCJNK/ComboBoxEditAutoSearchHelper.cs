@@ -8,25 +8,25 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
     /// Maps type-ahead and key paging onto a DevExpress ComboBoxEdit; each override returns doing
     /// nothing when the editor is not a ComboBoxEdit.
     /// </summary>
-    public class ComboBoxEditAutoSearchHelper : CHMMBPJMHMJAJBEGPGDDGJHMMBIOKDOELCDL
+    public class ComboBoxEditAutoSearchHelper : SwiRaC.AutoSearchHandler
     {
         public ComboBoxEditAutoSearchHelper(PopupBaseAutoSearchEdit popupEdit) : base(popupEdit)
         {
         }
 
-        protected override void FHAIMPNGONBPFFBKAEALIEHNGMADMAIDALBN(
+        protected override void Search(
       string searchText,
       bool ignoreCase)
         {
-            var comboBoxEdit = FBBHKHPDDPNLGJGNNMLOPMOLEHPNCPGJEHEL as ComboBoxEdit;
+            var comboBoxEdit = editor as ComboBoxEdit;
             if (comboBoxEdit == null)
                 return;
             // In Standard style the editor text is used as the search text; in other styles the
             // typed text is handed to the base helper.
             if (comboBoxEdit.Properties.TextEditStyle == TextEditStyles.Standard)
-                BHGPCNDKMCOFHKPCNKELNKAJOACNOFHEBJIL = FBBHKHPDDPNLGJGNNMLOPMOLEHPNCPGJEHEL.Text;
+                searchText = editor.Text;
             else
-                PBFMGBOGDMGCKJNEKDCHFGHEBDLAADJKBDJO(searchText);
+                AppendSearchText(searchText);
             // -1 means no match yet; the selection stays as it was when nothing matches.
             var num = -1;
             // The loop keeps going past a match that is already selected, so a repeated prefix
@@ -37,7 +37,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
                 {
                     // IndexOf gives the first equal item, so duplicate items all map to the first
                     // of them.
-                    if (obj.ToString().StartsWith(BHGPCNDKMCOFHKPCNKELNKAJOACNOFHEBJIL, ignoreCase ? StringComparison.InvariantCultureIgnoreCase : StringComparison.InvariantCulture))
+                    if (obj.ToString().StartsWith(searchText, ignoreCase ? StringComparison.InvariantCultureIgnoreCase : StringComparison.InvariantCulture))
                         num = comboBoxEdit.Properties.Items.IndexOf(obj);
                     // With items "Lamp", "Light" and "Lamp" selected, typing "L" stops on "Light".
                     if (num >= 0 && comboBoxEdit.SelectedIndex != num)
@@ -52,9 +52,9 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
         /// <summary>
         /// Selects the next one.
         /// </summary>
-        protected override void DHGGANOHCOFLGMEAAFMHPJKHHLOHIEANHOKM()
+        protected override void MoveNext()
         {
-            var comboBoxEdit = FBBHKHPDDPNLGJGNNMLOPMOLEHPNCPGJEHEL as ComboBoxEdit;
+            var comboBoxEdit = editor as ComboBoxEdit;
             if (comboBoxEdit == null)
                 return;
             // The upper bound check keeps the index at Count - 1; the last item stays selected.
@@ -65,9 +65,9 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
         /// <summary>
         /// Moves the selection one page down.
         /// </summary>
-        protected override void MBKDIFKIAGKBEFFDDCEMEEKEAHNLADFIGMPG()
+        protected override void MovePageDown()
         {
-            var comboBoxEdit = FBBHKHPDDPNLGJGNNMLOPMOLEHPNCPGJEHEL as ComboBoxEdit;
+            var comboBoxEdit = editor as ComboBoxEdit;
             if (comboBoxEdit == null)
                 return;
             // With DropDownRows 7 and 20 items, index 15 moves to 19 and not 22.
@@ -77,9 +77,9 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
         /// <summary>
         /// Moves the selection one page up.
         /// </summary>
-        protected override void DIPOAOJIHGNKAJPMFLPPNHKAEGKNAMHJAMFK()
+        protected override void MovePageUp()
         {
-            var comboBoxEdit = FBBHKHPDDPNLGJGNNMLOPMOLEHPNCPGJEHEL as ComboBoxEdit;
+            var comboBoxEdit = editor as ComboBoxEdit;
             if (comboBoxEdit == null)
                 return;
             // With DropDownRows 7, index 3 moves to 0; the clamp keeps the index from going below
@@ -90,9 +90,9 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
         /// <summary>
         /// Selects the previous one.
         /// </summary>
-        protected override void GIIHHLJHNCPNDJIKDPHEOMOFFMKMPHAEOPLM()
+        protected override void MovePrevious()
         {
-            var comboBoxEdit = FBBHKHPDDPNLGJGNNMLOPMOLEHPNCPGJEHEL as ComboBoxEdit;
+            var comboBoxEdit = editor as ComboBoxEdit;
             if (comboBoxEdit == null)
                 return;
             // Index 0 and no selection (-1) both stay where they are.

@@ -162,11 +162,11 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			{
 				if (ByLayer)
 				{
-					base.Items.Add(new ImageComboBoxItem((object)LBMMHFGBNICLKFBGAFCHJNOBLKKEFKJOODGI.Instance.ByLayer));
+					base.Items.Add(new ImageComboBoxItem((object)DRAVEVIO.SrcDotNet.CAD.SAcadColors.Instance.ByLayer));
 				}
 				if (ByBlock)
 				{
-					base.Items.Add(new ImageComboBoxItem((object)LBMMHFGBNICLKFBGAFCHJNOBLKKEFKJOODGI.Instance.ByBlock));
+					base.Items.Add(new ImageComboBoxItem((object)DRAVEVIO.SrcDotNet.CAD.SAcadColors.Instance.ByBlock));
 				}
 				// The early return keeps the special entries already added while skipping the
 				// standard colours.
@@ -174,9 +174,9 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 				{
 					return;
 				}
-				for (int i = 0; i < LBMMHFGBNICLKFBGAFCHJNOBLKKEFKJOODGI.Instance.DirectAcadColors.Count; i++)
+				for (int i = 0; i < DRAVEVIO.SrcDotNet.CAD.SAcadColors.Instance.DirectAcadColors.Count; i++)
 				{
-					base.Items.Add(new ImageComboBoxItem((object)LBMMHFGBNICLKFBGAFCHJNOBLKKEFKJOODGI.Instance.DirectAcadColors[i]));
+					base.Items.Add(new ImageComboBoxItem((object)DRAVEVIO.SrcDotNet.CAD.SAcadColors.Instance.DirectAcadColors[i]));
 				}
 			}
 		}
@@ -185,13 +185,13 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 		/// The match is by AcadColorNumber, and the first matching entry wins. With no match, or
 		/// while the item has no owning editor, the selection stays as it was.
 		/// </summary>
-		public void SelectColor(GJPMAILJBJDHGJHKILNGFGIAMBKMMLPMACDP color)
+		public void SelectColor(DRAVEVIO.SrcDotNet.CAD.AcadColorBase color)
 		{
 			if (base.OwnerEdit != null)
 			{
 				for (int i = 0; i < base.Items.Count; i++)
 				{
-					if ((base.Items[i].Value as GJPMAILJBJDHGJHKILNGFGIAMBKMMLPMACDP).AcadColorNumber == color.AcadColorNumber)
+					if ((base.Items[i].Value as DRAVEVIO.SrcDotNet.CAD.AcadColorBase).AcadColorNumber == color.AcadColorNumber)
 					{
 						base.OwnerEdit.SelectedIndex = i;
 						break;
@@ -208,7 +208,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 				ImageComboBoxItem item = e.Item as ImageComboBoxItem;
 				if (item != null)
 				{
-					GJPMAILJBJDHGJHKILNGFGIAMBKMMLPMACDP color = item.Value as GJPMAILJBJDHGJHKILNGFGIAMBKMMLPMACDP;
+					DRAVEVIO.SrcDotNet.CAD.AcadColorBase color = item.Value as DRAVEVIO.SrcDotNet.CAD.AcadColorBase;
 					if (color != null)
 					{
 						Rectangle bounds = e.Bounds;
@@ -275,9 +275,9 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 		private void FillItems()
 		{
 			((IList)base.Items).Clear();
-			for (int i = 0; i < LBMMHFGBNICLKFBGAFCHJNOBLKKEFKJOODGI.Instance.DalvaDorAcadColors.Count; i++)
+			for (int i = 0; i < DRAVEVIO.SrcDotNet.CAD.SAcadColors.Instance.DalvaDorAcadColors.Count; i++)
 			{
-				base.Items.Add(new ImageComboBoxItem((object)LBMMHFGBNICLKFBGAFCHJNOBLKKEFKJOODGI.Instance.DalvaDorAcadColors[i]));
+				base.Items.Add(new ImageComboBoxItem((object)DRAVEVIO.SrcDotNet.CAD.SAcadColors.Instance.DalvaDorAcadColors[i]));
 			}
 		}
 
@@ -312,7 +312,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 				{
 					ColorPaintHelper.DrawSelection(info.Graphics, info.ViewInfo.Bounds);
 				}
-				GJPMAILJBJDHGJHKILNGFGIAMBKMMLPMACDP color = viewInfo.EditValue as GJPMAILJBJDHGJHKILNGFGIAMBKMMLPMACDP;
+				DRAVEVIO.SrcDotNet.CAD.AcadColorBase color = viewInfo.EditValue as DRAVEVIO.SrcDotNet.CAD.AcadColorBase;
 				if (color != null)
 				{
 					Rectangle bounds = info.ViewInfo.Bounds;
@@ -383,11 +383,11 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			// The key handler runs only when the base editor left the key unhandled.
 			if (!e.Handled && keyHandler != null)
 			{
-				keyHandler.ENJAEGLEGCMFDFIAMLDCJFDGLFEJKJFECIMG(e, true);
+				keyHandler.HandleKeyDown(e, true);
 			}
 		}
 
-		public void SelectColor(GJPMAILJBJDHGJHKILNGFGIAMBKMMLPMACDP color)
+		public void SelectColor(DRAVEVIO.SrcDotNet.CAD.AcadColorBase color)
 		{
 			Properties.SelectColor(color);
 		}
@@ -430,11 +430,11 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			base.OnKeyUp(e);
 			if (!e.Handled && keyHandler != null)
 			{
-				keyHandler.ENJAEGLEGCMFDFIAMLDCJFDGLFEJKJFECIMG(e, true);
+				keyHandler.HandleKeyDown(e, true);
 			}
 		}
 
-		public void SelectColor(GJPMAILJBJDHGJHKILNGFGIAMBKMMLPMACDP color)
+		public void SelectColor(DRAVEVIO.SrcDotNet.CAD.AcadColorBase color)
 		{
 			Properties.SelectColor(color);
 		}

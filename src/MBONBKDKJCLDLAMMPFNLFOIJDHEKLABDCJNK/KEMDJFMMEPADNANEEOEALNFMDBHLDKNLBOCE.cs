@@ -1,0 +1,31 @@
+using DevExpress.XtraTreeList.Columns;
+
+namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
+{
+	/// <summary>
+	/// A column of the column chooser: a tree list column, shown or hidden.
+	/// </summary>
+	public class KEMDJFMMEPADNANEEOEALNFMDBHLDKNLBOCE
+	{
+		private readonly TreeListColumn column;
+
+		public KEMDJFMMEPADNANEEOEALNFMDBHLDKNLBOCE(TreeListColumn column)
+		{
+			this.column = column;
+		}
+
+		/// <summary>The tree list column.</summary>
+		public TreeListColumn HMJCDEFKDHFGJCELILDCOADIIDIELLEKNJBI()
+		{
+			return column;
+		}
+
+		public bool Visible => column.Visible;
+
+		/// <summary>Shows or hides the column.</summary>
+		public void DMGPDKCKLOMENKCFAKDLCOILOMHHDLBBOLNI(bool visible)
+		{
+			column.Visible = visible;
+		}
+	}
+}

@@ -600,7 +600,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             get
             {
                 if (
-                    transparency.MHEJGDKHAEPGELGGNHHKKFDKMAPNOGJAKJPH ==
+                    transparency.HasValue ==
                         false ||
                     transparency.Value > 255
                 )

@@ -51,7 +51,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
         private void SetInputData()
         {
             // The checkbox shows the inverse of the setting's flag, and line 100 inverts it back.
-            chkColor.Checked = !originalTransparency.MHEJGDKHAEPGELGGNHHKKFDKMAPNOGJAKJPH;
+            chkColor.Checked = !originalTransparency.HasValue;
 
             // The event handlers are already wired by InitializeComponent, so setting Checked and
             // Value here fires Preview. The target then gets the round-tripped value as soon as

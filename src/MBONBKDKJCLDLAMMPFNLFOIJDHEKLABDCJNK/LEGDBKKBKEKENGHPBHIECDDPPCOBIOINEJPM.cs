@@ -1,0 +1,11 @@
+using System;
+
+namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
+{
+	/// <summary>
+	/// Data of DaltavoImageComboBoxDropDown.ItemSelected; the item is the drop-down's SelectedItem.
+	/// </summary>
+	public class LEGDBKKBKEKENGHPBHIECDDPPCOBIOINEJPM : EventArgs
+	{
+	}
+}

@@ -1,0 +1,10 @@
+namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
+{
+	/// <summary>
+	/// Something whose transparency can be set, such as a view's opacity setting.
+	/// </summary>
+	public interface OINPFGKDGNLMFFNPDJJLOCLEOLOPHBIBLHKA
+	{
+		OptionalByte Transparency { get; set; }
+	}
+}

@@ -11,7 +11,6 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
     using DevExpress.XtraEditors.Registrator;
     using DevExpress.XtraEditors.Repository;
     using DevExpress.XtraEditors.ViewInfo;
-    using Melvemex.Shared.General.BusinesslLayer.General.Globalization;
     using Melvemex.Shared.General.UserinterfaceLayer.General;
 
     /// <summary>
@@ -105,13 +104,13 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
                     if (!DesignMode)
                     {
                         ENumericComponentError eNumericComponentError = ENumericComponentError.eNoError;
-                        if (!Properties.helper.AFAKHAJOEEIOGJLEMHPCLCBFBEDLEABIAMID(Text, ref eNumericComponentError))
+                        if (!Properties.helper.ValidateEnteredInteger(Text, ref eNumericComponentError))
                         {
                             this.Properties.helper.ShowMessage(eNumericComponentError, this.Text);
                         }
                         else if (!string.IsNullOrEmpty(this.Text))
                         {
-                            this.Properties.helper.FGAPMFKGLCPEAOMFDIONEEHLFMMDJKFFHJCJ(this.Text);
+                            this.Properties.helper.SetDoubleValue(this.Text);
                         }
                     }
 
@@ -123,11 +122,11 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
                 set
                 {
                     ENumericComponentError eNumericComponentError = ENumericComponentError.eNoError;
-                    string text = BCNNIJGDFBHJFNHMGDGKBNBNBDKLNLBBDKIE.IKENGCDHDKOPJMKJBLDPDBEADACMOMKKNFFJ(value);
-                    if (this.Properties.helper.AFAKHAJOEEIOGJLEMHPCLCBFBEDLEABIAMID(text, ref eNumericComponentError))
+                    string text = NumberFormatter.FormatDouble(value);
+                    if (this.Properties.helper.ValidateEnteredInteger(text, ref eNumericComponentError))
                     {
                         base.Text = text;
-                        this.Properties.helper.FGAPMFKGLCPEAOMFDIONEEHLFMMDJKFFHJCJ(text);
+                        this.Properties.helper.SetDoubleValue(text);
                     }
                 }
             }
@@ -149,20 +148,20 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
                     if (!DesignMode)
                     {
                         ENumericComponentError eNumericComponentError = ENumericComponentError.eNoError;
-                        if (!Properties.helper.AFAKHAJOEEIOGJLEMHPCLCBFBEDLEABIAMID(Text, ref eNumericComponentError))
+                        if (!Properties.helper.ValidateEnteredInteger(Text, ref eNumericComponentError))
                         {
                             this.Properties.helper.ShowMessage(eNumericComponentError, this.Text);
                         }
                         else if (!string.IsNullOrEmpty(this.Text))
                         {
-                            this.Properties.helper.AMDCFJEHKEACCFGHMANADEHCCKMICFEJOPHI(this.Text);
+                            this.Properties.helper.SetIntegerValue(this.Text);
                         }
                         else
                         {
                             // Example: a minimum of -5 gives 0 and a minimum of 3 gives 3.
                             // Convert.ToInt32 throws when the minimum is above the int range.
                             int num = Convert.ToInt32(Math.Max(MinimumValue, 0.0));
-                            this.Properties.helper.AMDCFJEHKEACCFGHMANADEHCCKMICFEJOPHI(num.ToString());
+                            this.Properties.helper.SetIntegerValue(num.ToString());
                         }
                     }
 
@@ -174,11 +173,11 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
                 set
                 {
                     ENumericComponentError eNumericComponentError = ENumericComponentError.eNoError;
-                    string str = BCNNIJGDFBHJFNHMGDGKBNBNBDKLNLBBDKIE.GPMNOKPFCDPOHAFAMGFJALLLCKCKEDDBPPAE(value);
-                    if (this.Properties.helper.AFAKHAJOEEIOGJLEMHPCLCBFBEDLEABIAMID(str, ref eNumericComponentError))
+                    string str = NumberFormatter.FormatInteger(value);
+                    if (this.Properties.helper.ValidateEnteredInteger(str, ref eNumericComponentError))
                     {
                         base.Text = str;
-                        this.Properties.helper.AMDCFJEHKEACCFGHMANADEHCCKMICFEJOPHI(str);
+                        this.Properties.helper.SetIntegerValue(str);
                     }
                 }
             }
@@ -294,7 +293,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
                 set
                 {
                     ENumericComponentError eNumericComponentError = ENumericComponentError.eNoError;
-                    if (Properties.helper.AFAKHAJOEEIOGJLEMHPCLCBFBEDLEABIAMID(value, ref eNumericComponentError))
+                    if (Properties.helper.ValidateEnteredInteger(value, ref eNumericComponentError))
                     {
                         base.Text = value;
                         return;
@@ -313,7 +312,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
                 get
                 {
                     ENumericComponentError eNumericComponentError = ENumericComponentError.eNoError;
-                    return this.Properties.helper.AFAKHAJOEEIOGJLEMHPCLCBFBEDLEABIAMID(this.Text, ref eNumericComponentError);
+                    return this.Properties.helper.ValidateEnteredInteger(this.Text, ref eNumericComponentError);
                 }
             }
 
@@ -354,7 +353,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             {
                 if (((RepositoryItemButtonEdit)Properties).TextEditStyle == TextEditStyles.Standard)
                 {
-                    this.Properties.helper.FKHBHLDLDIMCAFJLKFIPEJHGPDIMCFDIBLBJ(a, this.SelectionStart, this.SelectionLength, this.Text);
+                    this.Properties.helper.ValidateKeyPressedInputValue(a, this.SelectionStart, this.SelectionLength, this.Text);
                 }
 
                 base.OnKeyPress(a);
@@ -376,7 +375,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 
                 var allText = this.Text;
                 ENumericComponentError eNumericComponentError = ENumericComponentError.eNoError;
-                if (!Properties.helper.AFAKHAJOEEIOGJLEMHPCLCBFBEDLEABIAMID(allText, ref eNumericComponentError))
+                if (!Properties.helper.ValidateEnteredInteger(allText, ref eNumericComponentError))
                 {
                     if (Properties.RevertOnInvalid)
                     {
@@ -410,7 +409,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
                 {
                     var clipboardText = Clipboard.GetText();
                     ENumericComponentError eNumericComponentError = ENumericComponentError.eNoError;
-                    if (Properties.helper.AFAKHAJOEEIOGJLEMHPCLCBFBEDLEABIAMID(clipboardText, ref eNumericComponentError))
+                    if (Properties.helper.ValidateEnteredInteger(clipboardText, ref eNumericComponentError))
                     {
                         base.WndProc(ref a);
                     }

@@ -1,0 +1,18 @@
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+
+namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
+{
+	/// <summary>
+	/// Combo box repository item for tree list cells, with its editor.
+	/// </summary>
+	public class LMHLFCAFAJDILBPKJMAHHCJJECGDFDEGFKPN : RepositoryItemComboBox
+	{
+		/// <summary>
+		/// The editor of the combo box repository item.
+		/// </summary>
+		public class AADDLFCCLANLEOEBGILONMGBOCJDIIDBHBGL : ComboBoxEdit
+		{
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace IBKKGGBLGENDJOEBINJGAMNOJEKGGMEKHIEM
+{
+    /// <summary>
+    /// Keyed service registry under another name: hands on to GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.ServiceLocator.
+    /// </summary>
+    public static class JCANBFLLNLENBIOMEBLDFKAFEODDFHKEEOKB
+    {
+        public static GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.ServiceLocator Instance => GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.ServiceLocator.Instance;
+    }
+}

@@ -124,7 +124,7 @@ return System.Linq.Enumerable.Any(view.GetTemplateParameterIds(), item => item.I
                 }
                 // Exactly one element must differ; with zero or several, the assert fires before
                 // SingleOrDefault is reached.
-                Assert.Equal(1, viewsWithCropBoxInverted.Count);
+                Assert.AreEqual(1, viewsWithCropBoxInverted.Count);
                 cropBoxElement = viewsWithCropBoxInverted.SingleOrDefault();
             }
             return cropBoxElement;

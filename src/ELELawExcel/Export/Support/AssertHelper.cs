@@ -1,0 +1,15 @@
+namespace ELELawExcel.Export.Support
+{
+    /// <summary>
+    /// Checks under another name: hand on to Assertions.Assert.
+    /// </summary>
+    public static class AssertHelper
+    {
+        public static class Default
+        {
+            public static void True(bool value) => Assertions.Assert.True(value);
+
+            public static void False(bool value) => Assertions.Assert.False(value);
+        }
+    }
+}

@@ -1,6 +1,6 @@
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Plumbing;
-using Melvemex.DaltavoCAD.Shared.Revit.BL.General;
+using Melvemex.MiriNor.Shared.Revit.BL.General;
 
 namespace RevitExtensions
 {

@@ -5,6 +5,7 @@ using Autodesk.Revit.DB.Structure;
 using ClientServices;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Managers;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models;
+using Melvemex.SwitchRangeConfigurator.Revit.Units;
 using Melvemex.SwitchRangeConfigurator.Shared.Constants;
 using Melvemex.SwitchRangeConfigurator.Shared.Enums;
 using SettingsServices;
@@ -21,12 +22,11 @@ namespace PlacementServices
     /// by the mounting height above the level, and per gang its cover, insert, junction box,
     /// mounting plate and floor probe, the gangs one gang pitch apart along the frame's
     /// orientation and centred on the frame. Each part's type takes the part's article data, each
-    /// instance notes which part it is, and the parts make one group.
+    /// instance notes which part it is, and the parts make one group. Lengths are millimetres in the
+    /// properties and Revit's internal unit in the model.
     /// </summary>
     public class SwitchRangePlacer : ISwitchRangePlacer
     {
-        private const double MillimetresPerFoot = 304.8;
-
         private static readonly (StringId Name, string Property)[] PartParameters =
         {
             (ApplicationParametersNames.Manufacturer, "Manufacturer"),
@@ -44,6 +44,12 @@ namespace PlacementServices
             (ApplicationParametersNames.CoverType, "CoverType"),
             (ApplicationParametersNames.Orientation, "Orientation"),
             (ApplicationParametersNames.NumberOfGangs, "NumberOfGangs"),
+            (ApplicationParametersNames.NumberOfRepresentation, "NumberOfRepresentation"),
+            (ApplicationParametersNames.StabiCADCategory, "StabiCADCategory"),
+        };
+
+        private static readonly (StringId Name, string Property)[] PartLengths =
+        {
             (ApplicationParametersNames.Width, "Width"),
             (ApplicationParametersNames.Height, "Height"),
             (ApplicationParametersNames.Depth, "Depth"),
@@ -52,8 +58,6 @@ namespace PlacementServices
             (ApplicationParametersNames.GangWidth, "GangWidth"),
             (ApplicationParametersNames.GangHeight, "GangHeight"),
             (ApplicationParametersNames.RoundingGang, "RoundingGang"),
-            (ApplicationParametersNames.NumberOfRepresentation, "NumberOfRepresentation"),
-            (ApplicationParametersNames.StabiCADCategory, "StabiCADCategory"),
         };
 
         private readonly FamilyService familyService;
@@ -82,13 +86,13 @@ namespace PlacementServices
             {
                 Level level = layerService.GetLevel(document);
                 FrameProperties frame = properties.FrameProperties;
-                XYZ origin = new XYZ(properties.X, properties.Y, properties.Z + (level?.Elevation ?? 0) + (properties.MountingHeight ?? 0) / MillimetresPerFoot);
+                XYZ origin = new XYZ(properties.X, properties.Y, properties.Z + (level?.Elevation ?? 0) + UnitConversion.ToInternalUnits(properties.MountingHeight ?? 0));
                 placed.Clear();
                 if (PlacePart(frame, frame.FamilyName, frame.FamilySymbolName, origin, level) == null)
                 {
                     return;
                 }
-                XYZ pitch = (frame.Orientation == ElementOrientations.Vertical ? -XYZ.BasisZ : XYZ.BasisX) * (frame.FrameGangWidthThickness / MillimetresPerFoot);
+                XYZ pitch = (frame.Orientation == ElementOrientations.Vertical ? -XYZ.BasisZ : XYZ.BasisX) * UnitConversion.ToInternalUnits(frame.FrameGangWidthThickness);
                 var gangs = properties.FunctionGroupProperties.OrderBy(gang => gang.GangNumber).ToList();
                 for (int i = 0; i < gangs.Count; i++)
                 {
@@ -140,6 +144,12 @@ namespace PlacementServices
             foreach (var parameter in PartParameters)
             {
                 sharedParameterService.Set(symbol, parameter.Name, part.GetType().GetProperty(parameter.Property)?.GetValue(part));
+            }
+            // Lengths go into Revit's internal unit.
+            foreach (var length in PartLengths)
+            {
+                object value = part.GetType().GetProperty(length.Property)?.GetValue(part);
+                sharedParameterService.Set(symbol, length.Name, value == null ? null : (object)UnitConversion.ToInternalUnits(System.Convert.ToDouble(value)));
             }
             FamilyInstance instance = document.Create.NewFamilyInstance(point, symbol, level, StructuralType.NonStructural);
             SwitchRangeServices.SwitchRangePartMatcher.SetPart(instance, part.GetType().Name);

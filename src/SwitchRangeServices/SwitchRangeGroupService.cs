@@ -7,7 +7,7 @@ using GLOBALAPI.ELECTRODOMAIN.BL;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.FamilySymbols;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Handling.FamilyConfiguration;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models;
-using Melvemex.SwitchRangeConfigurator.Shared.Constants;
+using Melvemex.SwitchRangeConfigurator.Revit.Units;
 using SwitchRangeModels;
 
 namespace SwitchRangeServices
@@ -82,8 +82,6 @@ namespace SwitchRangeServices
     /// </summary>
     public class SwitchRangePropertiesProvider : IPropertiesProvider
     {
-        private const double MillimetresPerFoot = 304.8;
-
         public SwitchRangeGroupProperties GetProperties(SwitchRangeGroup switchRangeGroup)
         {
             FamilyInstance frame = switchRangeGroup.FrameFamilyInstance.FamilyInstance;
@@ -97,7 +95,7 @@ namespace SwitchRangeServices
                 gangs.Add(new FunctionGroupProperties(new CoverProperties(new CoverFamilySymbol(covers[i].FamilyInstance.Symbol), covers[i], false), insert, null, null, null) { GangNumber = i });
             }
             double levelElevation = (frame.Document.GetElement(frame.LevelId) as Level)?.Elevation ?? 0;
-            double mountingHeight = (((LocationPoint)frame.Location).Point.Z - levelElevation) * MillimetresPerFoot;
+            double mountingHeight = UnitConversion.FromInternalUnits(((LocationPoint)frame.Location).Point.Z - levelElevation);
             return new SwitchRangeGroupProperties(frameProperties, gangs, mountingHeight, frame.Host != null);
         }
 

@@ -1,6 +1,7 @@
 using System;
 using Autodesk.Revit.DB;
 using Melvemex.SwitchRangeConfigurator.Shared.Constants;
+using Melvemex.SwitchRangeConfigurator.Revit.Units;
 using Melvemex.SwitchRangeConfigurator.Shared.Enums;
 
 namespace Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.FamilySymbols
@@ -35,6 +36,11 @@ namespace Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.FamilySymbols
 
         protected double Number(StringId name) => FamilySymbol.LookupParameter(name.Text)?.AsDouble() ?? 0;
 
+        /// <summary>
+        /// A length, from Revit's internal unit into millimetres.
+        /// </summary>
+        protected double Length(StringId name) => UnitConversion.FromInternalUnits(Number(name));
+
         protected int Integer(StringId name) => FamilySymbol.LookupParameter(name.Text)?.AsInteger() ?? 0;
     }
 
@@ -47,14 +53,14 @@ namespace Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.FamilySymbols
         public string GetFrameType() => Text(ApplicationParametersNames.FrameType);
         public Material GetMaterial() => FamilySymbol.Document?.GetElement(FamilySymbol.LookupParameter(ApplicationParametersNames.Material.Text)?.AsElementId() ?? ElementId.InvalidElementId) as Material;
         public int GetNumberOfGangs() => Integer(ApplicationParametersNames.NumberOfGangs);
-        public double GetWidth() => Number(ApplicationParametersNames.Width);
-        public double GetHeight() => Number(ApplicationParametersNames.Height);
-        public double GetDepth() => Number(ApplicationParametersNames.Depth);
-        public double GetThickness() => Number(ApplicationParametersNames.Thickness);
-        public double GetRoundingRadius() => Number(ApplicationParametersNames.RoundingRadius);
-        public double GetGangWidth() => Number(ApplicationParametersNames.GangWidth);
-        public double GetGangHeight() => Number(ApplicationParametersNames.GangHeight);
-        public double GetRoundingGang() => Number(ApplicationParametersNames.RoundingGang);
+        public double GetWidth() => Length(ApplicationParametersNames.Width);
+        public double GetHeight() => Length(ApplicationParametersNames.Height);
+        public double GetDepth() => Length(ApplicationParametersNames.Depth);
+        public double GetThickness() => Length(ApplicationParametersNames.Thickness);
+        public double GetRoundingRadius() => Length(ApplicationParametersNames.RoundingRadius);
+        public double GetGangWidth() => Length(ApplicationParametersNames.GangWidth);
+        public double GetGangHeight() => Length(ApplicationParametersNames.GangHeight);
+        public double GetRoundingGang() => Length(ApplicationParametersNames.RoundingGang);
     }
 
     public class JunctionBoxFamilySymbol : ArticleFamilySymbol

@@ -24,10 +24,10 @@ namespace Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Handling.FamilyC
         public string ManufacturerURL => GetManufacturerURL();
         public string ManufacturerType => GetManufacturerType();
         public string BaseFamilyVersion => GetBaseFamilyVersion();
-        public double Width => Number(ApplicationParametersNames.Width);
-        public double Height => Number(ApplicationParametersNames.Height);
-        public double Depth => Number(ApplicationParametersNames.Depth);
-        public double RoundingRadius => Number(ApplicationParametersNames.RoundingRadius);
+        public double Width => Length(ApplicationParametersNames.Width);
+        public double Height => Length(ApplicationParametersNames.Height);
+        public double Depth => Length(ApplicationParametersNames.Depth);
+        public double RoundingRadius => Length(ApplicationParametersNames.RoundingRadius);
     }
 
     /// <summary>

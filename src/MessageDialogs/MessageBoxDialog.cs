@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using MessageResources = DOLCEFKCGCGEJGGIMEADOCIGBJMAIHEEGGAN.MessageDialogs;
 
 namespace MessageDialogs
 {

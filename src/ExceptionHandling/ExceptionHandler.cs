@@ -7,9 +7,9 @@ using ErrorHandling;
 namespace ExceptionHandling
 {
     /// <summary>
-    /// Handles an exception under a policy of ErrorHandling.ErrorPolicyHandler. Without a policy the
-    /// exception is handled and not rethrown ("NoLog"). A policy given as a hidden-string id takes
-    /// its name from the add-in's config under that id.
+    /// Handles an exception under a policy of ErrorHandling.ErrorPolicyHandler. Without a policy (or
+    /// with an empty name) the exception is handled and not rethrown ("NoLog"). A policy given as a
+    /// hidden string takes its name from the add-in's config under that string.
     /// </summary>
     public static class ExceptionHandler
     {
@@ -25,6 +25,11 @@ namespace ExceptionHandling
 
         public static void Handle(string policyName, Exception exception)
         {
+            if (policyName == string.Empty)
+            {
+                Handle(exception);
+                return;
+            }
             ErrorPolicyHandler.HandleException(AppSettings.Instance[policyName] ?? policyName, exception);
         }
     }

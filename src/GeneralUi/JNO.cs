@@ -2,14 +2,14 @@ using System;
 using System.Windows.Forms; 
 using Melvemex.Shared.General;
 using Melvemex.Shared.General.UserinterfaceLayer.General;
-using ALULResources;
+using MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK;
 
 namespace GeneralUi
 {
     /// <summary>
     /// keeps form placements per form name
     /// </summary>
-    public class FormPlacementSession : FormPlacement
+    public class FormPlacementSession : JFMABPCCFPNMPOLNEPLHOKKLJPDHNMEALOGN
     {
         /// <summary>
         /// Static, so placements outlive any single form and are shared by all forms in the
@@ -48,7 +48,7 @@ namespace GeneralUi
             // Saved is cleared so a later save is recorded as a new one.
             Saved = false;
             string value = placements.get_Values(SessionName);
-            PlacementConverter.ApplyPlacement(Owner, value, LoadState, LoadPosition);
+            JFMABPCCFPNMPOLNEPLHOKKLJPDHNMEALOGN.BPPKEIAOOJIGFDPHOFDMENHIALOJHJKNJECG.MFFGFGEDLCHHLFIMKOGHKGMGJKGDDAJGMMGK(Owner, value, LoadState, LoadPosition);
             Restored = true;
         }
 
@@ -60,7 +60,7 @@ namespace GeneralUi
             {
                 // The stored value is passed in so GetPlacement can build on the existing entry.
                 string value = placements.get_Values(SessionName);
-                value = PlacementConverter.GetPlacement(Owner, value);
+                value = JFMABPCCFPNMPOLNEPLHOKKLJPDHNMEALOGN.BPPKEIAOOJIGFDPHOFDMENHIALOJHJKNJECG.CODNKFENJGADIJHJIBMIHONFFFLADHIIFFOH(Owner, value);
                 placements.set_Values(SessionName, value);
                 Saved = true;
             }

@@ -285,14 +285,14 @@ namespace SwiRaC.Controls
     /// </summary>
     public static class SortOrderMover<TItem> where TItem : SwiRaC.Controls.SortOrderMover<TItem>.SortableItem
     {
-        public static void MoveSelection(MKOCPOJNGJOBKFJFFGGMHLLGOHELCMKJONJO treeList, bool down)
+        public static void MoveSelection(MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK.ExtendedTreeList treeList, bool down)
         {
             // An empty or absent selection leaves the tree untouched.
             if (treeList.Selection == null || ((System.Collections.CollectionBase)treeList.Selection).Count == 0)
             {
                 return;
             }
-            treeList.CEDNPHOODFJEDOHFPFMEDDCJOLLMGIHMJOGP();
+            treeList.SaveSelection();
             // The selection is ordered descending when moving down and ascending when moving up,
             // so the item nearest the edge in the direction of travel is moved first.
             foreach (TItem item in SwiRaC.Controls.SortOrderMover<TItem>.GetSelectedItems(treeList, down))
@@ -301,9 +301,9 @@ namespace SwiRaC.Controls
             }
             // The data source is refreshed once, after all moves, not per item.
             treeList.RefreshDataSource();
-            treeList.PLKABHBOAGIFHGIPHBFPGNJFLKIJPEPEJDOG();
+            treeList.RestoreSelection();
         }
-        private static System.Collections.Generic.IEnumerable<TItem> GetSelectedItems(MKOCPOJNGJOBKFJFFGGMHLLGOHELCMKJONJO treeList, bool down)
+        private static System.Collections.Generic.IEnumerable<TItem> GetSelectedItems(MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK.ExtendedTreeList treeList, bool down)
         {
             System.Collections.Generic.List<TItem> items = new System.Collections.Generic.List<TItem>();
             foreach (DevExpress.XtraTreeList.Nodes.TreeListNode node in (System.Collections.CollectionBase)treeList.Selection)
@@ -317,7 +317,7 @@ namespace SwiRaC.Controls
             PFMNNBLFKKEGILDLAPLBLIKMHPHOCALIFIOC<TItem>.LGPPMCPJKOELKDJMNGJJOKIIBFLJAFMOLEMD(items, new SwiRaC.Controls.SortOrderMover<TItem>.SortOrderComparer(down));
             return items;
         }
-        private static bool MoveItem(MKOCPOJNGJOBKFJFFGGMHLLGOHELCMKJONJO treeList, bool down, TItem item)
+        private static bool MoveItem(MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK.ExtendedTreeList treeList, bool down, TItem item)
         {
             // Only a data source that is an IList of TItem can be reordered. Anything else makes
             // every move a no-op.

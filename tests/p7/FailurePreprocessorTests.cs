@@ -1,17 +1,27 @@
 using System.Collections.Generic;
 using Autodesk.Revit.DB;
 using BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE;
-using Transactions;
 using Xunit;
 
 namespace Tests.P7
 {
     /// <summary>
-    /// The failure preprocessor deletes the listed warnings of a wrapped transaction and rolls the
-    /// whole transaction back when a placed instance slipped off its host face.
+    /// The failure preprocessor deletes the listed warnings of a transaction and rolls the whole
+    /// transaction back when a placed instance slipped off its host face.
     /// </summary>
     public class FailurePreprocessorTests
     {
+        private static void Run(Document document, IFailuresPreprocessor preprocessor, System.Action action)
+        {
+            using (var transaction = new Transaction(document, "place"))
+            {
+                transaction.Start();
+                transaction.SetFailureHandlingOptions(transaction.GetFailureHandlingOptions().SetFailuresPreprocessor(preprocessor));
+                action();
+                transaction.Commit();
+            }
+        }
+
         private static FailureMessage Warning(FailureDefinitionId id) => new FailureMessage(id) { Description = "warning" };
 
         [Fact]
@@ -21,7 +31,7 @@ namespace Tests.P7
             var preprocessor = new PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC(new[] { BuiltInFailures.OverlapFailures.DuplicateInstances });
             Element element = null;
 
-            TransactionWrapper.Wrap(document, "place", preprocessor, () =>
+            Run(document, preprocessor, () =>
             {
                 element = document.Add(new Element());
                 document.PostFailure(Warning(BuiltInFailures.OverlapFailures.DuplicateInstances));
@@ -38,7 +48,7 @@ namespace Tests.P7
             var preprocessor = new PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC(new[] { BuiltInFailures.FamilyFailures.InstOutsideFaceBoundary });
             Element element = null;
 
-            TransactionWrapper.Wrap(document, "place", preprocessor, () =>
+            Run(document, preprocessor, () =>
             {
                 element = document.Add(new Element());
                 document.PostFailure(Warning(BuiltInFailures.FamilyFailures.InstOutsideFaceBoundary));

@@ -9,7 +9,7 @@ using DevExpress.XtraEditors.Controls;
 
 namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 {
-	public class ColumnsCheckBox : FIJGLPPDCKMJIFKEPFPFHCBDEJJOLLGFHMIG
+	public class ColumnsCheckBox : MyForm
 	{
 		protected NJICOFIIFGIEEGGAINANLBHPLEHONGAENHGE columns;
 		private System.Windows.Forms.ToolTip toolTip1;
@@ -19,7 +19,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 		private System.Windows.Forms.Button uiMoveUp;
 		private System.Windows.Forms.Button uiMoveDown;
 		private System.Windows.Forms.Button btnCancel;
-		internal AIOLDCDEEIBOIDALAPJKMJBFOLNLFINJNGGF uiIncWidth;
+		internal UserControls.NumericTextBox uiIncWidth;
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.Label label4;
 		protected OHMJPLKKNMKECFGHNALLKMHNEFAGMMFEKNBC uiInnerList;
@@ -62,7 +62,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			// away.
 			columns = source;
 			ArrayList list = new ArrayList();
-			FBMMOFLLKJPOMIHFCFCIJLOGHBFAHNONDIME comparer = new FBMMOFLLKJPOMIHFCFCIJLOGHBFAHNONDIME();
+			VisibleIndexComparer comparer = new VisibleIndexComparer();
 			for (int i = 0; i < source.LNKHEHJMMIILDNNDBDELMKCKENFNLPFMNKIL(); i++)
 			{
 				KEMDJFMMEPADNANEEOEALNFMDBHLDKNLBOCE column = source.HPABOEDFODMGCNHCOPNKONBIKKBGBEFEDGII(i);
@@ -289,7 +289,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			this.btnCancel = new System.Windows.Forms.Button();
 			this.label4 = new System.Windows.Forms.Label();
 			this.uiInnerList = new OHMJPLKKNMKECFGHNALLKMHNEFAGMMFEKNBC();
-			this.uiIncWidth = new AIOLDCDEEIBOIDALAPJKMJBFOLNLFINJNGGF();
+			this.uiIncWidth = new UserControls.NumericTextBox();
 			this.SuspendLayout();
 			//
 			// label1

@@ -17,6 +17,7 @@ public class Document
     readonly List<FailureMessage> failures = new List<FailureMessage>();
     long nextId = 100000;
     FamilyManager familyManager;
+    readonly WorksetTable worksetTable = new WorksetTable();
 
     public Document(Application application = null)
     {
@@ -35,6 +36,12 @@ public class Document
     public bool IsWorkshared { get; set; }
     public bool IsModified { get; private set; }
     public bool IsModifiable => ActiveTransaction != null;
+    public IDictionary<ElementId, string> ElementOwners { get; } = new Dictionary<ElementId, string>();
+    public IDictionary<ElementId, ModelUpdatesStatus> CentralUpdates { get; } = new Dictionary<ElementId, ModelUpdatesStatus>();
+    public BindingMap ParameterBindings { get; } = new BindingMap();
+    public WorksetTable GetWorksetTable() => worksetTable;
+    public bool HasAllChangesFromCentral() => CentralUpdates.Count == 0;
+    public ModelPath GetWorksharingCentralModelPath() => ModelPathUtils.ConvertUserVisiblePathToModelPath(PathName);
     public View ActiveView { get; set; }
     public Family OwnerFamily { get; set; }
     public ProjectInfo ProjectInformation { get; set; }
@@ -77,10 +84,34 @@ public class Document
         return gone;
     }
 
+    public Family LoadFamily(Document targetDocument, IFamilyLoadOptions familyLoadOptions)
+    {
+        if (!IsFamilyDocument) throw new Exceptions.InvalidOperationException("This is not a family document.");
+        if (targetDocument.IsModifiable) throw new Exceptions.InvalidOperationException("The target document is modifiable.");
+        return FamilyLoading.Load(this, targetDocument, familyLoadOptions);
+    }
+
+    public bool LoadFamily(string filename) => LoadFamily(filename, null, out _);
+    public bool LoadFamily(string filename, out Family family) => LoadFamily(filename, null, out family);
+
+    public bool LoadFamily(string filename, IFamilyLoadOptions familyLoadOptions, out Family family)
+    {
+        RequireTransaction();
+        var source = FamilyLoading.Open(this, filename);
+        var existing = source == null ? null : Elements.OfType<Family>().FirstOrDefault(f => f.Name == source.Title);
+        family = source == null ? null : FamilyLoading.Load(source, this, familyLoadOptions);
+        return family != null && family != existing;
+    }
+
+    public Document EditFamily(Family loadedFamily)
+    {
+        if (IsModifiable) throw new Exceptions.InvalidOperationException("The document is modifiable.");
+        return FamilyLoading.Edit(loadedFamily);
+    }
+
     public void PostFailure(FailureMessage message) { RequireTransaction(); failures.Add(message); }
     public void Regenerate() => RequireTransaction();
     public Units GetUnits() => Units;
-    public void SetUnits(Units units) { RequireTransaction(); Units = units; }
 
     public bool Close() => Close(true);
     public bool Close(bool saveModified)
@@ -127,17 +158,12 @@ public class Document
 
     internal TransactionStatus Finish(Transaction transaction, int mark, bool commit)
     {
-        if (commit) UpdaterRegistry.Run(this, added, modified, deleted, changedParameters);
+        if (commit) UpdaterRegistry.Run(this, modified, changedParameters);
         if (commit && failures.Count > 0)
         {
             var accessor = new FailuresAccessor(this, failures, transaction.GetName());
             var result = transaction.GetFailureHandlingOptions().Preprocessor?.PreprocessFailures(accessor) ?? FailureProcessingResult.Continue;
-            if (result == FailureProcessingResult.Continue)
-            {
-                var args = new FailuresProcessingEventArgs(accessor);
-                Application.RaiseFailuresProcessing(args);
-                result = args.ProcessingResult;
-            }
+            if (result == FailureProcessingResult.Continue) Application.RaiseFailuresProcessing(new FailuresProcessingEventArgs(accessor));
             commit = result != FailureProcessingResult.ProceedWithRollBack && failures.All(f => f.Severity == FailureSeverity.Warning);
         }
         var changes = new DocumentChangedEventArgs(this, added.ToList(), modified.ToList(), deleted.ToList(), new List<string> { transaction.GetName() });

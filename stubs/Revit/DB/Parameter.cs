@@ -1,6 +1,5 @@
 // Stands in for Revit's API: Autodesk.Revit.DB.Parameter.
 using System;
-using System.Globalization;
 
 namespace Autodesk.Revit.DB;
 
@@ -22,8 +21,9 @@ public class Parameter
     public ElementId Id => Definition is InternalDefinition d ? new ElementId(d.BuiltInParameter) : new ElementId(Math.Abs((long)Definition.Name.GetHashCode()));
     public bool HasValue => value != null;
     internal object Value => value;
+    internal void Load(object newValue) => value = newValue;
     public DisplayUnitType DisplayUnitType { get; set; } = DisplayUnitType.DUT_UNDEFINED;
-    public ForgeTypeId GetUnitTypeId() => new ForgeTypeId("autodesk.unit:" + DisplayUnitType);
+    public ForgeTypeId GetUnitTypeId() => UnitUtils.ToUnitTypeId(DisplayUnitType);
 
     public string AsString() => StorageType == StorageType.String ? (string)value : null;
     public double AsDouble() => StorageType == StorageType.Double && value != null ? (double)value : 0.0;
@@ -32,8 +32,8 @@ public class Parameter
 
     public string AsValueString() => StorageType switch
     {
-        StorageType.Double => AsDouble().ToString(CultureInfo.CurrentCulture),
-        StorageType.Integer => AsInteger().ToString(CultureInfo.CurrentCulture),
+        StorageType.Double => AsDouble().ToString(System.Globalization.CultureInfo.CurrentCulture),
+        StorageType.Integer => AsInteger().ToString(System.Globalization.CultureInfo.CurrentCulture),
         StorageType.ElementId => Element?.Document?.GetElement(AsElementId())?.Name,
         _ => AsString()
     };
@@ -43,19 +43,12 @@ public class Parameter
     public bool Set(int newValue) => Assign(StorageType.Integer, newValue);
     public bool Set(ElementId newValue) => Assign(StorageType.ElementId, newValue);
 
-    public bool SetValueString(string text)
-    {
-        if (StorageType == StorageType.Double && double.TryParse(text, NumberStyles.Float, CultureInfo.CurrentCulture, out var d)) return Set(d);
-        if (StorageType == StorageType.Integer && int.TryParse(text, NumberStyles.Integer, CultureInfo.CurrentCulture, out var i)) return Set(i);
-        return StorageType == StorageType.String && Set(text);
-    }
-
     bool Assign(StorageType type, object newValue)
     {
         if (IsReadOnly) throw new Exceptions.InvalidOperationException("The parameter is read-only.");
         if (type != StorageType) throw new Exceptions.InvalidOperationException("The storage type of the parameter is " + StorageType + ".");
         var old = value;
-        Element?.Document?.Changed(Element, () => value = old);
+        Element?.Document?.Changed(Element, () => value = old, Id);
         value = newValue;
         return true;
     }

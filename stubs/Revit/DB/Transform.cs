@@ -14,7 +14,6 @@ public class Transform
     public XYZ BasisX { get; set; }
     public XYZ BasisY { get; set; }
     public XYZ BasisZ { get; set; }
-    public bool IsIdentity => Origin.IsZeroLength() && BasisX.IsAlmostEqualTo(XYZ.BasisX) && BasisY.IsAlmostEqualTo(XYZ.BasisY) && BasisZ.IsAlmostEqualTo(XYZ.BasisZ);
 
     public static Transform CreateTranslation(XYZ vector) => new Transform(vector, XYZ.BasisX, XYZ.BasisY, XYZ.BasisZ);
     public static Transform CreateRotation(XYZ axis, double angle) => CreateRotationAtPoint(axis, angle, XYZ.Zero);
@@ -27,6 +26,8 @@ public class Transform
         var rotation = new Transform(XYZ.Zero, Rotate(XYZ.BasisX), Rotate(XYZ.BasisY), Rotate(XYZ.BasisZ));
         return new Transform(origin.Subtract(rotation.OfVector(origin)), rotation.BasisX, rotation.BasisY, rotation.BasisZ);
     }
+
+    public Transform ScaleBasisAndOrigin(double scale) => new Transform(Origin.Multiply(scale), BasisX.Multiply(scale), BasisY.Multiply(scale), BasisZ.Multiply(scale));
 
     public XYZ OfVector(XYZ v) => BasisX.Multiply(v.X).Add(BasisY.Multiply(v.Y)).Add(BasisZ.Multiply(v.Z));
     public XYZ OfPoint(XYZ p) => Origin.Add(OfVector(p));

@@ -14,6 +14,11 @@ public class UIControlledApplication
     public const string AddInsTab = "Add-Ins";
     readonly Dictionary<string, List<RibbonPanel>> panels = new Dictionary<string, List<RibbonPanel>> { [AddInsTab] = new List<RibbonPanel>() };
 
+    // Revit keeps the full application here, out of the add-in's public reach during startup.
+    readonly UIApplication m_uiapplication;
+
+    public UIControlledApplication(UIApplication uiApplication) : this(new ControlledApplication(uiApplication.Application)) { m_uiapplication = uiApplication; }
+
     public UIControlledApplication(ControlledApplication controlledApplication)
     {
         ControlledApplication = controlledApplication;
@@ -37,6 +42,7 @@ public class UIControlledApplication
     public RibbonPanel CreateRibbonPanel(string tabName, string panelName)
     {
         if (!panels.TryGetValue(tabName, out var list)) throw new Exceptions.ArgumentException("No tab: " + tabName);
+        if (list.Any(p => p.Name == panelName)) throw new Exceptions.ArgumentException("Panel exists: " + panelName);
         var panel = new RibbonPanel(panelName);
         list.Add(panel);
         ComponentManager.Ribbon.Tabs.First(t => t.Name == tabName).Panels.Add(panel.Host);

@@ -6,7 +6,6 @@ using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Interfaces;
 using Melvemex.SwitchRangeConfigurator.Shared.Enums;
 using Melvemex.SwitchRangeConfigurator.TransferLayer;
 using Autodesk.Revit.DB;
-using static Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Functions.GeneralFunctions;
 
 namespace Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models
 {
@@ -85,8 +84,8 @@ namespace Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models
         }
 
         public CoverProperties(
-            FamilySymbol coverFamilySymbol,
-            FamilyInstance coverFamilyInstance,
+            CoverFamilySymbol coverFamilySymbol,
+            GLOBALAPI.ELECTRODOMAIN.BL.FamilyInstanceModel coverFamilyInstance,
             bool hasAnnotation,
             bool hasDefaultAnnotation = true)
         {

@@ -7,7 +7,7 @@ using Autodesk.Revit.UI;
 using Autodesk.Revit.UI.Selection;
 using Autodesk.Revit.DB.Mechanical;
 using Melvemex.Shared.StabiCAD.InterfaceLayer;
-using Melvemex.MiriNor.Shared.Revit.BL.Platform;
+using Melvemex.DaltavoCAD.Shared.Revit.BL.Platform;
 
 /// <summary>
 /// Limits interactive picking to mechanical spaces.

@@ -69,11 +69,11 @@ namespace FBCANJMDOHEDLPNNNGCMBPIOMLCCNCGECHCI
                     // starts at the client width so an empty set changes nothing.
                     for (int i = 7; i >= 0; i--)
                     {
-                        if (AOCPCABFJAADDDHIKFEFABFNEGIPDIDPNFNC[i])
+                        if (buttonVisible[i])
                         {
-                            if (leftMost > NCCOPPGIPLJACGJMONHFDOJOGLDMBAJBEPHB[i].Location.X)
+                            if (leftMost > buttons[i].Location.X)
                             {
-                                leftMost = NCCOPPGIPLJACGJMONHFDOJOGLDMBAJBEPHB[i].Location.X;
+                                leftMost = buttons[i].Location.X;
                             }
                         }
                     }

@@ -15,9 +15,13 @@ namespace Tests.P7
         [Fact]
         public void MessagesReachTheLogFile()
         {
+            // Other tests may have pointed log4net elsewhere, so the file logger sets itself up anew.
+            Type fileLogger = typeof(LogManager).Assembly.GetType("Logging.FileLogger");
+            fileLogger.GetMethod("Reset").Invoke(null, null);
+            LogManager.SetLogger((IJLogger)Activator.CreateInstance(fileLogger, true));
             string text = "p7-" + Guid.NewGuid().ToString("N");
             LogManager.Error("P7", text);
-            string file = (string)typeof(LogManager).Assembly.GetType("Logging.FileLogger").GetProperty("Filename").GetValue(null);
+            string file = (string)fileLogger.GetProperty("Filename").GetValue(null);
             using (var reader = new StreamReader(new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
             {
                 Assert.Contains(text, reader.ReadToEnd());

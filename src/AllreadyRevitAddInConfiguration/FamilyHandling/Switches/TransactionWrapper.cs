@@ -10,9 +10,9 @@ namespace AllreadyRevitAddInConfiguration.FamilyHandling.Switches
     {
         public static TransactionWrapper Instance { get; } = new TransactionWrapper();
 
-        public void Wrap(Document document, string transactionName, IFailuresPreprocessor failuresPreprocessor, Action actionTry)
+        public void Wrap(Document document, string transactionName, IFailuresPreprocessor failuresPreprocessor, Action actionTry, Action actionCatch = null, Action actionFinally = null)
         {
-            Transactions.TransactionWrapper.Wrap(document, transactionName, failuresPreprocessor, actionTry);
+            Transactions.TransactionWrapper.Wrap(document, transactionName, failuresPreprocessor, actionTry, actionCatch, actionFinally);
         }
     }
 }

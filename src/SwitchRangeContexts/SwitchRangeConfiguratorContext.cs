@@ -65,7 +65,7 @@ namespace SwitchRangeContexts
                     {
                         // The returned view model replaces the local one, so the finally block
                         // removes events from the instance the dialog handed back.
-                        mainViewModel = ServiceLocation.ServiceLocator.Instance.Resolve<AppServices.DialogService>(StringTable.Get(2206)).ShowMainDialog(mainViewModel);
+                        mainViewModel = ServiceLocation.ServiceLocator.Instance.Resolve<ClientServices.DialogService>(StringTable.Get(2206)).ShowMainDialog(mainViewModel);
                         // An error on the main view model or on any single gang skips placement
                         // entirely, even if the user confirmed.
                         if (!mainViewModel.ErrorOccurred && !mainViewModel.SwitchRangeViewModel.Items.Any((GangViewModel item) => item.ErrorOccurred))

@@ -1,3 +1,17 @@
 // Names the configurator's files give to one thing each: every alias points at the class that
 // does that job.
+global using OrientationViewModel = OrientationViewModels.ElementOrientationViewModel;
+global using IFrameOrientation = OrientationViewModels.ElementOrientationViewModel;
+global using ILocalizationServiceManager = Melvemex.FunctionLibrary.Localization.Core.ITranslationManager;
 global using ITranslationDictionary = Melvemex.FunctionLibrary.Localization.Core.ITranslationManager;
+global using ISettingManager = Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Managers.ISettingsManager;
+global using IMessageBoxService = MessageBoxes.IMessageBoxService;
+global using ReconfigGangEventArgs = Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.Events.ReconfigurationGangEventArgs;
+global using ComponentPicturesEventArgs = Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.Events.ReconfigurationGangEventArgs;
+global using ReconfigGangElementEventArgs = Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.Events.ReconfigurationGangEventArgs;
+global using ReconfigurationGangEventArgs = Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.Events.ReconfigurationGangEventArgs;
+global using ITranslationManager = Melvemex.FunctionLibrary.Localization.Core.ITranslationManager;
+global using LanguageChangedEventArgs = HHEPDGIMNLCCACBPKBBJFBMJBBDHNIMLBEIM.LanguageEventArgs;
+global using LocalizationChangedEventArgs = HHEPDGIMNLCCACBPKBBJFBMJBBDHNIMLBEIM.LocalizationEventArgs;
+global using KeyValueProvider = HHEPDGIMNLCCACBPKBBJFBMJBBDHNIMLBEIM.SwitchRangesHelper;
+global using SpoutCatalog = HHEPDGIMNLCCACBPKBBJFBMJBBDHNIMLBEIM.SwitchRangesHelper;

@@ -32,6 +32,20 @@ namespace Melvemex.Apps.PresentationFramework.Controls.HamburgerMenu
             InitializeProperties();
             InitializeCommands();
         }
+        public abstract RelayCommand AboutCommand { get; set; }
+
+        public abstract RelayCommand BIMmeSupportCommand { get; set; }
+
+        public abstract RelayCommand CommunicationChannelCommand { get; set; }
+
+        public abstract RelayCommand ContactUsCommand { get; set; }
+
+        public abstract RelayCommand DocumentationCommand { get; set; }
+
+        public abstract RelayCommand SettingsCommand { get; set; }
+
+        public abstract RelayCommand SignOutCommand { get; set; }
+
         public string AboutMenuItemText
         {
             get

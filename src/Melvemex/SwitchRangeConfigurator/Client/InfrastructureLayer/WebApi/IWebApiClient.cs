@@ -45,5 +45,9 @@ namespace Melvemex.SwitchRangeConfigurator.Client.InfrastructureLayer.WebApi
         Task<CNOFNOODDJJHPCMGCCGJMOFLBKBJNNEGICHP> GetCoverFunctionImageAsync(Functions function);
 
         Task<CNOFNOODDJJHPCMGCCGJMOFLBKBJNNEGICHP> GetFloorProbeFunctionImageAsync(Functions function);
+
+        Task<DTOCategory> GLCEEONCBKPCJGMPEHBKFHCHOBLKFNGDOCNA(FunctionCategory category);
+
+        Task<IEnumerable<DTOSpout>> GPOIICNNCIFGDPOHIFOKJMEFKNBBGGDKOGEF(int frameProductLineId);
     }
 }

@@ -11,8 +11,8 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
 {
     public partial class AboutViewModel : BaseViewModel
     {
-        private readonly SettingsServices.SettingsManager _settingsManager;
-        private readonly Translations.TranslationManager _translationManager;
+        private readonly Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Managers.SettingsManager _settingsManager;
+        private readonly Melvemex.FunctionLibrary.Localization.Core.TranslationManager _translationManager;
 
 
         /// <summary>
@@ -22,8 +22,8 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
         public AboutViewModel()
            
         {
-            _settingsManager = ServiceLocation.ServiceLocator.Instance.Resolve<SettingsServices.SettingsManager>("12084351-1C0F-49FA-A187-60F04128DB3F");
-            _translationManager = ServiceLocation.ServiceLocator.Instance.Resolve<Translations.TranslationManager>("12084351-1C0F-49FA-A187-60F04128DB3F");
+            _settingsManager = ServiceLocation.ServiceLocator.Instance.Resolve<Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Managers.SettingsManager>("12084351-1C0F-49FA-A187-60F04128DB3F");
+            _translationManager = ServiceLocation.ServiceLocator.Instance.Resolve<Melvemex.FunctionLibrary.Localization.Core.TranslationManager>("12084351-1C0F-49FA-A187-60F04128DB3F");
             LoadTranslations();
 
             OkCommand = new CommandHandling.RelayCommand(OK, null);

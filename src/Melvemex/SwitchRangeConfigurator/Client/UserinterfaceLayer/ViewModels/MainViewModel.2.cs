@@ -83,9 +83,9 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
 
             SwitchRangeViewModel.RemoveEvents();
 
-            HamburgerMenuViewModel.SignOut -= OnSignOut;
-            HamburgerMenuViewModel.SettingsLocalizationChanged -= OnSettingsLocalizationChanged;
-            HamburgerMenuViewModel.SettingsLanguageChanged -= OnSettingsLanguageChanged;
+            HamburgerMenuViewModel.SignedOut -= OnSignOut;
+            HamburgerMenuViewModel.LocalizationToolTipChanged -= OnSettingsLocalizationChanged;
+            HamburgerMenuViewModel.LanguageToolTipChanged -= OnSettingsLanguageChanged;
 
             HamburgerMenuViewModel.RemoveEvents();
         }

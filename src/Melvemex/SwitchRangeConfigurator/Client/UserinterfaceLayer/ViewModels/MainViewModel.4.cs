@@ -284,25 +284,25 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
                                         // The spout is matched on length, orientation and depth
                                         // within the current frame's product line. A missing spout
                                         // clears the slot to null, and duplicate spouts throw.
-                                        gang.Extrusions[0].CurrentSpout = SpoutCatalog.GetSpoutsByProductLineId(_currentFrame.ProductLineId).SingleOrDefault(ext => ext.ExtrusionLength == extrusion.ExtrusionLength && 
+                                        gang.Extrusions[0].CurrentSpout = SpoutCatalog.GetSpouts(_currentFrame.ProductLineId).SingleOrDefault(ext => ext.ExtrusionLength == extrusion.ExtrusionLength && 
                                                                                                           ext.ExtrusionOrientation == extrusion.ExtrusionOrientation && 
                                                                                                           ext.ExtrusionDepth == extrusion.ExtrusionDepth);
                                     }
                                     else if (string.Equals(possibleExtrusions.Key, "Ganz Rechts", StringComparison.OrdinalIgnoreCase) || possibleExtrusions.Key.StartsWith("RA -", StringComparison.OrdinalIgnoreCase))
                                     {
-                                        gang.Extrusions[1].CurrentSpout = SpoutCatalog.GetSpoutsByProductLineId(_currentFrame.ProductLineId).SingleOrDefault(ext => ext.ExtrusionLength == extrusion.ExtrusionLength && 
+                                        gang.Extrusions[1].CurrentSpout = SpoutCatalog.GetSpouts(_currentFrame.ProductLineId).SingleOrDefault(ext => ext.ExtrusionLength == extrusion.ExtrusionLength && 
                                                                                                          ext.ExtrusionOrientation == extrusion.ExtrusionOrientation && 
                                                                                                          ext.ExtrusionDepth == extrusion.ExtrusionDepth);
                                     }
                                     else if (possibleExtrusions.Key.StartsWith("LS - ", StringComparison.OrdinalIgnoreCase))
                                     {
-                                        gang.Extrusions[2].CurrentSpout = SpoutCatalog.GetSpoutsByProductLineId(_currentFrame.ProductLineId).SingleOrDefault(ext => ext.ExtrusionLength == extrusion.ExtrusionLength && 
+                                        gang.Extrusions[2].CurrentSpout = SpoutCatalog.GetSpouts(_currentFrame.ProductLineId).SingleOrDefault(ext => ext.ExtrusionLength == extrusion.ExtrusionLength && 
                                                                                                          ext.ExtrusionOrientation == extrusion.ExtrusionOrientation && 
                                                                                                          ext.ExtrusionDepth == extrusion.ExtrusionDepth);
                                     }
                                     else if (possibleExtrusions.Key.StartsWith("RS - ", StringComparison.OrdinalIgnoreCase))
                                     {
-                                        gang.Extrusions[3].CurrentSpout = SpoutCatalog.GetSpoutsByProductLineId(_currentFrame.ProductLineId).SingleOrDefault(ext => ext.ExtrusionLength == extrusion.ExtrusionLength && 
+                                        gang.Extrusions[3].CurrentSpout = SpoutCatalog.GetSpouts(_currentFrame.ProductLineId).SingleOrDefault(ext => ext.ExtrusionLength == extrusion.ExtrusionLength && 
                                                                                                          ext.ExtrusionOrientation == extrusion.ExtrusionOrientation && 
                                                                                                          ext.ExtrusionDepth == extrusion.ExtrusionDepth);
                                     }

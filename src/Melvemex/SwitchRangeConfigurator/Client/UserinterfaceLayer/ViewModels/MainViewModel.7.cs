@@ -35,9 +35,9 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
             };
             Hosting = new ObservableDictionary<bool, string> { new KeyValuePair<bool, string>(true, null), new KeyValuePair<bool, string>(false, null) };
             HamburgerMenuViewModel = new SwitchRangeHamburgerMenuViewModel();
-            HamburgerMenuViewModel.SignOut += OnSignOut;
-            HamburgerMenuViewModel.SettingsLocalizationChanged += OnSettingsLocalizationChanged;
-            HamburgerMenuViewModel.SettingsLanguageChanged += OnSettingsLanguageChanged;
+            HamburgerMenuViewModel.SignedOut += OnSignOut;
+            HamburgerMenuViewModel.LocalizationToolTipChanged += OnSettingsLocalizationChanged;
+            HamburgerMenuViewModel.LanguageToolTipChanged += OnSettingsLanguageChanged;
             InitCommands();
             LoadStrings();
             LoadConfiguration(switchRangeGroupProperties);

@@ -241,7 +241,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels 
 
         public ObservableDictionary<string, List<DTOCoverType>> GroupedCoverTypes { get; set; }
 
-        public HamburgerMenuViewModel HamburgerMenuViewModel { get; set; }
+        public SwitchRangeHamburgerMenuViewModel HamburgerMenuViewModel { get; set; }
 
         public string HelpMenuItemText {
             get => _helpMenuItemText;

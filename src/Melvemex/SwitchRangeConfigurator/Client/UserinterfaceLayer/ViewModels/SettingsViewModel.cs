@@ -8,6 +8,8 @@ using Melvemex.Apps.PresentationFramework.MVVM;
 using TranslationSystem;
 using SecureString = System.Security.SecureString;
 using ImageSource = System.Windows.Media.ImageSource;
+using SettingsManager = Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Managers.SettingsManager;
+using TranslationManager = Melvemex.FunctionLibrary.Localization.Core.TranslationManager;
 
 namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
 {

@@ -4,6 +4,7 @@ using System.IO;
 using System.Reflection;
 using System.Windows;
 using Melvemex.Apps.PresentationFramework.Controls.HamburgerMenu;
+using Melvemex.Apps.PresentationFramework.MVVM;
 using Melvemex.DataAnalytics.Transmitter.Models;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLogic.Authentication;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLogic.Contact;

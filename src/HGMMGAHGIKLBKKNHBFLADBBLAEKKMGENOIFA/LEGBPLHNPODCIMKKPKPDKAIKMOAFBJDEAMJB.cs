@@ -1,12 +1,15 @@
 using System;
+using System.Collections.Generic;
 using System.Windows;
+using System.Windows.Interop;
+using System.Windows.Media;
 using Melvemex.SharedUtilities;
 
 namespace HGMMGAHGIKLBKKNHBFLADBBLAEKKMGENOIFA
 {
     /// <summary>
-    /// Message boxes over the given window (Revit's main window), under the branded application
-    /// name.
+    /// Message boxes and windows over the given window (Revit's main window), under the branded
+    /// application name and icon.
     /// </summary>
     public class LEGBPLHNPODCIMKKPKPDKAIKMOAFBJDEAMJB : INFGEGFMFJEJIINMHHNFGNPNOGAINPNECJCG, System.Windows.Forms.IWin32Window
     {
@@ -16,6 +19,22 @@ namespace HGMMGAHGIKLBKKNHBFLADBBLAEKKMGENOIFA
         }
 
         public IntPtr Handle { get; }
+
+        public ImageSource ApplicationIcon { get; set; }
+
+        /// <summary>
+        /// The windows open at the moment.
+        /// </summary>
+        protected List<Window> DMPDDJFMKNJAABMBEPCELPLMFLJMAELPPEGC { get; } = new List<Window>();
+
+        /// <summary>
+        /// Makes the given window a child of the owner window, with the application icon.
+        /// </summary>
+        protected void JHNJHGNPAAPLGEMPHKBJHJLLKCCICKEGHDDM(Window window)
+        {
+            new WindowInteropHelper(window).Owner = Handle;
+            window.Icon = ApplicationIcon;
+        }
 
         /// <summary>
         /// The WPF button, image and result values are those of the Windows message box, so they

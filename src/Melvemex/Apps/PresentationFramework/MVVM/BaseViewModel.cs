@@ -11,12 +11,21 @@ namespace Melvemex.Apps.PresentationFramework.MVVM
     public abstract class BaseViewModel : INotifyPropertyChanged
     {
         private bool? _dialogResult;
+        private string _windowTitle;
 
         public event PropertyChangedEventHandler PropertyChanged;
 
         public virtual ImageSource ApplicationIcon => null;
 
-        public virtual string WindowTitle => null;
+        public virtual string WindowTitle
+        {
+            get => _windowTitle;
+            set
+            {
+                _windowTitle = value;
+                RaisePropertyChanged(nameof(WindowTitle));
+            }
+        }
 
         /// <summary>
         /// Set when the view model ran into an error, so the caller does not use its selection.

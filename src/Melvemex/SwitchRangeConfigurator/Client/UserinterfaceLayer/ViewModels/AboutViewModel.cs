@@ -26,14 +26,14 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
             _translationManager = ServiceLocation.ServiceLocator.Instance.Resolve<Melvemex.FunctionLibrary.Localization.Core.TranslationManager>("12084351-1C0F-49FA-A187-60F04128DB3F");
             LoadTranslations();
 
-            OkCommand = new CommandHandling.RelayCommand(OK, null);
+            OkCommand = new RelayCommand(OK, null);
 
             // The licence link is passed as a string, which is the form that OpenLink accepts.
-            OpenLicenceTermsLinkCommand = new CommandHandling.RelayCommand(() => OpenLink(LicenceTermsLinkText), null);
+            OpenLicenceTermsLinkCommand = new RelayCommand(() => OpenLink(LicenceTermsLinkText), null);
 
             // The pilot flag decides which endpoint counts as the default for the comparison
             // below.
-            string defaultEndpoint = ServiceLocation.ServiceLocator.Instance.Resolve<AppServices.AppInformation>("12084351-1C0F-49FA-A187-60F04128DB3F").IsPilot ? "https://pilot-service.example/api" : "https://configuration-service.example/api";
+            string defaultEndpoint = ServiceLocation.ServiceLocator.Instance.Resolve<Melvemex.SwitchRangeConfigurator.Client.BusinessLogicLayer.ApplicationConfiguration>("12084351-1C0F-49FA-A187-60F04128DB3F").IsPilot ? "https://pilot-service.example/api" : "https://configuration-service.example/api";
 
             // The comparison ignores case. A URL that matches the default endpoint shows as empty,
             // and any other URL is shown in full.
@@ -46,9 +46,9 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
             ServerConnectionVisibility = !string.Equals(defaultEndpoint, _settingsManager.WebApiBaseUrl, StringComparison.OrdinalIgnoreCase);
         }
 
-        public override ImageSource ApplicationIcon => Branding.BrandingResources.ApplicationIcon;
+        public override ImageSource ApplicationIcon => ApplicationIcons.ApplicationIcon;
 
-        public string ApplicationName => ServiceLocation.ServiceLocator.Instance.Resolve<AppServices.AppInformation>("12084351-1C0F-49FA-A187-60F04128DB3F").BrandingLocalizations.ForLocalization(_settingsManager.Localization).ApplicationName + "45d8e506";
+        public string ApplicationName => ServiceLocation.ServiceLocator.Instance.Resolve<Melvemex.SwitchRangeConfigurator.Client.BusinessLogicLayer.ApplicationConfiguration>("12084351-1C0F-49FA-A187-60F04128DB3F").BrandingLocalizations.ForLocalization(_settingsManager.Localization).ApplicationName + "45d8e506";
 
         public string LicenceTermsFirstPart => Licensing.LicenceTextProvider.LicenceTermsFirstPart(Assembly.GetExecutingAssembly());
 
@@ -68,7 +68,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
         {
             get
             {
-                string pilotSuffix = ServiceLocation.ServiceLocator.Instance.Resolve<AppServices.AppInformation>("12084351-1C0F-49FA-A187-60F04128DB3F").IsPilot ? " Pilot" : string.Empty;
+                string pilotSuffix = ServiceLocation.ServiceLocator.Instance.Resolve<Melvemex.SwitchRangeConfigurator.Client.BusinessLogicLayer.ApplicationConfiguration>("12084351-1C0F-49FA-A187-60F04128DB3F").IsPilot ? " Pilot" : string.Empty;
                 return "Version: " + _settingsManager.Version + pilotSuffix;
             }
         }
@@ -102,7 +102,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
                     catch (Exception ex)
                     {
                         ex.Data.Add("bdf7faca", param);
-                        ErrorLogging.Logger.LogError("baf38751", ex);
+                        Logger.LogError("baf38751", ex);
                     }
                 }
             }

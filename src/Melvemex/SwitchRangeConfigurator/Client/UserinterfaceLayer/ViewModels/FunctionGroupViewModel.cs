@@ -38,6 +38,8 @@ public class FunctionGroupViewModel : BaseViewModel
     private bool _isVisible;
     private int _rowSpan;
 
+    public RelayCommand ClearCurrentConfiguration { get; set; }
+
     /// <summary>
     /// Services are resolved from the shared container, keyed by their type names.
     /// </summary>

@@ -2,6 +2,7 @@
 
 using Melvemex.Apps.PresentationFramework.MVVM;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.SFDC;
+using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Helpers;
 using Melvemex.SwitchRangeConfigurator.Client.DependencyInjection;
 using Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.Commands;
 using Melvemex.SwitchRangeConfigurator.Shared.Constants;

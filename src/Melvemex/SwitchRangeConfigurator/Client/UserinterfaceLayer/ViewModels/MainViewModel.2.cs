@@ -396,7 +396,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
         {
             // The settings cache is cleared first so that LoadConfiguration does not reuse
             // settings from the previous content.
-            SettingsCache.Clear();
+            SettingsCache.ClearSpoutCache();
 
             Power = 0;
             var switchRangeGroupProps = SwitchRangeGroupProperties.Empty;

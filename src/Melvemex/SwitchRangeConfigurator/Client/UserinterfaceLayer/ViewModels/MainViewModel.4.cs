@@ -125,7 +125,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
             var content3 = IsFrameSelectionValid ? Task.Run(() => _webApiClient.GetFramePreviewByFrameIdAsync(CurrentFrame.Id)).Result : null;
             if(content3?.Stream != null && content3.Stream != Stream.Null)
             {
-                FramePreview = ImageHelper.CreateBitmapFromStream(content3.Stream);
+                FramePreview = ImageHelper.CreateBitmapFrame(content3.Stream);
             }
         }
 

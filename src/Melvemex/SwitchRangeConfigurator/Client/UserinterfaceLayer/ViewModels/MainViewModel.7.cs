@@ -11,6 +11,30 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
 {
     public partial class MainViewModel : BaseViewModel
     {
+        public RelayCommand<object> PreviewKeyDownCommand { get; set; }
+
+        public RelayCommand<object> OpenWebsiteCommand { get; set; }
+
+        public RelayCommand PlaceCommand { get; set; }
+
+        public RelayCommand LoadedCommand { get; set; }
+
+        public RelayCommand CancelCommand { get; set; }
+
+        public RelayCommand SeriesSelectionChanged { get; set; }
+
+        public RelayCommand ProgramSelectionChanged { get; set; }
+
+        public RelayCommand FrameTypeSelectionChanged { get; set; }
+
+        public RelayCommand CoverTypeSelectionChanged { get; set; }
+
+        public RelayCommand OrientationSelectionChanged { get; set; }
+
+        public RelayCommand NumberOfElementsSelectionChanged { get; set; }
+
+        public int NumberOfElements => SwitchRangeViewModel?.Items.Count ?? 0;
+
         /// <summary>
         /// Opens the dialog on the given switch range: the mounting height can be edited only
         /// where isMountingHeightEnabled says so, and in edit mode the range is changed, not

@@ -386,7 +386,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels 
         public ImageSource MepContentLogo {
             get {
                 var streamResourceInfo = System.Windows.Application.GetResourceStream(new Uri("/Resources/MepContent.lnk"));
-                return ApplicationIcons.CreateImageSource(streamResourceInfo?.Stream);
+                return ApplicationIcons.CreateBitmapFrame(streamResourceInfo?.Stream);
             }
         }
 

@@ -48,7 +48,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
             _isFirstApplicationRun = firstApplicationRun;
         }
 
-        public override ImageSource ApplicationIcon => Branding.BrandingProvider.ApplicationIcon;
+        public override ImageSource ApplicationIcon => ApplicationIcons.ApplicationIcon;
         public string CancelButtonText { get; private set; }
         public string ContentWarningText { get; private set; }
         public string CountryLabelText { get; private set; }
@@ -126,7 +126,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
 
         private void InitCommands()
         {
-            ProxyPasswordChangedCommand = new RelayCommand(ProxyPasswordChangedHandler, null);
+            ProxyPasswordChangedCommand = new RelayCommand<object>(ProxyPasswordChangedHandler, null);
             CancelCommand = new RelayCommand(Cancel, null);
             SaveCommand = new RelayCommand(SaveSettings, CanExecuteSaveSettings);
         }

@@ -1,6 +1,7 @@
 using Melvemex.Apps.PresentationFramework.MVVM;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Input;
 
 namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
 {
@@ -13,6 +14,8 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
         private bool _isSelected;
         private List<SubmenuViewModel> _submenuItems;
         private string _title;
+
+        public ICommand Command { get; set; }
 
         public string Icon
         {

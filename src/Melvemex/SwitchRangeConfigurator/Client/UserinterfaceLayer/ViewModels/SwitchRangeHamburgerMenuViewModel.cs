@@ -3,6 +3,8 @@ using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Windows;
+using Authentication;
+using ClientServices;
 using Melvemex.Apps.PresentationFramework.Controls.HamburgerMenu;
 using Melvemex.Apps.PresentationFramework.MVVM;
 using Melvemex.DataAnalytics.Transmitter.Models;
@@ -516,7 +518,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
             try
             {
                 // Abmeldung beim Anmeldedienst
-                DependencyContainer.Instance.Resolve<IAuthenticationService>(ProtectedStrings.Get(2206)).SignOut();
+                DependencyContainer.Instance.Resolve<IAuthenticationService>(ProtectedStrings.Get(2206)).Logout();
             }
             catch (Exception exception)
             {

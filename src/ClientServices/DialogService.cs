@@ -4,13 +4,6 @@ using Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels;
 
 namespace ClientServices
 {
-    public interface IDialogService
-    {
-        SettingsViewModel ShowSettings(bool initial);
-
-        void ShowAbout();
-    }
-
     /// <summary>
     /// The configurator's dialogs over Revit's main window: hands on to the WindowManager.
     /// </summary>

@@ -20,6 +20,6 @@ global using DelegateCommand = Melvemex.Apps.PresentationFramework.MVVM.RelayCom
 global using JunctionBoxMenuItemViewModel = Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels.NetworkJunctionMenuItemViewModel;
 global using DTOResourceInfo = JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO.CNOFNOODDJJHPCMGCCGJMOFLBKBJNNEGICHP;
 global using ApplicationIcons = HHEPDGIMNLCCACBPKBBJFBMJBBDHNIMLBEIM.ResourceHelper;
-global using ImageHelper = HHEPDGIMNLCCACBPKBBJFBMJBBDHNIMLBEIM.ResourceHelper;
 global using IApplicationInfo = Melvemex.SwitchRangeConfigurator.Client.BusinessLogicLayer.ApplicationConfiguration;
 global using IConfigurationManager = Melvemex.SwitchRangeConfigurator.Client.BusinessLogicLayer.ApplicationConfiguration;
+global using ImageHelper = Melvemex.Apps.PresentationFramework.Views.Services.ImageHelper;

@@ -26,7 +26,6 @@ namespace Melvemex.Apps.Dialogs { }
 namespace Melvemex.Apps.IoC { }
 namespace Melvemex.Apps.Localization.UserInterfaceLayer { }
 namespace Melvemex.Apps.Logging { }
-namespace Melvemex.Apps.PresentationFramework.Views.Services { }
 namespace Melvemex.Apps.Settings { }
 namespace Melvemex.SwitchRangeConfigurator.Client.AccessLayer { }
 namespace Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Commands { }

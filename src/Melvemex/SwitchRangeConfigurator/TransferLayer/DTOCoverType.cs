@@ -9,5 +9,9 @@ namespace Melvemex.SwitchRangeConfigurator.TransferLayer
         public int FrameTypeId { get; set; }
         public string Material { get; set; }
         public string Series { get; set; }
+
+        public int CoverTypeID { get; set; }
+
+        public int InitialPosition { get; set; }
     }
 }

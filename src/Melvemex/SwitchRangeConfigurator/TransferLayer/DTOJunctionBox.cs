@@ -45,5 +45,9 @@ namespace Melvemex.SwitchRangeConfigurator.TransferLayer
         public string URL { get; set; }
         public WallType WallType { get; set; }
         public string WallTypeKey { get; set; }
+
+        public int SwitchNumber { get; set; }
+
+        public decimal Normbreite { get; set; }
     }
 }

@@ -29,5 +29,11 @@ namespace Melvemex.SwitchRangeConfigurator.TransferLayer
         public decimal Width { get; set; }
         public string Series { get; set; }
         public int Slots { get; set; }
+
+        public int MountingPlateCalculateId { get; set; }
+
+        public int CrownPlateType { get; set; }
+
+        public string MountingPlateArticleNumber { get; set; }
     }
 }

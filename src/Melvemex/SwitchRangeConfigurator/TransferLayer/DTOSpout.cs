@@ -29,5 +29,11 @@ namespace Melvemex.SwitchRangeConfigurator.TransferLayer
         public string ManufacturerName { get; set; }
         public string Series { get; set; }
         public string URL { get; set; }
+
+        public decimal ExtrusionLength { get; set; }
+
+        public Shared.Enums.ElementOrientations ExtrusionOrientation { get; set; }
+
+        public decimal ExtrusionDepth { get; set; }
     }
 }

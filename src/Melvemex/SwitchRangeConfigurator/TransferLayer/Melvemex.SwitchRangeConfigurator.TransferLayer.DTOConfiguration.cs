@@ -15,5 +15,19 @@ namespace Melvemex.SwitchRangeConfigurator.TransferLayer
         public DTOMountingPlate MountingPlate { get; set; }
 
         public DTOFloorProbe FloorProbe { get; set; }
+
+        public System.Collections.Generic.List<DTOCoverType> CoverTypes { get; set; }
+
+        public int CoverTypeId { get; set; }
+
+        public string CoverTypeColour { get; set; }
+
+        public string Description { get; set; }
+
+        public string GtinModule { get; set; }
+
+        public string IdentificationDescription { get; set; }
+
+        public double Power { get; set; }
     }
 }

@@ -61,5 +61,9 @@ namespace Melvemex.SwitchRangeConfigurator.TransferLayer
         /// assigned.
         /// </summary>
         public List<DTOInsert> Inserts;
+
+        public int FloorProbeCalculateId { get; set; }
+
+        public string FloorProbeArticleNumber { get; set; }
     }
 }

@@ -73,5 +73,9 @@ namespace Melvemex.SwitchRangeConfigurator.TransferLayer
         /// contain cycles.
         /// </summary>
         public List<DTOFloorProbe> FloorProbes { get; set; }
+
+        public int InsertCalculateId { get; set; }
+
+        public string InsertArticleNumber { get; set; }
     }
 }

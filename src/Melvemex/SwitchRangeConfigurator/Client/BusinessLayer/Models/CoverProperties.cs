@@ -215,5 +215,17 @@ namespace Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models
         public string GLN { get; }
 
         public string Series { get; set; }
+
+        public int CoverTypeID { get; set; }
+
+        public string CoverTypeColour { get; set; }
+
+        public string IdentificationDescription { get; set; }
+
+        public string SwitchArticleDescription { get; set; }
+
+        public string ModuleDescription { get; set; }
+
+        public string ModuleNumber { get; set; }
     }
 }

@@ -190,5 +190,9 @@ namespace Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models
         public string BaseFamilyVersion { get; }
 
         #endregion Properties
+
+        public int FloorProbeCalculateID { get; set; }
+
+        public string ArticleNumber { get; set; }
     }
 }

@@ -121,5 +121,9 @@ namespace Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models
         /// is null, so callers never receive null.
         /// </summary>
         public string FamilySymbolName => ManufacturerArticleNumber ?? "";
+
+        public int InsertCalculateID { get; set; }
+
+        public string ArticleNumber { get; set; }
     }
 }

@@ -118,5 +118,9 @@ namespace Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models
         public List<SpoutProperties> Spouts { get; set; }
         
         #endregion
+
+        public decimal Normbreite { get; set; }
+
+        public decimal ElementDepth { get; set; }
     }
 }

@@ -214,5 +214,15 @@ namespace Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models
         public int MountingPlateId { get; }
 
         #endregion Properties
+
+        public int MountingPlateCalculateID { get; set; }
+
+        public int CrownPlateType { get; set; }
+
+        public string ArticleNumber { get; set; }
+
+        public int CoverTypeID { get; set; }
+
+        public string EnclosureModuleNumber { get; set; }
     }
 }

@@ -97,5 +97,11 @@ namespace Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models
         public string Series { get; set; }
 
         #endregion
+
+        public decimal ExtrusionLength { get; set; }
+
+        public Melvemex.SwitchRangeConfigurator.Shared.Enums.ElementOrientations ExtrusionOrientation { get; set; }
+
+        public decimal ExtrusionDepth { get; set; }
     }
 }

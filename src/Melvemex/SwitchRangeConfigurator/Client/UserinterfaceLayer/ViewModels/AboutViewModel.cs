@@ -48,7 +48,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
 
         public override ImageSource ApplicationIcon => ApplicationIcons.ApplicationIcon;
 
-        public string ApplicationName => ServiceLocation.ServiceLocator.Instance.Resolve<Melvemex.SwitchRangeConfigurator.Client.BusinessLogicLayer.ApplicationConfiguration>("12084351-1C0F-49FA-A187-60F04128DB3F").BrandingLocalizations.ForLocalization(_settingsManager.Localization).ApplicationName + "45d8e506";
+        public string ApplicationName => ServiceLocation.ServiceLocator.Instance.Resolve<Melvemex.SwitchRangeConfigurator.Client.BusinessLogicLayer.ApplicationConfiguration>("12084351-1C0F-49FA-A187-60F04128DB3F").BrandingLocalizations.GetByLocalizationKey(_settingsManager.Localization).ApplicationName + "45d8e506";
 
         public string LicenceTermsFirstPart => Licensing.LicenceTextProvider.LicenceTermsFirstPart(Assembly.GetExecutingAssembly());
 

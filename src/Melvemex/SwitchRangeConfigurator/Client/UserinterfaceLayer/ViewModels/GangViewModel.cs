@@ -44,6 +44,11 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
         #region Constructors
 
         /// <summary>
+        ///     Number of switches in the gang: its visible function groups that hold a configuration.
+        /// </summary>
+        public int SwitchCount => FunctionGroupViewModels.Count(item => item.IsVisible && item.HasConfiguration);
+
+        /// <summary>
         ///     Initializes new instance of the "GangViewModel" class.
         /// </summary>
         /// <param name="frameProductLineId"></param>

@@ -87,7 +87,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
             HamburgerMenuViewModel.LocalizationToolTipChanged -= OnSettingsLocalizationChanged;
             HamburgerMenuViewModel.LanguageToolTipChanged -= OnSettingsLanguageChanged;
 
-            HamburgerMenuViewModel.RemoveEvents();
+            HamburgerMenuViewModel.ReleaseNewsService();
         }
 
         /// <summary>
@@ -268,6 +268,10 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
                     }
 
                     coverProps.SkipPlaceInstance = exactlyMatchesWithCurrentFrame;
+                    coverProps.CoverTypeColour = functionGroupViewModel.CurrentConfiguration.CoverTypeColour;
+                    coverProps.IdentificationDescription = functionGroupViewModel.CurrentConfiguration.IdentificationDescription;
+                    coverProps.ModuleDescription = functionGroupViewModel.CurrentConfiguration.Description;
+                    coverProps.ModuleNumber = functionGroupViewModel.CurrentConfiguration.GtinModule;
 
                     // The group's possible position overrides the cover's own position only when
                     // the cover lists that position among its allowed flags.
@@ -417,10 +421,10 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
 
             if (IsFirstApplicationRun)
             {
-                HamburgerMenuViewModel.ShowModal(true);
+                HamburgerMenuViewModel.HandleDialogResult(true);
             }
 
-            HamburgerMenuViewModel.Initialization();
+            HamburgerMenuViewModel.UpdateCommunicationChannelDate();
         }
 
         /// <summary>

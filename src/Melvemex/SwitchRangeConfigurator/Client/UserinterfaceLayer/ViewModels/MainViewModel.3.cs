@@ -75,7 +75,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
             // id, crown plate type and article number; a null collection on any of these excludes
             // it.
             var dtoConfigs = allConfigurations
-                .Where(x => x.Insert != null && x.Insert.Any(insert => insert.InsertCalculateId == insertProperties.InsertCalculateID && insert.InsertArticleNumber.Equals(insertProperties.ArticleNumber)) && x.CoverTypes != null &&
+                .Where(x => x.Insert != null && x.Insert.InsertCalculateId == insertProperties.InsertCalculateID && x.Insert.InsertArticleNumber.Equals(insertProperties.ArticleNumber) && x.CoverTypes != null &&
                             x.CoverTypes.Any(coverType => coverType.CoverTypeID == coverProperties.CoverTypeID) &&
                             x.MountingPlate != null && x.MountingPlate.MountingPlateCalculateId == mountingPlateProperties.MountingPlateCalculateID && x.MountingPlate.CrownPlateType == (int)mountingPlateProperties.CrownPlateType &&
                             x.MountingPlate.MountingPlateArticleNumber.Equals(mountingPlateProperties.ArticleNumber))
@@ -95,7 +95,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
             // Same as the insert-and-mounting-plate match, with the configuration's floor probe
             // also required to agree on calculate id and article number.
             var dtoConfigs = allConfigurations
-                .Where(x => x.Insert != null && x.Insert.Any(insert => insert.InsertCalculateId == insertProperties.InsertCalculateID && insert.InsertArticleNumber.Equals(insertProperties.ArticleNumber)) && x.CoverTypes != null &&
+                .Where(x => x.Insert != null && x.Insert.InsertCalculateId == insertProperties.InsertCalculateID && x.Insert.InsertArticleNumber.Equals(insertProperties.ArticleNumber) && x.CoverTypes != null &&
                             x.CoverTypes.Any(coverType => coverType.CoverTypeID == coverProperties.CoverTypeID) &&
                             x.MountingPlate != null && x.MountingPlate.MountingPlateCalculateId == mountingPlateProperties.MountingPlateCalculateID &&
                             x.MountingPlate.CrownPlateType == (int)mountingPlateProperties.CrownPlateType &&
@@ -112,7 +112,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
 
         private List<DTOConfiguration> GetMatchedConfigurationWithInserts(List<DTOConfiguration> allConfigurations, CoverProperties coverProperties, InsertProperties insertProperties)
         {
-            var dtoConfigs = allConfigurations.Where(x => x.Insert != null && x.Insert.Any(insert => insert.InsertCalculateId == insertProperties.InsertCalculateID && insert.InsertArticleNumber.Equals(insertProperties.ArticleNumber)) && x.CoverTypes != null && x.CoverTypes.Any(coverType => coverType.CoverTypeID == coverProperties.CoverTypeID)).ToList();
+            var dtoConfigs = allConfigurations.Where(x => x.Insert != null && x.Insert.InsertCalculateId == insertProperties.InsertCalculateID && x.Insert.InsertArticleNumber.Equals(insertProperties.ArticleNumber) && x.CoverTypes != null && x.CoverTypes.Any(coverType => coverType.CoverTypeID == coverProperties.CoverTypeID)).ToList();
             if (dtoConfigs.Count > 1)
             {
                 dtoConfigs = FilterByArticleDescription(dtoConfigs, coverProperties);
@@ -136,7 +136,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
             // The mounting plate is not checked here, so configurations with any mounting plate or
             // none can match.
             var dtoConfigs = allConfigurations
-                .Where(x => x.Insert != null && x.Insert.Any(insert => insert.InsertCalculateId == insertProperties.InsertCalculateID && insert.InsertArticleNumber.Equals(insertProperties.ArticleNumber)) && x.CoverTypes != null &&
+                .Where(x => x.Insert != null && x.Insert.InsertCalculateId == insertProperties.InsertCalculateID && x.Insert.InsertArticleNumber.Equals(insertProperties.ArticleNumber) && x.CoverTypes != null &&
                             x.CoverTypes.Any(coverType => coverType.CoverTypeID == coverProperties.CoverTypeID) &&
                             x.FloorProbe != null && x.FloorProbe.FloorProbeCalculateId == floorProbeProperties.FloorProbeCalculateID &&
                             x.FloorProbe.FloorProbeArticleNumber.Equals(floorProbeProperties.ArticleNumber))
@@ -249,7 +249,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
 
                 // Saved gangs are numbered from 1 while the item index starts at 0, so gang index
                 // + 1 selects the function groups for this item.
-                var FunctionGroups = switchRangeConfiguration.FunctionGroupProperties.Where(x => x.Gang == index + 1).ToList();
+                var FunctionGroups = switchRangeConfiguration.FunctionGroupProperties.Where(x => x.GangNumber == index + 1).ToList();
                 int k;
                 // The loop stops at the shorter of the saved groups and the gang's view models, so
                 // extra saved groups are ignored and extra view models keep their state.

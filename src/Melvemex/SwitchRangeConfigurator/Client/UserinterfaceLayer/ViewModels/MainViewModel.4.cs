@@ -66,7 +66,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
 
                                 // Compares against the absolute value of Power, so a negative
                                 // stored power still matches a positive configuration power.
-                                List<DTOConfiguration> configurationsFiltered = [.. gang.Configurations.Where(configFilt => configFilt != null && configFilt.CoverTypeId == coverProperties.CoverType.Id && 
+                                List<DTOConfiguration> configurationsFiltered = [.. gang.Configurations.Where(configFilt => configFilt != null && configFilt.CoverTypeId == coverProperties.CoverTypeID && 
                                                                                                             configFilt.Description == coverProperties.ModuleDescription && configFilt.GtinModule == coverProperties.ModuleNumber && 
                                                                                                             configFilt.Power == Math.Abs(Power))];
 
@@ -75,9 +75,9 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
                                 // empty description and zero power.
                                 if (configurationsFiltered.Count == 0 && mountingPlateProperties != null)
                                 {
-                                    configurationsFiltered = [.. gang.Configurations.Where(configFilt => configFilt != null && mountingPlateProperties.EnclosureType != null &&
-                                                                                                configFilt.CoverTypeId == mountingPlateProperties.CoverType.Id && configFilt.Description == "" &&
-                                                                                                configFilt.GtinModule == mountingPlateProperties.EnclosureType.ModuleNumber && configFilt.Power == 0)];
+                                    configurationsFiltered = [.. gang.Configurations.Where(configFilt => configFilt != null && mountingPlateProperties.EnclosureModuleNumber != null &&
+                                                                                                configFilt.CoverTypeId == mountingPlateProperties.CoverTypeID && configFilt.Description == "" &&
+                                                                                                configFilt.GtinModule == mountingPlateProperties.EnclosureModuleNumber && configFilt.Power == 0)];
                                 }
 
                                 // Only a unique match is applied. Zero or several matches both
@@ -125,7 +125,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
             var content3 = IsFrameSelectionValid ? Task.Run(() => _webApiClient.GetFramePreviewByFrameIdAsync(CurrentFrame.Id)).Result : null;
             if(content3?.Stream != null && content3.Stream != Stream.Null)
             {
-                FramePreview = ImageHelper.CreateBitmapFrame(content3.Stream);
+                FramePreview = ImageHelper.CreateBitmapFromStream(content3.Stream);
             }
         }
 

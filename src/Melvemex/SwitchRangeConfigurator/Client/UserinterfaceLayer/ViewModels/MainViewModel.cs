@@ -377,7 +377,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels 
         public ImageSource ManufacturerLogo {
             get {
                 var brandingInfo = ServiceManager.Instance.Resolve<IConfigurationManager>().BrandingLocalizations
-                                                 .ForLanguage(_settingsManager.Localization);
+                                                 .GetByLocalizationKey(_settingsManager.Localization);
 
                 return brandingInfo.Logo;
             }
@@ -554,7 +554,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels 
         }
 
         public override string WindowTitle {
-            get => ServiceManager.Instance.Resolve<IConfigurationManager>().BrandingLocalizations.ForLanguage(_settingsManager.Localization).ApplicationName;
+            get => ServiceManager.Instance.Resolve<IConfigurationManager>().BrandingLocalizations.GetByLocalizationKey(_settingsManager.Localization).ApplicationName;
         }
 
         public int WindowWidth {

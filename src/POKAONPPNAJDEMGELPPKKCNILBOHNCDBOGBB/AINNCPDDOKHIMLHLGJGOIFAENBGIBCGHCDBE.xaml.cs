@@ -1,0 +1,10 @@
+namespace POKAONPPNAJDEMGELPPKKCNILBOHNCDBOGBB
+{
+    public partial class AINNCPDDOKHIMLHLGJGOIFAENBGIBCGHCDBE : DialogWindow
+    {
+        public AINNCPDDOKHIMLHLGJGOIFAENBGIBCGHCDBE()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace POKAONPPNAJDEMGELPPKKCNILBOHNCDBOGBB
+{
+    public partial class LMCEGFOKKFALJPCCKFHBJFLOOHLPJOAGCDLO : DialogWindow
+    {
+        public LMCEGFOKKFALJPCCKFHBJFLOOHLPJOAGCDLO()
+        {
+            InitializeComponent();
+        }
+    }
+}

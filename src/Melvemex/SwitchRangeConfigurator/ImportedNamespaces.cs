@@ -18,7 +18,6 @@ namespace ALULResources.Extensions { }
 namespace Analytics { }
 namespace AppIdentity { }
 namespace Commands { }
-namespace Cultures { }
 namespace ElementRelations { }
 namespace Families { }
 namespace FamilyHelpers { }

@@ -13,7 +13,7 @@ using Melvemex.SharedUtilities;
 
 namespace Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Managers
 {
-    public class SettingsManager : ISettingsManager
+    public class SettingsManager : ISettingsManager, Melvemex.SwitchRangeConfigurator.Client.ContractLayer.Interfaces.IConfigurationModel
     {
         private readonly Dictionary<string, int> _localizations;
         private readonly string _settingsFilePath;

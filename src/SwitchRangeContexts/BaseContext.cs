@@ -1,0 +1,84 @@
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
+using ClientServices;
+using KFEDFDOCDLHKFEBLGLMMCKNHGKGLMOPEBCPE;
+using Melvemex.AutoUpdate;
+using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Managers;
+using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models;
+using Melvemex.SwitchRangeConfigurator.Client.ContractLayer.Interfaces;
+using SettingsServices;
+
+namespace SwitchRangeContexts
+{
+    /// <summary>
+    /// Base of the contexts that run the configurator on the active view of one document: the
+    /// view checks, the update check and the services the dialog and the placement resolve.
+    /// </summary>
+    public abstract class BaseContext
+    {
+        private SwitchRangeConfiguratorFeedback feedback;
+
+        protected BaseContext(UIDocument uiDocument)
+        {
+            UIDocument = uiDocument;
+        }
+
+        protected UIDocument UIDocument { get; }
+
+        protected bool Is3DViewActive => UIDocument.ActiveView.ViewType == ViewType.ThreeD;
+
+        protected bool IsSectionViewActive => UIDocument.ActiveView.ViewType == ViewType.Section;
+
+        /// <summary>
+        /// Created on first access and reused for the rest of this context's life.
+        /// </summary>
+        protected SwitchRangeConfiguratorFeedback ULSwitchRangeConfiguratorFeedback => feedback ??= new SwitchRangeConfiguratorFeedback();
+
+        /// <summary>
+        /// False when the update service has handled a new version (shown or installed it), so
+        /// the command does not go on with the old one.
+        /// </summary>
+        protected bool IsApplicationUpToDate()
+        {
+            return ServiceLocation.ServiceLocator.Instance.Resolve<IUpdateService>(StringTable.Get(2206)).GetUpdateStatus() != UpdateStatus.Handled;
+        }
+
+        /// <summary>
+        /// The user's settings (registered by their class) also as the dialog's settings and the
+        /// side menu's configuration.
+        /// </summary>
+        protected void InitializeSettings()
+        {
+            var settingsManager = ServiceLocation.ServiceLocator.Instance.Resolve<SettingsManager>(StringTable.Get(2206));
+            ServiceLocation.ServiceLocator.Instance.Register(StringTable.Get(2206), typeof(ISettingsManager), settingsManager);
+            ServiceLocation.ServiceLocator.Instance.Register(StringTable.Get(2206), typeof(IConfigurationModel), settingsManager);
+        }
+
+        /// <summary>
+        /// The project settings of this document.
+        /// </summary>
+        protected void InitializeDocument()
+        {
+            ServiceLocation.ServiceLocator.Instance.Register(StringTable.Get(2206), typeof(ProjectSettingsManager), new ProjectSettingsManager(UIDocument.Document));
+        }
+
+        /// <summary>
+        /// The dialogs the configurator opens.
+        /// </summary>
+        protected void InitializeConfiguration()
+        {
+            ServiceLocation.ServiceLocator.Instance.Register(StringTable.Get(2206), typeof(DialogService), new DialogService());
+        }
+
+        /// <summary>
+        /// Keeps the configured switch range and its cover type as the user's last choice.
+        /// </summary>
+        protected void SetCoverTypeDescription(SwitchRangeGroupProperties properties, string coverTypeDescription)
+        {
+            var settingsManager = ServiceLocation.ServiceLocator.Instance.Resolve<SettingsManager>(StringTable.Get(2206));
+            settingsManager.SwitchRangeConfiguration = properties;
+            settingsManager.LastSelectedCoverType = coverTypeDescription;
+            settingsManager.Save();
+        }
+    }
+}

@@ -83,11 +83,11 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
 
             SwitchRangeViewModel.RemoveEvents();
 
-            HamburgerMenuViewModel.SignOut -= OnSignOut;
-            HamburgerMenuViewModel.SettingsLocalizationChanged -= OnSettingsLocalizationChanged;
-            HamburgerMenuViewModel.SettingsLanguageChanged -= OnSettingsLanguageChanged;
+            HamburgerMenuViewModel.SignedOut -= OnSignOut;
+            HamburgerMenuViewModel.LocalizationToolTipChanged -= OnSettingsLocalizationChanged;
+            HamburgerMenuViewModel.LanguageToolTipChanged -= OnSettingsLanguageChanged;
 
-            HamburgerMenuViewModel.RemoveEvents();
+            HamburgerMenuViewModel.ReleaseNewsService();
         }
 
         /// <summary>
@@ -268,6 +268,10 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
                     }
 
                     coverProps.SkipPlaceInstance = exactlyMatchesWithCurrentFrame;
+                    coverProps.CoverTypeColour = functionGroupViewModel.CurrentConfiguration.CoverTypeColour;
+                    coverProps.IdentificationDescription = functionGroupViewModel.CurrentConfiguration.IdentificationDescription;
+                    coverProps.ModuleDescription = functionGroupViewModel.CurrentConfiguration.Description;
+                    coverProps.ModuleNumber = functionGroupViewModel.CurrentConfiguration.GtinModule;
 
                     // The group's possible position overrides the cover's own position only when
                     // the cover lists that position among its allowed flags.
@@ -396,7 +400,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
         {
             // The settings cache is cleared first so that LoadConfiguration does not reuse
             // settings from the previous content.
-            SettingsCache.Clear();
+            SettingsCache.ClearSpoutCache();
 
             Power = 0;
             var switchRangeGroupProps = SwitchRangeGroupProperties.Empty;
@@ -417,10 +421,10 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
 
             if (IsFirstApplicationRun)
             {
-                HamburgerMenuViewModel.ShowModal(true);
+                HamburgerMenuViewModel.HandleDialogResult(true);
             }
 
-            HamburgerMenuViewModel.Initialization();
+            HamburgerMenuViewModel.UpdateCommunicationChannelDate();
         }
 
         /// <summary>

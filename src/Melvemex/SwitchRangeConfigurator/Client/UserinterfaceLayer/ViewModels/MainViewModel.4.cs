@@ -66,7 +66,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
 
                                 // Compares against the absolute value of Power, so a negative
                                 // stored power still matches a positive configuration power.
-                                List<DTOConfiguration> configurationsFiltered = [.. gang.Configurations.Where(configFilt => configFilt != null && configFilt.CoverTypeId == coverProperties.CoverType.Id && 
+                                List<DTOConfiguration> configurationsFiltered = [.. gang.Configurations.Where(configFilt => configFilt != null && configFilt.CoverTypeId == coverProperties.CoverTypeID && 
                                                                                                             configFilt.Description == coverProperties.ModuleDescription && configFilt.GtinModule == coverProperties.ModuleNumber && 
                                                                                                             configFilt.Power == Math.Abs(Power))];
 
@@ -75,9 +75,9 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
                                 // empty description and zero power.
                                 if (configurationsFiltered.Count == 0 && mountingPlateProperties != null)
                                 {
-                                    configurationsFiltered = [.. gang.Configurations.Where(configFilt => configFilt != null && mountingPlateProperties.EnclosureType != null &&
-                                                                                                configFilt.CoverTypeId == mountingPlateProperties.CoverType.Id && configFilt.Description == "" &&
-                                                                                                configFilt.GtinModule == mountingPlateProperties.EnclosureType.ModuleNumber && configFilt.Power == 0)];
+                                    configurationsFiltered = [.. gang.Configurations.Where(configFilt => configFilt != null && mountingPlateProperties.EnclosureModuleNumber != null &&
+                                                                                                configFilt.CoverTypeId == mountingPlateProperties.CoverTypeID && configFilt.Description == "" &&
+                                                                                                configFilt.GtinModule == mountingPlateProperties.EnclosureModuleNumber && configFilt.Power == 0)];
                                 }
 
                                 // Only a unique match is applied. Zero or several matches both
@@ -284,25 +284,25 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
                                         // The spout is matched on length, orientation and depth
                                         // within the current frame's product line. A missing spout
                                         // clears the slot to null, and duplicate spouts throw.
-                                        gang.Extrusions[0].CurrentSpout = SpoutCatalog.GetSpoutsByProductLineId(_currentFrame.ProductLineId).SingleOrDefault(ext => ext.ExtrusionLength == extrusion.ExtrusionLength && 
+                                        gang.Extrusions[0].CurrentSpout = SpoutCatalog.GetSpouts(_currentFrame.ProductLineId).SingleOrDefault(ext => ext.ExtrusionLength == extrusion.ExtrusionLength && 
                                                                                                           ext.ExtrusionOrientation == extrusion.ExtrusionOrientation && 
                                                                                                           ext.ExtrusionDepth == extrusion.ExtrusionDepth);
                                     }
                                     else if (string.Equals(possibleExtrusions.Key, "Ganz Rechts", StringComparison.OrdinalIgnoreCase) || possibleExtrusions.Key.StartsWith("RA -", StringComparison.OrdinalIgnoreCase))
                                     {
-                                        gang.Extrusions[1].CurrentSpout = SpoutCatalog.GetSpoutsByProductLineId(_currentFrame.ProductLineId).SingleOrDefault(ext => ext.ExtrusionLength == extrusion.ExtrusionLength && 
+                                        gang.Extrusions[1].CurrentSpout = SpoutCatalog.GetSpouts(_currentFrame.ProductLineId).SingleOrDefault(ext => ext.ExtrusionLength == extrusion.ExtrusionLength && 
                                                                                                          ext.ExtrusionOrientation == extrusion.ExtrusionOrientation && 
                                                                                                          ext.ExtrusionDepth == extrusion.ExtrusionDepth);
                                     }
                                     else if (possibleExtrusions.Key.StartsWith("LS - ", StringComparison.OrdinalIgnoreCase))
                                     {
-                                        gang.Extrusions[2].CurrentSpout = SpoutCatalog.GetSpoutsByProductLineId(_currentFrame.ProductLineId).SingleOrDefault(ext => ext.ExtrusionLength == extrusion.ExtrusionLength && 
+                                        gang.Extrusions[2].CurrentSpout = SpoutCatalog.GetSpouts(_currentFrame.ProductLineId).SingleOrDefault(ext => ext.ExtrusionLength == extrusion.ExtrusionLength && 
                                                                                                          ext.ExtrusionOrientation == extrusion.ExtrusionOrientation && 
                                                                                                          ext.ExtrusionDepth == extrusion.ExtrusionDepth);
                                     }
                                     else if (possibleExtrusions.Key.StartsWith("RS - ", StringComparison.OrdinalIgnoreCase))
                                     {
-                                        gang.Extrusions[3].CurrentSpout = SpoutCatalog.GetSpoutsByProductLineId(_currentFrame.ProductLineId).SingleOrDefault(ext => ext.ExtrusionLength == extrusion.ExtrusionLength && 
+                                        gang.Extrusions[3].CurrentSpout = SpoutCatalog.GetSpouts(_currentFrame.ProductLineId).SingleOrDefault(ext => ext.ExtrusionLength == extrusion.ExtrusionLength && 
                                                                                                          ext.ExtrusionOrientation == extrusion.ExtrusionOrientation && 
                                                                                                          ext.ExtrusionDepth == extrusion.ExtrusionDepth);
                                     }

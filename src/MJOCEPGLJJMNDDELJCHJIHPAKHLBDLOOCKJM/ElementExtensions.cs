@@ -21,10 +21,10 @@ namespace MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM
             List<IndependentTag> result = new List<IndependentTag>();
             if (element != null && view != null)
             {
-                IIndependentTag independentTag = PlatformClassLoader<IIndependentTag>.LEFOIGJIIJELHBNMBPOPAGGCFEPLJMBGAJPG(element.Document.Application);
+                IIndependentTag independentTag = PlatformClassLoader<IIndependentTag>.LoadForThisVersion(element.Document.Application);
                 // A tag is kept when the ids it reports as tagged contain this element's id, so a
                 // tag referencing several elements still matches.
-                result = PGKOJOFLJGCCLHEJJCMIAKOKBGKENKDLCDDA.KPKCKEBJPMIAPPFECBDMIDMJNELGCEMMGOGJ<IndependentTag>(view).Where((IndependentTag item) => independentTag.DFDPFNFFNDFFDKDJKNFBKNJEGEIAHFHOLABL(item).Contains(element.Id)).ToList();
+                result = PGKOJOFLJGCCLHEJJCMIAKOKBGKENKDLCDDA.KPKCKEBJPMIAPPFECBDMIDMJNELGCEMMGOGJ<IndependentTag>(view).Where((IndependentTag item) => independentTag.GetTaggedLocalElementIds(item).Contains(element.Id)).ToList();
             }
             return result;
         }

@@ -21,7 +21,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2021
             return elementList;
         }
 
-        public ISet<ElementId> GetTaggedLocalElements(Autodesk.Revit.DB.IndependentTag tag)
+        public ISet<ElementId> GetTaggedLocalElementIds(Autodesk.Revit.DB.IndependentTag tag)
         {
             // Both a null id and InvalidElementId are left out, so callers get an empty set in
             // either case.

@@ -1,0 +1,13 @@
+namespace Brimeto.MEP.Revit.APIPlatform
+{
+    /// <summary>
+    /// Unit groups, numbered like the host enum (the adapters convert by casting).
+    /// </summary>
+    public enum AdaptedUnitGroup
+    {
+        Common = 0,
+        HVAC = 2,
+        Electrical = 3,
+        Piping = 4
+    }
+}

@@ -1,0 +1,9 @@
+namespace Brimeto.MEP.Revit.APIPlatform
+{
+    /// <summary>
+    /// Adds family parameters. Each Revit{version} folder implements it with members named for that version; callers load it through PlatformClassLoader.
+    /// </summary>
+    public interface IFamilyManager
+    {
+    }
+}

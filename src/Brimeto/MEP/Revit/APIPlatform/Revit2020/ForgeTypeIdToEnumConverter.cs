@@ -38,7 +38,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2020
         {
             // Relies on an implicit conversion from DisplayUnitType into AdaptedDisplayUnitType;
             // no range check is made in this direction.
-            return unitType;
+            return (AdaptedDisplayUnitType)unitType;
         }
 
         /// <summary>
@@ -65,7 +65,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2020
         public static AdaptedUnitType Convert(UnitType unitType)
         {
             // Uses the implicit conversion into AdaptedUnitType without a range check.
-            return unitType;
+            return (AdaptedUnitType)unitType;
         }
 
         /// <summary>
@@ -75,7 +75,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2020
         /// <returns></returns>
         public static AdaptedUnitSymbolType Convert(UnitSymbolType symbolType)
         {
-            return symbolType;
+            return (AdaptedUnitSymbolType)symbolType;
         }
 
         /// <summary>
@@ -100,7 +100,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2020
         /// <returns></returns>
         public static AdaptedUnitGroup Convert(UnitGroup unitGroup)
         {
-            return unitGroup;
+            return (AdaptedUnitGroup)unitGroup;
         }
 
         /// <summary>
@@ -142,7 +142,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2020
         /// <returns></returns>
         public static AdaptedParameterType Convert(ParameterType paraType)
         {
-            return paraType;
+            return (AdaptedParameterType)paraType;
         }
 
 

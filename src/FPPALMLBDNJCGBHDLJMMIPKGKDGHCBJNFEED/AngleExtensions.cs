@@ -5,7 +5,6 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Electrical;
 using Autodesk.Revit.UI;
 
-using Melvemex.BL.General;
 using Melvemex.MiriNor.Shared.Revit.BL.General;
 
 namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED

@@ -42,7 +42,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         /// <summary>
         /// Collection of Annotation symbol curves - null if none
         /// </summary>
-        public JCHNJAAGFAJAAKJPONHGJEJJAGFIKOLLMMIB? FamilyAnnotationCurves { get { return m_linkedAnnotationObject as JCHNJAAGFAJAAKJPONHGJEJJAGFIKOLLMMIB; } }
+        public AnnotationModelSpaceElements? FamilyAnnotationCurves { get { return m_linkedAnnotationObject as AnnotationModelSpaceElements; } }
 
 
         private List<AnnotationInstanceInfo> m_lstAnnotationInstanceInformation;
@@ -73,7 +73,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         /// Reserved is accepted but never used. The add-on parameter dictionary is always null
         /// through this constructor.
         /// </summary>
-        public AnnotationSymbolInfo(string FamilyName, string FamilySymbolName, bool? Visible, string ParameterVisibleName, bool? ParameterVisisbleIsInstance, bool? Reserved, JCHNJAAGFAJAAKJPONHGJEJJAGFIKOLLMMIB linkedAnnotationFamilySymbol, List<AnnotationInstanceInfo> LstAnnotationInstanceInformation) 
+        public AnnotationSymbolInfo(string FamilyName, string FamilySymbolName, bool? Visible, string ParameterVisibleName, bool? ParameterVisisbleIsInstance, bool? Reserved, AnnotationModelSpaceElements linkedAnnotationFamilySymbol, List<AnnotationInstanceInfo> LstAnnotationInstanceInformation) 
             : this(FamilyName, FamilySymbolName
                   , Visible
                   , ParameterVisibleName

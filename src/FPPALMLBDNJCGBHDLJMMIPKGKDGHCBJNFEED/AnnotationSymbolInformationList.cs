@@ -8,7 +8,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
     /// entries.
     /// </summary>
     public class AnnotationSymbolInformationList :
-            HNACBPNHINEDOMMDALMMNFPGFDMFKMPHMCOG<List<CBOPCAJDACFJBLCODKBFHMFHOMPFGIHBKFBL>>
+            FamilySymbolDictionary<List<AnnotationSymbolInfo>>
     {
 
         public AnnotationSymbolInformationList() : base()

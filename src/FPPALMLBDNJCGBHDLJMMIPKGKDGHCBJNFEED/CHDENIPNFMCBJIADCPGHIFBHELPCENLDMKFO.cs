@@ -56,7 +56,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
                 {
                     // The result is cached in the field, so a null from the helper call would make
                     // every read of this property call it again.
-                    _TagFamilyNameWithoutExtension = OANFBAGLPAGFBLKBAJBNCJHNPMCIGJCNKPMC.DCBOPJKPKBENKOCKKFOFJNKHFCPAHNKALDIA(_FullFamilyName,
+                    _TagFamilyNameWithoutExtension = StringExtensions.DCBOPJKPKBENKOCKKFOFJNKHFCPAHNKALDIA(_FullFamilyName,
                         CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(207228), StringComparison.OrdinalIgnoreCase);
                 }
                 return _TagFamilyNameWithoutExtension;
@@ -83,17 +83,17 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
                         // Two removals run on the name: the inner call uses the electrical-prefix
                         // key and the outer call uses the key that the else branch also uses, and
                         // then the size suffix is removed. All of these comparisons ignore case.
-                        _TagFamilyNameWithoutPrefixAndSuffix = OANFBAGLPAGFBLKBAJBNCJHNPMCIGJCNKPMC.DCBOPJKPKBENKOCKKFOFJNKHFCPAHNKALDIA(
-                            OANFBAGLPAGFBLKBAJBNCJHNPMCIGJCNKPMC.PGGNLPGPBNGHHLELKPDMIDDNJEFDLCACKDFB(
-                            OANFBAGLPAGFBLKBAJBNCJHNPMCIGJCNKPMC.PGGNLPGPBNGHHLELKPDMIDDNJEFDLCACKDFB(TagFamilyNameWithoutExtension,
+                        _TagFamilyNameWithoutPrefixAndSuffix = StringExtensions.DCBOPJKPKBENKOCKKFOFJNKHFCPAHNKALDIA(
+                            StringExtensions.PGGNLPGPBNGHHLELKPDMIDDNJEFDLCACKDFB(
+                            StringExtensions.PGGNLPGPBNGHHLELKPDMIDDNJEFDLCACKDFB(TagFamilyNameWithoutExtension,
                             CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(201628), StringComparison.OrdinalIgnoreCase),
                             CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(203566), StringComparison.OrdinalIgnoreCase),
                             CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(207240), StringComparison.OrdinalIgnoreCase);
                     }
                     else
                     {
-                        _TagFamilyNameWithoutPrefixAndSuffix = OANFBAGLPAGFBLKBAJBNCJHNPMCIGJCNKPMC.DCBOPJKPKBENKOCKKFOFJNKHFCPAHNKALDIA(
-                            OANFBAGLPAGFBLKBAJBNCJHNPMCIGJCNKPMC.PGGNLPGPBNGHHLELKPDMIDDNJEFDLCACKDFB(TagFamilyNameWithoutExtension,
+                        _TagFamilyNameWithoutPrefixAndSuffix = StringExtensions.DCBOPJKPKBENKOCKKFOFJNKHFCPAHNKALDIA(
+                            StringExtensions.PGGNLPGPBNGHHLELKPDMIDDNJEFDLCACKDFB(TagFamilyNameWithoutExtension,
                             CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(203566), StringComparison.OrdinalIgnoreCase),
                             CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(204002), StringComparison.OrdinalIgnoreCase);
                     }

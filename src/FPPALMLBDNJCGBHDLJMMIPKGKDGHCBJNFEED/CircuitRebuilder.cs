@@ -12,7 +12,7 @@ using System.Linq;
 
 namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 {
-    public class CircuitRebuilder : MJHDLPJAKEOODBKNMFDLKADKEKJMIEIGHBPP
+    public class CircuitRebuilder : IMembershipDetector
     {
         private Document _document;
         private ICOMErrorAndWarningList _errorAndWarningList;
@@ -36,7 +36,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             List<ElectricalSystem> powerCircuits = familyInstances.SelectMany(item => OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.BKFLAHADKEEGGHIMLIAMBKMKLOGFLBMHILNG(item, ElectricalSystemType.PowerCircuit)).ToList();
             _progressMonitor?.Start("Removing circuits sharing electria", powerCircuits.Count, true);
 
-            List<EKJAEEHFHEFNLGLEBAONEIILMJOHJMCAAPCI> removedConnectors = new List<EKJAEEHFHEFNLGLEBAONEIILMJOHJMCAAPCI>();
+            List<ConnectorModel> removedConnectors = new List<ConnectorModel>();
 
             try
             {
@@ -57,11 +57,11 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
                                 // Each circuit connector must have exactly one reference; Single
                                 // throws when a connector is unreferenced or referenced more than
                                 // once, and that exception aborts the whole group.
-                                List<EKJAEEHFHEFNLGLEBAONEIILMJOHJMCAAPCI> outputConnectors = electricalSystem
+                                List<ConnectorModel> outputConnectors = electricalSystem
                                     .ConnectorManager.Connectors.Cast<Connector>()
                                     .Select(item => item.AllRefs.Cast<Connector>().Single())
                                     .Where(item => item.ConnectorType == ConnectorType.End)
-                                    .Select(item => new EKJAEEHFHEFNLGLEBAONEIILMJOHJMCAAPCI(item))
+                                    .Select(item => new ConnectorModel(item))
                                     .ToList();
 
                                 if (outputConnectors.Any())
@@ -99,7 +99,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
                         // circuit are added too, so every output connector gets a new circuit, not
                         // only those that had one before. Equals decides what counts as already
                         // removed.
-                        List<EKJAEEHFHEFNLGLEBAONEIILMJOHJMCAAPCI> remainingConnectors = familyInstances.SelectMany(item => OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.BJAJPKKADFIIAELCPIPMBLEGAKEBHGEILHHC(item)).Select(item => new EKJAEEHFHEFNLGLEBAONEIILMJOHJMCAAPCI(item)).Where(item => !removedConnectors.Any(item2 => item2.Equals(item))).ToList();
+                        List<ConnectorModel> remainingConnectors = familyInstances.SelectMany(item => OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.BJAJPKKADFIIAELCPIPMBLEGAKEBHGEILHHC(item)).Select(item => new ConnectorModel(item)).Where(item => !removedConnectors.Any(item2 => item2.Equals(item))).ToList();
                         removedConnectors.AddRange(remainingConnectors);
                         // Only real Connector objects survive, and any connector whose owner
                         // appears in a failure is dropped, so no new circuit is created for an
@@ -150,7 +150,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         /// remove the owner as a consumer from the systems it belongs to. Both lists are copied
         /// with ToList so changes during the loop do not affect enumeration.
         /// </summary>
-        private void DisconnectConnectors(List<EKJAEEHFHEFNLGLEBAONEIILMJOHJMCAAPCI> connectors)
+        private void DisconnectConnectors(List<ConnectorModel> connectors)
         {
             foreach (var item in connectors)
             {
@@ -172,10 +172,10 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         /// </summary>
         private class TemporarySystem
         {
-            private EKJAEEHFHEFNLGLEBAONEIILMJOHJMCAAPCI _connectorIdentification;
+            private ConnectorModel _connectorIdentification;
             private ElectricalSystem _temporaryElectricalSystem;
             
-            public EKJAEEHFHEFNLGLEBAONEIILMJOHJMCAAPCI ConnectorIdentification { get => _connectorIdentification; set => _connectorIdentification = value; }
+            public ConnectorModel ConnectorIdentification { get => _connectorIdentification; set => _connectorIdentification = value; }
             
             public ElectricalSystem TemporaryElectricalSystem { get => _temporaryElectricalSystem; set => _temporaryElectricalSystem = value; }
         }
@@ -185,7 +185,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         /// reports failures, they are added to failures and an empty result is returned; no load
         /// data is collected then.
         /// </summary>
-        private List<DAJNANDKEDANAPFLONFOBCIFDPMFIAAFHGPN> CreateElectricalSystems(List<EKJAEEHFHEFNLGLEBAONEIILMJOHJMCAAPCI> connectors, List<KEKOMIFGCGHKIAAJNJCJCIEIGDPNGBGLPGJC> failures)
+        private List<DAJNANDKEDANAPFLONFOBCIFDPMFIAAFHGPN> CreateElectricalSystems(List<ConnectorModel> connectors, List<KEKOMIFGCGHKIAAJNJCJCIEIGDPNGBGLPGJC> failures)
         {
             List<DAJNANDKEDANAPFLONFOBCIFDPMFIAAFHGPN> result = new List<DAJNANDKEDANAPFLONFOBCIFDPMFIAAFHGPN>();
 
@@ -199,7 +199,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
                     //create the circuits (form in a transaction with rollback), save the systems
                     foreach (var item in connectors)//fertigstellen die Systeme, Stecker einstecken
                 {
-                    var electricalSystem = KLPDJPFGHKIBGAGAOLAIDKEDNJMNJFFHGFBH.Instance.IElectricalSystem.Create(_document, item.Connector, ElectricalSystemType.PowerCircuit);
+                    var electricalSystem = PlatformProvider.Instance.IElectricalSystem.Create(_document, item.Connector, ElectricalSystemType.PowerCircuit);
                     createdSystems.Add(new TemporarySystem { ConnectorIdentification = item, TemporaryElectricalSystem = electricalSystem });
 
                     _progressMonitor?.PerformStep(false);
@@ -245,7 +245,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         /// Builds the phase tables and key counts for one circuit. Exactly one system key is
         /// expected; otherwise an error naming the owner is added and null is returned.
         /// </summary>
-        private MJLHDBDMIGHAFFOHPMLFIHMMKMCPEMEOBEEA CollectLoadData(EKJAEEHFHEFNLGLEBAONEIILMJOHJMCAAPCI connector, ElectricalSystem electricalSystem)
+        private MJLHDBDMIGHAFFOHPMLFIHMMKMCPEMEOBEEA CollectLoadData(ConnectorModel connector, ElectricalSystem electricalSystem)
         {
             double powerFactor = PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.MFDLFAKLNPJIPCBEIMEPLLJBILIAPDFFECBH(electricalSystem).Value;
 

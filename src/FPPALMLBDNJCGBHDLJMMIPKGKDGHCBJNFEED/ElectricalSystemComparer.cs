@@ -7,7 +7,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 
     using System.Collections.Generic;
 
-    public class ElectricalSystemComparer : NAOKLJONBFCKMCDLMPBKKILCFGOEJCCCIEHK, IComparer<ElectricalSystem>
+    public class ElectricalSystemComparer : TokenNormalizer, IComparer<ElectricalSystem>
     {
         public ElectricalSystemComparer()
         {

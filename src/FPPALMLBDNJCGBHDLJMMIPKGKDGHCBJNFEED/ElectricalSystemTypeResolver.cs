@@ -66,7 +66,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
                 return false;
             }
         }
-        private bool HasDatacomCategory => OANFBAGLPAGFBLKBAJBNCJHNPMCIGJCNKPMC.HOFIDJPFLCLPLAFKLNCJFIEBJIMIEHKOKDIJ(className, CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(198390), StringComparison.OrdinalIgnoreCase);
+        private bool HasDatacomCategory => StringExtensions.HOFIDJPFLCLPLAFKLNCJFIEBJIMIEHKOKDIJ(className, CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(198390), StringComparison.OrdinalIgnoreCase);
         /// <summary>
         /// Throws through the argument checks when className fails them or category is INVALID, so
         /// the INVALID default of the category field is never kept.

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
-using Melvemex.BL.General;
 using Melvemex.MiriNor.Shared.Revit.BL.General;
 
 namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED

@@ -66,7 +66,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
           else
           {
             verticalFamilyName = symbolFileName;
-            verticalFamilyName = OANFBAGLPAGFBLKBAJBNCJHNPMCIGJCNKPMC.MEOPGNBHPPBEOKCLKHEPAECBLHDIOMCPKKJE(verticalFamilyName, "XX_", StringComparison.OrdinalIgnoreCase);
+            verticalFamilyName = StringExtensions.MEOPGNBHPPBEOKCLKHEPAECBLHDIOMCPKKJE(verticalFamilyName, "XX_", StringComparison.OrdinalIgnoreCase);
           }
           verticalFamilyName += " _ VERTICAL";
           familyNames.Add(verticalFamilyName);
@@ -95,7 +95,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
     {
       // Strips the "XX_" part and removes "_MD" and "_Rohr" anywhere in the name, ignoring case,
       // so variants share one base name.
-      return OANFBAGLPAGFBLKBAJBNCJHNPMCIGJCNKPMC.PGGNLPGPBNGHHLELKPDMIDDNJEFDLCACKDFB(symbolFileName, "XX_", StringComparison.OrdinalIgnoreCase).Replace("_MD", string.Empty, StringComparison.OrdinalIgnoreCase).Replace("_Rohr", string.Empty, StringComparison.OrdinalIgnoreCase);
+      return StringExtensions.PGGNLPGPBNGHHLELKPDMIDDNJEFDLCACKDFB(symbolFileName, "XX_", StringComparison.OrdinalIgnoreCase).Replace("_MD", string.Empty, StringComparison.OrdinalIgnoreCase).Replace("_Rohr", string.Empty, StringComparison.OrdinalIgnoreCase);
     }
 
     public override List<BuiltInCategory> LstFamilyCategories => new List<BuiltInCategory>();

@@ -9,13 +9,13 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
     public class FamilyInstanceAnnotationReader
     {
         private readonly Document _revitDocument;
-        private KBGGNCCEIIBPCNAOFEMPLHLBJAMLJEMEHFNH _familySymbolAnnotationExtractor;
+        private GenericModelSymbolCollector _familySymbolAnnotationExtractor;
 
         /// <summary>
         /// Created on first use and then reused for every later read.
         /// </summary>
-        private KBGGNCCEIIBPCNAOFEMPLHLBJAMLJEMEHFNH FamilySymbolAnnotationExtractor => _familySymbolAnnotationExtractor
-            ?? (_familySymbolAnnotationExtractor = new KBGGNCCEIIBPCNAOFEMPLHLBJAMLJEMEHFNH(_revitDocument));
+        private GenericModelSymbolCollector FamilySymbolAnnotationExtractor => _familySymbolAnnotationExtractor
+            ?? (_familySymbolAnnotationExtractor = new GenericModelSymbolCollector(_revitDocument));
 
         public FamilyInstanceAnnotationReader(Document revitDocument)
         {
@@ -28,10 +28,10 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         /// Gibt die FamilyInstanceAnnotations zurück die in der Anzahl und Reihenfolge wie in der Familie definiert ist. 
         /// Die Informationen aus der Familie werden hierbei um die uebergebenen Informationen aus der FamilyInstance erweitert. 
         /// </summary>
-        public List<LKBOJHIMLNHOLPKKOMDGDHHCFMAHPCBGCPBM> GetFamilyInstanceAnnotations(FamilyInstance familyInstance,
+        public List<AnnotationInstanceInfo> GetFamilyInstanceAnnotations(FamilyInstance familyInstance,
             Dictionary<string, bool> loadAnnotationParameters, bool addSymbolSketchLines)
         {
-            List<LKBOJHIMLNHOLPKKOMDGDHHCFMAHPCBGCPBM> lstFamilyInstanceAnnotations = null;
+            List<AnnotationInstanceInfo> lstFamilyInstanceAnnotations = null;
             // EditFamily opens a separate family document. The finally block closes it without
             // saving even when reading throws, so nothing is written back and no document stays
             // open.
@@ -51,15 +51,15 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             return lstFamilyInstanceAnnotations;
         }
 
-        private List<LKBOJHIMLNHOLPKKOMDGDHHCFMAHPCBGCPBM> GetFamilyInstanceAnnotations(Document documentFamily,
+        private List<AnnotationInstanceInfo> GetFamilyInstanceAnnotations(Document documentFamily,
             FamilyInstance familyInstance, Dictionary<string, bool> loadAnnotationParameters, bool addSymbolSketchLines)
         {
-            List<LKBOJHIMLNHOLPKKOMDGDHHCFMAHPCBGCPBM> lstFamilyInstanceAnnotations = new List<LKBOJHIMLNHOLPKKOMDGDHHCFMAHPCBGCPBM>();
+            List<AnnotationInstanceInfo> lstFamilyInstanceAnnotations = new List<AnnotationInstanceInfo>();
            
-            IEnumerable<CBOPCAJDACFJBLCODKBFHMFHOMPFGIHBKFBL> lstSymbolInformation = FamilySymbolAnnotationExtractor.NJNGGNCLBBFLOMFPPFCPCMEDOHKNPMCICNNN(
+            IEnumerable<AnnotationSymbolInfo> lstSymbolInformation = FamilySymbolAnnotationExtractor.NJNGGNCLBBFLOMFPPFCPCMEDOHKNPMCICNNN(
                 documentFamily, familyInstance.Symbol, loadAnnotationParameters, addSymbolSketchLines);
             // The result has one entry per extracted symbol, in the same order.
-            foreach (CBOPCAJDACFJBLCODKBFHMFHOMPFGIHBKFBL annotationSymbolInformation in lstSymbolInformation)
+            foreach (AnnotationSymbolInfo annotationSymbolInformation in lstSymbolInformation)
             {
                 bool visible = IsVisible(familyInstance, annotationSymbolInformation);
                 // The transform comes from the first family instance whose name matches
@@ -69,7 +69,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
                     .FirstOrDefault(
                         item => item.Name.Equals(annotationSymbolInformation.FamilyName, StringComparison.OrdinalIgnoreCase))
                     ?.GetTransform();
-                lstFamilyInstanceAnnotations.Add(new LKBOJHIMLNHOLPKKOMDGDHHCFMAHPCBGCPBM
+                lstFamilyInstanceAnnotations.Add(new AnnotationInstanceInfo
                     (annotationSymbolInformation, visible, symbolTransform ?? Transform.Identity));
             }
 
@@ -80,7 +80,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         /// Order of precedence: a named parameter with a known instance or type flag, then the
         /// stored Visible value, and otherwise true.
         /// </summary>
-        private bool IsVisible(FamilyInstance familyInstance, CBOPCAJDACFJBLCODKBFHMFHOMPFGIHBKFBL annotationSymbolInformation)
+        private bool IsVisible(FamilyInstance familyInstance, AnnotationSymbolInfo annotationSymbolInformation)
         {
             bool visible = true;
 

@@ -67,12 +67,12 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             return elements.ToList();
         }
 
-        public List<CBOPCAJDACFJBLCODKBFHMFHOMPFGIHBKFBL> GetSymbolDescriptions(Document familyDocument, FamilySymbol familySymbol, Dictionary<string, bool> dictionaryAddonParameters, bool isGetGenericSegmentsOnly)
+        public List<AnnotationSymbolInfo> GetSymbolDescriptions(Document familyDocument, FamilySymbol familySymbol, Dictionary<string, bool> dictionaryAddonParameters, bool isGetGenericSegmentsOnly)
         {
             return GetFamilyInstances(familyDocument).Select(item => CreateSymbolDescription(familyDocument, item, dictionaryAddonParameters, isGetGenericSegmentsOnly)).ToList();
         }
 
-        private CBOPCAJDACFJBLCODKBFHMFHOMPFGIHBKFBL CreateSymbolDescription(Document familyDocument, FamilyInstance familyInstance, Dictionary<string, bool> dictionaryAddonParameters, bool isGetGenericSegmentsOnly)
+        private AnnotationSymbolInfo CreateSymbolDescription(Document familyDocument, FamilyInstance familyInstance, Dictionary<string, bool> dictionaryAddonParameters, bool isGetGenericSegmentsOnly)
         {
             System.String visibilityParameterName = null;
             bool? isCreatedByRule = default;
@@ -81,7 +81,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             // value and temporarily sets it to isGetGenericSegmentsOnly.
             var drawRectangleParameter = GetDrawRectangleParameter(familyDocument, familyInstance, isGetGenericSegmentsOnly, out var visible);
             var visibilityParameter = PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.PAGBPCIMKDKIAAJJEAICFDJNHALHNBJPIFKJ(familyInstance);
-            CBOPCAJDACFJBLCODKBFHMFHOMPFGIHBKFBL result;
+            AnnotationSymbolInfo result;
             // With no visibility parameter the instance counts as rule-created. If the parameter
             // is linked to a family parameter, its name and scope are recorded and isCreatedByRule
             // stays null. Otherwise its own integer value decides.
@@ -113,7 +113,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             {
                 FamilySymbol symbol = GetAllocatableFamilySymbol(familyInstance, dictionaryAddonParameters);
 
-                result = new CBOPCAJDACFJBLCODKBFHMFHOMPFGIHBKFBL(
+                result = new AnnotationSymbolInfo(
                     familyName: familyInstance.Symbol.Family.Name,
                     typeName: familyInstance.Symbol.Name,
                     isCreatedByStabiRaC: isCreatedByRule,
@@ -129,7 +129,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 
                 var filledRegionParts = GetFilledRegionParts(familyDocument, familyInstance, dictionaryAddonParameters, isGetGenericSegmentsOnly);
 
-                result = new CBOPCAJDACFJBLCODKBFHMFHOMPFGIHBKFBL(
+                result = new AnnotationSymbolInfo(
                     familyName: familyInstance.Symbol.Family.Name,
                     typeName: familyInstance.Symbol.Name,
                     isCreatedByStabiRaC: isCreatedByRule,
@@ -204,28 +204,28 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 
         private Family FindFamilyByBaseName(string familyName)
         {
-            familyName = OANFBAGLPAGFBLKBAJBNCJHNPMCIGJCNKPMC.OPANAPOECPEIKCIDECELACLKNFCEPMFNKONA(familyName, StringComparison.OrdinalIgnoreCase, new string[] { RemovableFamilyNameEnding });
-            familyName = OANFBAGLPAGFBLKBAJBNCJHNPMCIGJCNKPMC.OPANAPOECPEIKCIDECELACLKNFCEPMFNKONA(familyName, StringComparison.OrdinalIgnoreCase, new string[] { RemovableFamilyNameParts[0], RemovableFamilyNameParts[1], RemovableFamilyNameParts[2], RemovableFamilyNameParts[3] });
+            familyName = StringExtensions.OPANAPOECPEIKCIDECELACLKNFCEPMFNKONA(familyName, StringComparison.OrdinalIgnoreCase, new string[] { RemovableFamilyNameEnding });
+            familyName = StringExtensions.OPANAPOECPEIKCIDECELACLKNFCEPMFNKONA(familyName, StringComparison.OrdinalIgnoreCase, new string[] { RemovableFamilyNameParts[0], RemovableFamilyNameParts[1], RemovableFamilyNameParts[2], RemovableFamilyNameParts[3] });
             return revitDocument.GetElementsByName<Family>(familyName, StringComparison.OrdinalIgnoreCase).FirstOrDefault();
         }
 
-        private JCHNJAAGFAJAAKJPONHGJEJJAGFIKOLLMMIB GetCurves(Document familyDocument, FamilyInstance familyInstance, Dictionary<string, bool> dictionaryAddonParameters)
+        private AnnotationModelSpaceElements GetCurves(Document familyDocument, FamilyInstance familyInstance, Dictionary<string, bool> dictionaryAddonParameters)
         {
             var view = GetViewForFamily(familyDocument, familyInstance.Symbol.Family.Name);
 
             return GetCurvesOfGenericModelFamilyInstance(familyInstance, view, dictionaryAddonParameters);
         }
 
-        private List<LKBOJHIMLNHOLPKKOMDGDHHCFMAHPCBGCPBM> GetFilledRegionParts(Document familyDocument, FamilyInstance familyInstance, Dictionary<string, bool> dictionaryAddonParameters, bool isGetGenericSegmentsOnly)
+        private List<AnnotationInstanceInfo> GetFilledRegionParts(Document familyDocument, FamilyInstance familyInstance, Dictionary<string, bool> dictionaryAddonParameters, bool isGetGenericSegmentsOnly)
         {
             LEMOLOPNEAOIIAOICMGMCMHNDPEJPJAFGOEE filledRegionReader = new LEMOLOPNEAOIIAOICMGMCMHNDPEJPJAFGOEE(revitDocument);
 
             return filledRegionReader.OHDCDFGCENCGLLBOCIOHAPCGLNIBHKEKOJBK(familyInstance, dictionaryAddonParameters, isGetGenericSegmentsOnly);
         }
 
-        private JCHNJAAGFAJAAKJPONHGJEJJAGFIKOLLMMIB GetCurvesOfGenericModelFamilyInstance(FamilyInstance familyInstance, View view, Dictionary<string, bool> dictionaryAddonParameters)
+        private AnnotationModelSpaceElements GetCurvesOfGenericModelFamilyInstance(FamilyInstance familyInstance, View view, Dictionary<string, bool> dictionaryAddonParameters)
         {
-            JCHNJAAGFAJAAKJPONHGJEJJAGFIKOLLMMIB symbol = null;
+            AnnotationModelSpaceElements symbol = null;
 
             // Every change made inside this group (parameter disassociation and add-on values) is
             // undone by the rollback in the finally block, so the family document is left as it
@@ -250,9 +250,9 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             return symbol;
         }
 
-        private JCHNJAAGFAJAAKJPONHGJEJJAGFIKOLLMMIB GetCurvesFromGeometry(GeometryElement geometryElement)
+        private AnnotationModelSpaceElements GetCurvesFromGeometry(GeometryElement geometryElement)
         {
-            var curveLoopListHolder = new JCHNJAAGFAJAAKJPONHGJEJJAGFIKOLLMMIB();
+            var curveLoopListHolder = new AnnotationModelSpaceElements();
 
             if (geometryElement != null)
             {
@@ -330,7 +330,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             // The first floor plan is the default view. Ceiling cassette and rectangle families
             // are read from an elevation view instead.
             var view = familyDocument.GetElements<View>().FirstOrDefault(item => item.ViewType == ViewType.FloorPlan);
-            if (OANFBAGLPAGFBLKBAJBNCJHNPMCIGJCNKPMC.HOFIDJPFLCLPLAFKLNCJFIEBJIMIEHKOKDIJ(familyInstanceSymbolFamilyName, "Ceiling_Cassette", StringComparison.OrdinalIgnoreCase) || OANFBAGLPAGFBLKBAJBNCJHNPMCIGJCNKPMC.HOFIDJPFLCLPLAFKLNCJFIEBJIMIEHKOKDIJ(familyInstanceSymbolFamilyName, "Ceiling_Rectangle", StringComparison.OrdinalIgnoreCase))
+            if (StringExtensions.HOFIDJPFLCLPLAFKLNCJFIEBJIMIEHKOKDIJ(familyInstanceSymbolFamilyName, "Ceiling_Cassette", StringComparison.OrdinalIgnoreCase) || StringExtensions.HOFIDJPFLCLPLAFKLNCJFIEBJIMIEHKOKDIJ(familyInstanceSymbolFamilyName, "Ceiling_Rectangle", StringComparison.OrdinalIgnoreCase))
             {
                 // Sorting by descending true puts the view named "WGD 1:20" first, falling back to
                 // any elevation. The result is null when the family has no elevation view.

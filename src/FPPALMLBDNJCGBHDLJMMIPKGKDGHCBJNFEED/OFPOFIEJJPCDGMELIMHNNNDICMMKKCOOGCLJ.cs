@@ -1,12 +1,12 @@
 using System.IO;
-using CIKNDBKMIPBLOLLLDJLAOJKADOBBMCLLNKIB = Melvemex.MiriNor.EL.BL.FamilyUtilities.NameSolver.IFamilyNameSolver;
-using DJDFKCHNAMIJJFCEHLBBBPHOMCPELOIFINJJ = Melvemex.MiriNor.EL.BL.FamilyUtilities.NameSolver.IFamilySymbolNameSolver;
+using IFileInfoSource = Melvemex.MiriNor.EL.BL.FamilyUtilities.NameSolver.IFamilyNameSolver;
+using IFamilyCatalog = Melvemex.MiriNor.EL.BL.FamilyUtilities.NameSolver.IFamilySymbolNameSolver;
 
 namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 {
-    public abstract class OFPOFIEJJPCDGMELIMHNNNDICMMKKCOOGCLJ : CIKNDBKMIPBLOLLLDJLAOJKADOBBMCLLNKIB
+    public abstract class OFPOFIEJJPCDGMELIMHNNNDICMMKKCOOGCLJ : IFileInfoSource
 	{
-		private DJDFKCHNAMIJJFCEHLBBBPHOMCPELOIFINJJ familySymbolNameSolver;
+		private IFamilyCatalog familySymbolNameSolver;
 
         private Melvemex.MiriNor.EL.Revit.BL.Shared.RefreshFileCache refreshFileCache;
 
@@ -15,7 +15,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         /// </summary>
         public abstract FileInfo FileInfo { get; }
 
-        protected DJDFKCHNAMIJJFCEHLBBBPHOMCPELOIFINJJ IFamilySymbolNameSolver
+        protected IFamilyCatalog IFamilySymbolNameSolver
 		{
 			get
 			{
@@ -40,7 +40,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         /// <summary>
         /// Both collaborators are set once here and can only be read by subclasses afterwards.
         /// </summary>
-        public OFPOFIEJJPCDGMELIMHNNNDICMMKKCOOGCLJ(DJDFKCHNAMIJJFCEHLBBBPHOMCPELOIFINJJ nameSolver, Melvemex.MiriNor.EL.Revit.BL.Shared.RefreshFileCache fileCache)
+        public OFPOFIEJJPCDGMELIMHNNNDICMMKKCOOGCLJ(IFamilyCatalog nameSolver, Melvemex.MiriNor.EL.Revit.BL.Shared.RefreshFileCache fileCache)
 		{
 			PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
 			IFamilySymbolNameSolver = nameSolver;

@@ -72,7 +72,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED {
 				}
 				if (fiPanel != null)
 				{
-					var panelCircuits = new JOKCHGMMAIPPNOFKODMABMIDMECAFCIAMNLJ(fiPanel);
+					var panelCircuits = new ScElPanel(fiPanel);
 					ElectricalSystem es = panelCircuits.FOPEOJGKEBIPLLFLMBGLIGHPHKLBPKDJEFBP(strCircuit, poleCount.Value, voltage.Value);
 					UserFriendlyCircuitValueComposer.SplitCircuit(strCircuit, out var strCircuitPanel, out var _);
 					// Suppresses the failure raised when a circuit loses all its elements, which

@@ -162,7 +162,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
                 // Systems with a null or invalid Id are skipped without counting.
                 if (!electricalSystem.Id.IsNullOrInvalid())
                 {
-                  JCPNCIELBHCPMNOKBICLNBBODEBLFFMLFIOD circuit = new JCPNCIELBHCPMNOKBICLNBBODEBLFFMLFIOD(electricalSystem);
+                  ScElElectricalSystem circuit = new ScElElectricalSystem(electricalSystem);
                   string circuitName = electricalSystem.OMDOCIPHOPKBEELBBHFGDGGGBEKCNNGCNCPD();
                   foreach (AOGGPAFGFAKELLJAFHDBBFGDNOBEJJOEKHMC connected in circuit.ConnectedFamilyInstances)
                   {

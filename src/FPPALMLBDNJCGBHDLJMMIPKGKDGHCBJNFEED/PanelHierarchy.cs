@@ -10,14 +10,14 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED {
         #region Variablen, Properties
 
         private readonly List<FamilyInstance> _panels;
-        private List<MCNDPAKIHGFOBBKOJEDDOMJBKAPDPMHIOEAN<FamilyInstance, FamilyInstance>> _lstPanelsWithSubPanels;
-        private List<MCNDPAKIHGFOBBKOJEDDOMJBKAPDPMHIOEAN<FamilyInstance, FamilyInstance>> _lstPanelsWithChildrenOrderedTopDown;
+        private List<ParentWithChildren<FamilyInstance, FamilyInstance>> _lstPanelsWithSubPanels;
+        private List<ParentWithChildren<FamilyInstance, FamilyInstance>> _lstPanelsWithChildrenOrderedTopDown;
         private List<FamilyInstance> _lstPanels;
         private List<FamilyInstance> _lstPanelsOrderedTopDown;
         private List<FamilyInstance> _lstPanelsOrderedBottomUp;
         private List<FamilyInstance> _lstMainPanels;
 
-        private List<MCNDPAKIHGFOBBKOJEDDOMJBKAPDPMHIOEAN<FamilyInstance, FamilyInstance>> LstPanelsWithSubPanels {
+        private List<ParentWithChildren<FamilyInstance, FamilyInstance>> LstPanelsWithSubPanels {
             get {
                 if (_lstPanelsWithSubPanels == null) {
                     _lstPanelsWithSubPanels = [];
@@ -28,7 +28,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED {
             }
         }
 
-        private List<MCNDPAKIHGFOBBKOJEDDOMJBKAPDPMHIOEAN<FamilyInstance, FamilyInstance>> LstPanelsWithChildrenOrderedTopDown {
+        private List<ParentWithChildren<FamilyInstance, FamilyInstance>> LstPanelsWithChildrenOrderedTopDown {
             get {
                 if (_lstPanelsWithChildrenOrderedTopDown == null) {
                     _lstPanelsWithChildrenOrderedTopDown = [];
@@ -43,7 +43,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED {
                     // empties and this loop does not end.
                     while (cpy.Any()) {
 
-                        List<MCNDPAKIHGFOBBKOJEDDOMJBKAPDPMHIOEAN<FamilyInstance, FamilyInstance>> InsertThis;
+                        List<ParentWithChildren<FamilyInstance, FamilyInstance>> InsertThis;
 
                         if (!_lstPanelsWithChildrenOrderedTopDown.Any()) {
                             // First pass seeds the order with the panels no other collected panel
@@ -120,7 +120,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED {
             _panels = lst;
         }
 
-        private void CollectPanelsWithChildren(List<MCNDPAKIHGFOBBKOJEDDOMJBKAPDPMHIOEAN<FamilyInstance, FamilyInstance>> lst, IEnumerable<FamilyInstance> lstfams) {
+        private void CollectPanelsWithChildren(List<ParentWithChildren<FamilyInstance, FamilyInstance>> lst, IEnumerable<FamilyInstance> lstfams) {
             foreach (var pnl in lstfams) {
                 // Skips a panel already collected, so a panel fed from two places or reached twice
                 // appears once, and the recursion stops on cycles.
@@ -134,29 +134,29 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED {
             }
         }
 
-        private MCNDPAKIHGFOBBKOJEDDOMJBKAPDPMHIOEAN<FamilyInstance, FamilyInstance> GetPanelChildren(FamilyInstance pnl) {
+        private ParentWithChildren<FamilyInstance, FamilyInstance> GetPanelChildren(FamilyInstance pnl) {
             // Looks only at power circuits of the panel and keeps only the connected items that
             // pass the panel filter, so other loads never become children.
             var Subpanels = (from item in OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.BKFLAHADKEEGGHIMLIAMBKMKLOGFLBMHILNG(pnl, ElectricalSystemType.PowerCircuit).SelectMany(item => HLAJDBOKKCPIKAHHKCFGAKANALODJJGGAHLP.MOJMFIJCEDLKPKADDBEEEJAKFPIBAGMIDHFB(item)) where OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.HHJIENLECLGBBOHBKNBPHDNKEJFKAPBCDODC(item) select item).ToList();
-            return new MCNDPAKIHGFOBBKOJEDDOMJBKAPDPMHIOEAN<FamilyInstance, FamilyInstance>(pnl, Subpanels);
+            return new ParentWithChildren<FamilyInstance, FamilyInstance>(pnl, Subpanels);
         }
 
         /// <summary>
         /// Works on whatever entries are passed, so top panels are relative to that set. With an
         /// empty list it returns an empty list.
         /// </summary>
-        private List<MCNDPAKIHGFOBBKOJEDDOMJBKAPDPMHIOEAN<FamilyInstance, FamilyInstance>> GetTopPanels(List<MCNDPAKIHGFOBBKOJEDDOMJBKAPDPMHIOEAN<FamilyInstance, FamilyInstance>> tuples) {
+        private List<ParentWithChildren<FamilyInstance, FamilyInstance>> GetTopPanels(List<ParentWithChildren<FamilyInstance, FamilyInstance>> tuples) {
             // return the _panel_s where the `Parent` can't be matched to any `Children`
             var AllSubPanels = tuples.SelectMany(item => item.Children).ToList();
             return (from item in tuples where !AllSubPanels.Any(fi => FamilyInstanceEqualityComparer.Instance.Equals(fi, item.Parent)) select item).ToList();
         }
 
-        private List<MCNDPAKIHGFOBBKOJEDDOMJBKAPDPMHIOEAN<FamilyInstance, FamilyInstance>> GetPanelsToInsert(List<MCNDPAKIHGFOBBKOJEDDOMJBKAPDPMHIOEAN<FamilyInstance, FamilyInstance>> tuples, List<MCNDPAKIHGFOBBKOJEDDOMJBKAPDPMHIOEAN<FamilyInstance, FamilyInstance>> inserted) {
+        private List<ParentWithChildren<FamilyInstance, FamilyInstance>> GetPanelsToInsert(List<ParentWithChildren<FamilyInstance, FamilyInstance>> tuples, List<ParentWithChildren<FamilyInstance, FamilyInstance>> inserted) {
             // return the panels whose `Parent` is a child of any already processed panel (`inserted`)
             return (from item in tuples where IsParentAlreadyInserted(inserted, item) select item).ToList();
         }
 
-        private bool IsParentAlreadyInserted(List<MCNDPAKIHGFOBBKOJEDDOMJBKAPDPMHIOEAN<FamilyInstance, FamilyInstance>> inserted, MCNDPAKIHGFOBBKOJEDDOMJBKAPDPMHIOEAN<FamilyInstance, FamilyInstance> item) {
+        private bool IsParentAlreadyInserted(List<ParentWithChildren<FamilyInstance, FamilyInstance>> inserted, ParentWithChildren<FamilyInstance, FamilyInstance> item) {
             // True when any already placed entry lists this entry's parent among its children, so
             // a panel fed by several panels is taken as soon as the first feeder is placed.
             return inserted.Any(pch => pch.Children.Any(fi => FamilyInstanceEqualityComparer.Instance.Equals(fi, item.Parent)));

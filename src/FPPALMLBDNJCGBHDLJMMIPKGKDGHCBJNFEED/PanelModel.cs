@@ -36,16 +36,16 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             return GetPanelData(new ElementId(panel.ElementId));
         }
 
-        public FDCLDMEGHCJNIKKPBBCCJOAHDKHFILMPMBIL GetElectricalSystemData(ElementId elementId)
+        public SystemFactSheet GetElectricalSystemData(ElementId elementId)
         {
             return this.GetAllElectricalSystemData().FirstOrDefault(item => item.ElectricalSystem.Id.Equals(elementId));
         }
 
-        public FDCLDMEGHCJNIKKPBBCCJOAHDKHFILMPMBIL GetElectricalSystemData(CWGeneralCircuit circuit) {
+        public SystemFactSheet GetElectricalSystemData(CWGeneralCircuit circuit) {
             return GetElectricalSystemData(new ElementId(circuit.ElementId));
         }
 
-        public List<FDCLDMEGHCJNIKKPBBCCJOAHDKHFILMPMBIL> GetAllElectricalSystemData()
+        public List<SystemFactSheet> GetAllElectricalSystemData()
         {
             return this.LstPanelData.SelectMany(item => item.LstElectricalSystems).ToList();
         }

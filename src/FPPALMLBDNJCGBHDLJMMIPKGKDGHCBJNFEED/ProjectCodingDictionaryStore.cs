@@ -22,7 +22,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         public void SaveActiveCoding(IEncoding a, string b)
         {
             GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(a, CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(181520));
-            var d = new LLHBDJCODJJLNBFAMFIHNCMDBDPPJMDCNKOM(document.ProjectInformation);
+            var d = new ElementDataStorage(document.ProjectInformation);
             // A missing stored tree starts a new empty root, so the first save creates it; the
             // same stored key is written back at the end.
             var e = d.Load(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(181542)) ?? new GJPAFHICLKMMEPGDIFLPCGOCLEEJDJMIFNKB(null);
@@ -85,7 +85,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 
         private GJPAFHICLKMMEPGDIFLPCGOCLEEJDJMIFNKB LoadCodingRoot()
         {
-            var a = new LLHBDJCODJJLNBFAMFIHNCMDBDPPJMDCNKOM(document.ProjectInformation);
+            var a = new ElementDataStorage(document.ProjectInformation);
             return a.Load(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(181542)) ?? new GJPAFHICLKMMEPGDIFLPCGOCLEEJDJMIFNKB(null);
         }
         /// <summary>

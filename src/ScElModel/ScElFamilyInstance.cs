@@ -164,7 +164,7 @@ namespace ScElModel
 						// otherwise queries by code, phase count and the document's project id. An
 						// empty code or no match leaves the field null, so the lookup runs again
 						// on the next read.
-						dtoPowerDefinition = ((DatabaseTablesCaches != null) ? DatabaseTablesCaches.DalvadorProjectDependendDatabaseTablesCaches.PowerDefinitionCache.GetByNumberOfPhasesAndCode(num, text) : new BLPowerDefinitionManager().GetByCodeAndNumberOfPhasesAndFileId(text, num, ScElDocument.FolderSystemDataByRevitDocument.ProjectId));
+						dtoPowerDefinition = ((DatabaseTablesCaches != null) ? DatabaseTablesCaches.DalvadorProjectDependendDatabaseTablesCaches.PowerDefinitionCache.GetDTOPowerDefinition(num, text) : new BLPowerDefinitionManager().GetByCodeAndNumberOfPhasesAndFileId(text, num, ScElDocument.FolderSystemDataByRevitDocument.ProjectId));
 					}
 				}
 				return dtoPowerDefinition;

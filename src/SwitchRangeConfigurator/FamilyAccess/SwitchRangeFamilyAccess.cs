@@ -363,7 +363,7 @@ namespace SwitchRangeConfigurator.FamilyAccess
             {
                 // The family is made work-plane based inside the same transaction that places the
                 // instance, so that the sketch plane can act as the reference element.
-                FamilyHelper.SetWorkPlaneBased(familySymbol.Family, true);
+                FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.FamilyHelper.SetWorkPlaneBased(familySymbol.Family, true, Melvemex.MiriNor.Shared.Revit.BL.General.NewTransaction.RequiresExisting);
                 return _document.Create.NewFamilyInstance(
                     locationPoint,
                     familySymbol,

@@ -7,7 +7,7 @@ using Autodesk.Revit.DB.Electrical;
 namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 {
     // numeric value
-    public class NumericTwoLevelDictionary<TLevel1, TLevel2> : HIHCMEFIMNHDEFCIBDGPFKCBOLGGKFPHJAEB<TLevel1, TLevel2, double>
+    public class NumericTwoLevelDictionary<TLevel1, TLevel2> : ElementCounting.TwoLevelDictionary<TLevel1, TLevel2, double>
     {
         /// <summary>
         /// Takes one cell value and returns the value to store in the new table that Apply builds.
@@ -21,12 +21,12 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         /// </summary>
         public void Add(NumericTwoLevelDictionary<TLevel1, TLevel2> a)
         {
-            foreach (var dr in a.ALFFDODOBDGCNDEAIJNNFNDOJCBEMKHKDOAH)
+            foreach (var dr in a._data)
             {
                 foreach (var v in dr.Value)
                 {
                     double cv = 0.0;
-                    HPPHLLBLPBCPLNJGJAGMAFHFGMECDLHLNNJK(dr.Key,v.Key, out cv);
+                    TryGetValue(dr.Key,v.Key, out cv);
                     Set(dr.Key, v.Key, cv + v.Value);
                 }
             }
@@ -40,7 +40,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             Dictionary<TLevel1, double> t = new Dictionary<TLevel1, double>();
 
             
-            foreach (var dr in ALFFDODOBDGCNDEAIJNNFNDOJCBEMKHKDOAH)
+            foreach (var dr in _data)
             {
                 double dSum = 0.0;
                 foreach (var v in dr.Value)
@@ -61,7 +61,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             Dictionary<TLevel2, double> t = new Dictionary<TLevel2, double>();
 
 
-            foreach (var dr in ALFFDODOBDGCNDEAIJNNFNDOJCBEMKHKDOAH)
+            foreach (var dr in _data)
             {
                 
                 foreach (var v in dr.Value)
@@ -84,7 +84,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             double abAll = 0.0;
 
 
-            foreach (var dr in ALFFDODOBDGCNDEAIJNNFNDOJCBEMKHKDOAH)
+            foreach (var dr in _data)
             {
                 foreach (var v in dr.Value)
                 {
@@ -112,7 +112,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         {
             NumericTwoLevelDictionary<TLevel1,TLevel2> job = new NumericTwoLevelDictionary<TLevel1, TLevel2>();
 
-            foreach (var l1 in ALFFDODOBDGCNDEAIJNNFNDOJCBEMKHKDOAH)
+            foreach (var l1 in _data)
             {
                 foreach (var l2 in l1.Value)
                 {
@@ -155,7 +155,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             string s;
 
             List<TLevel1> list_of_level_1 = GetKeysLevel1;
-            List<TLevel2> list_of_level_2 = HKOIMCMBNIGNHLCAJCGJEMFDKNLEMONFKCMM();
+            List<TLevel2> list_of_level_2 = GetAllKeysLevel2();
             Dictionary<TLevel1, double> dictLoadsPerLevel1 = SumPerLevel1();
             Dictionary<TLevel2, double> dictLoadsPerLevel2 = SumPerLevel2();
 
@@ -175,7 +175,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
                 msg1.Append(list_of_level_2[j].ToString().PadRight(25));
                 for (int i = 0; i < list_of_level_1.Count; i++)
                 {
-                    HPPHLLBLPBCPLNJGJAGMAFHFGMECDLHLNNJK(list_of_level_1[i],list_of_level_2[j], out value);
+                    TryGetValue(list_of_level_1[i],list_of_level_2[j], out value);
                     // A zero value prints as an empty cell, so a stored 0 and an absent pair look
                     // the same.
                     s = (value == 0) ? string.Empty : value.ToString(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(216376));

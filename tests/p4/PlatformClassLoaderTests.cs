@@ -17,7 +17,19 @@ namespace Tests.P4
         public void LoaderPicksTheAdapterOfTheRunningVersionAndSwapsItWhenTheVersionChanges()
         {
             var application = new Application();
-            Assert.IsType<Brimeto.MEP.Revit.APIPlatform.Revit2021.IIndependentTagImpl>(PlatformClassLoader<IIndependentTag>.LoadForThisVersion(application));
+            var document = new Document(application);
+            IndependentTag tag;
+            Element element;
+            using (var transaction = new Transaction(document, "tag"))
+            {
+                transaction.Start();
+                element = document.Add(new Element());
+                tag = IndependentTag.Create(document, ElementId.InvalidElementId, new Reference(element), false, TagMode.TM_ADDBY_CATEGORY, TagOrientation.Horizontal, XYZ.Zero);
+                transaction.Commit();
+            }
+            var adapter = PlatformClassLoader<IIndependentTag>.LoadForThisVersion(application);
+            Assert.IsType<Brimeto.MEP.Revit.APIPlatform.Revit2021.IIndependentTagImpl>(adapter);
+            Assert.Contains(element.Id, adapter.GetTaggedLocalElementIds(tag));
 
             application.VersionNumber = "2020";
             Assert.IsType<Brimeto.MEP.Revit.APIPlatform.Revit2020.IIndependentTagImpl>(PlatformClassLoader<IIndependentTag>.LoadForThisVersion(application));

@@ -57,8 +57,8 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             // decides for both, and both numbers get the same adjustment.
             if (electricalLoadClassificationIdA == ElectricalLoadClassificationId_EmergencyLighting)
             {
-                FJDJDMOODICGELMHCMEKHEBKCHHCAGMGEMKD(ref s1);
-                FJDJDMOODICGELMHCMEKHEBKCHHCAGMGEMKD(ref s2);
+                Normalize(ref s1);
+                Normalize(ref s2);
             }
 
             return StringLogicalComparer.Default.Compare(s1, s2);

@@ -26,7 +26,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         /// <summary>
         /// accessor to the Curve-Collections of Annotation symbol
         /// </summary>
-        public AnnotationModelSpaceElements FamilyAnnotationCurves { get { return AnnotationSymbolInformation.FamilyAnnotationCurves?.JAKOJOKJAJLBMGCEFDCIIJAMLCBENJKFCIBC(this.Transform); } }
+        public AnnotationModelSpaceElements FamilyAnnotationCurves { get { return AnnotationSymbolInformation.FamilyAnnotationCurves?.CreateTransformedCopy(this.Transform); } }
 
         /// <summary>
         /// The arguments are stored as given, with no null checks. ToDebugString and

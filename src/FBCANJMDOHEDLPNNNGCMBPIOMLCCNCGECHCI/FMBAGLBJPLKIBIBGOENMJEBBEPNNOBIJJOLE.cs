@@ -1,26 +1,15 @@
-using System.Diagnostics;
-using System.Windows.Forms;
-
 namespace FBCANJMDOHEDLPNNNGCMBPIOMLCCNCGECHCI
 {
     /// <summary>
-    /// The link shown in a LinkMessageBox: its text and the address opened when it is clicked.
+    /// The link shown in a LinkMessageBox: DorriZo's MessageLink that opens an address.
     /// </summary>
-    public class FMBAGLBJPLKIBIBGOENMJEBBEPNNOBIJJOLE
+    public class FMBAGLBJPLKIBIBGOENMJEBBEPNNOBIJJOLE : DorriZo.MessageLink
     {
-        private readonly string target;
-
         public FMBAGLBJPLKIBIBGOENMJEBBEPNNOBIJJOLE(string text, string target)
         {
-            Text = text;
-            this.target = target;
-        }
-
-        public string Text { get; }
-
-        public void OnLinkClick(object sender, LinkLabelLinkClickedEventArgs e)
-        {
-            Process.Start(target);
+            DorriZo.MessageLink link = Create(text, target);
+            Text = link.Text;
+            OnLinkClick = link.OnLinkClick;
         }
     }
 }

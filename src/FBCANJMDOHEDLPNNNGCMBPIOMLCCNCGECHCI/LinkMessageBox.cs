@@ -19,7 +19,7 @@ namespace FBCANJMDOHEDLPNNNGCMBPIOMLCCNCGECHCI
             m_linkLabel.AutoSize = true;
         }
 
-        public static StabiMessageBoxResult ShowMessage(string labelText, string text, StabiDialogButtons buttons, MessageBoxIcon icon, FMBAGLBJPLKIBIBGOENMJEBBEPNNOBIJJOLE linkTag)
+        public static StabiMessageBoxResult ShowMessage(string labelText, string text, StabiDialogButtons buttons, MessageBoxIcon icon, DorriZo.MessageLink linkTag)
         {
             LinkMessageBox dialog = new LinkMessageBox();
 			

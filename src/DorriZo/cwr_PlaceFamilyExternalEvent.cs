@@ -8,6 +8,7 @@ using Autodesk.Revit.DB.Events;
 
 using Melvemex.MiriNor.BL.Manager;
 using Melvemex.MiriNor.EL.Revit.UL;
+using General = Melvemex.MiriNor.EL.Revit.UL.General;
 
 namespace DorriZo
 {

@@ -239,7 +239,7 @@ namespace DorriZo.Updaters {
                 // Guid.Empty marks "not yet read", so the string is parsed only once per instance.
                 if (_guid == Guid.Empty)
                 {
-                    _guid = new Guid(StringTable.Get(205624));
+                    _guid = new Guid(AppSettings.Instance[StringTable.Get(205624)]);
                 }
                 return _guid;
             }

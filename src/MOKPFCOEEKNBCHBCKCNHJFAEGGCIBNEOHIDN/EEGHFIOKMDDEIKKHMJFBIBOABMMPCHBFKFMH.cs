@@ -3,7 +3,6 @@ using System;
 using System.Net.Http;
 using System.Security.Cryptography;
 using System.Windows.Forms;
-using IOFNPOBNIKOIICEKGACOCCEPNMLOBAKINHJN;
 
 namespace MOKPFCOEEKNBCHBCKCNHJFAEGGCIBNEOHIDN
 {

@@ -1,0 +1,8 @@
+using System;
+
+namespace IEMMPJLHMMIDANMMMALDMHEFAGCODPDGPLFK
+{
+	public class MKFKFODKBNBIFLFKIKAJOKBABJJDNOKCGDBK : EventArgs
+	{
+	}
+}

@@ -9,38 +9,38 @@ namespace KCAEKJPANKNPIMNJPLKLHALKLCOLOJNHNEJL
     /// Models are recorded only when the registry entry points at an install folder that holds the
     /// expected file.
     /// </summary>
-    public class GIHEKABCKFHMEPHCOKGFIGGAFHGEJOLBCHII : KBKKHCCAAOKILOIOFDDMFJGIENEPKGMMHOMJ
+    public class GIHEKABCKFHMEPHCOKGFIGGAFHGEJOLBCHII : InstallationInfoBase
     {
         public GIHEKABCKFHMEPHCOKGFIGGAFHGEJOLBCHII() : base()
         {
             PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
 
-            this.BFGPFELBJLFPMEJEABBHJBILFNLIOBGDCKND.Add(
+            this.supportedVersionInfo.Add(
                 CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x3D96),
                 1095499799
                 );
-            // MJDBEFDMKKCHJCOHJHFEPEGBIBGEALHLOMCJ maps each model key to the registry subkey that
-            // is probed for it; it must use the same keys as BFGPFELBJLFPMEJEABBHJBILFNLIOBGDCKND,
+            // suggestedVersionInfo maps each model key to the registry subkey that
+            // is probed for it; it must use the same keys as supportedVersionInfo,
             // which is indexed with them later.
-            this.MJDBEFDMKKCHJCOHJHFEPEGBIBGEALHLOMCJ.Add(
+            this.suggestedVersionInfo.Add(
                 CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x3D96),
                 CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x3DA2)
                 );
 
-            this.BFGPFELBJLFPMEJEABBHJBILFNLIOBGDCKND.Add(
+            this.supportedVersionInfo.Add(
                 CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x3DB0),
                 1095499800
                 );
-            this.MJDBEFDMKKCHJCOHJHFEPEGBIBGEALHLOMCJ.Add(
+            this.suggestedVersionInfo.Add(
                 CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x3DB0),
                 CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x3DBC)
                 );
 
-            this.BFGPFELBJLFPMEJEABBHJBILFNLIOBGDCKND.Add(
+            this.supportedVersionInfo.Add(
                 CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x3DCA),
                 1095499801
                 );
-            this.MJDBEFDMKKCHJCOHJHFEPEGBIBGEALHLOMCJ.Add(
+            this.suggestedVersionInfo.Add(
                 CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x3DCA),
                 CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x3DD6)
                 );
@@ -50,23 +50,23 @@ namespace KCAEKJPANKNPIMNJPLKLHALKLCOLOJNHNEJL
         {
             get
             {
-                if (!this.JGICDAJLEIGDIMKHMFNGKMPKBMDHJFIEEJIA)
+                if (!this.isInstalled)
                 {
                     RegistryKey localMachine = Registry.LocalMachine.OpenSubKey(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x3DE4), false);
                     if (localMachine != null)
                     {
                         // Unlike the first class, every model found is kept rather than only the
                         // last one.
-                        foreach (string key in this.MJDBEFDMKKCHJCOHJHFEPEGBIBGEALHLOMCJ.Keys)
+                        foreach (string key in this.suggestedVersionInfo.Keys)
                         {
                             // Any failure for one model, such as a missing path value whose
                             // ToString throws, is swallowed so the remaining models are still
                             // checked.
                             try
                             {
-                                string value = this.MJDBEFDMKKCHJCOHJHFEPEGBIBGEALHLOMCJ[key];
+                                string value = this.suggestedVersionInfo[key];
                                 RegistryKey localMachineSubKey = localMachine.OpenSubKey(value, false);
-                                if (localMachineSubKey != null && !this.HKLIAEDELDPPPDBGLKPHAENBNOFLBMEKPMPP.ContainsKey(key))
+                                if (localMachineSubKey != null && !this.installedVersionInfo.ContainsKey(key))
                                 {
                                     // Only the last subkey name from GetSubKeyNames is used; with
                                     // several subkeys, the earlier ones are ignored.
@@ -85,8 +85,8 @@ namespace KCAEKJPANKNPIMNJPLKLHALKLCOLOJNHNEJL
                                                 // already end in a separator if one is needed.
                                                 if (File.Exists(pathName + CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x3E2E)))
                                                 {
-                                                    this.MKNDKOLDEOMBLPAOMJLLIGJGGLCGEIJBEAKI = key;
-                                                    this.HKLIAEDELDPPPDBGLKPHAENBNOFLBMEKPMPP.Add(key, this.BFGPFELBJLFPMEJEABBHJBILFNLIOBGDCKND[key]);
+                                                    this.currentVersion = key;
+                                                    this.installedVersionInfo.Add(key, this.supportedVersionInfo[key]);
                                                 }
                                             }
                                         }
@@ -100,10 +100,10 @@ namespace KCAEKJPANKNPIMNJPLKLHALKLCOLOJNHNEJL
                             { }
                         }
                         localMachine.Close();
-                        this.JGICDAJLEIGDIMKHMFNGKMPKBMDHJFIEEJIA = (this.HKLIAEDELDPPPDBGLKPHAENBNOFLBMEKPMPP.Count > 0);
+                        this.isInstalled = (this.installedVersionInfo.Count > 0);
                     }
                 }
-                return this.JGICDAJLEIGDIMKHMFNGKMPKBMDHJFIEEJIA;
+                return this.isInstalled;
             }
         }
     }

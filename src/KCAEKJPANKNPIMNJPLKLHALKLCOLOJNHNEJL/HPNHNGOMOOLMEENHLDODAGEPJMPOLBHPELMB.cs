@@ -9,13 +9,13 @@ namespace KCAEKJPANKNPIMNJPLKLHALKLCOLOJNHNEJL
     /// Detection compares value prefixes on a single registry key instead of opening a subkey per
     /// model.
     /// </summary>
-    public class HPNHNGOMOOLMEENHLDODAGEPJMPOLBHPELMB : KBKKHCCAAOKILOIOFDDMFJGIENEPKGMMHOMJ
+    public class HPNHNGOMOOLMEENHLDODAGEPJMPOLBHPELMB : InstallationInfoBase
     {
         public HPNHNGOMOOLMEENHLDODAGEPJMPOLBHPELMB() : base()
         {
             PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
 
-            this.BFGPFELBJLFPMEJEABBHJBILFNLIOBGDCKND.Add(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x3E44),
+            this.supportedVersionInfo.Add(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x3E44),
                 1095499803);
         }
 
@@ -23,13 +23,13 @@ namespace KCAEKJPANKNPIMNJPLKLHALKLCOLOJNHNEJL
         {
             get
             {
-                if (!this.JGICDAJLEIGDIMKHMFNGKMPKBMDHJFIEEJIA)
+                if (!this.isInstalled)
                 {
                     RegistryKey localMachine = Registry.LocalMachine.OpenSubKey(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x3E50), false);
 
                     if (localMachine != null)
                     {
-                        foreach (string key in this.BFGPFELBJLFPMEJEABBHJBILFNLIOBGDCKND.Keys)
+                        foreach (string key in this.supportedVersionInfo.Keys)
                         {
                             // Both values are read on every pass, although they do not depend on
                             // the model key.
@@ -54,25 +54,25 @@ namespace KCAEKJPANKNPIMNJPLKLHALKLCOLOJNHNEJL
                             {
                                 // As in the first class, a later match replaces an earlier one, so
                                 // at most one model is kept.
-                                if (this.MKNDKOLDEOMBLPAOMJLLIGJGGLCGEIJBEAKI != null)
+                                if (this.currentVersion != null)
                                 {
-                                    this.HKLIAEDELDPPPDBGLKPHAENBNOFLBMEKPMPP.Remove(
-                                        this.MKNDKOLDEOMBLPAOMJLLIGJGGLCGEIJBEAKI
+                                    this.installedVersionInfo.Remove(
+                                        this.currentVersion
                                         );
                                 }
-                                this.HKLIAEDELDPPPDBGLKPHAENBNOFLBMEKPMPP.Add(
+                                this.installedVersionInfo.Add(
                                     key,
-                                    this.BFGPFELBJLFPMEJEABBHJBILFNLIOBGDCKND[key]
+                                    this.supportedVersionInfo[key]
                                     );
-                                this.MKNDKOLDEOMBLPAOMJLLIGJGGLCGEIJBEAKI = key;
+                                this.currentVersion = key;
                             }
                         }
                         localMachine.Close();
-                        this.JGICDAJLEIGDIMKHMFNGKMPKBMDHJFIEEJIA
-                            = (this.HKLIAEDELDPPPDBGLKPHAENBNOFLBMEKPMPP.Count > 0);
+                        this.isInstalled
+                            = (this.installedVersionInfo.Count > 0);
                     }
                 }
-                return this.JGICDAJLEIGDIMKHMFNGKMPKBMDHJFIEEJIA;
+                return this.isInstalled;
             }
         }
     }

@@ -6,7 +6,7 @@ namespace KCAEKJPANKNPIMNJPLKLHALKLCOLOJNHNEJL
     /// <summary>
     /// Base class to hold common data.
     /// </summary>
-    public abstract class InstallationInfoBase : EJDEPCKPGJJJBGLPHOHKHCJLHOOEKEMFMGPB
+    public abstract class InstallationInfoBase : IHostApplicationInfo
     {
         #region Protected data members
 
@@ -176,6 +176,14 @@ namespace KCAEKJPANKNPIMNJPLKLHALKLCOLOJNHNEJL
         {
             throw new NotImplementedException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(15592));
         }//method
+
+        bool IHostApplicationInfo.IsVersionInstalled(string version) => IsDrawingInstalled(version);
+
+        bool IHostApplicationInfo.IsVersionSupported(string version) => IsApplicationSupported(version);
+
+        object IHostApplicationInfo.GetApplication(string version) => Create(version);
+
+        object IHostApplicationInfo.GetApplication() => Create();
         #endregion
     }//class
 }//namespace

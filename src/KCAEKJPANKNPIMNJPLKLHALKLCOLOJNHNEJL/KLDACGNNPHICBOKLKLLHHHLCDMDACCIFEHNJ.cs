@@ -6,20 +6,20 @@ namespace KCAEKJPANKNPIMNJPLKLHALKLCOLOJNHNEJL
     using Microsoft.Win32;
 
     /// <summary>
-    /// Supported models are keyed by name in BFGPFELBJLFPMEJEABBHJBILFNLIOBGDCKND; each key present
-    /// under the vendor registry key is copied into HKLIAEDELDPPPDBGLKPHAENBNOFLBMEKPMPP.
+    /// Supported models are keyed by name in supportedVersionInfo; each key present
+    /// under the vendor registry key is copied into installedVersionInfo.
     /// </summary>
-    public class KLDACGNNPHICBOKLKLLHHHLCDMDACCIFEHNJ : KBKKHCCAAOKILOIOFDDMFJGIENEPKGMMHOMJ
+    public class KLDACGNNPHICBOKLKLLHHHLCDMDACCIFEHNJ : InstallationInfoBase
     {
         public KLDACGNNPHICBOKLKLLHHHLCDMDACCIFEHNJ() : base()
         {
             PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
             // Each model key maps to a fixed integer; keys must be distinct or Dictionary.Add
             // throws during construction.
-            this.BFGPFELBJLFPMEJEABBHJBILFNLIOBGDCKND.Add(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x3D12), 1095499797);
-            this.BFGPFELBJLFPMEJEABBHJBILFNLIOBGDCKND.Add(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x3D1C), 1095499798);
-            this.BFGPFELBJLFPMEJEABBHJBILFNLIOBGDCKND.Add(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x3D26), 1095499795);
-            this.BFGPFELBJLFPMEJEABBHJBILFNLIOBGDCKND.Add(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x3D32), 1095499796);
+            this.supportedVersionInfo.Add(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x3D12), 1095499797);
+            this.supportedVersionInfo.Add(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x3D1C), 1095499798);
+            this.supportedVersionInfo.Add(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x3D26), 1095499795);
+            this.supportedVersionInfo.Add(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x3D32), 1095499796);
         }
 
         public override bool IsInstalled
@@ -28,44 +28,44 @@ namespace KCAEKJPANKNPIMNJPLKLHALKLCOLOJNHNEJL
             {
                 // A true result is cached, so the registry is read only until something is found;
                 // a false result is retried on every call.
-                if (!this.JGICDAJLEIGDIMKHMFNGKMPKBMDHJFIEEJIA)
+                if (!this.isInstalled)
                 {
                     RegistryKey localMachine = Registry.LocalMachine.OpenSubKey(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x3D3E));
                     // A missing vendor key leaves the flag false and returns false without
                     // touching the lists.
                     if (localMachine != null)
                     {
-                        foreach (string key in this.BFGPFELBJLFPMEJEABBHJBILFNLIOBGDCKND.Keys)
+                        foreach (string key in this.supportedVersionInfo.Keys)
                         {
                             RegistryKey localMachineSubKey = localMachine.OpenSubKey(key);
                             // The ContainsKey check keeps a repeated call from throwing on a
                             // duplicate Add.
                             if (localMachineSubKey != null &&
-                                !this.HKLIAEDELDPPPDBGLKPHAENBNOFLBMEKPMPP.ContainsKey(key))
+                                !this.installedVersionInfo.ContainsKey(key))
                             {
                                 localMachineSubKey.Close();
                                 // Only the most recently matched key is kept: the previous one is
                                 // removed before adding, so after the loop at most one model
                                 // remains.
-                                if (this.MKNDKOLDEOMBLPAOMJLLIGJGGLCGEIJBEAKI != null)
+                                if (this.currentVersion != null)
                                 {
-                                    this.HKLIAEDELDPPPDBGLKPHAENBNOFLBMEKPMPP.Remove(
-                                        this.MKNDKOLDEOMBLPAOMJLLIGJGGLCGEIJBEAKI
+                                    this.installedVersionInfo.Remove(
+                                        this.currentVersion
                                         );
                                 }
-                                this.HKLIAEDELDPPPDBGLKPHAENBNOFLBMEKPMPP.Add(
+                                this.installedVersionInfo.Add(
                                     key,
-                                    this.BFGPFELBJLFPMEJEABBHJBILFNLIOBGDCKND[key]
+                                    this.supportedVersionInfo[key]
                                     );
-                                this.MKNDKOLDEOMBLPAOMJLLIGJGGLCGEIJBEAKI = key;
+                                this.currentVersion = key;
                             }
                         }
                         localMachine.Close();
-                        this.JGICDAJLEIGDIMKHMFNGKMPKBMDHJFIEEJIA
-                            = (this.HKLIAEDELDPPPDBGLKPHAENBNOFLBMEKPMPP.Count > 0);
+                        this.isInstalled
+                            = (this.installedVersionInfo.Count > 0);
                     }
                 }
-                return this.JGICDAJLEIGDIMKHMFNGKMPKBMDHJFIEEJIA;
+                return this.isInstalled;
             }
         }
 
@@ -73,11 +73,11 @@ namespace KCAEKJPANKNPIMNJPLKLHALKLCOLOJNHNEJL
         /// Returns null when the named object is not supported, otherwise the same object the
         /// parameterless overload creates.
         /// </summary>
-        public override object FDJIFKPFIFDMDMAKPKJCNNDAOJPOEMNAENNM(string objectName)
+        public override object Create(string objectName)
         {
-            if (this.FOCGGNEGHHPFBJLAPJLDMPBFOMKIDJKGBMDL(objectName))
+            if (this.IsApplicationSupported(objectName))
             {
-                return this.FDJIFKPFIFDMDMAKPKJCNNDAOJPOEMNAENNM();
+                return this.Create();
             }
             else
             {
@@ -89,7 +89,7 @@ namespace KCAEKJPANKNPIMNJPLKLHALKLCOLOJNHNEJL
         /// Returns null when the software is not installed; Type.GetTypeFromProgID returns null for
         /// an unregistered ProgID, which makes CreateInstance throw.
         /// </summary>
-        public override object FDJIFKPFIFDMDMAKPKJCNNDAOJPOEMNAENNM()
+        public override object Create()
         {
             object comObject = null;
             if (this.IsInstalled)

@@ -8,17 +8,17 @@ namespace KCAEKJPANKNPIMNJPLKLHALKLCOLOJNHNEJL
     /// Detection uses HKEY_CLASSES_ROOT ProgID entries rather than the uninstall-style keys used by
     /// the other classes.
     /// </summary>
-    public class LGKMFLCIMMIHBDENCNKFPKNJIHGBHPBEBIEP : KBKKHCCAAOKILOIOFDDMFJGIENEPKGMMHOMJ
+    public class LGKMFLCIMMIHBDENCNKFPKNJIHGBHPBEBIEP : InstallationInfoBase
     {
         public LGKMFLCIMMIHBDENCNKFPKNJIHGBHPBEBIEP() : base()
         {
             PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
 
-            this.BFGPFELBJLFPMEJEABBHJBILFNLIOBGDCKND.Add(
+            this.supportedVersionInfo.Add(
                 CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x414A),
                 1095499810
                 );
-            this.BFGPFELBJLFPMEJEABBHJBILFNLIOBGDCKND.Add(
+            this.supportedVersionInfo.Add(
                 CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x4152),
                 1095499811
                 );
@@ -28,7 +28,7 @@ namespace KCAEKJPANKNPIMNJPLKLHALKLCOLOJNHNEJL
         {
             get
             {
-                if (!this.JGICDAJLEIGDIMKHMFNGKMPKBMDHJFIEEJIA)
+                if (!this.isInstalled)
                 {
                     RegistryKey registrySoftware =
                         Registry.ClassesRoot.OpenSubKey(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x415A), false);
@@ -37,7 +37,7 @@ namespace KCAEKJPANKNPIMNJPLKLHALKLCOLOJNHNEJL
                     {
                         // Installed is set true once the root ProgID key exists, even if no
                         // supported model is then recorded.
-                        this.JGICDAJLEIGDIMKHMFNGKMPKBMDHJFIEEJIA = true;
+                        this.isInstalled = true;
 
                         RegistryKey registryPath =
                                 registrySoftware.OpenSubKey(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x4180), false);
@@ -54,50 +54,50 @@ namespace KCAEKJPANKNPIMNJPLKLHALKLCOLOJNHNEJL
 
                             // The text after the last dot becomes the current model; with no dot,
                             // LastIndexOf gives -1 and the whole string is used.
-                            this.MKNDKOLDEOMBLPAOMJLLIGJGGLCGEIJBEAKI =
+                            this.currentVersion =
                                 progId.Substring(progId.LastIndexOf('.') + 1);
 
-                            if (this.BFGPFELBJLFPMEJEABBHJBILFNLIOBGDCKND.ContainsKey(this.MKNDKOLDEOMBLPAOMJLLIGJGGLCGEIJBEAKI))
+                            if (this.supportedVersionInfo.ContainsKey(this.currentVersion))
                             {
-                                this.HKLIAEDELDPPPDBGLKPHAENBNOFLBMEKPMPP.Add(
-                                    this.MKNDKOLDEOMBLPAOMJLLIGJGGLCGEIJBEAKI,
-                                    this.BFGPFELBJLFPMEJEABBHJBILFNLIOBGDCKND[this.MKNDKOLDEOMBLPAOMJLLIGJGGLCGEIJBEAKI]
+                                this.installedVersionInfo.Add(
+                                    this.currentVersion,
+                                    this.supportedVersionInfo[this.currentVersion]
                                     );
                             }
 
                             // Each model is also checked on its own ProgID, so models beyond the
                             // current one are added too; ContainsKey skips the current model
                             // already added.
-                            foreach (string key in this.BFGPFELBJLFPMEJEABBHJBILFNLIOBGDCKND.Keys)
+                            foreach (string key in this.supportedVersionInfo.Keys)
                             {
                                 string sProgId = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x4190) + key;
                                 // Keys opened in this loop are not closed.
                                 registrySoftware = Registry.ClassesRoot.OpenSubKey(sProgId, false);
 
                                 if (registrySoftware != null
-                                    && !this.HKLIAEDELDPPPDBGLKPHAENBNOFLBMEKPMPP.ContainsKey(key))
+                                    && !this.installedVersionInfo.ContainsKey(key))
                                 {
-                                    this.HKLIAEDELDPPPDBGLKPHAENBNOFLBMEKPMPP.Add(
+                                    this.installedVersionInfo.Add(
                                         key,
-                                        this.BFGPFELBJLFPMEJEABBHJBILFNLIOBGDCKND[key]
+                                        this.supportedVersionInfo[key]
                                         );
                                 }
                             }
                         }
                     }
                 }
-                return this.JGICDAJLEIGDIMKHMFNGKMPKBMDHJFIEEJIA;
+                return this.isInstalled;
             }
         }
 
         /// <summary>
         /// The model name is appended to the ProgID prefix, so only names accepted by
-        /// FOCGGNEGHHPFBJLAPJLDMPBFOMKIDJKGBMDL reach CreateInstance.
+        /// IsApplicationSupported reach CreateInstance.
         /// </summary>
-        public override object FDJIFKPFIFDMDMAKPKJCNNDAOJPOEMNAENNM(string supportDeviceName)
+        public override object Create(string supportDeviceName)
         {
             object comObject = null;
-            if (FOCGGNEGHHPFBJLAPJLDMPBFOMKIDJKGBMDL(supportDeviceName))
+            if (IsApplicationSupported(supportDeviceName))
             {
                 comObject = Activator.CreateInstance(
                     Type.GetTypeFromProgID(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x4190) + supportDeviceName)
@@ -106,7 +106,7 @@ namespace KCAEKJPANKNPIMNJPLKLHALKLCOLOJNHNEJL
             return comObject;
         }
 
-        public override object FDJIFKPFIFDMDMAKPKJCNNDAOJPOEMNAENNM()
+        public override object Create()
         {
             object comObject = null;
             if (this.IsInstalled)

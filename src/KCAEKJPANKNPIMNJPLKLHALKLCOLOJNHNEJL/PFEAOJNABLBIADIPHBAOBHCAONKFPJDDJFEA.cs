@@ -10,62 +10,62 @@ namespace KCAEKJPANKNPIMNJPLKLHALKLCOLOJNHNEJL
     /// Several models share one registry key, and its single value decides which model is
     /// installed.
     /// </summary>
-    public class PFEAOJNABLBIADIPHBAOBHCAONKFPJDDJFEA : KBKKHCCAAOKILOIOFDDMFJGIENEPKGMMHOMJ
+    public class PFEAOJNABLBIADIPHBAOBHCAONKFPJDDJFEA : InstallationInfoBase
     {
         public PFEAOJNABLBIADIPHBAOBHCAONKFPJDDJFEA() : base()
         {
             PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
 
-            this.BFGPFELBJLFPMEJEABBHJBILFNLIOBGDCKND.Add(
+            this.supportedVersionInfo.Add(
                 CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x3D96),
                 1095499804
                 );
-            this.MJDBEFDMKKCHJCOHJHFEPEGBIBGEALHLOMCJ.Add(
+            this.suggestedVersionInfo.Add(
                 CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x3D96),
                 CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x3F4A)
                 );
 
-            this.BFGPFELBJLFPMEJEABBHJBILFNLIOBGDCKND.Add(
+            this.supportedVersionInfo.Add(
                 CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x3DB0),
                 1095499805
                 );
-            this.MJDBEFDMKKCHJCOHJHFEPEGBIBGEALHLOMCJ.Add(
+            this.suggestedVersionInfo.Add(
                 CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x3DB0),
                 CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x3F84)
                 );
 
-            this.BFGPFELBJLFPMEJEABBHJBILFNLIOBGDCKND.Add(
+            this.supportedVersionInfo.Add(
                 CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x3DCA),
                 1095499806
                 );
-            this.MJDBEFDMKKCHJCOHJHFEPEGBIBGEALHLOMCJ.Add(
+            this.suggestedVersionInfo.Add(
                 CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x3DCA),
                 CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x3FBE)
                 );
 
-            this.BFGPFELBJLFPMEJEABBHJBILFNLIOBGDCKND.Add(
+            this.supportedVersionInfo.Add(
                 CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x3FF8),
                 1095499807
                 );
-            this.MJDBEFDMKKCHJCOHJHFEPEGBIBGEALHLOMCJ.Add(
+            this.suggestedVersionInfo.Add(
                 CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x3FF8),
                 CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x4004)
                 );
 
-            this.BFGPFELBJLFPMEJEABBHJBILFNLIOBGDCKND.Add(
+            this.supportedVersionInfo.Add(
                 CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x403E),
                 1095499808
                 );
-            this.MJDBEFDMKKCHJCOHJHFEPEGBIBGEALHLOMCJ.Add(
+            this.suggestedVersionInfo.Add(
                 CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x403E),
                 CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x404A)
                 );
 
-            this.BFGPFELBJLFPMEJEABBHJBILFNLIOBGDCKND.Add(
+            this.supportedVersionInfo.Add(
                 CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x4084),
                 1095499809
                 );
-            this.MJDBEFDMKKCHJCOHJHFEPEGBIBGEALHLOMCJ.Add(
+            this.suggestedVersionInfo.Add(
                 CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x4084),
                 CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x4090)
                 );
@@ -75,7 +75,7 @@ namespace KCAEKJPANKNPIMNJPLKLHALKLCOLOJNHNEJL
         {
             get
             {
-                if (!this.JGICDAJLEIGDIMKHMFNGKMPKBMDHJFIEEJIA)
+                if (!this.isInstalled)
                 {
                     RegistryKey localMachine =
                         Registry.LocalMachine.OpenSubKey(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x40CA), false);
@@ -91,10 +91,10 @@ namespace KCAEKJPANKNPIMNJPLKLHALKLCOLOJNHNEJL
                             // The value must match a mapped subkey string exactly, and the first
                             // pair whose file also exists wins; the break stops any further models
                             // from being added.
-                            foreach (KeyValuePair<string, string> pair in this.MJDBEFDMKKCHJCOHJHFEPEGBIBGEALHLOMCJ)
+                            foreach (KeyValuePair<string, string> pair in this.suggestedVersionInfo)
                             {
                                 // Reading through the indexer gives the same value as pair.Value.
-                                if (this.MJDBEFDMKKCHJCOHJHFEPEGBIBGEALHLOMCJ[pair.Key] == sMonikers)
+                                if (this.suggestedVersionInfo[pair.Key] == sMonikers)
                                 {
                                     Object displayNameObject =
                                         localMachine.GetValue(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x3E1A));
@@ -105,11 +105,11 @@ namespace KCAEKJPANKNPIMNJPLKLHALKLCOLOJNHNEJL
                                         && File.Exists(displayNameObject.ToString()
                                         + CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(0x4124)))
                                     {
-                                        this.MKNDKOLDEOMBLPAOMJLLIGJGGLCGEIJBEAKI =
+                                        this.currentVersion =
                                             pair.Key;
-                                        this.HKLIAEDELDPPPDBGLKPHAENBNOFLBMEKPMPP.Add(
+                                        this.installedVersionInfo.Add(
                                             pair.Key,
-                                            this.BFGPFELBJLFPMEJEABBHJBILFNLIOBGDCKND[pair.Key]
+                                            this.supportedVersionInfo[pair.Key]
                                             );
                                         break;
                                     }
@@ -117,11 +117,11 @@ namespace KCAEKJPANKNPIMNJPLKLHALKLCOLOJNHNEJL
                             }
                         }
                         localMachine.Close();
-                        this.JGICDAJLEIGDIMKHMFNGKMPKBMDHJFIEEJIA
-                            = (this.HKLIAEDELDPPPDBGLKPHAENBNOFLBMEKPMPP.Count > 0);
+                        this.isInstalled
+                            = (this.installedVersionInfo.Count > 0);
                     }
                 }
-                return this.JGICDAJLEIGDIMKHMFNGKMPKBMDHJFIEEJIA;
+                return this.isInstalled;
             }
         }
     }

@@ -1,7 +1,6 @@
 using System.Net.Http;
 using System.Security.Cryptography;
 using System.Windows.Forms;
-using IOFNPOBNIKOIICEKGACOCCEPNMLOBAKINHJN;
 using Melvemex.Shared.General.Exceptions;
 
 namespace JKMIHECPPGALCBPJICCNPNFFCJKEENFLNBEN
@@ -10,7 +9,7 @@ namespace JKMIHECPPGALCBPJICCNPNFFCJKEENFLNBEN
     /// Process-wide holder for the last error, so one part can store it and another can later throw
     /// it.
     /// </summary>
-    public class GJONKBJLMDLKJFCPAPOMKKHMHMJHMCAAAHDD : NACJAMHNFKAMIBGDEIHOFNFDFACMMJDNLIJD
+    public class GJONKBJLMDLKJFCPAPOMKKHMHMJHMCAAAHDD : IErrorContainer
     {
         private static GJONKBJLMDLKJFCPAPOMKKHMHMJHMCAAAHDD instance;
         private EStabiException lastException;
@@ -24,7 +23,7 @@ namespace JKMIHECPPGALCBPJICCNPNFFCJKEENFLNBEN
             PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
             lastException = null;
         }
-        public virtual void MPDEDEPCMECHBELNLCIOPCNJODMPOHHCKNCE(KHMLMMAKAPFMMDJMOJMMNMGDECDPOEJAGBGP error)
+        public virtual void SetErrorInfo(IErrorDetails error)
         {
             if (error != null)
             {
@@ -44,7 +43,7 @@ namespace JKMIHECPPGALCBPJICCNPNFFCJKEENFLNBEN
         /// <summary>
         /// Reading hands over the stored error and clears it, so a second read returns null.
         /// </summary>
-        public virtual KHMLMMAKAPFMMDJMOJMMNMGDECDPOEJAGBGP FELNEJOELNNOHBHDPPFIODPHDLIDKPCGPCLI()
+        public virtual IErrorDetails GetErrorInfo()
         {
             EStabiException exception = lastException;
             lastException = null;
@@ -72,7 +71,7 @@ namespace JKMIHECPPGALCBPJICCNPNFFCJKEENFLNBEN
         public void BOOBANCIKLDFHGOOBHJFIOEELNKFALHKJGNL()
         {
             // Taking the error also clears it, so it is thrown only once.
-            EStabiException exception = FELNEJOELNNOHBHDPPFIODPHDLIDKPCGPCLI() as EStabiException;
+            EStabiException exception = GetErrorInfo() as EStabiException;
             if (exception != null)
             {
                 // The rethrown exception is a new one with the same code and parameters, and the
@@ -90,7 +89,7 @@ namespace JKMIHECPPGALCBPJICCNPNFFCJKEENFLNBEN
             }
         }
 
-        private global::Melvemex.Shared.General.Exceptions.EStabiException CreateException(KHMLMMAKAPFMMDJMOJMMNMGDECDPOEJAGBGP error)
+        private global::Melvemex.Shared.General.Exceptions.EStabiException CreateException(IErrorDetails error)
         {
             object[] parameters = new object[] { error.Parameter(0), error.Parameter(1), error.Parameter(2), error.Parameter(3), error.Parameter(4) };
             global::Melvemex.Shared.General.Exceptions.EStabiException result;

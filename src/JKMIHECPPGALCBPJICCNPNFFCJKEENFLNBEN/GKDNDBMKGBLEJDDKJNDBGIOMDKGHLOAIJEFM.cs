@@ -3,7 +3,6 @@ using System;
 using System.Net.Http;
 using System.Security.Cryptography;
 using System.Windows.Forms;
-using IOFNPOBNIKOIICEKGACOCCEPNMLOBAKINHJN;
 using System.Runtime.InteropServices;
 
 namespace JKMIHECPPGALCBPJICCNPNFFCJKEENFLNBEN
@@ -20,7 +19,7 @@ namespace JKMIHECPPGALCBPJICCNPNFFCJKEENFLNBEN
         /// <summary>
         /// Gives COM clients the same shared error holder that .NET code uses.
         /// </summary>
-        public NACJAMHNFKAMIBGDEIHOFNFDFACMMJDNLIJD BDECKBFCBEKEHAKCNKCGEIBEFDPCGCCJGCLH()
+        public IErrorContainer BDECKBFCBEKEHAKCNKCGEIBEFDPCGCCJGCLH()
         {
             return GJONKBJLMDLKJFCPAPOMKKHMHMJHMCAAAHDD.Instance();
         }

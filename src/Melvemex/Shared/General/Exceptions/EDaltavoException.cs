@@ -12,7 +12,7 @@ namespace Melvemex.Shared.General.Exceptions
     /// written there must match those read back, or deserialization fails.
     /// </summary>
     [Serializable()]
-    public class EDaltavoException : System.Exception, ErrorInterop.IExceptionInfo
+    public class EDaltavoException : System.Exception, ErrorInterop.IExceptionInfo, JKMIHECPPGALCBPJICCNPNFFCJKEENFLNBEN.IErrorDetails
     {
         #region Fields
 
@@ -349,6 +349,8 @@ namespace Melvemex.Shared.General.Exceptions
             // virtual, do not remove!!!
             return null;
         }
+
+        JKMIHECPPGALCBPJICCNPNFFCJKEENFLNBEN.IErrorDetails JKMIHECPPGALCBPJICCNPNFFCJKEENFLNBEN.IErrorDetails.SubErrorInfo(int iIndex) => SubErrorInfo(iIndex) as JKMIHECPPGALCBPJICCNPNFFCJKEENFLNBEN.IErrorDetails;
 
         /// <summary>
         /// Only the first five parameters reach the formatter; extra entries are ignored and

@@ -33,6 +33,7 @@ namespace SwitchRangeCommands
    using SwitchRangeModels;
    using SwitchRangeServices;
    using Texts;
+   using ILanguageManager = Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Managers.ISettingsManager;
 
    public class EditSwitchRangeCommand: SwitchRangeCommandBase
    {
@@ -138,7 +139,7 @@ namespace SwitchRangeCommands
          {
             // This handler is paired with its removal in the finally block, so repeated runs do
             // not stack handlers on the shared service.
-            ownershipService.AddMessageHandler(OnOwnershipMessage);
+            ownershipService.MessageRequested += OnOwnershipMessage;
             CultureInfo.DefaultThreadCurrentCulture = CultureSettings.ApplicationCulture;
             CultureInfo.DefaultThreadCurrentUICulture = CultureSettings.ApplicationCulture;
             Thread.CurrentThread.CurrentCulture = CultureSettings.ApplicationCulture;
@@ -154,7 +155,7 @@ namespace SwitchRangeCommands
                InitializeDocument();
                // The cache is reset and then refreshed so the edit works on the model's current
                // state and not on data from an earlier run.
-               ServiceLocator.Instance.Resolve<IModelCacheService>(StringTable.Get(2206)).Reset();
+               ServiceLocator.Instance.Resolve<IModelCacheService>(StringTable.Get(2206)).Initialize();
                ServiceLocator.Instance.Resolve<IModelCacheService>(StringTable.Get(2206)).Refresh();
                ServiceLocator.Instance.Resolve<IAnalyticsTransmitter>(StringTable.Get(2206)).Send(new AppEventModel(StringTable.Get(3480)));
                ISwitchRangeGroupService aGetCoverTypeServiceModelService = new SwitchRangeGroupService(ServiceLocator.Instance.Resolve<IFamilyFilter>(StringTable.Get(2206)), ServiceLocator.Instance.Resolve<IPropertiesProvider>(StringTable.Get(2206)), ServiceLocator.Instance.Resolve<IFilterMatcher>(StringTable.Get(2206)));
@@ -294,7 +295,7 @@ namespace SwitchRangeCommands
          }
          finally
          {
-            ownershipService.RemoveMessageHandler(OnOwnershipMessage);
+            ownershipService.MessageRequested -= OnOwnershipMessage;
             // The process-wide defaults are reset to null rather than to saved values. Only the
             // current thread's cultures are restored to what they were.
             CultureInfo.DefaultThreadCurrentCulture = null;
@@ -395,7 +396,7 @@ namespace SwitchRangeCommands
             ShowOwnerInOwnedByOtherUserMessage = true
          };
 
-         return ownershipService.RequestOwnership(document, aRelatedElementIds, aOwnershipRequestOptions);
+         return ownershipService.Checkout(document, aRelatedElementIds, aOwnershipRequestOptions);
       }
    }
 }

@@ -15,12 +15,9 @@ namespace Melvemex.SwitchRangeConfigurator.PluginIntegration.BusinessLayer.Data.
 namespace Melvemex.SwitchRangeConfigurator.PluginIntegration.BusinessLayer.Interfaces { }
 namespace ALULResources { }
 namespace ALULResources.Extensions { }
-namespace Analytics { }
 namespace AppIdentity { }
 namespace Commands { }
-namespace ElementRelations { }
 namespace Families { }
-namespace FamilyHelpers { }
 namespace Melvemex.Apps.Dialogs { }
 namespace Melvemex.Apps.IoC { }
 namespace Melvemex.Apps.Localization.UserInterfaceLayer { }
@@ -60,7 +57,6 @@ namespace Ownership { }
 namespace RevitContext { }
 namespace SettingsSystem { }
 namespace Updates { }
-namespace WebApi { }
 namespace Services { }
 namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.Commands { }
 namespace Melvemex.SwitchRangeConfigurator.Client.BusinessLogic.Logging { }

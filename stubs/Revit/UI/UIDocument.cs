@@ -14,6 +14,8 @@ public class UIDocument
     public ICollection<ElementId> ShownElements { get; private set; } = new List<ElementId>();
     public ElementType PlacementRequest { get; private set; }
 
+    public int ActiveViewRefreshCount { get; private set; }
+    public void RefreshActiveView() => ActiveViewRefreshCount++;
     public void ShowElements(ElementId elementId) => ShownElements = new List<ElementId> { elementId };
     public void ShowElements(ICollection<ElementId> elementIds) => ShownElements = elementIds;
     public void ShowElements(Element element) => ShowElements(element.Id);

@@ -15,7 +15,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
     {
         private Document document;
 
-        private IFamilyCatalog familyDefinition;
+        private DJDFKCHNAMIJJFCEHLBBBPHOMCPELOIFINJJ familyDefinition;
 
         private GEIJGHAMMMKNECFLBMMNPEINLBMONKGLABDD.FamilyFolder familyFolder;
 
@@ -89,7 +89,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             }
         }
 
-        public ABJHCHEFMLGNFFEEBPLMNNDCMBFOHLJOPIPH(Document document, IFamilyCatalog familyDefinition, GEIJGHAMMMKNECFLBMMNPEINLBMONKGLABDD.FamilyFolder familyFolder, RefreshFileCache refreshFileCache)
+        public ABJHCHEFMLGNFFEEBPLMNNDCMBFOHLJOPIPH(Document document, DJDFKCHNAMIJJFCEHLBBBPHOMCPELOIFINJJ familyDefinition, GEIJGHAMMMKNECFLBMMNPEINLBMONKGLABDD.FamilyFolder familyFolder, RefreshFileCache refreshFileCache)
         {
             // This first assignment is always overwritten by the argument a few lines below.
             this.refreshFileCache = RefreshFileCache.Yes;
@@ -125,7 +125,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         private Family LoadFamilyFromFolder()
         {
             Family loadedFamily = null;
-            IFileInfoSource familyFile = GEIJGHAMMMKNECFLBMMNPEINLBMONKGLABDD.Instance.Create(familyFolder, familyDefinition, refreshFileCache);
+            CIKNDBKMIPBLOLLLDJLAOJKADOBBMCLLNKIB familyFile = GEIJGHAMMMKNECFLBMMNPEINLBMONKGLABDD.Instance.Create(familyFolder, familyDefinition, refreshFileCache);
             // When no file is available, nothing is loaded and null is returned.
             if (familyFile.FileInfo != null)
             {

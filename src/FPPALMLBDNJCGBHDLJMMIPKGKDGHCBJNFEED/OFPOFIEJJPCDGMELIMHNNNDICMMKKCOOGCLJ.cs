@@ -1,12 +1,12 @@
 using System.IO;
-using IFileInfoSource = Melvemex.MiriNor.EL.BL.FamilyUtilities.NameSolver.IFamilyNameSolver;
-using IFamilyCatalog = Melvemex.MiriNor.EL.BL.FamilyUtilities.NameSolver.IFamilySymbolNameSolver;
+using CIKNDBKMIPBLOLLLDJLAOJKADOBBMCLLNKIB = Melvemex.MiriNor.EL.BL.FamilyUtilities.NameSolver.IFamilyNameSolver;
+using DJDFKCHNAMIJJFCEHLBBBPHOMCPELOIFINJJ = Melvemex.MiriNor.EL.BL.FamilyUtilities.NameSolver.IFamilySymbolNameSolver;
 
 namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 {
-    public abstract class OFPOFIEJJPCDGMELIMHNNNDICMMKKCOOGCLJ : IFileInfoSource
+    public abstract class OFPOFIEJJPCDGMELIMHNNNDICMMKKCOOGCLJ : CIKNDBKMIPBLOLLLDJLAOJKADOBBMCLLNKIB
 	{
-		private IFamilyCatalog familySymbolNameSolver;
+		private DJDFKCHNAMIJJFCEHLBBBPHOMCPELOIFINJJ familySymbolNameSolver;
 
         private Melvemex.MiriNor.EL.Revit.BL.Shared.RefreshFileCache refreshFileCache;
 
@@ -15,7 +15,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         /// </summary>
         public abstract FileInfo FileInfo { get; }
 
-        protected IFamilyCatalog IFamilySymbolNameSolver
+        protected DJDFKCHNAMIJJFCEHLBBBPHOMCPELOIFINJJ IFamilySymbolNameSolver
 		{
 			get
 			{
@@ -40,7 +40,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         /// <summary>
         /// Both collaborators are set once here and can only be read by subclasses afterwards.
         /// </summary>
-        public OFPOFIEJJPCDGMELIMHNNNDICMMKKCOOGCLJ(IFamilyCatalog nameSolver, Melvemex.MiriNor.EL.Revit.BL.Shared.RefreshFileCache fileCache)
+        public OFPOFIEJJPCDGMELIMHNNNDICMMKKCOOGCLJ(DJDFKCHNAMIJJFCEHLBBBPHOMCPELOIFINJJ nameSolver, Melvemex.MiriNor.EL.Revit.BL.Shared.RefreshFileCache fileCache)
 		{
 			PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
 			IFamilySymbolNameSolver = nameSolver;

@@ -3,7 +3,10 @@ using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Windows;
+using Authentication;
+using ClientServices;
 using Melvemex.Apps.PresentationFramework.Controls.HamburgerMenu;
+using Melvemex.Apps.PresentationFramework.MVVM;
 using Melvemex.DataAnalytics.Transmitter.Models;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLogic.Authentication;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLogic.Contact;
@@ -515,7 +518,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
             try
             {
                 // Abmeldung beim Anmeldedienst
-                DependencyContainer.Instance.Resolve<IAuthenticationService>(ProtectedStrings.Get(2206)).SignOut();
+                DependencyContainer.Instance.Resolve<IAuthenticationService>(ProtectedStrings.Get(2206)).Logout();
             }
             catch (Exception exception)
             {

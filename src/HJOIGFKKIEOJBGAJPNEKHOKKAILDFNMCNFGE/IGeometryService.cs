@@ -24,7 +24,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 		/// Returns one entry per requested position; count sets how many, and orientation picks the
 		/// axis along which they are laid out.
 		/// </summary>
-		List<JHCNDANFJHBBDOINMDJOPDONDKGNMGFCJCHB> GetPositions(FamilyInstance familyInstance, int count, Document document, ElementOrientations orientation);
+		List<GangFace> GetPositions(FamilyInstance familyInstance, int count, Document document, ElementOrientations orientation);
 
 		/// <summary>
 		/// Finds a named solid within the given geometry element of the document.

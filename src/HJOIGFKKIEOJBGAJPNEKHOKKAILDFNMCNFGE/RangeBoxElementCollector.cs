@@ -15,6 +15,8 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
         /// Each element already passed a FamilyInstance class filter, so the cast does not yield
         /// null.
         /// </summary>
+        IEnumerable<global::Autodesk.Revit.DB.FamilyInstance> CNPCBLJCFEMOCEKNCJAGIDCCKPEDDDFAIFGE.PBEKCJPPJANOAHACDBGKDFEINCHJCIPFHADA(global::Autodesk.Revit.DB.FamilyInstance switchLocationElement) => GetFamilyInstancesInRange(switchLocationElement);
+
         public IEnumerable<global::Autodesk.Revit.DB.FamilyInstance> GetFamilyInstancesInRange(global::Autodesk.Revit.DB.FamilyInstance switchLocationElement)
         {
             IList<global::Autodesk.Revit.DB.FamilyInstance> list = new List<global::Autodesk.Revit.DB.FamilyInstance>();
@@ -30,7 +32,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
         {
             // The box is taken in the active view; if the range box has no bounding box there, the
             // call can return null before the filter is built.
-            global::Autodesk.Revit.DB.BoundingBoxIntersectsFilter boundingBoxIntersectsFilter = new global::Autodesk.Revit.DB.BoundingBoxIntersectsFilter(global::HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.PMLDGLDGMMGPDIKDDMBFDFGBJAPFIPMALJMD.CMMDBLCJDGLACPKGNLKLEBGJGENBDOJEAKOP(rangeBoxInstance.get_BoundingBox(((global::Autodesk.Revit.DB.Element)rangeBoxInstance).Document.ActiveView)));
+            global::Autodesk.Revit.DB.BoundingBoxIntersectsFilter boundingBoxIntersectsFilter = new global::Autodesk.Revit.DB.BoundingBoxIntersectsFilter(global::RevitSharedLibrary.CoreLogic.UtilitySystem.ApiObjects.BoundingBoxXYZExtensions.ToOutline(rangeBoxInstance.get_BoundingBox(((global::Autodesk.Revit.DB.Element)rangeBoxInstance).Document.ActiveView)));
             // Scoping the collector to the active view limits results to elements that view shows.
             // The range box itself also intersects its own box and is included.
             global::Autodesk.Revit.DB.FilteredElementCollector result = new global::Autodesk.Revit.DB.FilteredElementCollector(((global::Autodesk.Revit.DB.Element)rangeBoxInstance).Document, ((global::Autodesk.Revit.DB.Element)((global::Autodesk.Revit.DB.Element)rangeBoxInstance).Document.ActiveView).Id);

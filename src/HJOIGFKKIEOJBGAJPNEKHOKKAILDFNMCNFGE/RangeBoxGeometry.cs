@@ -63,6 +63,8 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
             return this.GetGeometry(familyInstance).FirstOrDefault((global::Autodesk.Revit.DB.GeometryObject geometryInstance) => geometryInstance is global::Autodesk.Revit.DB.GeometryInstance) as global::Autodesk.Revit.DB.GeometryInstance;
         }
 
+        List<GangFace> FDNFFCJKPLLJKJANKDJEPDMINLENEMGBADJB.NIJAMBFKOJCFKDIAOBDGBHGJJLHFLOLKGPEL(global::Autodesk.Revit.DB.FamilyInstance rangeBox, int count, global::Autodesk.Revit.DB.Document doc, ElementOrientations elementOrientation) => GetGangFaces(rangeBox, count, doc, elementOrientation);
+
         public List<GangFace> GetGangFaces(global::Autodesk.Revit.DB.FamilyInstance rangeBox, int count, global::Autodesk.Revit.DB.Document doc, ElementOrientations elementOrientation)
         {
             List<GangFace> list = new List<GangFace>(count);

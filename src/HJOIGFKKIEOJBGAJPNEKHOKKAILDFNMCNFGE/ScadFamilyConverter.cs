@@ -1,6 +1,5 @@
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
-using ALULExceptionHandlingSystem;
 using System;
 using System.Reflection;
 

@@ -1,0 +1,13 @@
+namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
+{
+    using System.Collections.Generic;
+    using Autodesk.Revit.DB;
+
+    /// <summary>
+    /// Finds the family instances inside a range box (see RangeBoxElementCollector).
+    /// </summary>
+    public interface CNPCBLJCFEMOCEKNCJAGIDCCKPEDDDFAIFGE
+    {
+        IEnumerable<FamilyInstance> PBEKCJPPJANOAHACDBGKDFEINCHJCIPFHADA(FamilyInstance switchLocationElement);
+    }
+}

@@ -341,10 +341,9 @@ namespace OBIELBDLPIALGBAFMAANBECIHICOMKHNAHIO
                 // The list is rebuilt from scratch on each source change, with the leading entry
                 // added before the differing values and selected first.
                 this.comboBox.Items.Clear();
-                this.comboBox.Items.Add(MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
-                    .JMJLOHHGONAHNBCICAKGNJJDHFLKHBJKCPFA.Instance);
+                this.comboBox.Items.Add(DorriZo.Common.KeywordValue.Instance);
                 this.comboBox.Items.AddRange(this.MultipleItems.DifferentValues.ToArray<object>());
-                this.comboBox.SelectedItem = MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK.JMJLOHHGONAHNBCICAKGNJJDHFLKHBJKCPFA.Instance;
+                this.comboBox.SelectedItem = DorriZo.Common.KeywordValue.Instance;
             }
            
         }

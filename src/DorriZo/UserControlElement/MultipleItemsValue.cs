@@ -71,7 +71,7 @@ namespace DorriZo.UserControlElement
         if (this.HaveSameValue)
           return this.SameValue;
         // Zero distinct values maps to the empty marker and two or more to the various marker.
-        return this.HaveDifferentValues ? (object) Interaction.VariousValues.Instance : (object) Interaction.EmptyValue.Instance;
+        return this.HaveDifferentValues ? (object) DorriZo.Common.KeywordValue.Instance : (object) DorriZo.Common.PlaceholderValue.Instance;
       }
     }
 

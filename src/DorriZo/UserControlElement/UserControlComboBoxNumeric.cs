@@ -15,7 +15,7 @@ namespace DorriZo.UserControlElement
     private List<double> items;
     private bool addEditedObjectsValues;
     private IContainer components;
-    private Interaction.NumericComboBox comboBox;
+    private DorriZo.Common.NumericComboBox comboBox;
 
     public UserControlComboBoxNumeric() => this.InitializeComponent();
 
@@ -72,7 +72,7 @@ namespace DorriZo.UserControlElement
         object obj = (object) null;
         // The various marker's text passes through as a string only while the objects really
         // differ; otherwise the text is read as a number.
-        if (this.MultipleItems.HaveDifferentValues && Interaction.VariousValues.Instance.Matches(this.comboBox.Text))
+        if (this.MultipleItems.HaveDifferentValues && DorriZo.Common.KeywordValue.Instance.Matches(this.comboBox.Text))
           obj = (object) this.comboBox.Text;
         else
           obj = this.comboBox.NumberType == EValidateType.Integer ? (object) this.comboBox.IntegerValue : (object) this.comboBox.DoubleValue;
@@ -109,9 +109,9 @@ namespace DorriZo.UserControlElement
       // edited-object values.
       this.comboBox.Items.Clear();
       if (this.MultipleItems.NoValues)
-        this.comboBox.Items.Add((object) Interaction.EmptyValue.Instance);
+        this.comboBox.Items.Add((object) DorriZo.Common.PlaceholderValue.Instance);
       if (this.MultipleItems.HaveDifferentValues)
-        this.comboBox.Items.Add((object) Interaction.VariousValues.Instance);
+        this.comboBox.Items.Add((object) DorriZo.Common.KeywordValue.Instance);
       if (this.Items != null)
         this.comboBox.Items.AddRange(this.Items.Cast<object>().ToArray<object>());
       if (this.AddEditedObjectsValues)
@@ -129,7 +129,7 @@ namespace DorriZo.UserControlElement
       }
       // Selects the shared value, the various marker, or the empty marker, matching the markers
       // added above.
-      this.comboBox.SelectedItem = !this.MultipleItems.HaveSameValue ? (!this.MultipleItems.HaveDifferentValues ? (object) Interaction.EmptyValue.Instance : (object) Interaction.VariousValues.Instance) : this.MultipleItems.SameValue;
+      this.comboBox.SelectedItem = !this.MultipleItems.HaveSameValue ? (!this.MultipleItems.HaveDifferentValues ? (object) DorriZo.Common.PlaceholderValue.Instance : (object) DorriZo.Common.KeywordValue.Instance) : this.MultipleItems.SameValue;
     }
 
     public bool AllowEmptyValue
@@ -191,7 +191,7 @@ namespace DorriZo.UserControlElement
 
     private void InitializeComponent()
     {
-      this.comboBox = new Interaction.NumericComboBox();
+      this.comboBox = new DorriZo.Common.NumericComboBox();
       this.SuspendLayout();
       this.comboBox.Dock = DockStyle.Fill;
       this.comboBox.FormattingEnabled = true;

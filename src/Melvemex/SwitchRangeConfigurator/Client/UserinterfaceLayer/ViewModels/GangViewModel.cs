@@ -2,6 +2,7 @@
 
 using Melvemex.Apps.PresentationFramework.MVVM;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.SFDC;
+using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Helpers;
 using Melvemex.SwitchRangeConfigurator.Client.DependencyInjection;
 using Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.Commands;
 using Melvemex.SwitchRangeConfigurator.Shared.Constants;
@@ -41,6 +42,11 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
         #endregion
 
         #region Constructors
+
+        /// <summary>
+        ///     Number of switches in the gang: its visible function groups that hold a configuration.
+        /// </summary>
+        public int SwitchCount => FunctionGroupViewModels.Count(item => item.IsVisible && item.HasConfiguration);
 
         /// <summary>
         ///     Initializes new instance of the "GangViewModel" class.

@@ -241,7 +241,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels 
 
         public ObservableDictionary<string, List<DTOCoverType>> GroupedCoverTypes { get; set; }
 
-        public HamburgerMenuViewModel HamburgerMenuViewModel { get; set; }
+        public SwitchRangeHamburgerMenuViewModel HamburgerMenuViewModel { get; set; }
 
         public string HelpMenuItemText {
             get => _helpMenuItemText;
@@ -377,7 +377,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels 
         public ImageSource ManufacturerLogo {
             get {
                 var brandingInfo = ServiceManager.Instance.Resolve<IConfigurationManager>().BrandingLocalizations
-                                                 .ForLanguage(_settingsManager.Localization);
+                                                 .GetByLocalizationKey(_settingsManager.Localization);
 
                 return brandingInfo.Logo;
             }
@@ -386,7 +386,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels 
         public ImageSource MepContentLogo {
             get {
                 var streamResourceInfo = System.Windows.Application.GetResourceStream(new Uri("/Resources/MepContent.lnk"));
-                return ApplicationIcons.CreateImageSource(streamResourceInfo?.Stream);
+                return ApplicationIcons.CreateBitmapFrame(streamResourceInfo?.Stream);
             }
         }
 
@@ -554,7 +554,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels 
         }
 
         public override string WindowTitle {
-            get => ServiceManager.Instance.Resolve<IConfigurationManager>().BrandingLocalizations.ForLanguage(_settingsManager.Localization).ApplicationName;
+            get => ServiceManager.Instance.Resolve<IConfigurationManager>().BrandingLocalizations.GetByLocalizationKey(_settingsManager.Localization).ApplicationName;
         }
 
         public int WindowWidth {

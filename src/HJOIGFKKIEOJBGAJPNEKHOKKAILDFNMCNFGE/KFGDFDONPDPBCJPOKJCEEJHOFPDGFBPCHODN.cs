@@ -554,7 +554,7 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
         // junction box's group id. The match ignores case.
         relatedInstances.RemoveAll(item =>
             !string.Equals(groupId,
-                RotationSymbolComponentCreator.HIDIEFMBKKBNKJPJLLHFHDOHPGAGKGKKPFLEB(item),
+                RotationSymbolComponentCreator.HIDIEFMBKKBNKJPJLHFHDOHPGAGKGKKPFLEB(item),
                 StringComparison.OrdinalIgnoreCase));
         return relatedInstances;
     }

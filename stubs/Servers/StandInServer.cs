@@ -18,8 +18,9 @@ namespace ServersStandIn
     /// <summary>
     /// Answers by the last part of the request path, whatever the port: "token" issues an access
     /// token, "news" lists the news of the asked language to a caller carrying an issued token,
-    /// "licence" always refuses, "appcast.xml" and "update/NAME" serve the update; every other
-    /// post is kept in <see cref="Received"/> so a test reads back what the code sent.
+    /// "licence" always refuses, "appcast.xml" (pointing at the address it was asked at) and
+    /// "update/NAME" serve the update; every other post is kept in <see cref="Received"/> so a
+    /// test reads back what the code sent.
     /// </summary>
     public sealed class StandInServer : IDisposable
     {
@@ -124,7 +125,7 @@ namespace ServersStandIn
                 }
                 else if (name == "appcast.xml")
                 {
-                    answer = Encoding.UTF8.GetBytes(File.ReadAllText(Path.Combine(dataFolder, name)).Replace("{BaseUrl}", BaseUrl));
+                    answer = Encoding.UTF8.GetBytes(File.ReadAllText(Path.Combine(dataFolder, name)).Replace("{BaseUrl}", context.Request.Url.GetLeftPart(UriPartial.Authority) + "/"));
                 }
                 else if (path.EndsWith("/update/" + name) && File.Exists(Path.Combine(dataFolder, "update", name)))
                 {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -26,10 +27,10 @@ namespace Tests.Servers
             public void ShowMessage(string message) => Shown = message;
         }
 
-        /// <summary>The stand-in listening at the root of the address the setting gives.</summary>
-        private static StandInServer ServeAt(string key)
+        /// <summary>The root of the address the setting gives.</summary>
+        private static string Root(string key)
         {
-            return new StandInServer().Start(new Uri(new Uri(AppSettings.Instance[key]), "/").AbsoluteUri);
+            return new Uri(new Uri(AppSettings.Instance[key]), "/").AbsoluteUri;
         }
 
         [Fact]
@@ -38,7 +39,7 @@ namespace Tests.Servers
             const string updateUrlKey = "LJEJLAJCCMOGGBLHCBKHFOKGHHKJFPBGCODD.PBJMPIKICFCDFMEEJIHCLHJCMOPNIDLFEIBNB";
             AppConfigHelper.Instance.RegisterComponents("2206", typeof(ICustomerLicenseInfoProvider), new CustomerLicenseInfoProvider(new HashingService()));
             AppConfigHelper.Instance.RegisterComponents("2206", typeof(ICustomerLicenseInfoStore), new CustomerLicenseInfoStore(Path.GetTempFileName()));
-            using (StandInServer server = ServeAt(updateUrlKey))
+            using (StandInServer server = new StandInServer().Start(Root(updateUrlKey)))
             {
                 var dialogs = new Dialogs();
                 bool validated = false;
@@ -74,7 +75,7 @@ namespace Tests.Servers
         [Fact]
         public void TheErrorReportIsReceivedAsSent()
         {
-            using (StandInServer server = ServeAt("267478"))
+            using (StandInServer server = new StandInServer().Start(Root("267478")))
             {
                 new ErrataGardenHandler("Switch Range", "1.0", () => "custom").HandleException(new InvalidOperationException("boom"), Guid.NewGuid());
 
@@ -94,10 +95,11 @@ namespace Tests.Servers
         [Fact]
         public void AfterSignInTheNewsAreFetchedWithTheToken()
         {
-            using (StandInServer server = new StandInServer().Start())
+            var branding = new BrandingManagerSettedEvent("DorriZo", new Dictionary<string, int> { { "xx-XX", 1 } }, new Dictionary<string, string> { { "xx-XX", "de" } }, false);
+            using (StandInServer server = new StandInServer().Start(Root("3040"), Root("246402")))
             {
-                var serviceClient = new ServiceClient(new ClientRequestContext { ClientId = "client", ClientSecret = "secret", Scope = "news", ServiceUrl = server.BaseUrl + "connect/token" }, new DefaultHttpMessageHandler(), IntPtr.Zero);
-                var channel = new CommunicationChannel(server.BaseUrl + "news", DateTime.Today.AddDays(-4), new CommunicationChannelClient(serviceClient), serviceClient.CreateAuthorizedHandler(new DefaultHttpMessageHandler()), "DE", "de", IntPtr.Zero, 30, 20);
+                var serviceClient = new ServiceClient(new ClientRequestContext { ClientId = "client", ClientSecret = "secret", Scope = "news", ServiceUrl = AppSettings.Instance["3040"] }, new DefaultHttpMessageHandler(), IntPtr.Zero);
+                var channel = new CommunicationChannel(branding.CommunicationChannelServerUrl, DateTime.Today.AddDays(-4), new CommunicationChannelClient(serviceClient), serviceClient.CreateAuthorizedHandler(new DefaultHttpMessageHandler()), branding.Localization, branding.Language, IntPtr.Zero, 30, 20);
 
                 Assert.Equal(new[] { "Neue Schalterprogramme im Katalog." }, channel.GetMessages());
             }

@@ -35,7 +35,7 @@ namespace MaterialSystem
             Color materialColor;
             // Only a definition that parses yields a name and colour; otherwise no lookup or
             // creation runs and the method returns null.
-            if (JOKHHBGJCHCPIKBJBFJBBOALDDCMEPINBCHG.KKKHIJAIBLAMNDFCPMMGPABPKOPELPJHMBNG(materialDefinition, out materialName, out materialColor))
+            if (DesignColors.DesignColorTable.TryGetColor(materialDefinition, out materialName, out materialColor))
             {
                 // The first element matching the parsed name is reused, so an existing material
                 // keeps its own colour even if the definition's colour differs.

@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+using Autodesk.Revit.DB;
+using RevitSharedLibrary.CoreLogic.UtilitySystem.ApiObjects;
+
+namespace MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM
+{
+    /// <summary>
+    /// Element lookups of a document under another name: hand on to DocumentExtensions.
+    /// </summary>
+    public static class JJHENNOBFBDEJNBJHGEIJDEADCGFMOIAEGEJ
+    {
+        public static IEnumerable<T> DJDOEOKFNFNJHKONIBLEFIEEGMDHBHHEFFGK<T>(Document document) where T : Element => document.GetElements<T>();
+
+        public static IEnumerable<T> DJDOEOKFNFNJHKONIBLEFIEEGMDHBHHEFFGK<T>(Document document, string name) where T : Element => document.GetElements<T>(name);
+    }
+}

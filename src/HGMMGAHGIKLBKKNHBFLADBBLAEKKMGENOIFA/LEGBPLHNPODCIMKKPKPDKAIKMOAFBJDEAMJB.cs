@@ -11,7 +11,7 @@ namespace HGMMGAHGIKLBKKNHBFLADBBLAEKKMGENOIFA
     /// Message boxes and windows over the given window (Revit's main window), under the branded
     /// application name and icon.
     /// </summary>
-    public class LEGBPLHNPODCIMKKPKPDKAIKMOAFBJDEAMJB : INFGEGFMFJEJIINMHHNFGNPNOGAINPNECJCG, System.Windows.Forms.IWin32Window
+    public class LEGBPLHNPODCIMKKPKPDKAIKMOAFBJDEAMJB : INFGEGFMFJEJIINMHHNFGNPNOGAINPNECJCG, MessageBoxes.IMessageBoxService, Melvemex.Apps.Hosting.IOwnerWindow, System.Windows.Forms.IWin32Window
     {
         public LEGBPLHNPODCIMKKPKPDKAIKMOAFBJDEAMJB(IntPtr handle)
         {
@@ -34,6 +34,16 @@ namespace HGMMGAHGIKLBKKNHBFLADBBLAEKKMGENOIFA
         {
             new WindowInteropHelper(window).Owner = Handle;
             window.Icon = ApplicationIcon;
+        }
+
+        public MessageBoxResult Show(string text, string caption, MessageBoxButton button)
+        {
+            return Show(text, caption, button, MessageBoxImage.None);
+        }
+
+        public MessageBoxResult Show(string text, string caption, MessageBoxButton button, MessageBoxImage image)
+        {
+            return (MessageBoxResult)System.Windows.Forms.MessageBox.Show(this, text, caption, (System.Windows.Forms.MessageBoxButtons)button, (System.Windows.Forms.MessageBoxIcon)image);
         }
 
         /// <summary>

@@ -60,3 +60,4 @@ namespace Updates { }
 namespace Services { }
 namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.Commands { }
 namespace Melvemex.SwitchRangeConfigurator.Client.BusinessLogic.Logging { }
+namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.Events { }

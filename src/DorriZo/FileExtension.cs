@@ -5,6 +5,9 @@ namespace DorriZo
     /// </summary>
     public static class FileExtension
     {
-        public const string Empty = "";
+        /// <summary>
+        /// No extension: Path.ChangeExtension drops the one there is.
+        /// </summary>
+        public const string Empty = null;
     }
 }

@@ -8,7 +8,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
     /// Finds or creates a named family type in a family, fills it via the subclass and converts it
     /// for the electrical planning extension.
     /// </summary>
-    public abstract class EHHLCEEFPBIGFFCIENJBLLGLKFGNIHCMLIOH : ICGNGJHDCAEDDJCOOCFDADEHNMNKBPNGFEJG
+    public abstract class EHHLCEEFPBIGFFCIENJBLLGLKFGNIHCMLIOH : ISymbolProvider
     {
         private readonly HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.APLABDKMHFPAAKNMMLPEABKDALOFGNPHENJK scadElConverter;
         private IEnumerable<Autodesk.Revit.DB.FamilySymbol> existingFamilySymbols;
@@ -31,7 +31,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
         /// </summary>
         private IEnumerable<Autodesk.Revit.DB.FamilySymbol> LstExistingFamilySymbols =>
             this.existingFamilySymbols ??
-            (this.existingFamilySymbols = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.GALDIDEMFFCHHLAAPLOHPIFCPNHPPOACDNIL.DLBFJBEEMLDLCBCNEMBPMAHNAIGOBGFHGFCB(this.Family));
+            (this.existingFamilySymbols = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.FamilyExtensions.GetSymbols(this.Family));
 
         public bool LJHAMAJFHENJMHKCMANOMFBDPCAHBDGPLMCM(Autodesk.Revit.DB.FamilySymbol familySymbol)
         {
@@ -65,6 +65,12 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
 
             return familySymbol;
         }
+
+        bool ISymbolProvider.IsSupported(Autodesk.Revit.DB.FamilySymbol symbol) => this.LJHAMAJFHENJMHKCMANOMFBDPCAHBDGPLMCM(symbol);
+
+        Autodesk.Revit.DB.FamilySymbol ISymbolProvider.GetDefaultSymbol() => this.CEHJELLAAFPPLCIAOGIAOBDMDLIFHEDNMDFB();
+
+        Autodesk.Revit.DB.FamilySymbol ISymbolProvider.LoadSymbol() => this.BGKOHEMKJJPBKEDGHOHGCCKNLMGKOGJKFADO();
 
         private Autodesk.Revit.DB.FamilySymbol CreateFamilySymbol()
         {

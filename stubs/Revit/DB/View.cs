@@ -30,6 +30,7 @@ public class View : Element
     public void SetElementOverrides(ElementId elementId, OverrideGraphicSettings overrides) { Document?.Changed(this, null); elementOverrides[elementId] = overrides; }
     public void SetCategoryOverrides(ElementId categoryId, OverrideGraphicSettings overrides) { Document?.Changed(this, null); categoryOverrides[categoryId] = overrides; }
     public ElementId GetPrimaryViewId() => PrimaryViewId;
+    public bool HasViewDiscipline() => ViewType != ViewType.DraftingView && ViewType != ViewType.Legend;
 
     public void HideElements(ICollection<ElementId> elementIds)
     {

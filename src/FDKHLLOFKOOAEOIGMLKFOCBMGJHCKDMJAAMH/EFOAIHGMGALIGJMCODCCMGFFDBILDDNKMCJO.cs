@@ -1,0 +1,12 @@
+using System;
+
+namespace FDKHLLOFKOOAEOIGMLKFOCBMGJHCKDMJAAMH
+{
+    /// <summary>
+    /// Describes a shared parameter by the Guid it is found under.
+    /// </summary>
+    public class EFOAIHGMGALIGJMCODCCMGFFDBILDDNKMCJO(Guid guid)
+    {
+        public Guid Guid { get; } = guid;
+    }
+}

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
+using Melvemex.Revit.Utils;
 
 namespace MHKCGKLJPMPMFEGLJOGAJIJIDGDFMNBOCKHB
 {
@@ -242,16 +243,16 @@ namespace MHKCGKLJPMPMFEGLJOGAJIJIDGDFMNBOCKHB
         public static List<Connector> GetFilteredConnectors(Element element)
         {
             DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.BJGKAOCDLFHFNKNLCMMOLDLAAEFKLEFBDBIN.FABFBPADJKFLNLOLBLIDDBHIGNKLIHEHFIBE(element, nameof(element));
-            return GetFilteredConnectors(element, (CJDCHEKAFANHIADNDKMLIHJFKOPNGNKKJDAH)new CNBMCCABJCBCEPJACCLEDLBMEIAFJIODMFNH());
+            return GetFilteredConnectors(element, (IConnectorFilter)new AllConnectorFilter());
         }
 
         // 按给定筛选条件的连接件列表，条件为空时使用默认条件
-        public static List<Connector> GetFilteredConnectors(Element element, CJDCHEKAFANHIADNDKMLIHJFKOPNGNKKJDAH filter)
+        public static List<Connector> GetFilteredConnectors(Element element, IConnectorFilter filter)
         {
             DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.BJGKAOCDLFHFNKNLCMMOLDLAAEFKLEFBDBIN.FABFBPADJKFLNLOLBLIDDBHIGNKLIHEHFIBE(element, nameof(element));
             var count = new List<Connector>();
             // A null filter falls back to the accept-all default, so callers can pass null.
-            CJDCHEKAFANHIADNDKMLIHJFKOPNGNKKJDAH select = filter ?? new CNBMCCABJCBCEPJACCLEDLBMEIAFJIODMFNH();
+            IConnectorFilter select = filter ?? new AllConnectorFilter();
 
             // ConnectorManager为MEP的连接件集合
             var mep_cm = GetConnectorManager(element);
@@ -268,7 +269,7 @@ namespace MHKCGKLJPMPMFEGLJOGAJIJIDGDFMNBOCKHB
 
             foreach (Connector conn in mep_cnc)
             {
-                if (conn != null && select.JIBBFJBIJMDNHBJNPKFPHDPKMKFGAHMLOHJB(conn))
+                if (conn != null && select.IsMatch(conn))
                     count.Add(conn);
             }
 
@@ -282,20 +283,20 @@ namespace MHKCGKLJPMPMFEGLJOGAJIJIDGDFMNBOCKHB
             DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.BJGKAOCDLFHFNKNLCMMOLDLAAEFKLEFBDBIN.FABFBPADJKFLNLOLBLIDDBHIGNKLIHEHFIBE(element, nameof(element));
             DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.BJGKAOCDLFHFNKNLCMMOLDLAAEFKLEFBDBIN.FABFBPADJKFLNLOLBLIDDBHIGNKLIHEHFIBE(predicate, nameof(predicate));
             // 委托包装为筛选条件
-            CJDCHEKAFANHIADNDKMLIHJFKOPNGNKKJDAH c = new FNKNOKBNOGOPGJCJGBHPBCHKLHPANBMHPAPA(predicate);
+            IConnectorFilter c = new DelegateConnectorFilter(predicate);
             return GetFilteredConnectors(element, c);
         }
         #endregion
 
         #region 六、获取连接构件的连接件
         // 1. 获取与当前构件各连接件相连的、符合条件的其他连接件
-        public static List<Connector> GetConnectedConnectors(Element element, CJDCHEKAFANHIADNDKMLIHJFKOPNGNKKJDAH filter, FAPOJKFHCHFEPKGHFEJAPFMMBMCOKMNAKKEE match)
+        public static List<Connector> GetConnectedConnectors(Element element, IConnectorFilter filter, IConnectionFilter match)
         {
             // 允许传入空值
-            CJDCHEKAFANHIADNDKMLIHJFKOPNGNKKJDAH dirty = filter ?? new CNBMCCABJCBCEPJACCLEDLBMEIAFJIODMFNH();
+            IConnectorFilter dirty = filter ?? new AllConnectorFilter();
             // The match argument is called as (referenced connector, own connector). Custom
             // implementations must follow that argument order.
-            FAPOJKFHCHFEPKGHFEJAPFMMBMCOKMNAKKEE select = match ?? new IODLMJKGLEGECABGMIFPKJFBFCJIAJMOKJDI();
+            IConnectionFilter select = match ?? new AllConnectionFilter();
 
             var ret1 = GetFilteredConnectors(element, dirty);
             var ret2 = new List<Connector>();
@@ -307,7 +308,7 @@ namespace MHKCGKLJPMPMFEGLJOGAJIJIDGDFMNBOCKHB
                     {
                         // This list does not filter out connectors on the same element. Whether
                         // such references are kept depends only on the match condition.
-                        if (cor != null && select.DOLEHNHPBBAJELHIDMMKCBFEADGEBIHGMNME(cor, conn))
+                        if (cor != null && select.IsMatch(cor, conn))
                         {
                             ret2.Add(cor);
                         }
@@ -319,11 +320,11 @@ namespace MHKCGKLJPMPMFEGLJOGAJIJIDGDFMNBOCKHB
         }
 
         // 2. 连接对列表：每个Tuple为（本构件连接件, 相连连接件）
-        public static List<Tuple<Connector, Connector>> GetConnectionPairs(Element element, CJDCHEKAFANHIADNDKMLIHJFKOPNGNKKJDAH filter, FAPOJKFHCHFEPKGHFEJAPFMMBMCOKMNAKKEE match)
+        public static List<Tuple<Connector, Connector>> GetConnectionPairs(Element element, IConnectorFilter filter, IConnectionFilter match)
         {
             // 允许传入空值
-            CJDCHEKAFANHIADNDKMLIHJFKOPNGNKKJDAH dirty = filter ?? new CNBMCCABJCBCEPJACCLEDLBMEIAFJIODMFNH();
-            FAPOJKFHCHFEPKGHFEJAPFMMBMCOKMNAKKEE select = match ?? new IODLMJKGLEGECABGMIFPKJFBFCJIAJMOKJDI();
+            IConnectorFilter dirty = filter ?? new AllConnectorFilter();
+            IConnectionFilter select = match ?? new AllConnectionFilter();
 
             var ret1 = GetFilteredConnectors(element, dirty);
             var ret2 = new List<Tuple<Connector, Connector>>();
@@ -333,7 +334,7 @@ namespace MHKCGKLJPMPMFEGLJOGAJIJIDGDFMNBOCKHB
                 {
                     foreach (Connector cor in conn.AllRefs)
                     {
-                        if (cor != null && select.DOLEHNHPBBAJELHIDMMKCBFEADGEBIHGMNME(cor, conn))
+                        if (cor != null && select.IsMatch(cor, conn))
                         {
                             // Each pair is (own connector, connected connector). An own connector
                             // with several neighbours produces one pair per neighbour.
@@ -348,16 +349,16 @@ namespace MHKCGKLJPMPMFEGLJOGAJIJIDGDFMNBOCKHB
 
 
         // 单个连接件版：获取与当前连接件相连的、符合条件的连接件
-        public static List<Connector> GetConnectedConnectors(Connector connector, FAPOJKFHCHFEPKGHFEJAPFMMBMCOKMNAKKEE match)
+        public static List<Connector> GetConnectedConnectors(Connector connector, IConnectionFilter match)
         {
-            FAPOJKFHCHFEPKGHFEJAPFMMBMCOKMNAKKEE select = match ?? new IODLMJKGLEGECABGMIFPKJFBFCJIAJMOKJDI();
+            IConnectionFilter select = match ?? new AllConnectionFilter();
 
             var connChildren = new List<Connector>();
             // A null connector throws NullReferenceException here rather than
             // ArgumentNullException.
             foreach (Connector c in connector.AllRefs)
             {
-                if (c != null && select.DOLEHNHPBBAJELHIDMMKCBFEADGEBIHGMNME(c, connector))
+                if (c != null && select.IsMatch(c, connector))
                 {
                     connChildren.Add(c);
                 }
@@ -373,7 +374,7 @@ namespace MHKCGKLJPMPMFEGLJOGAJIJIDGDFMNBOCKHB
         {
             // The default filter is used, so every connector of the element is searched. The
             // result is null when the id is not found or the element has no connectors.
-            return GetFilteredConnectors(element, (CJDCHEKAFANHIADNDKMLIHJFKOPNGNKKJDAH)new CNBMCCABJCBCEPJACCLEDLBMEIAFJIODMFNH()).FirstOrDefault(conn => conn.Id == connectorId);
+            return GetFilteredConnectors(element, (IConnectorFilter)new AllConnectorFilter()).FirstOrDefault(conn => conn.Id == connectorId);
         }
 
         // 两个连接件是否属于同一构件

@@ -595,7 +595,7 @@ namespace JDHJJHJNHMPDDBMPJFELIPJPJEBNMJJBKCOC
 
             if (index < 0 || index > upperBound)
             {
-                throw NOCDNCPJKMMLGMAMPFNCLKBHPHALGKHLHCGI.GPCKBEBDCBHIOCPDIEHGJJEKKAFMGNBAOCEH.BMKHEDABMKPANBPOMDBOGCMMMKNENPCENLNO("a",  index, "a"+ index + "" );
+                throw log4net.Util.SystemInfo.CreateArgumentOutOfRangeException("a",  index, "a"+ index + "" );
             }
         }
 

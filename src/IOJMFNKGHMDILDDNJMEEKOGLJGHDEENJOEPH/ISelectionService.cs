@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Autodesk.Revit.DB;
+using Melvemex.MiriNor.Shared.Revit.UL.General;
 using Melvemex.Revit.Utils.RevitSelection;
 
 namespace IOJMFNKGHMDILDDNJMEEKOGLJGHDEENJOEPH

@@ -1,0 +1,9 @@
+namespace IIFBHPMCLLMCOLODFENIFIEDJIHAONOIBDLB
+{
+	/// <summary>
+	/// Options of an OData context.
+	/// </summary>
+	public class FGFOOFBGEKODEELLJGBGBPBMPJOLNGHFPKPE
+	{
+	}
+}

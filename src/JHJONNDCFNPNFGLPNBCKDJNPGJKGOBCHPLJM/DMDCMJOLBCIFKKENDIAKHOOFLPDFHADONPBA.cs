@@ -1,0 +1,11 @@
+using System;
+
+namespace JHJONNDCFNPNFGLPNBCKDJNPGJKGOBCHPLJM
+{
+	/// <summary>
+	/// Event data of a command requested from the ribbon.
+	/// </summary>
+	public class DMDCMJOLBCIFKKENDIAKHOOFLPDFHADONPBA : EventArgs
+	{
+	}
+}

@@ -7,9 +7,9 @@ namespace JALBLCCJAKNBEDKFAOOGEDHOEOOOHEBNMPJA
 	/// <summary>
 	/// Same chain shape as the log filter, but over a different event type.
 	/// </summary>
-	public interface IEventFilter : FOHOIPLHAFOAHGLLDODONCLODEKMIPNGGMEC
+	public interface IEventFilter : GHJJLNOILJOFAIKPALEPBHIDGBGIOACGALLD.IOptionHandler
 	{
-		amc Decide(ami loggingEvent);
+		FilterDecision Decide(LoggingEvent loggingEvent);
 
 		IEventFilter Next { get; set; }
 	}

@@ -8,7 +8,7 @@ namespace JALBLCCJAKNBEDKFAOOGEDHOEOOOHEBNMPJA
 	/// Filters form a chain through Next; a decision from one filter may end the chain or pass the
 	/// event on.
 	/// </summary>
-	public interface ILogFilter : CIAFDCLEOIMOLPPKKFLACIGDKFIEMLFGHCBP
+	public interface ILogFilter : GHJJLNOILJOFAIKPALEPBHIDGBGIOACGALLD.IOptionHandler
 	{
 		FilterDecision Decide(LoggingEvent loggingEvent);
 

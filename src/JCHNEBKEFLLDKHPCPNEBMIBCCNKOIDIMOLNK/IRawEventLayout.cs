@@ -1,11 +1,11 @@
 using log4net.Core;
-using NLLODIOOCKJHEAPLPDHKHEMOAOJGDBHHKBEP;
+using log4net.Util.TypeConverters;
 
 namespace JCHNEBKEFLLDKHPCPNEBMIBCCNKOIDIMOLNK
 {
-	[OFBEMDJOIFJBIHKPCEFLPEBEOEHABPDEGDKC(typeof(FIEGLMKCIBGBAFBABAICEIIDAAJDLHAOEGMJ))]
+	[TypeConverter(typeof(log4net.Layout.RawLayoutConverter))]
 	public interface IRawEventLayout
 	{
-		object Format(ami loggingEvent);
+		object Format(LoggingEvent loggingEvent);
 	}
 }

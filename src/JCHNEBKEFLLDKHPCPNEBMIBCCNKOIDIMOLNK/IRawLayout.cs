@@ -1,9 +1,9 @@
 using log4net.Core;
-using NLLODIOOCKJHEAPLPDHKHEMOAOJGDBHHKBEP;
+using log4net.Util.TypeConverters;
 
 namespace JCHNEBKEFLLDKHPCPNEBMIBCCNKOIDIMOLNK
 {
-	[JNLFFDGECNIKLFDDENDCGHAMAOHKHGHEEEIE(typeof(HBIKDCOICLCPHIPAPMCCEFFKEBGLLGABCBKO))]
+	[TypeConverter(typeof(log4net.Layout.RawLayoutConverter))]
 	public interface IRawLayout
 	{
 		object Format(LoggingEvent loggingEvent);

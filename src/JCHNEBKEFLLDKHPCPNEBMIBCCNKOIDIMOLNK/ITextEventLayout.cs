@@ -8,7 +8,7 @@ namespace JCHNEBKEFLLDKHPCPNEBMIBCCNKOIDIMOLNK
 	/// </summary>
 	public interface ITextEventLayout
 	{
-		void Format(TextWriter writer, ami loggingEvent);
+		void Format(TextWriter writer, LoggingEvent loggingEvent);
 
 		string ContentType { get; }
 

@@ -7,6 +7,6 @@ namespace JDHJJHJNHMPDDBMPJFELIPJPJEBNMJJBKCOC
 	/// </summary>
 	public interface IBulkEventAppender : IEventAppender
 	{
-		void DoAppend(ami[] loggingEvents);
+		void DoAppend(LoggingEvent[] loggingEvents);
 	}
 }

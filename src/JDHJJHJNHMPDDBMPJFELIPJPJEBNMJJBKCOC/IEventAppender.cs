@@ -6,7 +6,7 @@ namespace JDHJJHJNHMPDDBMPJFELIPJPJEBNMJJBKCOC
 	{
 		void Close();
 
-		void DoAppend(ami loggingEvent);
+		void DoAppend(LoggingEvent loggingEvent);
 
 		string Name { get; set; }
 	}

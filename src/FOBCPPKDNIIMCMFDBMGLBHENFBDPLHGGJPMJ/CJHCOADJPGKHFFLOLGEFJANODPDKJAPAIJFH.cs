@@ -5,6 +5,7 @@ using Melvemex.DataAnalytics.Transmitter.Models;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models;
 
 namespace FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ {
+    using ParameterModel = Melvemex.DataAnalytics.Transmitter.Models.ParameterModel;
     using AppEventAppender = NAHJEJIAMCFAMAAHLOGCLPBGMLIGNHCKEANJ.KHONOAACIGFAIOLCKOFGJCFFJJMLKOBKLCKK;
     using ProjectContext = IProjectContext;
     using ProjectInformation = KODLGMKHFKHCIJPIFHLFNFONKEFMCAIHNEFL.NKCFHFGBBFKFADAGIAKMEFKGIFGOPHIJKPBB;

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Autodesk.Revit.ApplicationServices;
 using Autodesk.Revit.DB;
-using ELIL.Utilities;
 
 
 namespace ObjectFiles {

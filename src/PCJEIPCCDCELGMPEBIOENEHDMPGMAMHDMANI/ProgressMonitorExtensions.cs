@@ -1,4 +1,5 @@
 using Melvemex.Shared.General.UserinterfaceLayer.General.ProgressMonitor;
+using PIMNBFPDEAMMCBDIPACIJJPBAKAJKIKHJDIP = ProgressMonitoring.IProgressMonitor;
 using System;
 namespace PCJEIPCCDCELGMPEBIOENEHDMPGMAMHDMANI
 {

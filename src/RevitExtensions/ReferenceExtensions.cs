@@ -1,6 +1,7 @@
 using Autodesk.Revit.DB;
 using System;
 using System.Collections.Generic;
+using RvtCSBasic.General;
 
 namespace RevitExtensions
 {

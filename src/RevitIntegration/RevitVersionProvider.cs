@@ -5,6 +5,7 @@ using Autodesk.Revit.UI;
 using RevitIntegration;
 using RuntimeSupport;
 using StringResources;
+using RevitBuildInfo = Versioning.VersionInfo;
 namespace RevitIntegration
 {
     /// <summary>

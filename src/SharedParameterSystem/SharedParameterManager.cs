@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Reflection;
 using Strings = StringEncryption.EncryptedStrings;
+using SharedParameter = Parameters.SharedParameterDefinition;
 
 namespace SharedParameterSystem
 {
@@ -235,7 +236,7 @@ namespace SharedParameterSystem
                     // line in list2. DataCategory -1 leaves that column empty; other values are
                     // written as numbers. Visible and UserModifiable are written as
                     // bool.TrueString or bool.FalseString.
-                    list3.Add(Strings.Get(255148) + sharedParameter.Guid.ToString() + Strings.Get(255142) + this.Translate(a, sharedParameter.Name) + Strings.Get(255142) + sharedParameter.DataType + Strings.Get(255142) + (sharedParameter.DataCategory != -1 ? sharedParameter.DataCategory.ToString() : string.Empty) + Strings.Get(255142) + num.ToString() + Strings.Get(255142) + (sharedParameter.Visible ? bool.TrueString : bool.FalseString) + Strings.Get(255142) + (sharedParameter.UserModifiable ? bool.TrueString : bool.FalseString));
+                    list3.Add(Strings.Get(255148) + sharedParameter.Guid.ToString() + Strings.Get(255142) + this.Translate(a, sharedParameter.Name) + Strings.Get(255142) + sharedParameter.DataType + Strings.Get(255142) + (sharedParameter.DataCategory != -1 ? sharedParameter.DataCategory.ToString() : string.Empty) + Strings.Get(255142) + num.ToString() + Strings.Get(255142) + (sharedParameter.Visible != 0 ? bool.TrueString : bool.FalseString) + Strings.Get(255142) + (sharedParameter.UserModifiable != 0 ? bool.TrueString : bool.FalseString));
                 }
             }
             // The header lines come first, then every group line, then every parameter line.

@@ -19,7 +19,7 @@ namespace TlsHandling
 					ex = ex.InnerException;
 					continue;
 				}
-				throw new EKEFDMODHPAGMDHAEOMEDGAOBHBOJNGDPFHN.AGIEEFKLDJICBNGDHCFOLMOKHNBMMINOOLEM(exception);
+				throw new HttpExceptions.TlsException(exception);
 			}
 		}
 

@@ -1,0 +1,12 @@
+namespace RevitIntegration
+{
+    /// <summary>
+    /// Reports the running host version.
+    /// </summary>
+    public interface IRevitVersionProvider
+    {
+        string GetVersionDescription();
+
+        string GetVersionNumber();
+    }
+}

@@ -7,7 +7,7 @@ namespace OBIELBDLPIALGBAFMAANBECIHICOMKHNAHIO
 {
 	[ToolboxItem(true)]
 	[DesignerCategory("Code")]
-	public class CheckBoxEditControl : GBGJCJECNKHOMOCEKPGICHMHDEMINBHDGMCH
+	public class CheckBoxEditControl : ValueEditorBase
 	{
 		public CheckBoxEditControl()
 		{
@@ -44,7 +44,7 @@ namespace OBIELBDLPIALGBAFMAANBECIHICOMKHNAHIO
 							}
 							else
 							{
-								result = MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK.JMJLOHHGONAHNBCICAKGNJJDHFLKHBJKCPFA.Instance;
+								result = DorriZo.Common.KeywordValue.Instance;
 							}
 						}
 					}
@@ -112,7 +112,7 @@ namespace OBIELBDLPIALGBAFMAANBECIHICOMKHNAHIO
 		{
 			try
 			{
-				base.MKHHBJGODEDDAELBALODBDOGDOGFFFDFBENB(e);
+				base.OnValueChanged(e);
 			}
 			catch (Exception ex)
 			{

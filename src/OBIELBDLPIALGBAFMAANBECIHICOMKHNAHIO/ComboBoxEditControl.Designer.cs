@@ -8,7 +8,7 @@ namespace OBIELBDLPIALGBAFMAANBECIHICOMKHNAHIO
 {
 	[ToolboxItem(true)]
 	[DesignerCategory("Code")]
-	public class ComboBoxEditControl : GBGJCJECNKHOMOCEKPGICHMHDEMINBHDGMCH
+	public class ComboBoxEditControl : ValueEditorBase
 	{
 		public ComboBoxEditControl()
 		{
@@ -93,11 +93,11 @@ namespace OBIELBDLPIALGBAFMAANBECIHICOMKHNAHIO
 				this.comboBox.Items.Clear();
 				if (this.MultipleItems.NoValues)
 				{
-					this.comboBox.Items.Add(MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK.FELHPFMEFKONHFOAHBKFFFGJMMNNBIIAJGMD.Instance);
+					this.comboBox.Items.Add(DorriZo.Common.PlaceholderValue.Instance);
 				}
 				if (this.MultipleItems.HaveDifferentValues)
 				{
-					this.comboBox.Items.Add(MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK.JMJLOHHGONAHNBCICAKGNJJDHFLKHBJKCPFA.Instance);
+					this.comboBox.Items.Add(DorriZo.Common.KeywordValue.Instance);
 				}
 				if (this.Items != null)
 				{
@@ -113,7 +113,7 @@ namespace OBIELBDLPIALGBAFMAANBECIHICOMKHNAHIO
 						}
 					}
 				}
-				this.comboBox.SelectedItem = ((!this.MultipleItems.HaveSameValue) ? (this.MultipleItems.HaveDifferentValues ? (object)MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK.JMJLOHHGONAHNBCICAKGNJJDHFLKHBJKCPFA.Instance : (object)MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK.FELHPFMEFKONHFOAHBKFFFGJMMNNBIIAJGMD.Instance) : this.MultipleItems.SameValue);
+				this.comboBox.SelectedItem = ((!this.MultipleItems.HaveSameValue) ? (this.MultipleItems.HaveDifferentValues ? (object)DorriZo.Common.KeywordValue.Instance : (object)DorriZo.Common.PlaceholderValue.Instance) : this.MultipleItems.SameValue);
 			}
 		}
 
@@ -157,7 +157,7 @@ namespace OBIELBDLPIALGBAFMAANBECIHICOMKHNAHIO
 		{
 			try
 			{
-				base.MKHHBJGODEDDAELBALODBDOGDOGFFFDFBENB(e);
+				base.OnValueChanged(e);
 			}
 			catch (Exception ex)
 			{

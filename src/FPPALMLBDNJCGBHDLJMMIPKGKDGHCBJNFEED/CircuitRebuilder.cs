@@ -9,6 +9,7 @@ using Melvemex.Shared.General.UserinterfaceLayer.General;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using CNGMHBAAHJBGOFCABBNLMHIGHMPLFPLAAHOI = ReloadFailureHandling.ReloadFailuresPreprocessor;
 
 namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 {

@@ -1,0 +1,34 @@
+using DorriZo.Common;
+using OBIELBDLPIALGBAFMAANBECIHICOMKHNAHIO;
+using Xunit;
+
+namespace Tests.P10
+{
+    [Collection("WinForms")]
+    public class EditControlTests
+    {
+        public class Item
+        {
+            public bool Lit { get; set; }
+        }
+
+        [Fact]
+        public void CheckBoxEditorShowsMixedValuesAndWritesItsValueToAll()
+        {
+            var items = new[] { new Item { Lit = true }, new Item { Lit = false } };
+            using (var editor = new CheckBoxEditControl { EditMemberPath = "Lit" })
+            {
+                bool changed = false;
+                editor.ValueChanged += (s, e) => changed = true;
+                editor.EditedObjects = items;
+                Assert.Same(KeywordValue.Instance, editor.ControlValue);
+
+                editor.ControlValue = true;
+                Assert.True(changed);
+                Assert.True(editor.HasChanged);
+                editor.ApplyValue();
+                Assert.True(items[0].Lit && items[1].Lit);
+            }
+        }
+    }
+}

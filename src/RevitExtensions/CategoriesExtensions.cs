@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Autodesk.Revit.DB;
-using Melvemex.DaltavoCAD.Shared.Revit.BL.General;
+using Melvemex.MiriNor.Shared.Revit.BL.General;
 
 namespace RevitExtensions
 {

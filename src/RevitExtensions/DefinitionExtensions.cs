@@ -1,5 +1,5 @@
 using Autodesk.Revit.DB;
-using Melvemex.DaltavoCAD.Shared.Revit.BL.SharedParameterSystem;
+using SharedParameter = Parameters.SharedParameterDefinition;
 
 namespace RevitExtensions
 {

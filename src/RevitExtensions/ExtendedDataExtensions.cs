@@ -3,6 +3,7 @@ using Melvemex.MiriNor.Shared.Revit.BL.General;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ExtendedData = Melvemex.Revit.Utils.ExtendedData.ExtendedData;
 namespace RevitExtensions
 {
   public static class ExtendedDataExtensions

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Melvemex.Shared.General.UserinterfaceLayer.General;
+using ValidatingTextBox = UserControls.NumericTextBox;
 
 namespace SwiRaC
 {

@@ -2,6 +2,7 @@ using System;
 using DevExpress.Utils;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraTreeList.Columns;
+using ExceptionHandlerFormPPSM = ExceptionHandling.ExceptionHandler;
 
 namespace MainSwiRaCCreatingHydraulicCircuitR21.Classes_TreeList
 {

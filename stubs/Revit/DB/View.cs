@@ -13,6 +13,7 @@ public class View : Element
     public ViewType ViewType { get; set; } = ViewType.FloorPlan;
     public int Scale { get; set; } = 100;
     public Level GenLevel { get; set; }
+    public ViewDiscipline Discipline { get; set; } = ViewDiscipline.Coordination;
     public bool IsTemplate { get; set; }
     public ElementId ViewTemplateId { get; set; } = ElementId.InvalidElementId;
     public XYZ Origin { get; set; } = XYZ.Zero;

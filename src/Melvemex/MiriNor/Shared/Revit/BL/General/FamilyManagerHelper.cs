@@ -1,0 +1,30 @@
+using System.Linq;
+using Autodesk.Revit.DB;
+
+namespace Melvemex.MiriNor.Shared.Revit.BL.General
+{
+    /// <summary>
+    /// Family-document helpers for the family parameter that switches a nested instance on and off.
+    /// </summary>
+    public static class FamilyManagerHelper
+    {
+        public static ElementId GetAssociatedFamilyParameterId(this FamilyInstance familyInstance)
+        {
+            var parameter = GetVisibilityParameter(familyInstance.Document.FamilyManager, familyInstance);
+            return parameter?.Id ?? ElementId.InvalidElementId;
+        }
+
+        public static FamilyParameter GetFamilyParameterNestedInstance(FamilyManager familyManager, Document document)
+        {
+            return new FilteredElementCollector(document).OfClass(typeof(FamilyInstance)).Cast<FamilyInstance>()
+                .Select(item => GetVisibilityParameter(familyManager, item))
+                .FirstOrDefault(item => item != null);
+        }
+
+        private static FamilyParameter GetVisibilityParameter(FamilyManager familyManager, FamilyInstance familyInstance)
+        {
+            var visible = familyInstance.get_Parameter(BuiltInParameter.IS_VISIBLE_PARAM);
+            return visible == null ? null : familyManager.GetAssociatedFamilyParameter(visible);
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace SwiRaC
+{
+    /// <summary>
+    /// An object kept in an MfObjectCollection under its key.
+    /// </summary>
+    internal class MfObject
+    {
+    }
+}

@@ -1,21 +1,21 @@
 using System;
 using Autodesk.Revit.DB;
-using SharedParameters;
+using Melvemex.MiriNor.Shared.Revit.BL.SharedParameterSystem;
 using StringProtection;
 
-namespace ParameterAccess
+namespace Melvemex.MiriNor.Shared.Revit.BL.General
 {
 	/// <summary>
 	/// Exactly one of the three identities is set per instance, since each constructor assigns only
 	/// one; the others stay INVALID or null.
 	/// </summary>
-	public class ParameterIdentifier : IEquatable<ParameterIdentifier>
+	public class ParameterIdentification : IEquatable<ParameterIdentification>
 	{
 		private readonly BuiltInParameter builtInParameter;
 
 		private readonly string name;
 
-		private readonly SharedParameterDefinition sharedParameter;
+		private readonly SharedParameter sharedParameter;
 
 		public BuiltInParameter BuiltInParameter => builtInParameter;
 
@@ -27,9 +27,9 @@ namespace ParameterAccess
 
 		public string Name => name;
 
-		public SharedParameterDefinition SharedParameter => sharedParameter;
+		public SharedParameter SharedParameter => sharedParameter;
 
-		public ParameterIdentifier(SharedParameterDefinition sharedParameter)
+		public ParameterIdentification(SharedParameter sharedParameter)
 		{
 			builtInParameter = BuiltInParameter.INVALID;
 			if (sharedParameter == null)
@@ -39,7 +39,7 @@ namespace ParameterAccess
 			this.sharedParameter = sharedParameter;
 		}
 
-		public ParameterIdentifier(BuiltInParameter builtInParameter)
+		public ParameterIdentification(BuiltInParameter builtInParameter)
 		{
 			// Field starts as INVALID so the instance marks no built-in identity before
 			// validation.
@@ -51,7 +51,7 @@ namespace ParameterAccess
 			this.builtInParameter = builtInParameter;
 		}
 
-		public ParameterIdentifier(string name)
+		public ParameterIdentification(string name)
 		{
 			builtInParameter = BuiltInParameter.INVALID;
 			if (string.IsNullOrWhiteSpace(name))
@@ -61,11 +61,11 @@ namespace ParameterAccess
 			this.name = name;
 		}
 
-		public bool Equals(ParameterIdentifier other)
+		public bool Equals(ParameterIdentification other)
 		{
 			if (other != null)
 			{
-				// Reference equality via ==, unless SharedParameterDefinition overloads it; two
+				// Reference equality via ==, unless SharedParameter overloads it; two
 				// distinct definition objects for the same parameter are not equal here.
 				if (SharedParameter != null && other.SharedParameter != null && SharedParameter == other.SharedParameter)
 				{
@@ -88,7 +88,7 @@ namespace ParameterAccess
 
 		public override bool Equals(object obj)
 		{
-			return Equals(obj as ParameterIdentifier);
+			return Equals(obj as ParameterIdentification);
 		}
 
 		/// <summary>

@@ -94,7 +94,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
                 // Reflection reads a non-public instance field of the base TreeList that counts
                 // sort locks. If the field is not found, lockSortField is null and every
                 // ProtectedLockSort access throws.
-                lockSortField = typeof(DevExpress.XtraTreeList.TreeList).GetField(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(170918), BindingFlags.NonPublic | BindingFlags.Instance);
+                lockSortField = typeof(DevExpress.XtraTreeList.TreeList).GetField(AppSettings.Instance[CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(170918)], BindingFlags.NonPublic | BindingFlags.Instance);
 
                 Localizer.Active = new HDNMNMDOGHEHGKEPFHOPPDAMKMFIEFBHDJAI();
                 ShowTreeListMenu += HandleShowTreeListMenu;

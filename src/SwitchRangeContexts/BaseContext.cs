@@ -2,6 +2,7 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using ClientServices;
 using KFEDFDOCDLHKFEBLGLMMCKNHGKGLMOPEBCPE;
+using Melvemex.FunctionLibrary.Localization.Core;
 using Melvemex.AutoUpdate;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Managers;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models;
@@ -45,13 +46,14 @@ namespace SwitchRangeContexts
 
         /// <summary>
         /// The user's settings (registered by their class) also as the dialog's settings and the
-        /// side menu's configuration.
+        /// side menu's configuration; the texts of the dialog.
         /// </summary>
         protected void InitializeSettings()
         {
             var settingsManager = ServiceLocation.ServiceLocator.Instance.Resolve<SettingsManager>(StringTable.Get(2206));
             ServiceLocation.ServiceLocator.Instance.Register(StringTable.Get(2206), typeof(ISettingsManager), settingsManager);
             ServiceLocation.ServiceLocator.Instance.Register(StringTable.Get(2206), typeof(IConfigurationModel), settingsManager);
+            ServiceLocation.ServiceLocator.Instance.Register(StringTable.Get(2206), typeof(ITranslationManager), new TranslationManager());
         }
 
         /// <summary>
@@ -67,7 +69,9 @@ namespace SwitchRangeContexts
         /// </summary>
         protected void InitializeConfiguration()
         {
-            ServiceLocation.ServiceLocator.Instance.Register(StringTable.Get(2206), typeof(DialogService), new DialogService());
+            var dialogService = new DialogService();
+            ServiceLocation.ServiceLocator.Instance.Register(StringTable.Get(2206), typeof(DialogService), dialogService);
+            ServiceLocation.ServiceLocator.Instance.Register(StringTable.Get(2206), typeof(IDialogService), dialogService);
         }
 
         /// <summary>

@@ -45,15 +45,19 @@ namespace SwitchRangeContexts
         }
 
         /// <summary>
-        /// The user's settings (registered by their class) also as the dialog's settings and the
-        /// side menu's configuration; the texts of the dialog.
+        /// The user's settings of this application, loaded anew, and the texts they and the
+        /// dialog use; the settings are handed out by their class, as the dialog's settings and as
+        /// the side menu's configuration.
         /// </summary>
         protected void InitializeSettings()
         {
-            var settingsManager = ServiceLocation.ServiceLocator.Instance.Resolve<SettingsManager>(StringTable.Get(2206));
-            ServiceLocation.ServiceLocator.Instance.Register(StringTable.Get(2206), typeof(ISettingsManager), settingsManager);
-            ServiceLocation.ServiceLocator.Instance.Register(StringTable.Get(2206), typeof(IConfigurationModel), settingsManager);
-            ServiceLocation.ServiceLocator.Instance.Register(StringTable.Get(2206), typeof(ITranslationManager), new TranslationManager());
+            string key = StringTable.Get(2206);
+            var applicationInfo = ServiceLocation.ServiceLocator.Instance.Resolve<AppSettings.ApplicationInfo>(key);
+            ServiceLocation.ServiceLocator.Instance.Register(key, typeof(ITranslationManager), new TranslationManager());
+            var settingsManager = new SettingsManager(applicationInfo.AppGenericName, applicationInfo.Localizations, applicationInfo.Languages, applicationInfo.IsPilot);
+            ServiceLocation.ServiceLocator.Instance.Register(key, typeof(SettingsManager), settingsManager);
+            ServiceLocation.ServiceLocator.Instance.Register(key, typeof(ISettingsManager), settingsManager);
+            ServiceLocation.ServiceLocator.Instance.Register(key, typeof(IConfigurationModel), settingsManager);
         }
 
         /// <summary>

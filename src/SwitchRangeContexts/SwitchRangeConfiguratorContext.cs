@@ -45,7 +45,7 @@ namespace SwitchRangeContexts
                 // with a message and returns Failed.
                 if (UIDocument.ActiveView is ViewSchedule)
                 {
-                    ServiceLocation.ServiceLocator.Instance.Resolve<MessageBoxServices.MessageBoxService>(StringTable.Get(2206)).Show(Texts.Translator.Translate(1397883049, ServiceLocation.ServiceLocator.Instance.Resolve<Melvemex.SwitchRangeConfigurator.Client.BusinessLogicLayer.ApplicationConfiguration>(StringTable.Get(2206)).AppGenericName), Texts.Translator.Translate(1095761929), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.None);
+                    ServiceLocation.ServiceLocator.Instance.Resolve<MessageBoxServices.MessageBoxService>(StringTable.Get(2206)).Show(Texts.Translator.Translate(1397883049, ServiceLocation.ServiceLocator.Instance.Resolve<global::AppSettings.ApplicationInfo>(StringTable.Get(2206)).AppGenericName), Texts.Translator.Translate(1095761929), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.None);
                     result = Result.Failed;
                     return result;
                 }

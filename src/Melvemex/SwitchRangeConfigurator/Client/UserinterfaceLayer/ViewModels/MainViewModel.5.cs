@@ -3,7 +3,7 @@ using ALULResources.Extensions;
 using Autodesk.Revit.DB;
 using Melvemex.Apps.Dialogs;
 using Melvemex.Apps.Hosting;
-using ApplicationInfo = Melvemex.SwitchRangeConfigurator.Client.BusinessLogicLayer.ApplicationConfiguration;
+using ApplicationInfo = global::AppSettings.ApplicationInfo;
 using Melvemex.Apps.IoC;
 using Melvemex.Apps.Logging;
 using Melvemex.Apps.PresentationFramework.MVVM;

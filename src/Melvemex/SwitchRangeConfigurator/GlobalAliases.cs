@@ -41,3 +41,4 @@ global using OwnershipRequestOptions = Melvemex.Revit.Worksharing.CheckoutMessag
 global using OwnershipMessageEventArgs = Melvemex.Revit.Worksharing.WorksharingMessageEventArgs;
 global using IWebApiClient = Melvemex.SwitchRangeConfigurator.Client.InfrastructureLayer.WebApi.IWebApiClient;
 global using OwnerWindow = HGMMGAHGIKLBKKNHBFLADBBLAEKKMGENOIFA.LEGBPLHNPODCIMKKPKPDKAIKMOAFBJDEAMJB;
+global using ITextDictionary = Melvemex.FunctionLibrary.Localization.Core.ITranslationManager;

@@ -4,9 +4,9 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-using Guard = Utilities.Guard;
 
 namespace UserControls {
+	using Guard = Utilities.Guard;
     [ToolboxItem(true)]
     public class SelectionControl : UserControl {
         private RadioButton lastSelected;

@@ -70,7 +70,7 @@ namespace RevitExtensions
             // that Read wraps.
             var data = string.Join(Environment.NewLine, Properties.Where(item => item != null).Select(item => item.ToString()));
 
-            element.WriteExtendedDataField(fieldName, data, newTransaction);
+            element.StoreExtendedDataField(fieldName, data, newTransaction);
         }
 
         public void Add(string strPropName, string strValue)

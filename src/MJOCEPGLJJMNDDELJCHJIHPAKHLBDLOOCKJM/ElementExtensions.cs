@@ -113,7 +113,7 @@ namespace MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM
             return result;
         }
 
-        public static Parameter GetParameter(this Element element, FDKHLLOFKOOAEOIGMLKFOCBMGJHCKDMJAAMH.EFOAIHGMGALIGJMCODCCMGFFDBILDDNKMCJO definition)
+        public static Parameter GetParameter(this Element element, Parameters.SharedParameterDefinition definition)
         {
             if (element == null)
             {

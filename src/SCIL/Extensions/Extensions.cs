@@ -239,7 +239,7 @@ namespace SCIL.Extensions
 
     public static class ElementExtensions
     {
-        public static Parameter FindParameter(this Element instance, FNMDAHNGFEHOHAKFBMMPNFKJCCCMHALFOIGL.MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG parameterDescriptor)
+        public static Parameter FindParameter(this Element instance, Melvemex.MiriNor.Shared.Revit.BL.General.ParameterIdentification parameterDescriptor)
         {
             if (instance == null)
             {
@@ -274,7 +274,7 @@ namespace SCIL.Extensions
 
     public static class FamilyManagerExtensions
     {
-        public static FamilyParameter FindParameter(this FamilyManager familyManager, FNMDAHNGFEHOHAKFBMMPNFKJCCCMHALFOIGL.MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG parameterDescriptor)
+        public static FamilyParameter FindParameter(this FamilyManager familyManager, Melvemex.MiriNor.Shared.Revit.BL.General.ParameterIdentification parameterDescriptor)
         {
             if (familyManager == null)
             {
@@ -306,7 +306,7 @@ namespace SCIL.Extensions
             return parameter;
         }
 
-        public static FamilyParameter FindParameter(this FamilyManager familyManager, FDKHLLOFKOOAEOIGMLKFOCBMGJHCKDMJAAMH.EFOAIHGMGALIGJMCODCCMGFFDBILDDNKMCJO sharedParameterDefinitionDescriptor)
+        public static FamilyParameter FindParameter(this FamilyManager familyManager, Parameters.SharedParameterDefinition sharedParameterDefinitionDescriptor)
         {
             // A null descriptor throws NullReferenceException here, not ArgumentNullException.
             return familyManager.get_Parameter(sharedParameterDefinitionDescriptor.Guid);

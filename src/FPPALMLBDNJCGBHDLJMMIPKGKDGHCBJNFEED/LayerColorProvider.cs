@@ -69,10 +69,10 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             return 256;
         }
 
-        public MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK.HOCEFMDDCPEFFFPIIHDMJIKGHJEMPDAPECEA GetColorEntry(int colorIndex)
+        public DRAVEVIO.SrcDotNet.CAD.AcadColor GetColorEntry(int colorIndex)
         {
             colorIndex = ResolveColorIndex(colorIndex);
-            return MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK.LBMMHFGBNICLKFBGAFCHJNOBLKKEFKJOODGI.Instance.JDMIEODLNOPOIDNOOJHHFPCINEJGIHPEJMDB(colorIndex);
+            return DRAVEVIO.SrcDotNet.CAD.SAcadColors.Instance.GetDirectAcadColor(colorIndex);
         }
 
         /// <summary>
@@ -82,7 +82,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         public Color GetRevitColor(int colorIndex)
         {
             Color result = null;
-            MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK.HOCEFMDDCPEFFFPIIHDMJIKGHJEMPDAPECEA colorEntry = GetColorEntry(colorIndex);
+            DRAVEVIO.SrcDotNet.CAD.AcadColor colorEntry = GetColorEntry(colorIndex);
             if (colorEntry != null)
             {
                 result = Melvemex.MiriNor.Shared.Revit.BL.General.ColorExtensions.FromSystemColor(colorEntry.WinFormsColor);

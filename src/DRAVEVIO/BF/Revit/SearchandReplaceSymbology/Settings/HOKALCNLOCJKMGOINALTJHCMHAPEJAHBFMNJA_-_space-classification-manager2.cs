@@ -3,6 +3,8 @@ namespace DRAVEVIO.BF.Revit.SearchandReplaceSymbology.Settings
 	using System.Globalization;
 	using System.Xml.Linq;
 	using Autodesk.Revit.DB;
+	using Melvemex.Shared.General.GeometrySystem;
+	using RvtCSBasic.General;
 
 	/// <summary>
 	/// Portion of family Symbol Defaults settings.
@@ -366,7 +368,7 @@ namespace DRAVEVIO.BF.Revit.SearchandReplaceSymbology.Settings
 		/// Builds a placement from rotation about the Z axis plus an origin at (X, Y, 0); any Z
 		/// height or tilt in the stored placement is not kept.
 		/// </summary>
-		public Ge.Matrix3d GeMatrixT3d
+		public GeMatrixT3d GeMatrixT3d
 		{
 			get
 			{
@@ -376,7 +378,7 @@ namespace DRAVEVIO.BF.Revit.SearchandReplaceSymbology.Settings
 				Transform result = Transform.CreateRotation(XYZ.BasisZ, EsdRotation.Value);
 				result.Origin = new XYZ(EsdPosition.X.Value, EsdPosition.Y.Value, 0);
 
-				return TransformConversion.ToMatrix3d(result);
+				return result.ToGeMatrixT3d();
 			}
 
 			set

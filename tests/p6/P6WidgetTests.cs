@@ -56,5 +56,22 @@ namespace Tests.P6
             Assert.Equal(0, new SymbolDefaultsSettings(root).EsdRotation.Value);
             Assert.Equal("0", root.Element("rotation").Value);
         }
+
+        [Fact]
+        public void InfrastructureProviderFollowsTheLocalization()
+        {
+            var versions = Melvemex.MiriNor.EL.BL.SymbolUtilities.ULVersionManager.Instance;
+            try
+            {
+                versions.Localization = Melvemex.MiriNor.EL.BL.SymbolUtilities.ULVersionManager.ELocalization.hu;
+                Assert.IsType<SwiRaC.Infrastructure.HungarianInfrastructureProvider>(SwiRaC.Infrastructure.InfrastructureProviderFactory.CreateInstance());
+                versions.Localization = Melvemex.MiriNor.EL.BL.SymbolUtilities.ULVersionManager.ELocalization.UK;
+                Assert.IsType<SwiRaC.Infrastructure.GermanInfrastructureProvider>(SwiRaC.Infrastructure.InfrastructureProviderFactory.CreateInstance());
+            }
+            finally
+            {
+                versions.Localization = Melvemex.MiriNor.EL.BL.SymbolUtilities.ULVersionManager.ELocalization.de;
+            }
+        }
     }
 }

@@ -7,7 +7,7 @@ namespace MHKCGKLJPMPMFEGLJOGAJIJIDGDFMNBOCKHB
     /// <summary>
     /// Revit Element对象筛选的默认实现.
     /// </summary>
-    public class DefaultElementSelection : JCJKCNPANJDFPPMMFLHOHEFHCMMDBLFIGOHI
+    public class DefaultElementSelection : ModelConnections.ConnectionFilter
     {
         #region 给getter默认实现
         /// <summary> 
@@ -15,7 +15,7 @@ namespace MHKCGKLJPMPMFEGLJOGAJIJIDGDFMNBOCKHB
         /// </summary>
         /// <param name="element">要判定的构件.</param>
         /// <returns>构件是否我们想要的.</returns>
-        public virtual bool FJIPJNCEBGBMBPGNAOOLLMHNKNLFAEMJKPPP(Autodesk.Revit.DB.Element element)
+        public virtual bool IsAccepted(Autodesk.Revit.DB.Element element)
         {
             // Every element passes, including null. Subclasses override this to narrow the
             // selection.
@@ -26,7 +26,7 @@ namespace MHKCGKLJPMPMFEGLJOGAJIJIDGDFMNBOCKHB
         /// 筛选条件: 默认不提供构件集.
         /// </summary>
         /// <returns>空的构件集.</returns>
-        public virtual IEnumerable<ElementId> IMMIGMOOIKLKDDPIICDDNNICNNJCFFOEMCOG()
+        public virtual IEnumerable<ElementId> GetAdditionalElements()
         {
             // The default supplies no candidate elements, so code that iterates this set gets
             // nothing to test unless a subclass overrides it.

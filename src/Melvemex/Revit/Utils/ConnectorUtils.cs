@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using Autodesk.Revit.DB;
 
 namespace Melvemex.Revit.Utils
@@ -10,6 +12,15 @@ namespace Melvemex.Revit.Utils
         public static bool IsExcluded(Connector connector1, Connector connector2)
         {
             return connector1.Owner.Id == connector2.Owner.Id;
+        }
+
+        /// <summary>
+        /// The connectors on the far side of the element's connections, each provider choosing
+        /// which of the element's own connectors it covers.
+        /// </summary>
+        public static List<Connector> GetConnectedConnectors(Element element, params IConnectorFilter[] providers)
+        {
+            return providers.SelectMany(provider => MHKCGKLJPMPMFEGLJOGAJIJIDGDFMNBOCKHB.MepConnectorUtils.GetConnectedConnectors(element, provider, null)).ToList();
         }
     }
 }

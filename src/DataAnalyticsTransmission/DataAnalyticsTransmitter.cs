@@ -1,4 +1,5 @@
 using DMANEMJDKPPEIACPIPKNFPLECBAKHGLHCBFN;
+using NAHJEJIAMCFAMAAHLOGCLPBGMLIGNHCKEANJ;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -16,7 +17,7 @@ namespace DataAnalyticsTransmission
         #region private Fields
 
         private static readonly EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE.GDLCGGGJFGOJPFCGOMIBBKKKAJNFKAMDPIIA mapper;
-        private static readonly LEDEPPEDNBKDPBMHNCGECCKJBNIKENIJJMEL modelProcessor;
+        private static readonly JsonKeyValidator modelProcessor;
         private static readonly JsonSerializer modelSerializer;
         private static readonly JsonSerializerSettings serializerSettings;
         private static readonly JsonSerializer entitySerializer;
@@ -28,7 +29,7 @@ namespace DataAnalyticsTransmission
         /// The logger is looked up on each access and named after this assembly's file name without
         /// its extension.
         /// </summary>
-        private DMANEMJDKPPEIACPIPKNFPLECBAKHGLHCBFN.LBGAMJKMLHDFDGHPEDNAPNGOBCOMNCFNJFOA Log => DMANEMJDKPPEIACPIPKNFPLECBAKHGLHCBFN.PNOANDHDCOGOOJBEGGIGHEBLAGNAGGHEAMDA.GetLogger(System.IO.Path.GetFileNameWithoutExtension(System.Reflection.Assembly.GetAssembly(GetType()).Location));
+        private DMANEMJDKPPEIACPIPKNFPLECBAKHGLHCBFN.ILog Log => DMANEMJDKPPEIACPIPKNFPLECBAKHGLHCBFN.PNOANDHDCOGOOJBEGGIGHEBLAGNAGGHEAMDA.GetLogger(System.IO.Path.GetFileNameWithoutExtension(System.Reflection.Assembly.GetAssembly(GetType()).Location));
 
         #endregion
 
@@ -113,7 +114,7 @@ namespace DataAnalyticsTransmission
             // The JSON is built from the original model, not the mapped entity. Its type name is
             // passed on below so processing can depend on the concrete model type.
             var jObject = JObject.FromObject(model, modelSerializer);
-            modelProcessor.DFGIFHJENBIAIMOJJKIJLBILMMHEKBDHBPGO(model.GetType().Name, jObject);
+            modelProcessor.Validate(model.GetType().Name, jObject);
             var jObjectModel = JObject.FromObject(entityModel, entitySerializer);
             // The model's own properties are merged last, so on a name clash they overwrite the
             // mapped entity's values in the posted body.
@@ -206,7 +207,7 @@ namespace DataAnalyticsTransmission
         static DataAnalyticsTransmitter()
         {
             mapper = new ELKPEBIALPCGLMDDLCPNIFMJMKKCEDJBHMFN();
-            modelProcessor = new LEDEPPEDNBKDPBMHNCGECCKJBNIKENIJJMEL();
+            modelProcessor = new JsonKeyValidator();
             modelSerializer = new JsonSerializer { ContractResolver = new DBNHMCBLFAKILNGCLDJPNEIECJEJJHOMMGNG() };
             serializerSettings = new JsonSerializerSettings { DefaultValueHandling = DefaultValueHandling.Ignore };
             entitySerializer = JsonSerializer.Create(serializerSettings);

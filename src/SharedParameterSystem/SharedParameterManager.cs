@@ -1,3 +1,4 @@
+using Melvemex.MiriNor.Shared.Revit.BL.SharedParameterSystem;
 using System.Linq;
 using System.Reflection;
 using Strings = StringEncryption.EncryptedStrings;

@@ -1,4 +1,3 @@
-using Melvemex.MiriNor.Shared.Revit.BL.SharedParameterSystem;
 using System.Linq;
 using System.Reflection;
 using Strings = StringEncryption.EncryptedStrings;

@@ -6,7 +6,7 @@ namespace Melvemex.MiriNor.Shared.Revit.BL.SharedParameterSystem
     /// </summary>
     public static class SharedParameterList
     {
-        public static readonly SharedParameter ARTICLECODE = new SharedParameter(nameof(ARTICLECODE), "TEXT", "Article");
-        public static readonly SharedParameter LIGHTFIXTURECODE = new SharedParameter(nameof(LIGHTFIXTURECODE), "TEXT", "Article");
+        public static readonly SharedParameter ARTICLECODE = new SharedParameter(nameof(ARTICLECODE));
+        public static readonly SharedParameter LIGHTFIXTURECODE = new SharedParameter(nameof(LIGHTFIXTURECODE));
     }
 }

@@ -11,5 +11,25 @@ namespace FBCANJMDOHEDLPNNNGCMBPIOMLCCNCGECHCI
         public static LLBMPHKNBDELDCDCMPEPEHBMFAGOGFLHOIHM Instance { get; } = new LLBMPHKNBDELDCDCMPEPEHBMFAGOGFLHOIHM();
 
         public IntPtr Handle => Autodesk.Windows.ComponentManager.ApplicationWindow;
+
+        /// <summary>
+        /// The main window's bounds on the screen.
+        /// </summary>
+        public System.Drawing.Rectangle WindowRect
+        {
+            get
+            {
+                GetWindowRect(Handle, out Rect rect);
+                return System.Drawing.Rectangle.FromLTRB(rect.Left, rect.Top, rect.Right, rect.Bottom);
+            }
+        }
+
+        private struct Rect
+        {
+            public int Left, Top, Right, Bottom;
+        }
+
+        [System.Runtime.InteropServices.DllImport("user32.dll")]
+        private static extern bool GetWindowRect(IntPtr hWnd, out Rect rect);
     }
 }

@@ -78,7 +78,7 @@ namespace NumericEditing
 					ENumericComponentError eNumericComponentError = ENumericComponentError.eNoError;
 					// An invalid value is dropped silently, leaving Text and the stored value as
 					// they were. The getter shows a message in that case, but the setter does not.
-					string str = NumberConverter.DoubleToString(value);
+					string str = NumberFormatter.FormatDouble(value);
 					if (Properties.Helper.ValidateText(str, ref eNumericComponentError))
 					{
 						base.Text = str;
@@ -118,7 +118,7 @@ namespace NumericEditing
 				set
 				{
 					ENumericComponentError eNumericComponentError = ENumericComponentError.eNoError;
-					string str = NumberConverter.IntegerToString(value);
+					string str = NumberFormatter.FormatInteger(value);
 					if (Properties.Helper.ValidateText(str, ref eNumericComponentError))
 					{
 						base.Text = str;

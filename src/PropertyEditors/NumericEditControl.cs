@@ -2,8 +2,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Melvemex.Shared.General.UserinterfaceLayer.General;
-using Melvemex.Shared.General.UserinterfaceLayer.Native;
-using NumericControls;
+using PropertyEditControl = OBIELBDLPIALGBAFMAANBECIHICOMKHNAHIO.ValueEditorBase;
+using UserControls;
+using DorriZo.Common;
+using MultipleValuesItem = DorriZo.Common.KeywordValue;
 
 namespace PropertyEditors
 {
@@ -290,7 +292,7 @@ namespace PropertyEditors
         {
             try
             {
-                base.OnControlValueChanged(e);
+                base.OnValueChanged(e);
             }
             catch (System.Exception ex)
             {

@@ -1,6 +1,7 @@
 using Autodesk.Revit.DB;
 using Melvemex.MiriNor.Shared.Base.BL.System;
 using Melvemex.MiriNor.Shared.Revit.BL.General;
+using SCELIndependentTag = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.ScElIndependentTag;
 using System.Collections.Generic;
 using System.Linq;
 

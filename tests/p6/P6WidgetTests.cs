@@ -23,6 +23,16 @@ namespace Tests.P6
         }
 
         [Fact]
+        public void DateEditorRegistersUnderItsTypeNameWithItsIcon()
+        {
+            var item = new RepositoryItemCustomDateEdit();
+
+            var info = DevExpress.XtraEditors.Registrator.EditorRegistrationInfo.Default.Editors[item.EditorTypeName];
+            Assert.Equal(typeof(RepositoryItemCustomDateEdit), info.PropertiesType);
+            Assert.NotNull(info.Image);
+        }
+
+        [Fact]
         public void AcadPaletteMapsSpecialAndListedNumbers()
         {
             var colors = SAcadColors.Instance;

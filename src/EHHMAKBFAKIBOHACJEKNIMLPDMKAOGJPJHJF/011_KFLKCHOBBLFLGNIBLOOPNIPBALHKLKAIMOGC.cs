@@ -20,7 +20,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
     /// instance and falls back to 8 when that parameter is missing or zero.
     /// </summary>
     public KFLKCHOBBLFLGNIBLOOPNIPBALHKLKAIMOGC(FamilyInstance instance, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.DIOPHPHBGDCKANOOBPBFILLFPDGABJMOOBHD classifier,
-      DDMLLOCAFMPLPIIFCPHAFNPKIIJEHGFNMNCJ reference, double number, double factor)
+      SwitchFrame reference, double number, double factor)
       : base(instance, classifier) {
       PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
       if (reference == null) {
@@ -58,7 +58,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
     /// from the parameter.
     /// </summary>
     public KFLKCHOBBLFLGNIBLOOPNIPBALHKLKAIMOGC(FamilyInstance instance, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.DIOPHPHBGDCKANOOBPBFILLFPDGABJMOOBHD classifier,
-      DDMLLOCAFMPLPIIFCPHAFNPKIIJEHGFNMNCJ reference, double number, double factor, Positions position)
+      SwitchFrame reference, double number, double factor, Positions position)
       : base(instance, classifier) {
       PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
       if (reference == null) {

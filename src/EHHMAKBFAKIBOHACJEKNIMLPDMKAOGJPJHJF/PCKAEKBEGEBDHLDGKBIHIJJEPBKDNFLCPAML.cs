@@ -15,12 +15,12 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
         private readonly double _elementNumber;
         private readonly BAPMKOEOIDFBBPAIJDINKNFDLHCKJHNHGBMJ _junctionBoxFamilySymbol;
 
-        private List<OCHKFAGDFODAFINAFEFLNDDINJKGJJBMOMPK> _spoutFamilyInstances;
+        private List<SwitchExtrusion> _spoutFamilyInstances;
 
 
         public PCKAEKBEGEBDHLDGKBIHIJJEPBKDNFLCPAML(FamilyInstance familyInstance, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.DIOPHPHBGDCKANOOBPBFILLFPDGABJMOOBHD kind, XYZ startPoint, double numberOfElements, double extent) : base(familyInstance, kind)
         {
-            _spoutFamilyInstances = new List<OCHKFAGDFODAFINAFEFLNDDINJKGJJBMOMPK>(0);
+            _spoutFamilyInstances = new List<SwitchExtrusion>(0);
 
             if (startPoint == null) throw new ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(234140));
             // Counts below one are rejected, but fractional counts such as 2.5 pass; only the
@@ -47,7 +47,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
 
         private BAPMKOEOIDFBBPAIJDINKNFDLHCKJHNHGBMJ JunctionBoxFamilySymbol => _junctionBoxFamilySymbol;
 
-        public List<OCHKFAGDFODAFINAFEFLNDDINJKGJJBMOMPK> SpoutFamilyInstances
+        public List<SwitchExtrusion> SpoutFamilyInstances
         {
             get => _spoutFamilyInstances;
             set => _spoutFamilyInstances = value;

@@ -57,7 +57,7 @@ namespace SwitchRangeConfigurator.DynamicSignalLine
         /// Returns the circuit number of the first frame extrusion in the matching colour whose
         /// point lies within 0.01 of the device, or -1 if none does.
         /// </summary>
-        public static double GetGangNumber(EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.DDMLLOCAFMPLPIIFCPHAFNPKIIJEHGFNMNCJ crossSection, FamilyInstance componentFamiliyInstance, Positions positions, Color gangNummerColor, double totalCountOfDescriptions, string createdRbsVersion)
+        public static double GetGangNumber(EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFrame crossSection, FamilyInstance componentFamiliyInstance, Positions positions, Color gangNummerColor, double totalCountOfDescriptions, string createdRbsVersion)
         {
             double wireNumberOfFrameExtrusion = -1d;
 

@@ -1,0 +1,146 @@
+using System;
+using Autodesk.Revit.DB;
+using EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF;
+using FNMDAHNGFEHOHAKFBMMPNFKJCCCMHALFOIGL;
+using HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE;
+using Xunit;
+
+namespace Tests.Wrappers
+{
+    public class PartWrapperTests
+    {
+        /// <summary>Link records as the parts carry them: every part reads as the given kind.</summary>
+        private class Kind : DIOPHPHBGDCKANOOBPBFILLFPDGABJMOOBHD
+        {
+            private readonly string kind;
+            public Kind(int id) { kind = id.ToString(); }
+            public string OAKEKMLHFIFOOCHMODMGOLBHGNAGKCFIPLOD(FamilyInstance familyInstance) => kind;
+            public bool LKHAELJGCHBBNLOJLANDCMHINMFPJKANJLGH(FamilyInstance familyInstance) => false;
+            public int KOCDHBMKJDGKCCCBFBPAONOIJJDHBFKCFIEO(FamilyInstance familyInstance) => 0;
+            public string[] PBCHMPLMGIGADKICHOJDFEBHGLNHKLNCDPEF(FamilyInstance familyInstance) => null;
+            public double CPCOFLCMBNGPJPCNMIOLLNFLNABBCIIMGHGJ(FamilyInstance familyInstance) => 0;
+            public string[] MBMGGKJMPBFFCGINIDIDBIBJBHINMNJDAHPC(FamilyInstance familyInstance) => null;
+            public string HNDKDHGCIJMGLLCGGFKBHHFAHJBEPNGGBEMG(FamilyInstance familyInstance) => null;
+            public string[] HIDEIIMMONEFBHFEGGILNPCBJBMABACHONIE(FamilyInstance familyInstance) => null;
+            public string[] ANKJBIFAGAHECOJIBOLGCMLPPOALPKIGKLGD(FamilyInstance familyInstance) => null;
+            public string HIDIEFMBKKBNKJPJLHFHDOHPGAGKGKKPFLEB(FamilyInstance familyInstance) => null;
+            public string[] DKJKLECLJMHDFALGMMLJKJGBECIDIIEEEDPJ(FamilyInstance familyInstance) => null;
+            public string JLDDPJECFILGBFEBEEOKGHJPLFFEFGHDDHKI(FamilyInstance familyInstance) => null;
+            public int AIDFCOENHDDACDODDNLAMCKGIIIEDGOLFKKE(FamilyInstance familyInstance) => 0;
+            public string[] ACOLKCDLNNFMHLDIKMEMFMJKNFINPKIEJELC(FamilyInstance familyInstance) => null;
+            public Version EAGKHDGNPKMIHIEALPJDNLBECNGNHBEIMMIA(FamilyInstance familyInstance) => null;
+        }
+
+        private const int Extrusion = 236298, Frame = 236124, Box = 234220;
+
+        private static FamilyInstance AddPart(Document document, string name, double x = 0)
+        {
+            var family = document.Add(new Family { Name = name });
+            var symbol = document.Add(new FamilySymbol { Family = family, Name = name });
+            var instance = document.Add(new FamilyInstance { Symbol = symbol, Location = new LocationPoint(new XYZ(x, 0, 0)) });
+            instance.AddParameter(new InternalDefinition(NICMMOPHPDHGDHLPKMJHFOLBBGDIABMLDGKA.DHDOJEMNGEBDMOGBMPPJDAMAFPCGLKDONOCC.Name, (BuiltInParameter)(-1)), StorageType.Integer, 0);
+            return instance;
+        }
+
+        private static Parameter Shared(Element element, Parameters.SharedParameterDefinition definition, StorageType type, object value)
+            => element.AddParameter(new ExternalDefinition(definition.Name, definition.Guid), type, value);
+
+        [Fact]
+        public void PartWritesItsNumber()
+        {
+            var document = new Document();
+            var extrusion = new SwitchExtrusion(AddPart(document, "Extrusion"), new Kind(Extrusion));
+
+            extrusion.FMKBNOGPALFHCCIPLFCHOHLGBFOJFGGHOOBH(3);
+
+            Assert.Equal(3, extrusion.FamilyInstance.LookupParameter(NICMMOPHPDHGDHLPKMJHFOLBBGDIABMLDGKA.DHDOJEMNGEBDMOGBMPPJDAMAFPCGLKDONOCC.Name).AsInteger());
+            Assert.False(document.IsModifiable);
+        }
+
+        [Fact]
+        public void LampSymbolWritesItsParametersInMillimetres()
+        {
+            var document = new Document();
+            var symbol = AddPart(document, "Lamp").Symbol;
+            var width = symbol.AddParameter(new InternalDefinition(LBIJJKBBFDGGLPGJIHIFBKMBJALOEGNJGNEH.OENEAANAODAIHNELANCPPOFIDOOAEBNECCPE.Name, (BuiltInParameter)(-2)), StorageType.Double, 0.0);
+            var code = Shared(symbol, PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.LJAPDBANKFKBPIGOHJNMNJGNALBOONCIOFDB, StorageType.String, null);
+            var lamp = new PNLDDNOBBHPCNKHHHJJAHAFNGFJMKCHHHJKO(symbol);
+
+            lamp.OAOEIMAIIJCGEMBANMJMOCLLNBLILHGAHBOD(609.6);
+            lamp.OMHIGBBCGKOJOKMOPEBOKHOJGHAIPALCONIL("L1");
+
+            Assert.Equal(2.0, width.AsDouble(), 9);
+            Assert.Equal(609.6, lamp.FLCHPPNJGGPBCKMOANGDIBAPBDPAFOIGONBF(), 9);
+            Assert.Equal("L1", code.AsString());
+        }
+
+        [Fact]
+        public void FrameWritesGangWidthThicknessAndFallsBackTo71()
+        {
+            var document = new Document();
+            var instance = AddPart(document, "Frame");
+            var thickness = Shared(instance, PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.NFBIGBKBFIJOJJDEIFMPCBIOFAGOLGGIEDML, StorageType.Double, 0.0);
+            var frame = new SwitchFrame(instance, new Kind(Frame), new RangeBoxGeometry());
+
+            frame.SetFrameGangWidthThickness(304.8);
+
+            Assert.Equal(71, frame.FrameGangWidthThickness);
+            Assert.Equal(1.0, thickness.AsDouble(), 9);
+        }
+
+        private static PCKAEKBEGEBDHLDGKBIHIJJEPBKDNFLCPAML AddBox(Document document, double x, double size)
+        {
+            var instance = AddPart(document, "Box", x);
+            Shared(instance.Symbol, PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.NFBIGBKBFIJOJJDEIFMPCBIOFAGOLGGIEDML, StorageType.Double, size);
+            return new PCKAEKBEGEBDHLDGKBIHIJJEPBKDNFLCPAML(instance, new Kind(Box), XYZ.Zero, 1, 1.0);
+        }
+
+        [Fact]
+        public void JunctionBoxMeasuresItsDistanceAndMatchesWithinTolerance()
+        {
+            var document = new Document();
+            var near = AddBox(document, 1.0, 0.2);
+            var same = AddBox(document, -1.0, 0.2);
+            var far = AddBox(document, 2.0, 0.2);
+            var larger = AddBox(document, 1.0, 0.3);
+
+            Assert.Equal(304.8, near.Distance, 9);
+            Assert.True(near.MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(same));
+            Assert.False(near.MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(far));
+            Assert.False(near.MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(larger));
+        }
+
+        [Fact]
+        public void ExtrusionsMatchOnlyWithEqualNumbersAndSameKind()
+        {
+            var document = new Document();
+            var one = new SwitchExtrusion(AddPart(document, "Extrusion"), new Kind(Extrusion)) { ExtrusionNumber = 1 };
+            var other = new SwitchExtrusion(AddPart(document, "Extrusion"), new Kind(Extrusion)) { ExtrusionNumber = 1 };
+            var frame = new SwitchFrame(AddPart(document, "Extrusion"), new Kind(Frame), new RangeBoxGeometry());
+
+            Assert.True(one.MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(other));
+            other.ExtrusionNumber = 2;
+            Assert.False(one.MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(other));
+            Assert.False(one.MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(frame));
+        }
+
+        [Fact]
+        public void PartsWithDifferentCodesDoNotMatch()
+        {
+            var document = new Document();
+            var one = new SwitchExtrusion(AddPart(document, "Extrusion"), new Kind(Extrusion));
+            var other = new SwitchExtrusion(AddPart(document, "Extrusion"), new Kind(Extrusion));
+            Shared(one.FamilyInstance.Symbol, PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.LJAPDBANKFKBPIGOHJNMNJGNALBOONCIOFDB, StorageType.String, "A");
+            Shared(other.FamilyInstance.Symbol, PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.LJAPDBANKFKBPIGOHJNMNJGNALBOONCIOFDB, StorageType.String, "B");
+
+            Assert.False(one.MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(other));
+        }
+
+        [Fact]
+        public void JunctionBoxRejectsFewerThanOneElement()
+        {
+            var document = new Document();
+            Assert.Throws<ArgumentOutOfRangeException>(() => new PCKAEKBEGEBDHLDGKBIHIJJEPBKDNFLCPAML(AddPart(document, "Box"), new Kind(Box), XYZ.Zero, 0.5, 1.0));
+        }
+    }
+}

@@ -2,6 +2,7 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using ClientServices;
 using KFEDFDOCDLHKFEBLGLMMCKNHGKGLMOPEBCPE;
+using Melvemex.FunctionLibrary.Localization.Core;
 using Melvemex.AutoUpdate;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Managers;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models;
@@ -44,14 +45,19 @@ namespace SwitchRangeContexts
         }
 
         /// <summary>
-        /// The user's settings (registered by their class) also as the dialog's settings and the
-        /// side menu's configuration.
+        /// The user's settings of this application, loaded anew, and the texts they and the
+        /// dialog use; the settings are handed out by their class, as the dialog's settings and as
+        /// the side menu's configuration.
         /// </summary>
         protected void InitializeSettings()
         {
-            var settingsManager = ServiceLocation.ServiceLocator.Instance.Resolve<SettingsManager>(StringTable.Get(2206));
-            ServiceLocation.ServiceLocator.Instance.Register(StringTable.Get(2206), typeof(ISettingsManager), settingsManager);
-            ServiceLocation.ServiceLocator.Instance.Register(StringTable.Get(2206), typeof(IConfigurationModel), settingsManager);
+            string key = StringTable.Get(2206);
+            var applicationInfo = ServiceLocation.ServiceLocator.Instance.Resolve<AppSettings.ApplicationInfo>(key);
+            ServiceLocation.ServiceLocator.Instance.Register(key, typeof(ITranslationManager), new TranslationManager());
+            var settingsManager = new SettingsManager(applicationInfo.AppGenericName, applicationInfo.Localizations, applicationInfo.Languages, applicationInfo.IsPilot);
+            ServiceLocation.ServiceLocator.Instance.Register(key, typeof(SettingsManager), settingsManager);
+            ServiceLocation.ServiceLocator.Instance.Register(key, typeof(ISettingsManager), settingsManager);
+            ServiceLocation.ServiceLocator.Instance.Register(key, typeof(IConfigurationModel), settingsManager);
         }
 
         /// <summary>
@@ -67,7 +73,9 @@ namespace SwitchRangeContexts
         /// </summary>
         protected void InitializeConfiguration()
         {
-            ServiceLocation.ServiceLocator.Instance.Register(StringTable.Get(2206), typeof(DialogService), new DialogService());
+            var dialogService = new DialogService();
+            ServiceLocation.ServiceLocator.Instance.Register(StringTable.Get(2206), typeof(DialogService), dialogService);
+            ServiceLocation.ServiceLocator.Instance.Register(StringTable.Get(2206), typeof(IDialogService), dialogService);
         }
 
         /// <summary>

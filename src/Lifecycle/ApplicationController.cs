@@ -1,6 +1,5 @@
 using Autodesk.Revit.UI;
 using Melvemex.SwitchRangeConfigurator.Client;
-using DRAVEVIO_Electro_SwitchRA_CommandArchitect_AddIn.ServiceManager;
 
 namespace Lifecycle
 {
@@ -11,7 +10,6 @@ namespace Lifecycle
     {
         public static Result Startup(UIControlledApplication application)
         {
-            ServiceSCELViewInfo.SCEL_Initialize(application);
             return App.OnStartup(application);
         }
 

@@ -1,0 +1,11 @@
+using System;
+
+namespace KODLDMEFJNHDHONLJPKBKMCFGHIJFODBDFJP
+{
+	/// <summary>
+	/// Event data of a logger event.
+	/// </summary>
+	public class PGHNGAMANMFNKFHLHELAACPOEGGHDNGPGEFK : EventArgs
+	{
+	}
+}

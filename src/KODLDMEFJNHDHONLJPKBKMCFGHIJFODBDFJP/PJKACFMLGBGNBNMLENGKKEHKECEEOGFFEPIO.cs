@@ -1,0 +1,11 @@
+using System;
+
+namespace KODLDMEFJNHDHONLJPKBKMCFGHIJFODBDFJP
+{
+	/// <summary>
+	/// Event data of a repository event.
+	/// </summary>
+	public class PJKACFMLGBGNBNMLENGKKEHKECEEOGFFEPIO : EventArgs
+	{
+	}
+}

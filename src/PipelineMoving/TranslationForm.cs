@@ -59,7 +59,7 @@ namespace PipelineMoving
         /// constructor's seeding changed the box text; in that case Cancel is returned without
         /// showing the form.
         /// </summary>
-        public DialogResult ShowTranslationDialog(Dialogs.OwnerWindow owner)
+        public DialogResult ShowTranslationDialog(OwnerWindow owner)
         {
             if (Translation == null)
                 return DialogResult.Cancel;

@@ -30,5 +30,14 @@ namespace Tests.P10
                 Assert.True(items[0].Lit && items[1].Lit);
             }
         }
+
+        [Fact]
+        public void TranslationDialogStartsFromTheLastTranslation()
+        {
+            using (var form = new PipelineMoving.TranslationForm())
+            {
+                Assert.Equal("(10000,0,0)", form.Translation);
+            }
+        }
     }
 }

@@ -11,6 +11,7 @@ using Melvemex.MiriNor.Shared.BL.MultiPlatformSystem;
 using Melvemex.MiriNor.Shared.Revit.BL.General;
 using Melvemex.MiriNor.Shared.Revit.BL.Geometry;
 using DorriZo.Common;
+using PipelineMoving;
 
 namespace DorriZo.Helpers
 {

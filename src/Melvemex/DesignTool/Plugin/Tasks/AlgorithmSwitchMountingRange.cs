@@ -4,8 +4,12 @@ using System.Linq;
 
 using Autodesk.Revit.DB;
 
-using Melvemex.DesignTool.Plugin.Extensions;
-using Melvemex.DesignTool.Plugin.Revit.Common;
+using CoverFamilyInstance = EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.FJNGAAAHJHDJLININAEOLHMKENAFEFAMFJPO;
+using FloorProbeFamilyInstance = EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.GANKKBLDPKGOHBIOEBNIKGLHBAFDHAGIKBJK;
+using FrameFamilyInstance = EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFrame;
+using InsertFamilyInstance = EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.KFLKCHOBBLFLGNIBLOOPNIPBALHKLKAIMOGC;
+using JunctionBoxFamilyInstance = EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.PCKAEKBEGEBDHLDGKBIHIJJEPBKDNFLCPAML;
+using MountingPlateFamilyInstance = EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchMountingPlate;
 using Melvemex.SwitchRangeConfigurator.Shared;
 using Melvemex.SwitchRangeConfigurator.Shared.Enums;
 

@@ -1,0 +1,113 @@
+using System;
+using Autodesk.Revit.DB;
+using FNMDAHNGFEHOHAKFBMMPNFKJCCCMHALFOIGL;
+using Melvemex.SwitchRangeConfigurator.Shared.Enums;
+
+namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
+  /// <summary>
+  /// Cover fitting. Like the insert it carries an element number, its cover class and a distance
+  /// to the frame, computed once in the constructor; its position is read from the numbering
+  /// parameter.
+  /// </summary>
+  public class FJNGAAAHJHDJLININAEOLHMKENAFEFAMFJPO : MDFIEGODNCBHPOOBCGEEIGMHPANNAEGBFEDP {
+    private static readonly MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG AnnotationKey = new MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG(nameof(Annotation));
+
+    private readonly double distance;
+
+    private readonly double elementNumber;
+
+    private readonly CoverClassType coverClass;
+
+    public FJNGAAAHJHDJLININAEOLHMKENAFEFAMFJPO(FamilyInstance instance, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.DIOPHPHBGDCKANOOBPBFILLFPDGABJMOOBHD classifier,
+      SwitchFrame reference, double number, CoverClassType coverClass, double factor)
+      : base(instance, classifier) {
+      PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
+      if (reference == null) {
+        throw new ArgumentNullException(
+          CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(
+            233968));
+      }
+      elementNumber = number;
+      this.coverClass = coverClass;
+      BEBDFGFMHFEGJOEGEAOJMHEMMBDHPMPMHAOI symbol = new BEBDFGFMHFEGJOEGEAOJMHEMMBDHPMPMHAOI(instance.Symbol);
+      // Measured like the insert: with the position and symbol dimensions when the frame hosts
+      // the cover, otherwise from the two locations.
+      if (BGCHKBECMEEPHEMDHAEJHPOMHNEILDFMGOPA.MPOMFIICJBAOPGOMFLAHELJCCOLKFBJMBDGM.ADJLJBJLAOOGJDDLLCABFLPKGEGEJKGBBCEC(
+            reference.FamilyInstance, instance)) {
+        distance = BGCHKBECMEEPHEMDHAEJHPOMHNEILDFMGOPA.MPOMFIICJBAOPGOMFLAHELJCCOLKFBJMBDGM
+        .AOKLNFCKBPMKJCHPLKILMCOEBCNAPGINKPHH(reference, instance, (Positions) PositionCondition,
+          new System.Windows.Media.Color {
+            G = 79, B = 79, R = 79
+          }, symbol.JPKDDLGFMLOFNOJGBPOLBCOPAIPOEDHIBEEK(), symbol.DPFPCAAGKGECLKLBCJPCOIIMHIHEFCCFPCHA());
+      } else {
+        distance = BGCHKBECMEEPHEMDHAEJHPOMHNEILDFMGOPA.MPOMFIICJBAOPGOMFLAHELJCCOLKFBJMBDGM.AGJIAKHJFDFEJJACCELGAHPHCGHHNODCJKBH(
+          MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.PFEOKFBJEFHLKBGPKODEBGMFCJCIGLJNMCOD(
+            reference.FamilyInstance),
+          MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.PFEOKFBJEFHLKBGPKODEBGMFCJCIGLJNMCOD(
+            instance), 1.0, factor);
+      }
+    }
+
+    public double Distance => distance;
+
+    public double ElementNumber => elementNumber;
+
+    public CoverClassType CoverClass => coverClass;
+
+    /// <summary>
+    /// Valid only when the classifier returns the cover's type tag.
+    /// </summary>
+    public override bool IsValid {
+      get {
+        return MGICCAMAACJGCAIEKAMFAOOLPBGCAOGLDMHN.OAKEKMLHFIFOOCHMODMGOLBHGNAGKCFIPLOD(FamilyInstance)
+               .Equals(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(
+                235616), StringComparison.Ordinal);
+      }
+    }
+
+    /// <summary>
+    /// Read from the numbering parameter as for the insert; absent or 0 gives 8.
+    /// </summary>
+    public int PositionCondition {
+      get {
+        int position = GPKAHEHIKJJAAEJMAJGBOHINACOHLCJHDFPH(FamilyInstance)?.AsInteger() ?? 0;
+        if (position == 0) {
+          position = 8;
+        }
+        return position;
+      }
+    }
+
+    public bool HasAnnotationParameter => GetAnnotationParameter() != null;
+
+    public int Annotation => GetAnnotationParameter()?.AsInteger() ?? 0;
+
+    public override bool MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(MDFIEGODNCBHPOOBCGEEIGMHPANNAEGBFEDP other) {
+      bool result;
+      try {
+        FJNGAAAHJHDJLININAEOLHMKENAFEFAMFJPO otherCover = other as FJNGAAAHJHDJLININAEOLHMKENAFEFAMFJPO;
+        result = base.MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(otherCover);
+        result &= Math.Abs(Distance - otherCover.Distance) < 0.01;
+      } catch (Exception ex) {
+        ex.Data.Add(
+          CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(
+            234102), ex.Message);
+        MOFJNFEONOPJEELMJLAENBNKEJMLHLADLHFF.NMJEKFAHAMCNEGOHDGHLFGEOGHEBOHEPCKGJ.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(
+          CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(
+            2766), ex);
+        result = false;
+      }
+      return result;
+    }
+
+    private Parameter GetAnnotationParameter() {
+      return GEBEHEDLCMKAHOBJEJJCPBIALCFEMCDEIKHG.PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.ICEGOAOBHLKBCICOIGDBFKNEBJHMNHKLMHEL(FamilyInstance, AnnotationKey);
+    }
+  }
+
+  public class BEBDFGFMHFEGJOEGEAOJMHEMMBDHPMPMHAOI : PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF {
+    public BEBDFGFMHFEGJOEGEAOJMHEMMBDHPMPMHAOI(FamilySymbol symbol)
+      : base(symbol) {
+    }
+  }
+}

@@ -8,6 +8,9 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
     using Melvemex.Revit.Utils.ExtendedData;
     using FDCFKDOHPLJMHANEBOLEJFMFDBNLBKIJOMFI;
     using EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF;
+    using JFNKOJEHMMOMNJMEHMKHMMEJLDLLJGIOOEGM = FDCFKDOHPLJMHANEBOLEJFMFDBNLBKIJOMFI.IExtendedDataAccessor;
+    using OCHKFAGDFODAFINAFEFLNDDINJKGJJBMOMPK = EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchExtrusion;
+    using ODIFBFECLJNIGJDEIIACNGNDHPMDDNHAPLJE = EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchMountingPlate;
 
     /// <summary>
     /// Stores and reads link data on the parts of one switch or socket frame. Each part gets its
@@ -39,7 +42,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
         public string OAKEKMLHFIFOOCHMODMGOLBHGNAGKCFIPLOD(FamilyInstance familyInstance)
         {
             var result = string.Empty;
-            var extendedData = extendedDataStore.KHGGHBLCHICONIBOCKEHNJJEOJNKGPBMMODB(familyInstance);
+            var extendedData = extendedDataStore.GetExtendedData(familyInstance);
             if (extendedData != null && extendedData.ContainsKey(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(203544)))
             {
                 result = extendedData.ReadAsString(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(203544));
@@ -76,7 +79,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
             }
 
             var result = 0;
-            var extendedData = extendedDataStore.KHGGHBLCHICONIBOCKEHNJJEOJNKGPBMMODB(familyInstance);
+            var extendedData = extendedDataStore.GetExtendedData(familyInstance);
             if (extendedData != null && extendedData.ContainsKey(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(236946)))
             {
                 result = extendedData.ReadAsInt(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(236946));
@@ -110,7 +113,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
             }
 
             var result = 1.0;
-            var extendedData = extendedDataStore.KHGGHBLCHICONIBOCKEHNJJEOJNKGPBMMODB(familyInstance);
+            var extendedData = extendedDataStore.GetExtendedData(familyInstance);
             if (extendedData != null && extendedData.ContainsKey(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(236988)))
             {
                 result = extendedData.ReadAsDouble(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(236988));
@@ -145,7 +148,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
             }
 
             var result = string.Empty;
-            var extendedData = extendedDataStore.KHGGHBLCHICONIBOCKEHNJJEOJNKGPBMMODB(familyInstance);
+            var extendedData = extendedDataStore.GetExtendedData(familyInstance);
             if (extendedData != null && extendedData.ContainsKey(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(236124)))
             {
                 result = extendedData.ReadAsString(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(236124));
@@ -186,7 +189,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
             }
 
             var result = string.Empty;
-            var extendedData = extendedDataStore.KHGGHBLCHICONIBOCKEHNJJEOJNKGPBMMODB(familyInstance);
+            var extendedData = extendedDataStore.GetExtendedData(familyInstance);
             if (extendedData != null && extendedData.ContainsKey(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(234220)))
             {
                 result = extendedData.ReadAsString(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(234220));
@@ -219,7 +222,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
             }
 
             var result = string.Empty;
-            var extendedData = extendedDataStore.KHGGHBLCHICONIBOCKEHNJJEOJNKGPBMMODB(familyInstance);
+            var extendedData = extendedDataStore.GetExtendedData(familyInstance);
             if (extendedData != null && extendedData.ContainsKey(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(237070)))
             {
                 result = extendedData.ReadAsString(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(237070));
@@ -239,7 +242,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
             }
 
             var result = 0;
-            var extendedData = extendedDataStore.KHGGHBLCHICONIBOCKEHNJJEOJNKGPBMMODB(familyInstance);
+            var extendedData = extendedDataStore.GetExtendedData(familyInstance);
             if (extendedData != null && extendedData.ContainsKey(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(237102)))
             {
                 result = extendedData.ReadAsInt(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(237102));
@@ -273,7 +276,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
                 throw new ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(203352));
             }
 
-            var extendedData = extendedDataStore.KHGGHBLCHICONIBOCKEHNJJEOJNKGPBMMODB(familyInstance);
+            var extendedData = extendedDataStore.GetExtendedData(familyInstance);
             var version = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(237158);
             if (extendedData != null && extendedData.ContainsKey(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(237176)))
             {
@@ -322,7 +325,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
         private string[] ReadStringArray(FamilyInstance familyInstance, string name)
         {
             var result = new string[0];
-            var extendedData = extendedDataStore.KHGGHBLCHICONIBOCKEHNJJEOJNKGPBMMODB(familyInstance);
+            var extendedData = extendedDataStore.GetExtendedData(familyInstance);
             if (extendedData != null && extendedData.ContainsKey(name))
             {
                 result = extendedData.ReadAsString(name).Split(',');
@@ -347,7 +350,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
                 extendedData.WriteAsDouble(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(236988), item.ElementNumber);
                 // Stored as an int, and read back by KOCDHBMKJDGKCCCBFBPAONOIJJDHBFKCFIEO.
                 extendedData.WriteAsInt(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(236946), (int)item.CoverClass);
-                extendedDataStore.MHMCEIPEFCDEMOEELNHGCLCBCDIJCBHHECIE(item.FamilyInstance, extendedData);
+                extendedDataStore.SetExtendedData(item.FamilyInstance, extendedData);
             }
         }
 
@@ -362,7 +365,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
                 extendedData.WriteAsString(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(236124), familyInstance.UniqueId);
                 extendedData.WriteAsString(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(237070), item.FamilyInstance.UniqueId);
                 extendedData.WriteAsString(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(203544), CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(234010));
-                extendedDataStore.MHMCEIPEFCDEMOEELNHGCLCBCDIJCBHHECIE(item.FamilyInstance, extendedData);
+                extendedDataStore.SetExtendedData(item.FamilyInstance, extendedData);
             }
         }
 
@@ -396,7 +399,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
             // the element holding it.
             extendedData.WriteAsString(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(237070), familyInstance.UniqueId);
 
-            extendedDataStore.MHMCEIPEFCDEMOEELNHGCLCBCDIJCBHHECIE(familyInstance, extendedData);
+            extendedDataStore.SetExtendedData(familyInstance, extendedData);
         }
 
         /// <summary>
@@ -412,7 +415,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
                 extendedData.WriteAsString(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(203544), CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(234086));
                 extendedData.WriteAsDouble(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(236988), item.ElementNumber);
 
-                extendedDataStore.MHMCEIPEFCDEMOEELNHGCLCBCDIJCBHHECIE(item.FamilyInstance, extendedData);
+                extendedDataStore.SetExtendedData(item.FamilyInstance, extendedData);
             }
         }
 
@@ -436,7 +439,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
                 var spoutList = item.SpoutFamilyInstances.Where(spout => spout != null);
                 extendedData.WriteAsString(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(237142), string.Join(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(3844), spoutList.Select(spout => spout.FamilyInstance.UniqueId)));
 
-                extendedDataStore.MHMCEIPEFCDEMOEELNHGCLCBCDIJCBHHECIE(item.FamilyInstance, extendedData);
+                extendedDataStore.SetExtendedData(item.FamilyInstance, extendedData);
 
                 this.WriteSpouts(item.FamilyInstance, spoutList);
             }
@@ -456,7 +459,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
                 extendedData.WriteAsInt(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(237102), item.ExtrusionNumber);
                 extendedData.WriteAsString(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(203544), CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(236298));
 
-                extendedDataStore.MHMCEIPEFCDEMOEELNHGCLCBCDIJCBHHECIE(item.FamilyInstance, extendedData);
+                extendedDataStore.SetExtendedData(item.FamilyInstance, extendedData);
             }
         }
 
@@ -472,7 +475,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
                 extendedData.WriteAsString(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(237070), item.FamilyInstance.UniqueId);
                 extendedData.WriteAsString(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(203544), CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(236212));
 
-                extendedDataStore.MHMCEIPEFCDEMOEELNHGCLCBCDIJCBHHECIE(item.FamilyInstance, extendedData);
+                extendedDataStore.SetExtendedData(item.FamilyInstance, extendedData);
             }
         }
     }

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Runtime.Serialization.Json;
 using Autodesk.Revit.DB;
 using RVSCBLFamilySystem.AIAGNODCPDFFEAEOHHCFKNNAIJFCNGCKNKM;
-using QABJKENFBNDLOELBHDNLPBKAAKKOCJKNDELM;
 
 namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 {
@@ -96,7 +95,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 			{
 				// A valid instance is stored under its own id; a compound one is replaced by its
 				// valid components; any other contributes only a key with a null value.
-				if (new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.DDMLLOCAFMPLPIIFCPHAFNPKIIJEHGFNMNCJ(instance, familyHelper, settings).IsValid)
+				if (new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFrame(instance, familyHelper, settings).IsValid)
 				{
 					found[instance.UniqueId] = instance;
 				}
@@ -145,7 +144,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 		private IEnumerable<FamilyInstance> GetRelatedInstances(FamilyInstance instance)
 		{
 			FamilyInstance root = instance;
-			EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.OCHKFAGDFODAFINAFEFLNDDINJKGJJBMOMPK hostInfo = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.OCHKFAGDFODAFINAFEFLNDDINJKGJJBMOMPK(root, familyHelper);
+			EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchExtrusion hostInfo = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchExtrusion(root, familyHelper);
 			// When the instance sits on a host family instance, components are gathered from the
 			// host instead.
 			if (hostInfo.IsValid && hostInfo.FamilyInstance.Host is FamilyInstance host)
@@ -158,7 +157,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 			related.RemoveAll(IsNotCompound);
 			foreach (FamilyInstance item in related)
 			{
-				if (new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.DDMLLOCAFMPLPIIFCPHAFNPKIIJEHGFNMNCJ(item, familyHelper, settings).IsValid)
+				if (new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFrame(item, familyHelper, settings).IsValid)
 				{
 					result.Add(item);
 				}

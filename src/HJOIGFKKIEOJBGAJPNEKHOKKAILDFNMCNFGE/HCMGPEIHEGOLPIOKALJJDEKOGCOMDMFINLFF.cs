@@ -39,7 +39,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
                 return false;
             }
 
-            var frame = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.DDMLLOCAFMPLPIIFCPHAFNPKIIJEHGFNMNCJ(
+            var frame = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFrame(
                 familyInstance,
                 familyParameters,
                 familySettings);
@@ -84,7 +84,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
                 return true;
             }
 
-            if (new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.OCHKFAGDFODAFINAFEFLNDDINJKGJJBMOMPK(
+            if (new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchExtrusion(
                 familyInstance,
                 familyParameters).IsValid)
             {

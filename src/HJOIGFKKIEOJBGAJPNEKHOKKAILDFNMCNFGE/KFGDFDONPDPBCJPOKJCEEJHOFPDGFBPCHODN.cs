@@ -86,7 +86,7 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
                         {
                             var spout = new SpoutProperties(
                                 new
-                                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.NLNEKGNOGJKLJBKLNCNPEPIHPIHHPJPGHNGL(spoutInstance.FamilyInstance.Symbol),
+                                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.ExtrusionFamilySymbol(spoutInstance.FamilyInstance.Symbol),
                                 spoutInstance.FamilyInstance.Symbol.Family.Name, spoutInstance.ExtrusionNumber, levelInstance.Version);
                             junctionBox.Spouts.Add(spout);
                         }
@@ -257,7 +257,7 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
         FamilyInstance familyInstance)
     {
         var frameInstance = new
-            EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.DDMLLOCAFMPLPIIFCPHAFNPKIIJEHGFNMNCJ(familyInstance, RotationSymbolComponentCreator,
+            EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFrame(familyInstance, RotationSymbolComponentCreator,
                 RotationCounterClockwiseSymbolComponentCreator);
         var levelInstance = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL(frameInstance);
         List<FamilyInstance>
@@ -304,7 +304,7 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
                             spoutCandidate in GetSpoutFamilyInstances(junctionBox.FamilyInstance))
                         {
                             var spout = new
-                                EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.OCHKFAGDFODAFINAFEFLNDDINJKGJJBMOMPK(spoutCandidate, RotationSymbolComponentCreator);
+                                EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchExtrusion(spoutCandidate, RotationSymbolComponentCreator);
                             // A spout is kept only when it is valid and hosted by this same
                             // junction box. Other spouts in the group are ignored.
                             if (spout.IsValid)
@@ -319,7 +319,7 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
 
                     var mountingPlate =
                         new
-                            EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.ODIFBFECLJNIGJDEIIACNGNDHPMDDNHAPLJE(related, RotationSymbolComponentCreator, frameInstance);
+                            EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchMountingPlate(related, RotationSymbolComponentCreator, frameInstance);
                     if (mountingPlate.IsValid)
                         levelInstance.MountingPlateFamilyInstances.Add(mountingPlate);
                     var floorProbe =
@@ -343,7 +343,7 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
     private EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL LoadFromStoredIds(FamilyInstance familyInstance)
     {
         var frameInstance = new
-            EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.DDMLLOCAFMPLPIIFCPHAFNPKIIJEHGFNMNCJ(familyInstance, RotationSymbolComponentCreator, RotationCounterClockwiseSymbolComponentCreator);
+            EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFrame(familyInstance, RotationSymbolComponentCreator, RotationCounterClockwiseSymbolComponentCreator);
         var levelInstance = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL(frameInstance);
 
         string[] insertIds = RotationSymbolComponentCreator.HIDEIIMMONEFBHFEGGILNPCBJBMABACHONIE(familyInstance);
@@ -378,7 +378,7 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
                 foreach (var spoutId in RotationSymbolComponentCreator.ACOLKCDLNNFMHLDIKMEMFMJKNFINPKIEJELC(junctionBox))
                     if (familyInstance.Document.GetElement(spoutId) is FamilyInstance spout)
                         junctionBoxInstance.SpoutFamilyInstances.Add(new
-                            EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.OCHKFAGDFODAFINAFEFLNDDINJKGJJBMOMPK(spout, RotationSymbolComponentCreator)
+                            EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchExtrusion(spout, RotationSymbolComponentCreator)
                             { ExtrusionNumber = RotationSymbolComponentCreator.AIDFCOENHDDACDODDNLAMCKGIIIEDGOLFKKE(spout) });
                 levelInstance.JunctionBoxFamilyInstances.Add(junctionBoxInstance);
             }
@@ -386,7 +386,7 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
         foreach (var mountingPlateId in mountingPlateIds)
             if (familyInstance.Document.GetElement(mountingPlateId) is FamilyInstance mountingPlate)
                 levelInstance.MountingPlateFamilyInstances.Add(new
-                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.ODIFBFECLJNIGJDEIIACNGNDHPMDDNHAPLJE(mountingPlate, RotationSymbolComponentCreator, frameInstance));
+                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchMountingPlate(mountingPlate, RotationSymbolComponentCreator, frameInstance));
         foreach (var floorProbeId in floorProbeIds)
             if (familyInstance.Document.GetElement(floorProbeId) is FamilyInstance floorProbe)
                 levelInstance.FloorProbeFamilyInstances.Add(new
@@ -496,11 +496,11 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
         int gang)
     {
         MountingPlateProperties mountingPlate = null;
-        EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.ODIFBFECLJNIGJDEIIACNGNDHPMDDNHAPLJE mountingPlateInstance = levelInstance.JCFMGFODEFBMBJKJHIGHCHLDADLCJKEMDLIP(Convert.ToDouble(gang));
+        EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchMountingPlate mountingPlateInstance = levelInstance.JCFMGFODEFBMBJKJHIGHCHLDADLCJKEMDLIP(Convert.ToDouble(gang));
         if (mountingPlateInstance != null)
             mountingPlate = new MountingPlateProperties(
                 new
-                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.EMBFKGINCDPGIODHMCHFANIHPFOHOKCAHFBD(mountingPlateInstance.FamilyInstance.Symbol), mountingPlateInstance);
+                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.MountingPlateSymbol(mountingPlateInstance.FamilyInstance.Symbol), mountingPlateInstance);
         return mountingPlate;
     }
 
@@ -520,7 +520,7 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
         foreach (var related in relatedInstances)
         {
             if (new
-                EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.DDMLLOCAFMPLPIIFCPHAFNPKIIJEHGFNMNCJ(related, RotationSymbolComponentCreator, RotationCounterClockwiseSymbolComponentCreator)
+                EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFrame(related, RotationSymbolComponentCreator, RotationCounterClockwiseSymbolComponentCreator)
                 .IsValid)
                 frameCount++;
             // Loading stops as soon as a second valid frame is found among the related instances.

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 
 namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 {
-    public class NBGIOBBJBHCPNLDBFHAPGEOOCGBAAMPCAALP : OOALKGINKDFEHIDAINDOCBNBCNKEAAHGONIH
+    public class NBGIOBBJBHCPNLDBFHAPGEOOCGBAAMPCAALP : IRelatedElementFinder
     {
         #region Declarations
 
@@ -32,6 +32,8 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 
         #endregion
         #region Public methods
+
+        List<EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL> IRelatedElementFinder.GetRelatedElements(EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL element) => DGBJMACEBOIOAEPAANHBBKHNHAHMNDLLBDGN(element);
 
 
         /// <summary>
@@ -77,7 +79,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 
         private IEnumerable<FamilyInstance> GetMatchingFamilyInstances(FamilyInstance familyInstance)
         {
-            var frame = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.DDMLLOCAFMPLPIIFCPHAFNPKIIJEHGFNMNCJ(
+            var frame = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFrame(
                 familyInstance, 
                 familyParameters,
                 familySettings);
@@ -90,7 +92,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
                 .Where(item =>
                     item.Id.IntegerValue != familyInstance.Id.IntegerValue &&
                     frame.MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(
-                        new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.DDMLLOCAFMPLPIIFCPHAFNPKIIJEHGFNMNCJ(
+                        new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFrame(
                             item, familyParameters,
                             familySettings)))
                 .ToList();

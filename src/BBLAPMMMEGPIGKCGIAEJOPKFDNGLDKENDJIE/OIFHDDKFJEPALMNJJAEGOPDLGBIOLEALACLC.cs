@@ -168,7 +168,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             placement.GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC = this;
             placement.FBAOBJGHLLBNJNECPODOJMFDICHBBILAGOEG = symbol;
 
-            EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.DDMLLOCAFMPLPIIFCPHAFNPKIIJEHGFNMNCJ frame =
+            EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFrame frame =
                 CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.FrameFamilyInstance;
 
             // The level index is offset by a value derived from the frame's orientation, so the

@@ -1,5 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
+using PDMIKKMGMLMJEJNKKKKMLHFHAPKDFHFMLANO = Melvemex.Shared.General.UserinterfaceLayer.General.ProgressMonitor.MProgressMonitor;
+using PIMNBFPDEAMMCBDIPACIJJPBAKAJKIKHJDIP = ProgressMonitoring.IProgressMonitor;
 
 namespace PCJEIPCCDCELGMPEBIOENEHDMPGMAMHDMANI
 {
@@ -41,7 +43,7 @@ namespace PCJEIPCCDCELGMPEBIOENEHDMPGMAMHDMANI
 				GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(this.progressForm);
 				if (!this.progressForm.Visible)
 				{
-					this.progressForm.EMMGHGJPFNJNKDHECHNHMEODDFBNFNMAHLOI();
+					this.progressForm.ShowUtilityWindow();
 				}
 				this.progressForm.Update();
 			}
@@ -57,7 +59,7 @@ namespace PCJEIPCCDCELGMPEBIOENEHDMPGMAMHDMANI
 			{
 				GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(this.progressForm);
 				// Each progress change re-runs the show-and-repaint step above.
-				this.progressForm.PPHPEEEPPPPPDDJIEKNEGFPJEGBLALADKPEL(new EventHandler(this.OnProgressChanged));
+				this.progressForm.OnDoEvents += new EventHandler(this.OnProgressChanged);
 			}
 			catch (Exception ex)
 			{
@@ -85,7 +87,7 @@ namespace PCJEIPCCDCELGMPEBIOENEHDMPGMAMHDMANI
 				GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(this.progressForm);
 				// After this call progressForm is not reassigned, so later calls still act on the
 				// same form.
-				this.progressForm.LGNEEBLFCFGJNJKEBMEOPBFFKIMMPMLLKNBI();
+				this.progressForm.Disperse();
 			}
 			catch (Exception ex)
 			{

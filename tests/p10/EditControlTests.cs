@@ -39,5 +39,19 @@ namespace Tests.P10
                 Assert.Equal("(10000,0,0)", form.Translation);
             }
         }
+
+        [Fact]
+        public void ProgressMonitorHandsOutItsWindowAsTheUpdater()
+        {
+            var monitor = new PCJEIPCCDCELGMPEBIOENEHDMPGMAMHDMANI.ProgressMonitor();
+            monitor.Create(System.IntPtr.Zero, out ProgressMonitoring.IProgressMonitor updater);
+            bool hasAction;
+
+            updater.AddItem("Load", Melvemex.Shared.General.UserinterfaceLayer.General.ProgressMonitor.EStatusType.eNone, 0, 1, false);
+            updater.HasAction("Load", out hasAction);
+            Assert.True(hasAction);
+            Assert.IsType<Melvemex.Shared.General.UserinterfaceLayer.General.ProgressMonitor.MProgressMonitor>(updater);
+            monitor.GKMKJPMFDMIHGFGGHBKBHIAIKDGBGPNKBDPO();
+        }
     }
 }

@@ -1,0 +1,24 @@
+using System;
+using System.Runtime.InteropServices;
+using PIMNBFPDEAMMCBDIPACIJJPBAKAJKIKHJDIP = ProgressMonitoring.IProgressMonitor;
+
+namespace PCJEIPCCDCELGMPEBIOENEHDMPGMAMHDMANI
+{
+	/// <summary>
+	/// COM face of the progress monitor: creates the progress window for a host window, shows it,
+	/// keeps it painted while progress changes, hides it and closes it.
+	/// </summary>
+	[ComVisible(true)]
+	public interface GFBDGKPHCLBEPBFFEFBPKNAMGGMIAGCKPPJA
+	{
+		void Create(IntPtr hWnd, out PIMNBFPDEAMMCBDIPACIJJPBAKAJKIKHJDIP pProgressMonitorUpdater);
+
+		void JIDMFNPEKNCHIPJKFGCGPIKNDBALAMBIGNCN();
+
+		void FNBEPFFBMKKGCDJIEAJNBLFNOBJDKAHAADHG();
+
+		void CHHHOMMKMINHLMOOAMOPFMOFKBPCFONHOFNI();
+
+		void GKMKJPMFDMIHGFGGHBKBHIAIKDGBGPNKBDPO();
+	}
+}

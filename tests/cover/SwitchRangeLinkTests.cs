@@ -22,11 +22,14 @@ namespace Tests.Cover
             var document = new Document();
             var links = new MGICCAMAACJGCAIEKAMFAOOLPBGCAOGLDMHN(new ExtendedDataStorage());
             var frame = new SwitchFrame(AddPart(document, "Frame", 0), links, new RangeBoxGeometry());
-            var boxInstance = AddPart(document, "Box", 1.0);
-            boxInstance.Symbol.AddParameter(new ExternalDefinition(PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.NFBIGBKBFIJOJJDEIFMPCBIOFAGOLGGIEDML.Name, PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.NFBIGBKBFIJOJJDEIFMPCBIOFAGOLGGIEDML.Guid), StorageType.Double, 0.2);
             var range = new LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL(frame);
-            var box = new PCKAEKBEGEBDHLDGKBIHIJJEPBKDNFLCPAML(boxInstance, links, XYZ.Zero, 1, 1.0);
-            range.JunctionBoxFamilyInstances.Add(box);
+            var boxInstances = new[] { AddPart(document, "Box", 1.0), AddPart(document, "Box", 2.0) };
+            foreach (var instance in boxInstances)
+            {
+                instance.Symbol.AddParameter(new ExternalDefinition(PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.NFBIGBKBFIJOJJDEIFMPCBIOFAGOLGGIEDML.Name, PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.NFBIGBKBFIJOJJDEIFMPCBIOFAGOLGGIEDML.Guid), StorageType.Double, 0.2);
+                range.JunctionBoxFamilyInstances.Add(new PCKAEKBEGEBDHLDGKBIHIJJEPBKDNFLCPAML(instance, links, XYZ.Zero, 1, instance == boxInstances[0] ? 1.0 : 2.0));
+            }
+            var box = range.JunctionBoxFamilyInstances[0];
             Assert.False(box.IsValid);
 
             using (var transaction = new Transaction(document, "write"))
@@ -36,7 +39,7 @@ namespace Tests.Cover
                 transaction.Commit();
             }
 
-            Assert.Equal(new[] { boxInstance.UniqueId }, links.ANKJBIFAGAHECOJIBOLGCMLPPOALPKIGKLGD(frame.FamilyInstance));
+            Assert.Equal(new[] { boxInstances[0].UniqueId, boxInstances[1].UniqueId }, links.ANKJBIFAGAHECOJIBOLGCMLPPOALPKIGKLGD(frame.FamilyInstance));
             Assert.True(box.IsValid);
             Assert.True(frame.IsValid);
             Assert.True(range.IsValid);

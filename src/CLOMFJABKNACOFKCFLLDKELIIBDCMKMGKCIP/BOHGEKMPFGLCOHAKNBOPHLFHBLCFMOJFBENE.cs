@@ -45,7 +45,7 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 
 		public bool DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(int textId, ref string text)
 		{
-			text = textId.ToString(CultureInfo.InvariantCulture);
+			text = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(textId);
 			return true;
 		}
 

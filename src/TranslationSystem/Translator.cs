@@ -30,7 +30,7 @@ namespace TranslationSystem
 			string error = string.Empty;
 			if (!BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().FKDELHDIMPFMPBNACNCAHINLBMOLOGIOAGCK(languageCode, textId, ref text, ref error) && ifNoneDefault)
 			{
-				text = textId.ToString();
+				text = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(textId);
 			}
 			return text;
 		}

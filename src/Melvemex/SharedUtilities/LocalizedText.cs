@@ -1,13 +1,13 @@
 namespace Melvemex.SharedUtilities
 {
     /// <summary>
-    /// Localized-text lookup: the id stands for its text.
+    /// Localized-text lookup: hands on to CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP (the id as decimal text).
     /// </summary>
     public static class LocalizedText
     {
         public static string Get(int id)
         {
-            return id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(id);
         }
     }
 }

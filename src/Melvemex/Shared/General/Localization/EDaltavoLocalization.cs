@@ -7,7 +7,7 @@ namespace Melvemex.Shared.General.Localization
     {
         public static string GetDefaultString(int id, params object[] args)
         {
-            string text = id.ToString();
+            string text = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(id);
             return args.Length == 0 ? text : text + " " + string.Join(" ", args);
         }
     }

@@ -7,7 +7,7 @@ namespace DorriZo
     {
         public static string getLanguageString(string key)
         {
-            return key;
+            return CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().LMGDFBPOIOEONLFCEAGEIEDFCCANCFJALPAP(key);
         }
     }
 }

@@ -25,7 +25,7 @@ namespace Melvemex.FunctionLibrary.Localization.Core
 
         public string Get(string key, string language)
         {
-            return key;
+            return CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().LMGDFBPOIOEONLFCEAGEIEDFCCANCFJALPAP(key);
         }
     }
 }

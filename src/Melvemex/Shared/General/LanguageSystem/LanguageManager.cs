@@ -18,7 +18,7 @@ namespace Melvemex.Shared.General.LanguageSystem
 
     public string GetString(string languageCode, string key, FallBack fallBack)
     {
-      return key;
+      return CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().LMGDFBPOIOEONLFCEAGEIEDFCCANCFJALPAP(key);
     }
   }
 }

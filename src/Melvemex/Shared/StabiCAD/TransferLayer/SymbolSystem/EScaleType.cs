@@ -1,0 +1,11 @@
+namespace Melvemex.Shared.StabiCAD.TransferLayer.SymbolSystem
+{
+    /// <summary>
+    /// Whether a symbol is drawn at the drawing's scale or at a fixed one.
+    /// </summary>
+    public enum EScaleType
+    {
+        DrawingScale,
+        FixedScale
+    }
+}

@@ -6,7 +6,6 @@ using System.Runtime.ExceptionServices;
 using Melvemex.Shared.MiriNor.BusinessLayer.SymbolSystem;
 using Melvemex.Shared.MiriNor.TransferLayer.SymbolSystem;
 using Melvemex.MiriNor.EL.Revit.BL.Shared;
-using Melvemex.MiriNor.Shared.Revit.BL.Shared;
 
 namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 {
@@ -81,7 +80,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 
         public DTOELAttributePosition GetClosestAttributePosition(string symbolId, string attributeTag, double rotation)
         {
-            rotation = GEDJMBNFEIHFNADBJPMAAFBEPHOOOKEJDCMP.CHENDLPHFHCMHDNMBFJJNNDPHFCBCJKHHDPP(rotation);
+            rotation = rotation.NormalizeDegrees();
             DTOELAttributePosition result = null;
             // Returns null for an unknown symbol id or when no position has the requested tag.
             if (Dictionary.TryGetValue(symbolId, out List<DTOELAttributePosition> value))

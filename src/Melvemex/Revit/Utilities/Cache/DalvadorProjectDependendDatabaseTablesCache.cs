@@ -1,4 +1,7 @@
+using FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED;
 using Melvemex.MiriNor.Shared.Revit.BL.General;
+using ProductDefinitionCache = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.ProductCodeCache;
+using ProtectionDefinitionCache = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.ProtectionSymbolCache;
 
 namespace Melvemex.Revit.Utilities.Cache
 {

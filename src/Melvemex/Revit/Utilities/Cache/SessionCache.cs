@@ -1,6 +1,9 @@
 using System.Collections.Generic;
 using System.Linq;
+using FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED;
 using Melvemex.MiriNor.Shared.Revit.BL.General;
+using ProductDefinitionCache = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.ProductCodeCache;
+using ProtectionDefinitionCache = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.ProtectionSymbolCache;
 
 namespace Melvemex.Revit.Utilities.Cache
 {

@@ -1,5 +1,6 @@
 using Melvemex.Shared.General.GeometrySystem;
-using Melvemex.Shared.Revit.BL.General;
+using Melvemex.MiriNor.Shared.Revit.BL.General.Extensions;
+using RvtCSBasic.General;
 using Melvemex.MiriNor.Shared.Revit.BL.General;
 using Melvemex.Shared.MiriNor.TransferLayer.SymbolSystem;
 using System;
@@ -42,7 +43,7 @@ namespace Melvemex.Shared.Extensions.General
             var rot = Autodesk.Revit.DB.Transform.CreateRotation(Autodesk.Revit.DB.XYZ.BasisZ, dtoPosition.Rotation());
             rot.Origin = dtoPosition.ToGePoint3d().ToXYZ();
 
-            return rot.FromRevitType();
+            return rot.ToGeMatrixT3d();
         }
         /// <summary>
         /// The origin is written first and the angle second. SMPoint.Angle() is taken to be in

@@ -19,6 +19,11 @@ namespace Melvemex.MiriNor.Shared.Revit.BL.General.Extensions
             return new GePoint3d(xyz.X, xyz.Y, xyz.Z);
         }
 
+        public static XYZ ToXYZ(this GePoint3d point)
+        {
+            return new XYZ(point.X, point.Y, point.Z);
+        }
+
         /// <summary>
         /// Angles of the rotation part in Z-Y-X order: about Z, then Y, then X.
         /// </summary>

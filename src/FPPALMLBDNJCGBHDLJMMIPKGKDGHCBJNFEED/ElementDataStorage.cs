@@ -1,4 +1,5 @@
 using Autodesk.Revit.DB;
+using GJPAFHICLKMMEPGDIFLPCGOCLEEJDJMIFNKB = DorriZo.DeSerializator.JSerializer;
 using Melvemex.MiriNor.Shared.Revit.BL.General;
 using System.Xml.Linq;
 
@@ -23,7 +24,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             string extendedDataField = m_element.ReadExtendedDataField(strName);
             if (!string.IsNullOrEmpty(extendedDataField))
             {
-                result = GJPAFHICLKMMEPGDIFLPCGOCLEEJDJMIFNKB.AIJBNFEELCIICMJHDEJFOEHBMCPPODNLMJPD(XElement.Parse(extendedDataField, LoadOptions.PreserveWhitespace), null);
+                result = GJPAFHICLKMMEPGDIFLPCGOCLEEJDJMIFNKB.Deserialize(XElement.Parse(extendedDataField, LoadOptions.PreserveWhitespace), null);
             }
 
             return result;
@@ -35,8 +36,8 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         /// </summary>
         public void Save(string strName, GJPAFHICLKMMEPGDIFLPCGOCLEEJDJMIFNKB data)
         {
-            XElement xElement = data.MOBOJNNJBLEOHDFEAMNDPLIIKPJEKEGLEHDO();
-            PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.JNAIPMMDAHFOAKIOMCPCLPHKNGOJKBBJPGDI(m_element, strName, xElement.ToString(SaveOptions.None), NewTransaction.RequiresExisting);
+            XElement xElement = data.Serialize();
+            m_element.StoreExtendedDataField(strName, xElement.ToString(SaveOptions.None), NewTransaction.RequiresExisting);
         }
     }
 }

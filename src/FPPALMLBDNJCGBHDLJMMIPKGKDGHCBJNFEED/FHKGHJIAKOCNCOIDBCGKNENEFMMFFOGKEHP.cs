@@ -1,5 +1,6 @@
 using System;
 using Autodesk.Revit.DB;
+using GEBEHEDLCMKAHOBJEJJCPBIALCFEMCDEIKHG;
 using Melvemex.Shared.General.TransferLayer;
 using Melvemex.Shared.General.TransferLayer.DictionarySystem;
 using Melvemex.MiriNor.Shared.Revit.BL.General;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using RvtCSBasic.General;
 using Autodesk.Revit.DB;
 using Melvemex.Shared.General.TransferLayer;
 using Melvemex.Shared.General.TransferLayer.DictionarySystem;
@@ -56,15 +57,15 @@ public static class GenericDtoExtensions
         return children;
     }
 
-    public static NILKIGJILMPLLHPFKFOHFCNOAIAABAMNFJJF<GenericDTO> PartitionChildDtos(this GenericDTO dto,
+    public static PartitionResult<GenericDTO> PartitionChildDtos(this GenericDTO dto,
                                                                                         Func<DTOPropertyDefinition, bool> predicate)
     {
         // The predicate splits only the DTO-typed definitions. The children of each group are then
         // collected separately, so the two lists keep definition order within their group.
-        NILKIGJILMPLLHPFKFOHFCNOAIAABAMNFJJF<DTOPropertyDefinition> partition                                                                       = MNOLFIALBFILJGMLHPMCKJDEFENDHCKIECII.GFJEFCPMFCMPNOPOJGAMONNEGPGEKAEBLFDM(dto.GetPropertyDefinitions()
+        PartitionResult<DTOPropertyDefinition> partition                                                                       = IEnumerableExtensions.Partition(dto.GetPropertyDefinitions()
                                                                                                                                              .Where(item => item.DataType == EDataType.DTO),
                                                                                                                                              predicate);
-        return new NILKIGJILMPLLHPFKFOHFCNOAIAABAMNFJJF<GenericDTO>(GetChildDtos(partition.True.ToList(),  dto),
+        return new PartitionResult<GenericDTO>(GetChildDtos(partition.True.ToList(),  dto),
                                  GetChildDtos(partition.False.ToList(), dto));
     }
 

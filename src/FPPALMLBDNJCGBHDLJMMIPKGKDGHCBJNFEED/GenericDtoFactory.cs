@@ -1,7 +1,6 @@
 using ALCS;
 using CALVARA;
 using Melvemex.Shared.General.TransferLayer.DictionarySystem;
-using EIBLInstallationCW;
 using Melvemex.Shared.General.TransferLayer;
 
 namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED {

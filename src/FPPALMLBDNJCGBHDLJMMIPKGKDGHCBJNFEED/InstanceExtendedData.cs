@@ -3,6 +3,7 @@ using GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using RvtCSBasic.General;
 using System.Xml.Linq;
 using Melvemex.MiriNor.Shared.Revit.BL.General;
 using APFILEPPIMGICFOLADIIGNGEAFOECHLNDNOP;
@@ -39,7 +40,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             // wrapped in opening and closing text before parsing; a missing field reads as empty.
             // Elements whose name matches the pair tag, compared ignoring case, become pairs; all
             // others become named values.
-            NILKIGJILMPLLHPFKFOHFCNOAIAABAMNFJJF<XElement> partition = MNOLFIALBFILJGMLHPMCKJDEFENDHCKIECII.GFJEFCPMFCMPNOPOJGAMONNEGPGEKAEBLFDM<XElement>(XElement.Parse(IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(197780) + (familyInstance.ReadExtendedDataField(IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(203076)) ?? string.Empty) + IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(197796)).Elements().ToList(), item => string.Equals(item.Name.ToString(), IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(203174), StringComparison.OrdinalIgnoreCase));
+            PartitionResult<XElement> partition = IEnumerableExtensions.Partition(XElement.Parse(IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(197780) + (familyInstance.ReadExtendedDataField(IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(203076)) ?? string.Empty) + IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(197796)).Elements().ToList(), item => string.Equals(item.Name.ToString(), IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(203174), StringComparison.OrdinalIgnoreCase));
             // Read clears the values but not the pairs, so reading twice on the same object
             // appends every stored pair a second time.
             foreach (XElement pairElement in partition.True)
@@ -169,7 +170,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
                 .Where(item => item != null)
                 .Select(item => item.ToString()));
 
-            PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.JNAIPMMDAHFOAKIOMCPCLPHKNGOJKBBJPGDI(familyInstance, IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(203076), content, newTransaction);
+            familyInstance.StoreExtendedDataField(IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(203076), content, newTransaction);
         }
 
         public void SetValue(string name, string value)

@@ -1,6 +1,5 @@
 namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 {
-    using ALULExceptionHandlingSystem;
     using System;
     using System.Collections.Generic;
     using GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP;

@@ -1,4 +1,5 @@
 using Autodesk.Revit.DB;
+using GJPAFHICLKMMEPGDIFLPCGOCLEEJDJMIFNKB = DorriZo.DeSerializator.JSerializer;
 using Melvemex.EL.InterfaceLayer;
 using Melvemex.Shared.InterfaceLayer;
 
@@ -42,7 +43,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             h.AddKeyValueString(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(181678), k);
             // Nothing persists until this write-back; the branches above only change the in-memory
             // tree.
-            d.FCKIFCEPFBIFEKINIIGIEHLEGDKONOFFKELJ(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(181542), e);
+            d.Save(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(181542), e);
         }
 
         /// <summary>

@@ -14,17 +14,9 @@ using Autodesk.Revit.DB.Visual;
 
 using Melvemex.MiriNor.Shared.Revit.BL.General;
 using Melvemex.MiriNor.Shared.Revit.BL.SharedParameterSystem;
-using Melvemex.MiriNor.Shared.Revit.BL.MEPSimulationSystem.TagStateSystem;
 using Melvemex.Shared.General.TransferLayer;
 using Melvemex.Shared.General.TransferLayer.DictionarySystem;
 using Melvemex.MiriNor.EL.Revit.BL.Shared;
-using Melvemex.MiriNor.Shared.Revit.BL.MonitoringSystem;
-using Melvemex.MiriNor.Shared.Revit.BL.MEPSystem.MEPLeftOverModelSystem;
-using Melvemex.MiriNor.Shared.Revit.BL.Profile;
-using Melvemex.Shared.General.TransferLayer.SpecificationSystem;
-using Melvemex.MiriNor.Shared.Revit.BL.ElectricalCircuitSystem;
-using Melvemex.MiriNor.Shared.Revit.BL.PipingSystem;
-using Melvemex.MiriNor.Shared.Revit.BL.MEPSimulationSystem;
 using ParameterDefinitions;
 using Verification;
 

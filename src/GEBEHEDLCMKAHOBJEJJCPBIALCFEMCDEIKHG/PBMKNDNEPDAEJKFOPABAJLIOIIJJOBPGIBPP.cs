@@ -5,12 +5,18 @@ using Parameters;
 namespace GEBEHEDLCMKAHOBJEJJCPBIALCFEMCDEIKHG
 {
     /// <summary>
-    /// Finds an element's parameter by key: a named key by its name, a shared one by its Guid.
+    /// Finds an element's parameter by key: a named key by its name, a shared one by its Guid, an
+    /// identification by what it identifies (built-in, shared, then name).
     /// </summary>
     public static class PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP
     {
         public static Parameter ICEGOAOBHLKBCICOIGDBFKNEBJHMNHKLMHEL(Element element, MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG key) => element?.LookupParameter(key.Name);
 
         public static Parameter ICEGOAOBHLKBCICOIGDBFKNEBJHMNHKLMHEL(Element element, SharedParameterDefinition definition) => element?.get_Parameter(definition.Guid);
+
+        public static Parameter ICEGOAOBHLKBCICOIGDBFKNEBJHMNHKLMHEL(Element element, Melvemex.MiriNor.Shared.Revit.BL.General.ParameterIdentification parameter) =>
+            parameter.IsBuiltIn ? element?.get_Parameter(parameter.BuiltInParameter)
+            : parameter.IsShared ? ICEGOAOBHLKBCICOIGDBFKNEBJHMNHKLMHEL(element, parameter.SharedParameter)
+            : element?.LookupParameter(parameter.Name);
     }
 }

@@ -33,5 +33,22 @@ namespace Melvemex.MiriNor.Shared.Revit.BL.General
                 default: return null;
             }
         }
+
+        /// <summary>
+        /// Writes the value in the parameter's storage type.
+        /// </summary>
+        public static void SetValue(this Parameter parameter, object value, NewTransaction newTransaction)
+        {
+            TransactionHelper.Do(parameter.Element.Document, newTransaction, () =>
+            {
+                switch (parameter.StorageType)
+                {
+                    case StorageType.Double: parameter.Set(System.Convert.ToDouble(value)); break;
+                    case StorageType.Integer: parameter.Set(value is bool flag ? (flag ? 1 : 0) : System.Convert.ToInt32(value)); break;
+                    case StorageType.String: parameter.Set(System.Convert.ToString(value)); break;
+                    case StorageType.ElementId: parameter.Set((ElementId)value); break;
+                }
+            });
+        }
     }
 }

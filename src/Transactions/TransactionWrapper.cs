@@ -16,7 +16,7 @@ namespace Transactions
         /// Each call opens one level on the document's manager, so a call made from inside another
         /// wrapped action becomes a sub-step of the outer one.
         /// </summary>
-        public static void Wrap(Document document, string strTransactionName, IFailuresPreprocessor failuresPreprocessor, Action actionTry, Action actionCatch = null, Action actionFinally = null)
+        public static TransactionStatus Wrap(Document document, string strTransactionName, IFailuresPreprocessor failuresPreprocessor, Action actionTry, Action actionCatch = null, Action actionFinally = null)
         {
             var manager = DocumentTransactionManager.GetManager(document);
             try
@@ -39,7 +39,7 @@ namespace Transactions
 
                     actionTry();
 
-                    manager.Commit();
+                    return manager.Commit();
                 }
             }
             catch

@@ -7,13 +7,17 @@ using Autodesk.Revit.DB;
 namespace Melvemex.Revit.Utils.ExtendedData
 {
     /// <summary>
-    /// Key/value data stored on an element. Numbers are kept as invariant text.
+    /// Key/value data stored on an element, and a record with it. Numbers are kept as invariant
+    /// text.
     /// </summary>
     [DataContract(Namespace = "")]
     public class ExtendedData
     {
         [DataMember]
         public Dictionary<string, string> Data { get; set; } = new Dictionary<string, string>();
+
+        [DataMember]
+        public Melvemex.Shared.General.TransferLayer.DTO DTO { get; set; }
 
         public string this[string key]
         {

@@ -11,9 +11,13 @@ namespace Melvemex.MiriNor.Shared.Revit.BL.General
     /// </summary>
     public static class TransactionHelper
     {
-        public static void Do(this Document document, NewTransaction newTransaction, Action action)
+        /// <summary>
+        /// Gives back how the transaction ended: Revit may roll it back on commit, when failures
+        /// remain. Without a transaction of its own the status is Uninitialized.
+        /// </summary>
+        public static TransactionStatus Do(this Document document, NewTransaction newTransaction, Action action)
         {
-            Do(document, newTransaction, nameof(TransactionHelper), null, action);
+            return Do(document, newTransaction, nameof(TransactionHelper), null, action);
         }
 
         public static void Do(this Document document, NewTransaction newTransaction, int transactionNameId, Action action)
@@ -77,12 +81,12 @@ namespace Melvemex.MiriNor.Shared.Revit.BL.General
             }
         }
 
-        private static void Do(Document document, NewTransaction newTransaction, string transactionName, IFailuresPreprocessor failuresPreprocessor, Action action)
+        private static TransactionStatus Do(Document document, NewTransaction newTransaction, string transactionName, IFailuresPreprocessor failuresPreprocessor, Action action)
         {
-            if (newTransaction == NewTransaction.No)
-                action();
-            else
-                TransactionWrapper.Wrap(document, transactionName, failuresPreprocessor, action);
+            if (newTransaction != NewTransaction.No)
+                return TransactionWrapper.Wrap(document, transactionName, failuresPreprocessor, action);
+            action();
+            return TransactionStatus.Uninitialized;
         }
     }
 }

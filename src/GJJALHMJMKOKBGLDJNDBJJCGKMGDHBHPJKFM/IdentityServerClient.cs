@@ -192,7 +192,7 @@ namespace GJJALHMJMKOKBGLDJNDBJJCGKMGDHBHPJKFM
                         ownerWindowHandle, httpListener, null, null);
 
                     options.Browser =
-                        new OBJEBCPIKCKFBKODKFEDFCLHHGLKLOOIFHMM(interop);
+                        new LoginBrowser(interop);
 
                     var client = new OidcClient(options);
 
@@ -208,9 +208,9 @@ namespace GJJALHMJMKOKBGLDJNDBJJCGKMGDHBHPJKFM
                         { CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(62244), extraParams }
                     };
 
-                    var result = await client.LoginAsync(DisplayMode.Visible,
-                        (int)options.BrowserTimeout.TotalSeconds,
-                        customData);
+                    var result = await client.LoginAsync(new LoginRequest { BrowserDisplayMode = DisplayMode.Visible,
+                        BrowserTimeout = (int)options.BrowserTimeout.TotalSeconds,
+                        FrontChannelExtraParameters = customData });
                     ThrowIfError(result.IsError, result.Error);
                     return result;
                 }
@@ -272,12 +272,12 @@ namespace GJJALHMJMKOKBGLDJNDBJJCGKMGDHBHPJKFM
                     // ignored
                 }
 
-                var disco = await new DiscoveryClient(clientOptions.ServiceUrl, backchannelHandler).GetAsync();
+                var disco = await new HttpClient(backchannelHandler, false).GetDiscoveryDocumentAsync(clientOptions.ServiceUrl);
                 ThrowIfError(disco.IsError, disco.Error, disco.Exception);
 
-                var tokenRevocationResponse = await new TokenRevocationClient(disco.RevocationEndpoint,
-                    clientOptions.ClientId, clientOptions.ClientSecret, backchannelHandler)
-                    .RevokeRefreshTokenAsync(refreshToken);
+                var tokenRevocationResponse = await new HttpClient(backchannelHandler, false).RevokeTokenAsync(new TokenRevocationRequest { Address = disco.RevocationEndpoint,
+                    ClientId = clientOptions.ClientId, ClientSecret = clientOptions.ClientSecret,
+                    Token = refreshToken, TokenTypeHint = IdentityModel.OidcConstants.TokenTypes.RefreshToken });
 
                 ThrowIfError(tokenRevocationResponse.IsError, tokenRevocationResponse.Error, tokenRevocationResponse.Exception);
 
@@ -444,7 +444,9 @@ namespace GJJALHMJMKOKBGLDJNDBJJCGKMGDHBHPJKFM
                 try
                 {
                     httpListener = new HttpListener();
-                    httpListener.Prefixes.Add(string.Format(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(269388), port));
+                    // The prefix format is a hidden string; the add-in's config gives its form.
+                    string prefix = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(269388);
+                    httpListener.Prefixes.Add(string.Format(AppSettings.Instance[prefix] ?? prefix, port));
                     httpListener.Start();
 
                     break;

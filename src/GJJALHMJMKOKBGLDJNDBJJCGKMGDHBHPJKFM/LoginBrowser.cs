@@ -20,7 +20,7 @@ public class LoginBrowser : IBrowser
 		loginHandler = handler ?? throw new ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(268894));
 	}
 
-	public async Task<BrowserResult> InvokeAsync(BrowserOptions options)
+	public async Task<BrowserResult> InvokeAsync(BrowserOptions options, System.Threading.CancellationToken cancellationToken = default)
 	{
 		if (options == null)
 		{

@@ -33,7 +33,7 @@ namespace HDHJIDLFMJLDGNBMOABJLCDDBJJJACPBAOHD
             _statusView = statusView ?? new LCMKPJGNPKBLEJAMNDKJFGJLOCMMKFDGFEHL(ownerHandle);
             // Subscribed before any listening starts, so closing the window always closes the
             // listener and ends a pending GetContextAsync.
-            _statusView.NOLKJFMFFABANBOJCEGGLEMJDFJLBFKECJIG(OnStatusViewClosed);
+            _statusView.NOLKJFMFFABANBOJCEGGLEMJDFJLBFKECJIG += OnStatusViewClosed;
             _urlOpener = urlOpener ?? new KEJDEOENMKCNACHKCOKPENEBIKGFAKLIDAKG();
             _listener = listener ?? throw new ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(268866));
             // Starts at zero with a maximum of one, so only the first close is recorded; a second
@@ -201,9 +201,9 @@ namespace HDHJIDLFMJLDGNBMOABJLCDDBJJJACPBAOHD
         private bool TryReadResponse(HttpListenerRequest request, out string body)
         {
             // Only a POST to the fixed callback path counts as a reply; the method comparison
-            // ignores case.
+            // ignores case. The path is a hidden string; the add-in's config gives its form.
             if (!string.Equals(request.HttpMethod, HttpMethod.Post.ToString(), StringComparison.OrdinalIgnoreCase) ||
-                request.RawUrl != CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(13396))
+                request.RawUrl != (AppSettings.Instance[CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(13396)] ?? CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(13396)))
             {
                 body = null;
                 return false;

@@ -1,0 +1,10 @@
+namespace BFKLAODOIIIOGFHOELFEDCCIINEHKECHNGPO
+{
+    /// <summary>
+    /// Gives the access token that the embedded browser sends with each navigation.
+    /// </summary>
+    internal interface HLONOFLAINAADBFKGGFDIHFOCPNAFMGOOEAJ
+    {
+        string ANBPPENJLDNIBECCGKLICIGLHCEPEODDDAMH();
+    }
+}

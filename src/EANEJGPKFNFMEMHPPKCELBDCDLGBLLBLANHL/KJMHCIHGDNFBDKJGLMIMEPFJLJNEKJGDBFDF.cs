@@ -1,0 +1,14 @@
+using System.Net.Http;
+
+namespace EANEJGPKFNFMEMHPPKCELBDCDLGBLLBLANHL
+{
+    /// <summary>
+    /// The sign-in client's back channel: logs any exception of the requests to the provider.
+    /// </summary>
+    internal class KJMHCIHGDNFBDKJGLMIMEPFJLJNEKJGDBFDF : HttpHandlers.ExceptionLoggingHandler
+    {
+        public KJMHCIHGDNFBDKJGLMIMEPFJLJNEKJGDBFDF(HttpMessageHandler innerHandler) : base(innerHandler)
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace GJJALHMJMKOKBGLDJNDBJJCGKMGDHBHPJKFM
+{
+    /// <summary>
+    /// The sign-in client, under the name the authentication manager knows it by.
+    /// </summary>
+    internal interface BAEMOCGOLIFCJFALLJMNMOHOHCHKOMBOFADB : Melvemex.CrossCutting.Authentication.Oidc.OidcAuthenticationClient
+    {
+    }
+}

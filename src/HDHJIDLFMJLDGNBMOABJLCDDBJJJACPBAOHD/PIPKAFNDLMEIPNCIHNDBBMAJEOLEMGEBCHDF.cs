@@ -1,0 +1,13 @@
+using System.Threading.Tasks;
+using IdentityModel.OidcClient.Browser;
+
+namespace HDHJIDLFMJLDGNBMOABJLCDDBJJJACPBAOHD
+{
+    /// <summary>
+    /// The browser step of the sign-in: opens the start address and gives back the provider's reply.
+    /// </summary>
+    public interface PIPKAFNDLMEIPNCIHNDBBMAJEOLEMGEBCHDF
+    {
+        Task<BrowserResult> LoginAsync(BrowserOptions options);
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+
+namespace HLHFDEIMGIKPALJOLELMBOPLNEBCEOCKIDPL
+{
+    /// <summary>
+    /// A warning around the exception that the sign-in passes on to its caller.
+    /// </summary>
+    public class FOHLMIOFJMDDHPHKOFPPJONNDPDJPKBPAHEI : Exception
+    {
+        public FOHLMIOFJMDDHPHKOFPPJONNDPDJPKBPAHEI(string message, Exception innerException) : base(message, innerException)
+        {
+        }
+    }
+}

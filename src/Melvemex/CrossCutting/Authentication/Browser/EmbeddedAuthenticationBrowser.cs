@@ -1,0 +1,28 @@
+using System.Windows.Forms;
+using BFKLAODOIIIOGFHOELFEDCCIINEHKECHNGPO;
+
+namespace Melvemex.CrossCutting.Authentication.Browser
+{
+    /// <summary>
+    /// The default browser host: each WebBrowser taken in sends the session's access token with its
+    /// navigations.
+    /// </summary>
+    internal class EmbeddedAuthenticationBrowser : AuthenticationBrowser, HLONOFLAINAADBFKGGFDIHFOCPNAFMGOOEAJ
+    {
+        private readonly IAuthenticationSession session;
+
+        private readonly NLDCCOOMLGPJDPJICBENMBIPBOGEHOJMBIKP host;
+
+        public EmbeddedAuthenticationBrowser(IAuthenticationSession session)
+        {
+            this.session = session;
+            host = new GKLDOCJEJCNHAOJAPMCBMIDEPOGHPHNHGNJK(this);
+        }
+
+        public void Attach(WebBrowser browser) => host.HCGJNHDFPLCEMMBCLBJKKCIGEAEJEODLKPNA(browser);
+
+        public void Detach(WebBrowser browser) => host.IGHENCDCDHGCFKIGMOIGPKNJMAAEFPFDIDMA(browser);
+
+        public string ANBPPENJLDNIBECCGKLICIGLHCEPEODDDAMH() => session.GetAccessToken();
+    }
+}

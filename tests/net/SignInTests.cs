@@ -1,0 +1,144 @@
+using System;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
+using GJJALHMJMKOKBGLDJNDBJJCGKMGDHBHPJKFM;
+using HDHJIDLFMJLDGNBMOABJLCDDBJJJACPBAOHD;
+using IdentityModel.OidcClient;
+using Melvemex.CrossCutting.Authentication;
+using Melvemex.CrossCutting.Authentication.Options;
+using ServersStandIn;
+using Xunit;
+
+namespace Tests.Net
+{
+    /// <summary>
+    /// The sign-in against the stand-in of the sign-in service: the browser step through the
+    /// loopback listener, then the authentication manager's refresh, a request carrying its token,
+    /// and the sign-out.
+    /// </summary>
+    public class SignInTests
+    {
+        /// <summary>The window the sign-in shows: nothing to show here.</summary>
+        private class StatusView : DMMIOEPOLFLGIOHOKHHEDBHBEHNLPEGCCAIF
+        {
+            public event EventHandler NOLKJFMFFABANBOJCEGGLEMJDFJLBFKECJIG;
+
+            public void LGNEEBLFCFGJNJKEBMEOPBFFKIMMPMLLKNBI() { }
+
+            public void NLMKEACKPGOKJDGAMEPABCEHHGJBEDEHKJCF() { }
+
+            public void EMMGHGJPFNJNKDHECHNHMEODDFBNFNMAHLOI() { }
+        }
+
+        /// <summary>Plays the user's browser: asks for the page and posts its form on.</summary>
+        private class Browser : MDGCHHPPLIHMCBLCPBKNDFFAGDPIGFPKIPAG
+        {
+            public void KGAHPMLGOHAMIFMOHDLEAOAGBGFLKPKDDJMG(string url)
+            {
+                Task.Run(async () =>
+                {
+                    var http = new HttpClient();
+                    string page = await http.GetStringAsync(url);
+                    string action = Regex.Match(page, "action=\"([^\"]*)\"").Groups[1].Value;
+                    var fields = Regex.Matches(page, "name=\"([^\"]*)\" value=\"([^\"]*)\"").Cast<Match>()
+                        .ToDictionary(m => m.Groups[1].Value, m => m.Groups[2].Value);
+                    await http.PostAsync(action, new FormUrlEncodedContent(fields));
+                });
+            }
+        }
+
+        private class Texts : RealProxy
+        {
+            public Texts() : base(typeof(HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.EBFGBNLMOHFIPHHNBCINEBGNNICBHOOILFIF))
+            {
+            }
+
+            public override IMessage Invoke(IMessage message)
+            {
+                var call = (IMethodCallMessage)message;
+                return new ReturnMessage(call.MethodName == "get_LanguageCurrent" ? "en" : call.Args.Last().ToString(), null, 0, call.LogicalCallContext, call);
+            }
+        }
+
+        private class Logging : ILoggingSystem
+        {
+        }
+
+        private static AuthenticationClientOptions Options(StandInServer server)
+        {
+            return new AuthenticationClientOptions { ServiceUrl = server.BaseUrl.TrimEnd('/'), ClientId = "client", ClientSecret = "secret", Scope = "openid profile offline_access" };
+        }
+
+        private static LoginResult SignIn(StandInServer server)
+        {
+            // The pages the listener answers with are texts of the message files, which are found
+            // through a Windows call: here each text is its number.
+            HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.ABMCJMMPKNPIBGONFCKJJELBDJLFCFFOLKAG.KGGAKPBGFAJOADBOFGKOJALCNJODAEBPCEJK((HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.EBFGBNLMOHFIPHHNBCINEBGNNICBHOOILFIF)new Texts().GetTransparentProxy());
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            using (var listener = new HttpListener())
+            {
+                listener.Prefixes.Add(string.Format(AppSettings.Instance["269388"], port));
+                listener.Start();
+                var options = Options(server);
+                var client = new OidcClient(new OidcClientOptions
+                {
+                    Authority = options.ServiceUrl,
+                    ClientId = options.ClientId,
+                    ClientSecret = options.ClientSecret,
+                    Scope = options.Scope,
+                    RedirectUri = listener.Prefixes.First(),
+                    ResponseMode = OidcClientOptions.AuthorizeResponseMode.FormPost,
+                    Flow = OidcClientOptions.AuthenticationFlow.AuthorizationCode,
+                    Policy = new Policy { RequireAccessTokenHash = false },
+                    Browser = new LoginBrowser(new AEFMHFAFLLBPPLDLMPNBKMPLALAIFNLIJPAN(new IntPtr(1), listener, new StatusView(), new Browser())),
+                });
+                return client.LoginAsync(new LoginRequest()).Result;
+            }
+        }
+
+        [Fact]
+        public void TheProvidersReplyComesBackThroughTheLoopbackListener()
+        {
+            using (StandInServer server = new StandInServer().Start())
+            {
+                LoginResult result = SignIn(server);
+
+                Assert.False(result.IsError, result.Error);
+                Assert.Equal("user", result.User.FindFirst("sub").Value);
+                Assert.False(string.IsNullOrEmpty(result.RefreshToken));
+            }
+        }
+
+        [Fact]
+        public void TheManagerRefreshesSendsItsTokenAndSignsOut()
+        {
+            using (StandInServer server = new StandInServer().Start())
+            {
+                AuthenticationClientOptions options = Options(server);
+                options.RefreshToken = SignIn(server).RefreshToken;
+                object client = Activator.CreateInstance(typeof(LoginBrowser).Assembly.GetType("GJJALHMJMKOKBGLDJNDBJJCGKMGDHBHPJKFM.IdentityServerClient"), options, null, new IntPtr(1));
+                var manager = (DefaultAuthenticationItemsManager)Activator.CreateInstance(typeof(DefaultAuthenticationItemsManager), BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { new Logging(), client, options, null }, null);
+
+                Assert.True(manager.LoginAsync().Result);
+                Assert.Equal("user@127.0.0.1", manager.GetUserClaims("email").Single().Value);
+                var news = new HttpClient(manager.GetBearerTokenHandler(new HttpClientHandler())).GetAsync(server.BaseUrl + "news?language=de").Result;
+                Assert.Equal(HttpStatusCode.OK, news.StatusCode);
+
+                string refreshToken = options.RefreshToken;
+                manager.LogoutAsync().Wait();
+                var refresh = new HttpClient().PostAsync(server.BaseUrl + "connect/token", new FormUrlEncodedContent(new[] { new System.Collections.Generic.KeyValuePair<string, string>("grant_type", "refresh_token"), new System.Collections.Generic.KeyValuePair<string, string>("refresh_token", refreshToken) })).Result;
+                Assert.Equal(HttpStatusCode.BadRequest, refresh.StatusCode);
+            }
+        }
+    }
+}

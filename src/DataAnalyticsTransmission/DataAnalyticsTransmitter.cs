@@ -54,7 +54,7 @@ namespace DataAnalyticsTransmission
         /// them as null.
         /// </summary>
         public DataAnalyticsTransmitter(string indexName, Melvemex.DataAnalytics.Transmitter.Models.ClientModel clientModel, Melvemex.DataAnalytics.Transmitter.Models.PlatformModel platformModel, Func<string> getToken, Func<string> getYearOfLaunch, HttpMessageHandler messageHandler)
-            : this(indexName, clientModel, platformModel, null, null, getToken, getYearOfLaunch, messageHandler)
+            : this(indexName, clientModel, platformModel, null, getToken, null, getYearOfLaunch, messageHandler)
         {
         }
 
@@ -109,7 +109,7 @@ namespace DataAnalyticsTransmission
         /// </summary>
         private void Transmit(Melvemex.DataAnalytics.Transmitter.Models.EntityModel model, string index)
         {
-            var entityModel = mapper.Map<FNAANKGJGIIEMEBEIGJKPOAHGEGDMMHBPPFO.DJMBKBKMLNKLEMMAJLBMPCBJJJJGFCIADIDA>(model);
+            var entityModel = mapper.Map<FNAANKGJGIIEMEBEIGJKPOAHGEGDMMHBPPFO.EcsDocument>(model);
             entityEnricher.BLEBBHNFCLDOJDNGKJHPGAKPODJLEJKCCGEN(entityModel);
             // The JSON is built from the original model, not the mapped entity. Its type name is
             // passed on below so processing can depend on the concrete model type.
@@ -208,7 +208,7 @@ namespace DataAnalyticsTransmission
         {
             mapper = new ELKPEBIALPCGLMDDLCPNIFMJMKKCEDJBHMFN();
             modelProcessor = new JsonKeyValidator();
-            modelSerializer = new JsonSerializer { ContractResolver = new DBNHMCBLFAKILNGCLDJPNEIECJEJJHOMMGNG() };
+            modelSerializer = new JsonSerializer { ContractResolver = new DorriZo.Transmitter.ModelPropertyFilterContractResolver() };
             serializerSettings = new JsonSerializerSettings { DefaultValueHandling = DefaultValueHandling.Ignore };
             entitySerializer = JsonSerializer.Create(serializerSettings);
         }

@@ -1,9 +1,13 @@
+using System;
+using System.Linq.Expressions;
+
 namespace EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE
 {
     /// <summary>
-    /// Configuration of one destination member.
+    /// The rule of one destination member: where its value comes from.
     /// </summary>
     public interface KADBILEKJCAJHGFHOGDLIJMDNAFLILJCCCBL<TSource, TDestination, TMember>
     {
+        void DDIPDGKIKPPICFEKPIFCEMGPKJGDMAMCODMI<TSourceMember>(Expression<Func<TSource, TSourceMember>> sourceMember);
     }
 }

@@ -39,5 +39,20 @@ namespace FNAANKGJGIIEMEBEIGJKPOAHGEGDMMHBPPFO
 
         [JsonProperty("host")]
         public GKFCJHMKPGBBEGEFBBBAOJBIACPKBBFEAPNE Host { get; set; }
+
+        [JsonProperty("client")]
+        public ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE.GPANEDBCHEHKCFMDJAHGNLDBDLHHNNNDMGJC Client { get; set; }
+
+        [JsonProperty("platform")]
+        public ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE.GBJHFFFPCBNDPLPPEBCKOBKDMIDFEDLLMEPK Platform { get; set; }
+
+        [JsonProperty("project_id")]
+        public string ProjectId { get; set; }
+
+        [JsonProperty("project_name")]
+        public string ProjectName { get; set; }
+
+        [JsonProperty("year_of_launch")]
+        public string YearOfLaunch { get; set; }
     }
 }

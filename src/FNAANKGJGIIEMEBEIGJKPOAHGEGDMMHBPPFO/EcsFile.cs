@@ -3,10 +3,13 @@ using Newtonsoft.Json;
 namespace FNAANKGJGIIEMEBEIGJKPOAHGEGDMMHBPPFO
 {
     /// <summary>
-    /// Only the file extension is recorded.
+    /// The name and extension of a downloaded file.
     /// </summary>
     public class EcsFile
     {
+        [JsonProperty("name")]
+        public string Name { get; set; }
+
         [JsonProperty("extension")]
         public string Extension { get; set; }
     }

@@ -1,9 +1,11 @@
 namespace FNAANKGJGIIEMEBEIGJKPOAHGEGDMMHBPPFO
 {
     /// <summary>
-    /// The "user" part of an ECS log document; no fields are filled in by this add-in.
+    /// The "user" part of an ECS log document: the id of the signed-in user.
     /// </summary>
     public class MOIFIPAJNHPLPDFOFMDMCBEEMDEMLNOMPKKD
     {
+        [Newtonsoft.Json.JsonProperty("id")]
+        public string Id { get; set; }
     }
 }

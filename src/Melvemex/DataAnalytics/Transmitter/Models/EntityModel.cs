@@ -8,5 +8,7 @@ namespace Melvemex.DataAnalytics.Transmitter.Models
     public abstract class EntityModel
     {
         internal EcsEvent Event { get; set; } = new EcsEvent();
+
+        public Source Source { get; set; }
     }
 }

@@ -1,0 +1,14 @@
+namespace ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE
+{
+    /// <summary>
+    /// A location of an analytics record.
+    /// </summary>
+    public class LOMHOJIEAICNOIJMEDNEKMFAGDEAEFDEKMFJ
+    {
+        public int X { get; set; }
+
+        public int Y { get; set; }
+
+        public int Z { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE
+{
+    /// <summary>
+    /// Maps an object to a new object of the destination type, by the maps of its configuration.
+    /// </summary>
+    public interface GDLCGGGJFGOJPFCGOMIBBKKKAJNFKAMDPIIA
+    {
+        TDestination Map<TDestination>(object source);
+    }
+}

@@ -1,0 +1,9 @@
+namespace EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE
+{
+    /// <summary>
+    /// The configuration a mapper hands to its setup.
+    /// </summary>
+    public interface NPCPGDOCNALLMAPEBPKKGHIAJFMDEFFMMGGN : MJBDMAGNJKKIBGDEAHLPOFAGPJPDKJEBEIDG
+    {
+    }
+}

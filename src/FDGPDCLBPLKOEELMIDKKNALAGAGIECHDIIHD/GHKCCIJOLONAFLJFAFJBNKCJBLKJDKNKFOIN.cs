@@ -1,0 +1,10 @@
+namespace FDGPDCLBPLKOEELMIDKKNALAGAGIECHDIIHD
+{
+    /// <summary>
+    /// The record of a placer event.
+    /// </summary>
+    public class GHKCCIJOLONAFLJFAFJBNKCJBLKJDKNKFOIN : NPCLEPCDHHDNKNFMALIBOFFGCEFDDDBNOGAB
+    {
+        public Melvemex.DataAnalytics.Transmitter.Models.ElementModel Element { get; set; }
+    }
+}

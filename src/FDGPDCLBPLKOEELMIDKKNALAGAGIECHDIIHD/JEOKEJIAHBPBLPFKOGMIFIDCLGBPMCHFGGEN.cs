@@ -1,0 +1,10 @@
+namespace FDGPDCLBPLKOEELMIDKKNALAGAGIECHDIIHD
+{
+    /// <summary>
+    /// The record of a project's details (index tsc-project-details).
+    /// </summary>
+    public class JEOKEJIAHBPBLPFKOGMIFIDCLGBPMCHFGGEN : FNAANKGJGIIEMEBEIGJKPOAHGEGDMMHBPPFO.EcsDocument
+    {
+        public System.Collections.Generic.IList<ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE.IMGEPKBKMGOKDHFMOOFDFHFEEHBDFCOMHKEP> Parameters { get; set; }
+    }
+}

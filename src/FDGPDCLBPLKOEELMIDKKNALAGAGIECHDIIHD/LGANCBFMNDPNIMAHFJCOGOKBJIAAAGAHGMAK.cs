@@ -1,0 +1,9 @@
+namespace FDGPDCLBPLKOEELMIDKKNALAGAGIECHDIIHD
+{
+    /// <summary>
+    /// The record of an application download (index tsc-app-downloads).
+    /// </summary>
+    public class LGANCBFMNDPNIMAHFJCOGOKBJIAAAGAHGMAK : FNAANKGJGIIEMEBEIGJKPOAHGEGDMMHBPPFO.EcsDocument
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace FDGPDCLBPLKOEELMIDKKNALAGAGIECHDIIHD
+{
+    /// <summary>
+    /// The record of an installer event.
+    /// </summary>
+    public class LGPPCLHHDFHIMIOKCMPAEMFOOCCFBNLEDNHP : NPCLEPCDHHDNKNFMALIBOFFGCEFDDDBNOGAB
+    {
+        public ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE.ONNFALABPPIFJOOBNAKODEPBOGADLAFIPMGI Installer { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace FDGPDCLBPLKOEELMIDKKNALAGAGIECHDIIHD
+{
+    /// <summary>
+    /// The record of an application event (index tsc-app-events).
+    /// </summary>
+    public class NPCLEPCDHHDNKNFMALIBOFFGCEFDDDBNOGAB : FNAANKGJGIIEMEBEIGJKPOAHGEGDMMHBPPFO.EcsDocument
+    {
+    }
+}

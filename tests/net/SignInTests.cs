@@ -67,8 +67,33 @@ namespace Tests.Net
             }
         }
 
+        /// <summary>Posts a stray reply, then the provider's.</summary>
+        private class StrayThenReply : MDGCHHPPLIHMCBLCPBKNDFFAGDPIGFPKIPAG
+        {
+            public string RedirectUri;
+
+            public void KGAHPMLGOHAMIFMOHDLEAOAGBGFLKPKDDJMG(string url)
+            {
+                Task.Run(async () =>
+                {
+                    var http = new HttpClient();
+                    await http.PostAsync(RedirectUri + "other", new StringContent("code=x"));
+                    await http.PostAsync(RedirectUri, new StringContent("code=right"));
+                });
+            }
+        }
+
         private class Logging : ILoggingSystem
         {
+        }
+
+        /// <summary>
+        /// The pages the listener answers with are texts of the message files, which are found
+        /// through a Windows call: here each text is its number.
+        /// </summary>
+        private static void UseNumberTexts()
+        {
+            HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.ABMCJMMPKNPIBGONFCKJJELBDJLFCFFOLKAG.KGGAKPBGFAJOADBOFGKOJALCNJODAEBPCEJK((HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.EBFGBNLMOHFIPHHNBCINEBGNNICBHOOILFIF)new Texts().GetTransparentProxy());
         }
 
         private static AuthenticationClientOptions Options(StandInServer server)
@@ -78,9 +103,7 @@ namespace Tests.Net
 
         private static LoginResult SignIn(StandInServer server)
         {
-            // The pages the listener answers with are texts of the message files, which are found
-            // through a Windows call: here each text is its number.
-            HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.ABMCJMMPKNPIBGONFCKJJELBDJLFCFFOLKAG.KGGAKPBGFAJOADBOFGKOJALCNJODAEBPCEJK((HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.EBFGBNLMOHFIPHHNBCINEBGNNICBHOOILFIF)new Texts().GetTransparentProxy());
+            UseNumberTexts();
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
@@ -116,6 +139,28 @@ namespace Tests.Net
                 Assert.False(result.IsError, result.Error);
                 Assert.Equal("user", result.User.FindFirst("sub").Value);
                 Assert.False(string.IsNullOrEmpty(result.RefreshToken));
+            }
+        }
+
+        [Fact]
+        public void AStrayPostDoesNotEndTheWaitForTheReply()
+        {
+            using (var listener = new HttpListener())
+            {
+                var probe = new TcpListener(IPAddress.Loopback, 0);
+                probe.Start();
+                int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+                probe.Stop();
+                string redirectUri = string.Format(AppSettings.Instance["269388"], port);
+                listener.Prefixes.Add(redirectUri);
+                listener.Start();
+                UseNumberTexts();
+                var browser = new LoginBrowser(new AEFMHFAFLLBPPLDLMPNBKMPLALAIFNLIJPAN(new IntPtr(1), listener, new StatusView(), new StrayThenReply { RedirectUri = redirectUri }));
+
+                var result = browser.InvokeAsync(new IdentityModel.OidcClient.Browser.BrowserOptions("http://127.0.0.1/authorize", redirectUri)).Result;
+
+                Assert.Equal(IdentityModel.OidcClient.Browser.BrowserResultType.Success, result.ResultType);
+                Assert.Equal("code=right", result.Response);
             }
         }
 

@@ -30,6 +30,11 @@ public static class Guard
 
     public static void False(bool value) => Assert.False(value);
 
+    /// <summary>
+    /// A native call's result: false (failed) throws.
+    /// </summary>
+    public static void Succeeded(bool succeeded) => Assert.True(succeeded);
+
     public static void AreEqual(int expected, int actual) => Assert.AreEqual(expected, actual);
 
     /// <summary>The value is at least the minimum.</summary>

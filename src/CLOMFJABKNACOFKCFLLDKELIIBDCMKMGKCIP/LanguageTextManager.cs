@@ -8,6 +8,7 @@ using System.Text.RegularExpressions;
 using System.Web.Hosting;
 using Melvemex.Shared.General.LanguageSystem;
 using CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP;
+using HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO;
 
 namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 {
@@ -130,7 +131,7 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 			return new MKKMKJMJIGBFBGLIAMDANDFMNCDHIEJDCPLC(GetText(Code, strLanguage, fallBack), strLanguage)
 			{
 				Parameters = parameters
-			}.KIKAGDCKGFOJGBNPKHNEHNFEPAEMPGDACHHK(fallBack);
+			}.KIKAGDCKGFOJGBNPKHNEHNFEPAEMPGDACHHK(fallBack == FallBack.Yes);
 		}
 
 		public string GetText(string strKey, string strLanguage, FallBack fallBack, params object[] parameters)
@@ -138,7 +139,52 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 			return new MKKMKJMJIGBFBGLIAMDANDFMNCDHIEJDCPLC(GetText(strKey, strLanguage, fallBack), strLanguage)
 			{
 				Parameters = parameters
-			}.KIKAGDCKGFOJGBNPKHNEHNFEPAEMPGDACHHK(fallBack);
+			}.KIKAGDCKGFOJGBNPKHNEHNFEPAEMPGDACHHK(fallBack == FallBack.Yes);
+		}
+
+		public int LanguageKey(string strKey)
+		{
+			return GetMaxReference(strKey);
+		}
+
+		public int InitialLanguageKeyValue(string strKey)
+		{
+			return GetMaxReference(strKey);
+		}
+
+		public bool TextKeyId(string strKey, ref int keyId)
+		{
+			return TryGetMaxReference(strKey, ref keyId);
+		}
+
+		public string CSFValue(string strKey)
+		{
+			return ReadAssemblyText(strKey);
+		}
+
+		public void SetLanguageKeysSync(string strLanguage, string strKey, string text, ref string errorMessage)
+		{
+			SetLanguageKeyValues(strLanguage, strKey, text, ref errorMessage, FallBack.Yes);
+		}
+
+		/// <summary>
+		/// Sets the key's text in a language in the language file read; a failure is reported
+		/// through errorMessage.
+		/// </summary>
+		public void SetLanguageKeyValues(string strLanguage, string strKey, string text, ref string errorMessage, FallBack fallBack)
+		{
+			errorMessage = string.Empty;
+			try
+			{
+				string resourceName = string.Empty;
+				resourceCatalog.KGPFDAEJAOAAGHLKBEFPODMOMILIKEMGFOGG(strKey, ref resourceName);
+				BFGOJLHMFCBMPCPALCIMJKHJLHPKNJAJNFIA resourceEntry = GetResourceEntry(resourceName) ?? throw new KGFBBAPKMJDIPGGGKMFLFJAHGCIAMGDIBDMM("Property '" + strKey + "' wasn't found.");
+				resourceEntry.Set(strKey, PMLCIAHGNBFCBNOKGFHBIDNPDCIHFBPJNOBA.CNKCFNNEKODNLKCCGMLMIBADHICCCGPGGOMD(strLanguage), text);
+			}
+			catch (Exception ex)
+			{
+				errorMessage = ex.Message;
+			}
 		}
 
 		public int GetMaxTextLength(string text)
@@ -300,7 +346,14 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 					// the folder search below.
 					StringBuilder stringBuilder = new StringBuilder(260);
 					IntPtr ppFilePart = default(IntPtr);
-					SearchPath(null, text, null, stringBuilder.Capacity, stringBuilder, out ppFilePart);
+					try
+					{
+						SearchPath(null, text, null, stringBuilder.Capacity, stringBuilder, out ppFilePart);
+					}
+					catch (DllNotFoundException)
+					{
+						// No kernel32 (Mono): the folder search below finds the file.
+					}
 					string text2 = stringBuilder.ToString();
 					if (string.IsNullOrEmpty(text2))
 					{

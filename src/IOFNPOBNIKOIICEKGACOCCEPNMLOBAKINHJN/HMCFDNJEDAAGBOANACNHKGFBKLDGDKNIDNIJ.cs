@@ -14,10 +14,10 @@ namespace IOFNPOBNIKOIICEKGACOCCEPNMLOBAKINHJN
         /// </summary>
         public static string GJLLLDNCBCFGHLNEAIJDKILJKDEHJKDLLELO(int code, int severity, object param1, object param2, object param3, object param4, object param5)
         {
-            CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.IPENGOOLIJCJPHLIKCDAFGBKBGMBPHCOINCF message = new CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.IPENGOOLIJCJPHLIKCDAFGBKBGMBPHCOINCF(code, (EnumSeverity)severity, param1, param2, param3, param4, param5);
+            ParameterLookupImplementation.MessageOutputParameters message = new ParameterLookupImplementation.MessageOutputParameters(code, (EnumSeverity)severity, param1, param2, param3, param4, param5);
             string text = "";
             string result;
-            if (message.IAFNOPNKMFEJINMKGMODNAOOJGBDOPOMNFGM(ref text))
+            if (message.GetText(ref text))
                 result = text;
             else
                 result = "";
@@ -29,10 +29,10 @@ namespace IOFNPOBNIKOIICEKGACOCCEPNMLOBAKINHJN
         /// </summary>
         public static string KACDMLECFPABLILEEOGENOOOGGFHGPPBOOFM(string languageCode, int code, int severity, object param1, object param2, object param3, object param4, object param5, ref string errorReferenceText)
         {
-            CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.IPENGOOLIJCJPHLIKCDAFGBKBGMBPHCOINCF message = new CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.IPENGOOLIJCJPHLIKCDAFGBKBGMBPHCOINCF(code, (EnumSeverity)severity, param1, param2, param3, param4, param5);
+            ParameterLookupImplementation.MessageOutputParameters message = new ParameterLookupImplementation.MessageOutputParameters(code, (EnumSeverity)severity, param1, param2, param3, param4, param5);
             string text = "";
             string result;
-            if (message.IAFNOPNKMFEJINMKGMODNAOOJGBDOPOMNFGM(languageCode, ref text, ref errorReferenceText))
+            if (message.GetText(languageCode, ref text, ref errorReferenceText))
                 result = text;
             else
                 result = "";
@@ -224,7 +224,7 @@ namespace IOFNPOBNIKOIICEKGACOCCEPNMLOBAKINHJN
             string res;
             // Parameters go by ref to this static lookup; any change it makes stays local, since
             // this method's params are copies.
-            if (CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.IPENGOOLIJCJPHLIKCDAFGBKBGMBPHCOINCF.ICCDCPPDBMPNPNALAINJAGKGBAHLEJGOAKKE(ref text, code, (EnumSeverity)severity, ref param1, ref param2, ref param3, ref param4, ref param5))
+            if (ParameterLookupImplementation.MessageOutputParameters.IsLogEntryEqual(ref text, code, (EnumSeverity)severity, ref param1, ref param2, ref param3, ref param4, ref param5))
                 res = text;
             else
                 res = "";

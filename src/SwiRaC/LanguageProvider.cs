@@ -2,7 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Runtime.InteropServices;
-using Melvemex.Shared.General;
+using LanguageSystem = Melvemex.Shared.General.LanguageSystem;
+using LanguageSynchronisation = CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.LanguageTextManager;
 
 namespace SwiRaC
 {

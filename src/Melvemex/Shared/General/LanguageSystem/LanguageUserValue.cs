@@ -6,6 +6,9 @@ using System.Reflection.Emit;
 using System.Linq;
 using System.Diagnostics;
 using Melvemex.Shared.General;
+using Language = Melvemex.Shared.General.LanguageSystem.NEIDHELBDCBLNAMPOOJKGGKPKCNBDHGLOHIPO;
+using LanguageUserUserValue = LanguageTexts.LanguageUserValue;
+using MultiLanguageValue = LanguageTexts.MultiLanguageText;
 
 namespace Melvemex.Shared.General.LanguageSystem
 {
@@ -59,7 +62,7 @@ namespace Melvemex.Shared.General.LanguageSystem
 
       foreach (Language Language in Language.Languages)
       {
-        string strSpecific = multiLanguageValue.GetValue(Language);
+        string strSpecific = multiLanguageValue.GetExactText(Language);
 
         // An empty string is still written; only a null result is left out.
         if ((!(strSpecific == null)))

@@ -4,7 +4,9 @@ using System.Linq;
 using System.Reflection;
 using System.Xml.Linq;
 using System.IO;
-using Melvemex.Shared.General.GeneralStaticMethods;
+using HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO;
+using DaltavoLanguageClassLanguageRecord = HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ;
+using DaltavoLanguageService = HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.MKKMKJMJIGBFBGLIAMDANDFMNCDHIEJDCPLC;
 using Melvemex.Shared.General.LanguageSystem;
 
 namespace Melvemex.Revit.Plugins.ExportToSTLSharedPlugin
@@ -187,7 +189,7 @@ namespace Melvemex.Revit.Plugins.ExportToSTLSharedPlugin
             bool blnLanguageRecordFound = DictionaryByLanguageCode.TryGetValue(languageCode, out slctLanguageRecord);
             if (blnLanguageRecordFound)
             {
-                strResults = slctLanguageRecord.GetFromLanguageCode(ISO6391Class.GetISO3166FromLanguageString(strLanguage), fallBack) ?? String.Empty;
+                strResults = slctLanguageRecord.PDLOINBBDOOAJGBPMHNADGDGDBJPAFHJLELC(PMLCIAHGNBFCBNOKGFHBIDNPDCIHFBPJNOBA.CNKCFNNEKODNLKCCGMLMIBADHICCCGPGGOMD(strLanguage), fallBack == FallBack.Yes) ?? String.Empty;
             }
             return strResults;
         }
@@ -203,7 +205,7 @@ namespace Melvemex.Revit.Plugins.ExportToSTLSharedPlugin
             bool blnLanguageRecordFound = DictionaryByLanguageKey.TryGetValue(strLanguageKey, out slctLanguageRecord);
             if (blnLanguageRecordFound)
             {
-                strResults = slctLanguageRecord.GetFromLanguageCode(ISO6391Class.GetISO3166FromLanguageString(strLanguage), fallBack) ?? String.Empty;
+                strResults = slctLanguageRecord.PDLOINBBDOOAJGBPMHNADGDGDBJPAFHJLELC(PMLCIAHGNBFCBNOKGFHBIDNPDCIHFBPJNOBA.CNKCFNNEKODNLKCCGMLMIBADHICCCGPGGOMD(strLanguage), fallBack == FallBack.Yes) ?? String.Empty;
             }
 
             return strResults;
@@ -219,7 +221,7 @@ namespace Melvemex.Revit.Plugins.ExportToSTLSharedPlugin
             {
                 Parameters = parameters
             };
-            return languageService.GetByLoopAndMultiplyLanguageCodes(fallBack);
+            return languageService.KIKAGDCKGFOJGBNPKHNEHNFEPAEMPGDACHHK(fallBack == FallBack.Yes);
         }
 
         public string Get(string strLanguageKey, string strLanguage, FallBack fallBack, params object[] parameters)
@@ -228,7 +230,7 @@ namespace Melvemex.Revit.Plugins.ExportToSTLSharedPlugin
             {
                 Parameters = parameters
             };
-            return languageService.GetByLoopAndMultiplyLanguageCodes(fallBack);
+            return languageService.KIKAGDCKGFOJGBNPKHNEHNFEPAEMPGDACHHK(fallBack == FallBack.Yes);
         }
 
         /// <summary>

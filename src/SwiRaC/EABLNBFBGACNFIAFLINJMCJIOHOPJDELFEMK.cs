@@ -204,8 +204,8 @@ public class FilterConditionDialog : BaseDialog
 			}
 		}
 		conditionComboBox.DataSource = list;
-		conditionComboBox.DisplayMember = StringTable.Instance.Get(135626);
-		conditionComboBox.ValueMember = StringTable.Instance.Get(20538);
+		conditionComboBox.DisplayMember = AppSettings.Instance[StringTable.Instance.Get(135626)];
+		conditionComboBox.ValueMember = AppSettings.Instance[StringTable.Instance.Get(20538)];
 	}
 
 	private void ConditionComboBox_SelectedIndexChanged(object sender, EventArgs e)

@@ -131,6 +131,20 @@ namespace Melvemex.SwitchRangeConfigurator.Client
                     typeof(IServiceClient),
                     svcrc);
 
+                // The commands sign in through the same client, read the user's settings, learn of
+                // updates from their requests, and know a picked switch range by its parts.
+                AppConfigHelper.Instance.RegisterComponents(StringResources.Get(2206), typeof(Authentication.IAuthenticationService), svcrc);
+                AppConfigHelper.Instance.RegisterComponents(StringResources.Get(2206), typeof(ITranslationManager), new Melvemex.FunctionLibrary.Localization.Core.TranslationManager());
+                var settingsManager = new UserSettings(brandingLocalizations.AppGenericName, brandingLocalizations.Localizations, brandingLocalizations.Languages, brandingLocalizations.IsPilot);
+                AppConfigHelper.Instance.RegisterComponents(StringResources.Get(2206), typeof(UserSettings), settingsManager);
+                AppConfigHelper.Instance.RegisterComponents(StringResources.Get(2206), typeof(ISettingsProvider), settingsManager);
+                AppConfigHelper.Instance.RegisterComponents(StringResources.Get(2206), typeof(UpdateChecker), new UpdateClient.UpdateService());
+                var partMatcher = new SwitchRangeServices.SwitchRangePartMatcher();
+                AppConfigHelper.Instance.RegisterComponents(StringResources.Get(2206), typeof(SwitchRangeServices.IFamilyFilter), partMatcher);
+                AppConfigHelper.Instance.RegisterComponents(StringResources.Get(2206), typeof(SwitchRangeServices.IFilterMatcher), partMatcher);
+                AppConfigHelper.Instance.RegisterComponents(StringResources.Get(2206), typeof(SwitchRangeServices.IPropertiesProvider), new SwitchRangeServices.SwitchRangePropertiesProvider());
+                AppConfigHelper.Instance.RegisterComponents(StringResources.Get(2206), typeof(IMessageBoxService), new MessageBoxServices.MessageBoxService());
+
                 ICommunicationChannelClient communicationChannelClient = new CommunicationChannelClient(svcrc);
 
                 AppConfigHelper.Instance.RegisterComponents(

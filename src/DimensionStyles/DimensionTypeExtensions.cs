@@ -5,6 +5,8 @@ using System.Linq;
 using System.Windows;
 using Melvemex.MiriNor.Shared.Revit.BL.General;
 using Melvemex.MiriNor.EL.Revit.BL.Shared;
+using MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM;
+using Debug = Guard;
 
 namespace DimensionStyles
 {
@@ -43,7 +45,7 @@ namespace DimensionStyles
 
         public static void SetSuffixType(this DimensionType dt,
             DimensionStringType type,
-            NewTransaction newTransaction = null)
+            NewTransaction? newTransaction = null)
         {
             // Only named, defined members other than Undefined may be written; Undefined is
             // reserved for "parameter absent" in GetSuffixType.
@@ -90,7 +92,7 @@ namespace DimensionStyles
         }
 
         public static void SetAboveId(this DimensionType dt, ElementId value, 
-            NewTransaction newTransaction = null)
+            NewTransaction? newTransaction = null)
         {
             var param = dt.GetAboveParameter();
 
@@ -131,7 +133,7 @@ namespace DimensionStyles
 
         public static void SetWitnessLineControl(this DimensionType dt,
             WitnessLineControlType type,
-            NewTransaction newTransaction = null)
+            NewTransaction? newTransaction = null)
         {
             // Undefined only signals a missing parameter on reads and must never be stored.
             Debug.True(Enum.IsDefined(typeof(WitnessLineControlType), type));
@@ -201,7 +203,7 @@ namespace DimensionStyles
 
         public static void SetAboveText(this DimensionType dt,
         string type,
-        NewTransaction newTransaction = null)
+        NewTransaction? newTransaction = null)
         {
             var param = dt.GetAboveTextParameter();
 
@@ -249,7 +251,7 @@ namespace DimensionStyles
 
         public static void SetBelowTextColor(this DimensionType dt,
         Autodesk.Revit.DB.Color value,
-        NewTransaction newTransaction = null)
+        NewTransaction? newTransaction = null)
         {
             var param = dt.GetBelowTextParameter();
 
@@ -290,7 +292,7 @@ namespace DimensionStyles
 
         public static void SetAboveTextGap(this DimensionType dt,
         double value,
-        NewTransaction newTransaction = null)
+        NewTransaction? newTransaction = null)
         {
             var param = dt.GetAboveTextGapParameter();
 
@@ -327,7 +329,7 @@ namespace DimensionStyles
 
         public static void SetRotateText(this DimensionType dt,
         bool value,
-        NewTransaction newTransaction = null)
+        NewTransaction? newTransaction = null)
         {
             var param = dt.GetRotateTextParameter();
 
@@ -362,7 +364,7 @@ namespace DimensionStyles
 
         public static void SetRotateAlignedText(this DimensionType dt,
         bool value,
-        NewTransaction newTransaction = null)
+        NewTransaction? newTransaction = null)
         {
             var param = dt.GetRotateAlignedTextParameter();
 
@@ -396,7 +398,7 @@ namespace DimensionStyles
 
         public static void SetTextBoxShape(this DimensionType dt,
         bool value,
-        NewTransaction newTransaction = null)
+        NewTransaction? newTransaction = null)
         {
             var param = dt.GetTextBoxShapeParameter();
 
@@ -431,7 +433,7 @@ namespace DimensionStyles
 
         public static void SetTextBackground(this DimensionType dt,
             TextBackground value,
-            NewTransaction newTransaction = null)
+            NewTransaction? newTransaction = null)
         {
 
             // Undefined is a read-only marker for a missing parameter and is rejected before
@@ -475,7 +477,7 @@ namespace DimensionStyles
 
         public static void SetBackgroundGap(this DimensionType dt,
             double value,
-            NewTransaction newTransaction = null)
+            NewTransaction? newTransaction = null)
         {
             var param = dt.GetBackgroundGapParameter();
 

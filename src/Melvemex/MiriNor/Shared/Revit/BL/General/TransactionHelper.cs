@@ -16,6 +16,14 @@ namespace Melvemex.MiriNor.Shared.Revit.BL.General
             Do(document, newTransaction, nameof(TransactionHelper), null, action);
         }
 
+        /// <summary>
+        /// Without a choice (null) the change runs in a transaction of its own.
+        /// </summary>
+        public static void Do(this Document document, NewTransaction? newTransaction, Action action)
+        {
+            Do(document, newTransaction ?? NewTransaction.Yes, action);
+        }
+
         public static void Do(this Document document, NewTransaction newTransaction, int transactionNameId, Action action)
         {
             Do(document, newTransaction, CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(transactionNameId), null, action);

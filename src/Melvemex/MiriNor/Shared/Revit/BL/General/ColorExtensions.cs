@@ -1,0 +1,12 @@
+using Autodesk.Revit.DB;
+
+namespace Melvemex.MiriNor.Shared.Revit.BL.General
+{
+    public static class ColorExtensions
+    {
+        /// <summary>
+        /// A colour as an integer parameter stores it: red in the lowest byte, then green, then blue.
+        /// </summary>
+        public static int AsInt(this Color color) => color.Red | color.Green << 8 | color.Blue << 16;
+    }
+}

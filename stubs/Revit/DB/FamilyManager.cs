@@ -25,6 +25,10 @@ public class FamilyManager
     public FamilyParameter AddParameter(string name, BuiltInParameterGroup group, ParameterType type, bool isInstance) =>
         Add(new InternalDefinition(name, BuiltInParameter.INVALID, type) { ParameterGroup = group }, isInstance);
 
+    /// <summary>The 2022 form: group and data type as ids; the data type is the type named last in its id.</summary>
+    public FamilyParameter AddParameter(string name, ForgeTypeId groupTypeId, ForgeTypeId specTypeId, bool isInstance) =>
+        AddParameter(name, ParameterUtils.GetBuiltInParameterGroup(groupTypeId), Enum.TryParse(specTypeId.TypeId.Split(':', '.').Last(), out ParameterType type) ? type : ParameterType.Invalid, isInstance);
+
     public FamilyParameter AddParameter(ExternalDefinition definition, BuiltInParameterGroup group, bool isInstance)
     {
         definition.ParameterGroup = group;

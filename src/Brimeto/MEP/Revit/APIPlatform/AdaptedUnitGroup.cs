@@ -6,8 +6,12 @@ namespace Brimeto.MEP.Revit.APIPlatform
     public enum AdaptedUnitGroup
     {
         Common = 0,
+        Structural = 1,
         HVAC = 2,
         Electrical = 3,
-        Piping = 4
+        Piping = 4,
+        Architecture,
+        Energy,
+        Infrastructure
     }
 }

@@ -6,7 +6,6 @@ using System.Runtime.InteropServices;
 using Autodesk.Revit.DB;
 using RVSCBLFamilySystem;
 using RVSCBLGeneral;
-using RVSCBLGeneral.Enums;
 
 // ReSharper disable once CheckNamespace
 namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
@@ -1172,7 +1171,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
         public static ForgeTypeId GetForgeTypeId(AdaptedBuiltInParameterGroup groupType)
         {
             // Group types are currently in the same form as ForgeTypeId. No need to maintain a map for now.
-            return ParameterUtils.GetParameterGroupTypeId(groupType);
+            return ParameterUtils.GetParameterGroupTypeId(AdaptedBuiltInParameterGroupConverter.Convert(groupType));
         }
 
         /// <summary>
@@ -1183,7 +1182,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
         public static AdaptedBuiltInParameterGroup AsBuiltInParameterGroup(ForgeTypeId groupTypeId)
         {
             // Group types are currently in the same form as ForgeTypeId. No need to maintain a map for now.
-            return ParameterUtils.GetBuiltInParameterGroup(groupTypeId);
+            return AdaptedBuiltInParameterGroupConverter.Convert(ParameterUtils.GetBuiltInParameterGroup(groupTypeId));
         }
 
         /// <summary>

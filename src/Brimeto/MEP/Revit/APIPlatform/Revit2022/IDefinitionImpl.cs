@@ -16,7 +16,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
         {
             // The same ForgeTypeId from GetDataType feeds both conversions, so a unit type and a
             // parameter type come from one source.
-            return ForgeTypeIdToEnumConverter.BCHKAOMEPJLPABODOINNNPJPFOHJDJECLPNJ(definition.GetDataType());
+            return ForgeTypeIdToEnumConverter.AsAdaptedUnitType(definition.GetDataType());
         }
         /// <summary>
         /// Custom method
@@ -24,7 +24,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
         /// <param name="definition">Inherited</param>
         public AdaptedParameterType PBFABMJNPFEIDNMGLFJKNLELENDOEKGJCKKI(Autodesk.Revit.DB.Definition definition)
         {
-            return ForgeTypeIdToEnumConverter.AEENDDBKJAIGFJFCINMHGONGMIIMHOJNJBKI(definition.GetDataType());
+            return ForgeTypeIdToEnumConverter.AsParameterDataType(definition.GetDataType());
         }
 
         public IDefinitionImpl()

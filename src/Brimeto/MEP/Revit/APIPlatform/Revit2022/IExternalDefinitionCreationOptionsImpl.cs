@@ -17,7 +17,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
         {
             // The Revit 2022 constructor takes a ForgeTypeId, so the enum is converted before
             // construction.
-            var forgeParameterType = ForgeTypeIdToEnumConverter.NCLAIIFNNAFFFHHMBENLPDKKHKNOECGDDMEF(adaptedParameterType);
+            var forgeParameterType = ForgeTypeIdToEnumConverter.GetForgeTypeId(adaptedParameterType);
             return new AdaptedExternalDefinitionCreationOptions(name, forgeParameterType);
         }
 

@@ -19,8 +19,8 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
         {
             // Group and parameter type convert through separate overloads because AddParameter
             // takes two distinct ForgeTypeIds here.
-            var forgeGroup = ForgeTypeIdToEnumConverter.NCLAIIFNNAFFFHHMBENLPDKKHKNOECGDDMEF(parameterGroup);
-            var forgeParameterType = ForgeTypeIdToEnumConverter.NCLAIIFNNAFFFHHMBENLPDKKHKNOECGDDMEF(parameterType);
+            var forgeGroup = ForgeTypeIdToEnumConverter.GetForgeTypeId(parameterGroup);
+            var forgeParameterType = ForgeTypeIdToEnumConverter.GetForgeTypeId(parameterType);
             return familyManager.AddParameter(parameterName, forgeGroup, forgeParameterType, isInstance);
         }
         /// <summary>

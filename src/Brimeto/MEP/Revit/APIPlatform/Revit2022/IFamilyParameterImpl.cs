@@ -16,7 +16,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
             // GetUnitTypeId is the Revit 2022 way to read the unit; the result is then mapped back
             // to the enum.
             var unitTypeId = familyParameter.GetUnitTypeId();
-            return ForgeTypeIdToEnumConverter.IAHHPDADLBKOBNHOBADKOBCMCONPPANPJKHI(unitTypeId);
+            return ForgeTypeIdToEnumConverter.AsAdaptedDisplayUnitType(unitTypeId);
         }
 
         public IFamilyParameterImpl()

@@ -13,7 +13,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
         /// <param name="field">Inherited</param>
         public AdaptedUnitType EMMGEABLFHACIDECHAFLGENBMNGPBDEJPGBN(Autodesk.Revit.DB.ExtensibleStorage.Field field)
         {
-            return ForgeTypeIdToEnumConverter.BCHKAOMEPJLPABODOINNNPJPFOHJDJECLPNJ(field.GetSpecTypeId());
+            return ForgeTypeIdToEnumConverter.AsAdaptedUnitType(field.GetSpecTypeId());
         }
 
         public IFieldImpl()

@@ -15,7 +15,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
         {
             // The unit id comes back as a ForgeTypeId and is mapped to the display-unit enum.
             var unitTypeId = formatOptions.GetUnitTypeId();
-            return ForgeTypeIdToEnumConverter.IAHHPDADLBKOBNHOBADKOBCMCONPPANPJKHI(unitTypeId);
+            return ForgeTypeIdToEnumConverter.AsAdaptedDisplayUnitType(unitTypeId);
         }
         /// <summary>
         /// Custom method
@@ -25,7 +25,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
         public void HPMJFGFBOPMOOGLKKCCNJLPPECPBDMFDPNLI(Autodesk.Revit.DB.FormatOptions formatOptions, AdaptedUnitSymbolType symbolType)
         {
             // The symbol must belong to the unit set in these options, or Revit rejects it.
-            var symbolTypeId = ForgeTypeIdToEnumConverter.NCLAIIFNNAFFFHHMBENLPDKKHKNOECGDDMEF(symbolType);
+            var symbolTypeId = ForgeTypeIdToEnumConverter.GetForgeTypeId(symbolType);
             formatOptions.SetSymbolTypeId(symbolTypeId);
         }
         /// <summary>
@@ -36,7 +36,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
         {
             // The symbol id converts back through its own converter method, separate from the one
             // used for units.
-            return ForgeTypeIdToEnumConverter.IIDKCAFMEBHMJPHNEOAPJBCOLDKJCHLNLAIM(formatOptions.GetSymbolTypeId());
+            return ForgeTypeIdToEnumConverter.AsAdaptedUnitSymbolType(formatOptions.GetSymbolTypeId());
         }
 
         public IFormatOptionsImpl()

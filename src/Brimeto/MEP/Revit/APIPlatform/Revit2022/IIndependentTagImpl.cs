@@ -30,7 +30,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
         /// Custom method
         /// </summary>
         /// <param name="tag">Inherited</param>
-        public ISet<Autodesk.Revit.DB.ElementId> DFDPFNFFNDFFDKDJKNFBKNJEGEIAHFHOLABL(Autodesk.Revit.DB.IndependentTag tag)
+        public ISet<Autodesk.Revit.DB.ElementId> GetTaggedLocalElementIds(Autodesk.Revit.DB.IndependentTag tag)
         {
             // Returned as the API gives it, with none of the null guard used for elements above.
             return tag.GetTaggedLocalElementIds();

@@ -15,7 +15,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
         {
             // GetUnitTypeId applies only to parameters that carry a measurable spec.
             var unitTypeId = parameter.GetUnitTypeId();
-            return ForgeTypeIdToEnumConverter.IAHHPDADLBKOBNHOBADKOBCMCONPPANPJKHI(unitTypeId);
+            return ForgeTypeIdToEnumConverter.AsAdaptedDisplayUnitType(unitTypeId);
         }
 
         public IParameterImpl()

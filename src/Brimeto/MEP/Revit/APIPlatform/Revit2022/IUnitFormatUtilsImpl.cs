@@ -20,7 +20,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
             bool forEditing 
             )
         {
-            ForgeTypeId Forge_unitType = ForgeTypeIdToEnumConverter.NCLAIIFNNAFFFHHMBENLPDKKHKNOECGDDMEF(unitType);
+            ForgeTypeId Forge_unitType = ForgeTypeIdToEnumConverter.GetForgeTypeId(unitType);
 
             // Formatting follows the given Units settings, so the same value can give different
             // text in different documents.
@@ -42,7 +42,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
             bool forEditing,
             FormatValueOptions options)
         {
-            ForgeTypeId AdaptedModule_unitType = ForgeTypeIdToEnumConverter.NCLAIIFNNAFFFHHMBENLPDKKHKNOECGDDMEF(unitType);
+            ForgeTypeId AdaptedModule_unitType = ForgeTypeIdToEnumConverter.GetForgeTypeId(unitType);
 
             return UnitFormatUtils.Format(
                     units,
@@ -61,7 +61,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
             out double value,
             out string message)
         {
-            ForgeTypeId Forge_unitType = ForgeTypeIdToEnumConverter.NCLAIIFNNAFFFHHMBENLPDKKHKNOECGDDMEF(unitType);
+            ForgeTypeId Forge_unitType = ForgeTypeIdToEnumConverter.GetForgeTypeId(unitType);
 
             return UnitFormatUtils.TryParse(
                                      units,
@@ -79,7 +79,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
             string stringToParse,
             out double value)
         {
-            ForgeTypeId Forge_unitType = ForgeTypeIdToEnumConverter.NCLAIIFNNAFFFHHMBENLPDKKHKNOECGDDMEF(unitType);
+            ForgeTypeId Forge_unitType = ForgeTypeIdToEnumConverter.GetForgeTypeId(unitType);
 
             return UnitFormatUtils.TryParse(
                                 units,
@@ -99,7 +99,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
             out double value,
             out string message)
         {
-            ForgeTypeId Forge_unitType = ForgeTypeIdToEnumConverter.NCLAIIFNNAFFFHHMBENLPDKKHKNOECGDDMEF(unitType);
+            ForgeTypeId Forge_unitType = ForgeTypeIdToEnumConverter.GetForgeTypeId(unitType);
 
             return UnitFormatUtils.TryParse(
                                         units,
@@ -119,7 +119,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
             ValueParsingOptions parsingOptions,
             out double value)
         {
-            ForgeTypeId Forge_unitType = ForgeTypeIdToEnumConverter.NCLAIIFNNAFFFHHMBENLPDKKHKNOECGDDMEF(unitType);
+            ForgeTypeId Forge_unitType = ForgeTypeIdToEnumConverter.GetForgeTypeId(unitType);
 
             return UnitFormatUtils.TryParse(
                                 units,

@@ -14,7 +14,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
         /// <param name="unitType">Inherited</param>
         public FormatOptions OJLJGOGIBEEMHLEEEPNBIGBCECGMCIJLGHJF(Units units, AdaptedUnitType unitType)
         {
-            ForgeTypeId Forge_unitType = ForgeTypeIdToEnumConverter.NCLAIIFNNAFFFHHMBENLPDKKHKNOECGDDMEF(unitType);
+            ForgeTypeId Forge_unitType = ForgeTypeIdToEnumConverter.GetForgeTypeId(unitType);
             // The options are keyed by spec ForgeTypeId, so the enum must map to a spec rather
             // than to a unit.
             return units.GetFormatOptions(Forge_unitType);
@@ -27,7 +27,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
         /// <param name="formatOptions">Inherited</param>
         public void CEPBOBMECFMNMHBBOCJFJAFKAPCKCDAIJLCE(Units units, AdaptedUnitType unitType, FormatOptions formatOptions)
         {
-            var Forge_unitType = ForgeTypeIdToEnumConverter.NCLAIIFNNAFFFHHMBENLPDKKHKNOECGDDMEF(unitType);
+            var Forge_unitType = ForgeTypeIdToEnumConverter.GetForgeTypeId(unitType);
             // Changes only this Units object; to affect a document, its Units must be set back on
             // it.
             units.SetFormatOptions(Forge_unitType, formatOptions);

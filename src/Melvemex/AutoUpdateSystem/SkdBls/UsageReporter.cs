@@ -14,10 +14,16 @@ namespace Melvemex.AutoUpdateSystem.SkdBls
 
     /// <summary>
     /// Tells the analytics server which feature was used; nothing is sent when the add-in's
-    /// settings name no server.
+    /// settings name no server. The commands' events go the same way, without waiting, and a
+    /// failure is only logged.
     /// </summary>
-    public class UsageReporter : IUsageReporter
+    public class UsageReporter : IUsageReporter, Analytics.IAnalyticsTransmitter
     {
+        public void Send(Melvemex.DataAnalytics.Transmitter.Models.AppEventModel model)
+        {
+            ReportAsync(model.Event.Action).ContinueWith(task => LogMessage.Error(StringResources.Get(2972), task.Exception), TaskContinuationOptions.OnlyOnFaulted);
+        }
+
         public async Task ReportAsync(string feature)
         {
             string url = AppSettings.Instance[StringResources.Get(2826)];

@@ -185,10 +185,12 @@ namespace Melvemex.SwitchRangeConfigurator.Client
                     typeof(ICustomerLicenseInfoStore),
                     new CustomerLicenseInfoStore());
 
+                var usageReporter = new UsageReporter();
                 AppConfigHelper.Instance.RegisterComponents(
                     StringResources.Get(2206),
                     typeof(IUsageReporter),
-                    new UsageReporter());
+                    usageReporter);
+                AppConfigHelper.Instance.RegisterComponents(StringResources.Get(2206), typeof(Analytics.IAnalyticsTransmitter), usageReporter);
 
                 // Set up after the services are registered and before the version helper and the
                 // update helper are created.

@@ -10,7 +10,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
     using System.Collections.Generic;
     using System.Linq;
     
-    public partial class OIFHDDKFJEPALMNJJAEGOPDLGBIOLEALACLC
+    public partial class SwitchRangeToRevitModelMapper
     {
         private void HNHBKGPNABBBELFGMIBFBJLMEOPBNEKKDFKK(LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL other)
         {
@@ -235,7 +235,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 
         private sealed class aij
         {
-            public OIFHDDKFJEPALMNJJAEGOPDLGBIOLEALACLC GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC;
+            public SwitchRangeToRevitModelMapper GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC;
 
             public List<FamilyInstance> LHMDKGGHKAAPIPFAOFIKMOOPOGMOKOEHPMDE;
 

@@ -1,6 +1,6 @@
 namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 {
-    public partial class OIFHDDKFJEPALMNJJAEGOPDLGBIOLEALACLC
+    public partial class SwitchRangeToRevitModelMapper
     {
         /// <summary>
         /// Copies per-view display settings from each source item on the given level to the target
@@ -79,7 +79,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         {
             // Holds the target combination's junction box list so the per-index lookup and the
             // predicate see the same list.
-            OIFHDDKFJEPALMNJJAEGOPDLGBIOLEALACLC.aiy targetState = new OIFHDDKFJEPALMNJJAEGOPDLGBIOLEALACLC.aiy();
+            SwitchRangeToRevitModelMapper.aiy targetState = new SwitchRangeToRevitModelMapper.aiy();
 
             System.Collections.Generic.List<EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.PCKAEKBEGEBDHLDGKBIHIJJEPBKDNFLCPAML> sourceBoxes = source.JunctionBoxFamilyInstanceByDistances;
 
@@ -99,7 +99,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             // The loop index lives on the shared state object instead of a local because the match
             // predicate reads it. The index must stay on that object or the predicate would test a
             // stale value.
-            OIFHDDKFJEPALMNJJAEGOPDLGBIOLEALACLC.aiz loopState = new OIFHDDKFJEPALMNJJAEGOPDLGBIOLEALACLC.aiz();
+            SwitchRangeToRevitModelMapper.aiz loopState = new SwitchRangeToRevitModelMapper.aiz();
             loopState.HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN = targetState;
 
             // Walks the target list, not the source list. When the counts differ, only the first
@@ -163,7 +163,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         /// </summary>
         private Autodesk.Revit.DB.FamilyInstance CIDKCNLJIAOKCEPLPAIDMNHMHOHEMDEPAFPH(Autodesk.Revit.DB.FamilySymbol symbol, int level, System.Windows.Media.Color color, double width, Melvemex.SwitchRangeConfigurator.Shared.Enums.Positions position)
         {
-            OIFHDDKFJEPALMNJJAEGOPDLGBIOLEALACLC.ajb placement = new OIFHDDKFJEPALMNJJAEGOPDLGBIOLEALACLC.ajb();
+            SwitchRangeToRevitModelMapper.ajb placement = new SwitchRangeToRevitModelMapper.ajb();
             placement.DEDFMHPAOJNILDCEGGHNLPIEIPHHCMMLGHPI = color;
             placement.GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC = this;
             placement.FBAOBJGHLLBNJNECPODOJMFDICHBBILAGOEG = symbol;
@@ -267,7 +267,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         /// </summary>
         private Autodesk.Revit.DB.FamilyInstance ANCKLEPDDGCKHKOFIHGNEIAOEOJADEJGEPBO(Autodesk.Revit.DB.FamilySymbol symbol, Autodesk.Revit.DB.XYZ location)
         {
-            OIFHDDKFJEPALMNJJAEGOPDLGBIOLEALACLC.ajc placement = new OIFHDDKFJEPALMNJJAEGOPDLGBIOLEALACLC.ajc();
+            SwitchRangeToRevitModelMapper.ajc placement = new SwitchRangeToRevitModelMapper.ajc();
             placement.GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC = this;
             placement.ILKJENBDBEJNFHIHEMMEEMGPKJHJDIOLLIAK = location;
             placement.FBAOBJGHLLBNJNECPODOJMFDICHBBILAGOEG = symbol;
@@ -280,7 +280,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
                 // plane with the stored hand orientation instead of on a face.
                 if (MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.IEEFLFDDKLFBDLGHKDPMPIKFJLAOIJPLIBOP(EBPPPAAAANOLLPNNACBJBEADNPNCEIPAHHIG))
                 {
-                    OIFHDDKFJEPALMNJJAEGOPDLGBIOLEALACLC.ajd hostedPlacement = new OIFHDDKFJEPALMNJJAEGOPDLGBIOLEALACLC.ajd();
+                    SwitchRangeToRevitModelMapper.ajd hostedPlacement = new SwitchRangeToRevitModelMapper.ajd();
                     hostedPlacement.HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN = placement;
                     hostedPlacement.DMJHDHFPCLGMCFHJOCPHBCHOEJBLNEHHHDCF = DFGPBFANEHKDPHKGHOKBHIBBGDCJDKJONMHJ.ActiveView.SketchPlane;
                     hostedPlacement.NGHCEMJCICECJNPCCDPJKKEAGMCBOPKMMHHK = EBPPPAAAANOLLPNNACBJBEADNPNCEIPAHHIG.HandOrientation;
@@ -391,7 +391,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         /// </summary>
         private Autodesk.Revit.DB.FamilyInstance OKGMDJDLJGCFKCNDNDDOGAHCOGKCGILBDAJO(Autodesk.Revit.DB.FamilySymbol symbol, Autodesk.Revit.DB.XYZ location, Autodesk.Revit.DB.PlanarFace face)
         {
-            OIFHDDKFJEPALMNJJAEGOPDLGBIOLEALACLC.aje placement = new OIFHDDKFJEPALMNJJAEGOPDLGBIOLEALACLC.aje();
+            SwitchRangeToRevitModelMapper.aje placement = new SwitchRangeToRevitModelMapper.aje();
             placement.GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC = this;
             placement.CFOGHKLDMLCDICKGHLHLDLNIJBPBJLKGCEBA = face;
             placement.ILKJENBDBEJNFHIHEMMEEMGPKJHJDIOLLIAK = location;
@@ -421,7 +421,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         /// </summary>
         private void ECAEBADNHPMHDHKLJNKFCFMIEGGHPODLONGO(EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.MDFIEGODNCBHPOOBCGEEIGMHPANNAEGBFEDP source, EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.MDFIEGODNCBHPOOBCGEEIGMHPANNAEGBFEDP target, Autodesk.Revit.DB.View view)
         {
-            OIFHDDKFJEPALMNJJAEGOPDLGBIOLEALACLC.ajf copyState = new OIFHDDKFJEPALMNJJAEGOPDLGBIOLEALACLC.ajf();
+            SwitchRangeToRevitModelMapper.ajf copyState = new SwitchRangeToRevitModelMapper.ajf();
             copyState.ECNDMKDAOJJHFPECBGJKANJNMFDMDCBKFPHH = target;
             copyState.GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC = this;
             copyState.JMEJBCEABIHLNPCIPCEGCOLHNIDEPKLOFKGC = view;

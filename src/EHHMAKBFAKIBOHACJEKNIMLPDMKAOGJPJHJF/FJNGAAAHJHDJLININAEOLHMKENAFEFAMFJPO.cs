@@ -100,6 +100,44 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
       return result;
     }
 
+    /// <summary>
+    /// The cover's data setters below each write the instance parameter named after the setter,
+    /// where the cover has it and it is writable.
+    /// </summary>
+    public void NOGIDOCLHCLLOIDNGIHEKNLLCALABAGBDCCA(double power) => SetValue(nameof(NOGIDOCLHCLLOIDNGIHEKNLLCALABAGBDCCA), power);
+
+    public void EINPHAPHMBAAJCBIHHGIKJDFHPDDMPJEFFAA(int functionId) => SetValue(nameof(EINPHAPHMBAAJCBIHHGIKJDFHPDDMPJEFFAA), functionId);
+
+    public void OJJIMDBHLMNBILCBMADBEBLNNJGEKLLGKFPC(string functionCode) => SetValue(nameof(OJJIMDBHLMNBILCBMADBEBLNNJGEKLLGKFPC), functionCode);
+
+    public void KNIBMHHMHFBKDMCDIKDLJLCJPFDMFJNFLBJJ(double value) => SetValue(nameof(KNIBMHHMHFBKDMCDIKDLJLCJPFDMFJNFLBJJ), value);
+
+    public void AAKGMMMHJOPDHFCELGPPPFNNAOBDBFAOOIMJ(double value) => SetValue(nameof(AAKGMMMHJOPDHFCELGPPPFNNAOBDBFAOOIMJ), value);
+
+    public void OLGOPFMHEEFKIDOFKHAPNGOJGPGPKHHMKHGJ(int value) => SetValue(nameof(OLGOPFMHEEFKIDOFKHAPNGOJGPGPKHHMKHGJ), value);
+
+    public void LKJDFLHMDBGEFBFHPIHGDGFAKPBLNBIEHOHG(double value) => SetValue(nameof(LKJDFLHMDBGEFBFHPIHGDGFAKPBLNBIEHOHG), value);
+
+    public void HJCNPAIFJEPJPJGIGMCJEOHFDCBPMCLHBNLD(double value) => SetValue(nameof(HJCNPAIFJEPJPJGIGMCJEOHFDCBPMCLHBNLD), value);
+
+    private void SetValue(string name, object value) {
+      Parameter parameter = GEBEHEDLCMKAHOBJEJJCPBIALCFEMCDEIKHG.PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.ICEGOAOBHLKBCICOIGDBFKNEBJHMNHKLMHEL(FamilyInstance, new MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG(name));
+      if (parameter == null || parameter.IsReadOnly) {
+        return;
+      }
+      switch (value) {
+        case int number:
+          parameter.Set(number);
+          break;
+        case double number:
+          parameter.Set(number);
+          break;
+        default:
+          parameter.Set((string) value);
+          break;
+      }
+    }
+
     private Parameter GetAnnotationParameter() {
       return GEBEHEDLCMKAHOBJEJJCPBIALCFEMCDEIKHG.PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.ICEGOAOBHLKBCICOIGDBFKNEBJHMNHKLMHEL(FamilyInstance, AnnotationKey);
     }

@@ -17,7 +17,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
     /// own record, and the frame's record lists the UniqueIds of all its parts, so a link can be
     /// followed from either side.
     /// </summary>
-    public class MGICCAMAACJGCAIEKAMFAOOLPBGCAOGLDMHN : DIOPHPHBGDCKANOOBPBFILLFPDGABJMOOBHD
+    public class MGICCAMAACJGCAIEKAMFAOOLPBGCAOGLDMHN : DIOPHPHBGDCKANOOBPBFILLFPDGABJMOOBHD, LDDPLKFIHMIMPPBIKAPIFFLPEABJKNDBPBJE.IModelRevitFamilyInstanceHelper
     {
         private readonly JFNKOJEHMMOMNJMEHMKHMMEJLDLLJGIOOEGM extendedDataStore;
 

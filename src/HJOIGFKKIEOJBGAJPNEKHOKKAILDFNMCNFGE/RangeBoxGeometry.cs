@@ -10,7 +10,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
     /// Reads a range box family's geometry, finding the faces of each gang by subcategory name and
     /// material.
     /// </summary>
-    public class RangeBoxGeometry : FDNFFCJKPLLJKJANKDJEPDMINLENEMGBADJB
+    public class RangeBoxGeometry : FDNFFCJKPLLJKJANKDJEPDMINLENEMGBADJB, LDDPLKFIHMIMPPBIKAPIFFLPEABJKNDBPBJE.IDataBO
     {
         public global::Autodesk.Revit.DB.XYZ GetFaceCenter(global::Autodesk.Revit.DB.Face face)
         {
@@ -62,6 +62,8 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
             // Returns null when the element's geometry holds no GeometryInstance.
             return this.GetGeometry(familyInstance).FirstOrDefault((global::Autodesk.Revit.DB.GeometryObject geometryInstance) => geometryInstance is global::Autodesk.Revit.DB.GeometryInstance) as global::Autodesk.Revit.DB.GeometryInstance;
         }
+
+        global::Autodesk.Revit.DB.GeometryInstance LDDPLKFIHMIMPPBIKAPIFFLPEABJKNDBPBJE.IDataBO.HAOCJMDJFAHBMGJDPCHJHCCCFBBAEHJBGDHD(global::Autodesk.Revit.DB.FamilyInstance familyInstance) => GetGeometryInstance(familyInstance);
 
         List<GangFace> FDNFFCJKPLLJKJANKDJEPDMINLENEMGBADJB.NIJAMBFKOJCFKDIAOBDGBHGJJLHFLOLKGPEL(global::Autodesk.Revit.DB.FamilyInstance rangeBox, int count, global::Autodesk.Revit.DB.Document doc, ElementOrientations elementOrientation) => GetGangFaces(rangeBox, count, doc, elementOrientation);
 

@@ -4,10 +4,12 @@ using DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM;
 namespace MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM
 {
     /// <summary>
-    /// Point conversion from Revit's feet to millimetres.
+    /// Point conversion between Revit's feet and millimetres.
     /// </summary>
     public static class IDDNLALAIODKEJPJLPJHOLJDNDDGGFNCKLMG
     {
         public static XYZ DLHKKMAAKLAOBPFHANJLAOIKAKIHABIEJCPD(XYZ point) => point.Multiply(UnitConverter.FeetToMillimeters(1));
+
+        public static XYZ HEMMKJOHAINCDIDEFGKIEKOAOGLDMLPKNAOL(XYZ point) => point.Multiply(UnitConverter.MillimetersToFeet(1));
     }
 }

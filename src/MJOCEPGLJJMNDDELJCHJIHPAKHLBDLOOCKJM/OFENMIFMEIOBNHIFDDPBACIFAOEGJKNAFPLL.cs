@@ -3,12 +3,28 @@ using Autodesk.Revit.DB;
 namespace MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM
 {
     /// <summary>
-    /// Family instance helpers: where an instance stands (in millimetres) and whether it has a host.
+    /// Family instance helpers: where an instance stands (in millimetres), its host, turn and circuit.
     /// </summary>
     public static class OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL
     {
         public static XYZ PFEOKFBJEFHLKBGPKODEBGMFCJCIGLJNMCOD(FamilyInstance familyInstance) => IDDNLALAIODKEJPJLPJHOLJDNDDGGFNCKLMG.DLHKKMAAKLAOBPFHANJLAOIKAKIHABIEJCPD(((LocationPoint)familyInstance.Location).Point);
 
         public static bool CPDKBMINCGJDFICKHENDKGJDNBAHFLNINEGA(FamilyInstance familyInstance) => familyInstance.Host != null;
+
+        /// <summary>Whether the instance stands on a work plane rather than on a host face.</summary>
+        public static bool IEEFLFDDKLFBDLGHKDPMPIKFJLAOIJPLIBOP(FamilyInstance familyInstance) => familyInstance.Host is SketchPlane;
+
+        /// <summary>The instance's turn about the vertical, in radians, read from its hand orientation.</summary>
+        public static double IJJLDHADKPHGFGGKDLFEGCBNEBFADNEOBGLA(FamilyInstance familyInstance) => System.Math.Atan2(familyInstance.HandOrientation.Y, familyInstance.HandOrientation.X);
+
+        /// <summary>The circuit the instance is on; null when it is on none.</summary>
+        public static Autodesk.Revit.DB.Electrical.ElectricalSystem HNBOENNNIOAAAEEMNMCABEEDPGIAFKEFNGMO(FamilyInstance familyInstance) => System.Linq.Enumerable.FirstOrDefault(familyInstance.MEPModel?.GetElectricalSystems() ?? new System.Collections.Generic.HashSet<Autodesk.Revit.DB.Electrical.ElectricalSystem>());
+
+        public static ElementSet MEIPDFEIKPNALGALJAMCBKHNDJNCKBPJAPPK(FamilyInstance familyInstance)
+        {
+            ElementSet elementSet = new ElementSet();
+            elementSet.Insert(familyInstance);
+            return elementSet;
+        }
     }
 }

@@ -16,6 +16,8 @@ public class Document : ItemFactoryBase
     public FamilyInstance NewFamilyInstance(XYZ location, FamilySymbol symbol, Level level, StructuralType structuralType) => Place(location, symbol, null, level, null);
     public FamilyInstance NewFamilyInstance(XYZ location, FamilySymbol symbol, XYZ referenceDirection, Element host, StructuralType structuralType) => Place(location, symbol, referenceDirection, host, null);
 
+    public FamilyInstance NewFamilyInstance(Face face, XYZ location, XYZ referenceDirection, FamilySymbol symbol) => Place(location, symbol, referenceDirection, null, null);
+
     public FamilyInstance NewFamilyInstance(Reference reference, XYZ location, XYZ referenceDirection, FamilySymbol symbol)
     {
         var instance = Place(location, symbol, referenceDirection, Owner.GetElement(reference), null);

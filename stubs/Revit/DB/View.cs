@@ -21,6 +21,7 @@ public class View : Element
     public XYZ UpDirection { get; set; } = XYZ.BasisY;
     public XYZ ViewDirection { get; set; } = XYZ.BasisZ;
     public bool CropBoxVisible { get; set; }
+    public SketchPlane SketchPlane { get; set; }
     public ViewDetailLevel DetailLevel { get; set; } = ViewDetailLevel.Coarse;
     public ElementId PrimaryViewId { get; set; } = ElementId.InvalidElementId;
 
@@ -39,6 +40,15 @@ public class View : Element
         {
             Document.Changed(element, () => element.HiddenInViews.Remove(Id));
             element.HiddenInViews.Add(Id);
+        }
+    }
+
+    public void UnhideElements(ICollection<ElementId> elementIds)
+    {
+        foreach (var element in elementIds.Select(Document.GetElement))
+        {
+            Document.Changed(element, () => element.HiddenInViews.Add(Id));
+            element.HiddenInViews.Remove(Id);
         }
     }
     public ICollection<ElementId> GetDependentViewIds() => Document.Elements.OfType<View>().Where(v => v.PrimaryViewId == Id).Select(v => v.Id).ToList();

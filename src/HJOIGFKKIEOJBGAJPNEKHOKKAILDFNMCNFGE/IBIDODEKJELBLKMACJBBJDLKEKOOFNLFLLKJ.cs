@@ -1,0 +1,16 @@
+namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
+{
+    using Melvemex.SwitchRangeConfigurator.Shared.Enums;
+
+    /// <summary>
+    /// Where a frame's gang numbering starts for its orientation.
+    /// </summary>
+    public static class IBIDODEKJELBLKMACJBBJDLKEKOOFNLFLLKJ
+    {
+        /// <summary>
+        /// The gang faces are read per orientation (RangeBoxGeometry.GetOrientationSuffix), each
+        /// numbered from 0, so in either orientation a level is its gang's own number.
+        /// </summary>
+        public static int NBOBFABIAAIJDDIJNFEHOGCIGCFCJHMNNHKN(ElementOrientations orientation) => 0;
+    }
+}

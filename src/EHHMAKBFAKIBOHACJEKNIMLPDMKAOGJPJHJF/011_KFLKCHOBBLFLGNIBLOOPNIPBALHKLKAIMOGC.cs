@@ -145,6 +145,9 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
   }
 
   public class OLOBKDMJLOFGPKCAOJEKMOPDKCBFLPCNKGBH : PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF {
+    /// <summary>The configurator's models read the same type through their own reader.</summary>
+    public static implicit operator Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Handling.FamilyConfiguration.FamilyInsert(OLOBKDMJLOFGPKCAOJEKMOPDKCBFLPCNKGBH symbol) => new Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Handling.FamilyConfiguration.FamilyInsert(symbol.FamilySymbol);
+
     public OLOBKDMJLOFGPKCAOJEKMOPDKCBFLPCNKGBH(FamilySymbol symbol)
       : base(symbol) {
       PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();

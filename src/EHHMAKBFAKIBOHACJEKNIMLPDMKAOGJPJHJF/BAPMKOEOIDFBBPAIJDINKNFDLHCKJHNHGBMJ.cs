@@ -4,6 +4,9 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
 {
     public class BAPMKOEOIDFBBPAIJDINKNFDLHCKJHNHGBMJ : PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF
     {
+        /// <summary>The configurator's models read the same type through their own reader.</summary>
+        public static implicit operator Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.FamilySymbols.JunctionBoxFamilySymbol(BAPMKOEOIDFBBPAIJDINKNFDLHCKJHNHGBMJ symbol) => new Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.FamilySymbols.JunctionBoxFamilySymbol(symbol.FamilySymbol);
+
         public BAPMKOEOIDFBBPAIJDINKNFDLHCKJHNHGBMJ(FamilySymbol familySymbol) : base(familySymbol)
         {
 

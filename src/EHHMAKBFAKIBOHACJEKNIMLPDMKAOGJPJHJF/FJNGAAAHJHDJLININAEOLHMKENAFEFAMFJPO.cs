@@ -144,6 +144,9 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
   }
 
   public class BEBDFGFMHFEGJOEGEAOJMHEMMBDHPMPMHAOI : PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF {
+    /// <summary>The configurator's models read the same type through their own reader.</summary>
+    public static implicit operator Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Handling.FamilyConfiguration.CoverFamilySymbol(BEBDFGFMHFEGJOEGEAOJMHEMMBDHPMPMHAOI symbol) => new Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Handling.FamilyConfiguration.CoverFamilySymbol(symbol.FamilySymbol);
+
     public BEBDFGFMHFEGJOEGEAOJMHEMMBDHPMPMHAOI(FamilySymbol symbol)
       : base(symbol) {
     }

@@ -208,6 +208,9 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
 
     public class MountingPlateSymbol : PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF
     {
+        /// <summary>The configurator's models read the same type through their own reader.</summary>
+        public static implicit operator GLOBALAPI.ELECTRODOMAIN.BL.MountingPlate(MountingPlateSymbol symbol) => new GLOBALAPI.ELECTRODOMAIN.BL.MountingPlate(symbol.FamilySymbol);
+
         public MountingPlateSymbol(FamilySymbol revitFamilySymbol)
             : base(revitFamilySymbol)
         {
@@ -259,6 +262,9 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
 
     public class ExtrusionFamilySymbol : PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF
     {
+        /// <summary>The configurator's models read the same type through their own reader.</summary>
+        public static implicit operator Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.FamilySymbols.SpoutFamilySymbol(ExtrusionFamilySymbol symbol) => new Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.FamilySymbols.SpoutFamilySymbol(symbol.FamilySymbol);
+
         public ExtrusionFamilySymbol(FamilySymbol revitFamilySymbol)
             : base(revitFamilySymbol)
         {

@@ -34,6 +34,9 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
       familyInstance = instance;
     }
 
+    /// <summary>The configurator's models read the placed part through their own model.</summary>
+    public static implicit operator GLOBALAPI.ELECTRODOMAIN.BL.FamilyInstanceModel(MDFIEGODNCBHPOOBCGEEIGMHPANNAEGBFEDP part) => new GLOBALAPI.ELECTRODOMAIN.BL.FamilyInstanceModel(part.FamilyInstance);
+
     public abstract bool IsValid { get; }
 
     public FamilyInstance FamilyInstance => familyInstance;

@@ -241,7 +241,7 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
         }
         catch
         {
-            levelInstance.Version = new Version(nameof(SwitchRange));
+            levelInstance.Version = new Version(0, 0);
         }
 
         return levelInstance;

@@ -62,14 +62,14 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
             elementsPlacedCallback = elementsPlaced;
             placementFinishedCallback = placementFinished;
 
-            var placement = new NPKOOFIFGMHOMICIDKMEPICFNEOCNMGGCFAD.EGICPPAGOBPNKPOCGDFFCHEPJJNMMGPHDPDH(
+            var placement = new DorriZo.cwr_PlaceFamilyExternalEvent(
                 uiApplication, elementType, option, data);
 
-            // This is called again on the placement when a completed round yields elements, before
-            // the finished callback runs.
-            placement.BHICEBDGAEHKCGGNBBLLMINCIEHLJCCBHFHN();
+            // Placing starts again when a completed round yields elements, before the finished
+            // callback runs, so the user places one range after another.
+            placement.FindPlaceElement();
 
-            placement.GBMMBIFIDLPLHLMPMMIHAKCLAMLNBPLPHOJF(OnPlacementCompleted);
+            placement.EventCompleted += OnPlacementCompleted;
         }
 
         /// <summary>
@@ -78,29 +78,29 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
         /// </summary>
         private void OnPlacementCompleted(
             object sender,
-            NPKOOFIFGMHOMICIDKMEPICFNEOCNMGGCFAD.KPFNOFDODJEAFOCMPJACGJMCKHHFPBKKLIJB args)
+            DorriZo.cwr_PlaceFamilyExternalEventArgs args)
         {
             elementsPlacedCallback(
                 args.Data,
                 args.LstElements);
 
-            NPKOOFIFGMHOMICIDKMEPICFNEOCNMGGCFAD.EGICPPAGOBPNKPOCGDFFCHEPJJNMMGPHDPDH placement;
+            DorriZo.cwr_PlaceFamilyExternalEvent placement;
 
             // Relies on the sender being the placement created above; any other sender leaves this
             // null and the calls below would throw.
-            placement = sender as NPKOOFIFGMHOMICIDKMEPICFNEOCNMGGCFAD.EGICPPAGOBPNKPOCGDFFCHEPJJNMMGPHDPDH;
+            placement = sender as DorriZo.cwr_PlaceFamilyExternalEvent;
 
             if (args.LstElements.Any())
             {
-                placement.BHICEBDGAEHKCGGNBBLLMINCIEHLJCCBHFHN();
+                placement.FindPlaceElement();
 
                 placementFinishedCallback(args.Data);
                 return;
             }
 
-            // With no elements placed, the handler is passed to the placement again so the next
-            // completion comes back here.
-            placement.DDKPANGMDENHKFCJELNCPMJJOFFEALBDFNJA(OnPlacementCompleted);
+            // A round with no elements placed (the user ended placing) stops listening to the
+            // placement.
+            placement.EventCompleted -= OnPlacementCompleted;
         }
 
         #endregion

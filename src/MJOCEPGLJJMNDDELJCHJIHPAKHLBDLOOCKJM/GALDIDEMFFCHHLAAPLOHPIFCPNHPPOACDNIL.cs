@@ -8,5 +8,7 @@ namespace MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM
     public static class GALDIDEMFFCHHLAAPLOHPIFCPNHPPOACDNIL
     {
         public static void DHPNHCCBDEMIOGMMJKFHNEHPFFPJMLJODKDE(Family family, bool workPlaneBased) => family.SetWorkPlaneBased(workPlaneBased);
+
+        public static bool JNJDJAACPADOFGAIMAKPIPONGOLOCIIFHAOJ(Family family) => family.IsWorkPlaneBased() == true;
     }
 }

@@ -13,5 +13,7 @@ namespace MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM
         public static Level JMOKMFDMKJJEMDKPNBEFAEEDHPCDEGNEKCAE(Element element) => element.GetLevel();
 
         public static Location NDJIDMIOOJBLLMHLAICCNDNEDHFCAPPKIHJP(Element element) => element.Location;
+
+        public static Parameter ICEGOAOBHLKBCICOIGDBFKNEBJHMNHKLMHEL(Element element, BuiltInParameter parameterId) => element.GetParameter(parameterId);
     }
 }

@@ -19,6 +19,8 @@ namespace FNMDAHNGFEHOHAKFBMMPNFKJCCCMHALFOIGL
 
 		public static readonly SharedParameterDefinition NBFECKBPENLNIJPLPNBCFIDIFBOJILJDKKHA = Define(nameof(NBFECKBPENLNIJPLPNBCFIDIFBOJILJDKKHA));
 
+		public static readonly SharedParameterDefinition JFIHKOIBBDFJEGBAIFOHJHPPGHLIPNCDLALL = Define(nameof(JFIHKOIBBDFJEGBAIFOHJHPPGHLIPNCDLALL));
+
 		private static SharedParameterDefinition Define(string name)
 		{
 			using (MD5 md5 = MD5.Create())

@@ -3,10 +3,11 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
     using Autodesk.Revit.DB;
 
     /// <summary>
-    /// Hands a family type to the design add-in when it is loaded (see ScadFamilyConverter).
+    /// Hands a family type to the design add-in when it is loaded (see ScadFamilyConverter); the
+    /// part loaders take it as their application settings.
     /// </summary>
-    public interface APLABDKMHFPAAKNMMLPEABKDALOFGNPHENJK
+    public interface APLABDKMHFPAAKNMMLPEABKDALOFGNPHENJK : AllreadyRevitAddInConfiguration.FamilyHandling.IApplicationSettings
     {
-        void ConvertToScadEL(ref FamilySymbol familySymbol);
+        new void ConvertToScadEL(ref FamilySymbol familySymbol);
     }
 }

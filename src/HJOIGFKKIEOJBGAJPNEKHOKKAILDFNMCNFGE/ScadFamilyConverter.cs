@@ -24,6 +24,8 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
         /// </summary>
         public bool NeedMiriNorConversion => MiriNorAssembly != null;
 
+        bool AllreadyRevitAddInConfiguration.FamilyHandling.IApplicationSettings.NeedStabiCADConversion => NeedMiriNorConversion;
+
         private Assembly MiriNorAssembly
         {
             get

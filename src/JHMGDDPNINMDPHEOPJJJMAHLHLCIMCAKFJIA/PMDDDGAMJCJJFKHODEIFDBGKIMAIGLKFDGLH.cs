@@ -15,6 +15,12 @@ namespace JHMGDDPNINMDPHEOPJJJMAHLHLCIMCAKFJIA
 
       public static void ODEPOLMDIIHLGDFLHPLNLECIOINMCCDBOIAC(string revitVersion) => CheckPathPart(revitVersion, nameof(revitVersion));
 
+      /// <summary>
+      /// The localizations the add-in offers (its application info); a family file holds nested
+      /// families for each of them.
+      /// </summary>
+      public static System.Collections.Generic.List<string> BHJDDNJHPIOENNKMKMDHJOJDNOKFLGKEDNDC => new System.Collections.Generic.List<string>(ServiceLocation.ServiceLocator.Instance.Resolve<global::AppSettings.ApplicationInfo>(StringTable.Get(2206)).Localizations.Keys);
+
       private static void CheckPathPart(string value, string name)
       {
          if (string.IsNullOrWhiteSpace(value))

@@ -4,6 +4,8 @@ using CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using NBNNJONJBEBLKDAELAIPKHLFECEJAAOKNFNB = CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ.CoverAssembly;
+using HMNGFFKGDDNHPPDMIDEPIKLAPAKNKAHCGMHN = AllreadyRevitAddInConfiguration.FamilyHandling.Switches.FrameSwitchFamilyLoader;
 
 namespace KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK
 {

@@ -16,6 +16,8 @@ namespace Tests.P9
         {
             public readonly List<FamilySymbol> Converted = new List<FamilySymbol>();
 
+            public bool NeedStabiCADConversion => true;
+
             public void ConvertToScadEL(ref FamilySymbol familySymbol) => Converted.Add(familySymbol);
         }
 

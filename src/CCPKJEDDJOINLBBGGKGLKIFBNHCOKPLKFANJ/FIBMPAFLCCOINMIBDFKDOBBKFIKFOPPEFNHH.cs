@@ -1,0 +1,23 @@
+namespace CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ
+{
+    using Autodesk.Revit.DB;
+    using AllreadyRevitAddInConfiguration.FamilyHandling.Switches;
+
+    /// <summary>
+    /// The part loaders' base under the name they use: SwitchFamilyLoader, which reloads a family
+    /// that is missing or older than BaseFamilyVersion through the loader's download.
+    /// </summary>
+    public abstract class FIBMPAFLCCOINMIBDFKDOBBKFIKFOPPEFNHH : SwitchFamilyLoader
+    {
+        protected FIBMPAFLCCOINMIBDFKDOBBKFIKFOPPEFNHH(Document document, KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK.EHJAONBLLHEGEOOCANBFCAOAOKOGCAPHNNBN feedback, FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.EFIIODLPNKMIPEHDOLHBINFPAOHOMAMFLDKL downloadManager, bool hosted, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.APLABDKMHFPAAKNMMLPEABKDALOFGNPHENJK applicationSettings)
+            : base(document, feedback, downloadManager, hosted, applicationSettings)
+        {
+        }
+
+        protected new FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.EFIIODLPNKMIPEHDOLHBINFPAOHOMAMFLDKL DownloadManager => (FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.EFIIODLPNKMIPEHDOLHBINFPAOHOMAMFLDKL)base.DownloadManager;
+
+        protected abstract Family MIDMBOFBGGGKBJHFMHPKGAHLPGPDHLBAJFME();
+
+        protected override Family DownloadAndLoadFamily() => MIDMBOFBGGGKBJHFMHPKGAHLPGPDHLBAJFME();
+    }
+}

@@ -1,0 +1,9 @@
+namespace KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK
+{
+    /// <summary>
+    /// Shows a long step, such as a family download, while it runs (the part loaders' feedback).
+    /// </summary>
+    public interface EHJAONBLLHEGEOOCANBFCAOAOKOGCAPHNNBN : STLL.PreCommitted.UserInteraction.Abstraction.Interfaces.IPrioritizedMonitorFeedback
+    {
+    }
+}

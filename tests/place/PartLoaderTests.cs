@@ -1,0 +1,46 @@
+using System;
+using Autodesk.Revit.DB;
+using CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ;
+using KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK;
+using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models;
+using Melvemex.SwitchRangeConfigurator.TransferLayer;
+using Xunit;
+
+namespace Tests.Place
+{
+    public class PartLoaderTests
+    {
+        /// <summary>Downloads name a family file after the part; the steps run as they come.</summary>
+        private class Downloads : FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.EFIIODLPNKMIPEHDOLHBINFPAOHOMAMFLDKL, EHJAONBLLHEGEOOCANBFCAOAOKOGCAPHNNBN, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.APLABDKMHFPAAKNMMLPEABKDALOFGNPHENJK
+        {
+            public string Asked;
+            public string Step;
+            public string KPBPGMCIELALCLHPKDOMOAOGIMCACPKJHDFM(int id, bool hosted, string familyName) { Asked = $"{id} {hosted}"; return familyName + ".rfa"; }
+            public string EMIDHHPMGECEBMCJHLNECPPDCIKALKKPDMLD(int coverClass, string familyName) => throw new NotSupportedException();
+            public string DJCDIPNLLBNEDGEAOJNMFFFDHBKEPJLMPFIK(bool hosted, string familyName) => throw new NotSupportedException();
+            public string LCFIKIBIJAANEILBBLEFAGIILCPKPPHKOICN(string familyName) => throw new NotSupportedException();
+            public string NGLIIPPPOCMDIBBHPHKPONANFILENMPJEFIL(int spoutId, string familyName) => throw new NotSupportedException();
+            public string HPJLACKJBCMCLHJIACCBCDACONOFINHOBMPL(int mountingPlateId, string familyName) => throw new NotSupportedException();
+            public string GetConnectionFilePathInExportDirectory(int id, bool hosted, string familyName) => throw new NotSupportedException();
+            public T Execute<T>(string text, Func<T> action) { Step = text; return action(); }
+            public bool NeedStabiCADConversion => false;
+            public void ConvertToScadEL(ref FamilySymbol familySymbol) { }
+        }
+
+        [Fact]
+        public void JunctionBoxLoaderLoadsItsDownloadedFamilyOnce()
+        {
+            var document = new Document(new Autodesk.Revit.ApplicationServices.Application());
+            var downloads = new Downloads();
+            var box = new JunctionBoxProperties(new DTOJunctionBox { Id = 7, ArticleNumber = "JB" }, "Box", true);
+            var loader = new BMGMDIEIPLDHLBHIBEDHKHOGEADGACPBHEDB(document, box, downloads, downloads, true, downloads);
+
+            Family family = loader.LIPPDMPCKPALODIOBMDBBOMKDCPBDFBJCCLL(2, 5);
+
+            Assert.Equal("Box", family.Name);
+            Assert.Equal("7 True", downloads.Asked);
+            Assert.EndsWith(" (2.5)", downloads.Step);
+            Assert.False(new BMGMDIEIPLDHLBHIBEDHKHOGEADGACPBHEDB(document, box, downloads, downloads, true, downloads).ShouldLoadFamily);
+        }
+    }
+}

@@ -2,6 +2,8 @@ using System;
 using Autodesk.Revit.DB;
 using FNMDAHNGFEHOHAKFBMMPNFKJCCCMHALFOIGL;
 using GEBEHEDLCMKAHOBJEJJCPBIALCFEMCDEIKHG;
+using Melvemex.SwitchRangeConfigurator.Revit.Units;
+using Melvemex.SwitchRangeConfigurator.Shared.Constants;
 
 namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
 {
@@ -13,6 +15,8 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
     {
         private static readonly MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG AngleKey = new MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG(nameof(FGEKIKKJNDKBPMJIMJKMANNDJAEIDNBCNDMM));
         private static readonly MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG DescriptionCountKey = new MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG(nameof(JPKDDLGFMLOFNOJGBPOLBCOPAIPOEDHIBEEK));
+        private static readonly MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG RotationUKey = new MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG(nameof(GMLIBPHAHJOKNLFEPFMFFOPCIIDKCKHLONLN));
+        private static readonly MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG RotationVKey = new MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG(nameof(LOHJFHLADANNKMCJCDJJNAADCDFFKKIGJPLN));
         private static readonly MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG VersionKey = new MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG(nameof(DPFPCAAGKGECLKLBCJPCOIIMHIHEFCCFPCHA));
 
         public PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF(FamilySymbol familySymbol)
@@ -40,6 +44,63 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
 
         /// <summary>The count of descriptions the gang numbers are spread over.</summary>
         public double JPKDDLGFMLOFNOJGBPOLBCOPAIPOEDHIBEEK() => PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.ICEGOAOBHLKBCICOIGDBFKNEBJHMNHKLMHEL(FamilySymbol, DescriptionCountKey)?.AsDouble() ?? 0;
+
+        /// <summary>
+        /// The type updaters' writers below fill the type's catalogue data, which the configurator's
+        /// models read back (ArticleFamilySymbol); lengths go in Revit's internal unit. A parameter
+        /// the type lacks is skipped.
+        /// </summary>
+        public void DCAMLGPNEIEMCODAILEHKLBKOMMFCNFOIEAL(string manufacturer) => Set(ApplicationParametersNames.Manufacturer, manufacturer);
+
+        public void NALFFKEAIMPNBLBLHIPKKPBBEOKJNODDHENF(string series) => Set(ApplicationParametersNames.Series, series);
+
+        public void OMEPLCJLOBBKIMOHFHMGPFJNAHJBCJFHMKKL(string articleType) => Set(ApplicationParametersNames.ArticleType, articleType);
+
+        public void IIODGPCDDKAKAPGJOKHFFGEAMBMKHPPAIHMI(string articleType) => Set(ApplicationParametersNames.ArticleType, articleType);
+
+        public void BEIKNFPHHEADEJCLFKBFIPEJCBOBBKGGKOLE(string articleDescription) => Set(ApplicationParametersNames.ArticleDescription, articleDescription);
+
+        /// <summary>The description the switch type's own reader takes (its description parameter).</summary>
+        public void BOPIDMIBDNIFHAAAPKKNHHFKICNDOLPLEHEA(string description) => FamilySymbol.get_Parameter(PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.JFIHKOIBBDFJEGBAIFOHJHPPGHLIPNCDLALL.Guid)?.Set(description);
+
+        public void IEAKLLBEFOCDBDDLMHOFNPEIEEHGGAGHGNIH(string gtin) => Set(ApplicationParametersNames.GTIN, gtin);
+
+        public void EENJNFDBEPPFPMAIJDCDHFFCINJANGFDACMN(string gln) => Set(ApplicationParametersNames.GLN, gln);
+
+        public void MHHIENHCFBMEJMOIHIGAOADKAALKMPJDFGIF(string etim) => Set(ApplicationParametersNames.ETIM, etim);
+
+        public void LPEBOCPLNENMPPAHBNGDIOOJJENBNMGNJLOG(string manufacturerArticleNumber) => Set(ApplicationParametersNames.ManufacturerArticleNo, manufacturerArticleNumber);
+
+        public void EEAPFBGIBHKNJCLOPAMMDODKKAGLPBBPBDIL(string manufacturerUrl) => Set(ApplicationParametersNames.ManufacturerURL, manufacturerUrl);
+
+        public void PEJHPIKMHJOILCBJJFIPIACDGDOOLJBIENMD(string manufacturerType) => Set(ApplicationParametersNames.ManufacturerType, manufacturerType);
+
+        public void FFICLDJDCKFJKOFKMAJPCBADBBALEGAIDHLE(string coverType) => Set(ApplicationParametersNames.CoverType, coverType);
+
+        public void EEJOFAILJACKBPJGDMHLJDHPGCEJEGHBJACL(int function) => FamilySymbol.LookupParameter(ApplicationParametersNames.Function.Text)?.Set(function);
+
+        public void EEPGJLBKDIELAPBPDJBPHOAFDMFOPEDDCGIP(int numberOfRepresentation) => FamilySymbol.LookupParameter(ApplicationParametersNames.NumberOfRepresentation.Text)?.Set(numberOfRepresentation);
+
+        public void KECEHKFLHNBHCDDHJOCPMGNJMCKDPGIMFEPE(Material material) => FamilySymbol.LookupParameter(ApplicationParametersNames.Material.Text)?.Set(material?.Id ?? ElementId.InvalidElementId);
+
+        public void KGOMBMMACFIIKMHKFCDCLOAOPPMLGICJMMOJ(double width) => SetLength(ApplicationParametersNames.Width, width);
+
+        public void OEOJNKKHKFGDLECDGPFOBNODIPDMIOAGLKDH(double height) => SetLength(ApplicationParametersNames.Height, height);
+
+        public void BOIEKKJNHPLELPIILHJFFENECDHBGEGCAHMB(double depth) => SetLength(ApplicationParametersNames.Depth, depth);
+
+        public void IPBJHJFKMEAMOEKLKINHIDNPNIFCENKINDMD(double roundingRadius) => SetLength(ApplicationParametersNames.RoundingRadius, roundingRadius);
+
+        /// <summary>The type's turns in radians; the last is the angle read above.</summary>
+        public void GMLIBPHAHJOKNLFEPFMFFOPCIIDKCKHLONLN(double angle) => PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.ICEGOAOBHLKBCICOIGDBFKNEBJHMNHKLMHEL(FamilySymbol, RotationUKey)?.Set(angle);
+
+        public void LOHJFHLADANNKMCJCDJJNAADCDFFKKIGJPLN(double angle) => PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.ICEGOAOBHLKBCICOIGDBFKNEBJHMNHKLMHEL(FamilySymbol, RotationVKey)?.Set(angle);
+
+        public void JILJPNFAIEJJKGMPHPBKKHFEOBGFMOGFKOEN(double angle) => PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.ICEGOAOBHLKBCICOIGDBFKNEBJHMNHKLMHEL(FamilySymbol, AngleKey)?.Set(angle);
+
+        private void Set(StringId name, string value) => FamilySymbol.LookupParameter(name.Text)?.Set(value);
+
+        private void SetLength(StringId name, double millimetres) => FamilySymbol.LookupParameter(name.Text)?.Set(UnitConversion.ToInternalUnits(millimetres));
 
         /// <summary>The version (yyyymmdd) the type was made with.</summary>
         public string DPFPCAAGKGECLKLBCJPCOIIMHIHEFCCFPCHA() => PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.ICEGOAOBHLKBCICOIGDBFKNEBJHMNHKLMHEL(FamilySymbol, VersionKey)?.AsString();

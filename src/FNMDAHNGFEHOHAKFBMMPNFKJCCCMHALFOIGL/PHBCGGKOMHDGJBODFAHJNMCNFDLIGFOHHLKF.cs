@@ -21,6 +21,10 @@ namespace FNMDAHNGFEHOHAKFBMMPNFKJCCCMHALFOIGL
 
 		public static readonly SharedParameterDefinition JFIHKOIBBDFJEGBAIFOHJHPPGHLIPNCDLALL = Define(nameof(JFIHKOIBBDFJEGBAIFOHJHPPGHLIPNCDLALL));
 
+		public static readonly SharedParameterDefinition EGECIAKCHGEFOKBKGFKFFAKCOJOHLKMBILMM = Define(nameof(EGECIAKCHGEFOKBKGFKFFAKCOJOHLKMBILMM));
+
+		public static readonly SharedParameterDefinition DBFICLPPEKEIDDHJNMDMKANPMJEMAIJIDKOL = Define(nameof(DBFICLPPEKEIDDHJNMDMKANPMJEMAIJIDKOL));
+
 		private static SharedParameterDefinition Define(string name)
 		{
 			using (MD5 md5 = MD5.Create())

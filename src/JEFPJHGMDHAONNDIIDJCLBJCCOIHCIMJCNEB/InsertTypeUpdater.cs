@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 using JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB;
 using Autodesk.Revit.DB;
-using MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL = LGFNKPNOIMHMMOJPJGBPOIPMFNALOPOPDBDE.MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL;
 using Autodesk.Revit.DB.ExtensibleStorage;
 using ALUM.CommandManagement;
 using ALUM.Views;

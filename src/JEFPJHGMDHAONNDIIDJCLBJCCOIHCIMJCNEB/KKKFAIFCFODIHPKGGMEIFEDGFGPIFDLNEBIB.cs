@@ -35,7 +35,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
         public override void DOHIDLIPBHFAMACKPJPIBCBDHLNMEPKOJANB(Autodesk.Revit.DB.FamilySymbol familySymbol)
         {
             var parameters =
-                new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.NLNEKGNOGJKLJBKLNCNPEPIHPIHHPJPGHNGL(familySymbol);
+                new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.ExtrusionFamilySymbol(familySymbol);
 
             MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(
                familySymbol.Document,

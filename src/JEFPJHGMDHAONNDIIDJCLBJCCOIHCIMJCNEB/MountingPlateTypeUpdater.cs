@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 using JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB;
 using Autodesk.Revit.DB;
-using MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL = LGFNKPNOIMHMMOJPJGBPOIPMFNALOPOPDBDE.MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL;
 using Autodesk.Revit.DB.ExtensibleStorage;
 using ALUM.CommandManagement;
 using ALUM.Views;
@@ -41,7 +40,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
 		{
 			MountingPlateTypeUpdater.ParameterAssignment assignment = new MountingPlateTypeUpdater.ParameterAssignment();
 			assignment.owner = this;
-			assignment.writer = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.EMBFKGINCDPGIODHMCHFANIHPFOHOKCAHFBD(familySymbol);
+			assignment.writer = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.MountingPlateSymbol(familySymbol);
 			string transactionName = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(248222);
 			// Every write happens inside one wrapped model change on the type's document. Apply
 			// only runs when the wrapper calls it, so the owner and writer fields must be set
@@ -51,7 +50,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
 
 		private sealed class ParameterAssignment
 		{
-			public EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.EMBFKGINCDPGIODHMCHFANIHPFOHOKCAHFBD writer;
+			public EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.MountingPlateSymbol writer;
 			public MountingPlateTypeUpdater owner;
 			public ParameterAssignment()
 			{

@@ -20,7 +20,7 @@ namespace UserInterface
         private CustomControls.ImageButton searchButton;
         private CustomControls.ImageButton exitButton;
         private System.Windows.Forms.Panel textBoxPanel;
-        private CustomControls.WatermarkTextBox textBox;
+        private WatermarkControls.WatermarkTextBox textBox;
 
         public SearchControl()
         {
@@ -291,7 +291,7 @@ namespace UserInterface
             exitButton = new CustomControls.ImageButton();
             searchButton = new CustomControls.ImageButton();
             textBoxPanel = new System.Windows.Forms.Panel();
-            textBox = new CustomControls.WatermarkTextBox();
+            textBox = new WatermarkControls.WatermarkTextBox();
             textBoxPanel.SuspendLayout();
             this.SuspendLayout();
             // 

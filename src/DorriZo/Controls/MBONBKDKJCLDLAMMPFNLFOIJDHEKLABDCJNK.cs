@@ -6,10 +6,8 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
 
-using Melvemex.Shared.CoreModules.GeneralRessources.Environment;
 using Melvemex.Shared.CoreModules.GeneralRessources.Logging;
 
-using Melvemex.Shared.General.UserinterfaceLayer.Controls.Design;
 using Melvemex.Shared.General.UserinterfaceLayer.Resources;
 using Melvemex.Shared.General.UserinterfaceLayer.BESCControls.UsedControls.Controls.Generic.ButtonSystem;
 namespace DorriZo.Controls

@@ -12,7 +12,7 @@ namespace RevitExtension.Controls
     public class SplitButtonEx : UserControl, IDisposable
     {
         private IContainer components;
-        private MECIACJKBJCEDCPNGFLKHCIGDHAECOBHILCL popupButton;
+        private DorriZo.Controls.DropDownMenuButton popupButton;
         private Button actionButton;
         private ContextMenuStrip contextMenu;
 
@@ -30,10 +30,10 @@ namespace RevitExtension.Controls
             InitializeComponent();
             // Keeps menu item captions from replacing the arrow-only face set below.
             popupButton.SetClickedItemToText = false;
-            popupButton.MNFKHJDOCDDFECALNLCFPNKFOCDPINEJMMLL(new FJAFCCDFNPHMAIJMABHGJIFIECKOPNCGEDPA(OnPopupButtonPopupLocating));
-            popupButton.OKELMKMLHELELIHLMJFONBIEMBGJKFOGLMGA(OnPopupButtonItemClicked);
-            popupButton.OHGCPIDGENGDPPCMLLMPCLDPEGKNGDJCJDBB(OnPopupButtonDropDownOpened);
-            popupButton.IJMENADLPCLIEBEJCGMFFLELFEKBHPDNLMLB(OnPopupButtonDropDownClosed);
+            popupButton.BeforePopup += OnPopupButtonPopupLocating;
+            popupButton.ItemClicked += OnPopupButtonItemClicked;
+            popupButton.PopupOpened += OnPopupButtonDropDownOpened;
+            popupButton.PopupClosed += OnPopupButtonDropDownClosed;
             // Arrow image flips to up while the menu is open and back to down on close.
             popupButton.Image = Melvemex.Shared.General.UserinterfaceLayer.Resources.ALULImages16x16.ArrowDownSmall;
             popupButton.ImageAlign = ContentAlignment.MiddleCenter;
@@ -183,7 +183,7 @@ namespace RevitExtension.Controls
             }
         }
 
-        private void OnPopupButtonPopupLocating(object sender, LMMKJCFAPANHMFKNAEGNDJNLFBHFCKGEHJKE e)
+        private void OnPopupButtonPopupLocating(object sender, DorriZo.Controls.BeforePopupEventArgs e)
         {
             try
             {
@@ -261,7 +261,7 @@ namespace RevitExtension.Controls
         {
             components = new System.ComponentModel.Container();
             ComponentResourceManager resources = new ComponentResourceManager(typeof(SplitButtonEx));
-            popupButton = new MECIACJKBJCEDCPNGFLKHCIGDHAECOBHILCL();
+            popupButton = new DorriZo.Controls.DropDownMenuButton();
             contextMenu = new ContextMenuStrip(components);
             actionButton = new Button();
             SuspendLayout();

@@ -9,6 +9,8 @@ using System.Diagnostics;
 using System.IO;
 using System.ComponentModel;
 using Application = System.Windows.Forms.Application;
+using Melvemex.FunctionLibrary.Localization.Core;
+using STLL.PreCommitted.Terms.Abstraction.Interfaces;
 
 namespace Melvemex.AutoUpdate.MVVM
 {
@@ -41,6 +43,10 @@ namespace Melvemex.AutoUpdate.MVVM
             InitCommands();
         }
         public string AppName { get; internal set; }
+        public System.Windows.Input.ICommand CancelCommand { get; private set; }
+        public System.Windows.Input.ICommand DownloadCommand { get; private set; }
+        public System.Windows.Input.ICommand MinimizeCommand { get; private set; }
+        public System.Windows.Input.ICommand OnContentRenderedCommand { get; private set; }
         public string CancelButtonText { get; private set; }
         public string CurrentVersion { get; private set; }
 

@@ -7,7 +7,7 @@ namespace STLL.PreCommitted.Terms.Abstraction.Interfaces
     /// </summary>
     public class LocalizedException : Exception
     {
-        public LocalizedException(int textId, string message, Exception innerException, object[] arguments) : base(message, innerException)
+        public LocalizedException(int textId, string message, Exception innerException, params object[] arguments) : base(message, innerException)
         {
             TextId = textId;
             Arguments = arguments;

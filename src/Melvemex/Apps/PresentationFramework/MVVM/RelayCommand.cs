@@ -8,10 +8,20 @@ namespace Melvemex.Apps.PresentationFramework.MVVM
     /// </summary>
     public class RelayCommand : ICommand
     {
-        private readonly Action _execute;
+        private readonly Action<object> _execute;
         private readonly Func<bool> _canExecute;
 
         public RelayCommand(Action execute, Func<bool> canExecute = null)
+        {
+            if (execute == null) throw new ArgumentNullException(nameof(execute));
+            _execute = parameter => execute();
+            _canExecute = canExecute;
+        }
+
+        /// <summary>
+        /// The action gets the command parameter.
+        /// </summary>
+        public RelayCommand(Action<object> execute, Func<bool> canExecute = null)
         {
             _execute = execute ?? throw new ArgumentNullException(nameof(execute));
             _canExecute = canExecute;
@@ -25,7 +35,7 @@ namespace Melvemex.Apps.PresentationFramework.MVVM
 
         public bool CanExecute(object parameter) => _canExecute == null || _canExecute();
 
-        public void Execute(object parameter) => _execute();
+        public void Execute(object parameter) => _execute(parameter);
     }
 
     /// <summary>

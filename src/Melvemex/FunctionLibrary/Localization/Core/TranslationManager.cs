@@ -18,6 +18,11 @@ namespace Melvemex.FunctionLibrary.Localization.Core
     {
         public static string LanguageCurrent { get; set; }
 
+        public static string Translate(string language, int id)
+        {
+            return new TranslationManager().Get(id, language);
+        }
+
         public string Get(int id, string language)
         {
             return CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(id);

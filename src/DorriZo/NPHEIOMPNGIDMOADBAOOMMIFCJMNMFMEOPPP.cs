@@ -11,7 +11,6 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 using Melvemex.Shared.General.UserinterfaceLayer.Resources;
-using Melvemex.Shared.Esprit.UserinterfaceLayer.Event;
 using Melvemex.Shared.Esprit.UserinterfaceLayer.Editing;
 
 namespace DorriZo
@@ -92,7 +91,7 @@ namespace DorriZo
                     // The multiple-values entry is added first, so it sits at the top of the list
                     // whenever the edited objects disagree.
                     if (MultipleItems.HaveDifferentValues)
-                    comboBox.Items.Add(Melvemex.Shared.General.UserinterfaceLayer.ExceptionHandling.MultipleValues.Instance);
+                    comboBox.Items.Add(DorriZo.Common.KeywordValue.Instance);
                     if (Items != null)
                     comboBox.Items.AddRange(Items.ToArray());
 
@@ -118,7 +117,7 @@ namespace DorriZo
                     }
 
                     // Set the current value
-                    object value = (MultipleItems.HaveSameValue ? MultipleItems.SameValue : Melvemex.Shared.General.UserinterfaceLayer.ExceptionHandling.MultipleValues.Instance);
+                    object value = (MultipleItems.HaveSameValue ? MultipleItems.SameValue : DorriZo.Common.KeywordValue.Instance);
                 // When the edited objects disagree this selects the multiple-values entry added
                 // above; setting the selection also raises TextChanged and so reports an edit.
                 comboBox.SelectedItem = value;
@@ -233,7 +232,7 @@ namespace DorriZo
         {
             // Uses the text of the shared MultipleValues marker, so both combos show the same
             // label.
-            get { return Melvemex.Shared.General.UserinterfaceLayer.ExceptionHandling.MultipleValues.Instance.ToString(); }
+            get { return DorriZo.Common.KeywordValue.Instance.ToString(); }
         }
 
         public System.Drawing.Image ComboImage

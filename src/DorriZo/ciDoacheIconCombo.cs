@@ -5,7 +5,6 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 using System.Collections.Generic;
-using Melvemex.Shared.Esprit.UserinterfaceLayer.Event;
 using Melvemex.Shared.Esprit.UserinterfaceLayer.Editing;
 using Melvemex.Shared.General.UserinterfaceLayer.Resources;
 using DevExpress.XtraEditors;

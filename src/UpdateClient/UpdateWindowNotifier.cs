@@ -5,6 +5,7 @@ using System.Windows;
 using System.Windows.Interop;
 
 using Melvemex.AutoUpdate.MVVM;
+using KFEDFDOCDLHKFEBLGLMMCKNHGKGLMOPEBCPE;
 
 namespace UpdateClient
 {
@@ -26,7 +27,7 @@ namespace UpdateClient
         /// receives the second version first. The address must be absolute, otherwise the Uri
         /// constructor throws.
         /// </summary>
-        void IUpdateNotifier.ShowUpdate(string a, string b, Version c, Version d)
+        void IUpdateNotifier.Notify(string b, string a, Version c, Version d)
         {
             UpdateViews.UpdateWindow m = new UpdateViews.UpdateWindow()
             {

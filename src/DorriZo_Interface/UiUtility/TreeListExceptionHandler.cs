@@ -38,7 +38,7 @@ namespace DorriZo_Interface.UiUtility
             // Each exception in the inner chain is wrapped the same way, keeping its message and
             // stack trace.
             EDaltavoException result = new EDaltavoException(1095499792, new object[] { exception.Message });
-            result.setStackTrace(exception.StackTrace);
+            result.StackTrace = exception.StackTrace;
             result.SetInnerException(ToDaltavoException(exception.InnerException));
             return result;
         }
@@ -67,7 +67,7 @@ namespace DorriZo_Interface.UiUtility
                 if (current != null)
                 {
                     EDaltavoException combined = new EDaltavoException(current.ErrorCode, new object[] { current.Parameter(0), current.Parameter(1), current.Parameter(2), current.Parameter(3), current.Parameter(4) });
-                    combined.setStackTrace(exception.StackTrace + Environment.NewLine + current.StackTrace);
+                    combined.StackTrace = exception.StackTrace + Environment.NewLine + current.StackTrace;
                     combined.TopOfStackTrace = current.TopOfStackTrace;
                     combined.ErrorServerity = current.Severity;
                     if (combined.ErrorCode != -1 && combined.ErrorCode != 0)

@@ -8,6 +8,8 @@ namespace DorriZo_Interface.UiUtility
     using DevExpress.XtraTreeList;
     using DevExpress.XtraTreeList.Columns;
     using DevExpress.XtraTreeList.Menu;
+    using MainSwiRaCCreatingHydraulicCircuitR21.Classes_TreeList;
+    using ColumnMenuItem = MainSwiRaCCreatingHydraulicCircuitR21.Classes_TreeList.ViewItemsMenuCheckItem;
 
     /// <summary>
     /// Keeps the column headers of a tree list in step with its columns, so that order, visibility

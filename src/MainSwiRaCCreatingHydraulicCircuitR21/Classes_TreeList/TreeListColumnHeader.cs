@@ -41,6 +41,18 @@ namespace MainSwiRaCCreatingHydraulicCircuitR21.Classes_TreeList
             return column;
         }
 
+        public TreeListColumn GetColumn() => column;
+
+        /// <summary>
+        /// The reverse of ApplyToColumn: takes the column's place, visibility and width.
+        /// </summary>
+        public void ReadFromColumn()
+        {
+            this.position = column.VisibleIndex;
+            Visible = column.Visible;
+            Width = column.Width;
+        }
+
         /// <summary>
         /// Copies the current on-screen width back into the header so it is written out by the next
         /// ToStorageString.

@@ -167,7 +167,7 @@ namespace TreeListFiltering
             } else {
                 // Enum.Parse throws ArgumentException when the name is not a member of
                 // FilterConditionEnum.
-                FilterConditionEnum condition       = (FilterConditionEnum)Enum.Parse(typeof(FilterConditionEnum), conditionName);
+                FilterConditionEnum condition       = (FilterConditionEnum)Enum.Parse(typeof(FilterConditionEnum), AppSettings.Instance[conditionName] ?? conditionName);
                 itemEdited         = new     ColumnFilterConditionItem(filterShowingColumn.FieldName, condition, item.Value, item.DisplayText);
             }
             // Only the first condition found for this column is removed before the new one is

@@ -3,6 +3,7 @@ namespace TreeListFiltering
     using System.Collections.Generic;
     using System.Collections.ObjectModel;
     using System.Linq;
+    using DevExpress.XtraTreeList;
     using DevExpress.XtraTreeList.Columns;
 
     /// <summary>

@@ -3,6 +3,7 @@ namespace TreeListFiltering
     using System;
     using System.Linq;
     using System.Windows.Forms;
+    using DevExpress.XtraTreeList;
 
     /// <summary>
     /// Asks for a condition of the user's own on one column: a comparison and a value.

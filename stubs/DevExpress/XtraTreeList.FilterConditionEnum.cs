@@ -7,6 +7,12 @@ namespace DevExpress.XtraTreeList
         Between,
         NotBetween,
         TopMax,
-        BottomMax
+        BottomMax,
+        Equal,
+        NotEqual,
+        Less,
+        LessOrEqual,
+        Greater,
+        GreaterOrEqual
     }
 }

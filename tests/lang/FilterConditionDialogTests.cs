@@ -17,7 +17,7 @@ namespace Tests.Lang
                 GroupBox group = dialog.Controls.OfType<GroupBox>().Single();
                 ComboBox conditions = group.Controls.OfType<ComboBox>().Single();
                 Button ok = dialog.Controls.OfType<Button>().Single(item => item.DialogResult == DialogResult.OK);
-                Assert.Equal(new[] { "TopMax", "BottomMax" }, ((List<KeyValuePair<FilterConditionEnum, string>>)conditions.DataSource).Select(item => item.Key.ToString()));
+                Assert.Equal(new[] { "TopMax", "BottomMax", "Equal", "NotEqual", "Less", "LessOrEqual", "Greater", "GreaterOrEqual" }, ((List<KeyValuePair<FilterConditionEnum, string>>)conditions.DataSource).Select(item => item.Key.ToString()));
                 Assert.False(ok.Enabled);
                 group.Controls.OfType<TextBox>().Single().Text = "5";
                 Assert.True(ok.Enabled);

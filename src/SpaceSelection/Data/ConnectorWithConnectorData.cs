@@ -2,6 +2,8 @@ using System.Diagnostics;
 
 using Assertions;
 
+using ConnectorIdentification = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.ConnectorModel;
+
 namespace SpaceSelection.Data
 {
     /// <summary>

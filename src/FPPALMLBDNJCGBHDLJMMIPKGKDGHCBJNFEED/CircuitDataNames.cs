@@ -1,5 +1,6 @@
-// The circuit data records under the names the circuit code uses for them.
+// The circuit data records and helpers under the names the circuit code uses for them.
 global using DAJNANDKEDANAPFLONFOBCIFDPMFIAAFHGPN = SpaceSelection.Data.ConnectorWithConnectorData;
 global using MJLHDBDMIGHAFFOHPMLFIHMMKMCPEMEOBEEA = global::ConnectorData;
 global using MLMOMDEFIMHKPOJHONNPMCKHJNOFGGJAOLCI = SpaceSelection.Data.ElectricalSystemWithConnectors;
 global using KEKOMIFGCGHKIAAJNJCJCIEIGDPNGBGLPGJC = ReloadFailureHandling.FailureData;
+global using OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL;

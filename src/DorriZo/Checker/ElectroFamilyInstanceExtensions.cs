@@ -14,6 +14,7 @@ namespace DorriZo.Checker
     using Melvemex.MiriNor.Shared.Revit.BL.SharedParameterSystem;
 
     using Math = Melvemex.MiriNor.Shared.Revit.BL.Platform.Math;
+    using LevelFinder = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.ElevationLevels;
 
     public static class ElectroFamilyInstanceExtensions
     {
@@ -449,9 +450,9 @@ namespace DorriZo.Checker
             int result = -1;
             EPhaseDistribution[] elecPhases = new[]
                                                   {
-                                                      EPhaseDistribution.EPhaseL1,
-                                                      EPhaseDistribution.EPhaseL2,
-                                                      EPhaseDistribution.EPhaseL3
+                                                      EPhaseDistribution.L1,
+                                                      EPhaseDistribution.L2,
+                                                      EPhaseDistribution.L3
                                                   };
             // Every other combination, including a family with only some of the phase parameters,
             // throws, so -1 is never returned.

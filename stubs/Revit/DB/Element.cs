@@ -53,6 +53,7 @@ public class Element
     public void SetEntity(Entity entity) { Document?.Changed(this, null); entities[entity.Schema.GUID] = entity; }
 
     internal virtual bool DependsOn(Element other) => false;
+    public ICollection<ElementId> GetDependentElements(ElementFilter filter) => Document.Elements.Where(e => e.DependsOn(this)).Select(e => e.Id).ToList();
 
     internal Element Clone()
     {

@@ -3,5 +3,6 @@ namespace Autodesk.Revit.DB;
 
 public enum FamilyHostingBehavior
 {
-    None = 0
+    None = 0,
+    Face = 5
 }

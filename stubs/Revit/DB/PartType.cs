@@ -6,5 +6,7 @@ public enum PartType
     Union = 1,
     Offset = 2,
     TapAdjustable = 3,
-    PanelBoard = 4
+    PanelBoard = 4,
+    SwitchBoard = 5,
+    OtherPanel = 6
 }

@@ -16,6 +16,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Input;
 
+using DorriZo.Checker;
+using RvtCSBasic.General;
+
 using ComponentManager = Autodesk.Windows.ComponentManager;
 using Math = Melvemex.MiriNor.Shared.Revit.BL.Platform.Math;
 

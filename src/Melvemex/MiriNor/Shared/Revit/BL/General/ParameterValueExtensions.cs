@@ -20,6 +20,14 @@ namespace Melvemex.MiriNor.Shared.Revit.BL.General
         }
 
         /// <summary>
+        /// The element's built-in parameter, or null.
+        /// </summary>
+        public static Parameter GetParameter(this Element element, BuiltInParameter parameterId)
+        {
+            return element.get_Parameter(parameterId);
+        }
+
+        /// <summary>
         /// The value in the parameter's storage type; null for a parameter without storage.
         /// </summary>
         public static object GetValue(this Parameter parameter)

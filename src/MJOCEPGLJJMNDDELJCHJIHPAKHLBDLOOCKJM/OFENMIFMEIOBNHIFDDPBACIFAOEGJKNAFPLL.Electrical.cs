@@ -1,0 +1,41 @@
+using System.Collections.Generic;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.DB.Electrical;
+using DorriZo.Checker;
+using Melvemex.MiriNor.Shared.Revit.BL.General;
+
+namespace MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM
+{
+    /// <summary>
+    /// The electrical helpers of a family instance under the names the circuit code uses: hand on
+    /// to ElectroFamilyInstanceExtensions.
+    /// </summary>
+    public static partial class OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL
+    {
+        public static IEnumerable<ElectricalSystem> BKFLAHADKEEGGHIMLIAMBKMKLOGFLBMHILNG(FamilyInstance familyInstance) => familyInstance.GetSuppliedElectricalSystems();
+
+        public static IEnumerable<ElectricalSystem> BKFLAHADKEEGGHIMLIAMBKMKLOGFLBMHILNG(FamilyInstance familyInstance, ElectricalSystemType type) => familyInstance.GetSuppliedElectricalSystems(type);
+
+        public static IEnumerable<ElectricalSystem> EJMOIAGKILCEIHOLBGNGBGDCMCGINLEGBKND(FamilyInstance familyInstance) => familyInstance.GetConnectedElectricalSystems();
+
+        public static ElectricalSystem HNBOENNNIOAAAEEMNMCABEEDPGIAFKEFNGMO(FamilyInstance familyInstance) => familyInstance.GetPowerCircuit();
+
+        public static bool KOBDFFNOKBNACJHNEDGILGFIBCNJNMCGPHDH(FamilyInstance familyInstance, ElectricalSystem electricalSystem) => familyInstance.IsConnectedTo(electricalSystem);
+
+        public static bool HHJIENLECLGBBOHBKNBPHDNKEJFKAPBCDODC(FamilyInstance familyInstance) => familyInstance.IsDistributionBoard();
+
+        public static List<Connector> BJAJPKKADFIIAELCPIPMBLEGAKEBHGEILHHC(FamilyInstance familyInstance) => familyInstance.GetPowerConnectors();
+
+        public static ElementId MPFCACLOGCNDKEGAJCHLOOPDHEJFHHDCFPAL(FamilyInstance familyInstance) => familyInstance.GetDistributionSystemId();
+
+        public static bool KBFEADJPBKDCBHFKBIPPIBLKBKMBCOOHAKDI(FamilyInstance familyInstance) => familyInstance.HasDistributionSystem();
+
+        public static string MCHKGFCADJIKPHDJOEDLFKBFEAHINLDHAKBC(FamilyInstance familyInstance) => familyInstance.GetPanelName();
+
+        public static double? FGNIIGEIECKIJEJFKMDMEAEGHKICBFLFCLNO(FamilyInstance familyInstance) => familyInstance.GetVoltage();
+
+        public static int? CDPJDCCKFGIJHDALJJKIPAJPMEDPLCFKBIOM(FamilyInstance familyInstance) => familyInstance.GetNumberOfPoles();
+
+        public static void HEOGJBJBKDKLEMDJGGEDFPCLEAMBAABOMKFO(FamilyInstance familyInstance, string name, NewTransaction newTransaction) => familyInstance.SetElectricalSystemName(name, newTransaction);
+    }
+}

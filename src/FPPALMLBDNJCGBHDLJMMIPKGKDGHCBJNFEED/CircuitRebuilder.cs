@@ -10,6 +10,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using CNGMHBAAHJBGOFCABBNLMHIGHMPLFPLAAHOI = ReloadFailureHandling.ReloadFailuresPreprocessor;
+using PIMNBFPDEAMMCBDIPACIJJPBAKAJKIKHJDIP = ProgressMonitoring.IProgressMonitor;
+using RevitObjectId = Melvemex.DaltavoCAD.Shared.Revit.BL.Platform.RevitObjectId;
 
 namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 {
@@ -254,8 +256,8 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 
             List<string> systemKeys = HLAJDBOKKCPIKAHHKCFGAKANALODJJGGAHLP.EKBLOMBPCEBODOMAAEOAILODCDNFNPPCDKBI(electricalSystem).ToList();
 
-            var firstPhaseTable = new KMDLFHJAAEMPADILNCFJDMJFBEOFNCILDMFA<EPhases, string>();
-            var secondPhaseTable = new KMDLFHJAAEMPADILNCFJDMJFBEOFNCILDMFA<EPhases, string>();
+            var firstPhaseTable = new DoubleKeyDictionary<EPhases, string>();
+            var secondPhaseTable = new DoubleKeyDictionary<EPhases, string>();
 
             var keyCounts = new Dictionary<string, int>();
 

@@ -37,6 +37,6 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         /// Returns one list and also fills a second list through the out parameter, which must be
         /// assigned on every path.
         /// </summary>
-        System.Collections.Generic.List<DAJNANDKEDANAPFLONFOBCIFDPMFIAAFHGPN> DetectMemberships(System.Collections.Generic.List<Autodesk.Revit.DB.FamilyInstance> familyInstances, out System.Collections.Generic.List<KEKOMIFGCGHKIAAJNJCJCIEIGDPNGBGLPGJC> detectedMemberships);
+        System.Collections.Generic.List<DAJNANDKEDANAPFLONFOBCIFDPMFIAAFHGPN> RecreateCircuits(System.Collections.Generic.List<Autodesk.Revit.DB.FamilyInstance> familyInstances, out System.Collections.Generic.List<KEKOMIFGCGHKIAAJNJCJCIEIGDPNGBGLPGJC> detectedMemberships);
     }
 }

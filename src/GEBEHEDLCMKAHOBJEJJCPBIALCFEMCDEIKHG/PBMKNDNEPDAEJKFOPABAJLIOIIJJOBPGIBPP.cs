@@ -12,5 +12,10 @@ namespace GEBEHEDLCMKAHOBJEJJCPBIALCFEMCDEIKHG
         public static Parameter ICEGOAOBHLKBCICOIGDBFKNEBJHMNHKLMHEL(Element element, MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG key) => element?.LookupParameter(key.Name);
 
         public static Parameter ICEGOAOBHLKBCICOIGDBFKNEBJHMNHKLMHEL(Element element, SharedParameterDefinition definition) => element?.get_Parameter(definition.Guid);
+
+        /// <summary>
+        /// The circuit's power factor; null without the parameter.
+        /// </summary>
+        public static double? MFDLFAKLNPJIPCBEIMEPLLJBILIAPDFFECBH(Autodesk.Revit.DB.Electrical.ElectricalSystem electricalSystem) => electricalSystem.get_Parameter(BuiltInParameter.RBS_ELEC_POWER_FACTOR)?.AsDouble();
     }
 }

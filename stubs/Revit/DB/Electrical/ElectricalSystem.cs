@@ -29,14 +29,14 @@ public class ElectricalSystem : MEPSystem
 
     public bool AddToCircuit(ElementSet components)
     {
-        Document.Changed(this, null);
+        Document.Changed(this, () => { foreach (Element e in components) Elements.Erase(e); });
         foreach (Element e in components) Elements.Insert(e);
         return true;
     }
 
     public void RemoveFromCircuit(ElementSet components)
     {
-        Document.Changed(this, null);
+        Document.Changed(this, () => { foreach (Element e in components) Elements.Insert(e); });
         foreach (Element e in components) Elements.Erase(e);
     }
 

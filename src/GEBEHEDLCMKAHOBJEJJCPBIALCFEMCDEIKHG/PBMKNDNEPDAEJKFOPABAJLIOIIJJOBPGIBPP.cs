@@ -5,7 +5,8 @@ using Parameters;
 namespace GEBEHEDLCMKAHOBJEJJCPBIALCFEMCDEIKHG
 {
     /// <summary>
-    /// Finds an element's parameter by key: a named key by its name, a shared one by its Guid.
+    /// Finds an element's parameter by key: a named key by its name, a shared one by its Guid, an
+    /// identification by what it identifies (built-in, shared, then name).
     /// </summary>
     public static class PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP
     {
@@ -17,5 +18,10 @@ namespace GEBEHEDLCMKAHOBJEJJCPBIALCFEMCDEIKHG
         /// The circuit's power factor; null without the parameter.
         /// </summary>
         public static double? MFDLFAKLNPJIPCBEIMEPLLJBILIAPDFFECBH(Autodesk.Revit.DB.Electrical.ElectricalSystem electricalSystem) => electricalSystem.get_Parameter(BuiltInParameter.RBS_ELEC_POWER_FACTOR)?.AsDouble();
+
+        public static Parameter ICEGOAOBHLKBCICOIGDBFKNEBJHMNHKLMHEL(Element element, Melvemex.MiriNor.Shared.Revit.BL.General.ParameterIdentification parameter) =>
+            parameter.IsBuiltIn ? element?.get_Parameter(parameter.BuiltInParameter)
+            : parameter.IsShared ? ICEGOAOBHLKBCICOIGDBFKNEBJHMNHKLMHEL(element, parameter.SharedParameter)
+            : element?.LookupParameter(parameter.Name);
     }
 }

@@ -16,6 +16,8 @@ public static class Guard
 
     public static void IsNotNull(object value, string explanation) => Assert.NotNull(value, explanation);
 
+    public static void CheckForNull(this object value, string explanation) => Assert.NotNull(value, explanation);
+
     public static void ArgumentNotNull(object value) => Assert.NotNull(value);
 
     public static void ArgumentNotNull(object value, string name) => Assert.NotNull(value, name);

@@ -5,7 +5,7 @@ namespace MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM
     /// <summary>
     /// Family instance helpers: where an instance stands (in millimetres), its host, turn and circuit.
     /// </summary>
-    public static class OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL
+    public static partial class OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL
     {
         public static XYZ PFEOKFBJEFHLKBGPKODEBGMFCJCIGLJNMCOD(FamilyInstance familyInstance) => IDDNLALAIODKEJPJLPJHOLJDNDDGGFNCKLMG.DLHKKMAAKLAOBPFHANJLAOIKAKIHABIEJCPD(((LocationPoint)familyInstance.Location).Point);
 

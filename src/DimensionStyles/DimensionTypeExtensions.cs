@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows;
 using Melvemex.MiriNor.Shared.Revit.BL.General;
 using Melvemex.MiriNor.EL.Revit.BL.Shared;
-using MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM;
 using Debug = Guard;
 
 namespace DimensionStyles

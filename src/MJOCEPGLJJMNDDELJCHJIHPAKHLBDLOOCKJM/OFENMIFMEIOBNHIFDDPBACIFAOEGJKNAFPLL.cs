@@ -3,7 +3,7 @@ using Autodesk.Revit.DB;
 namespace MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM
 {
     /// <summary>
-    /// Family instance helpers: where an instance stands (in millimetres), its host, turn and circuit.
+    /// Family instance helpers: where an instance stands (in millimetres), its host and turn.
     /// </summary>
     public static partial class OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL
     {
@@ -16,9 +16,6 @@ namespace MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM
 
         /// <summary>The instance's turn about the vertical, in radians, read from its hand orientation.</summary>
         public static double IJJLDHADKPHGFGGKDLFEGCBNEBFADNEOBGLA(FamilyInstance familyInstance) => System.Math.Atan2(familyInstance.HandOrientation.Y, familyInstance.HandOrientation.X);
-
-        /// <summary>The circuit the instance is on; null when it is on none.</summary>
-        public static Autodesk.Revit.DB.Electrical.ElectricalSystem HNBOENNNIOAAAEEMNMCABEEDPGIAFKEFNGMO(FamilyInstance familyInstance) => System.Linq.Enumerable.FirstOrDefault(familyInstance.MEPModel?.GetElectricalSystems() ?? new System.Collections.Generic.HashSet<Autodesk.Revit.DB.Electrical.ElectricalSystem>());
 
         public static ElementSet MEIPDFEIKPNALGALJAMCBKHNDJNCKBPJAPPK(FamilyInstance familyInstance)
         {

@@ -635,6 +635,11 @@ namespace ContentManagement
             return new Melvemex.Shared.General.Exceptions.EStabiException(1381368435, fileName, standardPath, customPath);
         }
 
+        /// <summary>
+        /// A symbol with no family defined is reported as its family not being found.
+        /// </summary>
+        public Melvemex.Shared.General.Exceptions.EStabiException CreateSymbolNotDefinedException(string symbolName) => CreateFamilyNotFoundException(symbolName);
+
         public Melvemex.Shared.General.Exceptions.EStabiException CreateFamilyLoadException(string fileName)
         {
             return new Melvemex.Shared.General.Exceptions.EStabiException(1381368433, fileName, EncodedStrings.Get(198788));

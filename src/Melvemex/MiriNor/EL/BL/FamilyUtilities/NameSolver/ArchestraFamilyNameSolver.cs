@@ -4,6 +4,8 @@ using Autodesk.Revit.DB;
 using Melvemex.Shared.General.Exceptions;
 using Melvemex.MiriNor.EL.Revit.BL.Shared;
 using Melvemex.Shared.StabiCAD.TransferLayer.SymbolSystem;
+using DefinitionCacheManager = Melvemex.Revit.Utilities.Cache.SessionCache;
+using FamilyFileProvider = ContentManagement.FamilyPathManager;
 
 namespace Melvemex.MiriNor.EL.BL.FamilyUtilities.NameSolver
 {
@@ -53,7 +55,7 @@ namespace Melvemex.MiriNor.EL.BL.FamilyUtilities.NameSolver
             // Find may return null for an unknown symbol; the null-conditional access below then
             // yields null instead of throwing.
             var lstFamilyDef = DefinitionCacheManager.Instance.SymbolDefinitionCache
-                                                     .Find(
+                                                     .GetByName(
                                                           symbolName);
 
             // Only FaceBased selects the face-based family; every other hosting type, including
@@ -75,7 +77,7 @@ namespace Melvemex.MiriNor.EL.BL.FamilyUtilities.NameSolver
         {
             // Null when the protection name is not in the cache or has no not-hosted family.
             return DefinitionCacheManager.Instance.ProtectionDefinitionCache
-                                         .Find(protectionName)?.NotHostedFamily;
+                                         .GetProtectionSymbol(protectionName)?.NotHostedFamily;
         }
 
         /// <summary>

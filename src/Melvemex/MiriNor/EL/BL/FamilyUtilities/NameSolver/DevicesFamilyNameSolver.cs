@@ -3,6 +3,7 @@ using System.Linq;
 using Autodesk.Revit.DB;
 using Melvemex.MiriNor.EL.Revit.BL.Shared;
 using Melvemex.MiriNor.EL.BL.SymbolUtilities;
+using CategoryUtilities = ElectricalPhaseColoring.ElectricalCategoryExtensions;
 
 namespace Melvemex.MiriNor.EL.BL.FamilyUtilities.NameSolver
 {

@@ -1,4 +1,5 @@
 using Melvemex.MiriNor.EL.Revit.BL.Shared;
+using FamilyFileProvider = ContentManagement.FamilyPathManager;
 
 namespace Melvemex.MiriNor.EL.BL.FamilyUtilities.NameSolver
 {

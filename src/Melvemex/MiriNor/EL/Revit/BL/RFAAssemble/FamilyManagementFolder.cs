@@ -3,6 +3,7 @@ namespace Melvemex.MiriNor.EL.Revit.BL.RFAAssemble
     using Autodesk.Revit.DB;
     using Melvemex.MiriNor.EL.Revit.BL.Shared;
     using System.Collections.Generic;
+    using FrameOrientation = Melvemex.SwitchRangeConfigurator.Shared.Enums.ElementOrientations;
 
     /// <summary>
     /// Lists the face-based frame family and its plan annotation symbol, named from the frame

@@ -2,6 +2,8 @@ using Autodesk.Revit.DB;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ConverterFormatHelper = ElectricalPhaseColoring.ElectricalCategoryExtensions;
+using DoubleScaleByParam = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.FAPHLAIKEEBFDNJCCICEHDHGHDODKPPOAPGF;
 
 namespace Melvemex.MiriNor.EL.Revit.BL.RFAAssemble
 {
@@ -60,7 +62,7 @@ namespace Melvemex.MiriNor.EL.Revit.BL.RFAAssemble
             {
                 return
                     [
-                    _originalCategory == BuiltInCategory.INVALID ? BuiltInCategory.OST_MultiCategoryTags : ConverterFormatHelper.ConvertCategoryUnsafeBetweenInvariantAndNonInvariant(_originalCategory)
+                    _originalCategory == BuiltInCategory.INVALID ? BuiltInCategory.OST_MultiCategoryTags : ConverterFormatHelper.GetTagCategory(_originalCategory)
                     ];
             }
         }

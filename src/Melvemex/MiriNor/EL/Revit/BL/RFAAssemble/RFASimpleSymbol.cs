@@ -3,6 +3,7 @@ namespace Melvemex.MiriNor.EL.Revit.BL.RFAAssemble
     using Melvemex.Shared.General;
     using Melvemex.MiriNor.EL.Revit.BL.Shared;
     using System.Collections.Generic;
+    using Autodesk.Revit.DB;
 
     /// <summary>
     /// Specific rfa and one family type loaded. E.g L_Mn_M10_Plan.rfa. Remember to deliver this above rfa. E.g L_Mn_M10.rfa

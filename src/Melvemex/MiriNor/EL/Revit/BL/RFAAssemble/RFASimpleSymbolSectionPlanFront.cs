@@ -3,6 +3,7 @@ namespace Melvemex.MiriNor.EL.Revit.BL.RFAAssemble
     using Melvemex.Shared.General;
     using Melvemex.MiriNor.EL.Revit.BL.Shared;
     using System.Collections.Generic;
+    using Autodesk.Revit.DB;
 
     /// <summary>
     /// Manage Symbol Rfa. E.g. multi_panel, fancoil, etc, where I need just the rfa section, plan and front side.

@@ -1,0 +1,41 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Melvemex.Shared.StabiCAD.TransferLayer.SymbolSystem;
+
+namespace Melvemex.MiriNor.EL.BL.SymbolUtilities
+{
+    /// <summary>
+    /// One mounting of a device, one instance per <see cref="EMountingType"/> value; a family
+    /// type named after the mounting stands for it.
+    /// </summary>
+    public class MountingType
+    {
+        private static List<MountingType> lstInstances;
+
+        public static List<MountingType> LstInstances => lstInstances ??= Enum.GetValues(typeof(EMountingType))
+                                                                             .Cast<EMountingType>()
+                                                                             .Where(item => item != EMountingType.Unknown)
+                                                                             .Select(item => new MountingType(item))
+                                                                             .ToList();
+
+        public EMountingType EMountingType { get; }
+
+        /// <summary>
+        /// The name of the family type of this mounting.
+        /// </summary>
+        public string AsTypeName => EMountingType.ToString();
+
+        private MountingType(EMountingType eMountingType)
+        {
+            EMountingType = eMountingType;
+        }
+
+        public static MountingType GetByEMountingType(EMountingType eMountingType) => LstInstances.FirstOrDefault(item => item.EMountingType == eMountingType);
+
+        /// <summary>
+        /// The mounting whose type name this is, compared without case; null for any other name.
+        /// </summary>
+        public static MountingType GetByTypeName(string typeName) => LstInstances.FirstOrDefault(item => string.Equals(item.AsTypeName, typeName, StringComparison.OrdinalIgnoreCase));
+    }
+}

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Autodesk.Revit.DB;
+using LHFDGLEENJNOKJGHLLPLFINGEKECOAGPNPEN = Melvemex.MiriNor.EL.Revit.BL.RFAAssemble.RFABasic;
 
 namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 {

@@ -8,6 +8,7 @@ public class Family : Element
 {
     public Category FamilyCategory { get => Category; set => Category = value; }
     public bool IsEditable { get; set; } = true;
+    public FamilyPlacementType FamilyPlacementType { get; set; }
     internal IList<FamilyParameter> InstanceParameters { get; set; } = new List<FamilyParameter>();
 
     public ISet<ElementId> GetFamilySymbolIds() =>

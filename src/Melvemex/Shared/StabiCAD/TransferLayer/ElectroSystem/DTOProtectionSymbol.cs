@@ -8,5 +8,7 @@ namespace Melvemex.Shared.StabiCAD.TransferLayer.ElectroSystem
     public class DTOProtectionSymbol : DTO
     {
         public string DrawingName { get; set; }
+
+        public string NotHostedFamily { get; set; }
     }
 }

@@ -1,0 +1,46 @@
+using System.Linq;
+using Autodesk.Revit.ApplicationServices;
+using Autodesk.Revit.DB;
+using FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED;
+using Melvemex.MiriNor.EL.Revit.BL.RFAAssemble;
+using Melvemex.MiriNor.EL.Revit.BL.Shared;
+using Melvemex.MiriNor.Shared.Revit.BL.FamilySystem;
+using Melvemex.MiriNor.Shared.Revit.BL.General;
+using Melvemex.Revit.Utilities.Cache;
+using Melvemex.Shared.StabiCAD.BusinessLayer.SymbolSystem;
+using Melvemex.Shared.StabiCAD.TransferLayer.SymbolSystem;
+using Xunit;
+
+namespace Tests.Mirinor
+{
+    public class FamilyTests
+    {
+        [Fact]
+        public void SymbolRfaListTakesTheDefinedFamilyWithItsGroundThenTheViewSymbols()
+        {
+            new BLELSymbolManager().UpdateOrInsert(new DTOELSymbol { Name = "SYM-Rfa", FaceBasedFamily = @"Electrical\SYM-Rfa_plan.rfa" });
+            SessionCache.Instance.SymbolDefinitionCache.Reset();
+
+            var names = new RFASimpleSymbol("SYM-Rfa", HostingTypes.FaceBased).LstFamilyNames;
+
+            Assert.Equal(new[] { @"Electrical\SYM-Rfa_Ground.rfa", @"AnnotationSymbol\SYM-Rfa_Front.rfa", @"AnnotationSymbol\SYM-Rfa_Section.rfa", @"AnnotationSymbol\SYM-Rfa_DetailMask.rfa" }, names);
+            Assert.Equal(@"AnnotationSymbol\SYM-Unknown_Plan_Ground.rfa", new RFASimpleSymbol("SYM-Unknown", HostingTypes.FaceBased).LstFamilyNames[0]);
+        }
+
+        [Fact]
+        public void EditedFamilyIsLoadedBackOnlyWhenTheGeneratorChangedIt()
+        {
+            var document = new Document(new Application());
+            var family = document.Add(new Family { Name = "Tag-Edit" });
+            document.Add(new FamilySymbol { Family = family, Name = "2.5" });
+
+            var unchanged = family.EditFamily(FamilyLoadOptions.CreateAlwaysOverwrite(), 0, 0, 0, (familyDocument, a, b, c) => familyDocument.FamilyManager.Types.Size);
+            var changed = family.EditFamily(FamilyLoadOptions.CreateAlwaysOverwrite(), 0, 0, 0, (familyDocument, a, b, c) => familyDocument.Do(NewTransaction.Yes, () => familyDocument.FamilyManager.NewType("3.5").Name));
+
+            Assert.Null(unchanged.Family);
+            Assert.Equal(1, unchanged.Result);
+            Assert.Same(family, changed.Family);
+            Assert.NotNull(family.GetFamilySymbolByName("3.5"));
+        }
+    }
+}

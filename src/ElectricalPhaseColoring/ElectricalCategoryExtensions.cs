@@ -85,7 +85,7 @@ public static class ElectricalCategoryExtensions {
 	/// Multi-category tags count as electrical tags here even though no device category maps to
 	/// them.
 	/// </summary>
-	public static bool IsElectricalTagCategory( this BuiltInCategory a ) => LstElectricalCategories.Any( item => item.GetTaggedCategory() == a ) || a == BuiltInCategory.OST_MultiCategoryTags;
+	public static bool IsElectricalTagCategory( this BuiltInCategory a ) => LstElectricalCategories.Any( item => item.GetTagCategory() == a ) || a == BuiltInCategory.OST_MultiCategoryTags;
 
 	/// <summary>
 	/// Scans every BuiltInCategory value and returns the first one whose tag category equals the

@@ -5,6 +5,10 @@ using Melvemex.MiriNor.Shared.Revit.BL.General;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using AllreadyRevitAddInConfiguration.FamilyHandling;
+using FFGLPJNJMBJHAHCCNIJDCEOMDPBMJMNJIEHJ = Melvemex.MiriNor.Shared.Revit.BL.General.FamilyManagerHelper;
+using GALDIDEMFFCHHLAAPLOHPIFCPNHPPOACDNIL = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.FamilyHelper;
+using PNEJIIJCJLPHBNPNEJGHOEGHPDNBPHJHAADJ = ElectricalPhaseColoring.ElectricalCategoryExtensions;
 
 namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 {
@@ -49,22 +53,22 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         /// <summary>
         /// wenn nicht vorhanden new
         /// </summary>
-        private List<TextHeightWithVisibilityParameterWithFamilySymbol> LstTextHeightWithVisibilityParameterWithFamilySymbols => lstTextHeightWithVisibilityParameterWithFamilySymbols
+        private List<TextHeightWithVisibilityParameterWithFamilySymbol> LstTextHeightWithVisibilityParameterWithFamilySymbols => (lstTextHeightWithVisibilityParameterWithFamilySymbols
             ?? (lstTextHeightWithVisibilityParameterWithFamilySymbols = new Tuple<List<TextHeightWithVisibilityParameterWithFamilySymbol>>(FamilySymbolArbitrary == null ?
             null :
-            LstTagFamilyTypeNameBuilders.Select(CreateTextHeightWithVisibilityParameterWithFamilySymbol).ToList() )).Item1;
+            LstTagFamilyTypeNameBuilders.Select(CreateTextHeightWithVisibilityParameterWithFamilySymbol).ToList() ))).Item1;
 
         /// <summary>
         /// A height is missing when its visibility parameter exists on the family but no type has
         /// the matching name. Heights without a parameter are never created.
         /// </summary>
-        private List<TextHeightWithVisibilityParameterWithFamilySymbol> LstMissingFamilySymbols => lstMissingFamilySymbols ?? (lstMissingFamilySymbols = new Tuple<List<TextHeightWithVisibilityParameterWithFamilySymbol>>(LstTextHeightWithVisibilityParameterWithFamilySymbols == null ?
-            null : LstTextHeightWithVisibilityParameterWithFamilySymbols.Where(item => item.VisibilityParameter != null && item.FamilySymbol == null).ToList())).Item1;
+        private List<TextHeightWithVisibilityParameterWithFamilySymbol> LstMissingFamilySymbols => (lstMissingFamilySymbols ?? (lstMissingFamilySymbols = new Tuple<List<TextHeightWithVisibilityParameterWithFamilySymbol>>(LstTextHeightWithVisibilityParameterWithFamilySymbols == null ?
+            null : LstTextHeightWithVisibilityParameterWithFamilySymbols.Where(item => item.VisibilityParameter != null && item.FamilySymbol == null).ToList()))).Item1;
 
         /// <summary>
         /// Only families whose category passes this check are processed.
         /// </summary>
-        bool IsApplicable => PNEJIIJCJLPHBNPNEJGHOEGHPDNBPHJHAADJ.JJEDJPOFJHLDNIPLKIOIONNOPBKIPIIFPGKB(family.FamilyCategory.GetBuiltInCategory());
+        bool IsApplicable => PNEJIIJCJLPHBNPNEJGHOEGHPDNBPHJHAADJ.IsElectricalTagCategory(family.FamilyCategory.GetBuiltInCategory());
 
         /// <summary>
         /// A null list, which means the family has no types, counts as not complete, so the family
@@ -85,7 +89,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             {
                 // The family is passed by ref because editing and reloading may replace it.
                 // Loading never overwrites existing parameter values.
-                succeeded = GALDIDEMFFCHHLAAPLOHPIFCPNHPPOACDNIL.AMHFMIFKNKGMOOGBPHGIBFJNDJJGKANFNBLI(ref family,
+                succeeded = GALDIDEMFFCHHLAAPLOHPIFCPNHPPOACDNIL.EditFamily(ref family,
                                                                                                      FamilyLoadOptions.CreateNeverOverwrite(),
                                                                                                      CreateMissingFamilyTypes);
             }
@@ -120,7 +124,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         /// FamilyManager of the family document.
         /// </summary>
         List<FAPHLAIKEEBFDNJCCICEHDHGHDODKPPOAPGF> GetMissingTagFamilyTypeNameBuilders(Document document) => LstTagFamilyTypeNameBuilders.Where(item => document.FamilyManager.get_Parameter(item.VisibilityParameterName) != null).
-                                                                                                                                              Where(item => FFGLPJNJMBJHAHCCNIJDCEOMDPBMJMNJIEHJ.PEDHDBEKIMDLMHBABJHNGICKDOLECDHBIBBL(document.FamilyManager, item.TagFamilyTypeName) == null).
+                                                                                                                                              Where(item => FFGLPJNJMBJHAHCCNIJDCEOMDPBMJMNJIEHJ.GetFamilyType(document.FamilyManager, item.TagFamilyTypeName) == null).
                                                                                                                                               ToList();
 
         void SetVisibilityParameters(Document document, double value)

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using Autodesk.Revit.ApplicationServices;
 using Autodesk.Revit.DB;
@@ -41,6 +42,25 @@ namespace Tests.Mirinor
             Assert.Equal(1, unchanged.Result);
             Assert.Same(family, changed.Family);
             Assert.NotNull(family.GetFamilySymbolByName("3.5"));
+        }
+
+        [Fact]
+        public void TagFamilyGetsATypeForEachTextHeightItHasAVisibilitySwitchFor()
+        {
+            var document = new Document(new Application());
+            var family = document.Add(new Family { Name = "Tag-Heights", FamilyCategory = new Category(BuiltInCategory.OST_LightingFixtureTags) });
+            var symbol = document.Add(new FamilySymbol { Family = family, Name = "Standard" });
+            foreach (var height in new[] { 1.2, 2.5 })
+            {
+                symbol.AddParameter(new ExternalDefinition(new FAPHLAIKEEBFDNJCCICEHDHGHDODKPPOAPGF(height).VisibilityParameterName, Guid.NewGuid(), ParameterType.YesNo), StorageType.Integer, 0);
+            }
+
+            Assert.True(new BIFKDOOEDOBEKKGNMEJAKFBBILGMIJOHGKAN(family).PGHDMIENJJDJMFBCDIAHMLPONCLAIAGNEOIP());
+
+            var typeNames = FamilyExtensions.GetFamilySymbols(family).Select(item => item.Name).ToList();
+            Assert.Contains(new FAPHLAIKEEBFDNJCCICEHDHGHDODKPPOAPGF(1.2).TagFamilyTypeName, typeNames);
+            Assert.Contains(new FAPHLAIKEEBFDNJCCICEHDHGHDODKPPOAPGF(2.5).TagFamilyTypeName, typeNames);
+            Assert.DoesNotContain(new FAPHLAIKEEBFDNJCCICEHDHGHDODKPPOAPGF(3.5).TagFamilyTypeName, typeNames);
         }
     }
 }

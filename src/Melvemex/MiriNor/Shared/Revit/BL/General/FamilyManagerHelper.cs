@@ -21,6 +21,14 @@ namespace Melvemex.MiriNor.Shared.Revit.BL.General
                 .FirstOrDefault(item => item != null);
         }
 
+        /// <summary>
+        /// The family document's type of this name; null when it has none.
+        /// </summary>
+        public static FamilyType GetFamilyType(FamilyManager familyManager, string typeName)
+        {
+            return familyManager.Types.Cast<FamilyType>().FirstOrDefault(item => item.Name == typeName);
+        }
+
         private static FamilyParameter GetVisibilityParameter(FamilyManager familyManager, FamilyInstance familyInstance)
         {
             var visible = familyInstance.get_Parameter(BuiltInParameter.IS_VISIBLE_PARAM);

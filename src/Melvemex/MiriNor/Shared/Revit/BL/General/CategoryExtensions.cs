@@ -14,10 +14,5 @@ namespace Melvemex.MiriNor.Shared.Revit.BL.General
         {
             return (BuiltInCategory)category.Id.IntegerValue;
         }
-
-        public static bool Is(this Category category, BuiltInCategory builtInCategory)
-        {
-            return category.GetBuiltInCategory() == builtInCategory;
-        }
     }
 }

@@ -9,6 +9,6 @@ namespace Melvemex.MiriNor.Shared.Revit.BL.General
     {
         public static bool NearlyEquals(this double value, double other) => Math.Abs(value - other) < 1e-9;
 
-        public static bool NearlyEqualsTolerance(this double value, double other, double tolerance) => Math.Abs(value - other) < tolerance;
+        public static bool NearlyEqualsTolerance(this double value, double other, double tolerance) => Math.Abs(value - other) <= tolerance;
     }
 }

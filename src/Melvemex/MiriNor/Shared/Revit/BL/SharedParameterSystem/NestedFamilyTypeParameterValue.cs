@@ -1,7 +1,7 @@
 namespace Melvemex.MiriNor.Shared.Revit.BL.SharedParameterSystem
 {
     /// <summary>
-    /// The integer the Nested_Family_Type parameter holds; None when it is not set.
+    /// The value of a family type's nested family type parameter; None when it has none.
     /// </summary>
     public enum NestedFamilyTypeParameterValue
     {

@@ -14,6 +14,11 @@ namespace GEBEHEDLCMKAHOBJEJJCPBIALCFEMCDEIKHG
 
         public static Parameter ICEGOAOBHLKBCICOIGDBFKNEBJHMNHKLMHEL(Element element, SharedParameterDefinition definition) => element?.get_Parameter(definition.Guid);
 
+        /// <summary>
+        /// The circuit's power factor; null without the parameter.
+        /// </summary>
+        public static double? MFDLFAKLNPJIPCBEIMEPLLJBILIAPDFFECBH(Autodesk.Revit.DB.Electrical.ElectricalSystem electricalSystem) => electricalSystem.get_Parameter(BuiltInParameter.RBS_ELEC_POWER_FACTOR)?.AsDouble();
+
         public static Parameter ICEGOAOBHLKBCICOIGDBFKNEBJHMNHKLMHEL(Element element, Melvemex.MiriNor.Shared.Revit.BL.General.ParameterIdentification parameter) =>
             parameter.IsBuiltIn ? element?.get_Parameter(parameter.BuiltInParameter)
             : parameter.IsShared ? ICEGOAOBHLKBCICOIGDBFKNEBJHMNHKLMHEL(element, parameter.SharedParameter)

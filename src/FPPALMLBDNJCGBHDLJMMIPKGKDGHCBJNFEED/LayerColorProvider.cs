@@ -66,7 +66,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 
         private int ResolveColorIndex(int colorIndex)
         {
-            return 256;
+            return colorIndex == 256 && LayerColor != -1 ? LayerColor : colorIndex;
         }
 
         public DRAVEVIO.SrcDotNet.CAD.AcadColor GetColorEntry(int colorIndex)

@@ -120,7 +120,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 			bool result = false;
 			if (IsShared)
 			{
-				result = NBPCJNKDOHGAOMCFOGIPABANFALBKAFAPNHM.EOBEGEELHHHEIEPLGCOIAJMHGOOCDKHPHDGE(parameter).Equals(Guid);
+				result = RevitExtensions.ParameterExtensions.GetSharedGuid(parameter).Equals(Guid);
 			}
 			else
 			{
@@ -149,7 +149,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 			bool result = false;
 			if (IsShared)
 			{
-				result = NNMLDLKGBJGHLKMPPOCHGPDEJJGJDPDBHAPH.EOBEGEELHHHEIEPLGCOIAJMHGOOCDKHPHDGE(parameter).Equals(Guid);
+				result = RevitExtensions.FamilyParameterExtensions.GetSharedGuid(parameter).Equals(Guid);
 			}
 			else
 			{

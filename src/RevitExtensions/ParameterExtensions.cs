@@ -1,6 +1,7 @@
 using Autodesk.Revit.DB;
 using Melvemex.MiriNor.Shared.Revit.BL.General;
 using System;
+using IdDefinition = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.ParameterDefinitionInfo;
 
 namespace RevitExtensions
 {

@@ -9,6 +9,9 @@ namespace Melvemex.MiriNor.Shared.Revit.BL.General
         /// </summary>
         public static int AsInt(this Color color) => color.Red | color.Green << 8 | color.Blue << 16;
 
+        /// <summary>
+        /// The Revit colour of a System.Drawing colour; alpha is dropped.
+        /// </summary>
         public static Color FromSystemColor(System.Drawing.Color color) => new Color(color.R, color.G, color.B);
     }
 }

@@ -11,9 +11,9 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
     using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models;
 
     /// <summary>
-    /// The mapper's piece that places the range's parts into its frame, gang by gang, and copies a
-    /// matching range's settings onto this one. The obfuscated pieces name the mapper's fields
-    /// under the names below.
+    /// The mapper's piece that joins its other pieces: the obfuscated pieces name the mapper's
+    /// fields under the names below, the part generation (GenerateCover, ...) places the range's
+    /// parts, and a matching range's settings are copied onto this one.
     /// </summary>
     public partial class SwitchRangeToRevitModelMapper
     {
@@ -37,15 +37,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.FrameFamilyInstance.SetFrameGangWidthThickness(BayWidth);
         }
 
-        private void PlaceCoverSubFamilies()
-        {
-            foreach (FunctionGroupProperties gang in trajectory.FunctionGroupProperties.Where(item => item.CoverProperties != null && !item.CoverProperties.SkipPlaceInstance))
-            {
-                CoverProperties cover = gang.CoverProperties;
-                FamilyInstance instance = BHAKNOOPCEBFELFOBOEBECPOGNGJGFDBIFJK(revitComponentManager.GetFamilySymbol(cover.FamilyName, cover.FamilySymbolName), gang.GangNumber, cover);
-                RevitSwitchRangeSubComponents.CoverFamilyInstances.Add(new FJNGAAAHJHDJLININAEOLHMKENAFEFAMFJPO(instance, revitFamilyInstanceHelper, RevitSwitchRangeSubComponents.FrameFamilyInstance, cover.ElementSize, cover.CoverClass, 1.0));
-            }
-        }
+        private void PlaceCoverSubFamilies() => GenerateCover();
 
         /// <summary>
         /// The range's properties carry no end adapter, so there is none to place.
@@ -54,55 +46,58 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         {
         }
 
-        private void PlaceInsertSubFamilies()
-        {
-            foreach (FunctionGroupProperties gang in trajectory.FunctionGroupProperties.Where(item => item.InsertProperties != null && !item.InsertProperties.SkipPlaceInstance))
-            {
-                InsertProperties insert = gang.InsertProperties;
-                FamilyInstance instance = BMAGKNNNBMKJJLPJMCKMBPNCLFEGFGEHNBKP(revitComponentManager.GetFamilySymbol(insert.FamilyName, insert.FamilySymbolName), gang.GangNumber, insert);
-                RevitSwitchRangeSubComponents.InsertFamilyInstances.Add(new KFLKCHOBBLFLGNIBLOOPNIPBALHKLKAIMOGC(instance, revitFamilyInstanceHelper, RevitSwitchRangeSubComponents.FrameFamilyInstance, insert.ElementSize, 1.0));
-            }
-        }
+        private void PlaceInsertSubFamilies() => GenerateInsert();
+
+        private void PlaceJunctionBoxSubFamilies() => GenerateJunctionBox();
+
+        private void PlaceMountingPlateSubFamilies() => GenerateMountingPlate();
+
+        private void PlaceFloorProbeSubFamilies() => GenerateFloorProbe();
+
+        // The part generation's names for the services and helpers above.
+        private KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK.EHJAONBLLHEGEOOCANBFCAOAOKOGCAPHNNBN AIMHNJNBFMHHPLFCGPKOBGHDJOIPKMCACIHL => revitComponentManager.Feedback;
+
+        private FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.EFIIODLPNKMIPEHDOLHBINFPAOHOMAMFLDKL ABOAKFNKBLDLIKPDDPGBJOPEAJOLOCLFACJL => revitComponentManager.DownloadManager;
+
+        private APLABDKMHFPAAKNMMLPEABKDALOFGNPHENJK NIGKBEFGBGAMALKCBANIJEEDACAFCFFDPLOP => revitComponentManager.Converter;
+
+        private string OJKLIGNADBACMDEAEDNOPBKGMMFHBJDGGLIP => revitComponentManager.Localization;
+
+        /// <summary>The gang pitch, in millimetres, that distances along the frame are counted in.</summary>
+        private double IBHAFCKNJEKFEODEDNCEKHEBEKCEOGGKFAAD => BayWidth;
+
+        private DorriZo.Framework.FamilyHandling.BBL.PanelLayout HMIPMMGFNCDFDMNLBNMPDMPIBBLKAINDGFOE => new DorriZo.Framework.FamilyHandling.BBL.PanelLayout(MainSwitchRangeFamilyInstance, trajectory.FrameProperties.Orientation);
+
+        private bool IsNullOrInvalid(Family family) => EMIOOCNEDGNBENHONJPBIBDNLBJGONCALHGH(family);
+
+        private void AdjustInstance(FamilyInstance familyInstance) => NJAECJOOPHEFOPFJPBGIEEPIKKMFBCHIJHOO(familyInstance);
+
+        private FamilyInstance PlaceCoverInstance(FamilySymbol symbol, int level, CoverProperties properties) => BHAKNOOPCEBFELFOBOEBECPOGNGJGFDBIFJK(symbol, level, properties);
+
+        private FamilyInstance PlaceInsertInstance(FamilySymbol symbol, int level, InsertProperties properties) => BMAGKNNNBMKJJLPJMCKMBPNCLFEGFGEHNBKP(symbol, level, properties);
+
+        private FamilyInstance PlaceMountingPlateInstance(FamilySymbol symbol, int level, MountingPlateProperties properties) => AMNPDGNMBABGFNLHINKDLBILIEANICIKHDFC(symbol, level, properties);
+
+        private FamilyInstance PlaceFloorProbeInstance(FamilySymbol symbol, int level, FloorProbeProperties properties) => IBFBKGBHCLLCBHAIOCKMJHHFHGFDOLBKAGHK(symbol, level, properties);
+
+        private FamilyInstance PlaceInstanceAtPosition(FamilySymbol symbol, XYZ position) => ANCKLEPDDGCKHKOFIHGNEIAOEOJADEJGEPBO(symbol, position);
 
         /// <summary>
-        /// A junction box sits on its gang's face of the frame, at the face's centre.
+        /// Places a spout for each of the box's spouts that has an extrusion number, on the box's
+        /// face named after that number, at the face's centre in model coordinates.
         /// </summary>
-        private void PlaceJunctionBoxSubFamilies()
+        private List<SwitchExtrusion> GenerateSpoutElements(GeometryInstance geometryInstance, JunctionBoxProperties junctionBoxProperties)
         {
-            SwitchFrame frame = RevitSwitchRangeSubComponents.FrameFamilyInstance;
-            XYZ start = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.PFEOKFBJEFHLKBGPKODEBGMFCJCIGLJNMCOD(frame.FamilyInstance);
-            Transform transform = ANEAANFJNOIGLJGBBICANIDHLCLECOKOGMCD.HAOCJMDJFAHBMGJDPCHJHCCCFBBAEHJBGDHD(frame.FamilyInstance).Transform;
-            foreach (FunctionGroupProperties gang in trajectory.FunctionGroupProperties.Where(item => item.JunctionBoxProperties != null))
+            var spouts = new List<SwitchExtrusion>(junctionBoxProperties.Spouts.Count);
+            foreach (SpoutProperties spout in junctionBoxProperties.Spouts.Where(item => item.ExtrusionNumber != 0))
             {
-                JunctionBoxProperties box = gang.JunctionBoxProperties;
-                GangFace face = frame.FrameExtrusions.FirstOrDefault(item => item.GangNumber == gang.GangNumber);
-                if (face == null)
-                {
-                    throw new FHBIMKPIINIIABMLIGBBMMDGFBJPGJABFIFC.ODGLIELJCNPFIHEBAMNKKPCIMFDALDCCIOOA(1397883132);
-                }
-                FamilyInstance instance = OKGMDJDLJGCFKCNDNDDOGAHCOGKCGILBDAJO(revitComponentManager.GetFamilySymbol(box.FamilyName, box.FamilySymbolName), transform.OfPoint(face.InsertionPoint), face.Face);
-                RevitSwitchRangeSubComponents.JunctionBoxFamilyInstances.Add(new PCKAEKBEGEBDHLDGKBIHIJJEPBKDNFLCPAML(instance, revitFamilyInstanceHelper, start, box.ElementNumber, 1.0));
+                PlanarFace face = dataBO.GetFirstPlanarFace(revitDocument, geometryInstance, spout.ExtrusionNumber.ToString());
+                XYZ point = geometryInstance.Transform.OfPoint(dataBO.GetFaceCenter(face));
+                Family family = new CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ.FLCMGGOJNNJKOOEINOLBPIFDBNJKMJBHGLFF(revitDocument, spout, AIMHNJNBFMHHPLFCGPKOBGHDJOIPKMCACIHL, ABOAKFNKBLDLIKPDDPGBJOPEAJOLOCLFACJL, trajectory.Hosted, NIGKBEFGBGAMALKCBANIJEEDACAFCFFDPLOP).GetOrLoadFamily();
+                FamilySymbol symbol = new JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB.KKKFAIFCFODIHPKGGMEIFEDGFGPIFDLNEBIB(family, spout, NIGKBEFGBGAMALKCBANIJEEDACAFCFFDPLOP).BGKOHEMKJJPBKEDGHOHGCCKNLMGKOGJKFADO();
+                spouts.Add(new SwitchExtrusion(OKGMDJDLJGCFKCNDNDDOGAHCOGKCGILBDAJO(symbol, point, face), revitFamilyInstanceHelper) { ExtrusionNumber = spout.ExtrusionNumber });
             }
-        }
-
-        private void PlaceMountingPlateSubFamilies()
-        {
-            foreach (FunctionGroupProperties gang in trajectory.FunctionGroupProperties.Where(item => item.MountingPlateProperties != null && !item.MountingPlateProperties.SkipPlaceInstance))
-            {
-                MountingPlateProperties plate = gang.MountingPlateProperties;
-                FamilyInstance instance = AMNPDGNMBABGFNLHINKDLBILIEANICIKHDFC(revitComponentManager.GetFamilySymbol(plate.FamilyName, plate.FamilySymbolName), gang.GangNumber, plate);
-                RevitSwitchRangeSubComponents.MountingPlateFamilyInstances.Add(new SwitchMountingPlate(instance, revitFamilyInstanceHelper, RevitSwitchRangeSubComponents.FrameFamilyInstance));
-            }
-        }
-
-        private void PlaceFloorProbeSubFamilies()
-        {
-            foreach (FunctionGroupProperties gang in trajectory.FunctionGroupProperties.Where(item => item.FloorProbeProperties != null))
-            {
-                FloorProbeProperties probe = gang.FloorProbeProperties;
-                FamilyInstance instance = IBFBKGBHCLLCBHAIOCKMJHHFHGFDOLBKAGHK(revitComponentManager.GetFamilySymbol(probe.FamilyName, probe.FamilySymbolName), gang.GangNumber, probe);
-                RevitSwitchRangeSubComponents.FloorProbeFamilyInstances.Add(new GANKKBLDPKGOHBIOEBNIKGLHBAFDHAGIKBJK(instance, revitFamilyInstanceHelper, RevitSwitchRangeSubComponents.FrameFamilyInstance));
-            }
+            return spouts;
         }
 
         /// <summary>

@@ -7,7 +7,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
   /// <summary>
   /// Cover fitting. Like the insert it carries an element number, its cover class and a distance
   /// to the frame, computed once in the constructor; its position is read from the numbering
-  /// parameter.
+  /// parameter unless the caller gives it.
   /// </summary>
   public class FJNGAAAHJHDJLININAEOLHMKENAFEFAMFJPO : MDFIEGODNCBHPOOBCGEEIGMHPANNAEGBFEDP {
     private static readonly MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG AnnotationKey = new MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG(nameof(Annotation));
@@ -19,7 +19,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
     private readonly CoverClassType coverClass;
 
     public FJNGAAAHJHDJLININAEOLHMKENAFEFAMFJPO(FamilyInstance instance, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.DIOPHPHBGDCKANOOBPBFILLFPDGABJMOOBHD classifier,
-      SwitchFrame reference, double number, CoverClassType coverClass, double factor)
+      SwitchFrame reference, double number, CoverClassType coverClass, double factor, Positions? position = null)
       : base(instance, classifier) {
       PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
       if (reference == null) {
@@ -35,7 +35,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
       if (BGCHKBECMEEPHEMDHAEJHPOMHNEILDFMGOPA.MPOMFIICJBAOPGOMFLAHELJCCOLKFBJMBDGM.ADJLJBJLAOOGJDDLLCABFLPKGEGEJKGBBCEC(
             reference.FamilyInstance, instance)) {
         distance = BGCHKBECMEEPHEMDHAEJHPOMHNEILDFMGOPA.MPOMFIICJBAOPGOMFLAHELJCCOLKFBJMBDGM
-        .AOKLNFCKBPMKJCHPLKILMCOEBCNAPGINKPHH(reference, instance, (Positions) PositionCondition,
+        .AOKLNFCKBPMKJCHPLKILMCOEBCNAPGINKPHH(reference, instance, position ?? (Positions) PositionCondition,
           new System.Windows.Media.Color {
             G = 79, B = 79, R = 79
           }, symbol.JPKDDLGFMLOFNOJGBPOLBCOPAIPOEDHIBEEK(), symbol.DPFPCAAGKGECLKLBCJPCOIIMHIHEFCCFPCHA());

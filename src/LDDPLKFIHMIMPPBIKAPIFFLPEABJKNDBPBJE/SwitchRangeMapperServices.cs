@@ -5,11 +5,19 @@ namespace LDDPLKFIHMIMPPBIKAPIFFLPEABJKNDBPBJE
     using HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE;
 
     /// <summary>
-    /// Gives the type a configured part is placed with.
+    /// What the part loaders and type updaters need to bring a configured part's family and type
+    /// into the project: the feedback shown while loading, the catalogue downloads, the design
+    /// add-in's conversion and the localization whose nested families a cover keeps.
     /// </summary>
     public interface IRevitComponentManager
     {
-        FamilySymbol GetFamilySymbol(string familyName, string familySymbolName);
+        KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK.EHJAONBLLHEGEOOCANBFCAOAOKOGCAPHNNBN Feedback { get; }
+
+        FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.EFIIODLPNKMIPEHDOLHBINFPAOHOMAMFLDKL DownloadManager { get; }
+
+        APLABDKMHFPAAKNMMLPEABKDALOFGNPHENJK Converter { get; }
+
+        string Localization { get; }
     }
 
     public interface ISwitchRangeTrajectoryMapper
@@ -40,5 +48,11 @@ namespace LDDPLKFIHMIMPPBIKAPIFFLPEABJKNDBPBJE
     public interface IDataBO : FDNFFCJKPLLJKJANKDJEPDMINLENEMGBADJB
     {
         GeometryInstance HAOCJMDJFAHBMGJDPCHJHCCCFBBAEHJBGDHD(FamilyInstance familyInstance);
+
+        GeometryInstance GetGeometryInstance(FamilyInstance familyInstance);
+
+        PlanarFace GetFirstPlanarFace(Document document, GeometryInstance geometryInstance, string subTypeName);
+
+        XYZ GetFaceCenter(Face face);
     }
 }

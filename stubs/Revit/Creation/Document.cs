@@ -49,6 +49,8 @@ public class Document : ItemFactoryBase
         }
         if (host != null) { instance.Host = host; instance.LevelId = host is Level ? host.Id : host.LevelId; }
         if (view != null) { instance.OwnerViewId = view.Id; instance.LevelId = view.GenLevel?.Id ?? ElementId.InvalidElementId; }
+        // An instance's geometry is its type's, placed where the instance stands.
+        instance.Geometry = new GeometryElement(new[] { new GeometryInstance(symbol.Geometry ?? new GeometryElement(new GeometryObject[0]), instance.GetTransform()) });
         var twin = Owner.Elements.OfType<FamilyInstance>().FirstOrDefault(i => i.Symbol == symbol && (i.Location as LocationPoint)?.Point.IsAlmostEqualTo(location) == true);
         Owner.Add(instance);
         if (twin != null)

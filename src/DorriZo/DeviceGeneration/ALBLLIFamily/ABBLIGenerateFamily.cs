@@ -9,10 +9,30 @@ using Autodesk.Revit.DB;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models;
 using Melvemex.SwitchRangeConfigurator.Shared.Enums;
 using CoverProperties = Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.CoverProperties;
+using CoverFamilyManager = CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ.CoverAssembly;
+using FloorProbeFamilyManager = CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ.FBBCBGBBKKAIGLJONEJIMFOFPLFDLIIKDFOP;
+using InsertFamilyManager = CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ.FPPMMIEPAFBACCKIMDNLKFKOMKOICMCMJBIF;
+using JunctionBoxFamilyManager = CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ.BMGMDIEIPLDHLBHIBEDHKHOGEADGACPBHEDB;
+using MountingPlateFamilyManager = CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ.JFPPKMJAPKFDMOFLPCJBLDPBBLPAGFOFPNGI;
+using CoverFamilySymbol = JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB.CDFOKKPHJDHIPDINFHMCLOLHIPMKMBKHKDAD;
+using FloorProbeFamilySymbol = JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB.FloorProbeTypeUpdater;
+using InsertFamilySymbol = JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB.InsertTypeUpdater;
+using JunctionBoxFamilySymbol = JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB.KICLHAPGHJGOPCIGCDAAHCOJACOOHJEEHLOB;
+using MountingPlateFamilySymbol = JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB.MountingPlateTypeUpdater;
+using CoverFamilyInstance = EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.FJNGAAAHJHDJLININAEOLHMKENAFEFAMFJPO;
+using FloorProbeFamilyInstance = EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.GANKKBLDPKGOHBIOEBNIKGLHBAFDHAGIKBJK;
+using InsertFamilyInstance = EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.KFLKCHOBBLFLGNIBLOOPNIPBALHKLKAIMOGC;
+using JunctionBoxFamilyInstance = EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.PCKAEKBEGEBDHLDGKBIHIJJEPBKDNFLCPAML;
+using MountingPlateFamilyInstance = EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchMountingPlate;
+using SpoutFamilyInstance = EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchExtrusion;
 
-namespace DorriZo.DeviceGeneration.ALBLLIFamily
+namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 {
-    public partial class ABBLIGenerateFamily
+    /// <summary>
+    /// The switch range mapper's piece that generates the range's parts, gang by gang: each part's
+    /// family loaded, its type made, the instance placed in the frame and wrapped.
+    /// </summary>
+    public partial class SwitchRangeToRevitModelMapper
     {
         /// <summary>
         /// Places a cover for each function group in each gang, walked in gang order. Every group

@@ -54,14 +54,16 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 
         private void PlaceFloorProbeSubFamilies() => GenerateFloorProbe();
 
-        // The part generation's names for the services and helpers above.
-        private KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK.EHJAONBLLHEGEOOCANBFCAOAOKOGCAPHNNBN AIMHNJNBFMHHPLFCGPKOBGHDJOIPKMCACIHL => revitComponentManager.Feedback;
+        // The part generation's names for the services and helpers above: the part loaders take
+        // the component manager as their feedback, the trajectory mapper as their downloads, the
+        // gap manager as their conversion and the mapper's text as the localization.
+        private KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK.EHJAONBLLHEGEOOCANBFCAOAOKOGCAPHNNBN AIMHNJNBFMHHPLFCGPKOBGHDJOIPKMCACIHL => revitComponentManager;
 
-        private FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.EFIIODLPNKMIPEHDOLHBINFPAOHOMAMFLDKL ABOAKFNKBLDLIKPDDPGBJOPEAJOLOCLFACJL => revitComponentManager.DownloadManager;
+        private FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.EFIIODLPNKMIPEHDOLHBINFPAOHOMAMFLDKL ABOAKFNKBLDLIKPDDPGBJOPEAJOLOCLFACJL => trajectoryMapper;
 
-        private APLABDKMHFPAAKNMMLPEABKDALOFGNPHENJK NIGKBEFGBGAMALKCBANIJEEDACAFCFFDPLOP => revitComponentManager.Converter;
+        private APLABDKMHFPAAKNMMLPEABKDALOFGNPHENJK NIGKBEFGBGAMALKCBANIJEEDACAFCFFDPLOP => gapManager;
 
-        private string OJKLIGNADBACMDEAEDNOPBKGMMFHBJDGGLIP => revitComponentManager.Localization;
+        private string OJKLIGNADBACMDEAEDNOPBKGMMFHBJDGGLIP => exceptionMessage;
 
         /// <summary>The gang pitch, in millimetres, that distances along the frame are counted in.</summary>
         private double IBHAFCKNJEKFEODEDNCEKHEBEKCEOGGKFAAD => BayWidth;

@@ -5,22 +5,16 @@ namespace LDDPLKFIHMIMPPBIKAPIFFLPEABJKNDBPBJE
     using HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE;
 
     /// <summary>
-    /// What the part loaders and type updaters need to bring a configured part's family and type
-    /// into the project: the feedback shown while loading, the catalogue downloads, the design
-    /// add-in's conversion and the localization whose nested families a cover keeps.
+    /// The feedback shown while the parts' families load (the part loaders' EHJAON…).
     /// </summary>
-    public interface IRevitComponentManager
+    public interface IRevitComponentManager : KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK.EHJAONBLLHEGEOOCANBFCAOAOKOGCAPHNNBN
     {
-        KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK.EHJAONBLLHEGEOOCANBFCAOAOKOGCAPHNNBN Feedback { get; }
-
-        FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.EFIIODLPNKMIPEHDOLHBINFPAOHOMAMFLDKL DownloadManager { get; }
-
-        APLABDKMHFPAAKNMMLPEABKDALOFGNPHENJK Converter { get; }
-
-        string Localization { get; }
     }
 
-    public interface ISwitchRangeTrajectoryMapper
+    /// <summary>
+    /// The catalogue downloads of the parts' family files (the part loaders' EFIIOD…).
+    /// </summary>
+    public interface ISwitchRangeTrajectoryMapper : FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.EFIIODLPNKMIPEHDOLHBINFPAOHOMAMFLDKL
     {
     }
 
@@ -38,7 +32,10 @@ namespace LDDPLKFIHMIMPPBIKAPIFFLPEABJKNDBPBJE
         double? GetFloorThickness(FamilyInstance familyInstance);
     }
 
-    public interface IGapManager
+    /// <summary>
+    /// The design add-in's conversion of loaded part types (APLABD…).
+    /// </summary>
+    public interface IGapManager : APLABDKMHFPAAKNMMLPEABKDALOFGNPHENJK
     {
     }
 

@@ -17,13 +17,8 @@ namespace Tests.Place
     public class MapperTests
     {
         /// <summary>The parts' families are in the project already; nothing is downloaded or converted.</summary>
-        private class Components : IRevitComponentManager, ISwitchRangeTrajectoryMapper, IGapManager, IRevitSwitchRangeHelper
+        private class Components : PartLoaderTests.Downloads, IRevitComponentManager, ISwitchRangeTrajectoryMapper, IGapManager, IRevitSwitchRangeHelper
         {
-            private readonly PartLoaderTests.Downloads downloads = new PartLoaderTests.Downloads();
-            public KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK.EHJAONBLLHEGEOOCANBFCAOAOKOGCAPHNNBN Feedback => downloads;
-            public FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.EFIIODLPNKMIPEHDOLHBINFPAOHOMAMFLDKL DownloadManager => downloads;
-            public APLABDKMHFPAAKNMMLPEABKDALOFGNPHENJK Converter => downloads;
-            public string Localization => "de-DE";
             public double? GetFloorThickness(FamilyInstance familyInstance) => null;
         }
 

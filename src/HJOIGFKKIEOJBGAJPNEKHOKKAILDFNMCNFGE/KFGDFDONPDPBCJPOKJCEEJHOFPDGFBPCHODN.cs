@@ -233,8 +233,8 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
             levelInstance = LoadFromRelatedInstances(familyInstance);
         else
             levelInstance = LoadFromStoredIds(familyInstance);
-        // If the version cannot be read for any reason, it falls back to a version built from the
-        // SwitchRange name instead of failing the load.
+        // If the version cannot be read for any reason, it falls back to version 0.0 instead of
+        // failing the load.
         try
         {
             levelInstance.Version = RotationSymbolComponentCreator.EAGKHDGNPKMIHIEALPJDNLBECNGNHBEIMMIA(familyInstance);

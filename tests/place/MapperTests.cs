@@ -54,6 +54,13 @@ namespace Tests.Place
             Assert.Equal(FinalizerResult.Succeeded, result);
             Assert.Equal(new[] { 10.0, System.Math.Round(10 + 71 / 304.8, 6) }, boxes.Select(b => System.Math.Round(((LocationPoint)b.Location).Point.X, 6)));
             Assert.Equal(boxes.Select(b => b.UniqueId), links.ANKJBIFAGAHECOJIBOLGCMLPPOALPKIGKLGD(frame));
+
+            // The placed range reads back as a configuration with a junction box in each gang.
+            frame.Symbol.AddParameter(new ExternalDefinition(PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.BMCCNIAAHHIHJPLCONCJAHADJNDFKNOHOBPH.Name, PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.BMCCNIAAHHIHJPLCONCJAHADJNDFKNOHOBPH.Guid), StorageType.Integer, 2);
+            frame.AddParameter(new InternalDefinition("Elevation from Level", (BuiltInParameter)(-1001364)), StorageType.Double, 0.0);
+            var converter = new KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(links, new RangeBoxElementCollector(), new RangeBoxGeometry());
+            SwitchRangeGroupProperties readBack = converter.JNPIBKOOMNHKDJDFNHCIDGNAKJNKMCJDNCON(converter.INLAJGPOBCOOLFMPIKEOBGBBDHBPJENDAAEJ(frame));
+            Assert.Equal(new[] { 0, 1 }, readBack.FunctionGroupProperties.Where(gang => gang.JunctionBoxProperties?.FamilyName == "Box").Select(gang => gang.GangNumber).Distinct());
         }
     }
 }

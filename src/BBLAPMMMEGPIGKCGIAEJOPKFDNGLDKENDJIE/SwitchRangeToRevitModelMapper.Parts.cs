@@ -103,15 +103,19 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         }
 
         /// <summary>
-        /// The placed parts follow the range's mounting height, the main instance with them, and
-        /// the range writes its parts' link records.
+        /// The main instance, its placed parts and the given junction boxes go together to the
+        /// range's mounting height above the level, and the range writes its parts' link records.
         /// </summary>
         private void MoveSubComponentsAndOtherElementsToPosition(List<FamilyInstance> junctionBoxes)
         {
             if (trajectory.MountingHeight != null)
             {
-                double currentHeight = DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.KHBLKJLAJAECLKJOFPMFEFMAGJKBDGDPDFIB.DAAEIFPKBGGAILFNLOBKCAGMMJLNNHJFEAKL(((LocationPoint)MainSwitchRangeFamilyInstance.Location).Point.Z - (MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.JMOKMFDMKJJEMDKPNBEFAEEDHPCDEGNEKCAE(MainSwitchRangeFamilyInstance)?.Elevation ?? 0));
-                GFJAIPNEJMENNGLIIHJBNDMDLJKMAGKBLJOA(junctionBoxes, trajectory.MountingHeight.Value, currentHeight);
+                List<FamilyInstance> parts = RevitSwitchRangeSubComponents.CoverFamilyInstances.Cast<MDFIEGODNCBHPOOBCGEEIGMHPANNAEGBFEDP>()
+                    .Concat(RevitSwitchRangeSubComponents.InsertFamilyInstances)
+                    .Concat(RevitSwitchRangeSubComponents.MountingPlateFamilyInstances)
+                    .Concat(RevitSwitchRangeSubComponents.FloorProbeFamilyInstances)
+                    .Where(item => item != null).Select(item => item.FamilyInstance).Concat(junctionBoxes).ToList();
+                GFJAIPNEJMENNGLIIHJBNDMDLJKMAGKBLJOA(parts, trajectory.MountingHeight.Value, new JDPMOHAPDLJLBCMAAENCJMHPKDIEINIDMLEF(revitDocument).CELHLFBJPHOGLMMKDPBILDOGIFMCJCCDNGLM(MainSwitchRangeFamilyInstance));
             }
             GDEFKHAFFGIKBHKNJLAEHDJMMFICCBCNCIHP.Write(RevitSwitchRangeSubComponents);
         }

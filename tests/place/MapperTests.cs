@@ -36,7 +36,7 @@ namespace Tests.Place
         }
 
         [Fact]
-        public void MapperPlacesEachGangsJunctionBoxAlongTheFrameAndLinksThemToIt()
+        public void MapperPlacesEachGangsJunctionBoxAlongTheFrameAtTheMountingHeightAndLinksThemToIt()
         {
             var document = new Document(new Autodesk.Revit.ApplicationServices.Application());
             var level = document.Add(new Level { Name = "Level 0", Elevation = 0 });
@@ -44,7 +44,7 @@ namespace Tests.Place
             AddSymbol(document, "Box").AddParameter(new ExternalDefinition(PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.NFBIGBKBFIJOJJDEIFMPCBIOFAGOLGGIEDML.Name, PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.NFBIGBKBFIJOJJDEIFMPCBIOFAGOLGGIEDML.Guid), StorageType.Double, 0.2);
             var dtoFrame = new DTOFrame { ArticleNumber = "FR-2", FamilyName = "Frame", Manufacturer = new DTOManufacturer { Name = "M" }, ElementNumber = 2, Orientation = ElementOrientations.Horizontal, GangWidth = 71 };
             var gangs = Enumerable.Range(0, 2).Select(gang => new FunctionGroupProperties(null, null, new JunctionBoxProperties(new DTOJunctionBox { ArticleNumber = "JB", ElementNumber = 1 }, "Box", false), null, null) { GangNumber = gang }).ToList();
-            var properties = new SwitchRangeGroupProperties(new FrameProperties(dtoFrame, "Aurora", "Classic", "White", false), gangs, 1050, false) { MountingHeight = null };
+            var properties = new SwitchRangeGroupProperties(new FrameProperties(dtoFrame, "Aurora", "Classic", "White", false), gangs, 1050, false);
             var links = new MGICCAMAACJGCAIEKAMFAOOLPBGCAOGLDMHN(new ExtendedDataStorage());
             var components = new Components();
 
@@ -53,6 +53,7 @@ namespace Tests.Place
             var boxes = new FilteredElementCollector(document).OfClass(typeof(FamilyInstance)).Cast<FamilyInstance>().Where(i => i.Symbol.Family.Name == "Box").ToList();
             Assert.Equal(FinalizerResult.Succeeded, result);
             Assert.Equal(new[] { 10.0, System.Math.Round(10 + 71 / 304.8, 6) }, boxes.Select(b => System.Math.Round(((LocationPoint)b.Location).Point.X, 6)));
+            Assert.All(boxes.Append(frame), i => Assert.Equal(1050 / 304.8, ((LocationPoint)i.Location).Point.Z, 6));
             Assert.Equal(boxes.Select(b => b.UniqueId), links.ANKJBIFAGAHECOJIBOLGCMLPPOALPKIGKLGD(frame));
 
             // The placed range reads back as a configuration with a junction box in each gang.

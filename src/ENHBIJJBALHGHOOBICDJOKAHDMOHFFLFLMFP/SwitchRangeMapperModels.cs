@@ -35,21 +35,18 @@ namespace ENHBIJJBALHGHOOBICDJOKAHDMOHFFLFLMFP
     /// </summary>
     public class RelativeCoordinateData
     {
+        private readonly GeMatrixT3d transform;
+        private readonly ElementOrientations orientation;
+        private readonly bool hosted;
+        private readonly IDataBO dataBO;
+
         public RelativeCoordinateData(GeMatrixT3d transform, ElementOrientations orientation, bool hosted, IDataBO dataBO)
         {
-            Transform = transform;
-            Orientation = orientation;
-            Hosted = hosted;
-            DataBO = dataBO;
+            this.transform = transform;
+            this.orientation = orientation;
+            this.hosted = hosted;
+            this.dataBO = dataBO;
         }
-
-        public GeMatrixT3d Transform { get; }
-
-        public ElementOrientations Orientation { get; }
-
-        public bool Hosted { get; }
-
-        public IDataBO DataBO { get; }
     }
 
     /// <summary>

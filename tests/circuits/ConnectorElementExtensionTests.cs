@@ -21,7 +21,7 @@ namespace Tests.Circuits
             {
                 transaction.Start();
                 connector = document.Add(new ConnectorElement());
-                connector.AddParameter(new InternalDefinition("Apparent Load 1", BuiltInParameter.RBS_ELEC_APPARENT_LOAD_PHASEA), StorageType.Double, 0.0);
+                connector.AddParameter(new InternalDefinition("Apparent Load 1", (BuiltInParameter)(-1140005)), StorageType.Double, 0.0);
                 transaction.Commit();
             }
 

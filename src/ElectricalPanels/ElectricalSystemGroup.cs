@@ -1,6 +1,2 @@
-/// <summary>
-/// A main electrical system of a panel; PanelLoadData only holds these.
-/// </summary>
-public class ElectricalSystemGroup
-{
-}
+// A main electrical system of a panel: the fact sheet of one of its circuits.
+global using ElectricalSystemGroup = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.SystemFactSheet;

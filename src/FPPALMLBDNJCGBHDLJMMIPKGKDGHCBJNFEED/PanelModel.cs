@@ -1,5 +1,4 @@
 using Autodesk.Revit.DB;
-using Melvemex.BL.General;
 using Melvemex.MiriNor.Shared.Revit.BL.General;
 using System;
 using System.Collections.Generic;

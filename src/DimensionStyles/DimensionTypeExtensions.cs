@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows;
 using Melvemex.MiriNor.Shared.Revit.BL.General;
 using Melvemex.MiriNor.EL.Revit.BL.Shared;
+using Debug = Guard;
 
 namespace DimensionStyles
 {
@@ -43,7 +44,7 @@ namespace DimensionStyles
 
         public static void SetSuffixType(this DimensionType dt,
             DimensionStringType type,
-            NewTransaction newTransaction = null)
+            NewTransaction? newTransaction = null)
         {
             // Only named, defined members other than Undefined may be written; Undefined is
             // reserved for "parameter absent" in GetSuffixType.
@@ -90,7 +91,7 @@ namespace DimensionStyles
         }
 
         public static void SetAboveId(this DimensionType dt, ElementId value, 
-            NewTransaction newTransaction = null)
+            NewTransaction? newTransaction = null)
         {
             var param = dt.GetAboveParameter();
 
@@ -131,7 +132,7 @@ namespace DimensionStyles
 
         public static void SetWitnessLineControl(this DimensionType dt,
             WitnessLineControlType type,
-            NewTransaction newTransaction = null)
+            NewTransaction? newTransaction = null)
         {
             // Undefined only signals a missing parameter on reads and must never be stored.
             Debug.True(Enum.IsDefined(typeof(WitnessLineControlType), type));
@@ -201,7 +202,7 @@ namespace DimensionStyles
 
         public static void SetAboveText(this DimensionType dt,
         string type,
-        NewTransaction newTransaction = null)
+        NewTransaction? newTransaction = null)
         {
             var param = dt.GetAboveTextParameter();
 
@@ -249,7 +250,7 @@ namespace DimensionStyles
 
         public static void SetBelowTextColor(this DimensionType dt,
         Autodesk.Revit.DB.Color value,
-        NewTransaction newTransaction = null)
+        NewTransaction? newTransaction = null)
         {
             var param = dt.GetBelowTextParameter();
 
@@ -290,7 +291,7 @@ namespace DimensionStyles
 
         public static void SetAboveTextGap(this DimensionType dt,
         double value,
-        NewTransaction newTransaction = null)
+        NewTransaction? newTransaction = null)
         {
             var param = dt.GetAboveTextGapParameter();
 
@@ -327,7 +328,7 @@ namespace DimensionStyles
 
         public static void SetRotateText(this DimensionType dt,
         bool value,
-        NewTransaction newTransaction = null)
+        NewTransaction? newTransaction = null)
         {
             var param = dt.GetRotateTextParameter();
 
@@ -362,7 +363,7 @@ namespace DimensionStyles
 
         public static void SetRotateAlignedText(this DimensionType dt,
         bool value,
-        NewTransaction newTransaction = null)
+        NewTransaction? newTransaction = null)
         {
             var param = dt.GetRotateAlignedTextParameter();
 
@@ -396,7 +397,7 @@ namespace DimensionStyles
 
         public static void SetTextBoxShape(this DimensionType dt,
         bool value,
-        NewTransaction newTransaction = null)
+        NewTransaction? newTransaction = null)
         {
             var param = dt.GetTextBoxShapeParameter();
 
@@ -431,7 +432,7 @@ namespace DimensionStyles
 
         public static void SetTextBackground(this DimensionType dt,
             TextBackground value,
-            NewTransaction newTransaction = null)
+            NewTransaction? newTransaction = null)
         {
 
             // Undefined is a read-only marker for a missing parameter and is rejected before
@@ -475,7 +476,7 @@ namespace DimensionStyles
 
         public static void SetBackgroundGap(this DimensionType dt,
             double value,
-            NewTransaction newTransaction = null)
+            NewTransaction? newTransaction = null)
         {
             var param = dt.GetBackgroundGapParameter();
 

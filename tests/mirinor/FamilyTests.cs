@@ -1,12 +1,16 @@
 using System;
+using System.IO;
 using System.Linq;
+using ContentManagement;
 using Autodesk.Revit.ApplicationServices;
 using Autodesk.Revit.DB;
 using FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED;
+using Melvemex.MiriNor.EL.BL.FamilyUtilities.NameSolver;
 using Melvemex.MiriNor.EL.Revit.BL.RFAAssemble;
 using Melvemex.MiriNor.EL.Revit.BL.Shared;
 using Melvemex.MiriNor.Shared.Revit.BL.FamilySystem;
 using Melvemex.MiriNor.Shared.Revit.BL.General;
+using Melvemex.MiriNor.Shared.Revit.BL.SharedParameterSystem;
 using Melvemex.Revit.Utilities.Cache;
 using Melvemex.Shared.StabiCAD.BusinessLayer.SymbolSystem;
 using Melvemex.Shared.StabiCAD.TransferLayer.SymbolSystem;
@@ -61,6 +65,28 @@ namespace Tests.Mirinor
             Assert.Contains(new FAPHLAIKEEBFDNJCCICEHDHGHDODKPPOAPGF(1.2).TagFamilyTypeName, typeNames);
             Assert.Contains(new FAPHLAIKEEBFDNJCCICEHDHGHDODKPPOAPGF(2.5).TagFamilyTypeName, typeNames);
             Assert.DoesNotContain(new FAPHLAIKEEBFDNJCCICEHDHGHDODKPPOAPGF(3.5).TagFamilyTypeName, typeNames);
+        }
+
+        [Fact]
+        public void DeviceSymbolLoadsTheFamilyFileItsDefinitionNames()
+        {
+            new BLELSymbolManager().UpdateOrInsert(new DTOELSymbol { Name = "SYM-File", FaceBasedFamily = "SYM-File-FB" });
+            SessionCache.Instance.SymbolDefinitionCache.Reset();
+            string folder = FamilyPathManager.Instance.DirectoryInfoCustomFamilies.FullName;
+            Directory.CreateDirectory(folder);
+            string path = Path.Combine(folder, "SYM-File-FB.rfa");
+            File.WriteAllText(path, "");
+
+            var familyFile = FamilyNameSolverFactory.Instance.Create(FamilyNameSolverFactory.FamilyFolder.Normal, new DevicesSingleFamilyNameSolver("SYM-File", HostingTypes.FaceBased), RefreshFileCache.Yes);
+
+            Assert.Equal(path, familyFile.FileInfo.FullName);
+        }
+
+        [Fact]
+        public void OnlyLightFixturesHaveTheirOwnRepresentationParameter()
+        {
+            Assert.Same(SharedParameterList._3DRepresentationLightingFixtures, RepresentationParameterHelper.Instance.GetRepresentationParameter(new Category(BuiltInCategory.OST_LightingFixtures)));
+            Assert.Same(SharedParameterList._3DRepresentationGenericModel, RepresentationParameterHelper.Instance.GetRepresentationParameter(new Category(BuiltInCategory.OST_ElectricalFixtures)));
         }
     }
 }

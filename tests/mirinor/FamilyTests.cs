@@ -88,5 +88,18 @@ namespace Tests.Mirinor
             Assert.Same(SharedParameterList._3DRepresentationLightingFixtures, RepresentationParameterHelper.Instance.GetRepresentationParameter(new Category(BuiltInCategory.OST_LightingFixtures)));
             Assert.Same(SharedParameterList._3DRepresentationGenericModel, RepresentationParameterHelper.Instance.GetRepresentationParameter(new Category(BuiltInCategory.OST_ElectricalFixtures)));
         }
+
+        [Fact]
+        public void FamilyMountingCombinesTheMountingsItsTypesAreNamedAfter()
+        {
+            var document = new Document(new Application());
+            var family = document.Add(new Family { Name = "Light-Mountings" });
+            foreach (var name in new[] { "suspension", "Free", "Standard" })
+            {
+                document.Add(new FamilySymbol { Family = family, Name = name });
+            }
+
+            Assert.Equal(EMountingType.Suspension | EMountingType.Free, family.GetMountingType());
+        }
     }
 }

@@ -4,8 +4,9 @@ using System.Linq;
 using Autodesk.Revit.DB;
  
 using DorriZo.Diagnostics;
-using Melvemex.MiriNor.Shared.Resources;
 using Melvemex.MiriNor.Shared.Revit.BL.General;
+using ErrorCollector = EsdProperties.ExceptionCollector;
+using RevitElementExtensions = Melvemex.MiriNor.Shared.Revit.Extensions.ElementExtensions;
  
 namespace DorriZo.Lib 
 {

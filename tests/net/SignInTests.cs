@@ -23,8 +23,14 @@ namespace Tests.Net
     /// loopback listener, then the authentication manager's refresh, a request carrying its token,
     /// and the sign-out.
     /// </summary>
-    public class SignInTests
+    public class SignInTests : IDisposable
     {
+        /// <summary>Gives the text lookup its own provider back.</summary>
+        public void Dispose()
+        {
+            HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.ABMCJMMPKNPIBGONFCKJJELBDJLFCFFOLKAG.KGGAKPBGFAJOADBOFGKOJALCNJODAEBPCEJK(null);
+        }
+
         /// <summary>The window the sign-in shows: nothing to show here.</summary>
         private class StatusView : DMMIOEPOLFLGIOHOKHHEDBHBEHNLPEGCCAIF
         {

@@ -12,7 +12,7 @@ namespace Authentication
 
         IReadOnlyList<Claim> GetClaims();
 
-        IReadOnlyList<Claim> GetClaims(string token);
+        IReadOnlyList<Claim> GetClaims(string claimType);
 
         /// <summary>
         /// The returned handler wraps innerHandler and is meant to sit in an HttpClient pipeline.

@@ -10,7 +10,7 @@ using Melvemex.Logger;
 /// </summary>
 [Guid("85FC9BCB-D57E-4966-B620-388615EE8B19")]
 [ComVisible(true)]
-public interface IJLogger
+public interface IJLogger : Melvemex.CrossCutting.Authentication.ILoggingSystem
 {
     void Debug(string module, string customMessage);
 

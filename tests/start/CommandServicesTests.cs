@@ -53,9 +53,8 @@ namespace Tests.Start
                 var info = (AppSettings.ApplicationInfo)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(AppSettings.ApplicationInfo));
                 info.AppGenericName = "CommandServicesTests";
                 info.AppGuid = "guid";
-                var signInClient = new ServiceClient(new ClientRequestContext { ClientId = "id", ClientSecret = "secret", Scope = "scope", ServiceUrl = signIn.BaseUrl + "connect/token" }, new HttpClientHandler(), IntPtr.Zero);
+                var signInClient = Tests.SignIn.SignInTests.SignedIn(signIn);
                 AppConfigHelper.Instance.RegisterComponents(key, typeof(AppSettings.ApplicationInfo), info);
-                AppConfigHelper.Instance.RegisterComponents(key, typeof(Authentication.IAuthenticationService), signInClient);
                 AppConfigHelper.Instance.RegisterComponents(key, typeof(ITranslationManager), new TranslationManager());
                 var settings = new SettingsManager(info.AppGenericName, new Dictionary<string, int> { { "en-US", 1 } }, new Dictionary<string, string> { { "en-US", "en-US" } }, false);
                 AppConfigHelper.Instance.RegisterComponents(key, typeof(SettingsManager), settings);

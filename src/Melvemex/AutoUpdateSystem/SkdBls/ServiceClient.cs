@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using System.Security.Claims;
 using System.Threading;
 using System.Threading.Tasks;
 using Newtonsoft.Json.Linq;
@@ -26,11 +25,9 @@ namespace Melvemex.AutoUpdateSystem.SkdBls
 
     /// <summary>
     /// Client of the sign-in service: gets an access token for the application's client id and
-    /// secret, and hands out handlers that send it with each request. It is the commands' sign-in
-    /// service too: the application signs in, not a user, so no browser is shown and no user's
-    /// claims come with the token.
+    /// secret, and hands out handlers that send it with each request.
     /// </summary>
-    public class ServiceClient : IServiceClient, Authentication.IAuthenticationService
+    public class ServiceClient : IServiceClient
     {
         private readonly ClientRequestContext context;
         private readonly HttpClient httpClient;
@@ -66,34 +63,6 @@ namespace Melvemex.AutoUpdateSystem.SkdBls
         public DelegatingHandler CreateAuthorizedHandler(HttpMessageHandler innerHandler)
         {
             return new AuthorizedHandler(this, innerHandler);
-        }
-
-        public DelegatingHandler CreateAuthenticationHandler(HttpMessageHandler innerHandler) => CreateAuthorizedHandler(innerHandler);
-
-        public string GetAccessToken() => Task.Run(GetAccessTokenAsync).Result;
-
-        public IReadOnlyList<Claim> GetClaims() => new List<Claim>();
-
-        public IReadOnlyList<Claim> GetClaims(string token) => new List<Claim>();
-
-        public bool IsLoggedIn() => accessToken != null;
-
-        public async Task<bool> LoginAsync() => await GetAccessTokenAsync().ConfigureAwait(false) != null;
-
-        public void Logout() => accessToken = null;
-
-        public Task LogoutAsync()
-        {
-            Logout();
-            return Task.CompletedTask;
-        }
-
-        public void AttachBrowser(System.Windows.Forms.WebBrowser browser)
-        {
-        }
-
-        public void DetachBrowser(System.Windows.Forms.WebBrowser browser)
-        {
         }
 
         private class AuthorizedHandler : DelegatingHandler

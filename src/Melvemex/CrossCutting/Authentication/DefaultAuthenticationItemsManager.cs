@@ -16,7 +16,7 @@ using Melvemex.Logger;
 
 namespace Melvemex.CrossCutting.Authentication
 {
-    public class DefaultAuthenticationItemsManager : IAuthenticationItemsManager, IAuthenticationSession
+    public class DefaultAuthenticationItemsManager : IAuthenticationItemsManager, IAuthenticationSession, global::Authentication.IAuthenticationService
     {
         /// <summary>
         /// Every entry point waits at most this long for the lock. On timeout they return an empty
@@ -446,6 +446,18 @@ namespace Melvemex.CrossCutting.Authentication
             // keep callers from seeing or making later changes.
             _claims = claims;
         }
+
+        /// <summary>
+        /// The commands' sign-in service: its members that are named otherwise here hand on.
+        /// Signed in while an access token is held.
+        /// </summary>
+        IReadOnlyList<Claim> global::Authentication.IAuthenticationService.GetClaims() => GetUserClaims();
+
+        IReadOnlyList<Claim> global::Authentication.IAuthenticationService.GetClaims(string claimType) => GetUserClaims(claimType);
+
+        DelegatingHandler global::Authentication.IAuthenticationService.CreateAuthenticationHandler(HttpMessageHandler innerHandler) => GetBearerTokenHandler(innerHandler);
+
+        bool global::Authentication.IAuthenticationService.IsLoggedIn() => !string.IsNullOrWhiteSpace(_accessToken);
 
         /// <summary>
         /// Explicit implementation, reachable only through IAuthenticationSession, which is the

@@ -131,9 +131,10 @@ namespace Melvemex.SwitchRangeConfigurator.Client
                     typeof(IServiceClient),
                     svcrc);
 
-                // The commands sign in through the same client, read the user's settings, learn of
-                // updates from their requests, and know a picked switch range by its parts.
-                AppConfigHelper.Instance.RegisterComponents(StringResources.Get(2206), typeof(Authentication.IAuthenticationService), svcrc);
+                // The commands sign the user in at the sign-in service's authority (setting
+                // "SignInAuthority"), read the user's settings, learn of updates from their requests,
+                // and know a picked switch range by its parts.
+                RegisterSignIn(new Melvemex.CrossCutting.Authentication.Options.AuthenticationClientOptions { ClientId = brandingLocalizations.ClientId, ClientSecret = brandingLocalizations.ClientSecret, Scope = brandingLocalizations.StsLoginScope, ServiceUrl = AppSettings.Instance["SignInAuthority"] }, ComponentManager.ApplicationWindow);
                 AppConfigHelper.Instance.RegisterComponents(StringResources.Get(2206), typeof(ITranslationManager), new Melvemex.FunctionLibrary.Localization.Core.TranslationManager());
                 var settingsManager = new UserSettings(brandingLocalizations.AppGenericName, brandingLocalizations.Localizations, brandingLocalizations.Languages, brandingLocalizations.IsPilot);
                 AppConfigHelper.Instance.RegisterComponents(StringResources.Get(2206), typeof(UserSettings), settingsManager);
@@ -283,6 +284,18 @@ namespace Melvemex.SwitchRangeConfigurator.Client
             }
 
             return result;
+        }
+
+        /// <summary>
+        /// Registers the user's sign-in through the browser, with these settings, as the commands'
+        /// sign-in service.
+        /// </summary>
+        public static void RegisterSignIn(Melvemex.CrossCutting.Authentication.Options.AuthenticationClientOptions options, IntPtr ownerWindow)
+        {
+            AppConfigHelper.Instance.RegisterComponents(
+                StringResources.Get(2206),
+                typeof(Authentication.IAuthenticationService),
+                new Melvemex.CrossCutting.Authentication.DefaultAuthenticationItemsManager(CNFCMFEDEKLKCACOPIGKBBPGMBHJEPDMNNEB.LogManager.CurrentLogger, new GJJALHMJMKOKBGLDJNDBJJCGKMGDHBHPJKFM.IdentityServerClient(options, ownerWindow), options));
         }
         #endregion
 

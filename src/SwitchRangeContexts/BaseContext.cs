@@ -46,14 +46,16 @@ namespace SwitchRangeContexts
 
         /// <summary>
         /// The user's settings of this application, loaded anew, and the texts they and the
-        /// dialog use; the settings are handed out by their class, as the dialog's settings and as
-        /// the side menu's configuration.
+        /// dialog use; both are handed out by their class too (the settings dialog asks so), the
+        /// settings also as the dialog's settings and as the side menu's configuration.
         /// </summary>
         protected void InitializeSettings()
         {
             string key = StringTable.Get(2206);
             var applicationInfo = ServiceLocation.ServiceLocator.Instance.Resolve<AppSettings.ApplicationInfo>(key);
-            ServiceLocation.ServiceLocator.Instance.Register(key, typeof(ITranslationManager), new TranslationManager());
+            var translationManager = new TranslationManager();
+            ServiceLocation.ServiceLocator.Instance.Register(key, typeof(ITranslationManager), translationManager);
+            ServiceLocation.ServiceLocator.Instance.Register(key, typeof(TranslationManager), translationManager);
             var settingsManager = new SettingsManager(applicationInfo.AppGenericName, applicationInfo.Localizations, applicationInfo.Languages, applicationInfo.IsPilot);
             ServiceLocation.ServiceLocator.Instance.Register(key, typeof(SettingsManager), settingsManager);
             ServiceLocation.ServiceLocator.Instance.Register(key, typeof(ISettingsManager), settingsManager);

@@ -5,7 +5,7 @@ using Melvemex.SwitchRangeConfigurator.Client.BusinessLogicLayer;
 namespace Melvemex.SharedUtilities
 {
     /// <summary>
-    /// Gives the add-in's windows the name and icon of the session's branding.
+    /// Gives the add-in's windows the name of the session's branding (no window shows its icon).
     /// </summary>
     public static class BrandManager
     {
@@ -13,7 +13,6 @@ namespace Melvemex.SharedUtilities
         {
             BrandingInfo branding = AppConfigHelper.Instance.Resolve<IBrandingManager>(StringResources.Get(2206)).Current;
             RevitHost.ApplicationName = branding.ApplicationName;
-            RevitHost.ApplicationIcon = branding.ApplicationIcon;
         }
     }
 }

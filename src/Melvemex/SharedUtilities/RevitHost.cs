@@ -1,11 +1,10 @@
 using System;
-using System.Windows.Media;
 using Autodesk.Revit.ApplicationServices;
 
 namespace Melvemex.SharedUtilities
 {
     /// <summary>
-    /// The Revit session the add-in runs in, and the name and icon its windows show.
+    /// The Revit session the add-in runs in, and the name its windows show.
     /// </summary>
     public static class RevitHost
     {
@@ -14,8 +13,6 @@ namespace Melvemex.SharedUtilities
         public static IntPtr MainWindow { get; private set; }
 
         public static string ApplicationName { get; set; }
-
-        public static ImageSource ApplicationIcon { get; set; }
 
         public static void Initialize(Application application, IntPtr mainWindow)
         {

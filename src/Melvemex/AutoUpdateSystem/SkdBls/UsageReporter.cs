@@ -2,7 +2,9 @@ using System;
 using System.Net.Http;
 using System.Text;
 using System.Threading.Tasks;
+using Melvemex.DataAnalytics.Transmitter.Models;
 using Melvemex.SharedUtilities;
+using Melvemex.SwitchRangeConfigurator.Client.ContractLayer.Interfaces;
 using Newtonsoft.Json;
 
 namespace Melvemex.AutoUpdateSystem.SkdBls
@@ -15,13 +17,25 @@ namespace Melvemex.AutoUpdateSystem.SkdBls
     /// <summary>
     /// Tells the analytics server which feature was used; nothing is sent when the add-in's
     /// settings name no server. The commands' events go the same way, without waiting, and a
-    /// failure is only logged.
+    /// failure is only logged. The side menu's usage protocol goes the same way, and its log-off
+    /// signs out of the registered sign-in service.
     /// </summary>
-    public class UsageReporter : IUsageReporter, Analytics.IAnalyticsTransmitter
+    public class UsageReporter : IUsageReporter, Analytics.IAnalyticsTransmitter, ISaCLicensingService
     {
-        public void Send(Melvemex.DataAnalytics.Transmitter.Models.AppEventModel model)
+        public void Send(AppEventModel model)
         {
             ReportAsync(model.Event.Action).ContinueWith(task => LogMessage.Error(StringResources.Get(2972), task.Exception), TaskContinuationOptions.OnlyOnFaulted);
+        }
+
+        public void HandleProtocol(AppEventType eventType, string details)
+        {
+            Send(new AppEventModel(eventType));
+        }
+
+        public void HandleLogOff()
+        {
+            Send(new AppEventModel(AppEventType.Logout));
+            AppConfigHelper.Instance.Resolve<Authentication.IAuthenticationService>(StringResources.Get(2206)).Logout();
         }
 
         public async Task ReportAsync(string feature)

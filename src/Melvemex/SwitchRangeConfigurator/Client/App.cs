@@ -12,6 +12,9 @@ namespace Melvemex.SwitchRangeConfigurator.Client
 
     using Melvemex.AutoUpdateSystem.SkdBls;
     using Melvemex.SharedUtilities;
+    using Melvemex.SwitchRangeConfigurator.Client.BusinessLogic.Contact;
+    using Melvemex.SwitchRangeConfigurator.Client.BusinessLogic.InformationService;
+    using Melvemex.SwitchRangeConfigurator.Client.ContractLayer.Interfaces;
     using Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.BL;
     using Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.UL;
 
@@ -94,6 +97,8 @@ namespace Melvemex.SwitchRangeConfigurator.Client
 
                 var brandingLocalizations =
                     AppConfigHelper.Instance.Resolve<AppSettings.ApplicationInfo>(StringResources.Get(2206));
+                // The configurator dialog asks for it without a key.
+                AppConfigHelper.Instance.Register(typeof(AppSettings.ApplicationInfo), brandingLocalizations);
 
                 AppConfigHelper.Instance.RegisterComponents(
                     StringResources.Get(2206),
@@ -147,10 +152,8 @@ namespace Melvemex.SwitchRangeConfigurator.Client
 
                 ICommunicationChannelClient communicationChannelClient = new CommunicationChannelClient(svcrc);
 
-                AppConfigHelper.Instance.RegisterComponents(
-                    StringResources.Get(2206),
-                    typeof(ICommunicationChannel),
-                    new CommunicationChannel(
+                // The side menu reads the same channel's news as its news service.
+                var communicationChannel = new CommunicationChannel(
                         bmsevt.CommunicationChannelServerUrl,
                         bmsevt.CommunicationChannelUpdateDate,
                         communicationChannelClient,
@@ -159,7 +162,12 @@ namespace Melvemex.SwitchRangeConfigurator.Client
                         bmsevt.Language,
                         ComponentManager.ApplicationWindow,
                         30,
-                        20));
+                        20);
+                AppConfigHelper.Instance.RegisterComponents(
+                    StringResources.Get(2206),
+                    typeof(ICommunicationChannel),
+                    communicationChannel);
+                AppConfigHelper.Instance.RegisterComponents(StringResources.Get(2206), typeof(INewsService), communicationChannel);
 
                 IBrandingDialogService dialogService = new BrandingDialogService(ComponentManager.ApplicationWindow);
 
@@ -191,6 +199,8 @@ namespace Melvemex.SwitchRangeConfigurator.Client
                     typeof(IUsageReporter),
                     usageReporter);
                 AppConfigHelper.Instance.RegisterComponents(StringResources.Get(2206), typeof(Analytics.IAnalyticsTransmitter), usageReporter);
+                AppConfigHelper.Instance.RegisterComponents(StringResources.Get(2206), typeof(ISaCLicensingService), usageReporter);
+                AppConfigHelper.Instance.RegisterComponents(StringResources.Get(2206), typeof(IContactService), new ContactService());
 
                 // Set up after the services are registered and before the version helper and the
                 // update helper are created.

@@ -1,0 +1,136 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Melvemex.AutoUpdateSystem.SkdBls;
+using Melvemex.FunctionLibrary.Localization.Core;
+using Melvemex.SharedUtilities;
+using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Managers;
+using Melvemex.SwitchRangeConfigurator.Client.BusinessLogic.Contact;
+using Melvemex.SwitchRangeConfigurator.Client.BusinessLogic.InformationService;
+using Melvemex.SwitchRangeConfigurator.Client.ContractLayer.Interfaces;
+using Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels;
+using ServersStandIn;
+using Xunit;
+
+namespace Tests.Side
+{
+    /// <summary>
+    /// The configurator's side menu on the services the start registers for it, against the local
+    /// stand-ins of the sign-in, news and usage servers the add-in's settings point at.
+    /// </summary>
+    public class SideMenuTests : IDisposable
+    {
+        private const string Key = "2206";
+        private readonly string applicationName = "SideMenuTests" + Guid.NewGuid().ToString("N");
+        private readonly StandInServer server;
+        private readonly ServiceClient signIn;
+        private readonly SettingsManager settings;
+        private readonly Notifications notifications = new Notifications();
+
+        private class Notifications : IBrandingDialogService
+        {
+            public IList<string> Shown;
+
+            public void ShowNotifications() => Shown = AppConfigHelper.Instance.Resolve<ICommunicationChannel>(Key).GetMessages();
+        }
+
+        public SideMenuTests()
+        {
+            server = new StandInServer().Start(Root("3040"), Root("246402"), Root("2826"));
+            var info = (AppSettings.ApplicationInfo)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(AppSettings.ApplicationInfo));
+            info.AppGenericName = applicationName;
+            signIn = new ServiceClient(new ClientRequestContext { ClientId = "id", ClientSecret = "secret", Scope = "news", ServiceUrl = AppSettings.Instance["3040"] }, new DefaultHttpMessageHandler(), IntPtr.Zero);
+            AppConfigHelper.Instance.RegisterComponents(Key, typeof(ITranslationManager), new TranslationManager());
+            settings = new SettingsManager(applicationName, new Dictionary<string, int> { { "de-DE", 1 } }, new Dictionary<string, string> { { "de-DE", "de" } }, false);
+            var channel = new CommunicationChannel(AppSettings.Instance["246402"], DateTime.MinValue, new CommunicationChannelClient(signIn), signIn.CreateAuthorizedHandler(new DefaultHttpMessageHandler()), "de-DE", "de", IntPtr.Zero, 30, 20);
+            var usageReporter = new UsageReporter();
+            AppConfigHelper.Instance.RegisterComponents(Key, typeof(AppSettings.ApplicationInfo), info);
+            AppConfigHelper.Instance.RegisterComponents(Key, typeof(Melvemex.SwitchRangeConfigurator.Client.ContractLayer.Interfaces.IConfigurationModel), settings);
+            AppConfigHelper.Instance.RegisterComponents(Key, typeof(Authentication.IAuthenticationService), signIn);
+            AppConfigHelper.Instance.RegisterComponents(Key, typeof(ICommunicationChannel), channel);
+            AppConfigHelper.Instance.RegisterComponents(Key, typeof(INewsService), channel);
+            AppConfigHelper.Instance.RegisterComponents(Key, typeof(ISaCLicensingService), usageReporter);
+            AppConfigHelper.Instance.RegisterComponents(Key, typeof(IBrandingDialogService), notifications);
+        }
+
+        public void Dispose()
+        {
+            server.Dispose();
+            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "2116", applicationName);
+            if (Directory.Exists(folder))
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>The root of the address the setting gives.</summary>
+        private static string Root(string key)
+        {
+            return new Uri(new Uri(AppSettings.Instance[key]), "/").AbsoluteUri;
+        }
+
+        private bool Reported(string action)
+        {
+            return SpinWait.SpinUntil(() => { lock (server.Received) { return server.Received.Any(request => request.Path == "/usage" && request.Text.Contains("\"Feature\":\"" + action + "\"")); } }, 10000);
+        }
+
+        [Fact]
+        public void TheMenuCountsTheUnreadNewsAndShowingThemMarksThemRead()
+        {
+            var menu = new SwitchRangeHamburgerMenuViewModel();
+            try
+            {
+                Assert.True(SpinWait.SpinUntil(() => menu.UnreadNewsCountForMenuItem == 2, 10000));
+
+                menu.CommunicationChannelCommand.Execute(null);
+
+                Assert.Equal(new[] { "Neue Schalterprogramme im Katalog.", "Wartung des Katalogs am Wochenende." }, notifications.Shown);
+                Assert.Equal(0, menu.UnreadNewsCountForMenuItem);
+                Assert.Equal(DateTime.Today.AddDays(-1), settings.CommunicationChannelUpdateDate);
+                Assert.True(Reported("CommunicationChannel"));
+            }
+            finally
+            {
+                menu.ReleaseNewsService();
+            }
+        }
+
+        [Fact]
+        public void SigningOutLogsOffAndSignsOutOfTheSignInService()
+        {
+            Assert.NotNull(signIn.GetAccessToken());
+            var menu = new SwitchRangeHamburgerMenuViewModel();
+            menu.ReleaseNewsService();
+            bool signedOut = false;
+            menu.SignedOut += (sender, e) => signedOut = true;
+
+            menu.SignOutCommand.Execute(null);
+
+            Assert.True(signedOut);
+            Assert.False(signIn.IsLoggedIn());
+            Assert.True(Reported("Logout"));
+        }
+
+        [Fact]
+        public void ContactFailsWhenNothingCanOpenTheAddress()
+        {
+            // With no opener on the path, the configured mail address can't be opened (and no mail
+            // client starts): the menu then shows its own message.
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", folder);
+            try
+            {
+                Assert.False(new ContactService().ContactUs());
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+                Directory.Delete(folder);
+            }
+        }
+    }
+}

@@ -149,6 +149,10 @@ namespace Melvemex.SwitchRangeConfigurator.Client
                 AppConfigHelper.Instance.RegisterComponents(StringResources.Get(2206), typeof(SwitchRangeServices.IFilterMatcher), partMatcher);
                 AppConfigHelper.Instance.RegisterComponents(StringResources.Get(2206), typeof(SwitchRangeServices.IPropertiesProvider), new SwitchRangeServices.SwitchRangePropertiesProvider());
                 AppConfigHelper.Instance.RegisterComponents(StringResources.Get(2206), typeof(IMessageBoxService), new MessageBoxServices.MessageBoxService());
+                // The dialog's own messages open over Revit's main window, under the key it registers
+                // that window again by when the localization changes.
+                AppConfigHelper.Instance.RegisterComponents(nameof(AppSettings.ApplicationInfo), typeof(IMessageBoxService), new OwnerWindow(ComponentManager.ApplicationWindow));
+                AppConfigHelper.Instance.RegisterComponents(nameof(AppSettings.ApplicationInfo), typeof(AppSettings.ApplicationInfo), brandingLocalizations);
 
                 ICommunicationChannelClient communicationChannelClient = new CommunicationChannelClient(svcrc);
 

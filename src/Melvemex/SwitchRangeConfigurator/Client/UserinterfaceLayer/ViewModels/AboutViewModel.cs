@@ -22,8 +22,8 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
         public AboutViewModel()
            
         {
-            _settingsManager = ServiceLocation.ServiceLocator.Instance.Resolve<Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Managers.SettingsManager>("12084351-1C0F-49FA-A187-60F04128DB3F");
-            _translationManager = ServiceLocation.ServiceLocator.Instance.Resolve<Melvemex.FunctionLibrary.Localization.Core.TranslationManager>("12084351-1C0F-49FA-A187-60F04128DB3F");
+            _settingsManager = ServiceLocation.ServiceLocator.Instance.Resolve<Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Managers.SettingsManager>(StringTable.Get(2206));
+            _translationManager = ServiceLocation.ServiceLocator.Instance.Resolve<Melvemex.FunctionLibrary.Localization.Core.TranslationManager>(StringTable.Get(2206));
             LoadTranslations();
 
             OkCommand = new RelayCommand(OK, null);
@@ -33,7 +33,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
 
             // The pilot flag decides which endpoint counts as the default for the comparison
             // below.
-            string defaultEndpoint = ServiceLocation.ServiceLocator.Instance.Resolve<global::AppSettings.ApplicationInfo>("12084351-1C0F-49FA-A187-60F04128DB3F").IsPilot ? "https://pilot-service.example/api" : "https://configuration-service.example/api";
+            string defaultEndpoint = ServiceLocation.ServiceLocator.Instance.Resolve<global::AppSettings.ApplicationInfo>(StringTable.Get(2206)).IsPilot ? "https://pilot-service.example/api" : "https://configuration-service.example/api";
 
             // The comparison ignores case. A URL that matches the default endpoint shows as empty,
             // and any other URL is shown in full.
@@ -48,7 +48,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
 
         public override ImageSource ApplicationIcon => ApplicationIcons.ApplicationIcon;
 
-        public string ApplicationName => ServiceLocation.ServiceLocator.Instance.Resolve<global::AppSettings.ApplicationInfo>("12084351-1C0F-49FA-A187-60F04128DB3F").BrandingLocalizations.GetByLocalizationKey(_settingsManager.Localization).ApplicationName + "45d8e506";
+        public string ApplicationName => ServiceLocation.ServiceLocator.Instance.Resolve<global::AppSettings.ApplicationInfo>(StringTable.Get(2206)).BrandingLocalizations.GetByLocalizationKey(_settingsManager.Localization).ApplicationName + "45d8e506";
 
         public string LicenceTermsFirstPart => Licensing.LicenceTextProvider.LicenceTermsFirstPart(Assembly.GetExecutingAssembly());
 
@@ -68,7 +68,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
         {
             get
             {
-                string pilotSuffix = ServiceLocation.ServiceLocator.Instance.Resolve<global::AppSettings.ApplicationInfo>("12084351-1C0F-49FA-A187-60F04128DB3F").IsPilot ? " Pilot" : string.Empty;
+                string pilotSuffix = ServiceLocation.ServiceLocator.Instance.Resolve<global::AppSettings.ApplicationInfo>(StringTable.Get(2206)).IsPilot ? " Pilot" : string.Empty;
                 return "Version: " + _settingsManager.Version + pilotSuffix;
             }
         }

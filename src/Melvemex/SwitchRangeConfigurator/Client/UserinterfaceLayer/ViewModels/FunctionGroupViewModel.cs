@@ -4,6 +4,7 @@ using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Helpers;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Managers;
 using Melvemex.SwitchRangeConfigurator.Client.InfrastructureLayer.WebApi;
 using Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.Commands;
+using Melvemex.SwitchRangeConfigurator.Shared.Constants;
 using Melvemex.SwitchRangeConfigurator.Shared.Enums;
 using Melvemex.SwitchRangeConfigurator.TransferLayer;
 using System;
@@ -41,14 +42,15 @@ public class FunctionGroupViewModel : BaseViewModel
     public RelayCommand ClearCurrentConfiguration { get; set; }
 
     /// <summary>
-    /// Services are resolved from the shared container, keyed by their type names.
+    /// Services are resolved from the shared container, under the key the configurator registers
+    /// them by (as the gang does).
     /// </summary>
     public FunctionGroupViewModel()
     {
-        _messageBox = Container.Instance.Resolve<IMessageBoxService>(nameof(IMessageBoxService));
-        _settingsManager = Container.Instance.Resolve<ISettingsManager>(nameof(ISettingsManager));
-        _translationManager = Container.Instance.Resolve<ITranslationManager>(nameof(ITranslationManager));
-        _webApiClient = Container.Instance.Resolve<IWebApiClient>(nameof(IWebApiClient));
+        _messageBox = Container.Instance.Resolve<IMessageBoxService>(ConstSystemName.SettingName);
+        _settingsManager = Container.Instance.Resolve<ISettingsManager>(ConstSystemName.SettingName);
+        _translationManager = Container.Instance.Resolve<ITranslationManager>(ConstSystemName.SettingName);
+        _webApiClient = Container.Instance.Resolve<IWebApiClient>(ConstSystemName.SettingName);
 
         ClearCurrentConfiguration = new RelayCommand(ClearContent, CanClearContent);
 

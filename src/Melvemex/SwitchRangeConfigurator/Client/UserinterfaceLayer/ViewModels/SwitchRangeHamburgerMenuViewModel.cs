@@ -488,8 +488,8 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
             // Ping ausgeben
             _saCLicensingService.HandleProtocol(AppEventType.BimMe, string.Empty);
 
-            // BIMme-Support öffnen
-            Process.Start(ProtectedStrings.Get(4342));
+            // BIMme-Support öffnen (die Adresse aus den Einstellungen des Add-ins)
+            Process.Start(AppSettings.Instance[ProtectedStrings.Get(4342)]);
         }
 
         /// <summary>

@@ -154,6 +154,9 @@ namespace Melvemex.SwitchRangeConfigurator.Client
                 AppConfigHelper.Instance.RegisterComponents(nameof(AppSettings.ApplicationInfo), typeof(IMessageBoxService), new OwnerWindow(ComponentManager.ApplicationWindow));
                 AppConfigHelper.Instance.RegisterComponents(nameof(AppSettings.ApplicationInfo), typeof(AppSettings.ApplicationInfo), brandingLocalizations);
 
+                // The news up to the date the user's settings keep (the side menu saves it there)
+                // has been shown.
+                bmsevt.CommunicationChannelUpdateDate = settingsManager.CommunicationChannelUpdateDate;
                 ICommunicationChannelClient communicationChannelClient = new CommunicationChannelClient(svcrc);
 
                 // The side menu reads the same channel's news as its news service.

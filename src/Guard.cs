@@ -16,6 +16,8 @@ public static class Guard
 
     public static void IsNotNull(object value, string explanation) => Assert.NotNull(value, explanation);
 
+    public static void CheckForNull(this object value, string explanation) => Assert.NotNull(value, explanation);
+
     public static void ArgumentNotNull(object value) => Assert.NotNull(value);
 
     public static void ArgumentNotNull(object value, string name) => Assert.NotNull(value, name);
@@ -29,6 +31,11 @@ public static class Guard
     public static void True(bool value) => Assert.True(value);
 
     public static void False(bool value) => Assert.False(value);
+
+    /// <summary>
+    /// A native call's result: false (failed) throws.
+    /// </summary>
+    public static void Succeeded(bool succeeded) => Assert.True(succeeded);
 
     public static void AreEqual(int expected, int actual) => Assert.AreEqual(expected, actual);
 

@@ -16,6 +16,8 @@ public class Document : ItemFactoryBase
     public FamilyInstance NewFamilyInstance(XYZ location, FamilySymbol symbol, Level level, StructuralType structuralType) => Place(location, symbol, null, level, null);
     public FamilyInstance NewFamilyInstance(XYZ location, FamilySymbol symbol, XYZ referenceDirection, Element host, StructuralType structuralType) => Place(location, symbol, referenceDirection, host, null);
 
+    public FamilyInstance NewFamilyInstance(Face face, XYZ location, XYZ referenceDirection, FamilySymbol symbol) => Place(location, symbol, referenceDirection, null, null);
+
     public FamilyInstance NewFamilyInstance(Reference reference, XYZ location, XYZ referenceDirection, FamilySymbol symbol)
     {
         var instance = Place(location, symbol, referenceDirection, Owner.GetElement(reference), null);
@@ -47,6 +49,8 @@ public class Document : ItemFactoryBase
         }
         if (host != null) { instance.Host = host; instance.LevelId = host is Level ? host.Id : host.LevelId; }
         if (view != null) { instance.OwnerViewId = view.Id; instance.LevelId = view.GenLevel?.Id ?? ElementId.InvalidElementId; }
+        // An instance's geometry is its type's, placed where the instance stands.
+        instance.Geometry = new GeometryElement(new[] { new GeometryInstance(symbol.Geometry ?? new GeometryElement(new GeometryObject[0]), instance.GetTransform()) });
         var twin = Owner.Elements.OfType<FamilyInstance>().FirstOrDefault(i => i.Symbol == symbol && (i.Location as LocationPoint)?.Point.IsAlmostEqualTo(location) == true);
         Owner.Add(instance);
         if (twin != null)

@@ -1,0 +1,273 @@
+namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Autodesk.Revit.DB;
+    using EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF;
+    using ENHBIJJBALHGHOOBICDJOKAHDMOHFFLFLMFP;
+    using HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE;
+    using LDDPLKFIHMIMPPBIKAPIFFLPEABJKNDBPBJE;
+    using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models;
+
+    /// <summary>
+    /// The mapper's piece that joins its other pieces: the obfuscated pieces name the mapper's
+    /// fields under the names below, the part generation (GenerateCover, ...) places the range's
+    /// parts, and a matching range's settings are copied onto this one.
+    /// </summary>
+    public partial class SwitchRangeToRevitModelMapper
+    {
+        private Document DFGPBFANEHKDPHKGHOKBHIBBGDCJDKJONMHJ => revitDocument;
+
+        private FamilyInstance EBPPPAAAANOLLPNNACBJBEADNPNCEIPAHHIG => MainSwitchRangeFamilyInstance;
+
+        private SwitchRangeGroupProperties HMPCBDIHEEDLNIOPDJAPAOGPEBEAMHNPDCBP => trajectory;
+
+        private LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ => RevitSwitchRangeSubComponents;
+
+        private IModelRevitFamilyInstanceHelper GDEFKHAFFGIKBHKNJLAEHDJMMFICCBCNCIHP => revitFamilyInstanceHelper;
+
+        private IDataBO ANEAANFJNOIGLJGBBICANIDHLCLECOKOGMCD => dataBO;
+
+        /// <summary>
+        /// The frame's gangs are as wide as the configured frame's.
+        /// </summary>
+        private void PlaceFrameGangSubFamilies()
+        {
+            CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.FrameFamilyInstance.SetFrameGangWidthThickness(BayWidth);
+        }
+
+        private void PlaceCoverSubFamilies() => GenerateCover();
+
+        /// <summary>
+        /// The range's properties carry no end adapter, so there is none to place.
+        /// </summary>
+        private void PlaceEndAdapterSubFamilies()
+        {
+        }
+
+        private void PlaceInsertSubFamilies() => GenerateInsert();
+
+        private void PlaceJunctionBoxSubFamilies() => GenerateJunctionBox();
+
+        private void PlaceMountingPlateSubFamilies() => GenerateMountingPlate();
+
+        private void PlaceFloorProbeSubFamilies() => GenerateFloorProbe();
+
+        // The part generation's names for the services and helpers above: the part loaders take
+        // the component manager as their feedback, the trajectory mapper as their downloads, the
+        // gap manager as their conversion and the mapper's text as the localization.
+        private KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK.EHJAONBLLHEGEOOCANBFCAOAOKOGCAPHNNBN AIMHNJNBFMHHPLFCGPKOBGHDJOIPKMCACIHL => revitComponentManager;
+
+        private FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.EFIIODLPNKMIPEHDOLHBINFPAOHOMAMFLDKL ABOAKFNKBLDLIKPDDPGBJOPEAJOLOCLFACJL => trajectoryMapper;
+
+        private APLABDKMHFPAAKNMMLPEABKDALOFGNPHENJK NIGKBEFGBGAMALKCBANIJEEDACAFCFFDPLOP => gapManager;
+
+        private string OJKLIGNADBACMDEAEDNOPBKGMMFHBJDGGLIP => exceptionMessage;
+
+        /// <summary>The gang pitch, in millimetres, that distances along the frame are counted in.</summary>
+        private double IBHAFCKNJEKFEODEDNCEKHEBEKCEOGGKFAAD => BayWidth;
+
+        private DorriZo.Framework.FamilyHandling.BBL.PanelLayout HMIPMMGFNCDFDMNLBNMPDMPIBBLKAINDGFOE => new DorriZo.Framework.FamilyHandling.BBL.PanelLayout(MainSwitchRangeFamilyInstance, trajectory.FrameProperties.Orientation);
+
+        private bool IsNullOrInvalid(Family family) => EMIOOCNEDGNBENHONJPBIBDNLBJGONCALHGH(family);
+
+        private void AdjustInstance(FamilyInstance familyInstance) => NJAECJOOPHEFOPFJPBGIEEPIKKMFBCHIJHOO(familyInstance);
+
+        private FamilyInstance PlaceCoverInstance(FamilySymbol symbol, int level, CoverProperties properties) => BHAKNOOPCEBFELFOBOEBECPOGNGJGFDBIFJK(symbol, level, properties);
+
+        private FamilyInstance PlaceInsertInstance(FamilySymbol symbol, int level, InsertProperties properties) => BMAGKNNNBMKJJLPJMCKMBPNCLFEGFGEHNBKP(symbol, level, properties);
+
+        private FamilyInstance PlaceMountingPlateInstance(FamilySymbol symbol, int level, MountingPlateProperties properties) => AMNPDGNMBABGFNLHINKDLBILIEANICIKHDFC(symbol, level, properties);
+
+        private FamilyInstance PlaceFloorProbeInstance(FamilySymbol symbol, int level, FloorProbeProperties properties) => IBFBKGBHCLLCBHAIOCKMJHHFHGFDOLBKAGHK(symbol, level, properties);
+
+        private FamilyInstance PlaceInstanceAtPosition(FamilySymbol symbol, XYZ position) => ANCKLEPDDGCKHKOFIHGNEIAOEOJADEJGEPBO(symbol, position);
+
+        /// <summary>
+        /// Places a spout for each of the box's spouts that has an extrusion number, on the box's
+        /// face named after that number, at the face's centre in model coordinates.
+        /// </summary>
+        private List<SwitchExtrusion> GenerateSpoutElements(GeometryInstance geometryInstance, JunctionBoxProperties junctionBoxProperties)
+        {
+            var spouts = new List<SwitchExtrusion>(junctionBoxProperties.Spouts.Count);
+            foreach (SpoutProperties spout in junctionBoxProperties.Spouts.Where(item => item.ExtrusionNumber != 0))
+            {
+                PlanarFace face = dataBO.GetFirstPlanarFace(revitDocument, geometryInstance, spout.ExtrusionNumber.ToString());
+                XYZ point = geometryInstance.Transform.OfPoint(dataBO.GetFaceCenter(face));
+                Family family = new CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ.FLCMGGOJNNJKOOEINOLBPIFDBNJKMJBHGLFF(revitDocument, spout, AIMHNJNBFMHHPLFCGPKOBGHDJOIPKMCACIHL, ABOAKFNKBLDLIKPDDPGBJOPEAJOLOCLFACJL, trajectory.Hosted, NIGKBEFGBGAMALKCBANIJEEDACAFCFFDPLOP).GetOrLoadFamily();
+                FamilySymbol symbol = new JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB.KKKFAIFCFODIHPKGGMEIFEDGFGPIFDLNEBIB(family, spout, NIGKBEFGBGAMALKCBANIJEEDACAFCFFDPLOP).BGKOHEMKJJPBKEDGHOHGCCKNLMGKOGJKFADO();
+                spouts.Add(new SwitchExtrusion(OKGMDJDLJGCFKCNDNDDOGAHCOGKCGILBDAJO(symbol, point, face), revitFamilyInstanceHelper) { ExtrusionNumber = spout.ExtrusionNumber });
+            }
+            return spouts;
+        }
+
+        /// <summary>
+        /// The main instance, its placed parts and the given junction boxes go together to the
+        /// range's mounting height above the level, and the range writes its parts' link records.
+        /// </summary>
+        private void MoveSubComponentsAndOtherElementsToPosition(List<FamilyInstance> junctionBoxes)
+        {
+            if (trajectory.MountingHeight != null)
+            {
+                List<FamilyInstance> parts = RevitSwitchRangeSubComponents.CoverFamilyInstances.Cast<MDFIEGODNCBHPOOBCGEEIGMHPANNAEGBFEDP>()
+                    .Concat(RevitSwitchRangeSubComponents.InsertFamilyInstances)
+                    .Concat(RevitSwitchRangeSubComponents.MountingPlateFamilyInstances)
+                    .Concat(RevitSwitchRangeSubComponents.FloorProbeFamilyInstances)
+                    .Where(item => item != null).Select(item => item.FamilyInstance).Concat(junctionBoxes).ToList();
+                GFJAIPNEJMENNGLIIHJBNDMDLJKMAGKBLJOA(parts, trajectory.MountingHeight.Value, new JDPMOHAPDLJLBCMAAENCJMHPKDIEINIDMLEF(revitDocument).CELHLFBJPHOGLMMKDPBILDOGIFMCJCCDNGLM(MainSwitchRangeFamilyInstance));
+            }
+            GDEFKHAFFGIKBHKNJLAEHDJMMFICCBCNCIHP.Write(RevitSwitchRangeSubComponents);
+        }
+
+        private void ShowOrHideCoverElements(LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL switchRangeSubComponents)
+        {
+            ShowOrHide(switchRangeSubComponents.CoverFamilyInstances.Select(item => item.FamilyInstance), trajectory.FunctionGroupProperties.Any(item => item.CoverProperties != null && !item.CoverProperties.SkipPlaceInstance));
+        }
+
+        /// <summary>
+        /// The range's properties carry no end adapter, so there is none to show or hide.
+        /// </summary>
+        private void ShowOrHideEndAdapterElements(LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL switchRangeSubComponents)
+        {
+        }
+
+        /// <summary>
+        /// A range without covers shows its inserts; one with covers hides them behind the covers.
+        /// </summary>
+        private void ShowOrHideOhneCoverElements(LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL switchRangeSubComponents)
+        {
+            ShowOrHide(switchRangeSubComponents.InsertFamilyInstances.Select(item => item.FamilyInstance), !switchRangeSubComponents.CoverFamilyInstances.Any());
+        }
+
+        private void ShowOrHide(IEnumerable<FamilyInstance> instances, bool show)
+        {
+            List<ElementId> ids = instances.Select(item => item.Id).ToList();
+            if (ids.Count == 0)
+            {
+                return;
+            }
+            MessageExceptionManager.Wrap(revitDocument, Messages.SwitchRangeToRevitModelMapper_MapSwitchRangeElement_Completing_changes, () =>
+            {
+                if (show)
+                {
+                    revitDocument.ActiveView.UnhideElements(ids);
+                }
+                else
+                {
+                    revitDocument.ActiveView.HideElements(ids);
+                }
+            });
+        }
+
+        private void PICLAIHDFDDNGKGLDCFOCHFECEAAPEJJFIDG(SwitchFrame source)
+        {
+            if (source != null)
+            {
+                CopyParameters(source.FamilyInstance, CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.FrameFamilyInstance.FamilyInstance);
+            }
+        }
+
+        private void CKBKAOCHHJAGGFIDCOGFAJIBMKICGFIHOBJK(FJNGAAAHJHDJLININAEOLHMKENAFEFAMFJPO source, FJNGAAAHJHDJLININAEOLHMKENAFEFAMFJPO target)
+        {
+            CopyParameters(source.FamilyInstance, target.FamilyInstance);
+        }
+
+        private void PKMLOGHMAHIFGOBABKGAMPAFOJOJDBNAJBPG(KFLKCHOBBLFLGNIBLOOPNIPBALHKLKAIMOGC source, KFLKCHOBBLFLGNIBLOOPNIPBALHKLKAIMOGC target)
+        {
+            CopyParameters(source.FamilyInstance, target.FamilyInstance);
+        }
+
+        private void AJPDGICCELAJHBIOGAPHIOGIHAJAGJFHJHEB(PCKAEKBEGEBDHLDGKBIHIJJEPBKDNFLCPAML source, int index)
+        {
+            CopyParameters(source.FamilyInstance, CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.JunctionBoxFamilyInstanceByDistances[index].FamilyInstance);
+        }
+
+        private void CopyParameters(FamilyInstance source, FamilyInstance target)
+        {
+            MessageExceptionManager.Wrap(revitDocument, Messages.SwitchRangeToRevitModelMapper_MapSwitchRangeElement_Completing_changes, FailurePreprocessorIgnoreDuplicates, () => PGAMOEDCPAFABJIIPNAIDACGDBFHDBNIOBNL(target.Parameters, source.Parameters));
+        }
+
+        /// <summary>
+        /// Each writable target parameter takes the value of the source parameter of the same name
+        /// and storage type.
+        /// </summary>
+        private void PGAMOEDCPAFABJIIPNAIDACGDBFHDBNIOBNL(ParameterSet targetParameters, ParameterSet sourceParameters)
+        {
+            foreach (Parameter target in targetParameters)
+            {
+                Parameter source = sourceParameters.Cast<Parameter>().FirstOrDefault(item => item.Definition.Name == target.Definition.Name && item.StorageType == target.StorageType);
+                if (source == null || target.IsReadOnly)
+                {
+                    continue;
+                }
+                switch (source.StorageType)
+                {
+                    case StorageType.Integer:
+                        target.Set(source.AsInteger());
+                        break;
+                    case StorageType.Double:
+                        target.Set(source.AsDouble());
+                        break;
+                    case StorageType.String:
+                        target.Set(source.AsString());
+                        break;
+                    case StorageType.ElementId:
+                        target.Set(source.AsElementId());
+                        break;
+                }
+            }
+        }
+
+        private sealed class aiy
+        {
+            public List<PCKAEKBEGEBDHLDGKBIHIJJEPBKDNFLCPAML> HHEMJNDBNOKBFPNAEOIOENAFAPIADHDPAEMF;
+        }
+
+        private sealed class aiz
+        {
+            public int CDENIGMIMKFIEBGNPDHJAINJHMIANMJDLNKM;
+            public aiy HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN;
+
+            internal bool EIDPOICNNCBNMKMHDHKNJDPCIBGHPOCIABKH(PCKAEKBEGEBDHLDGKBIHIJJEPBKDNFLCPAML candidate)
+            {
+                return Math.Abs(candidate.Distance - HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.HHEMJNDBNOKBFPNAEOIOENAFAPIADHDPAEMF[CDENIGMIMKFIEBGNPDHJAINJHMIANMJDLNKM].Distance) < 0.01;
+            }
+        }
+
+        /// <summary>
+        /// Closure state for placing a part on its gang's extrusion of the frame.
+        /// </summary>
+        private sealed class ajb
+        {
+            public System.Windows.Media.Color DEDFMHPAOJNILDCEGGHNLPIEIPHHCMMLGHPI;
+            public SwitchRangeToRevitModelMapper GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC;
+            public FamilySymbol FBAOBJGHLLBNJNECPODOJMFDICHBBILAGOEG;
+            public int DHGHNIMHEIJJNHAKGFJLFMODPCHMPNBCAOEI;
+            public GangFace HGINNDNJGDKEFJAGGNDNKNFMNKGKICOEJGKD;
+            public XYZ EIIDBMLOKPIHKOENPFJDMHDJLNHDCCMLCIIO;
+
+            /// <summary>
+            /// The extrusion of the wanted gang whose material has the part kind's colour.
+            /// </summary>
+            internal bool CCFGDJPMOPHEGENHEFLBBLMIPBPOBIHHEHKC(GangFace extrusion)
+            {
+                return extrusion.GangNumber == DHGHNIMHEIJJNHAKGFJLFMODPCHMPNBCAOEI && extrusion.Color.Red == DEDFMHPAOJNILDCEGGHNLPIEIPHHCMMLGHPI.R && extrusion.Color.Green == DEDFMHPAOJNILDCEGGHNLPIEIPHHCMMLGHPI.G && extrusion.Color.Blue == DEDFMHPAOJNILDCEGGHNLPIEIPHHCMMLGHPI.B;
+            }
+
+            internal FamilyInstance ECGNFKNHOIFPLAJMFPFNHAADPLOKGEJDHGJB()
+            {
+                return GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC.DFGPBFANEHKDPHKGHOKBHIBBGDCJDKJONMHJ.Create.NewFamilyInstance(EIIDBMLOKPIHKOENPFJDMHDJLNHDCCMLCIIO, FBAOBJGHLLBNJNECPODOJMFDICHBBILAGOEG, Autodesk.Revit.DB.Structure.StructuralType.NonStructural);
+            }
+        }
+
+        private sealed partial class ajc
+        {
+            public SwitchRangeToRevitModelMapper GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC;
+            public XYZ ILKJENBDBEJNFHIHEMMEEMGPKJHJDIOLLIAK;
+            public FamilySymbol FBAOBJGHLLBNJNECPODOJMFDICHBBILAGOEG;
+            public XYZ NAOFMNHLFMMDKKGBOGGIEMHNHFAGKIOEJCFL;
+            public Reference FHCIKIGAAKEDHDADKOFDADMNDGHOKJLPALIF;
+        }
+    }
+}

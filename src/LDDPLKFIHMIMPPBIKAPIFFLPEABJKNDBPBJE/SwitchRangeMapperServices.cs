@@ -1,0 +1,55 @@
+namespace LDDPLKFIHMIMPPBIKAPIFFLPEABJKNDBPBJE
+{
+    using Autodesk.Revit.DB;
+    using EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF;
+    using HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE;
+
+    /// <summary>
+    /// The feedback shown while the parts' families load (the part loaders' EHJAON…).
+    /// </summary>
+    public interface IRevitComponentManager : KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK.EHJAONBLLHEGEOOCANBFCAOAOKOGCAPHNNBN
+    {
+    }
+
+    /// <summary>
+    /// The catalogue downloads of the parts' family files (the part loaders' EFIIOD…).
+    /// </summary>
+    public interface ISwitchRangeTrajectoryMapper : FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.EFIIODLPNKMIPEHDOLHBINFPAOHOMAMFLDKL
+    {
+    }
+
+    /// <summary>
+    /// The parts' link records (see MGICCAMAACJGCAIEKAMFAOOLPBGCAOGLDMHN): what kind each part is,
+    /// and the records a placed range writes.
+    /// </summary>
+    public interface IModelRevitFamilyInstanceHelper : DIOPHPHBGDCKANOOBPBFILLFPDGABJMOOBHD
+    {
+        void Write(LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL switchRangeGroup);
+    }
+
+    public interface IRevitSwitchRangeHelper
+    {
+        double? GetFloorThickness(FamilyInstance familyInstance);
+    }
+
+    /// <summary>
+    /// The design add-in's conversion of loaded part types (APLABD…).
+    /// </summary>
+    public interface IGapManager : APLABDKMHFPAAKNMMLPEABKDALOFGNPHENJK
+    {
+    }
+
+    /// <summary>
+    /// The range box's geometry (see RangeBoxGeometry): its gang faces and its geometry instance.
+    /// </summary>
+    public interface IDataBO : FDNFFCJKPLLJKJANKDJEPDMINLENEMGBADJB
+    {
+        GeometryInstance HAOCJMDJFAHBMGJDPCHJHCCCFBBAEHJBGDHD(FamilyInstance familyInstance);
+
+        GeometryInstance GetGeometryInstance(FamilyInstance familyInstance);
+
+        PlanarFace GetFirstPlanarFace(Document document, GeometryInstance geometryInstance, string subTypeName);
+
+        XYZ GetFaceCenter(Face face);
+    }
+}

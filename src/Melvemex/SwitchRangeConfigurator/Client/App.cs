@@ -159,8 +159,10 @@ namespace Melvemex.SwitchRangeConfigurator.Client
                 bmsevt.CommunicationChannelUpdateDate = settingsManager.CommunicationChannelUpdateDate;
                 ICommunicationChannelClient communicationChannelClient = new CommunicationChannelClient(svcrc);
 
-                // The side menu reads the same channel's news as its news service.
-                var communicationChannel = new CommunicationChannel(
+                AppConfigHelper.Instance.RegisterComponents(
+                    StringResources.Get(2206),
+                    typeof(ICommunicationChannel),
+                    new CommunicationChannel(
                         bmsevt.CommunicationChannelServerUrl,
                         bmsevt.CommunicationChannelUpdateDate,
                         communicationChannelClient,
@@ -169,12 +171,9 @@ namespace Melvemex.SwitchRangeConfigurator.Client
                         bmsevt.Language,
                         ComponentManager.ApplicationWindow,
                         30,
-                        20);
-                AppConfigHelper.Instance.RegisterComponents(
-                    StringResources.Get(2206),
-                    typeof(ICommunicationChannel),
-                    communicationChannel);
-                AppConfigHelper.Instance.RegisterComponents(StringResources.Get(2206), typeof(INewsService), communicationChannel);
+                        20));
+                // The side menu reads the same channel's news as its news service.
+                AppConfigHelper.Instance.RegisterComponents(StringResources.Get(2206), typeof(INewsService), AppConfigHelper.Instance.Resolve<ICommunicationChannel>(StringResources.Get(2206)));
 
                 IBrandingDialogService dialogService = new BrandingDialogService(ComponentManager.ApplicationWindow);
 

@@ -12,6 +12,9 @@ namespace Melvemex.SwitchRangeConfigurator.Client
 
     using Melvemex.AutoUpdateSystem.SkdBls;
     using Melvemex.SharedUtilities;
+    using Melvemex.SwitchRangeConfigurator.Client.BusinessLogic.Contact;
+    using Melvemex.SwitchRangeConfigurator.Client.BusinessLogic.InformationService;
+    using Melvemex.SwitchRangeConfigurator.Client.ContractLayer.Interfaces;
     using Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.BL;
     using Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.UL;
 
@@ -94,6 +97,8 @@ namespace Melvemex.SwitchRangeConfigurator.Client
 
                 var brandingLocalizations =
                     AppConfigHelper.Instance.Resolve<AppSettings.ApplicationInfo>(StringResources.Get(2206));
+                // The configurator dialog asks for it without a key.
+                AppConfigHelper.Instance.Register(typeof(AppSettings.ApplicationInfo), brandingLocalizations);
 
                 AppConfigHelper.Instance.RegisterComponents(
                     StringResources.Get(2206),
@@ -145,7 +150,14 @@ namespace Melvemex.SwitchRangeConfigurator.Client
                 AppConfigHelper.Instance.RegisterComponents(StringResources.Get(2206), typeof(SwitchRangeServices.IFilterMatcher), partMatcher);
                 AppConfigHelper.Instance.RegisterComponents(StringResources.Get(2206), typeof(SwitchRangeServices.IPropertiesProvider), new SwitchRangeServices.SwitchRangePropertiesProvider());
                 AppConfigHelper.Instance.RegisterComponents(StringResources.Get(2206), typeof(IMessageBoxService), new MessageBoxServices.MessageBoxService());
+                // The dialog's own messages open over Revit's main window, under the key it registers
+                // that window again by when the localization changes.
+                AppConfigHelper.Instance.RegisterComponents(nameof(AppSettings.ApplicationInfo), typeof(IMessageBoxService), new OwnerWindow(ComponentManager.ApplicationWindow));
+                AppConfigHelper.Instance.RegisterComponents(nameof(AppSettings.ApplicationInfo), typeof(AppSettings.ApplicationInfo), brandingLocalizations);
 
+                // The news up to the date the user's settings keep (the side menu saves it there)
+                // has been shown.
+                bmsevt.CommunicationChannelUpdateDate = settingsManager.CommunicationChannelUpdateDate;
                 ICommunicationChannelClient communicationChannelClient = new CommunicationChannelClient(svcrc);
 
                 AppConfigHelper.Instance.RegisterComponents(
@@ -161,6 +173,8 @@ namespace Melvemex.SwitchRangeConfigurator.Client
                         ComponentManager.ApplicationWindow,
                         30,
                         20));
+                // The side menu reads the same channel's news as its news service.
+                AppConfigHelper.Instance.RegisterComponents(StringResources.Get(2206), typeof(INewsService), AppConfigHelper.Instance.Resolve<ICommunicationChannel>(StringResources.Get(2206)));
 
                 IBrandingDialogService dialogService = new BrandingDialogService(ComponentManager.ApplicationWindow);
 
@@ -192,6 +206,8 @@ namespace Melvemex.SwitchRangeConfigurator.Client
                     typeof(IUsageReporter),
                     usageReporter);
                 AppConfigHelper.Instance.RegisterComponents(StringResources.Get(2206), typeof(Analytics.IAnalyticsTransmitter), usageReporter);
+                AppConfigHelper.Instance.RegisterComponents(StringResources.Get(2206), typeof(ISaCLicensingService), usageReporter);
+                AppConfigHelper.Instance.RegisterComponents(StringResources.Get(2206), typeof(IContactService), new ContactService());
 
                 // Set up after the services are registered and before the version helper and the
                 // update helper are created.

@@ -26,6 +26,7 @@ namespace Tests.Side
         private readonly string applicationName = "SideMenuTests" + Guid.NewGuid().ToString("N");
         private readonly StandInServer server;
         private readonly ServiceClient signIn;
+        private readonly Authentication.IAuthenticationService userSignIn;
         private readonly SettingsManager settings;
         private readonly Notifications notifications = new Notifications();
 
@@ -48,7 +49,7 @@ namespace Tests.Side
             var usageReporter = new UsageReporter();
             AppConfigHelper.Instance.RegisterComponents(Key, typeof(AppSettings.ApplicationInfo), info);
             AppConfigHelper.Instance.RegisterComponents(Key, typeof(Melvemex.SwitchRangeConfigurator.Client.ContractLayer.Interfaces.IConfigurationModel), settings);
-            AppConfigHelper.Instance.RegisterComponents(Key, typeof(Authentication.IAuthenticationService), signIn);
+            userSignIn = Tests.SignIn.SignInTests.SignedIn(server);
             AppConfigHelper.Instance.RegisterComponents(Key, typeof(ICommunicationChannel), channel);
             AppConfigHelper.Instance.RegisterComponents(Key, typeof(INewsService), channel);
             AppConfigHelper.Instance.RegisterComponents(Key, typeof(ISaCLicensingService), usageReporter);
@@ -100,7 +101,7 @@ namespace Tests.Side
         [Fact]
         public void SigningOutLogsOffAndSignsOutOfTheSignInService()
         {
-            Assert.NotNull(signIn.GetAccessToken());
+            Assert.NotNull(userSignIn.GetAccessToken());
             var menu = new SwitchRangeHamburgerMenuViewModel();
             menu.ReleaseNewsService();
             bool signedOut = false;
@@ -109,7 +110,7 @@ namespace Tests.Side
             menu.SignOutCommand.Execute(null);
 
             Assert.True(signedOut);
-            Assert.False(signIn.IsLoggedIn());
+            Assert.False(userSignIn.IsLoggedIn());
             Assert.True(Reported("Logout"));
         }
 

@@ -5,6 +5,7 @@ using Autodesk.Revit.UI;
 using Autodesk.Revit.UI.Selection;
 
 using Melvemex.MiriNor.Shared.Revit.BL.General;
+using JLCOJAOLHFEJDPKMIADMGLDDCIJBMHJNDNIG = Melvemex.MiriNor.EL.Revit.BL.Bureau.FamilySymbolBureauExtensions;
 #endregion
 
 namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
@@ -37,7 +38,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             {
                 if (_mTupParameterSymbolID == null)
                 {
-                    Parameter prm = JLCOJAOLHFEJDPKMIADMGLDDCIJBMHJNDNIG.FLBHDKODKDAACHOELJGAIOKDMELPDCMFHOLN(_mFamilySymbolAddon);
+                    Parameter prm = JLCOJAOLHFEJDPKMIADMGLDDCIJBMHJNDNIG.GetSymbolIdParameter(_mFamilySymbolAddon);
                     _mTupParameterSymbolID = new Tuple<Parameter>(prm);
                 }
                 return _mTupParameterSymbolID.Item1;

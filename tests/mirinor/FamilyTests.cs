@@ -6,6 +6,7 @@ using Autodesk.Revit.ApplicationServices;
 using Autodesk.Revit.DB;
 using FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED;
 using Melvemex.MiriNor.EL.BL.FamilyUtilities.NameSolver;
+using Melvemex.MiriNor.EL.Revit.BL.Bureau;
 using Melvemex.MiriNor.EL.Revit.BL.RFAAssemble;
 using Melvemex.MiriNor.EL.Revit.BL.Shared;
 using Melvemex.MiriNor.Shared.Revit.BL.FamilySystem;
@@ -100,6 +101,21 @@ namespace Tests.Mirinor
             }
 
             Assert.Equal(EMountingType.Suspension | EMountingType.Free, family.GetMountingType());
+        }
+
+        [Fact]
+        public void AddonReadsTheSymbolIdAndThePlaceholderIdIsNotValid()
+        {
+            var document = new Document(new Application());
+            var family = document.Add(new Family { Name = "Addon" });
+            var addon = document.Add(new FamilySymbol { Family = family, Name = "A" });
+            var placeholder = document.Add(new FamilySymbol { Family = family, Name = "B" });
+            addon.AddParameter(new ExternalDefinition("SYMBOLID", SharedParameterList.SYMBOLID.Guid), StorageType.String, "S-Addon");
+            placeholder.AddParameter(new ExternalDefinition("SYMBOLID", SharedParameterList.SYMBOLID.Guid), StorageType.String, "InvalidSymbolIdEntry");
+
+            Assert.Equal("S-Addon", new AddonFamilySymbol(addon).SymbolID);
+            Assert.True(addon.HasValidSymbolId());
+            Assert.False(placeholder.HasValidSymbolId());
         }
     }
 }

@@ -14,5 +14,7 @@ namespace Melvemex.MiriNor.Shared.Revit.BL.General
         {
             return (BuiltInCategory)category.Id.IntegerValue;
         }
+
+        public static bool Is(Category category, BuiltInCategory builtInCategory) => FamilyKindExtensions.Is(category, builtInCategory);
     }
 }

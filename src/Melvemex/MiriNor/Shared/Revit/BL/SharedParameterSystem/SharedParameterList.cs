@@ -79,5 +79,10 @@ namespace Melvemex.MiriNor.Shared.Revit.BL.SharedParameterSystem
         public static readonly SharedParameter Wholesaler_art_no_ = new SharedParameter(nameof(Wholesaler_art_no_));
         public static readonly SharedParameter _3DRepresentationGenericModel = new SharedParameter(nameof(_3DRepresentationGenericModel));
         public static readonly SharedParameter _3DRepresentationLightingFixtures = new SharedParameter(nameof(_3DRepresentationLightingFixtures));
+
+        /// <summary>
+        /// A light's illuminance is Revit's own parameter, not a shared one.
+        /// </summary>
+        public static readonly Melvemex.MiriNor.Shared.Revit.BL.General.ParameterIdentification ILLUMINANCE = new Melvemex.MiriNor.Shared.Revit.BL.General.ParameterIdentification(Autodesk.Revit.DB.BuiltInParameter.FBX_LIGHT_ILLUMINANCE);
     }
 }

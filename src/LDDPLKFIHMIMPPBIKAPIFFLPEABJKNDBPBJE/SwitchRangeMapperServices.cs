@@ -5,14 +5,16 @@ namespace LDDPLKFIHMIMPPBIKAPIFFLPEABJKNDBPBJE
     using HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE;
 
     /// <summary>
-    /// Gives the type a configured part is placed with.
+    /// The feedback shown while the parts' families load (the part loaders' EHJAON…).
     /// </summary>
-    public interface IRevitComponentManager
+    public interface IRevitComponentManager : KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK.EHJAONBLLHEGEOOCANBFCAOAOKOGCAPHNNBN
     {
-        FamilySymbol GetFamilySymbol(string familyName, string familySymbolName);
     }
 
-    public interface ISwitchRangeTrajectoryMapper
+    /// <summary>
+    /// The catalogue downloads of the parts' family files (the part loaders' EFIIOD…).
+    /// </summary>
+    public interface ISwitchRangeTrajectoryMapper : FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.EFIIODLPNKMIPEHDOLHBINFPAOHOMAMFLDKL
     {
     }
 
@@ -30,7 +32,10 @@ namespace LDDPLKFIHMIMPPBIKAPIFFLPEABJKNDBPBJE
         double? GetFloorThickness(FamilyInstance familyInstance);
     }
 
-    public interface IGapManager
+    /// <summary>
+    /// The design add-in's conversion of loaded part types (APLABD…).
+    /// </summary>
+    public interface IGapManager : APLABDKMHFPAAKNMMLPEABKDALOFGNPHENJK
     {
     }
 
@@ -40,5 +45,11 @@ namespace LDDPLKFIHMIMPPBIKAPIFFLPEABJKNDBPBJE
     public interface IDataBO : FDNFFCJKPLLJKJANKDJEPDMINLENEMGBADJB
     {
         GeometryInstance HAOCJMDJFAHBMGJDPCHJHCCCFBBAEHJBGDHD(FamilyInstance familyInstance);
+
+        GeometryInstance GetGeometryInstance(FamilyInstance familyInstance);
+
+        PlanarFace GetFirstPlanarFace(Document document, GeometryInstance geometryInstance, string subTypeName);
+
+        XYZ GetFaceCenter(Face face);
     }
 }

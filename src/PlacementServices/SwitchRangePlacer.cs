@@ -1,6 +1,12 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
+using BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE;
+using HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE;
+using LDDPLKFIHMIMPPBIKAPIFFLPEABJKNDBPBJE;
+using Melvemex.Revit.ExtendedData;
+using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Enums;
 using Autodesk.Revit.DB.Structure;
 using ClientServices;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Managers;
@@ -14,16 +20,13 @@ namespace PlacementServices
 {
     public interface ISwitchRangePlacer
     {
-        void Place(SwitchRangeGroupProperties properties);
+        FinalizerResult Place(SwitchRangeGroupProperties properties);
     }
 
     /// <summary>
-    /// Places a configured switch range as family instances: the frame at the range's point, raised
-    /// by the mounting height above the level, and per gang its cover, insert, junction box,
-    /// mounting plate and floor probe, the gangs one gang pitch apart along the frame's
-    /// orientation and centred on the frame. Each part's type takes the part's article data, each
-    /// instance notes which part it is, and the parts make one group. Lengths are millimetres in the
-    /// properties and Revit's internal unit in the model.
+    /// Places a configured switch range as family instances: the frame at the range's point on the
+    /// level, its type taking the frame's article data (lengths are millimetres in the properties
+    /// and Revit's internal unit in the model), then hands the range on to the switch range mapper.
     /// </summary>
     public class SwitchRangePlacer : ISwitchRangePlacer
     {
@@ -65,9 +68,8 @@ namespace PlacementServices
         private readonly SwitchRangeConfiguratorFeedback feedback;
         private readonly SymbolService symbolService;
         private readonly LayerService layerService;
-        private readonly ElectroService electroService;
+        private readonly string localization;
         private readonly SharedParameterService sharedParameterService;
-        private readonly List<ElementId> placed = new List<ElementId>();
 
         public SwitchRangePlacer(FamilyService familyService, Document document, SwitchRangeConfiguratorFeedback feedback, ISettingsManager userSettingsManager, ProjectSettingsManager projectSettingsManager, SymbolService symbolService, LayerService layerService, ElectroService electroService, string localization, SharedParameterService sharedParameterService)
         {
@@ -76,57 +78,59 @@ namespace PlacementServices
             this.feedback = feedback;
             this.symbolService = symbolService;
             this.layerService = layerService;
-            this.electroService = electroService;
+            this.localization = localization;
             this.sharedParameterService = sharedParameterService;
         }
 
-        public void Place(SwitchRangeGroupProperties properties)
+        /// <summary>
+        /// The frame is placed here; the mapper places each gang's parts into it, brings the range
+        /// to its mounting height and writes the parts' link records.
+        /// </summary>
+        public FinalizerResult Place(SwitchRangeGroupProperties properties)
         {
+            FamilyInstance frame = null;
             Transactions.TransactionWrapper.Wrap(document, nameof(SwitchRangePlacer), () =>
             {
                 Level level = layerService.GetLevel(document);
-                FrameProperties frame = properties.FrameProperties;
-                XYZ origin = new XYZ(properties.X, properties.Y, properties.Z + (level?.Elevation ?? 0) + UnitConversion.ToInternalUnits(properties.MountingHeight ?? 0));
-                placed.Clear();
-                if (PlacePart(frame, frame.FamilyName, frame.FamilySymbolName, origin, level) == null)
+                FrameProperties frameProperties = properties.FrameProperties;
+                frame = PlacePart(frameProperties, frameProperties.FamilyName, frameProperties.FamilySymbolName, new XYZ(properties.X, properties.Y, properties.Z + (level?.Elevation ?? 0)), level);
+            });
+            if (frame == null)
+            {
+                return FinalizerResult.Succeeded;
+            }
+            string key = StringTable.Get(2206);
+            var links = new MGICCAMAACJGCAIEKAMFAOOLPBGCAOGLDMHN(new ExtendedDataStorage());
+            FinalizerResult result = new SwitchRangeToRevitModelMapper(document, frame, properties, feedback, links, ServiceLocator.Instance.Resolve<ISwitchRangeTrajectoryMapper>(key), ServiceLocator.Instance.Resolve<IGapManager>(key), new RangeBoxGeometry(), localization, ServiceLocator.Instance.Resolve<IRevitSwitchRangeHelper>(key)).MapSwitchRangeElement(true);
+            if (result != FinalizerResult.Succeeded)
+            {
+                return result;
+            }
+            // The range's parts, as its link records list them, make one group, each part noting
+            // which it is, so the range can be picked and edited as a whole.
+            Transactions.TransactionWrapper.Wrap(document, nameof(SwitchRangePlacer), () =>
+            {
+                var placed = new List<ElementId> { frame.Id };
+                foreach (var parts in new (Func<FamilyInstance, string[]> Read, string Part)[]
                 {
-                    return;
-                }
-                XYZ pitch = (frame.Orientation == ElementOrientations.Vertical ? -XYZ.BasisZ : XYZ.BasisX) * UnitConversion.ToInternalUnits(frame.FrameGangWidthThickness);
-                var gangs = properties.FunctionGroupProperties.OrderBy(gang => gang.GangNumber).ToList();
-                for (int i = 0; i < gangs.Count; i++)
+                    (links.PBCHMPLMGIGADKICHOJDFEBHGLNHKLNCDPEF, nameof(CoverProperties)),
+                    (links.HIDEIIMMONEFBHFEGGILNPCBJBMABACHONIE, nameof(InsertProperties)),
+                    (links.ANKJBIFAGAHECOJIBOLGCMLPPOALPKIGKLGD, nameof(JunctionBoxProperties)),
+                    (links.DKJKLECLJMHDFALGMMLJKJGBECIDIIEEEDPJ, nameof(MountingPlateProperties)),
+                    (links.MBMGGKJMPBFFCGINIDIDBIBJBHINMNJDAHPC, nameof(FloorProbeProperties)),
+                })
                 {
-                    FunctionGroupProperties gang = gangs[i];
-                    XYZ point = origin + pitch * (i - (gangs.Count - 1) / 2.0);
-                    if (gang.CoverProperties != null && !gang.CoverProperties.SkipPlaceInstance)
+                    foreach (FamilyInstance part in parts.Read(frame).Select(document.GetElement).OfType<FamilyInstance>())
                     {
-                        FamilyInstance cover = PlacePart(gang.CoverProperties, gang.CoverProperties.FamilyName, gang.CoverProperties.FamilySymbolName, point, level);
-                        if (cover != null)
-                        {
-                            electroService.SetElectricalData(cover, gang.CoverProperties);
-                            SetGang(cover, gang.CoverProperties.ElementSize, gang.CoverProperties.Position);
-                        }
-                    }
-                    if (gang.InsertProperties != null && !gang.InsertProperties.SkipPlaceInstance)
-                    {
-                        SetGang(PlacePart(gang.InsertProperties, gang.InsertProperties.FamilyName, gang.InsertProperties.FamilySymbolName, point, level), gang.InsertProperties.ElementSize, gang.InsertProperties.Position);
-                    }
-                    if (gang.JunctionBoxProperties != null)
-                    {
-                        SetGang(PlacePart(gang.JunctionBoxProperties, gang.JunctionBoxProperties.FamilyName, gang.JunctionBoxProperties.FamilySymbolName, point, level), gang.JunctionBoxProperties.ElementNumber, 0);
-                    }
-                    if (gang.MountingPlateProperties != null && !gang.MountingPlateProperties.SkipPlaceInstance)
-                    {
-                        PlacePart(gang.MountingPlateProperties, gang.MountingPlateProperties.FamilyName, gang.MountingPlateProperties.FamilySymbolName, point, level);
-                    }
-                    if (gang.FloorProbeProperties != null)
-                    {
-                        PlacePart(gang.FloorProbeProperties, gang.FloorProbeProperties.FamilyName, gang.FloorProbeProperties.FamilySymbolName, point, level);
+                        SwitchRangeServices.SwitchRangePartMatcher.SetPart(part, parts.Part);
+                        placed.Add(part.Id);
+                        // A junction box's spouts go with it.
+                        placed.AddRange(links.ACOLKCDLNNFMHLDIKMEMFMJKNFINPKIEJELC(part).Select(document.GetElement).Where(spout => spout != null).Select(spout => spout.Id));
                     }
                 }
-                // The range's parts make one group, so the range can be picked and edited as a whole.
                 document.Create.NewGroup(placed);
             });
+            return result;
         }
 
         /// <summary>
@@ -153,17 +157,7 @@ namespace PlacementServices
             }
             FamilyInstance instance = document.Create.NewFamilyInstance(point, symbol, level, StructuralType.NonStructural);
             SwitchRangeServices.SwitchRangePartMatcher.SetPart(instance, part.GetType().Name);
-            placed.Add(instance.Id);
             return instance;
-        }
-
-        private void SetGang(FamilyInstance instance, double elementNumber, int position)
-        {
-            if (instance != null)
-            {
-                sharedParameterService.Set(instance, ApplicationParametersNames.ElementNumber, elementNumber);
-                sharedParameterService.Set(instance, ApplicationParametersNames.Position, position);
-            }
         }
     }
 }

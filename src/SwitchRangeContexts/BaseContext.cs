@@ -2,6 +2,7 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using ClientServices;
 using KFEDFDOCDLHKFEBLGLMMCKNHGKGLMOPEBCPE;
+using LDDPLKFIHMIMPPBIKAPIFFLPEABJKNDBPBJE;
 using Melvemex.FunctionLibrary.Localization.Core;
 using Melvemex.AutoUpdate;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Managers;
@@ -63,11 +64,16 @@ namespace SwitchRangeContexts
         }
 
         /// <summary>
-        /// The project settings of this document.
+        /// The project settings of this document, and what the placement's mapper takes besides:
+        /// the part families' files, their conversion for the design add-in and the floor helper.
         /// </summary>
         protected void InitializeDocument()
         {
-            ServiceLocation.ServiceLocator.Instance.Register(StringTable.Get(2206), typeof(ProjectSettingsManager), new ProjectSettingsManager(UIDocument.Document));
+            string key = StringTable.Get(2206);
+            ServiceLocation.ServiceLocator.Instance.Register(key, typeof(ProjectSettingsManager), new ProjectSettingsManager(UIDocument.Document));
+            ServiceLocation.ServiceLocator.Instance.Register(key, typeof(ISwitchRangeTrajectoryMapper), new PlacementServices.FamilyFileDownloads());
+            ServiceLocation.ServiceLocator.Instance.Register(key, typeof(IGapManager), new HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.ScadFamilyConverter(UIDocument.Application));
+            ServiceLocation.ServiceLocator.Instance.Register(key, typeof(IRevitSwitchRangeHelper), new PlacementServices.FloorThicknessHelper());
         }
 
         /// <summary>

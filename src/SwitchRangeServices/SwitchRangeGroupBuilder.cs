@@ -43,8 +43,7 @@ namespace SwitchRangeServices
                 document.Delete(switchRangeGroup.Group.Id);
                 document.Delete(oldParts.Where(id => document.GetElement(id) != null).ToList());
             });
-            placer.Place(newProperties);
-            return FinalizerResult.Success;
+            return placer.Place(newProperties);
         }
     }
 }

@@ -4,6 +4,8 @@ using System.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.ExtensibleStorage;
 using GLOBALAPI.ELECTRODOMAIN.BL;
+using HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE;
+using Melvemex.Revit.ExtendedData;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.FamilySymbols;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Handling.FamilyConfiguration;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models;
@@ -77,31 +79,15 @@ namespace SwitchRangeServices
     }
 
     /// <summary>
-    /// Reads each part's data from its type and instance, the gangs in order along the frame, and
-    /// the mounting height as the frame's height above its level.
+    /// Reads a placed range's configuration back from its frame's link records (KFGDFD…), which
+    /// the placement's mapper writes.
     /// </summary>
     public class SwitchRangePropertiesProvider : IPropertiesProvider
     {
         public SwitchRangeGroupProperties GetProperties(SwitchRangeGroup switchRangeGroup)
         {
-            FamilyInstance frame = switchRangeGroup.FrameFamilyInstance.FamilyInstance;
-            var frameProperties = new FrameProperties(new FrameFamilySymbol(frame.Symbol), 1m, frame.Symbol.FamilyName);
-            List<FamilyInstanceModel> covers = InGangOrder(switchRangeGroup.CoverFamilyInstances);
-            List<FamilyInstanceModel> inserts = InGangOrder(switchRangeGroup.InsertFamilyInstances);
-            var gangs = new List<FunctionGroupProperties>();
-            for (int i = 0; i < covers.Count; i++)
-            {
-                InsertProperties insert = i < inserts.Count ? new InsertProperties(new FamilyInsert(inserts[i].FamilyInstance.Symbol), inserts[i], null) : null;
-                gangs.Add(new FunctionGroupProperties(new CoverProperties(new CoverFamilySymbol(covers[i].FamilyInstance.Symbol), covers[i], false), insert, null, null, null) { GangNumber = i });
-            }
-            double levelElevation = (frame.Document.GetElement(frame.LevelId) as Level)?.Elevation ?? 0;
-            double mountingHeight = UnitConversion.FromInternalUnits(((LocationPoint)frame.Location).Point.Z - levelElevation);
-            return new SwitchRangeGroupProperties(frameProperties, gangs, mountingHeight, frame.Host != null);
-        }
-
-        private static List<FamilyInstanceModel> InGangOrder(IEnumerable<FamilyInstanceModel> parts)
-        {
-            return parts.OrderBy(part => ((LocationPoint)part.FamilyInstance.Location).Point.X).ThenByDescending(part => ((LocationPoint)part.FamilyInstance.Location).Point.Z).ToList();
+            var converter = new KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(new MGICCAMAACJGCAIEKAMFAOOLPBGCAOGLDMHN(new ExtendedDataStorage()), new RangeBoxElementCollector(), new RangeBoxGeometry());
+            return converter.JNPIBKOOMNHKDJDFNHCIDGNAKJNKMCJDNCON(converter.INLAJGPOBCOOLFMPIKEOBGBBDHBPJENDAAEJ(switchRangeGroup.FrameFamilyInstance.FamilyInstance));
         }
     }
 

@@ -1,8 +1,10 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
 using ClientServices;
+using FNMDAHNGFEHOHAKFBMMPNFKJCCCMHALFOIGL;
+using LDDPLKFIHMIMPPBIKAPIFFLPEABJKNDBPBJE;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models;
 using Melvemex.SwitchRangeConfigurator.Shared.Enums;
 using Melvemex.SwitchRangeConfigurator.TransferLayer;
@@ -17,7 +19,7 @@ namespace Tests.Commands
         internal static FamilySymbol AddFamily(Document document, string name, params string[] parameterNames)
         {
             var family = document.Add(new Family { Name = name });
-            var symbol = document.Add(new FamilySymbol { Family = family, Name = "Default" });
+            var symbol = document.Add(new FamilySymbol { Family = family, Name = name });
             foreach (string parameterName in parameterNames)
             {
                 symbol.AddParameter(new ExternalDefinition(parameterName, Guid.NewGuid()), StorageType.String);
@@ -33,45 +35,65 @@ namespace Tests.Commands
             return new FunctionGroupProperties(new CoverProperties(cover, coverType, "Glass", false, 10, dtoFunction), new InsertProperties(insert), null, null, null) { GangNumber = gangNumber };
         }
 
+        /// <summary>The families of a two-gang frame and of a junction box are in the project already, the box's type in use.</summary>
         internal static Document NewDocument()
         {
-            var document = new Document();
+            var document = new Document(new Autodesk.Revit.ApplicationServices.Application());
             document.Add(new Level { Name = "Level 0", Elevation = 0 });
-            AddFamily(document, "F_Frame_Aurora_M", "GTINParameterName");
-            AddFamily(document, "Switch - M", "GTINParameterName", "ElementNumberParameterName");
-            AddFamily(document, "Insert - M", "GTINParameterName");
+            AddFamily(document, "F_Frame_Aurora_M", "GTINParameterName").AddParameter(new ExternalDefinition(PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.BMCCNIAAHHIHJPLCONCJAHADJNDFKNOHOBPH.Name, PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.BMCCNIAAHHIHJPLCONCJAHADJNDFKNOHOBPH.Guid), StorageType.Integer, 2);
+            FamilySymbol box = AddFamily(document, "Box");
+            box.AddParameter(new ExternalDefinition(PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.NFBIGBKBFIJOJJDEIFMPCBIOFAGOLGGIEDML.Name, PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.NFBIGBKBFIJOJJDEIFMPCBIOFAGOLGGIEDML.Guid), StorageType.Double, 0.2);
+            using (var transaction = new Transaction(document, "activate"))
+            {
+                transaction.Start();
+                box.Activate();
+                transaction.Commit();
+            }
             return document;
         }
 
-        internal static SwitchRangeGroupProperties Range(params FunctionGroupProperties[] gangs)
+        /// <summary>
+        /// A frame of the given article with a junction box in each gang (under Mono the covers',
+        /// inserts', plates' and probes' wrappers don't load: they name WPF colours).
+        /// </summary>
+        internal static SwitchRangeGroupProperties Range(string article = "2", int gangs = 2)
         {
-            var frame = new DTOFrame { ArticleNumber = "FR-2", GTIN = "4200000000002", FamilyName = "Frame_Aurora", Manufacturer = new DTOManufacturer { Name = "M" }, ElementNumber = 2, Orientation = ElementOrientations.Horizontal, GangWidth = 71, Thickness = 10 };
-            return new SwitchRangeGroupProperties(new FrameProperties(frame, "Aurora", "Classic", "White", false), gangs.ToList(), 1050, false);
+            var frame = new DTOFrame { ArticleNumber = "FR-" + article, GTIN = "420000000000" + article, FamilyName = "Frame_Aurora", Manufacturer = new DTOManufacturer { Name = "M" }, ElementNumber = gangs, Orientation = ElementOrientations.Horizontal, GangWidth = 71, Thickness = 10 };
+            var boxes = Enumerable.Range(0, gangs).Select(gang => new FunctionGroupProperties(null, null, new JunctionBoxProperties(new DTOJunctionBox { ArticleNumber = "JB", ElementNumber = 1 }, "Box", false), null, null) { GangNumber = gang });
+            return new SwitchRangeGroupProperties(new FrameProperties(frame, "Aurora", "Classic", "White", false), boxes.ToList(), 1050, false);
+        }
+
+        /// <summary>What the create and edit contexts register for the placement's mapper.</summary>
+        internal static void RegisterMapperServices(Document document)
+        {
+            string key = StringTable.Get(2206);
+            ServiceLocation.ServiceLocator.Instance.Register(key, typeof(ISwitchRangeTrajectoryMapper), new FamilyFileDownloads());
+            ServiceLocation.ServiceLocator.Instance.Register(key, typeof(IGapManager), new HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.ScadFamilyConverter(new UIDocument(document).Application));
+            ServiceLocation.ServiceLocator.Instance.Register(key, typeof(IRevitSwitchRangeHelper), new FloorThicknessHelper());
         }
 
         internal static void Place(Document document, SwitchRangeGroupProperties properties)
         {
+            RegisterMapperServices(document);
             var sharedParameters = new SharedParameterService();
             new SwitchRangePlacer(new FamilyService(), document, new SwitchRangeConfiguratorFeedback(), null, new ProjectSettingsManager(document), new SymbolService(), new LayerService(), new ElectroService(sharedParameters), "DE", sharedParameters).Place(properties);
         }
 
         [Fact]
-        public void PlacesFrameAndEachGangsPartsAtTheMountingHeight()
+        public void PlacesTheFrameAndItsGangsPartsAtTheMountingHeightAsOneGroup()
         {
             Document document = NewDocument();
-            SwitchRangeGroupProperties properties = Range(Gang(0, "Switch", Functions.Push), Gang(1, "Switch", Functions.Power));
+            SwitchRangeGroupProperties properties = Range();
 
             Place(document, properties);
 
             var instances = new FilteredElementCollector(document).OfClass(typeof(FamilyInstance)).Cast<FamilyInstance>().ToList();
-            Assert.Equal(5, instances.Count);
             FamilyInstance placedFrame = instances.Single(i => i.Symbol.FamilyName == "F_Frame_Aurora_M");
             Assert.Equal(properties.FrameProperties.FamilySymbolName, placedFrame.Symbol.Name);
             Assert.Equal("4200000000002", placedFrame.Symbol.LookupParameter("GTINParameterName").AsString());
-            var covers = instances.Where(i => i.Symbol.FamilyName == "Switch - M").Select(i => ((LocationPoint)i.Location).Point).OrderBy(p => p.X).ToList();
-            Assert.Equal(2, covers.Count);
-            Assert.Equal(81 / 304.8, covers[1].X - covers[0].X, 6);
+            Assert.Equal(2, instances.Count(i => i.Symbol.FamilyName == "Box"));
             Assert.All(instances, i => Assert.Equal(1050 / 304.8, ((LocationPoint)i.Location).Point.Z, 6));
+            Assert.Equal(instances.Select(i => i.Id).OrderBy(id => id.IntegerValue), ((Group)document.GetElement(placedFrame.GroupId)).GetMemberIds().OrderBy(id => id.IntegerValue));
         }
     }
 }

@@ -2,7 +2,6 @@ using System.Linq;
 using Autodesk.Revit.DB;
 using ClientServices;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Enums;
-using Melvemex.SwitchRangeConfigurator.Shared.Enums;
 using PlacementServices;
 using SettingsServices;
 using SwitchRangeModels;
@@ -18,11 +17,11 @@ namespace Tests.Commands2
         public void AppliedPropertiesReplaceTheRangesPartsWhereItsFrameStands()
         {
             Document document = PlacementTests.NewDocument();
-            PlacementTests.Place(document, PlacementTests.Range(PlacementTests.Gang(0, "Switch", Functions.Push), PlacementTests.Gang(1, "Switch", Functions.Push)));
+            PlacementTests.Place(document, PlacementTests.Range());
             var matcher = new SwitchRangePartMatcher();
             var service = new SwitchRangeGroupService(matcher, new SwitchRangePropertiesProvider(), matcher);
             SwitchRangeGroup group = service.GetSwitchRangeGroup(new FilteredElementCollector(document).OfClass(typeof(FamilyInstance)).Cast<FamilyInstance>().First());
-            var changed = PlacementTests.Range(PlacementTests.Gang(0, "Switch", Functions.Push), PlacementTests.Gang(1, "Switch", Functions.Power, "4199"));
+            var changed = PlacementTests.Range("3");
             changed.X = 5;
             changed.MountingHeight = 1200;
             var sharedParameters = new SharedParameterService();
@@ -33,10 +32,10 @@ namespace Tests.Commands2
             var instances = new FilteredElementCollector(document).OfClass(typeof(FamilyInstance)).Cast<FamilyInstance>().ToList();
             SwitchRangeGroup applied = service.GetSwitchRangeGroup(instances.First());
             Assert.Equal(FinalizerResult.Success, result);
-            Assert.Equal(5, instances.Count);
+            Assert.Equal(3, instances.Count);
+            Assert.Equal(changed.FrameProperties.FamilySymbolName, applied.FrameFamilyInstance.FamilyInstance.Symbol.Name);
             Assert.Equal(0, ((LocationPoint)applied.FrameFamilyInstance.FamilyInstance.Location).Point.X, 6);
             Assert.Equal(1200, service.GetProperties(applied).MountingHeight.Value, 6);
-            Assert.Contains(service.GetProperties(applied).FunctionGroupProperties, gang => gang.CoverProperties.GTIN == "4199");
         }
     }
 }

@@ -48,6 +48,7 @@ public class Document : ItemFactoryBase
             ((LocationPoint)instance.Location).Rotation = System.Math.Atan2(instance.HandOrientation.Y, instance.HandOrientation.X);
         }
         if (host != null) { instance.Host = host; instance.LevelId = host is Level ? host.Id : host.LevelId; }
+        if (host is Level level) instance.AddParameter(new InternalDefinition("Elevation from Level", BuiltInParameter.INSTANCE_ELEVATION_PARAM), StorageType.Double).Measure = () => ((LocationPoint)instance.Location).Point.Z - level.Elevation;
         if (view != null) { instance.OwnerViewId = view.Id; instance.LevelId = view.GenLevel?.Id ?? ElementId.InvalidElementId; }
         // An instance's geometry is its type's, placed where the instance stands.
         instance.Geometry = new GeometryElement(new[] { new GeometryInstance(symbol.Geometry ?? new GeometryElement(new GeometryObject[0]), instance.GetTransform()) });

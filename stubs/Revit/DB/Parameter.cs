@@ -26,7 +26,10 @@ public class Parameter
     public ForgeTypeId GetUnitTypeId() => UnitUtils.ToUnitTypeId(DisplayUnitType);
 
     public string AsString() => StorageType == StorageType.String ? (string)value : null;
-    public double AsDouble() => StorageType == StorageType.Double && value != null ? (double)value : 0.0;
+    public double AsDouble() => Measure != null ? Measure() : StorageType == StorageType.Double && value != null ? (double)value : 0.0;
+
+    /// <summary>A value Revit measures from the model (an instance's elevation) rather than keeps.</summary>
+    internal Func<double> Measure { get; set; }
     public int AsInteger() => StorageType == StorageType.Integer && value != null ? (int)value : 0;
     public ElementId AsElementId() => StorageType == StorageType.ElementId ? (ElementId)value ?? ElementId.InvalidElementId : ElementId.InvalidElementId;
 

@@ -1,0 +1,37 @@
+using System.IO;
+using Autodesk.Revit.DB;
+using LDDPLKFIHMIMPPBIKAPIFFLPEABJKNDBPBJE;
+
+namespace PlacementServices
+{
+    /// <summary>
+    /// Names where a part's family file is saved for loading: the export directory (the user's
+    /// temporary folder), the file named after its family. The catalogue serves no family files,
+    /// so a family that isn't in the project must have been put there.
+    /// </summary>
+    public class FamilyFileDownloads : ISwitchRangeTrajectoryMapper
+    {
+        public string GetConnectionFilePathInExportDirectory(int id, bool hosted, string familyName) => Path.Combine(Path.GetTempPath(), familyName + ".rfa");
+
+        public string KPBPGMCIELALCLHPKDOMOAOGIMCACPKJHDFM(int id, bool hosted, string familyName) => GetConnectionFilePathInExportDirectory(id, hosted, familyName);
+
+        public string EMIDHHPMGECEBMCJHLNECPPDCIKALKKPDMLD(int coverClass, string familyName) => GetConnectionFilePathInExportDirectory(coverClass, false, familyName);
+
+        public string DJCDIPNLLBNEDGEAOJNMFFFDHBKEPJLMPFIK(bool hosted, string familyName) => GetConnectionFilePathInExportDirectory(0, hosted, familyName);
+
+        public string LCFIKIBIJAANEILBBLEFAGIILCPKPPHKOICN(string familyName) => GetConnectionFilePathInExportDirectory(0, false, familyName);
+
+        public string NGLIIPPPOCMDIBBHPHKPONANFILENMPJEFIL(int spoutId, string familyName) => GetConnectionFilePathInExportDirectory(spoutId, false, familyName);
+
+        public string HPJLACKJBCMCLHJIACCBCDACONOFINHOBMPL(int mountingPlateId, string familyName) => GetConnectionFilePathInExportDirectory(mountingPlateId, false, familyName);
+    }
+
+    /// <summary>
+    /// A range hosted by a floor stands on it, so its height counts from the floor's top: the
+    /// floor's thickness. Other hosts give none.
+    /// </summary>
+    public class FloorThicknessHelper : IRevitSwitchRangeHelper
+    {
+        public double? GetFloorThickness(FamilyInstance familyInstance) => familyInstance.Host?.get_Parameter(BuiltInParameter.FLOOR_ATTR_THICKNESS_PARAM)?.AsDouble();
+    }
+}

@@ -16,15 +16,10 @@ namespace Tests.Commands
 {
     public class PlacementTests
     {
-        internal static FamilySymbol AddFamily(Document document, string name, params string[] parameterNames)
+        internal static FamilySymbol AddFamily(Document document, string name)
         {
             var family = document.Add(new Family { Name = name });
-            var symbol = document.Add(new FamilySymbol { Family = family, Name = name });
-            foreach (string parameterName in parameterNames)
-            {
-                symbol.AddParameter(new ExternalDefinition(parameterName, Guid.NewGuid()), StorageType.String);
-            }
-            return symbol;
+            return document.Add(new FamilySymbol { Family = family, Name = name });
         }
 
         internal static FunctionGroupProperties Gang(int gangNumber, string coverType, Functions function, string coverGTIN = null)
@@ -35,12 +30,21 @@ namespace Tests.Commands
             return new FunctionGroupProperties(new CoverProperties(cover, coverType, "Glass", false, 10, dtoFunction), new InsertProperties(insert), null, null, null) { GangNumber = gangNumber };
         }
 
-        /// <summary>The families of a two-gang frame and of a junction box are in the project already, the box's type in use.</summary>
+        /// <summary>
+        /// The frame's family with the types of the two-gang frames "2" and "3", and the junction
+        /// box's family, its type in use, are in the project already.
+        /// </summary>
         internal static Document NewDocument()
         {
             var document = new Document(new Autodesk.Revit.ApplicationServices.Application());
             document.Add(new Level { Name = "Level 0", Elevation = 0 });
-            AddFamily(document, "F_Frame_Aurora_M", "GTINParameterName").AddParameter(new ExternalDefinition(PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.BMCCNIAAHHIHJPLCONCJAHADJNDFKNOHOBPH.Name, PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.BMCCNIAAHHIHJPLCONCJAHADJNDFKNOHOBPH.Guid), StorageType.Integer, 2);
+            Family frames = AddFamily(document, "F_Frame_Aurora_M").Family;
+            foreach (string article in new[] { "2", "3" })
+            {
+                var frame = document.Add(new FamilySymbol { Family = frames, Name = Range(article).FrameProperties.FamilySymbolName });
+                frame.AddParameter(new ExternalDefinition("GTINParameterName", Guid.NewGuid()), StorageType.String, "420000000000" + article);
+                frame.AddParameter(new ExternalDefinition(PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.BMCCNIAAHHIHJPLCONCJAHADJNDFKNOHOBPH.Name, PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.BMCCNIAAHHIHJPLCONCJAHADJNDFKNOHOBPH.Guid), StorageType.Integer, 2);
+            }
             FamilySymbol box = AddFamily(document, "Box");
             box.AddParameter(new ExternalDefinition(PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.NFBIGBKBFIJOJJDEIFMPCBIOFAGOLGGIEDML.Name, PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.NFBIGBKBFIJOJJDEIFMPCBIOFAGOLGGIEDML.Guid), StorageType.Double, 0.2);
             using (var transaction = new Transaction(document, "activate"))
@@ -90,7 +94,6 @@ namespace Tests.Commands
             var instances = new FilteredElementCollector(document).OfClass(typeof(FamilyInstance)).Cast<FamilyInstance>().ToList();
             FamilyInstance placedFrame = instances.Single(i => i.Symbol.FamilyName == "F_Frame_Aurora_M");
             Assert.Equal(properties.FrameProperties.FamilySymbolName, placedFrame.Symbol.Name);
-            Assert.Equal("4200000000002", placedFrame.Symbol.LookupParameter("GTINParameterName").AsString());
             Assert.Equal(2, instances.Count(i => i.Symbol.FamilyName == "Box"));
             Assert.All(instances, i => Assert.Equal(1050 / 304.8, ((LocationPoint)i.Location).Point.Z, 6));
             Assert.Equal(instances.Select(i => i.Id).OrderBy(id => id.IntegerValue), ((Group)document.GetElement(placedFrame.GroupId)).GetMemberIds().OrderBy(id => id.IntegerValue));

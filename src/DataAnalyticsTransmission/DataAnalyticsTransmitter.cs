@@ -12,7 +12,7 @@ namespace DataAnalyticsTransmission
 {
 
 
-    public class DataAnalyticsTransmitter : KHONOAACIGFAIOLCKOFGJCFFJJMLKOBKLCKK
+    public class DataAnalyticsTransmitter : KHONOAACIGFAIOLCKOFGJCFFJJMLKOBKLCKK, Analytics.IAnalyticsTransmitter
     {
         #region private Fields
 
@@ -97,6 +97,11 @@ namespace DataAnalyticsTransmission
         public void Transmit(Melvemex.DataAnalytics.Transmitter.Models.ProjectInformationModel model)
         {
             Transmit(model: (Melvemex.DataAnalytics.Transmitter.Models.EntityModel)model, index: "tsc-project-details");
+        }
+
+        public void Send(Melvemex.DataAnalytics.Transmitter.Models.AppEventModel model)
+        {
+            Transmit(model);
         }
 
         #endregion

@@ -8,6 +8,18 @@ namespace PlacementServices
     /// </summary>
     public class FamilyService
     {
+        public FamilyService()
+        {
+        }
+
+        /// <summary>
+        /// The command handlers' form: the families are found among those already loaded, so the
+        /// loader and the analytics transmitter they hand over are not needed.
+        /// </summary>
+        public FamilyService(Analytics.IAnalyticsTransmitter analyticsTransmitter, Families.FamilyLoader familyLoader)
+        {
+        }
+
         /// <summary>
         /// Null when no family of that name is loaded.
         /// </summary>

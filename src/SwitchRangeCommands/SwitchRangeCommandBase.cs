@@ -21,8 +21,6 @@ namespace SwitchRangeCommands
 
         protected UIDocument UiDocument => UIDocument;
 
-        protected Document Document => UIDocument.Document;
-
         /// <summary>
         /// More than one selected element gives no single switch range, so the selection is
         /// cleared and the user picks one.

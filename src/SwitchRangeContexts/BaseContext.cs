@@ -15,25 +15,13 @@ namespace SwitchRangeContexts
     /// Base of the contexts that run the configurator on the active view of one document: the
     /// view checks, the update check and the services the dialog and the placement resolve.
     /// </summary>
-    public abstract class BaseContext
+    public abstract class BaseContext : Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.Commands.CommandHandlerBase
     {
-        private SwitchRangeConfiguratorFeedback feedback;
-
-        protected BaseContext(UIDocument uiDocument)
+        protected BaseContext(UIDocument uiDocument) : base(uiDocument)
         {
-            UIDocument = uiDocument;
         }
 
-        protected UIDocument UIDocument { get; }
-
-        protected bool Is3DViewActive => UIDocument.ActiveView.ViewType == ViewType.ThreeD;
-
-        protected bool IsSectionViewActive => UIDocument.ActiveView.ViewType == ViewType.Section;
-
-        /// <summary>
-        /// Created on first access and reused for the rest of this context's life.
-        /// </summary>
-        protected SwitchRangeConfiguratorFeedback ULSwitchRangeConfiguratorFeedback => feedback ??= new SwitchRangeConfiguratorFeedback();
+        protected UIDocument UIDocument => uiDocument;
 
         /// <summary>
         /// False when the update service has handled a new version (shown or installed it), so
@@ -41,13 +29,14 @@ namespace SwitchRangeContexts
         /// </summary>
         protected bool IsApplicationUpToDate()
         {
-            return ServiceLocation.ServiceLocator.Instance.Resolve<IUpdateService>(StringTable.Get(2206)).GetUpdateStatus() != UpdateStatus.Handled;
+            return !IsUpdateHandled();
         }
 
         /// <summary>
         /// The user's settings of this application, loaded anew, and the texts they and the
         /// dialog use; the settings are handed out by their class, as the dialog's settings and as
-        /// the side menu's configuration.
+        /// the side menu's configuration. The analytics transmitter reads its language and
+        /// localization from them.
         /// </summary>
         protected void InitializeSettings()
         {
@@ -58,6 +47,7 @@ namespace SwitchRangeContexts
             ServiceLocation.ServiceLocator.Instance.Register(key, typeof(SettingsManager), settingsManager);
             ServiceLocation.ServiceLocator.Instance.Register(key, typeof(ISettingsManager), settingsManager);
             ServiceLocation.ServiceLocator.Instance.Register(key, typeof(IConfigurationModel), settingsManager);
+            RegisterAnalytics();
         }
 
         /// <summary>
@@ -83,10 +73,7 @@ namespace SwitchRangeContexts
         /// </summary>
         protected void SetCoverTypeDescription(SwitchRangeGroupProperties properties, string coverTypeDescription)
         {
-            var settingsManager = ServiceLocation.ServiceLocator.Instance.Resolve<SettingsManager>(StringTable.Get(2206));
-            settingsManager.SwitchRangeConfiguration = properties;
-            settingsManager.LastSelectedCoverType = coverTypeDescription;
-            settingsManager.Save();
+            StoreSwitchRangeSelection(properties, coverTypeDescription);
         }
     }
 }

@@ -42,3 +42,6 @@ global using OwnershipMessageEventArgs = Melvemex.Revit.Worksharing.WorksharingM
 global using IWebApiClient = Melvemex.SwitchRangeConfigurator.Client.InfrastructureLayer.WebApi.IWebApiClient;
 global using OwnerWindow = HGMMGAHGIKLBKKNHBFLADBBLAEKKMGENOIFA.LEGBPLHNPODCIMKKPKPDKAIKMOAFBJDEAMJB;
 global using ITextDictionary = Melvemex.FunctionLibrary.Localization.Core.ITranslationManager;
+global using AnalyticsTransmitter = DataAnalyticsTransmission.DataAnalyticsTransmitter;
+global using ConfigurationValues = AppSettings;
+global using FamilyService = PlacementServices.FamilyService;

@@ -17,7 +17,6 @@ namespace ALULResources { }
 namespace ALULResources.Extensions { }
 namespace AppIdentity { }
 namespace Commands { }
-namespace Families { }
 namespace Melvemex.Apps.Dialogs { }
 namespace Melvemex.Apps.IoC { }
 namespace Melvemex.Apps.Localization.UserInterfaceLayer { }
@@ -54,7 +53,6 @@ namespace Melvemex.SwitchRangeConfigurator.Shared.Settings { }
 namespace Melvemex.SwitchRangeConfigurator.TransferLayer.Models { }
 namespace Networking { }
 namespace Ownership { }
-namespace RevitContext { }
 namespace SettingsSystem { }
 namespace Updates { }
 namespace Services { }

@@ -14,10 +14,10 @@ namespace Melvemex.AutoUpdateSystem.SkdBls
 
     /// <summary>
     /// Tells the analytics server which feature was used; nothing is sent when the add-in's
-    /// settings name no server. The commands' events go the same way, without waiting, and a
+    /// settings name no server. Events handed to Send go the same way, without waiting, and a
     /// failure is only logged.
     /// </summary>
-    public class UsageReporter : IUsageReporter, Analytics.IAnalyticsTransmitter
+    public class UsageReporter : IUsageReporter
     {
         public void Send(Melvemex.DataAnalytics.Transmitter.Models.AppEventModel model)
         {

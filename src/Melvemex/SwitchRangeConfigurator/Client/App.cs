@@ -190,7 +190,6 @@ namespace Melvemex.SwitchRangeConfigurator.Client
                     StringResources.Get(2206),
                     typeof(IUsageReporter),
                     usageReporter);
-                AppConfigHelper.Instance.RegisterComponents(StringResources.Get(2206), typeof(Analytics.IAnalyticsTransmitter), usageReporter);
 
                 // Set up after the services are registered and before the version helper and the
                 // update helper are created.

@@ -106,7 +106,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.Commands
             };
             // Handler chain from outside in: authorization, errors, retries, proxy, then the web
             // request handler.
-            System.Net.Http.DelegatingHandler d = ObjectManager.Instance.Resolve<AuthenticationService>(StringTable.Get(2206)).CreateAuthorizedHandler(new ErrorHandler(new RetryHandler(new ProxyHandler(c))));
+            System.Net.Http.DelegatingHandler d = ObjectManager.Instance.Resolve<AuthenticationService>(StringTable.Get(2206)).CreateAuthenticationHandler(new ExceptionLoggingHandler(new RetryHandler(new ResponseCheckingHandler(c))));
             IAnalyticsTransmitter e = new AnalyticsTransmitter(GetAnalyticsUrl(), a, b, () => ObjectManager.Instance.Resolve<UserSettings>(StringTable.Get(2206)).Language, () => ObjectManager.Instance.Resolve<UserSettings>(StringTable.Get(2206)).Localization, (System.Net.Http.HttpMessageHandler)d);
             ObjectManager.Instance.Register(StringTable.Get(2206), typeof(IAnalyticsTransmitter), e);
         }
@@ -116,7 +116,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.Commands
             var a = ObjectManager.Instance.Resolve<UpdateChecker>(StringTable.Get(2206));
             // This resolved value is discarded.
             ObjectManager.Instance.Resolve<UserSettings>(StringTable.Get(2206));
-            return a.CheckForUpdates() == Melvemex.AutoUpdate.UpdateStatus.Handled;
+            return a.GetUpdateStatus() == Melvemex.AutoUpdate.UpdateStatus.Handled;
         }
 
         protected void RegisterRevitContext()

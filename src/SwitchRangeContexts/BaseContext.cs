@@ -1,9 +1,6 @@
-using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using ClientServices;
-using KFEDFDOCDLHKFEBLGLMMCKNHGKGLMOPEBCPE;
 using Melvemex.FunctionLibrary.Localization.Core;
-using Melvemex.AutoUpdate;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Managers;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models;
 using Melvemex.SwitchRangeConfigurator.Client.ContractLayer.Interfaces;

@@ -16,11 +16,11 @@ namespace Melvemex.AutoUpdateSystem.SkdBls
 
     /// <summary>
     /// Tells the analytics server which feature was used; nothing is sent when the add-in's
-    /// settings name no server. The commands' events go the same way, without waiting, and a
+    /// settings name no server. Events handed to Send go the same way, without waiting, and a
     /// failure is only logged. The side menu's usage protocol goes the same way, and its log-off
     /// signs out of the registered sign-in service.
     /// </summary>
-    public class UsageReporter : IUsageReporter, Analytics.IAnalyticsTransmitter, ISaCLicensingService
+    public class UsageReporter : IUsageReporter, ISaCLicensingService
     {
         public void Send(AppEventModel model)
         {

@@ -5,23 +5,11 @@ using Autodesk.Revit.DB.Electrical;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Mechanical;
 using DevExpress.Data.Helpers;
-using ELBLSymbolUtilities;
 using RVSCBLGeneral;
 using RVSCBLFamilySystem;
 using Melvemex.EL.UserinterfaceLayer;
-using Melvemex.ELBLModelSystem;
-using Melvemex.ELBLSymbolSystem;
-using Melvemex.ELILElectricalPartsSystem;
-using Melvemex.ELLDataGateway;
-using Melvemex.ELLOverridesForRVModelEntities;
-using Melvemex.ELTLStringsSystem;
-using Melvemex.SCBLSharedParameterSystem;
-using Melvemex.SCBLSymbolSystem;
-using Melvemex.SCLDataGateway;
-using ALULExceptionHandlingSystem;
 using Melvemex.MiriNor.EL.Revit.BL.Shared;
-using Melvemex.ELBLModelSystem.Read;
-using Melvemex.MiriNor.Shared.Revit.BL.Electrical.ElectricalSystems.Update;
+using JLCOJAOLHFEJDPKMIADMGLDDCIJBMHJNDNIG = Melvemex.MiriNor.EL.Revit.BL.Bureau.FamilySymbolBureauExtensions;
 
 namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 {
@@ -91,7 +79,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 					// objects. Cache them with ToList if identity or cost matters.
 					connectedFamilyInstances = HLAJDBOKKCPIKAHHKCFGAKANALODJJGGAHLP.MOJMFIJCEDLKPKADDBEEEJAKFPIBAGMIDHFB(electricalSystem).Where((Func<FamilyInstance, bool>)delegate (FamilyInstance item)
 					{
-						return JLCOJAOLHFEJDPKMIADMGLDDCIJBMHJNDNIG.KKGPNBPALEINICIOHMLDHNEILNHDKOAHEODM(item.Symbol);
+						return JLCOJAOLHFEJDPKMIADMGLDDCIJBMHJNDNIG.IsSymbolIdParameterAvailable(item.Symbol);
 					}).Select(CreateConnectedFamilyInstance);
 				}
 				return connectedFamilyInstances;

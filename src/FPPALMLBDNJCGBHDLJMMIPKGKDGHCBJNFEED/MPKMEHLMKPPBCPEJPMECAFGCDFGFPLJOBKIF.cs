@@ -1,43 +1,21 @@
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Electrical;
-using ALCS;
-using ALCS.ELConstants;
-using ALExceptionHandling;
-using ALTL;
-using ALTL.Expression;
-using ALULResources;
-using ELBLSymbolUtilities;
-using RVSCBLSharedParameterSystem;
-using SCBLElectroSystem;
-using SCBLSymbolSystem;
-using SCBLLayerSystem;
-using SCBLSettingSystem;
-using SCTLElectroSystem;
-using SCIL;
-using SCTLSymbolSystem;
-using SCTLLayerSystem;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Windows.Documents;
 
-using Melvemex.Shared.MiriNor.BusinessLayer.ElectroSystem;
-using Melvemex.Shared.MiriNor.TransferLayer.ElectroSystem;
+using Melvemex.Shared.StabiCAD.BusinessLayer.ElectroSystem;
+using Melvemex.Shared.StabiCAD.TransferLayer.ElectroSystem;
 
 using Melvemex.Shared.General.TransferLayer.DictionarySystem;
-using Melvemex.Shared.MiriNor.BusinessLayer.General;
 
 using Melvemex.MiriNor.EL.BL.SymbolUtilities;
 using Melvemex.MiriNor.EL.Revit.BL.Shared;
-using Melvemex.MiriNor.EL.Revit.BL.Plan.Shared;
 using Melvemex.MiriNor.Shared.Revit.BL.General;
 
-using Melvemex.Shared.MiriNor.TransferLayer.SymbolSystem;
-using Melvemex.Shared.MiriNor.BusinessLayer.SymbolSystem;
+using Melvemex.Shared.StabiCAD.TransferLayer.SymbolSystem;
+using Melvemex.Shared.StabiCAD.BusinessLayer.SymbolSystem;
 
-using DictionaryCaches = Melvemex.Shared.General.BusinessLayer.DictionarySystem.DictionaryCaches;
-using Melvemex.MiriNor.EL.Revit.BL.Plan.Shared.TableCaches;
-using Melvemex.MiriNor.EL.Revit.BL.Plan.General.DataDependencyBuilders;
 
 using static Melvemex.Shared.General.TransferLayer.DictionaryDefinitions.PropertyDefinitions.EN;
 

@@ -46,18 +46,18 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
     private Document document;
     private string layerName;
     private Melvemex.Shared.MiriNor.TransferLayer.LayerSystem.ELayerType layerType;
-    private BCFOLKECIJNGIMFGMCOKPNNAKEHIHAPAHMKD colorManager;
+    private LayerColorProvider colorManager;
     /// <summary>
     /// Created on first access and then reused, so the colour manager is built only when a region
     /// type is requested.
     /// </summary>
-    private BCFOLKECIJNGIMFGMCOKPNNAKEHIHAPAHMKD ColorManager
+    private LayerColorProvider ColorManager
     {
       get
       {
         if (colorManager == null)
         {
-          colorManager = new BCFOLKECIJNGIMFGMCOKPNNAKEHIHAPAHMKD(document,
+          colorManager = new LayerColorProvider(document,
               layerName,
               layerType);
         }
@@ -78,7 +78,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
     public LineAndTextAttrSymbol GetFilledRegionType(int colorIndex, NewTransaction transaction)
     {
       LineAndTextAttrSymbol regionType = null;
-      MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK.HOCEFMDDCPEFFFPIIHDMJIKGHJEMPDAPECEA colorDefinition = ColorManager.MFBDKPNBMHBBONFOABBEGGBJLKOJPLKAHNKC(colorIndex);
+      DRAVEVIO.SrcDotNet.CAD.AcadColor colorDefinition = ColorManager.GetColorEntry(colorIndex);
       string typeName = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(204560) + colorDefinition.Name;
       // The name is matched with ordinal comparison, so a type differing only in case counts as
       // missing and a new one is created.
@@ -125,7 +125,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 
         // The colour is set on every newly created type; a type found by name at the start is
         // returned unchanged, so its existing colour is kept.
-        var fillColor = ColorManager.HFCEAHGJKIGEJPDMILKFEJMFJMFGIEJDDJAC(colorIndex);
+        var fillColor = ColorManager.GetRevitColor(colorIndex);
         regionType.KMODOENCFLJKBNMCDDAKBBOGOJHNOLKFOGLE(fillColor);
       }
 
@@ -374,9 +374,9 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 
   public class PhasePowerDefinition
   {
-    private Melvemex.Shared.MiriNor.TransferLayer.ElectroSystem.DTOPowerDefinition dtoPowerDefinition;
+    private Melvemex.Shared.StabiCAD.TransferLayer.ElectroSystem.DTOPowerDefinition dtoPowerDefinition;
     private Melvemex.EL.UserinterfaceLayer.PhaseDistribution phaseDistribution;
-    public Melvemex.Shared.MiriNor.TransferLayer.ElectroSystem.DTOPowerDefinition DtoPowerDefinition
+    public Melvemex.Shared.StabiCAD.TransferLayer.ElectroSystem.DTOPowerDefinition DtoPowerDefinition
     {
       get { return dtoPowerDefinition; }
     }
@@ -397,12 +397,12 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
       }
     }
 
-    public PhasePowerDefinition(Melvemex.Shared.MiriNor.TransferLayer.ElectroSystem.DTOPowerDefinition dtoPowerDefinition)
+    public PhasePowerDefinition(Melvemex.Shared.StabiCAD.TransferLayer.ElectroSystem.DTOPowerDefinition dtoPowerDefinition)
     {
       this.dtoPowerDefinition = dtoPowerDefinition;
     }
 
-    public double GetPower(Melvemex.Shared.MiriNor.TransferLayer.ElectroSystem.EPhaseDistribution phase)
+    public double GetPower(Melvemex.Shared.StabiCAD.TransferLayer.ElectroSystem.EPhaseDistribution phase)
     {
       // Power is scaled by this phase's factor. For example, with Power 3000 and a factor of 1/3,
       // the result is 1000.

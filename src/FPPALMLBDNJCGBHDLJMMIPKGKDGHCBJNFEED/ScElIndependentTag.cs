@@ -1,9 +1,5 @@
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Electrical;
-using Elofitting.Utilities.MediatorMVM.Command;
-using ScElectricalSystem.Electrofitting.Wires;
-using ScElectricalSystem.Electrofitting.Wires.WireExtension.RulesWireExtension;
-using ScElectricalSystem.ElectroTags;
 using Melvemex.Shared.General.GeometrySystem;
 using Melvemex.MiriNor.Shared.Revit.BL.General;
 using System;
@@ -256,7 +252,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         /// <summary>
         /// Adjustment of tag head position and tag orientation based on the given single tag matrix.
         /// </summary>
-        public void AdjustToSingleTag(EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH.HAGHLJPKAJPCKKHMFLACKEFPHHFEBIJKDNIM singleTagGeMat, NewTransaction transaction)
+        public void AdjustToSingleTag(GeMatrixT3d singleTagGeMat, NewTransaction transaction)
         {
             // The position is set before the orientation; both steps run inside the caller's
             // transaction.

@@ -6,6 +6,11 @@ using Melvemex.Shared.StabiCAD.BusinessLayer.ElectroSystem;
 using Melvemex.Shared.StabiCAD.TransferLayer.ElectroSystem;
 using Melvemex.MiriNor.Shared.Revit.BL.General;
 using Melvemex.MiriNor.Shared.Revit.BL.Platform;
+using ScElDatabaseTablesCaches = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.AJPCAMJBGAKKKFFKIAFOEGAGPNCGANHELBKO;
+using ScElDocument = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.MFPOGHGCCJONALJPOJGMDHDGBPKFLIIHHPFC;
+using ScElFamilySymbol = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.MPKMEHLMKPPBCPEJPMECAFGCDFGFPLJOBKIF;
+using ScElPowerDefinition = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.PhasePowerDefinition;
+using ScElTag = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.ScElIndependentTag;
 
 namespace ScElModel
 {

@@ -3,6 +3,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
     using System;
     using System.Linq;
     using Autodesk.Revit.DB;
+    using PNEJIIJCJLPHBNPNEJGHOEGHPDNBPHJHAADJ = ElectricalPhaseColoring.ElectricalCategoryExtensions;
 
     /// <summary>
     /// This class represents an electrical tag family symbol in Revit and
@@ -56,7 +57,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
                 {
                     // The result is cached in the field, so a null from the helper call would make
                     // every read of this property call it again.
-                    _TagFamilyNameWithoutExtension = StringExtensions.DCBOPJKPKBENKOCKKFOFJNKHFCPAHNKALDIA(_FullFamilyName,
+                    _TagFamilyNameWithoutExtension = StringExtensions.RemoveSuffix(_FullFamilyName,
                         CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(207228), StringComparison.OrdinalIgnoreCase);
                 }
                 return _TagFamilyNameWithoutExtension;
@@ -83,17 +84,17 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
                         // Two removals run on the name: the inner call uses the electrical-prefix
                         // key and the outer call uses the key that the else branch also uses, and
                         // then the size suffix is removed. All of these comparisons ignore case.
-                        _TagFamilyNameWithoutPrefixAndSuffix = StringExtensions.DCBOPJKPKBENKOCKKFOFJNKHFCPAHNKALDIA(
-                            StringExtensions.PGGNLPGPBNGHHLELKPDMIDDNJEFDLCACKDFB(
-                            StringExtensions.PGGNLPGPBNGHHLELKPDMIDDNJEFDLCACKDFB(TagFamilyNameWithoutExtension,
+                        _TagFamilyNameWithoutPrefixAndSuffix = StringExtensions.RemoveSuffix(
+                            StringExtensions.RemovePrefix(
+                            StringExtensions.RemovePrefix(TagFamilyNameWithoutExtension,
                             CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(201628), StringComparison.OrdinalIgnoreCase),
                             CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(203566), StringComparison.OrdinalIgnoreCase),
                             CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(207240), StringComparison.OrdinalIgnoreCase);
                     }
                     else
                     {
-                        _TagFamilyNameWithoutPrefixAndSuffix = StringExtensions.DCBOPJKPKBENKOCKKFOFJNKHFCPAHNKALDIA(
-                            StringExtensions.PGGNLPGPBNGHHLELKPDMIDDNJEFDLCACKDFB(TagFamilyNameWithoutExtension,
+                        _TagFamilyNameWithoutPrefixAndSuffix = StringExtensions.RemoveSuffix(
+                            StringExtensions.RemovePrefix(TagFamilyNameWithoutExtension,
                             CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(203566), StringComparison.OrdinalIgnoreCase),
                             CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(204002), StringComparison.OrdinalIgnoreCase);
                     }
@@ -169,7 +170,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         {
             // The comparison is exact and case-sensitive, unlike the prefix and suffix handling
             // above, so a category part that differs only in case is not treated as specific.
-            return PNEJIIJCJLPHBNPNEJGHOEGHPDNBPHJHAADJ.LstElectricalCategories.Any(item => BNBDFHEOFGBEKLHECIEJMHMEGOJDBNDCKGLN.CJFGGIABEMEBEHDKJONPICGHHJAHJFBPOABI(item) == category);
+            return PNEJIIJCJLPHBNPNEJGHOEGHPDNBPHJHAADJ.LstElectricalCategories.Any(item => PNEJIIJCJLPHBNPNEJGHOEGHPDNBPHJHAADJ.GetCategoryName(item) == category);
         }
     }
 }

@@ -8,6 +8,7 @@ using DevExpress.Data.Helpers;
 using RVSCBLGeneral;
 using RVSCBLFamilySystem;
 using Melvemex.EL.UserinterfaceLayer;
+using MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM;
 using Melvemex.MiriNor.EL.Revit.BL.Shared;
 using JLCOJAOLHFEJDPKMIADMGLDDCIJBMHJNDNIG = Melvemex.MiriNor.EL.Revit.BL.Bureau.FamilySymbolBureauExtensions;
 

@@ -15,6 +15,7 @@ using Melvemex.MiriNor.Shared.Revit.BL.General;
 
 using Melvemex.Shared.StabiCAD.TransferLayer.SymbolSystem;
 using Melvemex.Shared.StabiCAD.BusinessLayer.SymbolSystem;
+using JLCOJAOLHFEJDPKMIADMGLDDCIJBMHJNDNIG = Melvemex.MiriNor.EL.Revit.BL.Bureau.FamilySymbolBureauExtensions;
 
 
 using static Melvemex.Shared.General.TransferLayer.DictionaryDefinitions.PropertyDefinitions.EN;
@@ -42,14 +43,14 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 			{
 				if(_dtoElSymbol is null)
 				{
-					string symbolDefinitionId = JLCOJAOLHFEJDPKMIADMGLDDCIJBMHJNDNIG.BLFHIDPFCADHGJBKDGCJOFJMONABOCCKHJBB(_familySymbol);
+					string symbolDefinitionId = JLCOJAOLHFEJDPKMIADMGLDDCIJBMHJNDNIG.GetSymbolId(_familySymbol);
 					// The cache set passed to the constructor takes priority. Without it, the
 					// lookup falls back to the shared singleton cache. A null result is not
 					// cached, so the lookup repeats on every access until a definition is found.
 					_dtoElSymbol =
 						DatabaseTablesCaches is not null
-						? DatabaseTablesCaches.SymbolDefinitionCache.JGLDPHMDOIOAIHBPNCJNIOAKNCIFMKBANMHF(symbolDefinitionId)
-						: KECFIHPDJOHNJOHDHJBJJOGCCKIIFKBOIDHN.Instance.SymbolDefinitionCache.JGLDPHMDOIOAIHBPNCJNIOAKNCIFMKBANMHF(symbolDefinitionId);
+						? DatabaseTablesCaches.SymbolDefinitionCache.GetByName(symbolDefinitionId)
+						: KECFIHPDJOHNJOHDHJBJJOGCCKIIFKBOIDHN.Instance.SymbolDefinitionCache.GetByName(symbolDefinitionId);
 				}
 
 				return _dtoElSymbol;
@@ -215,7 +216,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 						// of the document.
 						_dtoLightFixtureDefinition =
 							DatabaseTablesCaches is not null
-							? DatabaseTablesCaches.DalvadorProjectDependendDatabaseTablesCaches.LightFixtureDefinitionCache.CNKCFNNEKODNLKCCGMLMIBADHICCCGPGGOMD(lightFixtureCode)
+							? DatabaseTablesCaches.DalvadorProjectDependendDatabaseTablesCaches.LightFixtureDefinitionCache.GetByCode(lightFixtureCode)
 							: new BLLightFixtureDefinitionManager().GetByCodeAndFileId(lightFixtureCode, ScElDocument.FolderSystemDataByRevitDocument.ProjectId);
 					}
 				}
@@ -234,12 +235,12 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 
 					if (!string.IsNullOrEmpty(productCode))
 					{
-						string symbolDefinitionId = JLCOJAOLHFEJDPKMIADMGLDDCIJBMHJNDNIG.BLFHIDPFCADHGJBKDGCJOFJMONABOCCKHJBB(FamilySymbol);
+						string symbolDefinitionId = JLCOJAOLHFEJDPKMIADMGLDDCIJBMHJNDNIG.GetSymbolId(FamilySymbol);
 						// Product lookups also need the symbol definition id, so the same code can
 						// map to different products for different symbols.
 						_dtoProductCode =
 							DatabaseTablesCaches is not null
-							? DatabaseTablesCaches.DalvadorProjectDependendDatabaseTablesCaches.ProductDefinitionCache.OIKHPLPPCHOPOBIBGJOGJDADBCPCPOCAABHD(symbolDefinitionId, productCode)
+							? DatabaseTablesCaches.DalvadorProjectDependendDatabaseTablesCaches.ProductDefinitionCache.GetDTOProductCode(symbolDefinitionId, productCode)
 							: new BLProductCodeManager().GetByCodeFileIdAndSymbolId(productCode, ScElDocument.FolderSystemDataByRevitDocument.ProjectId, symbolDefinitionId);
 					}
 				}

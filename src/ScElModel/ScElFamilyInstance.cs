@@ -11,6 +11,7 @@ using ScElDocument = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.MFPOGHGCCJONALJPOJGMDH
 using ScElFamilySymbol = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.MPKMEHLMKPPBCPEJPMECAFGCDFGFPLJOBKIF;
 using ScElPowerDefinition = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.PhasePowerDefinition;
 using ScElTag = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.ScElIndependentTag;
+using IndependentTagHelper = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP;
 
 namespace ScElModel
 {
@@ -325,7 +326,7 @@ namespace ScElModel
 					};
 					foreach (EPhaseDistribution distribution in array)
 					{
-						ElectricalInstanceHelper.SetApparentLoad(FamilyInstance, ElectricalConversions.PhaseDistributionConverter.ToElectricalPhase(distribution), PowerDefinition.GetPhasePower(distribution), transaction);
+						ElectricalInstanceHelper.SetApparentLoad(FamilyInstance, ElectricalConversions.PhaseDistributionConverter.ToElectricalPhase(distribution), PowerDefinition.GetPower(distribution), transaction);
 					}
 					break;
 				}
@@ -344,14 +345,14 @@ namespace ScElModel
 			parameterPowerBy = null;
 			dtoPowerDefinition = null;
 			powerDefinition = null;
-			scElFamilySymbol?.Reset();
+			scElFamilySymbol?.ClearCache();
 		}
 
 		public List<ScElTag> GetTags(View view)
 		{
 			// One wrapper is built per tag the helper finds in the given view; each wrapper keeps
 			// a reference to this instance and the view.
-			return (from item in IndependentTagHelper.GetTags(FamilyInstance, view)
+			return (from item in IndependentTagHelper.MIBDMBHCNEIFEPMLKOIICMNDEPCKMBKCOMEK(FamilyInstance, view)
 				select new ScElTag(item, this, view)).ToList();
 		}
 

@@ -8,7 +8,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
     /// mapped to Revit's description; the two parameters that every class's overrides name are
     /// shared parameters of the add-in.
     /// </summary>
-    public static class FANFOJEHHGODLJEACBOAKBIBLHMCAPKKIHHL
+    public static partial class FANFOJEHHGODLJEACBOAKBIBLHMCAPKKIHHL
     {
         public static class GFDBHIEAIOAJBMHLHBGGKOGJAFONGDBLGNII
         {

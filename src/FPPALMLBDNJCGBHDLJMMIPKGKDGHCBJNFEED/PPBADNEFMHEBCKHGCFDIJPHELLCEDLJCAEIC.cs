@@ -7,6 +7,8 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
   using Autodesk.Revit.DB.Plumbing;
   using Autodesk.Revit.UI.Selection;
   using Melvemex.MiriNor.Shared.Revit.BL.General;
+  using DorriZo.Checker;
+  using DorriZo.Handlers;
 
   public class ViewElementSelectionFilter : ISelectionFilter
   {
@@ -18,7 +20,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
     public void LoadElements(View view, NewTransaction transaction)
     {
       // Until this runs, allowedElements is null and AllowElement accepts every element.
-      allowedElements = new PDIPKBAPFFGAFLKHICKDCGLDPMPINGEBLHKH(view).DNCDIFKAEJEKAOHBDDMCFLIGEPCNFFHFMJJK(transaction).ToList();
+      allowedElements = new ElementCounting.ViewElementCollector(view).GetAllElements(transaction).ToList();
     }
 
     public bool AllowElement(Element elem)
@@ -120,13 +122,13 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         {
           // Runs only when the template came from the last fallback, since that copy may carry
           // settings from an arbitrary type; named or second-step templates are kept as they are.
-          regionType.IHPKOCNDCNIFJPGPAPCJGNHPJPEDPNFMCFAM(document, transaction);
+          regionType.HasSelectedFillPattern(document, transaction);
         }
 
         // The colour is set on every newly created type; a type found by name at the start is
         // returned unchanged, so its existing colour is kept.
         var fillColor = ColorManager.GetRevitColor(colorIndex);
-        regionType.KMODOENCFLJKBNMCDDAKBBOGOJHNOLKFOGLE(fillColor);
+        regionType.UpdateRegionColor(fillColor);
       }
 
       return regionType;
@@ -148,10 +150,10 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
       // The list is built before the transaction opens, so the set of instances to clear reflects
       // the model state before any circuit names are written.
       System.Collections.Generic.List<FamilyInstance> instancesToClear = document.ONBLMDEIDADNCJHLOOMANCNKAFGEJDEKHANK().Where(item =>
-              !string.IsNullOrEmpty(item.ONCEKNHGDOGMDAPMAHLPMEEEJPNBKFMCLGPD()) &&
-              string.IsNullOrEmpty(item.GBNKDJCMOMOPFHOFHGCFOLPEPKDACMFDCLHF()))
+              !string.IsNullOrEmpty(item.GetElectricalSystemName()) &&
+              string.IsNullOrEmpty(item.GetCircuit()))
           .ToList();
-      KBMPBJOCGIAKBJBALCHLHEOKBKCCONLGEBDC failuresPreprocessor = new KBMPBJOCGIAKBJBALCHLHEOKBKCCONLGEBDC(document);
+      GroupFailuresPreprocessor failuresPreprocessor = new GroupFailuresPreprocessor(document);
       try
       {
         TransactionHelper.Do(document, NewTransaction.Global, 1381370716,
@@ -163,10 +165,10 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
                 if (!electricalSystem.Id.IsNullOrInvalid())
                 {
                   ScElElectricalSystem circuit = new ScElElectricalSystem(electricalSystem);
-                  string circuitName = electricalSystem.OMDOCIPHOPKBEELBBHFGDGGGBEKCNNGCNCPD();
+                  string circuitName = HLAJDBOKKCPIKAHHKCFGAKANALODJJGGAHLP.OMDOCIPHOPKBEELBBHFGDGGGBEKCNNGCNCPD(electricalSystem);
                   foreach (AOGGPAFGFAKELLJAFHDBBFGDNOBEJJOEKHMC connected in circuit.ConnectedFamilyInstances)
                   {
-                    Parameter parameter = connected.FamilyInstance.KLIILCJAAKHHGLOICCMOGMKACCEMNMNAOPAO();
+                    Parameter parameter = connected.FamilyInstance.GetParameterElectricalSystemName();
                     if (null != parameter)
                     {
                       // The parameter is only written when its value differs, so changedCount
@@ -184,7 +186,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
               // Cleared instances are not added to changedCount.
               foreach (FamilyInstance instance in instancesToClear)
               {
-                instance.HEOGJBJBKDKLEMDJGGEDFPCLEAMBAABOMKFO(string.Empty);
+                instance.SetElectricalSystemName(string.Empty, NewTransaction.No);
               }
 
               // Calls with a count above 100 only; for example, 101 changes trigger the call, 100
@@ -200,8 +202,8 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
       {
         // Runs in finally, so the failure preprocessor is cleaned up even when the transaction
         // throws.
-        failuresPreprocessor.MPKLHOJFPJOLDFBCFJAIEKENNCHPLPNAJJDC();
-        failuresPreprocessor.DKIMBEEFMDFBJGEOEHHGKCMBEPJHGEINPFDF();
+        failuresPreprocessor.RestoreGroups();
+        failuresPreprocessor.DeleteUnusedGroupTypes();
       }
 
       return changedCount;

@@ -3,6 +3,11 @@ using Autodesk.Revit.DB.Electrical;
 using Melvemex.Shared.General.GeometrySystem;
 using Melvemex.MiriNor.Shared.Revit.BL.General;
 using System;
+using Melvemex.MiriNor.Shared.Revit.BL.General.Extensions;
+using Melvemex.MiriNor.Shared.Revit.Extensions;
+using RvtCSBasic.General;
+using ILDNOPPPPJECNPHHGBOJHCFCAHEPOJKDOMPF = DorriZo.Handlers.IndependTagHandler;
+using IIKLDOAPICHFDDFIPJMMEDJOKPANHPHJNFHI = DRAVEVIO.BF.Revit.SearchandReplaceSymbology.Settings.MatrixAngles;
 
 namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 {
@@ -41,7 +46,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             {
                 if (_mFamilySymbol == null)
                 {
-                    _mFamilySymbol = ILDNOPPPPJECNPHHGBOJHCFCAHEPOJKDOMPF.BGKOHEMKJJPBKEDGHOHGCCKNLMGKOGJKFADO(IndependentTag);
+                    _mFamilySymbol = ILDNOPPPPJECNPHHGBOJHCFCAHEPOJKDOMPF.GetTypePlease(IndependentTag);
                 }
                 return _mFamilySymbol;
             }
@@ -86,7 +91,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             {
                 if (_mView == null)
                 {
-                    _mView = PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.CLCEIPPMJOGCIDILKFJMEECGLCIKLEGBGCGB(IndependentTag);
+                    _mView = IndependentTag.GetOwnerView();
                 }
                 return _mView;
             }
@@ -246,7 +251,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             XYZ insertPoint = GetTagHeadDistance();
             Transform transform = Transform.CreateRotation(XYZ.BasisZ, rotation);
             transform.Origin = insertPoint;
-            return DFJEBHBCPAAFIMECMOHDGBLDNIEMGIIFMAIH.LLHKIDIGPKFKKCGEOIDJOCDEFNPANNPFIABK(transform);
+            return transform.ToGeMatrixT3d();
         }
 
         /// <summary>
@@ -257,7 +262,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             // The position is set before the orientation; both steps run inside the caller's
             // transaction.
             SetTagHeadPosition(singleTagGeMat.Origin.ToXYZ(), transaction);
-            TagOrientation tagOrientation = GetTagOrientation(IIKLDOAPICHFDDFIPJMMEDJOKPANHPHJNFHI.ENENBNGNOAFHCHDPEGDJMPEJAECECKFKHADF(singleTagGeMat));
+            TagOrientation tagOrientation = GetTagOrientation(IIKLDOAPICHFDDFIPJMMEDJOKPANHPHJNFHI.GetRotation(singleTagGeMat));
             TransactionHelper.Do(IndependentTag.Document, transaction, () => IndependentTag.TagOrientation = tagOrientation);
         }
 

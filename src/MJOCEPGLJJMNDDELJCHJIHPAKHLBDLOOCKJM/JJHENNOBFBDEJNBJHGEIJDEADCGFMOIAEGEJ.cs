@@ -12,5 +12,8 @@ namespace MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM
         public static IEnumerable<T> DJDOEOKFNFNJHKONIBLEFIEEGMDHBHHEFFGK<T>(Document document) where T : Element => document.GetElements<T>();
 
         public static IEnumerable<T> DJDOEOKFNFNJHKONIBLEFIEEGMDHBHHEFFGK<T>(Document document, string name) where T : Element => document.GetElements<T>(name);
+
+        /// <summary>Whether the document measures in metric units.</summary>
+        public static bool AKNBLKOIPCHPHPFDFNGIGMJBFKDFINPKIBKA(Document document) => document.GetUnits().UnitSystem == UnitSystem.Metric;
     }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Collections.Generic;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Electrical;
@@ -37,5 +38,19 @@ namespace MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM
         public static int? CDPJDCCKFGIJHDALJJKIPAJPMEDPLCFKBIOM(FamilyInstance familyInstance) => familyInstance.GetNumberOfPoles();
 
         public static void HEOGJBJBKDKLEMDJGGEDFPCLEAMBAABOMKFO(FamilyInstance familyInstance, string name, NewTransaction newTransaction) => familyInstance.SetElectricalSystemName(name, newTransaction);
+
+        /// <summary>
+        /// Where wires meet the instance: its first power connector, seen from the instance's
+        /// insertion point in its own unturned frame, in millimetres; zero when it has none.
+        /// </summary>
+        public static XYZ DCMOOPHMIKOOBNNALKBOGHHFDLGGIMBDMIOE(FamilyInstance familyInstance)
+        {
+            Connector connector = familyInstance.GetPowerConnectors().FirstOrDefault();
+            if (connector == null)
+            {
+                return XYZ.Zero;
+            }
+            return familyInstance.GetTransform().Inverse.OfPoint(connector.Origin).FromFeetToMm();
+        }
     }
 }

@@ -12,6 +12,7 @@ public enum BuiltInCategory
     OST_CropBoundary = -2000534,
     OST_ElectricalEquipment = -2001040,
     OST_ElectricalFixtures = -2001060,
+    OST_Sprinklers = -2008099,
     OST_LightingFixtures = -2001120,
     OST_ElectricalEquipmentTags = -2005012,
     OST_ElectricalFixtureTags = -2005013,

@@ -4,6 +4,7 @@ namespace Autodesk.Revit.DB;
 public enum BuiltInParameter
 {
     INVALID = -1,
+    VIEW_UNDERLAY_BOTTOM_ID = -1153637,
     ALL_MODEL_MARK = -1001203,
     ALL_MODEL_DESCRIPTION = -1010103,
     ELEM_CATEGORY_PARAM = -1140362,

@@ -31,6 +31,12 @@ namespace Melvemex.MiriNor.EL.BL.SymbolUtilities
             EMountingType = eMountingType;
         }
 
+        /// <summary>
+        /// The code a light fixture of this mounting carries in its electro symbol; the mounting
+        /// names are the same in every output language.
+        /// </summary>
+        public string AsProductLightFixtureCodeInElectroSymbol(string outputLanguage) => AsTypeName;
+
         public static MountingType GetByEMountingType(EMountingType eMountingType) => LstInstances.FirstOrDefault(item => item.EMountingType == eMountingType);
 
         /// <summary>

@@ -12,5 +12,10 @@ namespace Melvemex.MiriNor.Shared.Revit.BL.General
         /// The application id the type carries in its APPID parameter; null when it has none.
         /// </summary>
         public static string GetAppId(this FamilySymbol familySymbol) => familySymbol.LookupParameter(SharedParameterList.APPID)?.AsString();
+
+        /// <summary>
+        /// The dictionary class the type belongs to, from its CATEGORY parameter; null when it has none.
+        /// </summary>
+        public static string GetCategory(this FamilySymbol familySymbol) => familySymbol.LookupParameter(SharedParameterList.CATEGORY)?.AsString();
     }
 }

@@ -21,6 +21,18 @@ namespace Melvemex.MiriNor.Shared.Revit.BL.General
             return new FilteredElementCollector(view.Document).OfType<T>().Where(item => item.OwnerViewId == view.Id).ToList();
         }
 
+        /// <summary>The level a plan view shows as underlay, or InvalidElementId when it has none.</summary>
+        public static ElementId TryGetUnderlay(this View view)
+        {
+            Parameter parameter = view.get_Parameter(BuiltInParameter.VIEW_UNDERLAY_BOTTOM_ID);
+            return parameter?.AsElementId() ?? ElementId.InvalidElementId;
+        }
+
+        public static void SetUnderlay(this View view, ElementId levelId)
+        {
+            view.get_Parameter(BuiltInParameter.VIEW_UNDERLAY_BOTTOM_ID)?.Set(levelId);
+        }
+
         public static FilteredElementCollector GetAllVisibleElements(this View view)
         {
             return new FilteredElementCollector(view.Document, view.Id);

@@ -24,6 +24,11 @@ namespace Melvemex.MiriNor.Shared.Revit.BL.General.Extensions
             return new XYZ(point.X, point.Y, point.Z);
         }
 
+        public static XYZ ToXYZ(this ConnectorConversion.IPoint3d point)
+        {
+            return new XYZ(point.X, point.Y, point.Z);
+        }
+
         /// <summary>
         /// Angles of the rotation part in Z-Y-X order: about Z, then Y, then X.
         /// </summary>

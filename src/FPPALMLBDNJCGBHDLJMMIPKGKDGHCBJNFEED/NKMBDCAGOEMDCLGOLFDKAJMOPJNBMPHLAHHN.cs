@@ -3,12 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
 using Autodesk.Revit.DB;
-using Melvemex.MiriNor.Shared.Constants.RevitConstants;
-using Melvemex.MiriNor.Shared.Exceptions.Revit;
-using Melvemex.MiriNor.Shared.Extensions;
 using Melvemex.MiriNor.Shared.Revit.BL.General;
-using Melvemex.MiriNor.Shared.Revit.BL.General.Revit13Comp;
-using Melvemex.MiriNor.Shared.Revit.BL.LogicalNetwork.Core.Event;
 
 namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 {

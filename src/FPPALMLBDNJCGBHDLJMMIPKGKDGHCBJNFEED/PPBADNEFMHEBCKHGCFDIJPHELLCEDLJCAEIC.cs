@@ -7,6 +7,8 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
   using Autodesk.Revit.DB.Plumbing;
   using Autodesk.Revit.UI.Selection;
   using Melvemex.MiriNor.Shared.Revit.BL.General;
+  using DorriZo.Checker;
+  using DorriZo.Handlers;
 
   public class ViewElementSelectionFilter : ISelectionFilter
   {
@@ -18,7 +20,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
     public void LoadElements(View view, NewTransaction transaction)
     {
       // Until this runs, allowedElements is null and AllowElement accepts every element.
-      allowedElements = new PDIPKBAPFFGAFLKHICKDCGLDPMPINGEBLHKH(view).DNCDIFKAEJEKAOHBDDMCFLIGEPCNFFHFMJJK(transaction).ToList();
+      allowedElements = new ElementCounting.ViewElementCollector(view).GetAllElements(transaction).ToList();
     }
 
     public bool AllowElement(Element elem)
@@ -46,18 +48,18 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
     private Document document;
     private string layerName;
     private Melvemex.Shared.MiriNor.TransferLayer.LayerSystem.ELayerType layerType;
-    private BCFOLKECIJNGIMFGMCOKPNNAKEHIHAPAHMKD colorManager;
+    private LayerColorProvider colorManager;
     /// <summary>
     /// Created on first access and then reused, so the colour manager is built only when a region
     /// type is requested.
     /// </summary>
-    private BCFOLKECIJNGIMFGMCOKPNNAKEHIHAPAHMKD ColorManager
+    private LayerColorProvider ColorManager
     {
       get
       {
         if (colorManager == null)
         {
-          colorManager = new BCFOLKECIJNGIMFGMCOKPNNAKEHIHAPAHMKD(document,
+          colorManager = new LayerColorProvider(document,
               layerName,
               layerType);
         }
@@ -78,7 +80,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
     public LineAndTextAttrSymbol GetFilledRegionType(int colorIndex, NewTransaction transaction)
     {
       LineAndTextAttrSymbol regionType = null;
-      MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK.HOCEFMDDCPEFFFPIIHDMJIKGHJEMPDAPECEA colorDefinition = ColorManager.MFBDKPNBMHBBONFOABBEGGBJLKOJPLKAHNKC(colorIndex);
+      DRAVEVIO.SrcDotNet.CAD.AcadColor colorDefinition = ColorManager.GetColorEntry(colorIndex);
       string typeName = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(204560) + colorDefinition.Name;
       // The name is matched with ordinal comparison, so a type differing only in case counts as
       // missing and a new one is created.
@@ -120,13 +122,13 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         {
           // Runs only when the template came from the last fallback, since that copy may carry
           // settings from an arbitrary type; named or second-step templates are kept as they are.
-          regionType.IHPKOCNDCNIFJPGPAPCJGNHPJPEDPNFMCFAM(document, transaction);
+          regionType.HasSelectedFillPattern(document, transaction);
         }
 
         // The colour is set on every newly created type; a type found by name at the start is
         // returned unchanged, so its existing colour is kept.
-        var fillColor = ColorManager.HFCEAHGJKIGEJPDMILKFEJMFJMFGIEJDDJAC(colorIndex);
-        regionType.KMODOENCFLJKBNMCDDAKBBOGOJHNOLKFOGLE(fillColor);
+        var fillColor = ColorManager.GetRevitColor(colorIndex);
+        regionType.UpdateRegionColor(fillColor);
       }
 
       return regionType;
@@ -148,10 +150,10 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
       // The list is built before the transaction opens, so the set of instances to clear reflects
       // the model state before any circuit names are written.
       System.Collections.Generic.List<FamilyInstance> instancesToClear = document.ONBLMDEIDADNCJHLOOMANCNKAFGEJDEKHANK().Where(item =>
-              !string.IsNullOrEmpty(item.ONCEKNHGDOGMDAPMAHLPMEEEJPNBKFMCLGPD()) &&
-              string.IsNullOrEmpty(item.GBNKDJCMOMOPFHOFHGCFOLPEPKDACMFDCLHF()))
+              !string.IsNullOrEmpty(item.GetElectricalSystemName()) &&
+              string.IsNullOrEmpty(item.GetCircuit()))
           .ToList();
-      KBMPBJOCGIAKBJBALCHLHEOKBKCCONLGEBDC failuresPreprocessor = new KBMPBJOCGIAKBJBALCHLHEOKBKCCONLGEBDC(document);
+      GroupFailuresPreprocessor failuresPreprocessor = new GroupFailuresPreprocessor(document);
       try
       {
         TransactionHelper.Do(document, NewTransaction.Global, 1381370716,
@@ -163,10 +165,10 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
                 if (!electricalSystem.Id.IsNullOrInvalid())
                 {
                   ScElElectricalSystem circuit = new ScElElectricalSystem(electricalSystem);
-                  string circuitName = electricalSystem.OMDOCIPHOPKBEELBBHFGDGGGBEKCNNGCNCPD();
+                  string circuitName = HLAJDBOKKCPIKAHHKCFGAKANALODJJGGAHLP.OMDOCIPHOPKBEELBBHFGDGGGBEKCNNGCNCPD(electricalSystem);
                   foreach (AOGGPAFGFAKELLJAFHDBBFGDNOBEJJOEKHMC connected in circuit.ConnectedFamilyInstances)
                   {
-                    Parameter parameter = connected.FamilyInstance.KLIILCJAAKHHGLOICCMOGMKACCEMNMNAOPAO();
+                    Parameter parameter = connected.FamilyInstance.GetParameterElectricalSystemName();
                     if (null != parameter)
                     {
                       // The parameter is only written when its value differs, so changedCount
@@ -184,7 +186,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
               // Cleared instances are not added to changedCount.
               foreach (FamilyInstance instance in instancesToClear)
               {
-                instance.HEOGJBJBKDKLEMDJGGEDFPCLEAMBAABOMKFO(string.Empty);
+                instance.SetElectricalSystemName(string.Empty, NewTransaction.No);
               }
 
               // Calls with a count above 100 only; for example, 101 changes trigger the call, 100
@@ -200,8 +202,8 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
       {
         // Runs in finally, so the failure preprocessor is cleaned up even when the transaction
         // throws.
-        failuresPreprocessor.MPKLHOJFPJOLDFBCFJAIEKENNCHPLPNAJJDC();
-        failuresPreprocessor.DKIMBEEFMDFBJGEOEHHGKCMBEPJHGEINPFDF();
+        failuresPreprocessor.RestoreGroups();
+        failuresPreprocessor.DeleteUnusedGroupTypes();
       }
 
       return changedCount;
@@ -374,9 +376,9 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 
   public class PhasePowerDefinition
   {
-    private Melvemex.Shared.MiriNor.TransferLayer.ElectroSystem.DTOPowerDefinition dtoPowerDefinition;
+    private Melvemex.Shared.StabiCAD.TransferLayer.ElectroSystem.DTOPowerDefinition dtoPowerDefinition;
     private Melvemex.EL.UserinterfaceLayer.PhaseDistribution phaseDistribution;
-    public Melvemex.Shared.MiriNor.TransferLayer.ElectroSystem.DTOPowerDefinition DtoPowerDefinition
+    public Melvemex.Shared.StabiCAD.TransferLayer.ElectroSystem.DTOPowerDefinition DtoPowerDefinition
     {
       get { return dtoPowerDefinition; }
     }
@@ -397,12 +399,12 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
       }
     }
 
-    public PhasePowerDefinition(Melvemex.Shared.MiriNor.TransferLayer.ElectroSystem.DTOPowerDefinition dtoPowerDefinition)
+    public PhasePowerDefinition(Melvemex.Shared.StabiCAD.TransferLayer.ElectroSystem.DTOPowerDefinition dtoPowerDefinition)
     {
       this.dtoPowerDefinition = dtoPowerDefinition;
     }
 
-    public double GetPower(Melvemex.Shared.MiriNor.TransferLayer.ElectroSystem.EPhaseDistribution phase)
+    public double GetPower(Melvemex.Shared.StabiCAD.TransferLayer.ElectroSystem.EPhaseDistribution phase)
     {
       // Power is scaled by this phase's factor. For example, with Power 3000 and a factor of 1/3,
       // the result is 1000.

@@ -1,12 +1,13 @@
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Electrical;
-using Elofitting.Utilities.MediatorMVM.Command;
-using ScElectricalSystem.Electrofitting.Wires;
-using ScElectricalSystem.Electrofitting.Wires.WireExtension.RulesWireExtension;
-using ScElectricalSystem.ElectroTags;
 using Melvemex.Shared.General.GeometrySystem;
 using Melvemex.MiriNor.Shared.Revit.BL.General;
 using System;
+using Melvemex.MiriNor.Shared.Revit.BL.General.Extensions;
+using Melvemex.MiriNor.Shared.Revit.Extensions;
+using RvtCSBasic.General;
+using ILDNOPPPPJECNPHHGBOJHCFCAHEPOJKDOMPF = DorriZo.Handlers.IndependTagHandler;
+using IIKLDOAPICHFDDFIPJMMEDJOKPANHPHJNFHI = DRAVEVIO.BF.Revit.SearchandReplaceSymbology.Settings.MatrixAngles;
 
 namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 {
@@ -45,7 +46,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             {
                 if (_mFamilySymbol == null)
                 {
-                    _mFamilySymbol = ILDNOPPPPJECNPHHGBOJHCFCAHEPOJKDOMPF.BGKOHEMKJJPBKEDGHOHGCCKNLMGKOGJKFADO(IndependentTag);
+                    _mFamilySymbol = ILDNOPPPPJECNPHHGBOJHCFCAHEPOJKDOMPF.GetTypePlease(IndependentTag);
                 }
                 return _mFamilySymbol;
             }
@@ -90,7 +91,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             {
                 if (_mView == null)
                 {
-                    _mView = PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.CLCEIPPMJOGCIDILKFJMEECGLCIKLEGBGCGB(IndependentTag);
+                    _mView = IndependentTag.GetOwnerView();
                 }
                 return _mView;
             }
@@ -210,7 +211,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         public XYZ GetTagHeadDistance()
         {
             GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(View, CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(204526));
-            XYZ tagHeadConstantPoint = ScElFamilyInstanceTagged.ScElFamilySymbol.EIBKJDEBPPCIDBILMABEKOPDIJJAGGFCDFOB(View);
+            XYZ tagHeadConstantPoint = ScElFamilyInstanceTagged.ScElFamilySymbol.GetScale(View);
             XYZ wireVector = OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.DCMOOPHMIKOOBNNALKBOGHHFDLGGIMBDMIOE(ScElFamilyInstanceTagged.FamilyInstance);
             return CalculateDistance(IndependentTag.TagHeadPosition.FromFeetToMm(),
                                      OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.IJJLDHADKPHGFGGKDLFEGCBNEBFADNEOBGLA(ScElFamilyInstanceTagged.FamilyInstance),
@@ -228,7 +229,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         public void SetTagHeadPosition(XYZ point, NewTransaction transaction)
         {
             GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(View, CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(204526));
-            XYZ tagHeadConstantPoint = ScElFamilyInstanceTagged.ScElFamilySymbol.EIBKJDEBPPCIDBILMABEKOPDIJJAGGFCDFOB(View);
+            XYZ tagHeadConstantPoint = ScElFamilyInstanceTagged.ScElFamilySymbol.GetScale(View);
             XYZ wireVector = OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.DCMOOPHMIKOOBNNALKBOGHHFDLGGIMBDMIOE(ScElFamilyInstanceTagged.FamilyInstance);
             XYZ xyz = CalculateAbsolutePoint(point,
                                              OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.IJJLDHADKPHGFGGKDLFEGCBNEBFADNEOBGLA(ScElFamilyInstanceTagged.FamilyInstance),
@@ -250,18 +251,18 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             XYZ insertPoint = GetTagHeadDistance();
             Transform transform = Transform.CreateRotation(XYZ.BasisZ, rotation);
             transform.Origin = insertPoint;
-            return DFJEBHBCPAAFIMECMOHDGBLDNIEMGIIFMAIH.LLHKIDIGPKFKKCGEOIDJOCDEFNPANNPFIABK(transform);
+            return transform.ToGeMatrixT3d();
         }
 
         /// <summary>
         /// Adjustment of tag head position and tag orientation based on the given single tag matrix.
         /// </summary>
-        public void AdjustToSingleTag(EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH.HAGHLJPKAJPCKKHMFLACKEFPHHFEBIJKDNIM singleTagGeMat, NewTransaction transaction)
+        public void AdjustToSingleTag(GeMatrixT3d singleTagGeMat, NewTransaction transaction)
         {
             // The position is set before the orientation; both steps run inside the caller's
             // transaction.
             SetTagHeadPosition(singleTagGeMat.Origin.ToXYZ(), transaction);
-            TagOrientation tagOrientation = GetTagOrientation(IIKLDOAPICHFDDFIPJMMEDJOKPANHPHJNFHI.ENENBNGNOAFHCHDPEGDJMPEJAECECKFKHADF(singleTagGeMat));
+            TagOrientation tagOrientation = GetTagOrientation(IIKLDOAPICHFDDFIPJMMEDJOKPANHPHJNFHI.GetRotation(singleTagGeMat));
             TransactionHelper.Do(IndependentTag.Document, transaction, () => IndependentTag.TagOrientation = tagOrientation);
         }
 

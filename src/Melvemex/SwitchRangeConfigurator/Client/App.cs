@@ -205,7 +205,6 @@ namespace Melvemex.SwitchRangeConfigurator.Client
                     StringResources.Get(2206),
                     typeof(IUsageReporter),
                     usageReporter);
-                AppConfigHelper.Instance.RegisterComponents(StringResources.Get(2206), typeof(Analytics.IAnalyticsTransmitter), usageReporter);
                 AppConfigHelper.Instance.RegisterComponents(StringResources.Get(2206), typeof(ISaCLicensingService), usageReporter);
                 AppConfigHelper.Instance.RegisterComponents(StringResources.Get(2206), typeof(IContactService), new ContactService());
 

@@ -6,7 +6,12 @@ using Autodesk.Revit.DB.Structure;
 using Melvemex.Shared.General.Exceptions;
 using Melvemex.MiriNor.EL.Revit.BL.Shared;
 using Melvemex.MiriNor.Shared.Revit.BL.FamilySystem;
-using Melvemex.MiriNor.Shared.Revit.BL.FamilySystem.FamilyLoadOptions;
+using CIKNDBKMIPBLOLLLDJLAOJKADOBBMCLLNKIB = Melvemex.MiriNor.EL.BL.FamilyUtilities.NameSolver.IFamilyNameSolver;
+using DJDFKCHNAMIJJFCEHLBBBPHOMCPELOIFINJJ = Melvemex.MiriNor.EL.BL.FamilyUtilities.NameSolver.IFamilySymbolNameSolver;
+using GEIJGHAMMMKNECFLBMMNPEINLBMONKGLABDD = Melvemex.MiriNor.EL.BL.FamilyUtilities.NameSolver.FamilyNameSolverFactory;
+using FamilyLoadOptionsOverwrite = RevitSharedLibrary.CoreLogic.FamilySystem.OverwriteFamilyLoadOptions;
+using FamilyLoadOptionsOverwriteType = Melvemex.Revit.Utils.FamilyLoadOptions.FamilyLoadOptionsOverwriteType;
+using JLCOJAOLHFEJDPKMIADMGLDDCIJBMHJNDNIG = Melvemex.MiriNor.EL.Revit.BL.Bureau.FamilySymbolBureauExtensions;
 using Melvemex.MiriNor.Shared.Revit.BL.General;
 
 namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED

@@ -4,9 +4,8 @@ using System.Diagnostics;
 using System.Linq;
 using Melvemex.Shared.StabiCAD.BusinessLayer.SettingSystem;
 using Melvemex.Shared.StabiCAD.TransferLayer.SettingSystem;
-using AB_Simple_Repeater.Adapter.Model;
-using AB_Simple_Repeater.Global;
-using StabiCAD.SASU.PopUp;
+using Melvemex.Shared.General.TransferLayer.DictionarySystem;
+using HFMMECGMPPLMEMAIKDFKPDDLNIMBLMEEFLJN = Melvemex.SCBasic.EIUILayer.SymbolTagSystem.SymbolTagSettingNames;
 
 namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 {

@@ -26,12 +26,29 @@ namespace Melvemex.MiriNor.EL.BL.SymbolUtilities
         /// </summary>
         public string AsTypeName => EMountingType.ToString();
 
+        /// <summary>
+        /// The family nested in a symbol family that draws this mounting, and its type: both are
+        /// named as the mounting's family type (no list of other names exists).
+        /// </summary>
+        public string AsNestedFamilyName => AsTypeName;
+
+        public string AsNestedFamilyTypeName => AsTypeName;
+
+        /// <summary>
+        /// The light fixture code that stands for this mounting in an electro symbol, in one
+        /// output language: the add-in's setting "LightFixtureCode.{type name}.{language}"; null
+        /// when there is none.
+        /// </summary>
+        public string AsProductLightFixtureCodeInElectroSymbol(string outputLanguage) => AppSettings.Instance[$"LightFixtureCode.{AsTypeName}.{outputLanguage}"];
+
         private MountingType(EMountingType eMountingType)
         {
             EMountingType = eMountingType;
         }
 
         public static MountingType GetByEMountingType(EMountingType eMountingType) => LstInstances.FirstOrDefault(item => item.EMountingType == eMountingType);
+
+        public static MountingType GetByProductLightFixtureCodeInElectroSymbol(string outputLanguage, string productLightFixtureCode) => LstInstances.FirstOrDefault(item => string.Equals(item.AsProductLightFixtureCodeInElectroSymbol(outputLanguage), productLightFixtureCode, StringComparison.OrdinalIgnoreCase));
 
         /// <summary>
         /// The mounting whose type name this is, compared without case; null for any other name.

@@ -11,6 +11,8 @@ using DJDFKCHNAMIJJFCEHLBBBPHOMCPELOIFINJJ = Melvemex.MiriNor.EL.BL.FamilyUtilit
 using GEIJGHAMMMKNECFLBMMNPEINLBMONKGLABDD = Melvemex.MiriNor.EL.BL.FamilyUtilities.NameSolver.FamilyNameSolverFactory;
 using FamilyLoadOptionsOverwrite = RevitSharedLibrary.CoreLogic.FamilySystem.OverwriteFamilyLoadOptions;
 using FamilyLoadOptionsOverwriteType = Melvemex.Revit.Utils.FamilyLoadOptions.FamilyLoadOptionsOverwriteType;
+using AllreadyRevitAddInConfiguration.FamilyHandling;
+using ILACDNBCCDKPEFNHKHMBBMKIKEHGJCPALEOD = ContentManagement.FamilyPathManager;
 using JLCOJAOLHFEJDPKMIADMGLDDCIJBMHJNDNIG = Melvemex.MiriNor.EL.Revit.BL.Bureau.FamilySymbolBureauExtensions;
 using Melvemex.MiriNor.Shared.Revit.BL.General;
 
@@ -71,7 +73,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 
                     // The type is passed on before the version check, which places an instance of
                     // it.
-                    JLCOJAOLHFEJDPKMIADMGLDDCIJBMHJNDNIG.ADBKADLCEELBLMKIFFOIAFIICGMJIOCCIMME(cachedFamilySymbol, NewTransaction.StartTransaction);
+                    JLCOJAOLHFEJDPKMIADMGLDDCIJBMHJNDNIG.ActivateIfNotActive(cachedFamilySymbol, NewTransaction.StartTransaction);
                     CheckFamilyS4RVersion(cachedFamilySymbol);
                 }
 

@@ -5,6 +5,15 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Events;
 using Melvemex.MiriNor.Shared.Revit.BL.General;
 using Melvemex.MiriNor.Shared.Revit.BL.FamilySystem;
+using AllreadyRevitAddInConfiguration.FamilyHandling;
+using FFGLPJNJMBJHAHCCNIJDCEOMDPBMJMNJIEHJ = Melvemex.MiriNor.Shared.Revit.BL.General.FamilyManagerHelper;
+using GALDIDEMFFCHHLAAPLOHPIFCPNHPPOACDNIL = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.FamilyHelper;
+using GFDLECHCBNGLODBLPIIEOJCJAACBAOJDJKAB = Melvemex.MiriNor.Shared.Revit.BL.ErrorHandling.FailureMessageHelper;
+using JACGGMPHDIMPINKPKGMLJMCGIHBMBLAAKBLA = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.RepresentationParameterHelper;
+using JAIAKPLKGNJPKNKJGBONHNEPDPPCEILMHNIO = DorriZo.Handlers.FamilyTypeHandler;
+using JLCOJAOLHFEJDPKMIADMGLDDCIJBMHJNDNIG = Melvemex.MiriNor.EL.Revit.BL.Bureau.FamilySymbolBureauExtensions;
+using PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC = FailurePreprocessing.WarningSuppressionPreprocessor;
+using PNEJIIJCJLPHBNPNEJGHOEGHPDNBPHJHAADJ = ElectricalPhaseColoring.ElectricalCategoryExtensions;
 
 namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 {
@@ -28,7 +37,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 			{
 				// An empty family, with no symbol, passes on category alone.
 				FamilySymbol familySymbol = family.GetFamilySymbols().FirstOrDefault();
-				return PNEJIIJCJLPHBNPNEJGHOEGHPDNBPHJHAADJ.BBLDIFJLKKKMPFLBLLINPMJCNBGJMIPOIAPB(family.FamilyCategory.GetBuiltInCategory()) && (familySymbol == null || JLCOJAOLHFEJDPKMIADMGLDDCIJBMHJNDNIG.KKGPNBPALEINICIOHMLDHNEILNHDKOAHEODM(familySymbol) && JLCOJAOLHFEJDPKMIADMGLDDCIJBMHJNDNIG.OIGJCKIAPCLHNBCIJGJGBBEBDDFIMAKJNFAA(familySymbol));
+				return PNEJIIJCJLPHBNPNEJGHOEGHPDNBPHJHAADJ.IsElectricalCategory(family.FamilyCategory.GetBuiltInCategory()) && (familySymbol == null || JLCOJAOLHFEJDPKMIADMGLDDCIJBMHJNDNIG.IsSymbolIdParameterAvailable(familySymbol) && JLCOJAOLHFEJDPKMIADMGLDDCIJBMHJNDNIG.HasValidSymbolId(familySymbol));
 			}
 		}
         private bool HasStandardTypes
@@ -77,7 +86,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 			if (EMLHFPGBMNPGNCBAEHJKPMGKEDAGGDECKOLP())
 			{
 				// Returns false without touching the family when no work is needed.
-				result = GFDLECHCBNGLODBLPIIEOJCJAACBAOJDJKAB.BDCLMLCAOECJAFGDBMKFDMDMDHKBMHNILJDL<bool>(family.Document.Application, OnFailuresProcessing, LoadAndSetCurrentType);
+				result = GFDLECHCBNGLODBLPIIEOJCJAACBAOJDJKAB.AddFailuresHandler<bool>(family.Document.Application, OnFailuresProcessing, LoadAndSetCurrentType);
 			}
 			return result;
 		}
@@ -100,7 +109,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 
 		public void PGHDMIENJJDJMFBCDIAHMLPONCLAIAGNEOIP(Document document)
 		{
-			BuiltInCategory builtInCategory = JACGGMPHDIMPINKPKGMLJMCGIHBMBLAAKBLA.Instance.CEPKJNNNGHLAALEJLMGJALBPKFNAPNCGPECN(document.OwnerFamily.FamilyCategory);
+			BuiltInCategory builtInCategory = JACGGMPHDIMPINKPKGMLJMCGIHBMBLAAKBLA.Instance.GetRepresentationCategory(document.OwnerFamily.FamilyCategory);
 			List<Family> list = document.GetElements<Family>().Where((Family item) => item.FamilyCategory.Is(builtInCategory)).ToList();
 			List<FamilyType> familyTypes = document.FamilyManager.Types.Cast<FamilyType>().ToList();
 			foreach (Melvemex.MiriNor.EL.BL.SymbolUtilities.MountingType item in Melvemex.MiriNor.EL.BL.SymbolUtilities.MountingType.LstInstances)
@@ -115,7 +124,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 					// The type is created in its own transaction before the parameter lookup and
 					// linking that follow.
 					FamilyType newType = TransactionHelper.Do<FamilyType>(document, NewTransaction.Yes, () => document.FamilyManager.NewType(item.AsTypeName));
-					FamilyParameter familyParameter = FFGLPJNJMBJHAHCCNIJDCEOMDPBMJMNJIEHJ.CPJFGELDLEEPJMJOPKLMDPGHKPOCKLGMLNAN(document.FamilyManager, document);
+					FamilyParameter familyParameter = FFGLPJNJMBJHAHCCNIJDCEOMDPBMJMNJIEHJ.GetFamilyParameterNestedInstance(document.FamilyManager, document);
 					IFailuresPreprocessor preprocessor = new PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC(new FailureDefinitionId[]
 					{
 						BuiltInFailures.FamilyFailures.CannotConvertInstWorkPlaneToHost
@@ -126,7 +135,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 					{
 						// NewTransaction.No because this call already runs inside the transaction
 						// opened just above.
-						JAIAKPLKGNJPKNKJGBONHNEPDPPCEILMHNIO.IOBFKCPKMHAHJHFCEPINNFIKEICLAELIKENA(newType, document, familyParameter, familySymbol.Id, NewTransaction.No);
+						JAIAKPLKGNJPKNKJGBONHNEPDPPCEILMHNIO.SetParameter(newType, document, familyParameter, familySymbol.Id, NewTransaction.No);
 					});
 				}
 			}
@@ -135,7 +144,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 		{
 			// The family is passed by ref, so after loading the field can refer to a different
 			// Family object; the never-overwrite options are used for that load.
-			return GALDIDEMFFCHHLAAPLOHPIFCPNHPPOACDNIL.AMHFMIFKNKGMOOGBPHGIBFJNDJJGKANFNBLI(ref family, FamilyLoadOptions.CreateNeverOverwrite(), delegate(Document document)
+			return GALDIDEMFFCHHLAAPLOHPIFCPNHPPOACDNIL.EditFamily(ref family, FamilyLoadOptions.CreateNeverOverwrite(), delegate(Document document)
 			{
 				PGHDMIENJJDJMFBCDIAHMLPONCLAIAGNEOIP(document);
 			});

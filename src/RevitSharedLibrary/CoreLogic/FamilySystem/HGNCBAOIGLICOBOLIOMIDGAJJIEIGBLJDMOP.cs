@@ -107,6 +107,7 @@ namespace RevitSharedLibrary.CoreLogic.FamilySystem
             switch (overwriteType)
             {
                 case Always:
+                case FamilyLoadOptionsOverwriteType.DoNotOverwriteAndUpdateParameters:
                     result = true;
                     break;
                 case FamilyLoadOptionsOverwriteType.NotFamilyInUse:

@@ -9,6 +9,7 @@ namespace Melvemex.Revit.Utils.FamilyLoadOptions
         Never,
         Always,
         Ask,
-        NeverOverwriteParmatersAndFamily
+        NeverOverwriteParmatersAndFamily,
+        DoNotOverwriteAndUpdateParameters
     }
 }

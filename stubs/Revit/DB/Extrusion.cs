@@ -1,7 +1,7 @@
 // Stands in for Revit's API: Autodesk.Revit.DB.Extrusion.
 namespace Autodesk.Revit.DB;
 
-public class Extrusion : Element
+public class Extrusion : GenericForm
 {
     public bool IsSolid { get; set; }
     public CurveArrArray Sketch { get; set; }

@@ -17,6 +17,21 @@ namespace Melvemex.MiriNor.Shared.Revit.BL.General
         /// <summary>
         /// The element's level, or for elements without one (as in schedules) its schedule level.
         /// </summary>
+        /// <summary>
+        /// The elements whose model bounding box, widened by the tolerance, holds the point.
+        /// </summary>
+        public static IEnumerable<Element> GetAllElementsAroundPoint(this Document document, XYZ point, double tolerance)
+        {
+            return document.GetElements<Element>().Where(item =>
+            {
+                BoundingBoxXYZ box = item.get_BoundingBox(null);
+                return box != null
+                    && point.X >= box.Min.X - tolerance && point.X <= box.Max.X + tolerance
+                    && point.Y >= box.Min.Y - tolerance && point.Y <= box.Max.Y + tolerance
+                    && point.Z >= box.Min.Z - tolerance && point.Z <= box.Max.Z + tolerance;
+            });
+        }
+
         public static ElementId GetLevelIdOrScheduleLevelId(this Element element)
         {
             var levelId = element.LevelId;

@@ -13,5 +13,13 @@ namespace Melvemex.MiriNor.Shared.Revit.BL.Platform
         {
             TransactionHelper.Do(element.Document, transaction, () => element.LookupParameter(parameterName)?.Set(value));
         }
+
+        /// <summary>
+        /// A verifiable form is shown; one that is not is hidden.
+        /// </summary>
+        public static void SetVerifiable(GenericForm form, bool verifiable, NewTransaction transaction)
+        {
+            TransactionHelper.Do(form.Document, transaction, () => form.Visible = verifiable);
+        }
     }
 }

@@ -1,9 +1,6 @@
-using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using ClientServices;
-using KFEDFDOCDLHKFEBLGLMMCKNHGKGLMOPEBCPE;
 using Melvemex.FunctionLibrary.Localization.Core;
-using Melvemex.AutoUpdate;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Managers;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models;
 using Melvemex.SwitchRangeConfigurator.Client.ContractLayer.Interfaces;
@@ -15,25 +12,13 @@ namespace SwitchRangeContexts
     /// Base of the contexts that run the configurator on the active view of one document: the
     /// view checks, the update check and the services the dialog and the placement resolve.
     /// </summary>
-    public abstract class BaseContext
+    public abstract class BaseContext : Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.Commands.CommandHandlerBase
     {
-        private SwitchRangeConfiguratorFeedback feedback;
-
-        protected BaseContext(UIDocument uiDocument)
+        protected BaseContext(UIDocument uiDocument) : base(uiDocument)
         {
-            UIDocument = uiDocument;
         }
 
-        protected UIDocument UIDocument { get; }
-
-        protected bool Is3DViewActive => UIDocument.ActiveView.ViewType == ViewType.ThreeD;
-
-        protected bool IsSectionViewActive => UIDocument.ActiveView.ViewType == ViewType.Section;
-
-        /// <summary>
-        /// Created on first access and reused for the rest of this context's life.
-        /// </summary>
-        protected SwitchRangeConfiguratorFeedback ULSwitchRangeConfiguratorFeedback => feedback ??= new SwitchRangeConfiguratorFeedback();
+        protected UIDocument UIDocument => uiDocument;
 
         /// <summary>
         /// False when the update service has handled a new version (shown or installed it), so
@@ -41,13 +26,14 @@ namespace SwitchRangeContexts
         /// </summary>
         protected bool IsApplicationUpToDate()
         {
-            return ServiceLocation.ServiceLocator.Instance.Resolve<IUpdateService>(StringTable.Get(2206)).GetUpdateStatus() != UpdateStatus.Handled;
+            return !IsUpdateHandled();
         }
 
         /// <summary>
         /// The user's settings of this application, loaded anew, and the texts they and the
         /// dialog use; both are handed out by their class too (the settings dialog asks so), the
-        /// settings also as the dialog's settings and as the side menu's configuration.
+        /// settings also as the dialog's settings and as the side menu's configuration. The
+        /// analytics transmitter reads its language and localization from them.
         /// </summary>
         protected void InitializeSettings()
         {
@@ -60,6 +46,7 @@ namespace SwitchRangeContexts
             ServiceLocation.ServiceLocator.Instance.Register(key, typeof(SettingsManager), settingsManager);
             ServiceLocation.ServiceLocator.Instance.Register(key, typeof(ISettingsManager), settingsManager);
             ServiceLocation.ServiceLocator.Instance.Register(key, typeof(IConfigurationModel), settingsManager);
+            RegisterAnalytics();
         }
 
         /// <summary>
@@ -85,10 +72,7 @@ namespace SwitchRangeContexts
         /// </summary>
         protected void SetCoverTypeDescription(SwitchRangeGroupProperties properties, string coverTypeDescription)
         {
-            var settingsManager = ServiceLocation.ServiceLocator.Instance.Resolve<SettingsManager>(StringTable.Get(2206));
-            settingsManager.SwitchRangeConfiguration = properties;
-            settingsManager.LastSelectedCoverType = coverTypeDescription;
-            settingsManager.Save();
+            StoreSwitchRangeSelection(properties, coverTypeDescription);
         }
     }
 }

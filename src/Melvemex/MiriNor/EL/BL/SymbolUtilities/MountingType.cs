@@ -46,12 +46,6 @@ namespace Melvemex.MiriNor.EL.BL.SymbolUtilities
             EMountingType = eMountingType;
         }
 
-        /// <summary>
-        /// The code a light fixture of this mounting carries in its electro symbol; the mounting
-        /// names are the same in every output language.
-        /// </summary>
-        public string AsProductLightFixtureCodeInElectroSymbol(string outputLanguage) => AsTypeName;
-
         public static MountingType GetByEMountingType(EMountingType eMountingType) => LstInstances.FirstOrDefault(item => item.EMountingType == eMountingType);
 
         public static MountingType GetByProductLightFixtureCodeInElectroSymbol(string outputLanguage, string productLightFixtureCode) => LstInstances.FirstOrDefault(item => string.Equals(item.AsProductLightFixtureCodeInElectroSymbol(outputLanguage), productLightFixtureCode, StringComparison.OrdinalIgnoreCase));

@@ -45,13 +45,14 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         }
         private void Run()
         {
-            // document must be set before the event runs; the check stops the update when it is
-            // not.
+            // document is the active one when the event runs; the check stops the update when no
+            // document is open.
             GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(document, CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(198456));
-            new PGCHFNGELGLELMADGLEDOLLOCAMBOACOCOFM(document).DEDCJNCIECFAFJPGKAKFIILDGIIFHIGNNJID();
+            new CircuitParameterSynchronizer(document).Synchronize();
         }
         public void Execute(UIApplication application)
         {
+            document = application.ActiveUIDocument?.Document;
             Run();
         }
         public string GetName()

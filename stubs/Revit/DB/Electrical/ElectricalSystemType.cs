@@ -5,10 +5,10 @@ public enum ElectricalSystemType
 {
     UndefinedSystemType = 0,
     Data = 1,
-    PowerCircuit = 2,
+    PowerCircuit = 6,
     PowerBalanced = 3,
     PowerUnBalanced = 4,
-    Security = 6,
+    Security = 2,
     FireAlarm = 7,
     NurseCall = 8,
     Controls = 9,

@@ -66,7 +66,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
                 return false;
             }
         }
-        private bool HasDatacomCategory => StringExtensions.HOFIDJPFLCLPLAFKLNCJFIEBJIMIEHKOKDIJ(className, CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(198390), StringComparison.OrdinalIgnoreCase);
+        private bool HasDatacomCategory => StringExtensions.ContainsText(className, CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(198390), StringComparison.OrdinalIgnoreCase);
         /// <summary>
         /// Throws through the argument checks when className fails them or category is INVALID, so
         /// the INVALID default of the category field is never kept.
@@ -131,7 +131,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             {
                 // Only one power-type entry is added, chosen from the power type, the panel flag
                 // and the code flag together.
-                ElectricalSystemType item = FKJIOIIBFNLEDMAOAHOBDFBFEAJLFIMAFOIG.EFLPNEPCODBFGDHABMMHEALHHHPGFLBGAOKG(powerType, IsDistributionPanel, HasParameterPowerCodeOrLightFixtureCode);
+                ElectricalSystemType item = NumberOfPoles.GetElectricalSystemType(powerType, IsDistributionPanel, HasParameterPowerCodeOrLightFixtureCode);
                 list.Add(item);
             }
             return list;

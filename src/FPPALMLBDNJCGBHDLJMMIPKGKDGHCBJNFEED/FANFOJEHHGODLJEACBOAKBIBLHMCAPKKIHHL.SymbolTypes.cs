@@ -15,6 +15,14 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             /// </summary>
             private static readonly string[] FluorescentClassNames = new string[0];
 
+            /// <summary>
+            /// Field distribution boards, the distribution panels among the symbols.
+            /// </summary>
+            public static bool AFICIPPMDOEADHFMJIAFNMOBKNFEGBPAOBFM(string className)
+            {
+                return new[] { 184456, 192990, 184532, 197642 }.Any(id => CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(id).Equals(className));
+            }
+
             public static bool OHDAKCHJFCOANEPLJOCDCPNOGCKIDIFOOCHI(string className) => FluorescentClassNames.Contains(className);
         }
     }

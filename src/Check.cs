@@ -17,3 +17,13 @@ public static class Check
         public static void False(bool value) => Assertions.Assert.False(value);
     }
 }
+
+/// <summary>
+/// Null checks under another name: hand on to Assertions.Assert.
+/// </summary>
+public static class CheckHelper
+{
+    public static void CheckIfNull(object value) => Assertions.Assert.NotNull(value);
+
+    public static void CheckIfNull(object value, string explanation) => Assertions.Assert.NotNull(value, explanation);
+}

@@ -66,7 +66,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
                 if (!string.IsNullOrEmpty(oldESDData))
                 {
                     //We need to remove the namespace, since the XML reader does not want to loop the elements
-                    oldESDData = StringExtensions.PGGNLPGPBNGHHLELKPDMIDDNJEFDLCACKDFB(oldESDData, Localization.StabiCAD_ILoMiESDData_LKMFBKCJN_202994, StringComparison.OrdinalIgnoreCase);
+                    oldESDData = StringExtensions.RemovePrefix(oldESDData, Localization.StabiCAD_ILoMiESDData_LKMFBKCJN_202994, StringComparison.OrdinalIgnoreCase);
                     // Throws on malformed XML before anything is written or removed, leaving the
                     // old field in place.
                     XElement root = XElement.Parse(oldESDData);

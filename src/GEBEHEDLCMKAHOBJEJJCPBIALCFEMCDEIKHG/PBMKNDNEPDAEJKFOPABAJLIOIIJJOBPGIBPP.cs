@@ -23,5 +23,9 @@ namespace GEBEHEDLCMKAHOBJEJJCPBIALCFEMCDEIKHG
             parameter.IsBuiltIn ? element?.get_Parameter(parameter.BuiltInParameter)
             : parameter.IsShared ? ICEGOAOBHLKBCICOIGDBFKNEBJHMNHKLMHEL(element, parameter.SharedParameter)
             : element?.LookupParameter(parameter.Name);
+
+        /// <summary>Stores a named text field in the element's extended data.</summary>
+        public static void JNAIPMMDAHFOAKIOMCPCLPHKNGOJKBBJPGDI(Element element, string fieldName, string value, Melvemex.MiriNor.Shared.Revit.BL.General.NewTransaction newTransaction) =>
+            Melvemex.MiriNor.Shared.Revit.BL.General.ExtendedDataFieldExtensions.StoreExtendedDataField(element, fieldName, value, newTransaction);
     }
 }

@@ -49,6 +49,23 @@ namespace Melvemex.MiriNor.Shared.Revit.BL.General
             TransactionHelper.Do(element.Document, newTransaction, () => element.SetEntity(entity));
         }
 
+        /// <summary>
+        /// Drops the field from the element's extended data; an element without it is left as it is.
+        /// </summary>
+        public static void RemoveExtendedDataField(this Element element, string fieldName)
+        {
+            Schema schema = Schema.Lookup(SchemaGuid);
+            XElement fields = schema == null ? null : ReadFields(element, schema);
+            XElement field = fields == null ? null : FindField(fields, fieldName);
+            if (field != null)
+            {
+                field.Remove();
+                var entity = new Entity(schema);
+                entity.Set(StorageField, fields.ToString());
+                element.SetEntity(entity);
+            }
+        }
+
         private static XElement ReadFields(Element element, Schema schema)
         {
             Entity entity = element.GetEntity(schema);

@@ -11,6 +11,8 @@ using Melvemex.Shared.General.TransferLayer;
 
 using Melvemex.MiriNor.EL.Revit.BL.Shared;
 using Melvemex.MiriNor.Shared.Revit.BL.General;
+using BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE;
+using MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM;
 
 namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED {
     /// <summary>
@@ -73,7 +75,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED {
 				if (fiPanel != null)
 				{
 					var panelCircuits = new ScElPanel(fiPanel);
-					ElectricalSystem es = panelCircuits.FOPEOJGKEBIPLLFLMBGLIGHPHKLBPKDJEFBP(strCircuit, poleCount.Value, voltage.Value);
+					ElectricalSystem es = panelCircuits.FindElectricalSystem(strCircuit, poleCount.Value, voltage.Value);
 					UserFriendlyCircuitValueComposer.SplitCircuit(strCircuit, out var strCircuitPanel, out var _);
 					// Suppresses the failure raised when a circuit loses all its elements, which
 					// the moves below can cause.

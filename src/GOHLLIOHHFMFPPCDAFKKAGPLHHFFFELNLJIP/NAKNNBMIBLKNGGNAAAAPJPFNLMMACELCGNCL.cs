@@ -18,6 +18,9 @@ namespace GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP
         /// <summary>NotEmpty.</summary>
         public static void IPCCCKOFDGPFLBHLNEPFGNMHLIONNCFICHJM(string value) => Assert.NotEmpty(value);
 
+        /// <summary>NotEmpty for a list.</summary>
+        public static void IPCCCKOFDGPFLBHLNEPFGNMHLIONNCFICHJM(System.Collections.IList list) => Assert.NotEmpty(list);
+
         public static void True(bool value) => Assert.True(value);
 
         public static void False(bool value) => Assert.False(value);

@@ -13,6 +13,9 @@ namespace MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM
 
         public static IEnumerable<T> DJDOEOKFNFNJHKONIBLEFIEEGMDHBHHEFFGK<T>(Document document, string name) where T : Element => document.GetElements<T>(name);
 
+        public static Autodesk.Revit.DB.Electrical.ElectricalSystem CHAMFFKBNDAAGMHNPBLAFDONGJCABHBOCCJL(Document document, List<Element> elements, Autodesk.Revit.DB.Electrical.ElectricalSystemType systemType) =>
+            Autodesk.Revit.DB.Electrical.ElectricalSystem.Create(document, elements.ConvertAll(item => item.Id), systemType);
+
         /// <summary>Whether the document measures in metric units.</summary>
         public static bool AKNBLKOIPCHPHPFDFNGIGMJBFKDFINPKIBKA(Document document) => document.GetUnits().UnitSystem == UnitSystem.Metric;
     }

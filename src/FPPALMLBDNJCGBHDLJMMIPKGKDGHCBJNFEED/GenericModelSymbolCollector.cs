@@ -204,8 +204,8 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 
         private Family FindFamilyByBaseName(string familyName)
         {
-            familyName = StringExtensions.OPANAPOECPEIKCIDECELACLKNFCEPMFNKONA(familyName, StringComparison.OrdinalIgnoreCase, new string[] { RemovableFamilyNameEnding });
-            familyName = StringExtensions.OPANAPOECPEIKCIDECELACLKNFCEPMFNKONA(familyName, StringComparison.OrdinalIgnoreCase, new string[] { RemovableFamilyNameParts[0], RemovableFamilyNameParts[1], RemovableFamilyNameParts[2], RemovableFamilyNameParts[3] });
+            familyName = StringExtensions.RemoveFirstSuffix(familyName, StringComparison.OrdinalIgnoreCase, new string[] { RemovableFamilyNameEnding });
+            familyName = StringExtensions.RemoveFirstSuffix(familyName, StringComparison.OrdinalIgnoreCase, new string[] { RemovableFamilyNameParts[0], RemovableFamilyNameParts[1], RemovableFamilyNameParts[2], RemovableFamilyNameParts[3] });
             return revitDocument.GetElementsByName<Family>(familyName, StringComparison.OrdinalIgnoreCase).FirstOrDefault();
         }
 
@@ -330,7 +330,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             // The first floor plan is the default view. Ceiling cassette and rectangle families
             // are read from an elevation view instead.
             var view = familyDocument.GetElements<View>().FirstOrDefault(item => item.ViewType == ViewType.FloorPlan);
-            if (StringExtensions.HOFIDJPFLCLPLAFKLNCJFIEBJIMIEHKOKDIJ(familyInstanceSymbolFamilyName, "Ceiling_Cassette", StringComparison.OrdinalIgnoreCase) || StringExtensions.HOFIDJPFLCLPLAFKLNCJFIEBJIMIEHKOKDIJ(familyInstanceSymbolFamilyName, "Ceiling_Rectangle", StringComparison.OrdinalIgnoreCase))
+            if (StringExtensions.ContainsText(familyInstanceSymbolFamilyName, "Ceiling_Cassette", StringComparison.OrdinalIgnoreCase) || StringExtensions.ContainsText(familyInstanceSymbolFamilyName, "Ceiling_Rectangle", StringComparison.OrdinalIgnoreCase))
             {
                 // Sorting by descending true puts the view named "WGD 1:20" first, falling back to
                 // any elevation. The result is null when the family has no elevation view.

@@ -6,7 +6,14 @@ using Autodesk.Revit.DB.Structure;
 using Melvemex.Shared.General.Exceptions;
 using Melvemex.MiriNor.EL.Revit.BL.Shared;
 using Melvemex.MiriNor.Shared.Revit.BL.FamilySystem;
-using Melvemex.MiriNor.Shared.Revit.BL.FamilySystem.FamilyLoadOptions;
+using CIKNDBKMIPBLOLLLDJLAOJKADOBBMCLLNKIB = Melvemex.MiriNor.EL.BL.FamilyUtilities.NameSolver.IFamilyNameSolver;
+using DJDFKCHNAMIJJFCEHLBBBPHOMCPELOIFINJJ = Melvemex.MiriNor.EL.BL.FamilyUtilities.NameSolver.IFamilySymbolNameSolver;
+using GEIJGHAMMMKNECFLBMMNPEINLBMONKGLABDD = Melvemex.MiriNor.EL.BL.FamilyUtilities.NameSolver.FamilyNameSolverFactory;
+using FamilyLoadOptionsOverwrite = RevitSharedLibrary.CoreLogic.FamilySystem.OverwriteFamilyLoadOptions;
+using FamilyLoadOptionsOverwriteType = Melvemex.Revit.Utils.FamilyLoadOptions.FamilyLoadOptionsOverwriteType;
+using AllreadyRevitAddInConfiguration.FamilyHandling;
+using ILACDNBCCDKPEFNHKHMBBMKIKEHGJCPALEOD = ContentManagement.FamilyPathManager;
+using JLCOJAOLHFEJDPKMIADMGLDDCIJBMHJNDNIG = Melvemex.MiriNor.EL.Revit.BL.Bureau.FamilySymbolBureauExtensions;
 using Melvemex.MiriNor.Shared.Revit.BL.General;
 
 namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
@@ -66,7 +73,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 
                     // The type is passed on before the version check, which places an instance of
                     // it.
-                    JLCOJAOLHFEJDPKMIADMGLDDCIJBMHJNDNIG.ADBKADLCEELBLMKIFFOIAFIICGMJIOCCIMME(cachedFamilySymbol, NewTransaction.StartTransaction);
+                    JLCOJAOLHFEJDPKMIADMGLDDCIJBMHJNDNIG.ActivateIfNotActive(cachedFamilySymbol, NewTransaction.StartTransaction);
                     CheckFamilyS4RVersion(cachedFamilySymbol);
                 }
 

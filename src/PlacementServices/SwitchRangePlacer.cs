@@ -1,169 +1,101 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
+using BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE;
+using HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE;
+using LDDPLKFIHMIMPPBIKAPIFFLPEABJKNDBPBJE;
+using Melvemex.Revit.ExtendedData;
+using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Enums;
+using AllreadyRevitAddInConfiguration.FamilyHandling.Switches;
 using Autodesk.Revit.DB.Structure;
+using JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB;
 using ClientServices;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Managers;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models;
-using Melvemex.SwitchRangeConfigurator.Revit.Units;
-using Melvemex.SwitchRangeConfigurator.Shared.Constants;
-using Melvemex.SwitchRangeConfigurator.Shared.Enums;
 using SettingsServices;
 
 namespace PlacementServices
 {
     public interface ISwitchRangePlacer
     {
-        void Place(SwitchRangeGroupProperties properties);
+        FinalizerResult Place(SwitchRangeGroupProperties properties);
     }
 
     /// <summary>
-    /// Places a configured switch range as family instances: the frame at the range's point, raised
-    /// by the mounting height above the level, and per gang its cover, insert, junction box,
-    /// mounting plate and floor probe, the gangs one gang pitch apart along the frame's
-    /// orientation and centred on the frame. Each part's type takes the part's article data, each
-    /// instance notes which part it is, and the parts make one group. Lengths are millimetres in the
-    /// properties and Revit's internal unit in the model.
+    /// Places a configured switch range: its frame family loaded and its frame type made with the
+    /// frame's article data, the frame placed at the range's point on the level, then the range
+    /// handed on to the switch range mapper, which places the gangs' parts.
     /// </summary>
     public class SwitchRangePlacer : ISwitchRangePlacer
     {
-        private static readonly (StringId Name, string Property)[] PartParameters =
-        {
-            (ApplicationParametersNames.Manufacturer, "Manufacturer"),
-            (ApplicationParametersNames.Series, "Series"),
-            (ApplicationParametersNames.ArticleType, "ArticleType"),
-            (ApplicationParametersNames.ArticleDescription, "ArticleDescription"),
-            (ApplicationParametersNames.GTIN, "GTIN"),
-            (ApplicationParametersNames.ETIM, "ETIM"),
-            (ApplicationParametersNames.GLN, "GLN"),
-            (ApplicationParametersNames.ManufacturerArticleNo, "ManufacturerArticleNumber"),
-            (ApplicationParametersNames.ManufacturerURL, "ManufacturerURL"),
-            (ApplicationParametersNames.ManufacturerType, "ManufacturerType"),
-            (ApplicationParametersNames.BaseFamilyVersion, "BaseFamilyVersion"),
-            (ApplicationParametersNames.FrameType, "FrameType"),
-            (ApplicationParametersNames.CoverType, "CoverType"),
-            (ApplicationParametersNames.Orientation, "Orientation"),
-            (ApplicationParametersNames.NumberOfGangs, "NumberOfGangs"),
-            (ApplicationParametersNames.NumberOfRepresentation, "NumberOfRepresentation"),
-            (ApplicationParametersNames.StabiCADCategory, "StabiCADCategory"),
-        };
-
-        private static readonly (StringId Name, string Property)[] PartLengths =
-        {
-            (ApplicationParametersNames.Width, "Width"),
-            (ApplicationParametersNames.Height, "Height"),
-            (ApplicationParametersNames.Depth, "Depth"),
-            (ApplicationParametersNames.Thickness, "Thickness"),
-            (ApplicationParametersNames.RoundingRadius, "RoundingRadius"),
-            (ApplicationParametersNames.GangWidth, "GangWidth"),
-            (ApplicationParametersNames.GangHeight, "GangHeight"),
-            (ApplicationParametersNames.RoundingGang, "RoundingGang"),
-        };
-
-        private readonly FamilyService familyService;
         private readonly Document document;
         private readonly SwitchRangeConfiguratorFeedback feedback;
-        private readonly SymbolService symbolService;
         private readonly LayerService layerService;
-        private readonly ElectroService electroService;
-        private readonly SharedParameterService sharedParameterService;
-        private readonly List<ElementId> placed = new List<ElementId>();
+        private readonly string localization;
 
         public SwitchRangePlacer(FamilyService familyService, Document document, SwitchRangeConfiguratorFeedback feedback, ISettingsManager userSettingsManager, ProjectSettingsManager projectSettingsManager, SymbolService symbolService, LayerService layerService, ElectroService electroService, string localization, SharedParameterService sharedParameterService)
         {
-            this.familyService = familyService;
             this.document = document;
             this.feedback = feedback;
-            this.symbolService = symbolService;
             this.layerService = layerService;
-            this.electroService = electroService;
-            this.sharedParameterService = sharedParameterService;
-        }
-
-        public void Place(SwitchRangeGroupProperties properties)
-        {
-            Transactions.TransactionWrapper.Wrap(document, nameof(SwitchRangePlacer), () =>
-            {
-                Level level = layerService.GetLevel(document);
-                FrameProperties frame = properties.FrameProperties;
-                XYZ origin = new XYZ(properties.X, properties.Y, properties.Z + (level?.Elevation ?? 0) + UnitConversion.ToInternalUnits(properties.MountingHeight ?? 0));
-                placed.Clear();
-                if (PlacePart(frame, frame.FamilyName, frame.FamilySymbolName, origin, level) == null)
-                {
-                    return;
-                }
-                XYZ pitch = (frame.Orientation == ElementOrientations.Vertical ? -XYZ.BasisZ : XYZ.BasisX) * UnitConversion.ToInternalUnits(frame.FrameGangWidthThickness);
-                var gangs = properties.FunctionGroupProperties.OrderBy(gang => gang.GangNumber).ToList();
-                for (int i = 0; i < gangs.Count; i++)
-                {
-                    FunctionGroupProperties gang = gangs[i];
-                    XYZ point = origin + pitch * (i - (gangs.Count - 1) / 2.0);
-                    if (gang.CoverProperties != null && !gang.CoverProperties.SkipPlaceInstance)
-                    {
-                        FamilyInstance cover = PlacePart(gang.CoverProperties, gang.CoverProperties.FamilyName, gang.CoverProperties.FamilySymbolName, point, level);
-                        if (cover != null)
-                        {
-                            electroService.SetElectricalData(cover, gang.CoverProperties);
-                            SetGang(cover, gang.CoverProperties.ElementSize, gang.CoverProperties.Position);
-                        }
-                    }
-                    if (gang.InsertProperties != null && !gang.InsertProperties.SkipPlaceInstance)
-                    {
-                        SetGang(PlacePart(gang.InsertProperties, gang.InsertProperties.FamilyName, gang.InsertProperties.FamilySymbolName, point, level), gang.InsertProperties.ElementSize, gang.InsertProperties.Position);
-                    }
-                    if (gang.JunctionBoxProperties != null)
-                    {
-                        SetGang(PlacePart(gang.JunctionBoxProperties, gang.JunctionBoxProperties.FamilyName, gang.JunctionBoxProperties.FamilySymbolName, point, level), gang.JunctionBoxProperties.ElementNumber, 0);
-                    }
-                    if (gang.MountingPlateProperties != null && !gang.MountingPlateProperties.SkipPlaceInstance)
-                    {
-                        PlacePart(gang.MountingPlateProperties, gang.MountingPlateProperties.FamilyName, gang.MountingPlateProperties.FamilySymbolName, point, level);
-                    }
-                    if (gang.FloorProbeProperties != null)
-                    {
-                        PlacePart(gang.FloorProbeProperties, gang.FloorProbeProperties.FamilyName, gang.FloorProbeProperties.FamilySymbolName, point, level);
-                    }
-                }
-                // The range's parts make one group, so the range can be picked and edited as a whole.
-                document.Create.NewGroup(placed);
-            });
+            this.localization = localization;
         }
 
         /// <summary>
-        /// A part whose family is not loaded is not placed; the feedback names it.
+        /// The frame is placed here; the mapper places each gang's parts into it, brings the range
+        /// to its mounting height and writes the parts' link records.
         /// </summary>
-        private FamilyInstance PlacePart(object part, string familyName, string symbolName, XYZ point, Level level)
+        public FinalizerResult Place(SwitchRangeGroupProperties properties)
         {
-            Family family = familyService.GetFamily(document, familyName);
-            if (family == null)
+            string key = StringTable.Get(2206);
+            var downloads = ServiceLocator.Instance.Resolve<ISwitchRangeTrajectoryMapper>(key);
+            var conversion = ServiceLocator.Instance.Resolve<IGapManager>(key);
+            FrameProperties frameProperties = properties.FrameProperties;
+            Family family = new FrameSwitchFamilyLoader(document, frameProperties, feedback, properties.Hosted, downloads, conversion).GetOrLoadFamily();
+            FamilySymbol symbol = new JKIOHOHKDONNCFBHCCLFPIHBPCMOIGAGPENN(family, frameProperties, properties.Hosted, conversion).BGKOHEMKJJPBKEDGHOHGCCKNLMGKOGJKFADO();
+            FamilyInstance frame = null;
+            Transactions.TransactionWrapper.Wrap(document, nameof(SwitchRangePlacer), () =>
             {
-                feedback.Add(familyName);
-                return null;
-            }
-            FamilySymbol symbol = symbolService.GetSymbol(family, symbolName);
-            foreach (var parameter in PartParameters)
+                Level level = layerService.GetLevel(document);
+                if (!symbol.IsActive)
+                {
+                    symbol.Activate();
+                }
+                frame = document.Create.NewFamilyInstance(new XYZ(properties.X, properties.Y, properties.Z + (level?.Elevation ?? 0)), symbol, level, StructuralType.NonStructural);
+                SwitchRangeServices.SwitchRangePartMatcher.SetPart(frame, nameof(FrameProperties));
+            });
+            var links = new MGICCAMAACJGCAIEKAMFAOOLPBGCAOGLDMHN(new ExtendedDataStorage());
+            FinalizerResult result = new SwitchRangeToRevitModelMapper(document, frame, properties, feedback, links, downloads, conversion, new RangeBoxGeometry(), localization, ServiceLocator.Instance.Resolve<IRevitSwitchRangeHelper>(key)).MapSwitchRangeElement(true);
+            if (result != FinalizerResult.Succeeded)
             {
-                sharedParameterService.Set(symbol, parameter.Name, part.GetType().GetProperty(parameter.Property)?.GetValue(part));
+                return result;
             }
-            // Lengths go into Revit's internal unit.
-            foreach (var length in PartLengths)
+            // The range's parts, as its link records list them, make one group, each part noting
+            // which it is, so the range can be picked and edited as a whole.
+            Transactions.TransactionWrapper.Wrap(document, nameof(SwitchRangePlacer), () =>
             {
-                object value = part.GetType().GetProperty(length.Property)?.GetValue(part);
-                sharedParameterService.Set(symbol, length.Name, value == null ? null : (object)UnitConversion.ToInternalUnits(System.Convert.ToDouble(value)));
-            }
-            FamilyInstance instance = document.Create.NewFamilyInstance(point, symbol, level, StructuralType.NonStructural);
-            SwitchRangeServices.SwitchRangePartMatcher.SetPart(instance, part.GetType().Name);
-            placed.Add(instance.Id);
-            return instance;
-        }
-
-        private void SetGang(FamilyInstance instance, double elementNumber, int position)
-        {
-            if (instance != null)
-            {
-                sharedParameterService.Set(instance, ApplicationParametersNames.ElementNumber, elementNumber);
-                sharedParameterService.Set(instance, ApplicationParametersNames.Position, position);
-            }
+                var placed = new List<ElementId> { frame.Id };
+                foreach (var parts in new (Func<FamilyInstance, string[]> Read, string Part)[]
+                {
+                    (links.PBCHMPLMGIGADKICHOJDFEBHGLNHKLNCDPEF, nameof(CoverProperties)),
+                    (links.HIDEIIMMONEFBHFEGGILNPCBJBMABACHONIE, nameof(InsertProperties)),
+                    (links.ANKJBIFAGAHECOJIBOLGCMLPPOALPKIGKLGD, nameof(JunctionBoxProperties)),
+                    (links.DKJKLECLJMHDFALGMMLJKJGBECIDIIEEEDPJ, nameof(MountingPlateProperties)),
+                    (links.MBMGGKJMPBFFCGINIDIDBIBJBHINMNJDAHPC, nameof(FloorProbeProperties)),
+                })
+                {
+                    foreach (FamilyInstance part in parts.Read(frame).Select(document.GetElement).OfType<FamilyInstance>())
+                    {
+                        SwitchRangeServices.SwitchRangePartMatcher.SetPart(part, parts.Part);
+                        placed.Add(part.Id);
+                        // A junction box's spouts go with it.
+                        placed.AddRange(links.ACOLKCDLNNFMHLDIKMEMFMJKNFINPKIEJELC(part).Select(document.GetElement).Where(spout => spout != null).Select(spout => spout.Id));
+                    }
+                }
+                document.Create.NewGroup(placed);
+            });
+            return result;
         }
     }
 }

@@ -70,16 +70,24 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         }
 
         /// <summary>
-        /// Reserved is accepted but never used. The add-on parameter dictionary is always null
+        /// generatesSegments is accepted but never used. The add-on parameter dictionary is always null
         /// through this constructor.
         /// </summary>
-        public AnnotationSymbolInfo(string FamilyName, string FamilySymbolName, bool? Visible, string ParameterVisibleName, bool? ParameterVisisbleIsInstance, bool? Reserved, AnnotationModelSpaceElements linkedAnnotationFamilySymbol, List<AnnotationInstanceInfo> LstAnnotationInstanceInformation) 
-            : this(FamilyName, FamilySymbolName
-                  , Visible
-                  , ParameterVisibleName
-                  , ParameterVisisbleIsInstance
-                  , linkedAnnotationFamilySymbol
-                  , LstAnnotationInstanceInformation, null)
+        public AnnotationSymbolInfo(string familyName, string typeName, bool? isCreatedByStabiRaC, string visibilityParameterName, bool? isVisibilityParameterInstanceParameter, bool? generatesSegments, AnnotationModelSpaceElements symbol, List<AnnotationInstanceInfo> regionParts) 
+            : this(familyName, typeName
+                  , isCreatedByStabiRaC
+                  , visibilityParameterName
+                  , isVisibilityParameterInstanceParameter
+                  , symbol
+                  , regionParts, null)
+        {
+        }
+
+        /// <summary>
+        /// An annotation symbol stands for a type in the project, chosen for these add-on options.
+        /// </summary>
+        public AnnotationSymbolInfo(string familyName, string typeName, bool? isCreatedByStabiRaC, string visibilityParameterName, bool? isVisibilityParameterInstanceParameter, bool? generatesSegments, FamilySymbol symbolReferenceToBeAllocated, Dictionary<string, bool> dictionaryAddonParameters)
+            : this(familyName, typeName, isCreatedByStabiRaC, visibilityParameterName, isVisibilityParameterInstanceParameter, symbolReferenceToBeAllocated, null, dictionaryAddonParameters)
         {
         }
 

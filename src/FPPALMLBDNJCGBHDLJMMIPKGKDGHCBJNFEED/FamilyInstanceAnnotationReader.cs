@@ -56,7 +56,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         {
             List<AnnotationInstanceInfo> lstFamilyInstanceAnnotations = new List<AnnotationInstanceInfo>();
            
-            IEnumerable<AnnotationSymbolInfo> lstSymbolInformation = FamilySymbolAnnotationExtractor.NJNGGNCLBBFLOMFPPFCPCMEDOHKNPMCICNNN(
+            IEnumerable<AnnotationSymbolInfo> lstSymbolInformation = FamilySymbolAnnotationExtractor.GetSymbolDescriptions(
                 documentFamily, familyInstance.Symbol, loadAnnotationParameters, addSymbolSketchLines);
             // The result has one entry per extracted symbol, in the same order.
             foreach (AnnotationSymbolInfo annotationSymbolInformation in lstSymbolInformation)

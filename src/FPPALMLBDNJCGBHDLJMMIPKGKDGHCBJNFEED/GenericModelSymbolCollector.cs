@@ -7,6 +7,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Melvemex.MiriNor.Shared.Revit.BL.FamilySystem;
+using AllreadyRevitAddInConfiguration.FamilyHandling;
+using GALDIDEMFFCHHLAAPLOHPIFCPNHPPOACDNIL = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.FamilyHelper;
+using FFGLPJNJMBJHAHCCNIJDCEOMDPBMJMNJIEHJ = Melvemex.MiriNor.Shared.Revit.BL.General.FamilyManagerHelper;
 
 namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 {
@@ -196,7 +199,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             {
                 // Loading always overwrites an existing definition, but this is only reached when
                 // no family of that name, compared case-insensitively, is in the project.
-                result = GALDIDEMFFCHHLAAPLOHPIFCPNHPPOACDNIL.FHIBJMABDDGMGEBAJGOLPIBBEBNLNOHOCMFI(family, revitDocument, FamilyLoadOptions.CreateAlwaysOverwrite());
+                result = GALDIDEMFFCHHLAAPLOHPIFCPNHPPOACDNIL.LoadInto(family, revitDocument, FamilyLoadOptions.CreateAlwaysOverwrite());
             }
 
             return result;
@@ -218,9 +221,9 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 
         private List<AnnotationInstanceInfo> GetFilledRegionParts(Document familyDocument, FamilyInstance familyInstance, Dictionary<string, bool> dictionaryAddonParameters, bool isGetGenericSegmentsOnly)
         {
-            LEMOLOPNEAOIIAOICMGMCMHNDPEJPJAFGOEE filledRegionReader = new LEMOLOPNEAOIIAOICMGMCMHNDPEJPJAFGOEE(revitDocument);
+            FamilyInstanceAnnotationReader filledRegionReader = new FamilyInstanceAnnotationReader(revitDocument);
 
-            return filledRegionReader.OHDCDFGCENCGLLBOCIOHAPCGLNIBHKEKOJBK(familyInstance, dictionaryAddonParameters, isGetGenericSegmentsOnly);
+            return filledRegionReader.GetFamilyInstanceAnnotations(familyInstance, dictionaryAddonParameters, isGetGenericSegmentsOnly);
         }
 
         private AnnotationModelSpaceElements GetCurvesOfGenericModelFamilyInstance(FamilyInstance familyInstance, View view, Dictionary<string, bool> dictionaryAddonParameters)

@@ -24,6 +24,9 @@ namespace GEBEHEDLCMKAHOBJEJJCPBIALCFEMCDEIKHG
             : parameter.IsShared ? ICEGOAOBHLKBCICOIGDBFKNEBJHMNHKLMHEL(element, parameter.SharedParameter)
             : element?.LookupParameter(parameter.Name);
 
+        /// <summary>The instance's visibility parameter; null when it has none.</summary>
+        public static Parameter PAGBPCIMKDKIAAJJEAICFDJNHALHNBJPIFKJ(FamilyInstance familyInstance) => familyInstance.get_Parameter(BuiltInParameter.IS_VISIBLE_PARAM);
+
         /// <summary>Stores a named text field in the element's extended data.</summary>
         public static void JNAIPMMDAHFOAKIOMCPCLPHKNGOJKBBJPGDI(Element element, string fieldName, string value, Melvemex.MiriNor.Shared.Revit.BL.General.NewTransaction newTransaction) =>
             Melvemex.MiriNor.Shared.Revit.BL.General.ExtendedDataFieldExtensions.StoreExtendedDataField(element, fieldName, value, newTransaction);

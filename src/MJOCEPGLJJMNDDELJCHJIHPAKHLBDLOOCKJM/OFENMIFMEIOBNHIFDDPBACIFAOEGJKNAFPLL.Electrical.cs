@@ -52,5 +52,14 @@ namespace MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM
             }
             return familyInstance.GetTransform().Inverse.OfPoint(connector.Origin).FromFeetToMm();
         }
+
+        /// <summary>
+        /// Whether the instance draws bus segments: its BUS_CODING yes/no value; null without it.
+        /// </summary>
+        public static bool? GEGGOAKALPBECELLHOJINBBHDJANFPLBPAKE(FamilyInstance familyInstance)
+        {
+            Parameter parameter = familyInstance.GetSharedParameter(Melvemex.MiriNor.Shared.Revit.BL.SharedParameterSystem.SharedParameterList.BUS_CODING);
+            return parameter == null ? (bool?)null : parameter.AsInteger() != 0;
+        }
     }
 }

@@ -10,4 +10,7 @@ public static class MNOLFIALBFILJGMLHPMCKJDEFENDHCKIECII
     public static void HPELNFCCCNEDJGBNEJNBBANLCMPPJOMPDOJI<TSource>(IEnumerable<TSource> source, Action<TSource> action) => source.ForEach(action);
 
     public static bool OMBGLMHOLFMNPELCJMNLLFNHPEJHINLMFEKO<TSource>(IEnumerable<TSource> source) => source.HasSingleItem();
+
+    /// <summary>The sequence with the item put in front.</summary>
+    public static IEnumerable<TSource> LHEGMECKKEAOELLIPHLOBMGGPNOBFBMIGHDM<TSource>(IEnumerable<TSource> source, TSource item) => System.Linq.Enumerable.Prepend(source, item);
 }

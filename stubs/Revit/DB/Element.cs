@@ -19,6 +19,7 @@ public class Element
     public ElementId LevelId { get; set; } = ElementId.InvalidElementId;
     public ElementId GroupId { get; set; } = ElementId.InvalidElementId;
     public ElementId OwnerViewId { get; set; } = ElementId.InvalidElementId;
+    public bool ViewSpecific => OwnerViewId != ElementId.InvalidElementId;
     public WorksetId WorksetId { get; set; } = new WorksetId(0);
     public DesignOption DesignOption { get; set; }
     public ElementId TypeId { get; set; } = ElementId.InvalidElementId;

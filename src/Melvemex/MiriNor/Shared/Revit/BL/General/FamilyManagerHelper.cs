@@ -29,6 +29,21 @@ namespace Melvemex.MiriNor.Shared.Revit.BL.General
             return familyManager.Types.Cast<FamilyType>().FirstOrDefault(item => item.Name == typeName);
         }
 
+        /// <summary>
+        /// The parameter's value in the current family type; null when it has none.
+        /// </summary>
+        public static object Get(FamilyManager familyManager, FamilyParameter familyParameter)
+        {
+            FamilyType familyType = familyManager.CurrentType;
+            switch (familyParameter.StorageType)
+            {
+                case StorageType.Integer: return familyType.AsInteger(familyParameter);
+                case StorageType.Double: return familyType.AsDouble(familyParameter);
+                case StorageType.ElementId: return familyType.AsElementId(familyParameter);
+                default: return familyType.AsString(familyParameter);
+            }
+        }
+
         private static FamilyParameter GetVisibilityParameter(FamilyManager familyManager, FamilyInstance familyInstance)
         {
             var visible = familyInstance.get_Parameter(BuiltInParameter.IS_VISIBLE_PARAM);

@@ -7,6 +7,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Melvemex.MiriNor.Shared.Revit.BL.FamilySystem;
+using AllreadyRevitAddInConfiguration.FamilyHandling;
+using GALDIDEMFFCHHLAAPLOHPIFCPNHPPOACDNIL = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.FamilyHelper;
+using FFGLPJNJMBJHAHCCNIJDCEOMDPBMJMNJIEHJ = Melvemex.MiriNor.Shared.Revit.BL.General.FamilyManagerHelper;
 
 namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 {
@@ -196,7 +199,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             {
                 // Loading always overwrites an existing definition, but this is only reached when
                 // no family of that name, compared case-insensitively, is in the project.
-                result = GALDIDEMFFCHHLAAPLOHPIFCPNHPPOACDNIL.FHIBJMABDDGMGEBAJGOLPIBBEBNLNOHOCMFI(family, revitDocument, FamilyLoadOptions.CreateAlwaysOverwrite());
+                result = GALDIDEMFFCHHLAAPLOHPIFCPNHPPOACDNIL.LoadInto(family, revitDocument, FamilyLoadOptions.CreateAlwaysOverwrite());
             }
 
             return result;
@@ -204,8 +207,8 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 
         private Family FindFamilyByBaseName(string familyName)
         {
-            familyName = StringExtensions.OPANAPOECPEIKCIDECELACLKNFCEPMFNKONA(familyName, StringComparison.OrdinalIgnoreCase, new string[] { RemovableFamilyNameEnding });
-            familyName = StringExtensions.OPANAPOECPEIKCIDECELACLKNFCEPMFNKONA(familyName, StringComparison.OrdinalIgnoreCase, new string[] { RemovableFamilyNameParts[0], RemovableFamilyNameParts[1], RemovableFamilyNameParts[2], RemovableFamilyNameParts[3] });
+            familyName = StringExtensions.RemoveFirstSuffix(familyName, StringComparison.OrdinalIgnoreCase, new string[] { RemovableFamilyNameEnding });
+            familyName = StringExtensions.RemoveFirstSuffix(familyName, StringComparison.OrdinalIgnoreCase, new string[] { RemovableFamilyNameParts[0], RemovableFamilyNameParts[1], RemovableFamilyNameParts[2], RemovableFamilyNameParts[3] });
             return revitDocument.GetElementsByName<Family>(familyName, StringComparison.OrdinalIgnoreCase).FirstOrDefault();
         }
 
@@ -218,9 +221,9 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 
         private List<AnnotationInstanceInfo> GetFilledRegionParts(Document familyDocument, FamilyInstance familyInstance, Dictionary<string, bool> dictionaryAddonParameters, bool isGetGenericSegmentsOnly)
         {
-            LEMOLOPNEAOIIAOICMGMCMHNDPEJPJAFGOEE filledRegionReader = new LEMOLOPNEAOIIAOICMGMCMHNDPEJPJAFGOEE(revitDocument);
+            FamilyInstanceAnnotationReader filledRegionReader = new FamilyInstanceAnnotationReader(revitDocument);
 
-            return filledRegionReader.OHDCDFGCENCGLLBOCIOHAPCGLNIBHKEKOJBK(familyInstance, dictionaryAddonParameters, isGetGenericSegmentsOnly);
+            return filledRegionReader.GetFamilyInstanceAnnotations(familyInstance, dictionaryAddonParameters, isGetGenericSegmentsOnly);
         }
 
         private AnnotationModelSpaceElements GetCurvesOfGenericModelFamilyInstance(FamilyInstance familyInstance, View view, Dictionary<string, bool> dictionaryAddonParameters)
@@ -330,7 +333,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             // The first floor plan is the default view. Ceiling cassette and rectangle families
             // are read from an elevation view instead.
             var view = familyDocument.GetElements<View>().FirstOrDefault(item => item.ViewType == ViewType.FloorPlan);
-            if (StringExtensions.HOFIDJPFLCLPLAFKLNCJFIEBJIMIEHKOKDIJ(familyInstanceSymbolFamilyName, "Ceiling_Cassette", StringComparison.OrdinalIgnoreCase) || StringExtensions.HOFIDJPFLCLPLAFKLNCJFIEBJIMIEHKOKDIJ(familyInstanceSymbolFamilyName, "Ceiling_Rectangle", StringComparison.OrdinalIgnoreCase))
+            if (StringExtensions.ContainsText(familyInstanceSymbolFamilyName, "Ceiling_Cassette", StringComparison.OrdinalIgnoreCase) || StringExtensions.ContainsText(familyInstanceSymbolFamilyName, "Ceiling_Rectangle", StringComparison.OrdinalIgnoreCase))
             {
                 // Sorting by descending true puts the view named "WGD 1:20" first, falling back to
                 // any elevation. The result is null when the family has no elevation view.

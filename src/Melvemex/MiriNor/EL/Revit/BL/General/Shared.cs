@@ -2,14 +2,19 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.UI.Selection;
 using Melvemex.EL.InterfaceLayer;
 using Melvemex.Shared.General.TransferLayer.DictionarySystem;
-using Melvemex.Shared.MiriNor.TransferLayer.ElectroSystem;
-using Melvemex.Shared.MiriNor.TransferLayer.SymbolSystem;
+using Melvemex.Shared.StabiCAD.TransferLayer.ElectroSystem;
+using Melvemex.Shared.StabiCAD.TransferLayer.SymbolSystem;
 using Melvemex.MiriNor.EL.BL.ModelSystem;
 using Melvemex.MiriNor.EL.Revit.BL.Shared;
 using Melvemex.MiriNor.Shared.Revit.BL.General;
 using Melvemex.MiriNor.Shared.Revit.BL.SharedParameterSystem;
 using System.Collections.Generic;
 using System.Linq;
+using ClassDefinitionCache = DictionaryServices.DictionaryService;
+using DTOSymbol = Melvemex.Shared.StabiCAD.TransferLayer.SymbolSystem.DTOELSymbol;
+using ELRevitBLSharedFilterFactory = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.ElectroCategoryFilter;
+using ELSymbolManager = Melvemex.Revit.Utilities.Cache.SessionCache;
+using HoldReturnSelectionFilter = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.ViewElementSelectionFilter;
 namespace Melvemex.MiriNor.EL.Revit.BL.General
 {
     // <summary>
@@ -54,7 +59,7 @@ namespace Melvemex.MiriNor.EL.Revit.BL.General
         {
             // Must be called before the filter is used so the base filter has its view and
             // temporary transaction; the transaction is only passed on, not owned here.
-            baseFilter.PrepareFilter(revitView, temporaryTransaction);
+            baseFilter.LoadElements(revitView, temporaryTransaction);
         }
         // <summary>Bestimmt, ob ein Element beim Herausgeben von Objekten zulässig ist.</summary>
         // <param name="element">Das zu beurteilende Element.</param>
@@ -460,7 +465,7 @@ namespace Melvemex.MiriNor.EL.Revit.BL.General
             string text = string.Empty;
             // A null or empty symbol name is rejected by the guard before any lookup.
             Guard.Check.NotNullOrEmpty(symbolName);
-            DTOELSymbol dTOSymbol = ELSymbolManager.Instance.SymbolDefinitionCache.GetSymbol(symbolName);
+            DTOELSymbol dTOSymbol = ELSymbolManager.Instance.SymbolDefinitionCache.GetByName(symbolName);
             if (dTOSymbol != null)
             {
                 // The symbol's class definition reference is assumed to be set; only the cache

@@ -1,0 +1,14 @@
+using ElectricalPhaseColoring;
+
+namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
+{
+	public partial class ElectroCategoryFilter
+	{
+		/// <summary>
+		/// Passes elements of the Revit electrical categories.
+		/// </summary>
+		private ElectroCategoryFilter() : base(ElectricalCategoryExtensions.LstElectricalCategories)
+		{
+		}
+	}
+}

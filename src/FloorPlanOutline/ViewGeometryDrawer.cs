@@ -9,6 +9,14 @@ using Melvemex.MiriNor.Shared.Revit.BL.General;
 using Melvemex.MiriNor.Shared.Revit.BL.Platform;
 using Melvemex.MiriNor.Revit;
 using static CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP;
+using Math = System.Math;
+using FHBFPPPDCAGDPGHFCIBMCAAJDDIIFLOCLJOM = FailurePreprocessing.FailurePatch;
+using FLGADEGDFJLHFAMEABFNDOPAHPBJIKOBKLEC = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.FilledRegionTypeFactory;
+using GKJFIBPOEHGAFKBODBHODPBFCBLPDCBJGFGE = FailurePreprocessing.FailurePatchPreprocessor;
+using IPNHGMHPIDLMDBLDDEPOBOELNOLAOBNDKMEA = EsdProperties.ExceptionCollector;
+using JCHNJAAGFAJAAKJPONHGJEJJAGFIKOLLMMIB = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.AnnotationModelSpaceElements;
+using JLCOJAOLHFEJDPKMIADMGLDDCIJBMHJNDNIG = Melvemex.MiriNor.EL.Revit.BL.Bureau.FamilySymbolBureauExtensions;
+using KLPDJPFGHKIBGAGAOLAIDKEDNJMNJFFHGFBH = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.PlatformProvider;
 
 namespace FloorPlanOutline
 {
@@ -224,7 +232,7 @@ namespace FloorPlanOutline
             List<Element> elementList = new List<Element>();
             // One region type is resolved once and shared by every filled region in the
             // silhouette.
-            LineAndTextAttrSymbol regionType = new FLGADEGDFJLHFAMEABFNDOPAHPBJIKOBKLEC(this.Document, (string)null, ELayerType.DrawFloorPlanSilhoutte).FNCOKEGKBNIOCBDBBCCEICAFHNCHINJJCNNG(0, NewTransaction.NecessaryTransaction);
+            LineAndTextAttrSymbol regionType = new FLGADEGDFJLHFAMEABFNDOPAHPBJIKOBKLEC(this.Document, (string)null, ELayerType.DrawFloorPlanSilhoutte).GetFilledRegionType(0, NewTransaction.NecessaryTransaction);
             foreach (List<Curve> regionCurves in silhouette.LstFilledRegionsCurves)
             {
                 List<Curve> list = this.TransformCurves(insertionPoint, regionCurves, rotation, color, scaleFactor, elementList);
@@ -240,7 +248,7 @@ namespace FloorPlanOutline
           double rotation,
           Color color)
         {
-            JLCOJAOLHFEJDPKMIADMGLDDCIJBMHJNDNIG.ADBKADLCEELBLMKIFFOIAFIICGMJIOCCIMME(symbol, NewTransaction.DoNotUse);
+            JLCOJAOLHFEJDPKMIADMGLDDCIJBMHJNDNIG.ActivateIfNotActive(symbol, NewTransaction.DoNotUse);
             // The instance is placed at the insertion point and then rotated about a vertical axis
             // through that same point, so the rotation does not move it.
             FamilyInstance familyInstance = this.Document.Create.NewFamilyInstance(insertionPoint.FromMmToFeet(), symbol, this.m_view);
@@ -272,7 +280,7 @@ namespace FloorPlanOutline
                 });
                 foreach (Curve c in curveList)
                 {
-                    functionality.BDCLMLCAOECJAFGDBMKFDMDMDHKBMHNILJDL(new string[] { IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(181322), c.GetType().Name }, (Action)(() =>
+                    functionality.Execute(new string[] { IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(181322), c.GetType().Name }, (Action)(() =>
                     {
                         // A curve counts as flat only if its ends share a Z within 0.001 mm and,
                         // for an arc or ellipse, its normal is ±Z. Unbound curves skip the
@@ -360,7 +368,7 @@ namespace FloorPlanOutline
             {
                 foreach (GeometryObject geometryObject in geometryObjectList)
                 {
-                    functionality.BDCLMLCAOECJAFGDBMKFDMDMDHKBMHNILJDL((Action)(() => TransactionHelper.Do(this.Document, NewTransaction.NecessaryTransaction, (Action)(() =>
+                    functionality.Execute((Action)(() => TransactionHelper.Do(this.Document, NewTransaction.NecessaryTransaction, (Action)(() =>
                     {
                         DetailCurve detailCurve = this.Document.Create.NewDetailCurve(this.m_view, geometryObject as Curve);
                         this.m_view.SetElementOverrides(((Element)detailCurve).Id, this.m_view.GetElementOverrides(((Element)detailCurve).Id).SetProjectionLineColor(new Autodesk.Revit.DB.Color((byte)byte.MaxValue, (byte)0, (byte)0)));
@@ -389,7 +397,7 @@ namespace FloorPlanOutline
             {
                 foreach (Curve item in lstCurves)
                 {
-                    functionality.BDCLMLCAOECJAFGDBMKFDMDMDHKBMHNILJDL((Action)(() =>
+                    functionality.Execute((Action)(() =>
                     {
                         if (item is Line)
                         {

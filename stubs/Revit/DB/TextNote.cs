@@ -5,6 +5,7 @@ public class TextNote : Element
 {
     public string Text { get; set; } = "";
     public XYZ Coord { get; set; } = XYZ.Zero;
+    public double Width { get; set; }
 
     public static TextNote Create(Document document, ElementId viewId, XYZ position, string text, ElementId typeId)
     {

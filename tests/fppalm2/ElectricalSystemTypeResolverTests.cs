@@ -17,7 +17,7 @@ namespace Tests.Fppalm2
         [Fact]
         public void AFieldDistributorGetsAnUnbalancedPowerSystemOtherEquipmentNone()
         {
-            BLDictionaryManager.instance().UpdateOrInsert(new DTODictionary { Name = "Electrical" });
+            Tests.Biz.DictionaryServiceTests.EnsureElectricalDictionary();
 
             Assert.Equal(ElectricalSystemType.PowerUnBalanced, Assert.Single(new ElectricalSystemTypeResolver("184456", BuiltInCategory.OST_ElectricalEquipment, EPowerType.SinglePhase).GetElectricalSystemTypes()));
             Assert.Empty(new ElectricalSystemTypeResolver("Cabinet", BuiltInCategory.OST_ElectricalEquipment, EPowerType.SinglePhase).GetElectricalSystemTypes());

@@ -1,23 +1,16 @@
-using Autodesk.Revit.DB;
+using RevitSharedLibrary.CoreLogic.FamilySystem;
+using static Melvemex.Revit.Utils.FamilyLoadOptions.FamilyLoadOptionsOverwriteType;
 
 namespace Families
 {
     /// <summary>
-    /// A family that is already in the document is loaded again over it, parameter values included.
+    /// A family that is already in the document is loaded again over it, parameter values included:
+    /// the load options that always overwrite, under the name the commands use.
     /// </summary>
-    public class FamilyLoadOptions : IFamilyLoadOptions
+    internal class FamilyLoadOptions : OverwriteFamilyLoadOptions
     {
-        public bool OnFamilyFound(bool familyInUse, out bool overwriteParameterValues)
+        public FamilyLoadOptions() : base(Always)
         {
-            overwriteParameterValues = true;
-            return true;
-        }
-
-        public bool OnSharedFamilyFound(Family sharedFamily, bool familyInUse, out FamilySource source, out bool overwriteParameterValues)
-        {
-            source = FamilySource.Family;
-            overwriteParameterValues = true;
-            return true;
         }
     }
 }

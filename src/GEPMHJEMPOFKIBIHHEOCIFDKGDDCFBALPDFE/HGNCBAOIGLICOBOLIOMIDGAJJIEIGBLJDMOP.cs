@@ -1,11 +1,11 @@
 namespace GEPMHJEMPOFKIBIHHEOCIFDKGDDCFBALPDFE
 {
     /// <summary>
-    /// The part loaders' load options under the name they use: FamilyLoadOptionsProvider's, which
-    /// overwrite a family already in the project.
+    /// The part loaders' load options under the name they use: FamilyLoadOptionsFactory's load options
+    /// that always overwrite a family already in the project.
     /// </summary>
     public static class HGNCBAOIGLICOBOLIOMIDGAJJIEIGBLJDMOP
     {
-        public static Autodesk.Revit.DB.IFamilyLoadOptions DKHGOLGEJKLOFKEOJCIHKPAGKOJLDBPGOBAB() => STLL.PreCommitted.Library.Abstraction.Interfaces.FamilyLoadOptionsProvider.Default.Create();
+        public static Autodesk.Revit.DB.IFamilyLoadOptions DKHGOLGEJKLOFKEOJCIHKPAGKOJLDBPGOBAB() => RevitSharedLibrary.CoreLogic.FamilySystem.FamilyLoadOptionsFactory.OverwriteAlways();
     }
 }

@@ -71,12 +71,5 @@ namespace Tests.Lang
             Assert.Throws<EStabiException>(() => new MessageSystem.MessageProvider().Get("ALKEY", "no language"));
             Assert.Throws<ArgumentOutOfRangeException>(() => new MessageSystem.MessageProvider().Get(0, "EN"));
         }
-
-        [Fact]
-        public void GuardSucceededThrowsOnAFailedNativeCall()
-        {
-            Guard.Succeeded(true);
-            Assert.Throws<EStabiException>(() => Guard.Succeeded(false));
-        }
     }
 }

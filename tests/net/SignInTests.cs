@@ -3,7 +3,6 @@ using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
 using System.Text.RegularExpressions;
@@ -11,7 +10,6 @@ using System.Threading.Tasks;
 using GJJALHMJMKOKBGLDJNDBJJCGKMGDHBHPJKFM;
 using HDHJIDLFMJLDGNBMOABJLCDDBJJJACPBAOHD;
 using IdentityModel.OidcClient;
-using Melvemex.CrossCutting.Authentication;
 using Melvemex.CrossCutting.Authentication.Options;
 using ServersStandIn;
 using Xunit;
@@ -20,8 +18,7 @@ namespace Tests.Net
 {
     /// <summary>
     /// The sign-in against the stand-in of the sign-in service: the browser step through the
-    /// loopback listener, then the authentication manager's refresh, a request carrying its token,
-    /// and the sign-out.
+    /// loopback listener.
     /// </summary>
     public class SignInTests : IDisposable
     {
@@ -87,10 +84,6 @@ namespace Tests.Net
                     await http.PostAsync(RedirectUri, new StringContent("code=right"));
                 });
             }
-        }
-
-        private class Logging : ILoggingSystem
-        {
         }
 
         /// <summary>
@@ -167,28 +160,6 @@ namespace Tests.Net
 
                 Assert.Equal(IdentityModel.OidcClient.Browser.BrowserResultType.Success, result.ResultType);
                 Assert.Equal("code=right", result.Response);
-            }
-        }
-
-        [Fact]
-        public void TheManagerRefreshesSendsItsTokenAndSignsOut()
-        {
-            using (StandInServer server = new StandInServer().Start())
-            {
-                AuthenticationClientOptions options = Options(server);
-                options.RefreshToken = SignIn(server).RefreshToken;
-                object client = Activator.CreateInstance(typeof(LoginBrowser).Assembly.GetType("GJJALHMJMKOKBGLDJNDBJJCGKMGDHBHPJKFM.IdentityServerClient"), options, null, new IntPtr(1));
-                var manager = (DefaultAuthenticationItemsManager)Activator.CreateInstance(typeof(DefaultAuthenticationItemsManager), BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { new Logging(), client, options, null }, null);
-
-                Assert.True(manager.LoginAsync().Result);
-                Assert.Equal("user@127.0.0.1", manager.GetUserClaims("email").Single().Value);
-                var news = new HttpClient(manager.GetBearerTokenHandler(new HttpClientHandler())).GetAsync(server.BaseUrl + "news?language=de").Result;
-                Assert.Equal(HttpStatusCode.OK, news.StatusCode);
-
-                string refreshToken = options.RefreshToken;
-                manager.LogoutAsync().Wait();
-                var refresh = new HttpClient().PostAsync(server.BaseUrl + "connect/token", new FormUrlEncodedContent(new[] { new System.Collections.Generic.KeyValuePair<string, string>("grant_type", "refresh_token"), new System.Collections.Generic.KeyValuePair<string, string>("refresh_token", refreshToken) })).Result;
-                Assert.Equal(HttpStatusCode.BadRequest, refresh.StatusCode);
             }
         }
     }

@@ -15,7 +15,5 @@ namespace Melvemex.Shared.General.Localization
         public static LANGUAGE_CONSTANTS Instance() => instance;
 
         public EDaltavoException GetCurrentDaltavoException() => currentDaltavoException;
-
-        public void SetCurrentDaltavoException(EDaltavoException exception) => currentDaltavoException = exception;
     }
 }

@@ -8,7 +8,5 @@ namespace ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE
         public string InstallationType { get; set; }
 
         public string InstallationStatus { get; set; }
-
-        public string BundleName { get; set; }
     }
 }

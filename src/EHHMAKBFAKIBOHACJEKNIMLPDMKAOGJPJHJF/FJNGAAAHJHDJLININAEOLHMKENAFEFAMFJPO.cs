@@ -125,17 +125,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
       if (parameter == null || parameter.IsReadOnly) {
         return;
       }
-      switch (value) {
-        case int number:
-          parameter.Set(number);
-          break;
-        case double number:
-          parameter.Set(number);
-          break;
-        default:
-          parameter.Set((string) value);
-          break;
-      }
+      AllreadyRevitAddInConfiguration.FamilyHandling.FamilyElementExtensions.SetValue(parameter, value);
     }
 
     private Parameter GetAnnotationParameter() {

@@ -1,10 +1,8 @@
-using System.Linq;
-using Autodesk.Revit.DB;
-
 namespace PlacementServices
 {
     /// <summary>
-    /// Finds a switch range part's family among those loaded into the document.
+    /// The family service the commands register and hand to the placer; the placer's families come
+    /// through the part loaders.
     /// </summary>
     public class FamilyService
     {
@@ -13,19 +11,11 @@ namespace PlacementServices
         }
 
         /// <summary>
-        /// The command handlers' form: the families are found among those already loaded, so the
-        /// loader and the analytics transmitter they hand over are not needed.
+        /// The command handlers' form; the loader and the analytics transmitter they hand over are
+        /// not needed.
         /// </summary>
         public FamilyService(Analytics.IAnalyticsTransmitter analyticsTransmitter, Families.FamilyLoader familyLoader)
         {
-        }
-
-        /// <summary>
-        /// Null when no family of that name is loaded.
-        /// </summary>
-        public Family GetFamily(Document document, string familyName)
-        {
-            return new FilteredElementCollector(document).OfClass(typeof(Family)).Cast<Family>().FirstOrDefault(family => family.Name == familyName);
         }
     }
 }

@@ -19,9 +19,5 @@ namespace ProductDetection
 		protected Dictionary<string, int> installedVersions = new Dictionary<string, int>();
 
 		public abstract bool IsInstalled { get; }
-
-		public string CurrentVersion => IsInstalled ? currentVersion : null;
-
-		public Dictionary<string, int> InstalledVersions { get { bool _ = IsInstalled; return installedVersions; } }
 	}
 }

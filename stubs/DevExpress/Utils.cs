@@ -38,7 +38,6 @@ namespace DevExpress.Utils
         public ImageCollection(IContainer container) { container.Add(this); }
         public ImageList.ImageCollection Images => list.Images;
         public Size ImageSize { get { return list.ImageSize; } set { list.ImageSize = value; } }
-        public void AddImage(Image image) => list.Images.Add(image);
         public void BeginInit() { }
         public void EndInit() { }
         private readonly ImageList list = new ImageList();
@@ -253,8 +252,6 @@ namespace DevExpress.LookAndFeel
         public bool UseDefaultLookAndFeel { get; set; } = true;
         public bool UseWindowsXPTheme { get; set; }
         public string SkinName { get; set; } = "";
-        public LookAndFeelStyle ActiveStyle => UseDefaultLookAndFeel && this != Default ? Default.Style : Style;
-        public void SetSkinStyle(string skinName) { SkinName = skinName; Style = LookAndFeelStyle.Skin; }
     }
 }
 

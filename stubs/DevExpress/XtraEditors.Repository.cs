@@ -24,7 +24,6 @@ namespace DevExpress.XtraEditors.Repository
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
-        public FormatInfo EditFormat { get; } = new FormatInfo();
         public string NullText { get; set; } = "";
         public event EventHandler EditValueChanged;
         public event ButtonPressedEventHandler ButtonClick;

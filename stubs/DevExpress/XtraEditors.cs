@@ -47,7 +47,6 @@ namespace DevExpress.XtraEditors
         public UserLookAndFeel LookAndFeel => Properties.LookAndFeel;
         public string ErrorText { get; set; } = "";
         public bool IsModified { get; set; }
-        public object OldEditValue => fOldEditValue;
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
 
@@ -496,12 +495,6 @@ namespace DevExpress.XtraEditors
                 IList list = Properties.DataSource as IList;
                 EditValue = list != null && value >= 0 && value < list.Count ? Properties.GetValueMember(list[value]) : null;
             }
-        }
-
-        public object GetSelectedDataRow()
-        {
-            int index = ItemIndex;
-            return index < 0 ? null : ((IList)Properties.DataSource)[index];
         }
 
         protected override Control CreatePopupControl()

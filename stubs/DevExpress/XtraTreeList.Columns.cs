@@ -17,8 +17,6 @@ namespace DevExpress.XtraTreeList.Columns
         public bool AllowSort { get; set; } = true;
         public bool AllowSize { get; set; } = true;
         public bool ReadOnly { get; set; }
-        public bool ShowInCustomizationForm { get; set; } = true;
-        public bool FixedWidth { get; set; }
     }
 
     public class TreeListColumn : Component
@@ -38,8 +36,6 @@ namespace DevExpress.XtraTreeList.Columns
         public Type ColumnType => TreeList?.GetColumnType(this) ?? typeof(object);
         public RepositoryItem ColumnEdit { get; set; }
         public TreeListOptionsColumn OptionsColumn { get; } = new TreeListOptionsColumn();
-        public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public FormatInfo Format { get; } = new FormatInfo();
 
         public string Caption
@@ -57,8 +53,6 @@ namespace DevExpress.XtraTreeList.Columns
             get { return width; }
             set { width = Math.Max(value, MinWidth); TreeList?.LayoutChanged(); }
         }
-
-        public int VisibleWidth => Visible ? width : 0;
 
         public bool Visible
         {

@@ -131,7 +131,6 @@ namespace DevExpress.XtraTreeList.Nodes
         public int Count => list.Count;
         public TreeListNode this[int index] => list[index];
         public TreeListNode FirstNode => list.Count > 0 ? list[0] : null;
-        public TreeListNode LastNode => list.Count > 0 ? list[list.Count - 1] : null;
         public int IndexOf(TreeListNode node) => list.IndexOf(node);
 
         internal void Add(TreeListNode node) => list.Add(node);

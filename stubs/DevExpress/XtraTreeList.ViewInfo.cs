@@ -87,9 +87,6 @@ namespace DevExpress.XtraTreeList.Scrolling
     {
         private readonly TreeList treeList;
         public ScrollInfo(TreeList treeList) { this.treeList = treeList; }
-        public int VScrollPosition => treeList.TopVisibleNodeIndex;
-        public int VScrollWidth => System.Windows.Forms.SystemInformation.VerticalScrollBarWidth;
-        public int HScrollHeight => System.Windows.Forms.SystemInformation.HorizontalScrollBarHeight;
     }
 }
 

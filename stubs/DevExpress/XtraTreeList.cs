@@ -38,14 +38,12 @@ namespace DevExpress.XtraTreeList
         public bool DragNodes { get; set; }
         public bool Editable { get; set; } = true;
         public bool ImmediateEditor { get; set; } = true;
-        public bool AutoChangeParent { get; set; } = true;
     }
 
     public class TreeListOptionsSelection
     {
         public bool MultiSelect { get; set; }
         public bool EnableAppearanceFocusedCell { get; set; } = true;
-        public bool EnableAppearanceFocusedRow { get; set; } = true;
     }
 
     public class TreeListOptionsView
@@ -247,8 +245,6 @@ namespace DevExpress.XtraTreeList
         public TreeListDragNodesMode DragNodesMode { get; set; }
         public TreeListState State { get; private set; }
         public BaseEdit ActiveEditor => activeEditor;
-        public string KeyFieldName { get; set; } = "";
-        public string ParentFieldName { get; set; } = "";
 
         public event FocusedNodeChangedEventHandler FocusedNodeChanged;
         public event EventHandler SelectionChanged;
@@ -416,10 +412,6 @@ namespace DevExpress.XtraTreeList
             return found;
         }
 
-        public void DeleteNode(TreeListNode node) => node?.Owner.Remove(node);
-
-        public void ClearNodes() => Nodes.Clear();
-
         public void DeleteSelectedNodes()
         {
             foreach (TreeListNode node in Selection.Cast<TreeListNode>().ToList())
@@ -522,8 +514,6 @@ namespace DevExpress.XtraTreeList
 
         public void ExpandAll() { foreach (TreeListNode node in Nodes) node.ExpandAll(); }
 
-        public void CollapseAll() => NodesIterator.DoOperation(n => n.Expanded = false);
-
         // update, sort, filter
 
         public void BeginUpdate() => updateCount++;
@@ -586,8 +576,6 @@ namespace DevExpress.XtraTreeList
 
         public TreeListColumn GetSortColumn(int sortIndex) =>
             Columns.Cast<TreeListColumn>().Where(c => c.SortOrder != SortOrder.None).OrderBy(c => c.SortIndex).ElementAtOrDefault(sortIndex);
-
-        public int SortedColumnCount => Columns.Cast<TreeListColumn>().Count(c => c.SortOrder != SortOrder.None);
 
         public void ClearSorting()
         {
@@ -730,8 +718,6 @@ namespace DevExpress.XtraTreeList
         public void EndCurrentEdit() => (editingNode?.Record as IEditableObject)?.EndEdit();
 
         public void CancelCurrentEdit() => (editingNode?.Record as IEditableObject)?.CancelEdit();
-
-        public void PostEditor() => CloseEditor();
 
         // layout and painting
 

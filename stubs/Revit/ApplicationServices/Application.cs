@@ -38,7 +38,6 @@ public class Application
         return document;
     }
 
-    public void RaiseApplicationInitialized() => ApplicationInitialized?.Invoke(this, new ApplicationInitializedEventArgs());
     internal void RaiseDocumentClosed(Document document) { Documents.Erase(document); DocumentClosed?.Invoke(this, new DocumentClosedEventArgs(document)); }
     internal void RaiseDocumentSavedAs(Document document) => DocumentSavedAs?.Invoke(this, new DocumentSavedAsEventArgs(document));
     internal void RaiseDocumentChanged(DocumentChangedEventArgs args) => DocumentChanged?.Invoke(this, args);

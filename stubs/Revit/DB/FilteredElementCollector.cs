@@ -24,13 +24,10 @@ public class FilteredElementCollector : IEnumerable<Element>
     public FilteredElementCollector OfClass(Type type) => Where(type.IsInstanceOfType);
     public FilteredElementCollector OfCategory(BuiltInCategory category) => OfCategoryId(new ElementId(category));
     public FilteredElementCollector OfCategoryId(ElementId categoryId) => Where(e => e.Category?.Id == categoryId);
-    public FilteredElementCollector WhereElementIsElementType() => Where(e => e is ElementType);
     public FilteredElementCollector WhereElementIsNotElementType() => Where(e => !(e is ElementType));
     public FilteredElementCollector WherePasses(ElementFilter filter) => Where(filter.PassesFilter);
 
     public IList<Element> ToElements() => elements.ToList();
-    public ICollection<ElementId> ToElementIds() => elements.Select(e => e.Id).ToList();
-    public Element FirstElement() => elements.FirstOrDefault();
 
     public IEnumerator<Element> GetEnumerator() => elements.GetEnumerator();
     IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();

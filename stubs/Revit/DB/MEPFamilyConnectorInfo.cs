@@ -7,5 +7,4 @@ public class MEPFamilyConnectorInfo : MEPConnectorInfo
 {
     readonly Dictionary<ElementId, ParameterValue> values = new Dictionary<ElementId, ParameterValue>();
     public ParameterValue GetConnectorParameterValue(ElementId parameterId) => values.TryGetValue(parameterId, out var v) ? v : null;
-    public void SetConnectorParameterValue(ElementId parameterId, ParameterValue value) => values[parameterId] = value;
 }

@@ -1,4 +1,4 @@
-using HKIIPFOBGABNIFGELFCDBJAIJFBDDGHIECCJ = ConnectorConversion.IPoint3d;
+using HKIIPFOBGABNIFGELFCDBJAIJFBDDGHIECCJ = EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH.IPoint3D;
 using Autodesk.Revit.DB;
 using Melvemex.Shared.General.GeometrySystem;
 

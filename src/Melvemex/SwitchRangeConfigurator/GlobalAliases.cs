@@ -1,5 +1,7 @@
 // Names the configurator's files give to one thing each: every alias points at the class that
 // does that job.
+global using IPoint2d = EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH.IPoint2D;
+global using IPoint3d = EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH.IPoint3D;
 global using OrientationViewModel = OrientationViewModels.ElementOrientationViewModel;
 global using IFrameOrientation = OrientationViewModels.ElementOrientationViewModel;
 global using ILocalizationServiceManager = Melvemex.FunctionLibrary.Localization.Core.ITranslationManager;

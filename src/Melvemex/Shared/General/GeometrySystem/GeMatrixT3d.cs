@@ -39,7 +39,7 @@ namespace Melvemex.Shared.General.GeometrySystem
         /// axes, so a skewed or scaled set of axes skews or scales every result.
         /// </summary>
         [DataMember]
-        public ConnectorConversion.IPoint3d Origin { get; set; }
+        public IPoint3d Origin { get; set; }
 
         [DataMember]
         public ConnectorConversion.IVector3d Xaxis { get; set; }
@@ -77,7 +77,7 @@ namespace Melvemex.Shared.General.GeometrySystem
         /// <summary>
         /// Transformiert den übergebenen Punkt von einem anderen KOS ins WKS
         /// </summary>
-        public ConnectorConversion.IPoint3d OfPoint(ConnectorConversion.IPoint3d oPoint)
+        public IPoint3d OfPoint(IPoint3d oPoint)
         {
             // Same rotation as for vectors, then the origin is added. Example: origin (10,0,0),
             // identity axes, point (1,2,3) gives (11,2,3).

@@ -7,7 +7,7 @@ namespace Melvemex.Shared.General.GeometrySystem
 	[Guid("C7753EE7-7DA0-465E-B6E2-03CED1A7F942")]
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComVisible(true)]
-	public class GePoint2d: ConnectorConversion.IPoint2d
+	public class GePoint2d: IPoint2d
 	{
 		/// <summary>
 		/// Default point is the origin. The chained constructor also calls EnsureInitialized.

@@ -12,7 +12,7 @@ namespace Melvemex.Shared.General.GeometrySystem
     [ClassInterface(ClassInterfaceType.None)]
     [ComVisible(true)]
     [Guid("874FF1F4-B43B-4471-91A1-9DC720FEA312")]
-    public class GePoint3d : ConnectorConversion.IPoint3d
+    public class GePoint3d : IPoint3d
     {
         public GePoint3d() : this(0 , 0 , 0)
         {
@@ -36,12 +36,12 @@ namespace Melvemex.Shared.General.GeometrySystem
         [System.Runtime.Serialization.DataMember]
         public double Z { get; set; }
 
-        public ConnectorConversion.IPoint3d Add(ConnectorConversion.IVector3d oOtherVector)
+        public IPoint3d Add(ConnectorConversion.IVector3d oOtherVector)
         {
             return new GePoint3d(X + oOtherVector.X, Y + oOtherVector.Y, Z + oOtherVector.Z);
         }
 
-        public ConnectorConversion.IPoint3d Subtract(ConnectorConversion.IVector3d oOtherVector)
+        public IPoint3d Subtract(ConnectorConversion.IVector3d oOtherVector)
         {
             return new GePoint3d(X - oOtherVector.X, Y - oOtherVector.Y, Z - oOtherVector.Z);
         }
@@ -49,14 +49,14 @@ namespace Melvemex.Shared.General.GeometrySystem
         /// <summary>
         /// The root is taken only here. For comparisons, the squared form avoids the root.
         /// </summary>
-        public double DistanceTo(ConnectorConversion.IPoint3d oOtherPoint)
+        public double DistanceTo(IPoint3d oOtherPoint)
         {
             return Math.Sqrt(DistanceSqrdTo(oOtherPoint));
         }
 
-        public double DistanceSqrdTo(ConnectorConversion.IPoint3d oOtherPoint)
+        public double DistanceSqrdTo(IPoint3d oOtherPoint)
         {
-            ConnectorConversion.IPoint3d loGePosition = new GePoint3d(this.X - oOtherPoint.X, this.Y - oOtherPoint.Y, this.Z - oOtherPoint.Z);
+            IPoint3d loGePosition = new GePoint3d(this.X - oOtherPoint.X, this.Y - oOtherPoint.Y, this.Z - oOtherPoint.Z);
             return loGePosition.X * loGePosition.X + loGePosition.Y * loGePosition.Y + loGePosition.Z * loGePosition.Z;
         }
 
@@ -64,7 +64,7 @@ namespace Melvemex.Shared.General.GeometrySystem
         /// Compares squared distance with the squared tolerance, so the tolerance is a distance.
         /// The default 1e-12 is close to exact equality, and the boundary case counts as not equal.
         /// </summary>
-        public bool IsEqual(ConnectorConversion.IPoint3d oOtherPoint, double dTolerance = 1e-12)
+        public bool IsEqual(IPoint3d oOtherPoint, double dTolerance = 1e-12)
         {
             return this.DistanceSqrdTo(oOtherPoint) < (dTolerance * dTolerance);
         }

@@ -24,7 +24,7 @@ namespace Melvemex.MiriNor.Shared.Revit.BL.General.Extensions
             return new XYZ(point.X, point.Y, point.Z);
         }
 
-        public static XYZ ToXYZ(this ConnectorConversion.IPoint3d point)
+        public static XYZ ToXYZ(this IPoint3d point)
         {
             return new XYZ(point.X, point.Y, point.Z);
         }

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using RevitAdditionFunctions.BL.Extensions;
+using Melvemex.Shared.Extensions.FileSystem;
 
 namespace RevitAdditionFunctions.BL.Extensions
 {
@@ -14,7 +15,7 @@ namespace RevitAdditionFunctions.BL.Extensions
             if (!fi.Name.StartsWith(folderName, StringComparison.OrdinalIgnoreCase))
             {
                 // The result is resolved in the same directory as the original file.
-                fiRes = fi.Directory.GetFileInfo(folderName + fi.Name);
+                fiRes = fi.Directory.ToFileInfo(folderName + fi.Name);
             }
             else
             {

@@ -3,6 +3,7 @@ namespace Downloading
 	using System.ComponentModel;
 	using System.IO;
 	using System.Threading.Tasks;
+	using HJNCPDFNCNIOPMOECOBMIJPLAOPGLMONLBDN;
 
 	
 	/// <summary>

@@ -1,9 +1,0 @@
-namespace Downloading
-{
-    /// <summary>
-    /// Data of a finished download.
-    /// </summary>
-    public class BOMLPJMCHNJGJFLHBOEBENAPEJHIKCELBKGD : System.EventArgs
-    {
-    }
-}

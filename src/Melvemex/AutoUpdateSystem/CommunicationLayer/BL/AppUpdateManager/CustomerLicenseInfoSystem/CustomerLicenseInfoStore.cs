@@ -6,12 +6,10 @@ namespace Melvemex.AutoUpdateSystem.CommunicationLayer.BL.AppUpdateManager.Custo
     public interface ICustomerLicenseInfoStore
     {
         string Load();
-
-        void Save(string licenseKey);
     }
 
     /// <summary>
-    /// Keeps the customer's licence key in the user's application data; null until one is saved.
+    /// The customer's licence key as kept in the user's application data; null when none is kept.
     /// </summary>
     public class CustomerLicenseInfoStore : ICustomerLicenseInfoStore
     {
@@ -29,12 +27,6 @@ namespace Melvemex.AutoUpdateSystem.CommunicationLayer.BL.AppUpdateManager.Custo
         public string Load()
         {
             return File.Exists(path) ? File.ReadAllText(path) : null;
-        }
-
-        public void Save(string licenseKey)
-        {
-            Directory.CreateDirectory(Path.GetDirectoryName(path));
-            File.WriteAllText(path, licenseKey);
         }
     }
 }

@@ -517,7 +517,7 @@ namespace Melvemex.BLFramework.General.UserinterfaceLayer.Base.Dialogs.ListContr
 						// below turns that into a message box. The text written below is re-parsed
 						// into Value1 through TextChanged.
 						System.DateTime dtTemp = (System.DateTime)FilterItem.Value1;
-						if (ModMain.TryParseDate(DictionaryManager.Instance.GetText(1095500502), ref dtTemp))
+						if (MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK.DatePicker.ShowDatePicker(DictionaryManager.Instance.GetText(1095500502), ref dtTemp))
 						{
 							FilterItem.Value1 = dtTemp;
 							txtValue1.Text = ((System.DateTime)FilterItem.Value1).Date.ToShortDateString();
@@ -541,7 +541,7 @@ namespace Melvemex.BLFramework.General.UserinterfaceLayer.Base.Dialogs.ListContr
 				{
 					case GeneralFilterDataTypeEnum.Date:
 						System.DateTime dtTemp = (System.DateTime)FilterItem.Value2;
-						if (ModMain.TryParseDate(DictionaryManager.Instance.GetText(1095500502), ref dtTemp))
+						if (MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK.DatePicker.ShowDatePicker(DictionaryManager.Instance.GetText(1095500502), ref dtTemp))
 						{
 							FilterItem.Value2 = dtTemp;
 							txtValue2.Text = ((System.DateTime)FilterItem.Value2).Date.ToShortDateString();

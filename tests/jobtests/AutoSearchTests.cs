@@ -1,0 +1,34 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK;
+using Xunit;
+
+namespace Tests.JobTests
+{
+    /// <summary>
+    /// The colour picker hands unhandled keys to its type-ahead search (SwiRaC.AutoSearchHandler).
+    /// </summary>
+    public class AutoSearchTests
+    {
+        [Fact]
+        public void KeysTypedTogetherSearchAsOneTextAndPagingMovesByTheDropDownRows()
+        {
+            using (var edit = new AcadColorEdit())
+            {
+                edit.Properties.StandardAcadColors = true;
+                MethodInfo keyUp = typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance);
+                Func<string> selected = () => Convert.ToString(edit.Properties.Items[edit.SelectedIndex]);
+
+                keyUp.Invoke(edit, new object[] { new KeyEventArgs(Keys.D2) });
+                keyUp.Invoke(edit, new object[] { new KeyEventArgs(Keys.D5) });
+                Assert.Equal("25", selected());
+
+                keyUp.Invoke(edit, new object[] { new KeyEventArgs(Keys.Down) });
+                Assert.Equal("26", selected());
+                keyUp.Invoke(edit, new object[] { new KeyEventArgs(Keys.Prior) });
+                Assert.Equal("19", selected());
+            }
+        }
+    }
+}

@@ -7,8 +7,7 @@ using Autodesk.Revit.UI;
 using RVSCBLGeneral.General;
 using RvLC = Melvemex.Shared.StabiCAD.TransferLayer.SymbolSystem.EPowerType;
 using RvRule = Autodesk.Revit.DB.Electrical.ElectricalDemandFactorRule;
-using Melvemex.Shared.StabiCAD.TransferLayer.ObjectManager;
-using Melvemex.MiriNor.Shared.Revit.BL.Symbol;
+using DorriZo.Checker;
 using Melvemex.MiriNor.Shared.Revit.BL.General;
 
 
@@ -141,7 +140,7 @@ namespace DorriZo.Setting_DorriZo
         /// <returns></returns>
         public static RvLC GetCSPowerType(FamilyInstance pFI)
         {
-            ElectricalLoadClassification aLoadClass = pFI.LoadClassification();
+            ElectricalLoadClassification aLoadClass = pFI.GetLoadClassification();
 
             // An instance without a load classification counts as a user defined load.
             if(aLoadClass is null) { return RvLC.UserDefinedEletricalLoad; }

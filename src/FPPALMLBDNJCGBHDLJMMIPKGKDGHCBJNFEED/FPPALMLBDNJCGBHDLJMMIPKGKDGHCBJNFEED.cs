@@ -1,15 +1,13 @@
 using Autodesk.Revit.DB;
 using Melvemex.Shared.General;
-using Melvemex.Shared.General.TransferLayer.TransferStatement;
 using Melvemex.Shared.StabiCAD.TransferLayer.SymbolSystem;
-using Melvemex.Shared.StabiCAD.TransferLayer.SymbolSystem.ElectroSystem;
 using Melvemex.MiriNor.EL.BL.SymbolUtilities;
 using Melvemex.MiriNor.EL.Revit.BL.Shared;
-using Melvemex.MiriNor.EL.Revit.BL.SymbolSystem;
-using Melvemex.MiriNor.EL.Revit.BL.Symbols;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using AHFENKABGHMKIENOOLAENJFFINMHIMKBNCIN = Melvemex.MiriNor.EL.Revit.BL.RFAAssemble.RFASimpleSymbol;
+using LHFDGLEENJNOKJGHLLPLFINGEKECOAGPNPEN = Melvemex.MiriNor.EL.Revit.BL.RFAAssemble.RFABasic;
 
 namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 {
@@ -52,10 +50,10 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
           familyNames = new List<string>();
           // Lookup order: the free-hosted name first, then the name from the file alone, and
           // finally the raw file name with its "XX_" part handled by the helper.
-          var verticalFamilyName = JAGGBADFPACBEMBEJOKMBIMILBGLNCEOADBA(symbolFileName, HostingTypes.Free);
+          var verticalFamilyName = GetAdaptiveFamilyStandardTemplatePath(symbolFileName, HostingTypes.Free);
           if (string.IsNullOrEmpty(verticalFamilyName))
           {
-            verticalFamilyName = GALKHGJMEHILGLEELIMDGAMFLLAHBFCCMFBE(symbolFileName);
+            verticalFamilyName = GetComponentAdaptativeFamilyTemplate(symbolFileName);
           }
           if (!string.IsNullOrEmpty(verticalFamilyName))
           {
@@ -66,7 +64,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
           else
           {
             verticalFamilyName = symbolFileName;
-            verticalFamilyName = StringExtensions.MEOPGNBHPPBEOKCLKHEPAECBLHDIOMCPKKJE(verticalFamilyName, "XX_", StringComparison.OrdinalIgnoreCase);
+            verticalFamilyName = StringExtensions.EnsurePrefix(verticalFamilyName, "XX_", StringComparison.OrdinalIgnoreCase);
           }
           verticalFamilyName += " _ VERTICAL";
           familyNames.Add(verticalFamilyName);
@@ -95,7 +93,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
     {
       // Strips the "XX_" part and removes "_MD" and "_Rohr" anywhere in the name, ignoring case,
       // so variants share one base name.
-      return StringExtensions.PGGNLPGPBNGHHLELKPDMIDDNJEFDLCACKDFB(symbolFileName, "XX_", StringComparison.OrdinalIgnoreCase).Replace("_MD", string.Empty, StringComparison.OrdinalIgnoreCase).Replace("_Rohr", string.Empty, StringComparison.OrdinalIgnoreCase);
+      return StringExtensions.RemovePrefix(symbolFileName, "XX_", StringComparison.OrdinalIgnoreCase).Replace("_MD", string.Empty, StringComparison.OrdinalIgnoreCase).Replace("_Rohr", string.Empty, StringComparison.OrdinalIgnoreCase);
     }
 
     public override List<BuiltInCategory> LstFamilyCategories => new List<BuiltInCategory>();
@@ -136,7 +134,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
           // Either flag selects the face-based lookup; with neither set the free-hosted name is
           // looked up.
           var isDecoupledGroupFormula = wsSwitchCurrent || wsSwitchWaa;
-          var familyName = JAGGBADFPACBEMBEJOKMBIMILBGLNCEOADBA(CFPPMBGCLCOJNCONGNELBCHLCJCEIODHOHDD, isDecoupledGroupFormula ? HostingTypes.FaceBased : HostingTypes.Free);
+          var familyName = GetAdaptiveFamilyStandardTemplatePath(NameSymbol, isDecoupledGroupFormula ? HostingTypes.FaceBased : HostingTypes.Free);
           if (!string.IsNullOrEmpty(familyName))
           {
             // Only the WAA flag without the current flag turns the found name into a vertical one;
@@ -152,7 +150,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
           // WAA, else nothing.
           var decoupledPrefix = wsSwitchCurrent ? " _ WS" : wsSwitchWaa ? " _ VERTICAL" : string.Empty;
           familyNames.AddRange(new List<string>
-            {"XX_" + CFPPMBGCLCOJNCONGNELBCHLCJCEIODHOHDD + decoupledPrefix + " _ HORIZONTAL", "[XX]_" + CFPPMBGCLCOJNCONGNELBCHLCJCEIODHOHDD + decoupledPrefix + " _ HORIZONTAL", "AT10_" + CFPPMBGCLCOJNCONGNELBCHLCJCEIODHOHDD + decoupledPrefix});
+            {"XX_" + NameSymbol + decoupledPrefix + " _ HORIZONTAL", "[XX]_" + NameSymbol + decoupledPrefix + " _ HORIZONTAL", "AT10_" + NameSymbol + decoupledPrefix});
         }
           return familyNames;
       }
@@ -172,7 +170,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         if (familySymbolNames == null)
         {
           familySymbolNames = new List<string>();
-          familySymbolNames.Add(CFPPMBGCLCOJNCONGNELBCHLCJCEIODHOHDD);
+          familySymbolNames.Add(NameSymbol);
         }
         return familySymbolNames;
       }
@@ -222,7 +220,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
           familyNames = new List<string>();
           // The face-based name is tried first; the "XX_" cutout name is always added as the last
           // fallback.
-          var fixingFamilyName = JAGGBADFPACBEMBEJOKMBIMILBGLNCEOADBA(LocalizationPrefix + " _ BEFESTIGUNG_BLOCHAUSSCHNITT", HostingTypes.FaceBased);
+          var fixingFamilyName = GetAdaptiveFamilyStandardTemplatePath(LocalizationPrefix + " _ BEFESTIGUNG_BLOCHAUSSCHNITT", HostingTypes.FaceBased);
           if (!string.IsNullOrEmpty(fixingFamilyName))
           {
             familyNames.Add(fixingFamilyName);
@@ -245,7 +243,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
           {
             // The face-based ceiling seal is tried first; the floor seal name is always added
             // after it.
-            var ceilingSealFamilyName = JAGGBADFPACBEMBEJOKMBIMILBGLNCEOADBA(LocalizationPrefix + " _ DECKENSCHOTTEN", HostingTypes.FaceBased);
+            var ceilingSealFamilyName = GetAdaptiveFamilyStandardTemplatePath(LocalizationPrefix + " _ DECKENSCHOTTEN", HostingTypes.FaceBased);
             if (!string.IsNullOrEmpty(ceilingSealFamilyName))
             {
               familyNames.Add(ceilingSealFamilyName);

@@ -15,6 +15,8 @@ namespace Melvemex.MiriNor.EL.Revit.BL.RFAAssemble
         /// </summary>
         private string _nameSymbol;
 
+        protected string NameSymbol => _nameSymbol;
+
         /// <summary>
         /// Type of host
         /// </summary>

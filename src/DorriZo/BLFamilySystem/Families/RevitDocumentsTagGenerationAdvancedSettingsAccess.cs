@@ -1,6 +1,5 @@
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Electrical;
-using Melvemex.Shared.StabiCAD.UserinterfaceLayer.General;
 using Melvemex.Shared.StabiCAD.TransferLayer.SymbolSystem;
 using Melvemex.MiriNor.EL.BL.SymbolUtilities;
 using Melvemex.MiriNor.SCBL.BL.SettingSystem;
@@ -9,6 +8,11 @@ using Melvemex.MiriNor.Shared.Revit.BL.General;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED;
+using DistributionSysTypeAccess = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.DistributionSystemManager;
+using RhinosElectricalSystemAccess = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.ScElElectricalSystem;
+using RhinosFamilyInstanceAccess = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.ScElPanel;
+using TagSettingCache = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.TagSettingProvider;
 
 namespace DorriZo.BLFamilySystem.Families
 {
@@ -230,7 +234,7 @@ namespace DorriZo.BLFamilySystem.Families
             {
                 if (_tag_setting_cache == null)
                 {
-                    _tag_setting_cache = new TagSettingCache(this);
+                    _tag_setting_cache = new TagSettingCache(new MFPOGHGCCJONALJPOJGMDHDGBPKFLIIHHPFC(Document));
                 }
                 return _tag_setting_cache;
             }
@@ -255,7 +259,7 @@ namespace DorriZo.BLFamilySystem.Families
         {
             // Instances already in an electrical system are excluded, so the fallback in
             // FindFamilyInstance never takes a connected component.
-            return Document.GetRhinosFamilyInstances().Where(item => new RhinosFamilyInstanceAccess(item).HasTagValue(tag_value) &&
+            return Document.GetRhinosFamilyInstances().Where(item => new RhinosFamilyInstanceAccess(item).HasPanelName(tag_value) &&
                 !ElectricalConnectorUtilities.IsInElectricalSystem(item));
         }
 
@@ -273,7 +277,7 @@ namespace DorriZo.BLFamilySystem.Families
                     DistributionSysTypeAccess distribution_sys_type_access = new DistributionSysTypeAccess(_document);
                     // The distribution system type is fetched or created inside the caller's
                     // transaction, so the transaction must be open here.
-                    DistributionSysType distribution_sys_type = distribution_sys_type_access.GetOrCreate(transaction);
+                    DistributionSysType distribution_sys_type = distribution_sys_type_access.GetOrCreateDistributionSysType(transaction);
                     ElectricalConnectorUtilities.SetDistributionSystem(family_instance, distribution_sys_type.Id, transaction);
                 }
             }
@@ -289,7 +293,7 @@ namespace DorriZo.BLFamilySystem.Families
                 RhinosElectricalSystemAccess rhinos_electrical_system = new RhinosElectricalSystemAccess(item);
                 // Only circuits not yet connected to a panel count. When several match, the first
                 // one the document enumerates wins.
-                if (rhinos_electrical_system.HasTagValue(tag_value) &&
+                if (rhinos_electrical_system.HasCircuitName(tag_value) &&
                     item.BaseEquipment == null)
                 {
                     lst_electrical_systems.Add(item);

@@ -26,6 +26,8 @@ namespace Melvemex.MiriNor.EL.BL.SymbolUtilities
         /// </summary>
         public string AsTypeName => EMountingType.ToString();
 
+        public bool Is(EMountingType eMountingType) => EMountingType == eMountingType;
+
         /// <summary>
         /// The family nested in a symbol family that draws this mounting, and its type: both are
         /// named as the mounting's family type (no list of other names exists).

@@ -9,6 +9,9 @@ using Melvemex.MiriNor.EL.BL.ModelSystem;
 using Melvemex.MiriNor.EL.BL.SymbolUtilities;
 using Melvemex.MiriNor.Shared.Revit.BL.General;
 using Melvemex.MiriNor.Shared.Revit.BL.SharedParameterSystem;
+using ContinuousLightLineType = DorriZo.BLFamilySystem.Families.RevitDocumentsTagGenerationAdvancedSettingsAccess;
+using MountingTypeHelper = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.FamilyHelper;
+using ScElModel;
 
 namespace DorriZo
 {

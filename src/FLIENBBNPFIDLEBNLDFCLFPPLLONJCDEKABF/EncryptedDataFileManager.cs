@@ -270,7 +270,14 @@ namespace FLIENBBNPFIDLEBNLDFCLFPPLLONJCDEKABF
 						// The system search path is tried first. The 260-character buffer caps the
 						// path length, and a longer or missing result leaves the builder empty,
 						// which sends the code to the folder search.
-						EncryptedDataFileManager.SearchPath(null, fileName, null, stringBuilder.Capacity, stringBuilder, out filePart);
+						try
+						{
+							EncryptedDataFileManager.SearchPath(null, fileName, null, stringBuilder.Capacity, stringBuilder, out filePart);
+						}
+						catch (Exception ex) when (ex is DllNotFoundException || ex is EntryPointNotFoundException)
+						{
+							// No kernel32 or no SearchPath in it (Mono): the folder search below finds the file.
+						}
 						string path = stringBuilder.ToString();
 						if (string.IsNullOrEmpty(path))
 						{

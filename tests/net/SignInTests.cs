@@ -3,8 +3,6 @@ using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Net.Sockets;
-using System.Runtime.Remoting.Messaging;
-using System.Runtime.Remoting.Proxies;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using GJJALHMJMKOKBGLDJNDBJJCGKMGDHBHPJKFM;
@@ -20,14 +18,8 @@ namespace Tests.Net
     /// The sign-in against the stand-in of the sign-in service: the browser step through the
     /// loopback listener.
     /// </summary>
-    public class SignInTests : IDisposable
+    public class SignInTests
     {
-        /// <summary>Gives the text lookup its own provider back.</summary>
-        public void Dispose()
-        {
-            HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.ABMCJMMPKNPIBGONFCKJJELBDJLFCFFOLKAG.KGGAKPBGFAJOADBOFGKOJALCNJODAEBPCEJK(null);
-        }
-
         /// <summary>The window the sign-in shows: nothing to show here.</summary>
         private class StatusView : DMMIOEPOLFLGIOHOKHHEDBHBEHNLPEGCCAIF
         {
@@ -57,19 +49,6 @@ namespace Tests.Net
             }
         }
 
-        private class Texts : RealProxy
-        {
-            public Texts() : base(typeof(HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.EBFGBNLMOHFIPHHNBCINEBGNNICBHOOILFIF))
-            {
-            }
-
-            public override IMessage Invoke(IMessage message)
-            {
-                var call = (IMethodCallMessage)message;
-                return new ReturnMessage(call.MethodName == "get_LanguageCurrent" ? "en" : call.Args.Last().ToString(), null, 0, call.LogicalCallContext, call);
-            }
-        }
-
         /// <summary>Posts a stray reply, then the provider's.</summary>
         private class StrayThenReply : MDGCHHPPLIHMCBLCPBKNDFFAGDPIGFPKIPAG
         {
@@ -86,15 +65,6 @@ namespace Tests.Net
             }
         }
 
-        /// <summary>
-        /// The pages the listener answers with are texts of the message files, which are found
-        /// through a Windows call: here each text is its number.
-        /// </summary>
-        private static void UseNumberTexts()
-        {
-            HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.ABMCJMMPKNPIBGONFCKJJELBDJLFCFFOLKAG.KGGAKPBGFAJOADBOFGKOJALCNJODAEBPCEJK((HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.EBFGBNLMOHFIPHHNBCINEBGNNICBHOOILFIF)new Texts().GetTransparentProxy());
-        }
-
         private static AuthenticationClientOptions Options(StandInServer server)
         {
             return new AuthenticationClientOptions { ServiceUrl = server.BaseUrl.TrimEnd('/'), ClientId = "client", ClientSecret = "secret", Scope = "openid profile offline_access" };
@@ -102,7 +72,6 @@ namespace Tests.Net
 
         private static LoginResult SignIn(StandInServer server)
         {
-            UseNumberTexts();
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
@@ -153,8 +122,7 @@ namespace Tests.Net
                 string redirectUri = string.Format(AppSettings.Instance["269388"], port);
                 listener.Prefixes.Add(redirectUri);
                 listener.Start();
-                UseNumberTexts();
-                var browser = new LoginBrowser(new AEFMHFAFLLBPPLDLMPNBKMPLALAIFNLIJPAN(new IntPtr(1), listener, new StatusView(), new StrayThenReply { RedirectUri = redirectUri }));
+                    var browser = new LoginBrowser(new AEFMHFAFLLBPPLDLMPNBKMPLALAIFNLIJPAN(new IntPtr(1), listener, new StatusView(), new StrayThenReply { RedirectUri = redirectUri }));
 
                 var result = browser.InvokeAsync(new IdentityModel.OidcClient.Browser.BrowserOptions("http://127.0.0.1/authorize", redirectUri)).Result;
 

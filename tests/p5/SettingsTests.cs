@@ -30,6 +30,24 @@ namespace Tests.P5
         }
 
         [Fact]
+        public void XmlReaderReadsAValueByItsKeyAndTheBuildNumber()
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, "<Settings><General Language=\"nl\"/><Revision><Version build=\"42\"/></Revision></Settings>");
+            try
+            {
+                var reader = new XmlSettingsReader(file);
+
+                Assert.Equal("nl", reader.GetValue("Settings/General/Language"));
+                Assert.Equal(42, reader.GetBuildNumber());
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void XmlReaderRefusesAMissingFile()
         {
             Assert.ThrowsAny<EDaltavoException>(() => new XmlSettingsReader(Path.Combine(Path.GetTempPath(), "p5-missing-settings.xml")));

@@ -94,7 +94,7 @@ namespace DorriZo.Configuration
             Guard.NotNull(document);
             // Reads only the first match anywhere in the document; 0 means no build number was
             // found.
-            XmlNode xmlNode = document.SelectSingleNode("//Revision/@Version");
+            XmlNode xmlNode = document.SelectSingleNode("//Revision/Version");
             if (xmlNode != null)
             {
                 XmlNode xmlNode2 = xmlNode.Attributes.GetNamedItem("build");
@@ -117,12 +117,12 @@ namespace DorriZo.Configuration
             string text = "";
             string fileName;
             // Each pass prepends the last remaining segment, so the steps keep the key's order.
-            while ((fileName = Path.GetFileName(key)) != null)
+            while (!string.IsNullOrEmpty(fileName = Path.GetFileName(key)))
             {
                 text = "//" + fileName + text;
                 key = Path.GetDirectoryName(key);
             }
-            return "/" + text;
+            return text;
         }
 
         private string GetAttributeName(string key)

@@ -21,6 +21,7 @@ namespace FLIENBBNPFIDLEBNLDFCLFPPLLONJCDEKABF
 			this.stringsByCode = new Dictionary<int, MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ>();
 			this.stringsByKey = new Dictionary<string, MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ>();
 			this.keyNamesByCode = new Dictionary<int, string>();
+			this.loadedResources = new HashSet<string>();
 			if (string.IsNullOrWhiteSpace(a))
 			{
 				throw new ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(277608));
@@ -164,6 +165,12 @@ namespace FLIENBBNPFIDLEBNLDFCLFPPLLONJCDEKABF
 
 		private void LoadResource(string resourceName)
 		{
+			// A group is read once: a code or key its resource lacks then ends in the lookup's
+			// not-found error, not in a second load of the same group.
+			if (!this.loadedResources.Add(resourceName))
+			{
+				return;
+			}
 			Assembly assembly = Assembly.LoadFrom(this.assemblyPath);
 			// The first resource whose name contains the group file name is taken; none found
 			// leaves a null name.
@@ -205,6 +212,8 @@ namespace FLIENBBNPFIDLEBNLDFCLFPPLLONJCDEKABF
 		private readonly Dictionary<string, MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ> stringsByKey;
 
 		private readonly Dictionary<int, string> keyNamesByCode;
+
+		private readonly HashSet<string> loadedResources;
 
 		private readonly ReaderWriterLockSlim cacheLock;
 	}

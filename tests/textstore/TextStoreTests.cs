@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Net;
 using System.Net.Http;
 using System.Net.Sockets;
 using HttpExceptions;
 using MessageHandlers;
+using MessageSystem;
 using Xunit;
 
 namespace Tests.TextStore
@@ -37,6 +39,14 @@ namespace Tests.TextStore
                 Assert.Equal("1212350466", error.Caption);
                 Assert.Equal(url, error.Url);
             }
+        }
+
+        [Fact]
+        public void AnUnknownTextOfALoadedGroupIsNotFound()
+        {
+            Assert.Equal("1212350466", MessageRepository.GetMessage("EN", 1212350466));
+
+            Assert.Throws<KeyNotFoundException>(() => MessageRepository.GetMessage("EN", 1212350476));
         }
     }
 }

@@ -195,8 +195,9 @@ namespace Logging
 				throw new ArgumentException(EncodedStrings.Table.Get(253238));
 			}
 			// Clears the configured flag so Configure builds a new appender for the new file; the
-			// earlier appender stays on the root logger.
+			// earlier appender leaves the root logger, so the log moves rather than doubles.
 			FileLogger.Reset();
+			((Hierarchy)LogManager.GetRepository()).Root.RemoveAllAppenders();
 			// Sets the level before Configure, which copies Level into the root and into the
 			// logger it fetches.
 			this.SetLevel(level);

@@ -29,6 +29,26 @@ namespace Tests.P7
         }
 
         [Fact]
+        public void TheStartsLogFileIsTheOneLogAtItsLevel()
+        {
+            // As in a new process: the start sets the log up before the libraries' first log call
+            // creates the file logger.
+            Type fileLogger = typeof(LogManager).Assembly.GetType("Logging.FileLogger");
+            fileLogger.GetMethod("Reset").Invoke(null, null);
+            string logFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".log");
+            Logging.LoggerSetup.Initialize(logFile, Level.Info);
+            LogManager.SetLogger((IJLogger)Activator.CreateInstance(fileLogger, true));
+
+            LogManager.Debug("P7", "p7-debug");
+            LogManager.Info("P7", "p7-info");
+
+            Assert.Single(((log4net.Repository.Hierarchy.Hierarchy)log4net.LogManager.GetRepository(typeof(LogManager).Assembly)).Root.Appenders);
+            string text = File.ReadAllText(logFile);
+            Assert.Contains("p7-info", text);
+            Assert.DoesNotContain("p7-debug", text);
+        }
+
+        [Fact]
         public void ParametersMustComeInPairs()
         {
             Assert.Throws<ArgumentException>(() => LogManager.InfoWithParameters("P7", LogMessages.START_EXECUTING, "m", "a", 1, "b"));

@@ -27,6 +27,26 @@ namespace Tests.P9
         }
 
         [Fact]
+        public void TheMessageShowsItsIcon()
+        {
+            System.Drawing.Image shown = null;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<MessageBoxDialog>().FirstOrDefault();
+                if (dialog == null) return;
+                timer.Stop();
+                shown = dialog.Controls.OfType<PictureBox>().Single().Image;
+                dialog.Close();
+            };
+            timer.Start();
+            MessageBoxDialog.ShowMessage("text", "caption", StabiDialogButtons.OK, MessageBoxIcon.Exclamation);
+            timer.Dispose();
+
+            Assert.NotNull(shown);
+        }
+
+        [Fact]
         public void ClosingWithoutAButtonIsCancel()
         {
             var timer = new Timer { Interval = 100 };

@@ -1,4 +1,6 @@
 using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.Nodes;
 using MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK;
@@ -48,6 +50,29 @@ namespace Tests.P3
                 tree.ColumnFilterConditions.Clear();
                 Assert.True(other.Visible && circuit.Visible);
                 Assert.Empty(tree.FilteredVisibleNodes);
+            }
+        }
+
+        [Fact]
+        public void FilterPanelShowsTheActiveFilterBelowTheRowsAndHidesWithoutOne()
+        {
+            using (var form = new Form { ClientSize = new Size(300, 200) })
+            {
+                var tree = new ExtendedTreeList { ColumnFiltering = true, Dock = DockStyle.Fill, Parent = form };
+                tree.Columns.AddField("Kind");
+                tree.AppendNode(new object[] { "Panel" }, null);
+                form.Show();
+                PanelControl panel = tree.Controls.OfType<PanelControl>().Single();
+
+                _ = tree.ViewInfo;
+                Assert.False(panel.Visible);
+
+                tree.ColumnFilterConditions.Add(new PPKFOPAICCBFDHOGOMHGJGELKMHKONAHMMHD(tree.Columns[0], "Panel", "Panel"));
+                _ = tree.ViewInfo;
+                Assert.True(panel.Visible);
+                Assert.Equal(tree.ClientSize.Height, panel.Bottom);
+                Assert.True(panel.Top > tree.ViewInfo.RowsInfo.Cast<DevExpress.XtraTreeList.ViewInfo.RowInfo>().First().Bounds.Bottom);
+                Assert.Equal(tree.ColumnFilterConditions.ToString(), panel.Controls.OfType<LabelControl>().Single().Text);
             }
         }
     }

@@ -27,6 +27,7 @@ namespace Tests.P2
             public TextBox Value2Box => txtValue2;
             public CheckBox NotBox => chkNot;
             public ComboBox Fixed => CmbFixedList;
+            public ComboBox Action => cmbAction;
         }
 
         [Fact]
@@ -62,6 +63,15 @@ namespace Tests.P2
             row.add_Delete((s, e) => deleted = s);
             row.OnDelete(null, EventArgs.Empty);
             Assert.Same(row.FilterItem, deleted);
+        }
+
+        [Fact]
+        public void ComparisonsShowTheirText()
+        {
+            var row = new SwitchRow { FilterItem = new FilterItem() };
+            row.UpdateForm(false);
+
+            Assert.Equal(FilterActionItem.GetDescription(GeneralFilterActionEnum.Equal), row.Action.GetItemText(row.Action.SelectedItem));
         }
     }
 }

@@ -137,6 +137,7 @@ namespace Melvemex.BLFramework.General.UserinterfaceLayer.Base.Dialogs.ListContr
 			InitializeControl();
 			// Set after InitializeComponent so object types show their DisplayValue.
 			cmbObjectType.DisplayMember = "DisplayValue";
+			cmbAction.DisplayMember = "Description";
 		}
 
 		public FilterItem FilterItem

@@ -2,7 +2,7 @@ using System;
 
 namespace KFEDFDOCDLHKFEBLGLMMCKNHGKGLMOPEBCPE
 {
-	internal interface IUpdateNotifier
+	public interface IUpdateNotifier
 	{
 		/// <summary>
 		/// Receives both versions so the notice can show the user the current and the latest

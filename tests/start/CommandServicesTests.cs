@@ -12,11 +12,11 @@ using Melvemex.AutoUpdate;
 using Melvemex.AutoUpdateSystem.SkdBls;
 using Melvemex.FunctionLibrary.Localization.Core;
 using Melvemex.SharedUtilities;
+using Melvemex.SwitchRangeConfigurator.Client;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Managers;
 using Melvemex.SwitchRangeConfigurator.Client.InfrastructureLayer.WebApi;
 using Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.Commands;
 using ServersStandIn;
-using UpdateClient;
 using Xunit;
 
 namespace Tests.Start
@@ -59,7 +59,7 @@ namespace Tests.Start
                 var settings = new SettingsManager(info.AppGenericName, new Dictionary<string, int> { { "en-US", 1 } }, new Dictionary<string, string> { { "en-US", "en-US" } }, false);
                 AppConfigHelper.Instance.RegisterComponents(key, typeof(SettingsManager), settings);
                 AppConfigHelper.Instance.RegisterComponents(key, typeof(ISettingsManager), settings);
-                AppConfigHelper.Instance.RegisterComponents(key, typeof(IUpdateService), new UpdateService());
+                App.RegisterUpdateChecker(info.AppGenericName, null);
 
                 try
                 {
@@ -76,9 +76,10 @@ namespace Tests.Start
         }
 
         [Fact]
-        public void AConflictFromTheServerMakesTheUpdateMandatoryAndAnnouncesItOnce()
+        public void WithoutAnUpdateServerAConflictFromTheServerMakesTheUpdateMandatoryAndAnnouncesItOnce()
         {
-            var service = new UpdateService();
+            App.RegisterUpdateChecker("CommandServicesTests", null);
+            var service = AppConfigHelper.Instance.Resolve<IUpdateService>(StringTable.Get(2206));
             int announced = 0;
             service.UpdateAvailable += (sender, e) => announced++;
             var answer = new Answer { Status = HttpStatusCode.OK };

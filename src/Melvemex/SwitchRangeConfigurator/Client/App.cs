@@ -137,14 +137,14 @@ namespace Melvemex.SwitchRangeConfigurator.Client
                     svcrc);
 
                 // The commands sign the user in at the sign-in service's authority (setting
-                // "SignInAuthority"), read the user's settings, learn of updates from their requests,
-                // and know a picked switch range by its parts.
+                // "SignInAuthority"), read the user's settings, learn of updates from the update
+                // server and from their requests, and know a picked switch range by its parts.
                 RegisterSignIn(new Melvemex.CrossCutting.Authentication.Options.AuthenticationClientOptions { ClientId = brandingLocalizations.ClientId, ClientSecret = brandingLocalizations.ClientSecret, Scope = brandingLocalizations.StsLoginScope, ServiceUrl = AppSettings.Instance["SignInAuthority"] }, ComponentManager.ApplicationWindow);
                 AppConfigHelper.Instance.RegisterComponents(StringResources.Get(2206), typeof(ITranslationManager), new Melvemex.FunctionLibrary.Localization.Core.TranslationManager());
                 var settingsManager = new UserSettings(brandingLocalizations.AppGenericName, brandingLocalizations.Localizations, brandingLocalizations.Languages, brandingLocalizations.IsPilot);
                 AppConfigHelper.Instance.RegisterComponents(StringResources.Get(2206), typeof(UserSettings), settingsManager);
                 AppConfigHelper.Instance.RegisterComponents(StringResources.Get(2206), typeof(ISettingsProvider), settingsManager);
-                AppConfigHelper.Instance.RegisterComponents(StringResources.Get(2206), typeof(UpdateChecker), new UpdateClient.UpdateService());
+                RegisterUpdateChecker(brandingLocalizations.AppGenericName, new UpdateClient.UpdateWindowNotifier());
                 var partMatcher = new SwitchRangeServices.SwitchRangePartMatcher();
                 AppConfigHelper.Instance.RegisterComponents(StringResources.Get(2206), typeof(SwitchRangeServices.IFamilyFilter), partMatcher);
                 AppConfigHelper.Instance.RegisterComponents(StringResources.Get(2206), typeof(SwitchRangeServices.IFilterMatcher), partMatcher);
@@ -311,6 +311,19 @@ namespace Melvemex.SwitchRangeConfigurator.Client
                 StringResources.Get(2206),
                 typeof(Authentication.IAuthenticationService),
                 new Melvemex.CrossCutting.Authentication.DefaultAuthenticationItemsManager(CNFCMFEDEKLKCACOPIGKBBPGMBHJEPDMNNEB.LogManager.CurrentLogger, new GJJALHMJMKOKBGLDJNDBJJCGKMGDHBHPJKFM.IdentityServerClient(options, ownerWindow), options));
+        }
+
+        /// <summary>
+        /// Registers the commands' update check: the appcast of the setting "UpdateAppcast" against
+        /// this assembly's version, a newer one told to the user through this notifier.
+        /// </summary>
+        public static void RegisterUpdateChecker(string applicationName, KFEDFDOCDLHKFEBLGLMMCKNHGKGLMOPEBCPE.IUpdateNotifier notifier)
+        {
+            var assembly = Assembly.GetExecutingAssembly();
+            AppConfigHelper.Instance.RegisterComponents(
+                StringResources.Get(2206),
+                typeof(UpdateChecker),
+                new UpdateClient.UpdateService(new UpdateClient.UpdateParameters(AppSettings.Instance["UpdateAppcast"], assembly, applicationName, assembly.Location), notifier));
         }
         #endregion
 

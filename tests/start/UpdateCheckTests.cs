@@ -1,0 +1,66 @@
+using System;
+using System.IO;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
+using KFEDFDOCDLHKFEBLGLMMCKNHGKGLMOPEBCPE;
+using Melvemex.SwitchRangeConfigurator.Client;
+using ServersStandIn;
+using SwitchRangeCommands;
+using Xunit;
+
+namespace Tests.Start
+{
+    /// <summary>
+    /// The update check the start registers reads the update server's appcast where the add-in's
+    /// settings point: a newer version is told to the user and stops a command, the same goes on.
+    /// </summary>
+    public class UpdateCheckTests
+    {
+        private class EditCommand : SwitchRangeCommandBase
+        {
+            public EditCommand() : base(new UIDocument(new Document(new Autodesk.Revit.ApplicationServices.Application { VersionNumber = "2024" })))
+            {
+            }
+
+            public bool CanExecute() => CanExecuteCommand();
+        }
+
+        private class Notifier : IUpdateNotifier
+        {
+            public object[] Told;
+
+            public void Notify(string applicationName, string downloadUrl, Version currentVersion, Version latestVersion) => Told = new object[] { applicationName, downloadUrl, currentVersion, latestVersion };
+        }
+
+        private static string Root => new Uri(new Uri(AppSettings.Instance["UpdateAppcast"]), "/").AbsoluteUri;
+
+        [Fact]
+        public void ANewerVersionIsToldToTheUserAndStopsTheCommand()
+        {
+            using (new StandInServer().Start(Root))
+            {
+                var notifier = new Notifier();
+                App.RegisterUpdateChecker("UpdateCheckTests", notifier);
+
+                Assert.False(new EditCommand().CanExecute());
+                Assert.Equal(new object[] { "UpdateCheckTests", Root + "update/SwitchRangeConfiguratorUpdate.zip", typeof(App).Assembly.GetName().Version, new Version(2, 0, 0) }, notifier.Told);
+            }
+        }
+
+        [Fact]
+        public void TheSameVersionLetsTheCommandGoOn()
+        {
+            string data = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(data);
+            File.WriteAllText(Path.Combine(data, "appcast.xml"), File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "appcast.xml")).Replace("2.0.0", typeof(App).Assembly.GetName().Version.ToString()));
+            using (new StandInServer(data).Start(Root))
+            {
+                var notifier = new Notifier();
+                App.RegisterUpdateChecker("UpdateCheckTests", notifier);
+
+                Assert.True(new EditCommand().CanExecute());
+                Assert.Null(notifier.Told);
+            }
+        }
+    }
+}

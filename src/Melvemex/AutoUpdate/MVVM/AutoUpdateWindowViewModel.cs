@@ -169,7 +169,7 @@ namespace Melvemex.AutoUpdate.MVVM
         {
             string languageCurrent = TranslationManager.LanguageCurrent;
 
-            string infoVersiosText = TranslationManager.Translate(languageCurrent, 1096089606);
+            string infoVersiosText = AppSettings.Instance[TranslationManager.Translate(languageCurrent, 1096089606)];
             string[] parts = infoVersiosText.Split(new[] { "|" }, StringSplitOptions.None);
 
             InfoVersionsText = parts[0] + _currentVersion + parts[1] + _installedVersion + parts[2];

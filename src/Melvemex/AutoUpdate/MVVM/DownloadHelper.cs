@@ -1,36 +1,35 @@
 using System;
 using System.ComponentModel;
-using System.Net;
+using BFPADLGPCFNBPLJMCAEABGLAOEKMCMMFBCHK;
+using HJNCPDFNCNIOPMOECOBMIJPLAOPGLMONLBDN;
 
 namespace Melvemex.AutoUpdate.MVVM
 {
     /// <summary>
-    /// Downloads a file in the background, reporting progress and, at the end, the file or the
-    /// error.
+    /// Downloads a file in the background into the given folder, under the name the server gives,
+    /// through the update client, reporting progress and, at the end, the file or the error.
     /// </summary>
     internal class DownloadHelper
     {
-        private event ProgressChangedEventHandler ProgressChanged;
+        private readonly KLEKPAFIELJPECFHAMJBGIOMMJIDJJNDEANN client = new IPMCBHHKGHMGLFHKAMHKBEKNNNCMNLDKPPHN();
         private event EventHandler<DownloadFileCompletedEventArgs> DownloadFileCompleted;
 
-        public void AddProgressChangedHandler(ProgressChangedEventHandler handler) => ProgressChanged += handler;
+        public DownloadHelper()
+        {
+            client.DownloadUpdateCompletedEvent += (sender, e) => DownloadFileCompleted?.Invoke(this, new DownloadFileCompletedEventArgs { DownloadedFileFullPath = e.DownloadedFileFullPath, Exception = e.Exception });
+        }
 
-        public void RemoveProgressChangedHandler(ProgressChangedEventHandler handler) => ProgressChanged -= handler;
+        public void AddProgressChangedHandler(ProgressChangedEventHandler handler) => client.DownloadUpdateProgressChangedEvent += handler;
+
+        public void RemoveProgressChangedHandler(ProgressChangedEventHandler handler) => client.DownloadUpdateProgressChangedEvent -= handler;
 
         public void AddDownloadFileCompletedHandler(EventHandler<DownloadFileCompletedEventArgs> handler) => DownloadFileCompleted += handler;
 
         public void RemoveDownloadFileCompletedHandler(EventHandler<DownloadFileCompletedEventArgs> handler) => DownloadFileCompleted -= handler;
 
-        public void DownloadFileAsync(Uri address, string fileName)
+        public void DownloadFileAsync(Uri address, string folder)
         {
-            WebClient client = new WebClient();
-            client.DownloadProgressChanged += (sender, e) => ProgressChanged?.Invoke(this, e);
-            client.DownloadFileCompleted += (sender, e) =>
-            {
-                client.Dispose();
-                DownloadFileCompleted?.Invoke(this, new DownloadFileCompletedEventArgs { DownloadedFileFullPath = fileName, Exception = e.Error });
-            };
-            client.DownloadFileAsync(address, fileName);
+            client.KDBMNGMCLCECCGGHEIJAPMAMGODMAHDHOKOL(address.AbsoluteUri, folder);
         }
     }
 }

@@ -54,13 +54,16 @@ namespace Tests.Commands
         }
 
         [Fact]
-        public void SettingsSavedWithoutAConfigurationKeepTheirWindowSize()
+        public void AFirstRunOffersTheDialogTheEmptyConfigurationAndKeepsItWithTheWindowSize()
         {
             SettingsManager settings = Open();
+            Assert.Equal(1050, settings.SwitchRangeConfiguration.MountingHeight);
             settings.WindowWidth = 1234;
             settings.Save();
 
-            Assert.Equal(1234, Open().WindowWidth);
+            SettingsManager loaded = Open();
+            Assert.Equal(1234, loaded.WindowWidth);
+            Assert.Equal(2, loaded.SwitchRangeConfiguration.FrameProperties.NumberOfGangs);
         }
     }
 }

@@ -55,6 +55,8 @@ namespace Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Managers
             _topPosition = int.MaxValue;
             _leftPosition = int.MaxValue;
 
+            _switchRangeConfiguration = SwitchRangeGroupProperties.Empty;
+
             if (string.IsNullOrWhiteSpace(applicationName))
             {
                 throw new ArgumentException(EncryptedStrings.Get(246204), EncryptedStrings.Get(246118));

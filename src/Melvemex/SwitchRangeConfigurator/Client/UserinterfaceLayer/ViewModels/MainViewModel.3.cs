@@ -247,9 +247,9 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
                 gangViewModel.Configurations = _configurations;
                 gangViewModel.CoverTypes = SelectedCoverTypes;
 
-                // Saved gangs are numbered from 1 while the item index starts at 0, so gang index
-                // + 1 selects the function groups for this item.
-                var FunctionGroups = switchRangeConfiguration.FunctionGroupProperties.Where(x => x.GangNumber == index + 1).ToList();
+                // Saved gangs are numbered from 0 like the item index, so the gang index selects
+                // the function groups for this item.
+                var FunctionGroups = switchRangeConfiguration.FunctionGroupProperties.Where(x => x.GangNumber == index).ToList();
                 int k;
                 // The loop stops at the shorter of the saved groups and the gang's view models, so
                 // extra saved groups are ignored and extra view models keep their state.

@@ -60,7 +60,9 @@ namespace SwitchRangeServices
         public string GetPart(Element element)
         {
             Schema schema = Schema.Lookup(SchemaId);
-            return schema == null ? null : element.GetEntity(schema).Get<string>(PartField);
+            // An element the placer never noted gives an invalid entity, which has no field.
+            Entity entity = schema == null ? null : element.GetEntity(schema);
+            return entity?.IsValid() == true ? entity.Get<string>(PartField) : null;
         }
 
         public static void SetPart(Element element, string part)

@@ -1,5 +1,7 @@
+using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
 using SwitchRangeModels;
 using SwitchRangeServices;
 using Xunit;
@@ -9,7 +11,7 @@ namespace Tests.Commands
     public class EditFlowTests
     {
         [Fact]
-        public void PickedPartLeadsToItsRangeAndToTheRangesConfiguredAlike()
+        public void PickedPartLeadsToItsRangeAndToTheRangesConfiguredAlikeBesideALamp()
         {
             Document document = PlacementTests.NewDocument();
             var picked = PlacementTests.Range();
@@ -20,9 +22,14 @@ namespace Tests.Commands
             PlacementTests.Place(document, picked);
             PlacementTests.Place(document, alike);
             PlacementTests.Place(document, other);
+            FamilyInstance lamp = document.Add(new FamilyInstance { Symbol = PlacementTests.AddFamily(document, "Lamp") });
             var matcher = new SwitchRangePartMatcher();
             var service = new SwitchRangeGroupService(matcher, new SwitchRangePropertiesProvider(), matcher);
-            FamilyInstance pickedBox = new FilteredElementCollector(document).OfClass(typeof(FamilyInstance)).Cast<FamilyInstance>().First(i => i.Symbol.FamilyName == "Box");
+            FamilyInstance box = new FilteredElementCollector(document).OfClass(typeof(FamilyInstance)).Cast<FamilyInstance>().First(i => i.Symbol.FamilyName == "Box");
+            var uiDocument = new UIDocument(document);
+            uiDocument.Selection.SetElementIds(new List<ElementId> { lamp.Id });
+            uiDocument.Selection.Picks.Enqueue(new Reference(box));
+            FamilyInstance pickedBox = new SwitchRangePickHelper(document, new SwitchRangeDocumentBuilder(uiDocument, new SwitchRangeSelectionFilter(matcher, matcher)), matcher, null, matcher).PickFamilyInstance();
 
             SwitchRangeGroup group = service.GetSwitchRangeGroup(pickedBox);
             var similar = new SimilarSwitchRangeGroupFinder(document, service, matcher, matcher).FindSimilarGroups(group);

@@ -1,5 +1,6 @@
 // Stands in for the switch range catalogue web API, which can't be had here: an HttpListener on
-// 127.0.0.1 that answers the routes the catalogue client calls from the data in catalogue.json.
+// 127.0.0.1 that answers the routes the catalogue client calls from the data in catalogue.json,
+// its images with the blank placeholder image blank.png.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -16,7 +17,7 @@ namespace CatalogueStandIn
 {
     /// <summary>
     /// Serves series, programs, frame types, cover types, frames, configurations, junction boxes,
-    /// spouts and categories. The route templates it answers are the ones the add-in's config
+    /// spouts, categories and (as blank.png) images. The route templates it answers are the ones the add-in's config
     /// gives the client (see <see cref="RouteTemplates"/>); each answer is filtered from the data
     /// by the values in the request path.
     /// </summary>
@@ -37,9 +38,13 @@ namespace CatalogueStandIn
             { 250866, "series/{0}/programs" },
             { 250908, "providers/{0}/series" },
             { 251060, "providers/{0}/spouts/{1}" },
+            { 249452, "functions/{0}/coverimage" },
+            { 249488, "functions/{0}/floorprobeimage" },
+            { 249784, "frames/{0}/preview" },
         };
 
         private readonly JObject data;
+        private readonly byte[] blankImage = File.ReadAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "blank.png"));
         private readonly HttpListener listener = new HttpListener();
         private readonly List<Tuple<Regex, Func<string[], string, JToken>>> routes = new List<Tuple<Regex, Func<string[], string, JToken>>>();
 
@@ -65,6 +70,10 @@ namespace CatalogueStandIn
             Route(250866, (a, b) => List(Where("programs", "SeriesId", a[0])));
             Route(250908, (a, b) => List(Items("series")));
             Route(251060, (a, b) => List(Where("spouts", "ProductLineId", a[1])));
+            // The images are one blank placeholder image, a frame's preview only for a frame it has.
+            Route(249452, (a, b) => new JValue(blankImage));
+            Route(249488, (a, b) => new JValue(blankImage));
+            Route(249784, (a, b) => Where("frames", "Id", a[0]).Any() ? new JValue(blankImage) : null);
         }
 
         public string BaseUrl { get; private set; }
@@ -158,6 +167,12 @@ namespace CatalogueStandIn
                 byte[] bytes = Encoding.UTF8.GetBytes(answer == null ? "" : answer.ToString(Formatting.None));
                 context.Response.StatusCode = status;
                 context.Response.ContentType = "application/json";
+                if (answer?.Type == JTokenType.Bytes)
+                {
+                    bytes = (byte[])answer;
+                    context.Response.ContentType = "image/png";
+                    context.Response.AddHeader("Content-Disposition", "attachment; filename=image.png");
+                }
                 context.Response.OutputStream.Write(bytes, 0, bytes.Length);
                 context.Response.Close();
             }

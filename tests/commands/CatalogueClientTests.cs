@@ -67,7 +67,8 @@ namespace Tests.Commands
             Assert.Equal(new[] { "Aurora", "Basalt" }, client.GetSeriesAsync().Result.Select(series => series.Name));
             Assert.Equal(new[] { "Aurora Classic", "Aurora Glass" }, client.GetProgramsBySeriesIdAsync(1).Result.Select(program => program.Name));
             Assert.Equal(3, Assert.Single(client.GetFrameTypesByProgramIdAsync(3).Result).Id);
-            Assert.Equal(new[] { 1, 2, 2 }, client.GetFramesByFrameTypeIdAsync(1).Result.Select(frame => frame.ElementNumber));
+            Assert.Equal(new[] { 1, 2, 3 }, client.GetFramesByFrameTypeIdAsync(1).Result.Select(frame => frame.ElementNumber));
+            Assert.Equal(FunctionCategory.JunctionBox, client.GLCEEONCBKPCJGMPEHBKFHCHOBLKFNGDOCNA(FunctionCategory.JunctionBox).Result.FunctionCategory);
             Assert.Equal(4, client.GetCoverTypeInitialPositionAsync("4100000000041").Result);
             var configuration = Assert.Single(client.GetConfigurationsAsync(2, new List<int> { 2 }, ElementOrientations.Horizontal).Result);
             Assert.Equal(2, configuration.Cover.CoverTypeId);
@@ -75,9 +76,12 @@ namespace Tests.Commands
         }
 
         [Fact]
-        public void ADownloadTheCatalogueDoesNotHaveIsNull()
+        public void TheDialogsImagesAreFilesAndADownloadTheCatalogueDoesNotHaveIsNull()
         {
-            Assert.Null(client.GetFramePreviewByFrameIdAsync(1).Result);
+            Assert.NotNull(client.GetCoverFunctionImageAsync(Functions.Power).Result.Stream);
+            Assert.NotNull(client.GetFloorProbeFunctionImageAsync(Functions.Power).Result.Stream);
+            Assert.NotNull(client.GetFramePreviewByFrameIdAsync(1).Result.Stream);
+            Assert.Null(client.GetFramePreviewByFrameIdAsync(99).Result);
         }
     }
 }

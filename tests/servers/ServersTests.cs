@@ -95,13 +95,13 @@ namespace Tests.Servers
         [Fact]
         public void AfterSignInTheNewsAreFetchedWithTheToken()
         {
-            var branding = new BrandingManagerSettedEvent("DorriZo", new Dictionary<string, int> { { "xx-XX", 1 } }, new Dictionary<string, string> { { "xx-XX", "de" } }, false);
+            var branding = new BrandingManagerSettedEvent("DorriZo", new Dictionary<string, int> { { "xx-XX", 1 } }, new Dictionary<string, string> { { "xx-XX", "nl-BE" } }, false);
             using (StandInServer server = new StandInServer().Start(Root("3040"), Root("246402")))
             {
                 var serviceClient = new ServiceClient(new ClientRequestContext { ClientId = "client", ClientSecret = "secret", Scope = "news", ServiceUrl = AppSettings.Instance["3040"] }, new DefaultHttpMessageHandler(), IntPtr.Zero);
                 var channel = new CommunicationChannel(branding.CommunicationChannelServerUrl, DateTime.Today.AddDays(-4), new CommunicationChannelClient(serviceClient), serviceClient.CreateAuthorizedHandler(new DefaultHttpMessageHandler()), branding.Localization, branding.Language, IntPtr.Zero, 30, 20);
 
-                Assert.Equal(new[] { "Neue Schalterprogramme im Katalog." }, channel.GetMessages());
+                Assert.Equal(new[] { "Nieuwe schakelaarprogramma's in de catalogus." }, channel.GetMessages());
             }
         }
     }

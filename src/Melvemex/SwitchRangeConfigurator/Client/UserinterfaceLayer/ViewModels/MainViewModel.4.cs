@@ -279,7 +279,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
                                 {
                                     // The key prefix selects the slot. Indices 0 to 3 must exist
                                     // in gang.Extrusions.
-                                    if(possibleExtrusions.Key.StartsWith("Ganz", StringComparison.OrdinalIgnoreCase))
+                                    if(possibleExtrusions.Key.StartsWith("Left", StringComparison.OrdinalIgnoreCase))
                                     {
                                         // The spout is matched on length, orientation and depth
                                         // within the current frame's product line. A missing spout
@@ -288,19 +288,19 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
                                                                                                           ext.ExtrusionOrientation == extrusion.ExtrusionOrientation && 
                                                                                                           ext.ExtrusionDepth == extrusion.ExtrusionDepth);
                                     }
-                                    else if (string.Equals(possibleExtrusions.Key, "Ganz Rechts", StringComparison.OrdinalIgnoreCase) || possibleExtrusions.Key.StartsWith("RA -", StringComparison.OrdinalIgnoreCase))
+                                    else if (string.Equals(possibleExtrusions.Key, "TopRight", StringComparison.OrdinalIgnoreCase) || possibleExtrusions.Key.StartsWith("Top", StringComparison.OrdinalIgnoreCase))
                                     {
                                         gang.Extrusions[1].CurrentSpout = SpoutCatalog.GetSpouts(_currentFrame.ProductLineId).SingleOrDefault(ext => ext.ExtrusionLength == extrusion.ExtrusionLength && 
                                                                                                          ext.ExtrusionOrientation == extrusion.ExtrusionOrientation && 
                                                                                                          ext.ExtrusionDepth == extrusion.ExtrusionDepth);
                                     }
-                                    else if (possibleExtrusions.Key.StartsWith("LS - ", StringComparison.OrdinalIgnoreCase))
+                                    else if (possibleExtrusions.Key.StartsWith("Right", StringComparison.OrdinalIgnoreCase))
                                     {
                                         gang.Extrusions[2].CurrentSpout = SpoutCatalog.GetSpouts(_currentFrame.ProductLineId).SingleOrDefault(ext => ext.ExtrusionLength == extrusion.ExtrusionLength && 
                                                                                                          ext.ExtrusionOrientation == extrusion.ExtrusionOrientation && 
                                                                                                          ext.ExtrusionDepth == extrusion.ExtrusionDepth);
                                     }
-                                    else if (possibleExtrusions.Key.StartsWith("RS - ", StringComparison.OrdinalIgnoreCase))
+                                    else if (possibleExtrusions.Key.StartsWith("Bottom", StringComparison.OrdinalIgnoreCase))
                                     {
                                         gang.Extrusions[3].CurrentSpout = SpoutCatalog.GetSpouts(_currentFrame.ProductLineId).SingleOrDefault(ext => ext.ExtrusionLength == extrusion.ExtrusionLength && 
                                                                                                          ext.ExtrusionOrientation == extrusion.ExtrusionOrientation && 

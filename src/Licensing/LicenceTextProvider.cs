@@ -1,21 +1,21 @@
 using System.Reflection;
+using SharedDLL.ViewModels.License.ViewPartials;
 
 namespace Licensing
 {
     /// <summary>
     /// The licence notice of the about dialog: the first part, the link to the licence terms and
-    /// the rest. The notice's texts aren't in the sources, so each part reads as its own name, as the
-    /// other resource texts do; the first part starts with the assembly's copyright.
+    /// the rest, as the licence statement's BuildDateTime holds them.
     /// </summary>
     public static class LicenceTextProvider
     {
-        public static string LicenceTermsLinkText => nameof(LicenceTermsLinkText);
+        public static string LicenceTermsLinkText => BuildDateTime.LicenceTermsLinkText;
 
-        public static string LicenceTermsSecondPart => nameof(LicenceTermsSecondPart);
+        public static string LicenceTermsSecondPart => BuildDateTime.LicenceTermsSecondPart;
 
         public static string LicenceTermsFirstPart(Assembly assembly)
         {
-            return assembly.GetCustomAttribute<AssemblyCopyrightAttribute>()?.Copyright + " " + nameof(LicenceTermsFirstPart);
+            return BuildDateTime.LicenceTermsFirstPart(assembly);
         }
     }
 }

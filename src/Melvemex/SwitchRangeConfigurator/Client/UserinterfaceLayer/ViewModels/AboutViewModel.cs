@@ -28,8 +28,9 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
 
             OkCommand = new RelayCommand(OK, null);
 
-            // The licence link is passed as a string, which is the form that OpenLink accepts.
-            OpenLicenceTermsLinkCommand = new RelayCommand(() => OpenLink(LicenceTermsLinkText), null);
+            // The licence link's address (the add-in's setting "LicenceTerms") is passed as a string,
+            // which is the form that OpenLink accepts.
+            OpenLicenceTermsLinkCommand = new RelayCommand(() => OpenLink(AppSettings.Instance["LicenceTerms"]), null);
 
             // The pilot flag decides which endpoint counts as the default for the comparison
             // below.

@@ -45,7 +45,7 @@ namespace Tests.Side
             signIn = new ServiceClient(new ClientRequestContext { ClientId = "id", ClientSecret = "secret", Scope = "news", ServiceUrl = AppSettings.Instance["3040"] }, new DefaultHttpMessageHandler(), IntPtr.Zero);
             AppConfigHelper.Instance.RegisterComponents(Key, typeof(ITranslationManager), new TranslationManager());
             settings = new SettingsManager(applicationName, new Dictionary<string, int> { { "de-DE", 1 } }, new Dictionary<string, string> { { "de-DE", "de" } }, false);
-            var channel = new CommunicationChannel(AppSettings.Instance["246402"], DateTime.MinValue, new CommunicationChannelClient(signIn), signIn.CreateAuthorizedHandler(new DefaultHttpMessageHandler()), "de-DE", "de", IntPtr.Zero, 30, 20);
+            var channel = new CommunicationChannel(AppSettings.Instance["246402"], DateTime.MinValue, new CommunicationChannelClient(signIn), signIn.CreateAuthorizedHandler(new LoggingDelegatingHandler(new ExceptionDelegatingHandler(new DefaultHttpMessageHandler()))), "de-DE", "de", IntPtr.Zero, 30, 20);
             var usageReporter = new UsageReporter();
             AppConfigHelper.Instance.RegisterComponents(Key, typeof(AppSettings.ApplicationInfo), info);
             AppConfigHelper.Instance.RegisterComponents(Key, typeof(Melvemex.SwitchRangeConfigurator.Client.ContractLayer.Interfaces.IConfigurationModel), settings);
@@ -112,6 +112,24 @@ namespace Tests.Side
             Assert.True(signedOut);
             Assert.False(userSignIn.IsLoggedIn());
             Assert.True(Reported("Logout"));
+        }
+
+        [Fact]
+        public void TheNewsComeBackOnAThreadWithAWindowsFormsSynchronizationContext()
+        {
+            // The first call fetches the news service's token, which later calls reuse.
+            var channel = AppConfigHelper.Instance.Resolve<ICommunicationChannel>(Key);
+            channel.GetMessages();
+            IList<string> news = null;
+            var thread = new Thread(() =>
+            {
+                SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
+                news = channel.GetMessages();
+            }) { IsBackground = true };
+            thread.Start();
+
+            Assert.True(thread.Join(20000));
+            Assert.Equal(2, news.Count);
         }
 
         [Fact]

@@ -121,7 +121,9 @@ namespace Melvemex.AutoUpdateSystem.SkdBls
 
         private List<Message> GetUnreadMessages()
         {
-            string json = client.GetAsync(serverUrl + "?localization=" + Uri.EscapeDataString(localization) + "&language=" + Uri.EscapeDataString(language), handler).Result;
+            // Task.Run keeps the request off the caller's synchronization context, so waiting here
+            // on a UI thread does not hold up the handlers' continuations.
+            string json = Task.Run(() => client.GetAsync(serverUrl + "?localization=" + Uri.EscapeDataString(localization) + "&language=" + Uri.EscapeDataString(language), handler)).Result;
             return JsonConvert.DeserializeObject<List<Message>>(json)
                 .Where(message => message.Date > updateDate && message.Date >= DateTime.Today.AddDays(-maxAgeDays))
                 .OrderByDescending(message => message.Date)

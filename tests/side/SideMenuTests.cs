@@ -115,6 +115,20 @@ namespace Tests.Side
         }
 
         [Fact]
+        public void SigningOutWithoutASessionStillEndsInTheSignedOutEvent()
+        {
+            userSignIn.Logout();
+            var menu = new SwitchRangeHamburgerMenuViewModel();
+            menu.ReleaseNewsService();
+            bool signedOut = false;
+            menu.SignedOut += (sender, e) => signedOut = true;
+
+            menu.SignOutCommand.Execute(null);
+
+            Assert.True(signedOut);
+        }
+
+        [Fact]
         public void TheNewsComeBackOnAThreadWithAWindowsFormsSynchronizationContext()
         {
             // The first call fetches the news service's token, which later calls reuse.

@@ -17,8 +17,8 @@ namespace Melvemex.AutoUpdateSystem.SkdBls
     /// <summary>
     /// Tells the analytics server which feature was used; nothing is sent when the add-in's
     /// settings name no server. Events handed to Send go the same way, without waiting, and a
-    /// failure is only logged. The side menu's usage protocol goes the same way, and its log-off
-    /// signs out of the registered sign-in service.
+    /// failure is only logged. The side menu's usage protocol and log-off go the same way; the menu
+    /// signs out of the sign-in service itself.
     /// </summary>
     public class UsageReporter : IUsageReporter, ISaCLicensingService
     {
@@ -35,7 +35,6 @@ namespace Melvemex.AutoUpdateSystem.SkdBls
         public void HandleLogOff()
         {
             Send(new AppEventModel(AppEventType.Logout));
-            AppConfigHelper.Instance.Resolve<Authentication.IAuthenticationService>(StringResources.Get(2206)).Logout();
         }
 
         public async Task ReportAsync(string feature)

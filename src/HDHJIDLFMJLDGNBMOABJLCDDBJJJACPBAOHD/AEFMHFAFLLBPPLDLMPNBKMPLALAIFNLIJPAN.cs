@@ -86,7 +86,8 @@ namespace HDHJIDLFMJLDGNBMOABJLCDDBJJJACPBAOHD
                 return null;
             }
 
-            return HttpUtility.ParseQueryString(query)[CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(37758)];
+            // The value's name is a hidden string; the add-in's config gives its form.
+            return HttpUtility.ParseQueryString(query)[AppSettings.Instance[CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(37758)] ?? CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(37758)];
         }
 
         private static async Task SendSuccessPageAsync(HttpListenerContext context)

@@ -1,10 +1,13 @@
 using System;
 using System.Linq;
+using System.Net;
 using System.Net.Http;
+using System.Net.Sockets;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 using Authentication;
+using HDHJIDLFMJLDGNBMOABJLCDDBJJJACPBAOHD;
 using IdentityModel.OidcClient;
 using IdentityModel.OidcClient.Browser;
 using Melvemex.CrossCutting.Authentication.Options;
@@ -28,6 +31,25 @@ namespace Tests.SignIn
                 string page = await new HttpClient().GetStringAsync(options.StartUrl);
                 var fields = Regex.Matches(page, "name=\"([^\"]*)\" value=\"([^\"]*)\"").Cast<Match>().Select(m => m.Groups[1].Value + "=" + Uri.EscapeDataString(m.Groups[2].Value));
                 return new BrowserResult { ResultType = BrowserResultType.Success, Response = string.Join("&", fields) };
+            }
+        }
+
+        /// <summary>
+        /// The sign-in's window, and the user's browser, which posts a stray reply before the
+        /// provider's.
+        /// </summary>
+        private class Window : DMMIOEPOLFLGIOHOKHHEDBHBEHNLPEGCCAIF, MDGCHHPPLIHMCBLCPBKNDFFAGDPIGFPKIPAG
+        {
+            public string ReplyAddress;
+            public event EventHandler NOLKJFMFFABANBOJCEGGLEMJDFJLBFKECJIG { add { } remove { } }
+            public void LGNEEBLFCFGJNJKEBMEOPBFFKIMMPMLLKNBI() { }
+            public void NLMKEACKPGOKJDGAMEPABCEHHGJBEDEHKJCF() { }
+            public void EMMGHGJPFNJNKDHECHNHMEODDFBNFNMAHLOI() { }
+
+            public void KGAHPMLGOHAMIFMOHDLEAOAGBGFLKPKDDJMG(string url)
+            {
+                var client = new HttpClient();
+                client.PostAsync(ReplyAddress, new StringContent("code=stray&state=other")).ContinueWith(stray => client.PostAsync(ReplyAddress, new StringContent("code=right&state=mine")));
             }
         }
 
@@ -68,6 +90,25 @@ namespace Tests.SignIn
                 service.Logout();
                 Assert.Empty(service.GetClaims("email"));
                 Assert.False(service.IsLoggedIn());
+            }
+        }
+
+        [Fact]
+        public void TheLoopbackListenerTakesOnlyTheReplyThatEchoesItsState()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            string address = string.Format(AppSettings.Instance["269388"], ((IPEndPoint)probe.LocalEndpoint).Port);
+            probe.Stop();
+            using (var listener = new HttpListener())
+            {
+                listener.Prefixes.Add(address);
+                listener.Start();
+                var window = new Window { ReplyAddress = new Uri(new Uri(address), AppSettings.Instance["13396"]).AbsoluteUri };
+
+                BrowserResult result = new AEFMHFAFLLBPPLDLMPNBKMPLALAIFNLIJPAN(new IntPtr(1), listener, window, window).LoginAsync(new BrowserOptions("http://127.0.0.1/connect/authorize?state=mine", address)).Result;
+
+                Assert.Equal("code=right&state=mine", result.Response);
             }
         }
     }

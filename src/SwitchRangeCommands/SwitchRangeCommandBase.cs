@@ -34,11 +34,12 @@ namespace SwitchRangeCommands
         }
 
         /// <summary>
-        /// A switch range is changed in a project, and only with the current version.
+        /// A switch range is changed in a project, only with the current version, and by a
+        /// signed-in user.
         /// </summary>
         protected bool CanExecuteCommand()
         {
-            return !Document.IsFamilyDocument && IsApplicationUpToDate();
+            return !Document.IsFamilyDocument && IsApplicationUpToDate() && InitializeSession();
         }
 
         /// <summary>

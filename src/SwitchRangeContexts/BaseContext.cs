@@ -1,3 +1,4 @@
+using Authentication;
 using Autodesk.Revit.UI;
 using ClientServices;
 using LDDPLKFIHMIMPPBIKAPIFFLPEABJKNDBPBJE;
@@ -28,6 +29,16 @@ namespace SwitchRangeContexts
         protected bool IsApplicationUpToDate()
         {
             return !IsUpdateHandled();
+        }
+
+        /// <summary>
+        /// The login check; a user who is not signed in signs in through the registered sign-in
+        /// service (its window). False when the user is still not signed in, so the command goes
+        /// no further.
+        /// </summary>
+        protected bool InitializeSession()
+        {
+            return IsLoggedIn() || ServiceLocation.ServiceLocator.Instance.Resolve<IAuthenticationService>(StringTable.Get(2206)).Login() && IsLoggedIn();
         }
 
         /// <summary>

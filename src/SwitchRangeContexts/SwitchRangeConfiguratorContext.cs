@@ -22,8 +22,9 @@ namespace SwitchRangeContexts
            
         }
         /// <summary>
-        /// Returns Failed for schedule views, Cancelled when the version check fails, and Succeeded
-        /// otherwise, including when the dialog was closed without placing anything.
+        /// Returns Failed for schedule views, Cancelled when the version check fails or the user is
+        /// not signed in, and Succeeded otherwise, including when the dialog was closed without
+        /// placing anything.
         /// </summary>
         public Result Execute()
         {
@@ -51,7 +52,7 @@ namespace SwitchRangeContexts
                 }
                 // The mounting height is offered only in views other than 3D and section views.
                 bool showMountingHeight = !Is3DViewActive && !IsSectionViewActive;
-                if (IsApplicationUpToDate())
+                if (IsApplicationUpToDate() && InitializeSession())
                 {
                     InitializeSettings();
                     InitializeDocument();

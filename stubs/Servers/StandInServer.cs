@@ -223,7 +223,8 @@ namespace ServersStandIn
                     return true;
                 case "userinfo":
                     status = IsIssued(request.Authorization) ? 200 : 401;
-                    answer = status == 200 ? Json(new JObject { ["sub"] = "user", ["name"] = "Stand-in User", ["email"] = "user@127.0.0.1" }) : answer;
+                    // "2738": the claim the add-in's login check requires, under the id the add-in asks by.
+                    answer = status == 200 ? Json(new JObject { ["sub"] = "user", ["name"] = "Stand-in User", ["email"] = "user@127.0.0.1", ["2738"] = "user" }) : answer;
                     return true;
                 case "revocation":
                     lock (refreshTokens)

@@ -1,13 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Net.Http;
-using System.Windows.Forms;
-using Authentication;
 using CatalogueStandIn;
 using JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO;
-using KFEDFDOCDLHKFEBLGLMMCKNHGKGLMOPEBCPE;
-using Melvemex.AutoUpdate;
 using Melvemex.FunctionLibrary.Localization.Core;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Managers;
 using Melvemex.SwitchRangeConfigurator.Shared.Enums;
@@ -18,32 +13,8 @@ namespace Tests.Commands
     public class CatalogueClientTests : IDisposable
     {
         private readonly CatalogueServer server;
+        private readonly ServersStandIn.StandInServer signIn = new ServersStandIn.StandInServer().Start();
         private readonly IGIEBNDJJMEFIDDFFIKAHJJBLPJJIMBPJHAJ client;
-
-        /// <summary>
-        /// Passes requests on unchanged, in place of the sign-in and update handlers.
-        /// </summary>
-        private class PassThrough : IAuthenticationService, IUpdateService
-        {
-            public event EventHandler UpdateAvailable;
-            public DelegatingHandler CreateAuthenticationHandler(HttpMessageHandler innerHandler) => new Handler(innerHandler);
-            public DelegatingHandler CreateMessageHandler(HttpMessageHandler innerHandler) => new Handler(innerHandler);
-            public UpdateStatus GetUpdateStatus() => default(UpdateStatus);
-            public string GetAccessToken() => null;
-            public IReadOnlyList<System.Security.Claims.Claim> GetClaims() => null;
-            public IReadOnlyList<System.Security.Claims.Claim> GetClaims(string token) => null;
-            public bool IsLoggedIn() => true;
-            public System.Threading.Tasks.Task<bool> LoginAsync() => null;
-            public void Logout() { }
-            public System.Threading.Tasks.Task LogoutAsync() => null;
-            public void AttachBrowser(WebBrowser browser) { }
-            public void DetachBrowser(WebBrowser browser) { }
-
-            private class Handler : DelegatingHandler
-            {
-                public Handler(HttpMessageHandler innerHandler) : base(innerHandler) { }
-            }
-        }
 
         public CatalogueClientTests()
         {
@@ -52,13 +23,14 @@ namespace Tests.Commands
             var settings = new SettingsManager("CommandsTests", new Dictionary<string, int> { { "DE", 1 } }, new Dictionary<string, string> { { "de", "Deutsch" } }, false);
             ServiceLocator.Instance.Register(key, typeof(ISettingsManager), settings);
             server = new CatalogueServer().Start();
-            client = new IGIEBNDJJMEFIDDFFIKAHJJBLPJJIMBPJHAJ(server.BaseUrl, "provider", "product", "de", "DE", false, "2024", new PassThrough(), new PassThrough());
+            client = new IGIEBNDJJMEFIDDFFIKAHJJBLPJJIMBPJHAJ(server.BaseUrl, "provider", "product", "de", "DE", false, "2024", Tests.SignIn.SignInTests.SignedIn(signIn), new UpdateClient.UpdateService());
         }
 
         public void Dispose()
         {
             client.Dispose();
             server.Dispose();
+            signIn.Dispose();
         }
 
         [Fact]

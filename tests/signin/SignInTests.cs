@@ -7,6 +7,8 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 using Authentication;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
 using HDHJIDLFMJLDGNBMOABJLCDDBJJJACPBAOHD;
 using IdentityModel.OidcClient;
 using IdentityModel.OidcClient.Browser;
@@ -14,6 +16,7 @@ using Melvemex.CrossCutting.Authentication.Options;
 using Melvemex.SwitchRangeConfigurator.Client;
 using Melvemex.SwitchRangeConfigurator.Client.Infrastructure;
 using ServersStandIn;
+using SwitchRangeContexts;
 using Xunit;
 
 namespace Tests.SignIn
@@ -53,12 +56,32 @@ namespace Tests.SignIn
             }
         }
 
+        private class Context : SwitchRangeConfiguratorContext
+        {
+            public Context() : base(new UIDocument(new Document(new Autodesk.Revit.ApplicationServices.Application { VersionNumber = "2024" })))
+            {
+            }
+
+            public bool Initialize() => InitializeSession();
+        }
+
         /// <summary>
         /// Registers the sign-in as the start does and signs the user in: the browser step is played
         /// here (under Mono the sign-in's own window can't open), then the service signs in with its
         /// refresh token.
         /// </summary>
         internal static IAuthenticationService SignedIn(StandInServer server)
+        {
+            IAuthenticationService service = Registered(server);
+            Assert.True(service.LoginAsync().Result);
+            return service;
+        }
+
+        /// <summary>
+        /// The sign-in as the start registers it, holding the refresh token of a browser step played
+        /// here; no session yet.
+        /// </summary>
+        internal static IAuthenticationService Registered(StandInServer server)
         {
             var options = new AuthenticationClientOptions { ServiceUrl = server.BaseUrl.TrimEnd('/'), ClientId = "client", ClientSecret = "secret", Scope = "openid email offline_access" };
             App.RegisterSignIn(options, new IntPtr(1));
@@ -73,9 +96,7 @@ namespace Tests.SignIn
                 Policy = new Policy { RequireAccessTokenHash = false },
                 Browser = new Browser(),
             }).LoginAsync(new LoginRequest()).Result.RefreshToken;
-            IAuthenticationService service = DependencyContainer.Instance.Resolve<IAuthenticationService>(StringTable.Get(2206));
-            Assert.True(service.LoginAsync().Result);
-            return service;
+            return DependencyContainer.Instance.Resolve<IAuthenticationService>(StringTable.Get(2206));
         }
 
         [Fact]
@@ -90,6 +111,19 @@ namespace Tests.SignIn
                 service.Logout();
                 Assert.Empty(service.GetClaims("email"));
                 Assert.False(service.IsLoggedIn());
+            }
+        }
+
+        [Fact]
+        public void TheContextSignsInAUserWithoutASessionBeforeItGoesOn()
+        {
+            using (StandInServer server = new StandInServer().Start())
+            {
+                IAuthenticationService service = Registered(server);
+                Assert.False(service.IsLoggedIn());
+
+                Assert.True(new Context().Initialize());
+                Assert.True(service.IsLoggedIn());
             }
         }
 

@@ -23,7 +23,8 @@ namespace Tests.Commands
             var settings = new SettingsManager("CommandsTests", new Dictionary<string, int> { { "DE", 1 } }, new Dictionary<string, string> { { "de", "Deutsch" } }, false);
             ServiceLocator.Instance.Register(key, typeof(ISettingsManager), settings);
             server = new CatalogueServer().Start();
-            client = new IGIEBNDJJMEFIDDFFIKAHJJBLPJJIMBPJHAJ(server.BaseUrl, "provider", "product", "de", "DE", false, "2024", Tests.SignIn.SignInTests.SignedIn(signIn), new UpdateClient.UpdateService());
+            Melvemex.SwitchRangeConfigurator.Client.App.RegisterUpdateChecker("CommandsTests", null);
+            client = new IGIEBNDJJMEFIDDFFIKAHJJBLPJJIMBPJHAJ(server.BaseUrl, "provider", "product", "de", "DE", false, "2024", Tests.SignIn.SignInTests.SignedIn(signIn), ServiceLocator.Instance.Resolve<KFEDFDOCDLHKFEBLGLMMCKNHGKGLMOPEBCPE.IUpdateService>(key));
         }
 
         public void Dispose()

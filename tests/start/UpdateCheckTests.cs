@@ -3,6 +3,8 @@ using System.IO;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using KFEDFDOCDLHKFEBLGLMMCKNHGKGLMOPEBCPE;
+using Melvemex.SharedUtilities;
+using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Managers;
 using Melvemex.SwitchRangeConfigurator.Client;
 using ServersStandIn;
 using SwitchRangeCommands;
@@ -32,6 +34,12 @@ namespace Tests.Start
             public void Notify(string applicationName, string downloadUrl, Version currentVersion, Version latestVersion) => Told = new object[] { applicationName, downloadUrl, currentVersion, latestVersion };
         }
 
+        public UpdateCheckTests()
+        {
+            var settings = new SettingsManager("UpdateCheckTests", new System.Collections.Generic.Dictionary<string, int> { { "en-US", 1 } }, new System.Collections.Generic.Dictionary<string, string> { { "en-US", "en-US" } }, false);
+            AppConfigHelper.Instance.RegisterComponents(StringTable.Get(2206), typeof(SettingsManager), settings);
+        }
+
         private static string Root => new Uri(new Uri(AppSettings.Instance["UpdateAppcast"]), "/").AbsoluteUri;
 
         [Fact]
@@ -53,10 +61,12 @@ namespace Tests.Start
             string data = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(data);
             File.WriteAllText(Path.Combine(data, "appcast.xml"), File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "appcast.xml")).Replace("2.0.0", typeof(App).Assembly.GetName().Version.ToString()));
-            using (new StandInServer(data).Start(Root))
+            using (StandInServer server = new StandInServer(data).Start(Root))
             {
                 var notifier = new Notifier();
                 App.RegisterUpdateChecker("UpdateCheckTests", notifier);
+                // The command then goes on to its login check: the user is signed in.
+                Tests.SignIn.SignInTests.SignedIn(server);
 
                 Assert.True(new EditCommand().CanExecute());
                 Assert.Null(notifier.Told);

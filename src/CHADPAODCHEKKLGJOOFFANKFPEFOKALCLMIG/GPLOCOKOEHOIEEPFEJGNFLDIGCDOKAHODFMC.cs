@@ -2,14 +2,15 @@ using System;
 using System.IO;
 using CALVARA;
 using GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP;
+using SwiRaC.ScriptHeaders;
 
 namespace CHADPAODCHEKKLGJOOFFANKFPEFOKALCLMIG {
 	/// <summary>
 	/// Reads a sectioned definition file into the entry list, one entry per accepted key line, in
 	/// file order. A missing file leaves the list and the stored path untouched.
 	/// </summary>
-	public class GPLOCOKOEHOIEEPFEJGNFLDIGCDOKAHODFMC : OMBMKEICDDAJGLKELHOOKAENMLGGNNKFNLFM {
-		public override void BFJDDIMMGJBMLLGLAHHBFMPNEKAGILMIABIP(string path) {
+	public class GPLOCOKOEHOIEEPFEJGNFLDIGCDOKAHODFMC : ScriptHeaderReader {
+		public override void Load(string path) {
 			NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.IPCCCKOFDGPFLBHLNEPFGNMHLIONNCFICHJM(path);
 			if (File.Exists(path)) {
 				StreamReader reader = File.OpenText(path);
@@ -38,7 +39,7 @@ namespace CHADPAODCHEKKLGJOOFFANKFPEFOKALCLMIG {
 						// A header line only changes the current section; it is still passed to
 						// the key parser below, so what it produces decides whether it also
 						// becomes an entry.
-						header = FKKLJFLOHONIIPAHEIECILCDHCCMKCPJCODL(line);
+						header = ExtractScriptName(line);
 						if (header != null && header.Length > 0) {
 							section = header;
 						}
@@ -48,7 +49,7 @@ namespace CHADPAODCHEKKLGJOOFFANKFPEFOKALCLMIG {
 						name = string.Empty;
 						// Lines before the first section header are never parsed into entries.
 						if (section.Length > 0) {
-							JLKEIBJBEGOOIIOBBJCODPDAOFFKKHKDGFGP(line, ref name, ref key, ref value);
+							ParseHeaderLine(line, ref name, ref key, ref value);
 						}
 						
 						// A value containing any of these markers drops the line: clearing the key
@@ -80,12 +81,12 @@ namespace CHADPAODCHEKKLGJOOFFANKFPEFOKALCLMIG {
 						
 						// The value may be empty; section, key and name may not.
 						if (section != null && key != null && value != null && name != null && section != "" && key != "" && name != "") {
-							int index = MHKFGICJIBLDOIBKEMNDOLLGIKLJPAIOIHFD.Count;
-							MHKFGICJIBLDOIBKEMNDOLLGIKLJPAIOIHFD.Insert(index, new FMCBJACDHGBJEJDLIONFDKHLHMIFEPKDLCEJ());
-							MHKFGICJIBLDOIBKEMNDOLLGIKLJPAIOIHFD[index].CLIGEKMMJGABBGKMKCDJBJCGLDHLADMAJKBA(section);
-							MHKFGICJIBLDOIBKEMNDOLLGIKLJPAIOIHFD[index].LGAKCNALKEBIBFEFOEBLOOAIAKPGMECLJEKD(key);
-							MHKFGICJIBLDOIBKEMNDOLLGIKLJPAIOIHFD[index].JPNDILPELINBPHGEKKGCKJALPGJLPAFGPJJF(value);
-							MHKFGICJIBLDOIBKEMNDOLLGIKLJPAIOIHFD[index].ABFJMLNOBMJJPBFEDLJMNLPMNPBGEEMLKJHJ(name);
+							int index = _entries.Count;
+							_entries.Insert(index, new ScriptHeaderEntry());
+							_entries[index].SetScript(section);
+							_entries[index].SetKey(key);
+							_entries[index].SetValue(value);
+							_entries[index].SetKind(name);
 						}
 						
 					}
@@ -98,7 +99,7 @@ namespace CHADPAODCHEKKLGJOOFFANKFPEFOKALCLMIG {
 				// The reader is not closed if reading throws, and the path is recorded only after
 				// a full read.
 				reader.Close();
-				CLDDLNLFNMMJMEGBLOKCNACGDBJJENBHHNCG = path;
+				_filePath = path;
 			}
 			
 		}

@@ -1,8 +1,10 @@
 namespace DorriZo.Handlers
 {
-    using DorriZo.Geometry;
+    using Matrix3d = Melvemex.Shared.General.GeometrySystem.GeMatrixT3d;
+    using TransformHandler = Melvemex.MiriNor.Shared.Revit.BL.General.InstanceTransformHelper;
     using Autodesk.Revit.DB;
     using Melvemex.MiriNor.Shared.Revit.BL.General;
+    using Melvemex.MiriNor.Shared.Revit.BL.General.Extensions;
 
     /// <summary>
     /// Provides methods to convert GeCAD Matrix3d in Revit Transform.

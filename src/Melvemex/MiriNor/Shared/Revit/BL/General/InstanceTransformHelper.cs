@@ -31,5 +31,13 @@ namespace Melvemex.MiriNor.Shared.Revit.BL.General
             XYZ basisX = GetCorrectedTransform(transform, isHosted, isMirrored, isWorkPlaneFlipped).BasisX;
             return Math.Atan2(basisX.Y, basisX.X);
         }
+
+        /// <summary>
+        /// The scale of the corrected transform: the length of its X axis.
+        /// </summary>
+        public static double GetScale(Transform transform, bool isHosted, bool isMirrored, bool isWorkPlaneFlipped)
+        {
+            return GetCorrectedTransform(transform, isHosted, isMirrored, isWorkPlaneFlipped).BasisX.GetLength();
+        }
     }
 }

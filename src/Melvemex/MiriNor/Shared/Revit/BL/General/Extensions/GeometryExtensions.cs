@@ -29,6 +29,11 @@ namespace Melvemex.MiriNor.Shared.Revit.BL.General.Extensions
             return new XYZ(point.X, point.Y, point.Z);
         }
 
+        public static XYZ ToXYZ(this ConnectorConversion.IVector3d vector)
+        {
+            return new XYZ(vector.X, vector.Y, vector.Z);
+        }
+
         /// <summary>
         /// Angles of the rotation part in Z-Y-X order: about Z, then Y, then X.
         /// </summary>

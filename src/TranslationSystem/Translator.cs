@@ -45,5 +45,18 @@ namespace TranslationSystem
 			}
 			return text;
 		}
+
+		/// <summary>
+		/// The word for a key in the interface language, else the key itself.
+		/// </summary>
+		public void GetLangWord(string key, ref string text)
+		{
+			text = Translate(key, Cultures.CultureProvider.ApplicationCulture.Name, true);
+		}
+
+		public string GetLangWord(string languageCode, string key)
+		{
+			return Translate(key, languageCode, true);
+		}
 	}
 }

@@ -1,12 +1,13 @@
 using System;
 
-using Melvemex.Shared.MiriNor.TransferLayer.SymbolSystem;
-using Melvemex.Shared.MiriNor.TransferLayer.ElectroSystem;
+using Melvemex.Shared.StabiCAD.TransferLayer.SymbolSystem;
+using Melvemex.Shared.StabiCAD.TransferLayer.ElectroSystem;
 using Melvemex.MiriNor.EL.DaltavoLanguage.LAL;
 using Autodesk.Revit.DB;
 using RevitAdditionFunctions;
 using Melvemex.MiriNor.EL.Revit.BL.Shared;
 using Autodesk.Revit.DB.Electrical;
+using DaltavoLAL = Melvemex.MiriNor.Shared.Revit.BL.General.ScElDocument;
 
 namespace RevitAdditionFunctions.BL.Extensions
 {

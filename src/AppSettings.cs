@@ -23,6 +23,11 @@ public class AppSettings
     /// </summary>
     public string this[string key] => settings[key]?.Value;
 
+    /// <summary>
+    /// A list setting: its values separated by ','; empty when the key is missing or blank.
+    /// </summary>
+    public string[] GetList(string key) => (this[key] ?? string.Empty).Split(new[] { ',' }, System.StringSplitOptions.RemoveEmptyEntries);
+
     public class ApplicationInfo : ApplicationConfiguration
     {
     }

@@ -257,15 +257,15 @@ namespace SCIL.Extensions
             // If no flag is set the result is null.
             if (parameterDescriptor.IsBuiltIn)
             {
-                parameter = instance.ICEGOAOBHLKBCICOIGDBFKNEBJHMNHKLMHEL(parameterDescriptor.BuiltInParameter);
+                parameter = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.ICEGOAOBHLKBCICOIGDBFKNEBJHMNHKLMHEL(instance, parameterDescriptor.BuiltInParameter);
             }
             else if (parameterDescriptor.IsShared)
             {
-                parameter = instance.ICEGOAOBHLKBCICOIGDBFKNEBJHMNHKLMHEL(parameterDescriptor.SharedParameter);
+                parameter = GEBEHEDLCMKAHOBJEJJCPBIALCFEMCDEIKHG.PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.ICEGOAOBHLKBCICOIGDBFKNEBJHMNHKLMHEL(instance, parameterDescriptor.SharedParameter);
             }
             else if (parameterDescriptor.IsByName)
             {
-                parameter = instance.IPEAILCDBCPIJPFCAHCCPGMEDFHBMOMALIEN(parameterDescriptor.Name);
+                parameter = instance.LookupParameter(parameterDescriptor.Name);
             }
 
             return parameter;

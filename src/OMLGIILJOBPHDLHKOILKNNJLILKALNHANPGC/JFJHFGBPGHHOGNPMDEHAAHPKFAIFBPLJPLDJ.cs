@@ -1,0 +1,15 @@
+using System;
+using System.Linq;
+
+namespace OMLGIILJOBPHDLHKOILKNNJLILKALNHANPGC
+{
+    /// <summary>
+    /// The inserts that fit without a floor module, by GTIN: the add-in's setting
+    /// "InsertsWithoutFloorModuleGTINs" (nothing in the tree lists them).
+    /// </summary>
+    public static class JFJHFGBPGHHOGNPMDEHAAHPKFAIFBPLJPLDJ
+    {
+        public static bool AHOONIOHCPNLPFFEGPJGOMCCHIHLADNHJION(string gtin) =>
+            AppSettings.Instance.GetList("InsertsWithoutFloorModuleGTINs").Contains(gtin, StringComparer.OrdinalIgnoreCase);
+    }
+}

@@ -52,6 +52,10 @@ namespace Melvemex.ErrataGarden.ViewModels
 
     public string ApplicationName { get; set; }
 
+    public System.Windows.Input.ICommand SendErrorReportCommand { get; }
+
+    public System.Windows.Input.ICommand OpenErrorReportCommand { get; }
+
     /// <summary>
     /// Placeholder shown in the comment box. GetUserCommentForReport treats it as no comment.
     /// </summary>

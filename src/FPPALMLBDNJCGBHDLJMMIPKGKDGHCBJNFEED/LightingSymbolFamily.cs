@@ -7,6 +7,9 @@ using Melvemex.MiriNor.EL.Revit.BL.Symbols;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using AHFENKABGHMKIENOOLAENJFFINMHIMKBNCIN = Melvemex.MiriNor.EL.Revit.BL.RFAAssemble.RFASimpleSymbol;
+using PNEJIIJCJLPHBNPNEJGHOEGHPDNBPHJHAADJ = ElectricalPhaseColoring.ElectricalCategoryExtensions;
+using IDFHKBALLGEIPAFMKKELFEOFNNIBMDAMBIJF = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.LightFixtureType;
 
 namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 {

@@ -1,4 +1,7 @@
+using System.Collections.Generic;
 using Autodesk.Revit.DB;
+using DorriZo.BLFamilySystem.Families;
+using Melvemex.MiriNor.EL.BL.SymbolUtilities;
 using Melvemex.MiriNor.Shared.Revit.BL.General;
 
 namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
@@ -12,5 +15,10 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             : base(document)
         {
         }
+
+        /// <summary>
+        /// The mounting types in the order the document's tag generation settings prefer them.
+        /// </summary>
+        public List<MountingType> LstMountingTypesOrderedByPreference => new RevitDocumentsTagGenerationAdvancedSettingsAccess(Document).LstMountingTypesOrderedByPreference;
     }
 }

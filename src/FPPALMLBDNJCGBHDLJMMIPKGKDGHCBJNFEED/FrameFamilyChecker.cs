@@ -4,6 +4,8 @@ using Melvemex.MiriNor.EL.Revit.BL.Shared;
 using Melvemex.MiriNor.Shared.Revit.BL.FamilySystem.Reader;
 using Melvemex.MiriNor.Shared.Revit.BL.Shared;
 using Melvemex.Shared.MiriNor.TransferLayer.SymbolSystem;
+using NNBEGOPOBBHFJKCEONIHFGAPEPAFKPOPOJPH = Melvemex.MiriNor.EL.Revit.BL.RFAAssemble.FamilyManagementFolder;
+using FrameOrientation = Melvemex.SwitchRangeConfigurator.Shared.Enums.ElementOrientations;
 
 namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 {

@@ -4,6 +4,9 @@ using ScElectricalSystem.ElectroTags;
 using Melvemex.MiriNor.ScElectricalSystem.Electrofitting.Wires.WireExtension.RulesWireExtension.WireExtensionParameter.TagExtensionParameter;
 using Melvemex.MiriNor.Shared.Revit.BL.General;
 using Melvemex.MiriNor.Shared.Revit.DL.Parameters;
+using AEGBEIEHEBNGABNICLCILHALGFBGDDOMOLNP = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.ElectroCategoryFilter;
+using JLCOJAOLHFEJDPKMIADMGLDDCIJBMHJNDNIG = Melvemex.MiriNor.EL.Revit.BL.Bureau.FamilySymbolBureauExtensions;
+using GALDIDEMFFCHHLAAPLOHPIFCPNHPPOACDNIL = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.GALDIDEMFFCHHLAAPLOHPIFCPNHPPOACDNIL;
 
 namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 {
@@ -20,7 +23,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         /// </summary>
         public bool AllowElement(Element elem)
         {
-            return elem is FamilyInstance && AEGBEIEHEBNGABNICLCILHALGFBGDDOMOLNP.Instance.PassesFilter(elem) && (!JLCOJAOLHFEJDPKMIADMGLDDCIJBMHJNDNIG.KKGPNBPALEINICIOHMLDHNEILNHDKOAHEODM((elem as FamilyInstance).Symbol) && !GALDIDEMFFCHHLAAPLOHPIFCPNHPPOACDNIL.IKHDFFCDIAPIMBKFOCLNOGMECBLLCDFDJIGB((elem as FamilyInstance).Symbol.Family));
+            return elem is FamilyInstance && AEGBEIEHEBNGABNICLCILHALGFBGDDOMOLNP.Instance.PassesFilter(elem) && (!JLCOJAOLHFEJDPKMIADMGLDDCIJBMHJNDNIG.IsSymbolIdParameterAvailable((elem as FamilyInstance).Symbol) && !GALDIDEMFFCHHLAAPLOHPIFCPNHPPOACDNIL.IKHDFFCDIAPIMBKFOCLNOGMECBLLCDFDJIGB((elem as FamilyInstance).Symbol.Family));
         }
 
         /// <summary>

@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using Autodesk.Revit.DB;
 
 namespace MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM
@@ -10,5 +12,12 @@ namespace MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM
         public static void DHPNHCCBDEMIOGMMJKFHNEHPFFPJMLJODKDE(Family family, bool workPlaneBased) => family.SetWorkPlaneBased(workPlaneBased);
 
         public static bool JNJDJAACPADOFGAIMAKPIPONGOLOCIIFHAOJ(Family family) => family.IsWorkPlaneBased() == true;
+
+        /// <summary>
+        /// Whether the family is one of the single tag families: the add-in's setting
+        /// "SingleTagFamilyNames" (nothing in the tree names them).
+        /// </summary>
+        public static bool IKHDFFCDIAPIMBKFOCLNOGMECBLLCDFDJIGB(Family family) =>
+            AppSettings.Instance.GetList("SingleTagFamilyNames").Contains(family.Name, StringComparer.OrdinalIgnoreCase);
     }
 }

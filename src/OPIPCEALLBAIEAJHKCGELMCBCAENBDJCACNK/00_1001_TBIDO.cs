@@ -167,7 +167,8 @@ namespace HCEDJPKDLNDOFEILFEMFFAEIDAEMGAJAKACC
 
 		private void OnPropertyChanged(string propertyName)
 		{
-			PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+			// The names come as hidden strings; the add-in's settings give each its property's name.
+			PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(AppSettings.Instance[propertyName] ?? propertyName));
 		}
 
 		public DFPAFMHGDDOJOPJHIKDJPAOKPHHJJGBBGOPI()

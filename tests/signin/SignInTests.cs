@@ -128,6 +128,18 @@ namespace Tests.SignIn
         }
 
         [Fact]
+        public void TheSignInWindowsFinishedStateNamesTheTextsItChanged()
+        {
+            var model = new HCEDJPKDLNDOFEILFEMFFAEIDAEMGAJAKACC.DFPAFMHGDDOJOPJHIKDJPAOKPHHJJGBBGOPI();
+            var changed = new System.Collections.Generic.List<string>();
+            model.PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
+
+            model.NLMKEACKPGOKJDGAMEPABCEHHGJBEDEHKJCF();
+
+            Assert.Equal(new[] { nameof(model.CancelButtonText), nameof(model.MessageText), nameof(model.IsProgressBarVisible) }, changed);
+        }
+
+        [Fact]
         public void TheLoopbackListenerTakesOnlyTheReplyThatEchoesItsState()
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);

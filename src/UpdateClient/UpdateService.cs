@@ -46,8 +46,9 @@ namespace UpdateClient
             Version currentVersion = _parameters.MainAssembly.GetName().Version;
             if (latestVersion != null && latestVersion > currentVersion)
             {
-                // The update window's download fetches what the appcast names.
+                // The update window's download fetches what the appcast names, its browser the item's release notes.
                 SettingValues.LatestUpdateAssetUri = new Uri((string)latest.Attribute("url"));
+                SettingValues.ReleaseNotesUri = Uri.TryCreate((string)latest.Parent.Element(Sparkle + "releaseNotesLink"), UriKind.Absolute, out Uri notes) ? notes : null;
                 _notifier.Notify(_parameters.AppsName, (string)latest.Attribute("url"), currentVersion, latestVersion);
                 return UpdateStatus.Handled;
             }

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Reflection;
+using System.Threading;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using KFEDFDOCDLHKFEBLGLMMCKNHGKGLMOPEBCPE;
@@ -14,7 +16,8 @@ namespace Tests.Start
 {
     /// <summary>
     /// The update check the start registers reads the update server's appcast where the add-in's
-    /// settings point: a newer version is told to the user and stops a command, the same goes on.
+    /// settings point: a newer version is told to the user and stops a command, and the update window
+    /// gets its release notes and installer from the appcast; the same version goes on.
     /// </summary>
     public class UpdateCheckTests
     {
@@ -36,6 +39,8 @@ namespace Tests.Start
 
         public UpdateCheckTests()
         {
+            // The settings read the translations the start registers; no other test class need run first.
+            AppConfigHelper.Instance.RegisterComponents(StringTable.Get(2206), typeof(Melvemex.FunctionLibrary.Localization.Core.ITranslationManager), new Melvemex.FunctionLibrary.Localization.Core.TranslationManager());
             var settings = new SettingsManager("UpdateCheckTests", new System.Collections.Generic.Dictionary<string, int> { { "en-US", 1 } }, new System.Collections.Generic.Dictionary<string, string> { { "en-US", "en-US" } }, false);
             AppConfigHelper.Instance.RegisterComponents(StringTable.Get(2206), typeof(SettingsManager), settings);
         }
@@ -52,6 +57,30 @@ namespace Tests.Start
 
                 Assert.False(new EditCommand().CanExecute());
                 Assert.Equal(new object[] { "UpdateCheckTests", Root + "update/SwitchRangeConfiguratorUpdate.zip", typeof(App).Assembly.GetName().Version, new Version(2, 0, 0) }, notifier.Told);
+            }
+        }
+
+        [Fact]
+        public void ANewerVersionGivesTheUpdateWindowItsReleaseNotesAndInstaller()
+        {
+            using (new StandInServer().Start(Root))
+            {
+                App.RegisterUpdateChecker("UpdateCheckTests", new Notifier());
+                Assert.False(new EditCommand().CanExecute());
+
+                // What the update window reads: its browser's release notes, and its download.
+                Type settingValues = typeof(App).Assembly.GetType("Melvemex.AutoUpdate.SettingValues");
+                Assert.Equal(new Uri(Root + "update/ReleaseNotes.html"), settingValues.GetProperty("ReleaseNotesUri").GetValue(null));
+                object download = settingValues.GetProperty("DownloadHelper").GetValue(null);
+                var done = new ManualResetEventSlim();
+                EventHandler completed = (sender, e) => done.Set();
+                MethodInfo add = download.GetType().GetMethod("AddDownloadFileCompletedHandler");
+                add.Invoke(download, new object[] { Delegate.CreateDelegate(add.GetParameters()[0].ParameterType, completed.Target, completed.Method) });
+                string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+                download.GetType().GetMethod("DownloadFileAsync").Invoke(download, new[] { settingValues.GetProperty("LatestUpdateAssetUri").GetValue(null), folder });
+
+                Assert.True(done.Wait(10000));
+                Assert.Equal(File.ReadAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "update", "SwitchRangeConfiguratorUpdate.zip")), File.ReadAllBytes(Path.Combine(folder, "SwitchRangeConfiguratorUpdate.zip")));
             }
         }
 

@@ -223,8 +223,9 @@ namespace ServersStandIn
                     return true;
                 case "userinfo":
                     status = IsIssued(request.Authorization) ? 200 : 401;
-                    // "2738": the claim the add-in's login check requires, under the id the add-in asks by.
-                    answer = status == 200 ? Json(new JObject { ["sub"] = "user", ["name"] = "Stand-in User", ["email"] = "user@127.0.0.1", ["2738"] = "user" }) : answer;
+                    // "2738": the claim the add-in's login check requires, "4276": the user's address the side
+                    // menu shows, each under the id the add-in asks by.
+                    answer = status == 200 ? Json(new JObject { ["sub"] = "user", ["name"] = "Stand-in User", ["email"] = "user@127.0.0.1", ["2738"] = "user", ["4276"] = "user@127.0.0.1" }) : answer;
                     return true;
                 case "revocation":
                     lock (refreshTokens)

@@ -84,6 +84,7 @@ namespace Tests.Side
             try
             {
                 Assert.True(SpinWait.SpinUntil(() => menu.UnreadNewsCountForMenuItem == 2, 10000));
+                Assert.Equal("user@127.0.0.1", menu.ClientEmail);
 
                 menu.CommunicationChannelCommand.Execute(null);
 

@@ -48,7 +48,7 @@ namespace UpdateClient
             {
                 // The update window's download fetches what the appcast names, its browser the item's release notes.
                 SettingValues.LatestUpdateAssetUri = new Uri((string)latest.Attribute("url"));
-                SettingValues.ReleaseNotesUri = Uri.TryCreate((string)latest.Parent.Element(Sparkle + "releaseNotesLink"), UriKind.Absolute, out Uri notes) ? notes : null;
+                SettingValues.ReleaseNotesUri = new Uri((string)latest.Parent.Element(Sparkle + "releaseNotesLink"));
                 _notifier.Notify(_parameters.AppsName, (string)latest.Attribute("url"), currentVersion, latestVersion);
                 return UpdateStatus.Handled;
             }

@@ -48,7 +48,7 @@ namespace Tests.Start
         private static string Root => new Uri(new Uri(AppSettings.Instance["UpdateAppcast"]), "/").AbsoluteUri;
 
         [Fact]
-        public void ANewerVersionIsToldToTheUserAndStopsTheCommand()
+        public void ANewerVersionIsToldToTheUserStopsTheCommandAndGivesTheWindowItsNotesAndInstaller()
         {
             using (new StandInServer().Start(Root))
             {
@@ -57,16 +57,6 @@ namespace Tests.Start
 
                 Assert.False(new EditCommand().CanExecute());
                 Assert.Equal(new object[] { "UpdateCheckTests", Root + "update/SwitchRangeConfiguratorUpdate.zip", typeof(App).Assembly.GetName().Version, new Version(2, 0, 0) }, notifier.Told);
-            }
-        }
-
-        [Fact]
-        public void ANewerVersionGivesTheUpdateWindowItsReleaseNotesAndInstaller()
-        {
-            using (new StandInServer().Start(Root))
-            {
-                App.RegisterUpdateChecker("UpdateCheckTests", new Notifier());
-                Assert.False(new EditCommand().CanExecute());
 
                 // What the update window reads: its browser's release notes, and its download.
                 Type settingValues = typeof(App).Assembly.GetType("Melvemex.AutoUpdate.SettingValues");

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -91,6 +92,28 @@ namespace Tests.Side
                 Assert.Equal(0, menu.UnreadNewsCountForMenuItem);
                 Assert.Equal(DateTime.Today.AddDays(-1), settings.CommunicationChannelUpdateDate);
                 Assert.True(Reported("CommunicationChannel"));
+
+                // Help starts the add-in's -Hilfe_de.pdf beside it; the build output holds that file. Nothing opens
+                // a PDF under Mono, so a program under its name beside the add-in the runner runs tells the path.
+                settings.Language = "de";
+                string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SwitchRangeConfigurator-Hilfe_de.pdf");
+                string help = Path.Combine(Path.GetDirectoryName(typeof(SwitchRangeHamburgerMenuViewModel).Assembly.Location), Path.GetFileName(shipped));
+                Assert.True(File.Exists(shipped));
+                if (File.Exists(help)) File.Move(help, help + ".kept");
+                try
+                {
+                    File.WriteAllText(help, "#!/bin/sh\nprintf %s \"$0\" > \"$0.started\"\n");
+                    Process.Start(new ProcessStartInfo("chmod", "+x \"" + help + "\"") { UseShellExecute = false }).WaitForExit();
+                    menu.DocumentationCommand.Execute(null);
+                    Assert.True(SpinWait.SpinUntil(() => File.Exists(help + ".started") && new FileInfo(help + ".started").Length > 0, 10000));
+                    Assert.Equal(help, File.ReadAllText(help + ".started"));
+                }
+                finally
+                {
+                    File.Delete(help);
+                    File.Delete(help + ".started");
+                    if (File.Exists(help + ".kept")) File.Move(help + ".kept", help);
+                }
             }
             finally
             {

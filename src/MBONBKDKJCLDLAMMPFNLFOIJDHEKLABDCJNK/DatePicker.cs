@@ -62,12 +62,16 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK {
             UpdateDateText();
         }
         public void OnPreviousYearClick(object sender, EventArgs e) {
+            CurrentDate = CurrentDate.AddYears(-1);
         }
         public void OnPreviousMonthClick(object sender, EventArgs e) {
+            CurrentDate = CurrentDate.AddMonths(-1);
         }
         public void OnNextMonthClick(object sender, EventArgs e) {
+            CurrentDate = CurrentDate.AddMonths(1);
         }
         public void OnNextYearClick(object sender, EventArgs e) {
+            CurrentDate = CurrentDate.AddYears(1);
         }
         /// <summary>
         /// DateTime.Now.Date drops the time of day, so the selection is midnight today and matches
@@ -185,6 +189,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK {
             monthCalendar.Name = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(178436);
             monthCalendar.ShowWeekNumbers = true;
             monthCalendar.TabIndex = 0;
+            monthCalendar.DateChanged += new DateRangeEventHandler(OnCalendarDateChanged);
             this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
             AcceptButton = okButton;

@@ -72,7 +72,8 @@ namespace DevExpress.XtraTreeList.ViewInfo
             ColumnsWidth = x;
             int y = TreeList.HeaderHeight;
             List<TreeListNode> nodes = TreeList.GetVisibleNodes();
-            for (int i = TreeList.TopVisibleNodeIndex; i < nodes.Count && y < TreeList.ClientSize.Height; i++)
+            int bottom = TreeList.RowsBottom;
+            for (int i = TreeList.TopVisibleNodeIndex; i < nodes.Count && y < bottom; i++)
             {
                 RowsInfo.Add(new RowInfo(nodes[i]) { Bounds = new Rectangle(left, y, Math.Max(0, x - left), TreeList.RowHeight) });
                 y += TreeList.RowHeight;

@@ -314,7 +314,8 @@ namespace DevExpress.XtraTreeList
         {
             get
             {
-                if (viewInfo == null) { viewInfo = CreateViewInfo(); viewInfo.Calc(); }
+                // A Calc that moves a control along the bottom lays the rows out again (OnLayout).
+                while (viewInfo == null) { viewInfo = CreateViewInfo(); viewInfo.Calc(); }
                 return viewInfo;
             }
         }
@@ -322,7 +323,10 @@ namespace DevExpress.XtraTreeList
         protected virtual TreeListViewInfo CreateViewInfo() => new TreeListViewInfo(this);
 
         protected bool IsNeededHScrollBar => ViewInfo.ColumnsWidth > ClientSize.Width;
-        protected bool IsNeededVScrollBar => VisibleNodesCount * RowHeight > ClientSize.Height - HeaderHeight;
+        protected bool IsNeededVScrollBar => VisibleNodesCount * RowHeight > RowsBottom - HeaderHeight;
+
+        // The rows end where a shown control that the owner lays along the bottom, such as a filter panel, begins.
+        internal int RowsBottom => Controls.Cast<Control>().Where(c => c.Visible && c != vScroll && c != activeEditor && c.Bottom >= ClientSize.Height).Select(c => c.Top).DefaultIfEmpty(ClientSize.Height).Min();
 
         internal int RowHeight => Font.Height + 4;
         internal int HeaderHeight => OptionsView.ShowColumns ? Font.Height + 8 : 0;
@@ -500,7 +504,7 @@ namespace DevExpress.XtraTreeList
             }
         }
 
-        internal int VisibleRowCount => Math.Max(1, (ClientSize.Height - HeaderHeight) / RowHeight);
+        internal int VisibleRowCount => Math.Max(1, (RowsBottom - HeaderHeight) / RowHeight);
 
         public void MakeNodeVisible(TreeListNode node)
         {
@@ -741,6 +745,12 @@ namespace DevExpress.XtraTreeList
         protected override void OnResize(EventArgs e)
         {
             base.OnResize(e);
+            LayoutChanged();
+        }
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
             LayoutChanged();
         }
 

@@ -18,6 +18,8 @@ namespace Tests.P3
             {
                 return Popup = base.CreateColumnFilterPopup();
             }
+
+            public void Press(Keys keys) => OnKeyDown(new KeyEventArgs(keys));
         }
 
         [Fact]
@@ -73,6 +75,34 @@ namespace Tests.P3
                 Assert.Equal(tree.ClientSize.Height, panel.Bottom);
                 Assert.True(panel.Top > tree.ViewInfo.RowsInfo.Cast<DevExpress.XtraTreeList.ViewInfo.RowInfo>().First().Bounds.Bottom);
                 Assert.Equal(tree.ColumnFilterConditions.ToString(), panel.Controls.OfType<LabelControl>().Single().Text);
+            }
+        }
+
+        [Fact]
+        public void FilteredRowsThatJustFitScrollToALastRowWhollyAboveTheFilterPanel()
+        {
+            using (var form = new Form())
+            {
+                var tree = new FilteredTree { ColumnFiltering = true, Dock = DockStyle.Fill, Parent = form };
+                // Header and 21 rows fill the client exactly, so the rows fit only while no panel is shown.
+                form.ClientSize = new Size(300, tree.Font.Height + 8 + 21 * (tree.Font.Height + 4));
+                tree.Columns.AddField("Kind");
+                TreeListNode last = null;
+                for (int i = 0; i < 30; i++)
+                {
+                    TreeListNode node = tree.AppendNode(new object[] { i % 10 < 7 ? "Panel" : "Other" }, null);
+                    last = i % 10 < 7 ? node : last;
+                }
+                form.Show();
+
+                tree.ColumnFilterConditions.Add(new PPKFOPAICCBFDHOGOMHGJGELKMHKONAHMMHD(tree.Columns[0], "Panel", "Panel"));
+                _ = tree.ViewInfo;
+                PanelControl panel = tree.Controls.OfType<PanelControl>().Single();
+                Assert.True(tree.Controls.OfType<System.Windows.Forms.VScrollBar>().Single().Visible);
+
+                tree.Press(Keys.Control | Keys.End);
+                Assert.Same(last, tree.FocusedNode);
+                Assert.True(tree.ViewInfo.RowsInfo[last].Bounds.Bottom <= panel.Top);
             }
         }
     }

@@ -742,12 +742,7 @@ namespace DevExpress.XtraTreeList
             Invalidate();
         }
 
-        protected override void OnResize(EventArgs e)
-        {
-            base.OnResize(e);
-            LayoutChanged();
-        }
-
+        // A resize lays the control out too, so this also follows its own size.
         protected override void OnLayout(LayoutEventArgs e)
         {
             base.OnLayout(e);

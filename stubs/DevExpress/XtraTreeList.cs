@@ -742,11 +742,14 @@ namespace DevExpress.XtraTreeList
             Invalidate();
         }
 
-        // A resize lays the control out too, so this also follows its own size.
+        // A resize lays the control out too, so this also follows its own size. A control that the
+        // view info moves along the bottom from here doesn't lay this out again: lay the rows out
+        // until they end where it now begins.
         protected override void OnLayout(LayoutEventArgs e)
         {
             base.OnLayout(e);
-            LayoutChanged();
+            int bottom;
+            do { bottom = RowsBottom; LayoutChanged(); } while (ViewInfo != null && RowsBottom != bottom);
         }
 
         public void InvalidateNode(TreeListNode node)
@@ -1069,7 +1072,7 @@ namespace DevExpress.XtraTreeList
                 MakeNodeVisible(node);
                 RaiseFocusedNodeChanged(old, node);
             }
-            else FocusedNode = node;
+            else { FocusedNode = node; MakeNodeVisible(node); } // also when the key leaves the focus where it is
             e.Handled = true;
         }
 

@@ -103,6 +103,17 @@ namespace Tests.P3
                 tree.Press(Keys.Control | Keys.End);
                 Assert.Same(last, tree.FocusedNode);
                 Assert.True(tree.ViewInfo.RowsInfo[last].Bounds.Bottom <= panel.Top);
+
+                // Shrunk to some 12 rows, then enlarged to a little more than the header and the 21 rows.
+                int fit = form.ClientSize.Height;
+                foreach (int height in new[] { tree.Font.Height + 8 + 12 * (tree.Font.Height + 4), fit + 3 })
+                {
+                    form.ClientSize = new Size(300, height);
+                    Assert.True(tree.Controls.OfType<System.Windows.Forms.VScrollBar>().Single().Visible);
+                    tree.Press(Keys.Control | Keys.End);
+                    Assert.Same(last, tree.FocusedNode);
+                    Assert.True(tree.ViewInfo.RowsInfo[last].Bounds.Bottom <= panel.Top);
+                }
             }
         }
     }

@@ -98,15 +98,10 @@ namespace Tests.P3
                 tree.ColumnFilterConditions.Add(new PPKFOPAICCBFDHOGOMHGJGELKMHKONAHMMHD(tree.Columns[0], "Panel", "Panel"));
                 _ = tree.ViewInfo;
                 PanelControl panel = tree.Controls.OfType<PanelControl>().Single();
-                Assert.True(tree.Controls.OfType<System.Windows.Forms.VScrollBar>().Single().Visible);
 
-                tree.Press(Keys.Control | Keys.End);
-                Assert.Same(last, tree.FocusedNode);
-                Assert.True(tree.ViewInfo.RowsInfo[last].Bounds.Bottom <= panel.Top);
-
-                // Shrunk to some 12 rows, then enlarged to a little more than the header and the 21 rows.
+                // As opened, then shrunk to some 12 rows, then enlarged to a little more than the header and the 21 rows.
                 int fit = form.ClientSize.Height;
-                foreach (int height in new[] { tree.Font.Height + 8 + 12 * (tree.Font.Height + 4), fit + 3 })
+                foreach (int height in new[] { fit, tree.Font.Height + 8 + 12 * (tree.Font.Height + 4), fit + 3 })
                 {
                     form.ClientSize = new Size(300, height);
                     Assert.True(tree.Controls.OfType<System.Windows.Forms.VScrollBar>().Single().Visible);

@@ -173,10 +173,9 @@ namespace AllreadyRevitAddInConfiguration.FamilyHandling.Switches
                     {
                         FamilyInstance instance = instances.ElementAt(j);
 
-                        // The indexer throws KeyNotFoundException for an instance that was not
-                        // captured, for example one placed after the capture. The catch then logs
-                        // it and the rest of that symbol is skipped.
-                        var parameters = StoredParameterValues[instance.Id.IntegerValue];
+                        // An instance that was not captured, for example one placed after the
+                        // capture, has no stored values and is skipped alone.
+                        StoredParameterValues.TryGetValue(instance.Id.IntegerValue, out var parameters);
 
                         if (parameters != null)
                         {

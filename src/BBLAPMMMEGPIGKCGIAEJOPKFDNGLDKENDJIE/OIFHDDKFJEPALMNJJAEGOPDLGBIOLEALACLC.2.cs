@@ -87,10 +87,10 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
                 if (otherBox != null)
                 {
                     AJPDGICCELAJHBIOGAPHIOGIHAJAGJFHJHEB(otherBox, loopClosure.CDENIGMIMKFIEBGNPDHJAINJHMIANMJDLNKM);
-                    // The other box's spouts are passed as the target and this configuration's
-                    // spouts as the source, at the same index. Swapping them reverses which side
+                    // This configuration's spouts at the same index are passed as the target and
+                    // the other box's spouts as the source. Swapping them reverses which side
                     // is written.
-                    CNAEMKGIDKCOCAIIBMEHEFEAMMGPHHCAJCDB(otherBox.SpoutFamilyInstances, loopClosure.HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.JLCGPEDMIEHDJHNGAPMDFNJFBDIBMCCDJLJD[loopClosure.CDENIGMIMKFIEBGNPDHJAINJHMIANMJDLNKM].SpoutFamilyInstances);
+                    CNAEMKGIDKCOCAIIBMEHEFEAMMGPHHCAJCDB(loopClosure.HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.JLCGPEDMIEHDJHNGAPMDFNJFBDIBMCCDJLJD[loopClosure.CDENIGMIMKFIEBGNPDHJAINJHMIANMJDLNKM].SpoutFamilyInstances, otherBox.SpoutFamilyInstances);
                 }
             }
         }

@@ -258,7 +258,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2019
     {
         public FilterStringRule Create(FilterableValueProvider valueProvider, FilterStringRuleEvaluator evaluator, string ruleString, bool caseSensitive)
         {
-            return new FilterStringRule(valueProvider, evaluator, ruleString, false);
+            return new FilterStringRule(valueProvider, evaluator, ruleString, caseSensitive);
         }
     }
     public class IIndependentTagImpl : IIndependentTag

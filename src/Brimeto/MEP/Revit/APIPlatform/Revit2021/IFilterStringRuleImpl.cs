@@ -12,7 +12,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2021
     {
         public Autodesk.Revit.DB.FilterStringRule Create(Autodesk.Revit.DB.FilterableValueProvider valueProvider, Autodesk.Revit.DB.FilterStringRuleEvaluator evaluator, string ruleString, bool matchCase)
         {
-            return new FilterStringRule(valueProvider, evaluator, ruleString, false);
+            return new FilterStringRule(valueProvider, evaluator, ruleString, matchCase);
         }
     }
 }

@@ -163,12 +163,12 @@ namespace CHADPAODCHEKKLGJOOFFANKFPEFOKALCLMIG
         public virtual void SetParam(string name, string value)
         {
             // Hashtable.Add throws on a duplicate key, so the old entry is removed first and the
-            // call overwrites. The name is stored exactly as given, without upper-casing.
-            if (_variables.ContainsKey(name))
+            // call overwrites. The name is stored upper-cased, matching the lookup key.
+            if (_variables.ContainsKey(name.ToUpper()))
             {
-                _variables.Remove(name);
+                _variables.Remove(name.ToUpper());
             }
-            _variables.Add(name, value);
+            _variables.Add(name.ToUpper(), value);
         }//method
 
         /// <summary>
@@ -289,12 +289,12 @@ namespace CHADPAODCHEKKLGJOOFFANKFPEFOKALCLMIG
             // on the first lookup only.
             if (!_cacheInitialised)
             {
-                // This replaces the table made in the constructor, so any value set through
-                // SetParam before the first lookup is dropped.
-                _variables = new System.Collections.Hashtable();
+                // This copies the table made in the constructor, so any value set through
+                // SetParam before the first lookup is kept.
+                _variables = new System.Collections.Hashtable(_variables);
 
-                _variables.Add(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(15438), GetCustomizationDirectory());
-				_variables.Add(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(15460), GetBaseDir());
+                _variables[CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(15438)] = GetCustomizationDirectory();
+				_variables[CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(15460)] = GetBaseDir();
 				_cacheInitialised = true;
             }
 

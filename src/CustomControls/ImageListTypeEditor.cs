@@ -95,7 +95,7 @@ namespace CustomControls
 			}
 			// Otherwise the value is treated as an index into the image list, so it must parse as
 			// an integer within range.
-			if (!(ImageList == null || ImageList.Images.Count <= 0))
+			else if (!(ImageList == null || ImageList.Images.Count <= 0))
 			{
 				var image = ImageList.Images[Convert.ToInt32(e.Value.ToString())];
 				e.Graphics.DrawImage(image, e.Bounds);

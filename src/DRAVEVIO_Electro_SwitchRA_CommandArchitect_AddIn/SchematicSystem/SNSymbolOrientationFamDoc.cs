@@ -56,6 +56,10 @@ namespace DRAVEVIO_Electro_SwitchRA_CommandArchitect_AddIn.SchematicSystem
         private FamilyInstance GetFamilyInstance(FamilyParameter familyParameter)
         {
             FamilyInstance instance = null;
+            if (familyParameter == null)
+            {
+                return instance;
+            }
             foreach (FamilyInstance familyInstance in document.GetElements<FamilyInstance>())
             {
                 // The first instance whose associated parameter matches wins; any later matches

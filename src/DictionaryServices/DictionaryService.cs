@@ -130,14 +130,16 @@ namespace DictionaryServices
                     {
                         // The extras drop DictionaryId-typed properties. If a name here resolves
                         // to no class, nothing is added.
-                        propertyDefinitions.AddRange(GetPropertyDefinitionsWithoutDictionaryIds(GetClassDefinition("Resistor")));
+                        if (className != "Resistor")
+                            propertyDefinitions.AddRange(GetPropertyDefinitionsWithoutDictionaryIds(GetClassDefinition("Resistor")));
                         break;
                     }
                 case "Fastener":
                 case "WindowColumns":
                 case "Consumption":
                     {
-                        propertyDefinitions.AddRange(GetPropertyDefinitionsWithoutDictionaryIds(GetClassDefinition("Consumption")));
+                        if (className != "Consumption")
+                            propertyDefinitions.AddRange(GetPropertyDefinitionsWithoutDictionaryIds(GetClassDefinition("Consumption")));
                         break;
                     }
                 case "Coil":

@@ -168,7 +168,7 @@ namespace DimensionStyles
             var param = dt.GetAlignmentParameter();
             if (param != null)
             {
-                Debug.True(param.StorageType == StorageType.None);
+                Debug.True(param.StorageType == StorageType.Integer);
                 i = param.AsInteger();
             }
             return i;

@@ -118,8 +118,26 @@ namespace DorriZo
                 foreach (GroupData item in lstGroupData)
                 {
                     // Rebuilding makes a new group from the stored member ids and renames its
-                    // group type to the old name. This assumes all members still exist.
-                    TransactionHelper.Do(pDocument, NewTransaction.Required, (Action)(() => pDocument.Create.NewGroup(item.LstMembers).GroupType.Name = item.Name));
+                    // group type to the old name. The old type outlives the ungrouping and holds
+                    // that name: when no group uses it any more it is deleted first; when other
+                    // groups still use it, the new type keeps its own name. Taking over the old
+                    // type would swap the members for its stale copies. This assumes all members
+                    // still exist.
+                    TransactionHelper.Do(pDocument, NewTransaction.Required, (Action)(() =>
+                    {
+                        Group pNewGroup = pDocument.Create.NewGroup(item.LstMembers);
+                        GroupType pExistingType = new FilteredElementCollector(pDocument).OfClass(typeof(GroupType)).Cast<GroupType>()
+                            .FirstOrDefault(t => t.Name == item.Name && t.Id != pNewGroup.GroupType.Id);
+                        if (pExistingType != null && pExistingType.Groups.Size == 0)
+                        {
+                            pDocument.Delete(pExistingType.Id);
+                            pExistingType = null;
+                        }
+                        if (pExistingType == null)
+                        {
+                            pNewGroup.GroupType.Name = item.Name;
+                        }
+                    }));
                 }
             }
         }

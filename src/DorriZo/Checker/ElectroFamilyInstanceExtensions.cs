@@ -652,10 +652,10 @@ namespace DorriZo.Checker
         {
             double? result = null;
             string fabricationNtw = a.GetElectricalData();
-            if (!string.IsNullOrEmpty(fabricationNtw))
+            if (!string.IsNullOrEmpty(fabricationNtw) && fabricationNtw.IndexOf('/') >= 0)
             {
                 // The electrical data text is expected to carry a "/" before the pole count;
-                // IndexOf returns -1 when it is missing and Substring(0, -1) then throws.
+                // text without it reports no voltage.
                 int index = fabricationNtw.IndexOf('/');
                 string top = fabricationNtw.Substring(0, index);
                 // A configured token is cut out of the part before the slash once,
@@ -1157,9 +1157,9 @@ namespace DorriZo.Checker
             ConnectorManager result = null;
             try
             {
-                // An instance without an MEP model can raise an argument null exception here; it
-                // is turned into a null manager so callers get an empty connector list.
-                result = a.MEPModel.ConnectorManager;
+                // An instance without an MEP model gives a null manager, as does an argument null
+                // exception, so callers get an empty connector list.
+                result = a.MEPModel?.ConnectorManager;
             }
             catch (Autodesk.Revit.Exceptions.ArgumentNullException)
             {

@@ -249,9 +249,10 @@ public class NumericComboBox : MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK.AutoComboBox
 		}
 		if (e.KeyData == (Keys.V | Keys.Control))
 		{
-			// Ctrl+V appends the clipboard text to the end, not at the caret, and this path skips
-			// validation.
-			base.Text += Clipboard.GetText();
+			// Ctrl+V appends the clipboard text to the end, not at the caret, and the result is
+			// validated like assigned text.
+			Text = base.Text + Clipboard.GetText();
+			e.SuppressKeyPress = true;
 		}
 		if (e.KeyData == (Keys.C | Keys.Control) && !string.IsNullOrEmpty(SelectedText))
 		{

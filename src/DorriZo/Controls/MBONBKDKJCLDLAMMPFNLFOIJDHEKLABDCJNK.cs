@@ -147,7 +147,7 @@ namespace DorriZo.Controls
 				{
 					_justClosedPopup = false;
 				}
-				else if ((e.CloseReason == ToolStripDropDownCloseReason.AppClicked) || e.CloseReason == ToolStripDropDownCloseReason.Keyboard)
+				else if (e.CloseReason == ToolStripDropDownCloseReason.Keyboard)
 				{
 					_justClosedPopup = false;
 				}
@@ -222,7 +222,7 @@ namespace DorriZo.Controls
 			}
 			// Flips on every click: a click that opens the menu sets the flag, the next click only
 			// clears it. The closed handler clears it early when the menu closed away from the
-			// button or by app click or keyboard, so the next click opens the menu again instead
+			// button or by keyboard, so the next click opens the menu again instead
 			// of being swallowed.
 			_justClosedPopup = !_justClosedPopup;
 		}

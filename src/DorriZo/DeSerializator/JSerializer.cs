@@ -336,10 +336,10 @@ public class JSerializer : ICOMPropertyBranch
 
 	public XElement Serialize()
 	{
-		// Each value is written with the short name of its runtime type, for example "Int32" or
+		// Each non-null value is written with the short name of its runtime type, for example "Int32" or
 		// "Double". ChangedType later reads this name to rebuild the value. XAttribute formats
 		// numbers and booleans without regard to culture.
-		var values = _Values.Select(item => new XElement("Item", new XAttribute("Key", item.Key), new XAttribute("Type", item.Value.GetType().Name), new XAttribute("Value", item.Value)));
+		var values = _Values.Where(item => item.Value != null).Select(item => new XElement("Item", new XAttribute("Key", item.Key), new XAttribute("Type", item.Value.GetType().Name), new XAttribute("Value", item.Value)));
 		var branches = _ChildBranches.Select(item => item.Value.Serialize());
 
 		// Create element

@@ -251,8 +251,8 @@ namespace DorriZo.Handlers
                 // Throws with a message when the instance has no area parameter, so nothing is
                 // written.
                 Guard.Instance.NotNull(param, Messages.Instance.Get(217660));
-                // The value goes in as given, without converting from square meters.
-                param.Set(area);
+                // The value is converted from square meters to the internal square feet unit.
+                param.Set(Melvemex.MiriNor.Shared.Revit.BL.Platform.Math.SquareMeterToSquareFeet(area));
             });
         }
 

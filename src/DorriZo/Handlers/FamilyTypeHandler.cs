@@ -8,18 +8,19 @@ namespace DorriZo.Handlers
         public static FamilyType Duplicate(this FamilyType source, string name, Document document,
     NewTransaction transaction)
         {
-            // Renaming only works on the family manager's current type, so the source is made
+            // A new type copies the family manager's current type, so the source is made
             // current briefly and the previous current type restored afterwards.
+            FamilyType newType = null;
             TransactionHelper.Do(document, transaction, () =>
             {
                 FamilyType activeType = document.FamilyManager.CurrentType;
                 document.FamilyManager.CurrentType = source;
-                document.FamilyManager.RenameCurrentType(name);
+                newType = document.FamilyManager.NewType(name);
                 document.FamilyManager.CurrentType = activeType;
             });
 
-            // No copy is made; the same type, now renamed, is returned.
-            return source;
+            // The new copy of the source type is returned; the source keeps its name.
+            return newType;
         }
 
         public static ElementId ReadParameter(this FamilyType familyType, Document document, FamilyParameter parameter)

@@ -157,7 +157,7 @@ foreach (Autodesk.Revit.DB.BuiltInCategory builtInCategory in categories)
 #pragma warning disable 618
 Autodesk.Revit.DB.Category category = Category.GetCategory(view.Document, builtInCategory);
 #pragma warning restore 618
-if (view.GetCategoryHidden(category.Id) != hide)
+if (category != null && view.GetCategoryHidden(category.Id) != hide)
                 {
     Melvemex.MiriNor.Shared.Revit.BL.General.TransactionHelper.Do(view.Document, newTransaction, () =>
                                                                                     {

@@ -82,9 +82,12 @@ namespace DorriZo
 			if (m_previewDocument != null)
 			{
 				// Closes without saving, so no change made by the preview reaches the template on
-				// disk. The view field is not cleared here.
+				// disk. The view field and the recorded ids are cleared with it.
 				m_previewDocument.Close(false);
 				m_previewDocument = null;
+				m_previewView = null;
+				m_copiedElementIds.Clear();
+				m_createdElementIds.Clear();
 			}
 		}
 
@@ -119,6 +122,7 @@ namespace DorriZo
 			try
 			{
 				t.Start(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(252072));
+				m_createdElementIds.RemoveAll(id => m_previewDocument.GetElement(id) == null);
 				m_previewDocument.Delete(m_createdElementIds);
 				t.Commit();
 				// The list is cleared only after a successful commit; on failure the ids stay and
@@ -143,9 +147,9 @@ namespace DorriZo
 			{
 				ModelPart mp = (ModelPart)mpc;
 				ElementId elementId = GetElementIdToCopy(mp);
-				// Source elements copied in an earlier round are never copied again, because the
-				// set is never cleared; a copied element that is later deleted from the preview is
-				// not restored.
+				// Source elements copied in an earlier round are not copied again, because the
+				// set is only cleared when the preview closes; a copied element that is later
+				// deleted from the preview is not restored.
 				if (!elementId.IsNullOrInvalid() && !m_copiedElementIds.Contains(elementId))
 				{
 					elementIds.Add(elementId);

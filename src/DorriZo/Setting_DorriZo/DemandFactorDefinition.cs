@@ -154,10 +154,10 @@ namespace DorriZo.Setting_DorriZo
         {
             double? aER = null;
             var aDMColl = pDef.GetValues();
-            if (aDMColl.HasItems())
+            if (aDMColl.HasItems() && aDMColl.Count() == 1)
             {
-                // Single throws if the definition holds more than one value, so only single-value
-                // definitions are supported. An empty collection gives null.
+                // Only single-value definitions give a factor. An empty collection or one with
+                // several values gives null.
                 aER = aDMColl.Single().Factor;
             }
             return aER;

@@ -292,6 +292,10 @@ namespace DorriZo.Updaters {
                 var ids = updaterData.GetModifiedElementIds().Cast<ElementId>();
                 var document = updaterData.GetDocument();
                 var documentParameterChangeTypeDirectory = _documentChangeTypes.Get(document);
+                if (documentParameterChangeTypeDirectory == null)
+                {
+                    return;
+                }
                 foreach (var id in ids)
                 {
                     var elementIdParameterChangeTypeDirectory = documentParameterChangeTypeDirectory.Dictionary_ElementId_Parameter_ChangeType.Get(id);

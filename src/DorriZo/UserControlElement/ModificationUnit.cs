@@ -36,14 +36,14 @@ namespace DorriZo.UserControlElement
       LstUserControlMultipleItems.ForEach(new Action<UserControlMultipleItems>(this.SubscribeToValueChanged));
     }
 
-    private void CollectUserControls(List<UserControlMultipleItems> userControls, ContainerControl container)
+    private void CollectUserControls(List<UserControlMultipleItems> userControls, Control container)
     {
       foreach (Control control in container.Controls)
       {
         if (control is UserControlMultipleItems)
           userControls.Add(control as UserControlMultipleItems);
-        else if (control is ContainerControl)
-          this.CollectUserControls(userControls, control as ContainerControl);
+        else if (control.HasChildren)
+          this.CollectUserControls(userControls, control);
       }
     }
 

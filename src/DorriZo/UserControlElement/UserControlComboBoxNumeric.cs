@@ -85,14 +85,14 @@ namespace DorriZo.UserControlElement
         {
           // Floating values are rounded away from zero before display, so 2.5 shows as 3 and -2.5
           // as -3.
-          this.comboBox.IntegerValue = this.IsIntegralNumber(value) ? (int) value : Convert.ToInt32(Math.Round((double) value, MidpointRounding.AwayFromZero));
+          this.comboBox.IntegerValue = this.IsIntegralNumber(value) ? Convert.ToInt32(value) : Convert.ToInt32(Math.Round(Convert.ToDouble(value), MidpointRounding.AwayFromZero));
         }
         else
         {
           // Any number type other than Integer or Double leaves the combo box untouched.
           if (this.comboBox.NumberType != EValidateType.Double)
             return;
-          this.comboBox.DoubleValue = this.IsFloatingPointNumber(value) ? (double) value : Convert.ToDouble((int) value);
+          this.comboBox.DoubleValue = Convert.ToDouble(value);
         }
       }
     }

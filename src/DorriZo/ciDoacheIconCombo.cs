@@ -134,7 +134,7 @@ namespace DorriZo
 					ImageComboBoxItem cbItem = iconCombo.Properties.Items[i];
 					// When the edited objects agree the item equal to their common value is
 					// chosen; otherwise the multiple-values marker is chosen.
-					if ((MultipleItems.HaveSameValue && MultipleItems.SameValue.Equals(cbItem.Value)) ||
+					if ((MultipleItems.HaveSameValue && object.Equals(MultipleItems.SameValue, cbItem.Value)) ||
 						((!MultipleItems.HaveSameValue) && (MultipleValues.Instance.Equals(cbItem.Value))))
 					{
 						try

@@ -183,7 +183,7 @@ namespace DravevioSwitch.BL.Revit.General
         }
 
         /// <summary>
-        /// The angle is converted from feet to millimetres like a length, the same way
+        /// The angle is converted from radians to degrees, the same way
         /// SetHolderAngle converts it back, so a get after a set returns the same number.
         /// </summary>
         public static double? GetHolderAngle(this FamilyManager familyManager)
@@ -196,7 +196,7 @@ namespace DravevioSwitch.BL.Revit.General
                 result = familyManager.CurrentType.AsDouble(familyParameter);
                 if (result != null)
                 {
-                    result = result.Value.FeetToMm();
+                    result = Melvemex.MiriNor.Shared.Revit.BL.Platform.Math.RadianToDegree(result.Value);
                 }
             }
 
@@ -213,7 +213,7 @@ namespace DravevioSwitch.BL.Revit.General
                 Validation.Guard.NotNull(familyParameter, Localization.Texts.Get(83472));
                 Validation.Guard.True(familyParameter.StorageType == StorageType.Double);
 
-                familyManager.Set(familyParameter, value.MmToFeet());
+                familyManager.Set(familyParameter, Melvemex.MiriNor.Shared.Revit.BL.Platform.Math.DegreeToRadian(value));
             });
         }
 

@@ -199,6 +199,8 @@ namespace EABB_Utilities.Revit.Electrical
 
             string transactionName = "Calculate Cable Cabinet annotation";
             Parameter valueParameter = GetAnnotationParameter(FamilyInstance);
+            if (valueParameter == null)
+                return;
             // The parameter is looked up outside the transaction, and the write happens inside the
             // wrapped transaction so the duplicate-instance warning is suppressed.
             TransactionStarter.Wrap(FamilyInstance.Document, transactionName, FailurePreprocessorIgnoreWarningDuplicateInstances, delegate
@@ -327,6 +329,8 @@ namespace EABB_Utilities.Revit.Electrical
 
             string transactionName = "Calculate Cable Cabinet miriNorFunctionCode";
             Parameter miriNorFunctionCode = GetMiriNorFunctionCodeParameter(FamilyInstance);
+            if (miriNorFunctionCode == null)
+                return;
             TransactionStarter.Wrap(FamilyInstance.Document, transactionName, FailurePreprocessorIgnoreWarningDuplicateInstances, delegate
             {
                 miriNorFunctionCode.Set(miriNorCode);

@@ -113,11 +113,11 @@ namespace FBCANJMDOHEDLPNNNGCMBPIOMLCCNCGECHCI
                 int result;
                 if (Char.IsDigit(xChunk[0]) && Char.IsDigit(yChunk[0]))
                 {
-                    // Int32.Parse throws on a digit run above 2147483647, so very long numbers in
-                    // a cell will fail the sort.
-                    int xVal = Int32.Parse(xs);
-                    int yVal = Int32.Parse(ys);
-                    result = xVal.CompareTo(yVal);
+                    // Digit runs compare by value without parsing, so numbers of any length sort:
+                    // leading zeros are dropped, then the longer run is larger, else digit by digit.
+                    string xVal = new string(xChunk, 0, xChunkLength).TrimStart('0');
+                    string yVal = new string(yChunk, 0, yChunkLength).TrimStart('0');
+                    result = (xVal.Length != yVal.Length) ? xVal.Length.CompareTo(yVal.Length) : string.CompareOrdinal(xVal, yVal);
                 }
                 else
                 {

@@ -257,43 +257,40 @@ namespace FLIENBBNPFIDLEBNLDFCLFPPLLONJCDEKABF
 				throw new ArgumentNullException(fileName);
 			}
 			LKEDDJNJFNLJLODEPBFHPNHIIJJFBAKPDEOJ dataFile;
-			// The first lookup runs without the lock. Only the miss path locks and checks again,
-			// so two threads that miss together load and add a file only once.
-			if (!this.dataFiles.TryGetValue(fileName, out dataFile))
+			// Every lookup and addition runs under the lock, so two threads that miss together
+			// load and add a file only once.
+			lock (syncRoot)
 			{
-				lock (syncRoot)
+				if (!this.dataFiles.TryGetValue(fileName, out dataFile))
 				{
-					if (!this.dataFiles.TryGetValue(fileName, out dataFile))
+					StringBuilder stringBuilder = new StringBuilder(260);
+					IntPtr filePart;
+					// The system search path is tried first. The 260-character buffer caps the
+					// path length, and a longer or missing result leaves the builder empty,
+					// which sends the code to the folder search.
+					try
 					{
-						StringBuilder stringBuilder = new StringBuilder(260);
-						IntPtr filePart;
-						// The system search path is tried first. The 260-character buffer caps the
-						// path length, and a longer or missing result leaves the builder empty,
-						// which sends the code to the folder search.
-						try
-						{
-							EncryptedDataFileManager.SearchPath(null, fileName, null, stringBuilder.Capacity, stringBuilder, out filePart);
-						}
-						catch (Exception ex) when (ex is DllNotFoundException || ex is EntryPointNotFoundException)
-						{
-							// No kernel32 or no SearchPath in it (Mono): the folder search below finds the file.
-						}
-						string path = stringBuilder.ToString();
-						if (string.IsNullOrEmpty(path))
-						{
-							// Under ASP.NET hosting the search starts in a subfolder of the
-							// application's physical path. Otherwise it starts in the folder of
-							// the executing assembly.
-							string searchRoot = HostingEnvironment.IsHosted ? Path.Combine(HostingEnvironment.ApplicationPhysicalPath, CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(20934)) : Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
-							path = this.FindFile(fileName, searchRoot);
-						}
-						// A file that is not found is not cached, so every later call for that
-						// name searches again and returns null.
-						if (File.Exists(path))
-						{
-							dataFile = new LKEDDJNJFNLJLODEPBFHPNHIIJJFBAKPDEOJ(path);
-							this.dataFiles.Add(fileName, dataFile);
-						}
+						EncryptedDataFileManager.SearchPath(null, fileName, null, stringBuilder.Capacity, stringBuilder, out filePart);
+					}
+					catch (Exception ex) when (ex is DllNotFoundException || ex is EntryPointNotFoundException)
+					{
+						// No kernel32 or no SearchPath in it (Mono): the folder search below finds the file.
+					}
+					string path = stringBuilder.ToString();
+					if (string.IsNullOrEmpty(path))
+					{
+						// Under ASP.NET hosting the search starts in a subfolder of the
+						// application's physical path. Otherwise it starts in the folder of
+						// the executing assembly.
+						string searchRoot = HostingEnvironment.IsHosted ? Path.Combine(HostingEnvironment.ApplicationPhysicalPath, CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(20934)) : Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+						path = this.FindFile(fileName, searchRoot);
+					}
+					// A file that is not found is not cached, so every later call for that
+					// name searches again and returns null.
+					if (File.Exists(path))
+					{
+						dataFile = new LKEDDJNJFNLJLODEPBFHPNHIIJJFBAKPDEOJ(path);
+						this.dataFiles.Add(fileName, dataFile);
 					}
 				}
 			}

@@ -174,10 +174,8 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         {
             FamilySymbol result = null;
             result = FindFamilySymbol(Family);
-            // This tests the cached field, not result, so the conversions run even when a matching
-            // type was already found; the field is still null here when called from the
-            // FamilySymbol getter.
-            if (cachedFamilySymbol == null)
+            // The conversions run only when no matching type was found.
+            if (result == null)
             {
                 LNKOMMAKNLBMIJDLNDNOOMFDGNGBKOJAMCEH primaryConversion = new LNKOMMAKNLBMIJDLNDNOOMFDGNGBKOJAMCEH(Family);
                 // The first conversion is tried first; the second runs only when the first reports

@@ -95,7 +95,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
                         item = 360.0 - item;
                     }
                     return new System.Tuple<DTOELAttributePosition, double>(dto, item);
-                }).OrderBy((System.Tuple<DTOELAttributePosition, double> item) => System.Math.Abs(item.Item2)).ThenBy((System.Tuple<DTOELAttributePosition, double> item) => item.Item1.Status != EStatus.Removed)
+                }).OrderBy((System.Tuple<DTOELAttributePosition, double> item) => System.Math.Abs(item.Item2)).ThenBy((System.Tuple<DTOELAttributePosition, double> item) => item.Item1.Status == EStatus.Removed)
                     .FirstOrDefault()
                     ?.Item1;
             }

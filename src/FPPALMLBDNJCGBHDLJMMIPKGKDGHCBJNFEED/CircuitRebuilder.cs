@@ -119,6 +119,8 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
                             MNOLFIALBFILJGMLHPMCKJDEFENDHCKIECII.HPELNFCCCNEDJGBNEJNBBANLCMPPJOMPDOJI(failure.ElemendIds.Where(item => !(_document.GetElement(item) is FamilyInstance)).ToList(), item => failure.ElemendIds.Remove(item));
                         }
 
+                        tg.Assimilate();
+
                         Logger.write_comment("Finished JPMGMOKOMKNCMHGFEDBGNGIPNFNNNJBIEMPI()");
                     }
                     catch (Exception ex)

@@ -25,7 +25,8 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
                 // A connector that is no longer valid is looked up again on the owner by Id;
                 // Single throws if the owner has no connector with that Id.
                 if (privateConnector == null || !privateConnector.IsValidObject) {
-                    privateConnector = Owner.MEPModel.ConnectorManager.Connectors.Cast<Connector>().Where(item => item.Id == this.Id).Single();
+                    ConnectorManager manager = Owner != null ? Owner.MEPModel.ConnectorManager : ((MEPCurve)this.Document.GetElement(this.OwnerId)).ConnectorManager;
+                    privateConnector = manager.Connectors.Cast<Connector>().Where(item => item.Id == this.Id).Single();
                 }
                 return privateConnector;
             }

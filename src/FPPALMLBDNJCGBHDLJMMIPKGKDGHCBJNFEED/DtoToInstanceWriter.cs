@@ -45,7 +45,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
                     }
 
                     //Konvertieren falls es sich um eine Länge handelt
-                    if (ParameterType.Length == parameter.Definition.ParameterType)
+                    if (value != null && ParameterType.Length == parameter.Definition.ParameterType)
                     {
                         // Converts back from millimetres to Revit's feet, so 304.8 mm becomes 1
                         // ft.

@@ -47,9 +47,9 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             var s1 = a.CircuitNumber;
             var s2 = b.CircuitNumber;
 
-            var electricalLoadClassificationA = electricalEquipmentA.get_Parameter(BuiltInParameter.RBS_ELEC_CIRCUIT_NOMINAL_CURRENT);
+            var electricalLoadClassificationA = electricalEquipmentA.get_Parameter(BuiltInParameter.RBS_ELEC_LOAD_CLASSIFICATION);
 
-            int electricalLoadClassificationIdA = electricalLoadClassificationA.AsInteger();
+            int electricalLoadClassificationIdA = electricalLoadClassificationA != null ? electricalLoadClassificationA.AsInteger() : 0;
 
             const int ElectricalLoadClassificationId_EmergencyLighting = 3;
 

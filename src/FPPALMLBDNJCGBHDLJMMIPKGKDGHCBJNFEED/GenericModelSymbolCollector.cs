@@ -259,9 +259,9 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 
             if (geometryElement != null)
             {
-                // The foreach cast requires every top-level object of the instance geometry to be
-                // a GeometryInstance.
-                foreach (GeometryInstance geometryInstance in geometryElement)
+                // Only top-level objects of the instance geometry that are a GeometryInstance are
+                // read.
+                foreach (GeometryInstance geometryInstance in geometryElement.OfType<GeometryInstance>())
                 {
                     // Curves are cloned so the returned copies don't depend on geometry that the
                     // following rollback invalidates.

@@ -50,15 +50,17 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
                         && failureMessage.GetCurrentResolutionType() == FailureResolutionType.DeleteElements
                         && string.Equals(failureMessage.GetDefaultResolutionCaption(), "Delete Old Group instances", StringComparison.OrdinalIgnoreCase))
                     {
-                        // SingleOrDefault throws if more than one failing element is a Group, and
-                        // returns null if none is. In that case the calls below throw.
-                        Group group = failureMessage.GetFailingElementIds().Select(item => failuresAccessor.GetDocument().GetElement(item)).OfType<Group>().SingleOrDefault();
-                        // The type id is kept so that the type can be removed later if it ends up
-                        // with no instances.
-                        m_lstGroupTypeIds.Add(group.GetTypeId());
-                        // The member ids are captured before the resolution deletes the group
-                        // instance, since they are needed to regroup the same elements.
-                        m_lstGroupMemberIds.Add(group.GetMemberIds());
+                        // Every failing element that is a Group is recorded; there may be several
+                        // or none.
+                        foreach (Group group in failureMessage.GetFailingElementIds().Select(item => failuresAccessor.GetDocument().GetElement(item)).OfType<Group>().ToList())
+                        {
+                            // The type id is kept so that the type can be removed later if it ends up
+                            // with no instances.
+                            m_lstGroupTypeIds.Add(group.GetTypeId());
+                            // The member ids are captured before the resolution deletes the group
+                            // instance, since they are needed to regroup the same elements.
+                            m_lstGroupMemberIds.Add(group.GetMemberIds());
+                        }
                         failuresAccessor.ResolveFailure(failureMessage);
                         result = FailureProcessingResult.ProceedWithCommit;
                     }

@@ -34,6 +34,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         public void Read()
         {
             values.Clear();
+            pairs.Clear();
 
             BBPAHEAGLPNBDHCAOGCLCEHJKPDBILEKJCGL xmlHelper = new BBPAHEAGLPNBDHCAOGCLCEHJKPDBILEKJCGL();
             // The stored field holds several top-level elements with no single root, so it is
@@ -41,8 +42,8 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             // Elements whose name matches the pair tag, compared ignoring case, become pairs; all
             // others become named values.
             PartitionResult<XElement> partition = IEnumerableExtensions.Partition(XElement.Parse(IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(197780) + (familyInstance.ReadExtendedDataField(IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(203076)) ?? string.Empty) + IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(197796)).Elements().ToList(), item => string.Equals(item.Name.ToString(), IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(203174), StringComparison.OrdinalIgnoreCase));
-            // Read clears the values but not the pairs, so reading twice on the same object
-            // appends every stored pair a second time.
+            // Read clears both the values and the pairs, so reading again on the same object
+            // replaces what was read before.
             foreach (XElement pairElement in partition.True)
             {
                 XElement element = xmlHelper.EGKDDKAMGEGDPIPGLKPLKMDPAJIJGKDMJMBI(IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(181636), pairElement.Elements());

@@ -457,6 +457,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 			_hasPropertyPowerCode = null;
 			_hasDtoProductCodeOrLightFixtureDefinition = null;
 			_productCode = null;
+			_productCodeOrLightFixtureCode = null;
 			_lightFixtureCode = null;
 			_dtoLightFixtureDefinition = null;
 			_dtoProductCode = null;

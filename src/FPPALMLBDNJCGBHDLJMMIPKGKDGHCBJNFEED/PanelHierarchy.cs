@@ -39,8 +39,8 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED {
 
                     // Each pass adds the panels fed by something already placed, so a panel lands
                     // after at least one of its feeders. If a pass finds nothing to insert, for
-                    // example when panels feed each other in a loop with no top panel, cpy never
-                    // empties and this loop does not end.
+                    // example when panels feed each other in a loop with no top panel, the first
+                    // remaining entry is placed so that cpy still empties.
                     while (cpy.Any()) {
 
                         List<ParentWithChildren<FamilyInstance, FamilyInstance>> InsertThis;
@@ -51,6 +51,10 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED {
                             InsertThis = GetTopPanels(cpy);
                         } else {
                             InsertThis = GetPanelsToInsert(cpy, _lstPanelsWithChildrenOrderedTopDown);
+                        }
+
+                        if (!InsertThis.Any()) {
+                            InsertThis = [cpy[0]];
                         }
 
                         _lstPanelsWithChildrenOrderedTopDown.AddRange(InsertThis);

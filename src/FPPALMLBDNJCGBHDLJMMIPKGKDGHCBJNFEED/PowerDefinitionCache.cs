@@ -45,8 +45,12 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
                         }
 
                         // Two definitions with the same Code (case ignored) and the same phase
-                        // count make Add throw, and the cache is left partly filled.
-                        selectedDictionary.Add(item.Code, item);
+                        // count share one entry; the first one read is kept, as the manager's own
+                        // lookup by code returns the first.
+                        if (!selectedDictionary.ContainsKey(item.Code))
+                        {
+                            selectedDictionary.Add(item.Code, item);
+                        }
                     }
 
                     var er = KECFIHPDJOHNJOHDHJBJJOGCCKIIFKBOIDHN.Instance.NEEHNOCFGPJLJMMNONPMABLOIMMDMLAOGPAP(folderSystemData);

@@ -362,11 +362,9 @@ namespace FilterSystem
                     sb.Append(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(178136));
                 }
 
-                // This chain is separate from the one above and starts with a plain if. A '.', '('
-                // or ')' therefore also runs this chain, reaches the final else and is appended a
-                // second time after its mapped text. Adding a character to the first chain without
-                // handling it here has the same effect.
-                if (a[i] == '*')
+                // This chain continues the one above, so each character is handled by exactly one
+                // branch and appended once.
+                else if (a[i] == '*')
                 {
                     sb.Append(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(20826));
                 }

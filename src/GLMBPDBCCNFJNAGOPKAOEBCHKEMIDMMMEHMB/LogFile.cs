@@ -26,9 +26,9 @@ namespace GLMBPDBCCNFJNAGOPKAOEBCHKEMIDMMMEHMB
             try
             {
                 string strFullDirectoryName = Path.GetDirectoryName(strFullFileName);
-                // A bare file name or a root path gives a null directory name, and then no folder
-                // is created.
-                if (   strFullDirectoryName != null
+                // A bare file name or a root path gives an empty or null directory name, and then no
+                // folder is created.
+                if (   !string.IsNullOrEmpty(strFullDirectoryName)
                     && !Directory.Exists(strFullDirectoryName))
                 {
                     Directory.CreateDirectory(strFullDirectoryName);

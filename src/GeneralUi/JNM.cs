@@ -173,8 +173,8 @@ namespace GeneralUi
         }
 
         /// <summary>
-        /// DataType, PossibleActions and FixedList are not copied; the clone keeps the String type
-        /// and all actions. Setting Value1 and Value2 here raises Changed on the clone.
+        /// DataType, PossibleActions and FixedList are copied before the action and values. Setting
+        /// Value1 and Value2 here raises Changed on the clone.
         /// </summary>
         public GeneralFilterItem Clone()
         {
@@ -183,6 +183,9 @@ namespace GeneralUi
                 Not = negate,
                 ObjectType = objectType,
                 ObjectProperty = objectProperty,
+                DataType = dataType,
+                PossibleActions = new List<GeneralFilterAction>(possibleActions),
+                FixedList = fixedList,
                 Action = action,
                 Value1 = value1,
                 Value2 = value2

@@ -113,10 +113,15 @@ namespace HDHJIDLFMJLDGNBMOABJLCDDBJJJACPBAOHD
                 try
                 {
                     // Closing the listener, whether from a timeout or from closing the window,
-                    // makes this throw ObjectDisposedException, which is reported as UserCancel.
+                    // makes this throw ObjectDisposedException or HttpListenerException, which is
+                    // reported as UserCancel.
                     context = await _listener.GetContextAsync();
                 }
                 catch (ObjectDisposedException)
+                {
+                    return new BrowserResult { ResultType = BrowserResultType.UserCancel };
+                }
+                catch (HttpListenerException) when (!_listener.IsListening)
                 {
                     return new BrowserResult { ResultType = BrowserResultType.UserCancel };
                 }

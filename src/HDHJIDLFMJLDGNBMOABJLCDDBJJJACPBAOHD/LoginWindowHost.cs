@@ -50,10 +50,13 @@ public class LoginWindowHost : DMMIOEPOLFLGIOHOKHHEDBHBEHNLPEGCCAIF
 	public void EMMGHGJPFNJNKDHECHNHMEODDFBNFNMAHLOI()
 	{
 		// Skips the show when already visible so OnWindowClosed is not subscribed twice.
-		if (!window.IsVisible)
+		window.Dispatcher.Invoke(new Action(() =>
 		{
-			window.Dispatcher.Invoke(new Action(ShowWindow));
-		}
+			if (!window.IsVisible)
+			{
+				ShowWindow();
+			}
+		}));
 	}
 
 	private void OnWindowClosed(object sender, EventArgs e)

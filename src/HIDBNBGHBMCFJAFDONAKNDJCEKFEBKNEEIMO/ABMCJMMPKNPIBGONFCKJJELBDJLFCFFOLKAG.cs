@@ -341,9 +341,9 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 		/// </summary>
 		private static CEKOENHIDAJKBOHIJGBPPGFOBCNGHMPANDKG GetAssemblyContext(Assembly assembly)
 		{
-			// When a cached context exists, it is returned without examining the assembly
-			// argument.
-			if (executingAssemblyContext != null)
+			// When a cached context exists and the caller is this assembly, the cached context is
+			// returned.
+			if (executingAssemblyContext != null && assembly == Assembly.GetExecutingAssembly())
 			{
 				return executingAssemblyContext;
 			}

@@ -58,18 +58,20 @@ namespace Imprimatur
             get
             {
                 // The first access scans the whole tree, and one unreadable or inconsistent file
-                // throws and leaves a partly filled list cached.
+                // throws and leaves nothing cached, so the next access scans again.
                 if (familyDetails == null)
                 {
-                    familyDetails = new List<FamilyDetail>();
+                    List<FamilyDetail> details = new List<FamilyDetail>();
 
                     // Each file's path is searched recursively under a fixed subfolder of the
                     // root, filtered by a file pattern.
                     foreach (string filePath in Directory.GetFiles(Path.Combine(rootPath,
                         StringVault.Get(220728)), StringVault.Get(220748), SearchOption.AllDirectories))
                     {
-                        familyDetails.Add(CreateFamilyDetail(filePath));
+                        details.Add(CreateFamilyDetail(filePath));
                     }
+
+                    familyDetails = details;
                 }
 
                 return familyDetails;

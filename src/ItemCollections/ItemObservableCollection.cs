@@ -9,9 +9,9 @@ namespace ItemCollections
         public ItemObservableCollection(System.Collections.Generic.IEnumerable<TItem> items) : base(items)
         {
             PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
-            // The sequence is enumerated a second time here after the base constructor has copied
-            // it.
-            SubscribeItems(items.ToList());
+            // The items copied by the base constructor are subscribed, so the sequence is not
+            // enumerated again.
+            SubscribeItems(this);
         }
 
         public delegate void ItemPropertyChangedEventHandler(object source, System.ComponentModel.PropertyChangedEventArgs e);

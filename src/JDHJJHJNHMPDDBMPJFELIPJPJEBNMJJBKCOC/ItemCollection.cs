@@ -853,6 +853,10 @@ namespace JDHJJHJNHMPDDBMPJFELIPJPJEBNMJJBKCOC
             {
                 return m_collection.ToArray();
             }
+            public override object Clone()
+            {
+                return new ReadOnlyItemCollection((ItemCollection)m_collection.Clone());
+            }
             public override void TrimToSize()
             {
                 throw new System.NotSupportedException("a");

@@ -364,9 +364,9 @@ namespace JDHJJHJNHMPDDBMPJFELIPJPJEBNMJJBKCOC
 		{
 			// The clone gets an array sized exactly to count and the same version; the elements
 			// themselves are shared, not duplicated.
-			ItemList clone = new ItemList(count);
-			Array.Copy(items, 0, clone.items, 0, count);
-			clone.count = count;
+			ItemList clone = new ItemList(Count);
+			CopyTo(clone.items, 0);
+			clone.count = Count;
 			clone.version = version;
 			return clone;
 		}

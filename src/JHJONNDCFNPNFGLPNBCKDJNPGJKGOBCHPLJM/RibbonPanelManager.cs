@@ -73,35 +73,41 @@ namespace JHJONNDCFNPNFGLPNBCKDJNPGJKGOBCHPLJM
                 }
                 // Reached when the tab exists but the panel could not be placed on it.
                 RibbonTab redirectedTab = GetFallbackTab();
-                redirectedTab.IsVisible = true;
+                if (redirectedTab != null)
+                {
+                    redirectedTab.IsVisible = true;
+                }
                 ribbonPanel = GetOrCreateAddInPanel(panelName);
                 if (ribbonPanel != null)
                 {
                     // The message ids and argument order differ per case; keep each id paired with
                     // its arguments.
-                    string message = HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.ABMCJMMPKNPIBGONFCKJJELBDJLFCFFOLKAG.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1381105667, tabName, panelName, currentLanguage, redirectedTab.Title);
+                    string message = HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.ABMCJMMPKNPIBGONFCKJJELBDJLFCFFOLKAG.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1381105667, tabName, panelName, currentLanguage, redirectedTab?.Title);
                     ReportMessage(message);
-                    RaisePanelRedirected(panelName, tabName, redirectedTab.Id);
+                    RaisePanelRedirected(panelName, tabName, redirectedTab?.Id);
                     ribbonPanel.Visible = true;
                     return ribbonPanel;
                 }
-                string message2 = HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.ABMCJMMPKNPIBGONFCKJJELBDJLFCFFOLKAG.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1381105666, redirectedTab.Title, tabName, panelName, currentLanguage);
+                string message2 = HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.ABMCJMMPKNPIBGONFCKJJELBDJLFCFFOLKAG.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1381105666, redirectedTab?.Title, tabName, panelName, currentLanguage);
                 ReportMessage(message2);
                 return null;
             }
             // The tab could not be created, so the panel goes to the fallback tab.
             RibbonTab redirectedTab2 = GetFallbackTab();
-            redirectedTab2.IsVisible = true;
+            if (redirectedTab2 != null)
+            {
+                redirectedTab2.IsVisible = true;
+            }
             RibbonPanel ribbonPanel2 = GetOrCreateAddInPanel(panelName);
             if (ribbonPanel2 != null)
             {
-                string message3 = HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.ABMCJMMPKNPIBGONFCKJJELBDJLFCFFOLKAG.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1381105665, panelName, currentLanguage, redirectedTab2.Title, tabName);
+                string message3 = HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.ABMCJMMPKNPIBGONFCKJJELBDJLFCFFOLKAG.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1381105665, panelName, currentLanguage, redirectedTab2?.Title, tabName);
                 ReportMessage(message3);
-                RaisePanelRedirected(panelName, tabName, redirectedTab2.Id);
+                RaisePanelRedirected(panelName, tabName, redirectedTab2?.Id);
                 ribbonPanel2.Visible = true;
                 return ribbonPanel2;
             }
-            string message4 = HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.ABMCJMMPKNPIBGONFCKJJELBDJLFCFFOLKAG.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1381105666, redirectedTab2.Title, tabName, panelName, currentLanguage);
+            string message4 = HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.ABMCJMMPKNPIBGONFCKJJELBDJLFCFFOLKAG.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1381105666, redirectedTab2?.Title, tabName, panelName, currentLanguage);
             ReportMessage(message4);
             return null;
         }

@@ -391,6 +391,10 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
         
         private void ListBoxSelectedIndexChanged(object sender, System.EventArgs e)
         {
+            if (listBox.SelectedItem == null)
+            {
+                return;
+            }
             // The closing entry is recognised by its text, not by its position. Any other row
             // stores its index, so picking the third image gives "2".
             if (listBox.SelectedItem.ToString().CompareTo(CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1095500427)) == 0)

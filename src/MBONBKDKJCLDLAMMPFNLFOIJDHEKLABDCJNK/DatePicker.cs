@@ -112,6 +112,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK {
             // Set before ShowDialog so the calendar opens on the caller's date.
             picker.CurrentDate = date;
             if (picker.ShowDialog() == DialogResult.OK) {
+                picker.OnDateTextLeave(picker, EventArgs.Empty);
                 date = picker.CurrentDate;
                 result = true;
             }

@@ -508,6 +508,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
                 }
                 else
                 {
+                    selectionRectangle.X = dragStartPoint.X;
                     selectionRectangle.Width = e.X - dragStartPoint.X;
                 }
                 if (e.Y <= dragStartPoint.Y)
@@ -517,6 +518,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
                 }
                 else
                 {
+                    selectionRectangle.Y = dragStartPoint.Y;
                     selectionRectangle.Height = e.Y - dragStartPoint.Y;
                 }
                 SelectNodesInRectangle();

@@ -616,7 +616,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
         {
             try
             {
-                Point Position = this.tlObjects.PointToClient(new Point(e.X, e.Y));
+                Point Position = new Point(e.X, e.Y);
                 TreeListHitInfo HitInfo = this.tlObjects.CalcHitInfo(Position);
 
                 if (HitInfo.Node != null)

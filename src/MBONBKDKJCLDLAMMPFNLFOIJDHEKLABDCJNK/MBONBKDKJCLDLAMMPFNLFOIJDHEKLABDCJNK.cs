@@ -498,6 +498,29 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
         {
             base.OnControlRemoved(a);
             RemoveFromCache(a.Control);
+            RemoveControlsFromCache(a.Control.Controls);
+        }
+
+        private void RemoveControlsFromCache(
+            Control.ControlCollection a
+        )
+        {
+            if (a == null || controlCache == null)
+            {
+                return;
+            }
+
+            foreach (Control child in a)
+            {
+                Control cached;
+
+                if (controlCache.TryGetValue(child.Name, out cached) && cached == child)
+                {
+                    controlCache.Remove(child.Name);
+                }
+
+                RemoveControlsFromCache(child.Controls);
+            }
         }
 
         /// <summary>

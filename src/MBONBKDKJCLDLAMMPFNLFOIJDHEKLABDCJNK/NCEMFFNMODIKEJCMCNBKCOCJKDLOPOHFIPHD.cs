@@ -42,7 +42,10 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
         {
             using (System.IO.MemoryStream ms = new System.IO.MemoryStream())
             {
-                image.Save(ms, image.RawFormat);
+                var format = image.RawFormat.Guid == System.Drawing.Imaging.ImageFormat.MemoryBmp.Guid
+                    ? System.Drawing.Imaging.ImageFormat.Png
+                    : image.RawFormat;
+                image.Save(ms, format);
                 var result = ms.GetBuffer();
                 ms.Close();
                 return result;

@@ -99,7 +99,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             // trbTransparency
             // 
             this.trbTransparency.Location = new System.Drawing.Point(7, 27);
-            this.trbTransparency.Maximum = 50;
+            this.trbTransparency.Maximum = 100;
             this.trbTransparency.Name = "trbTransparency";
             this.trbTransparency.Size = new System.Drawing.Size(232, 45);
             this.trbTransparency.TabIndex = 3;

@@ -522,7 +522,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
         /// </summary>
         [
         Category("Melvemex"),
-        DefaultValue(true),
+        DefaultValue(false),
         Description("Maximum value")
         ]
         public bool RevertOnInvalid { get; set; }

@@ -23,7 +23,9 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK {
         }
 
         public override void Close() {
-            this.Flush();
+            if (this.GetStringBuilder().Length > 0) {
+                this.Flush();
+            }
             base.Close();
         }
         /// <summary>

@@ -233,9 +233,9 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
         {
           // The form is built and run on its own thread so it has its own message loop. This
           // getter then polls every 100 ms, up to 50 times (about 5 seconds), until the field is
-          // set.
+          // set and the form's handle is created.
           new System.Threading.Thread(RunReplacingMainForm) { IsBackground = false }.Start();
-          for (int i = 0; i < 50 && replacingMainForm == null; i++)
+          for (int i = 0; i < 50 && (replacingMainForm == null || !replacingMainForm.IsHandleCreated); i++)
           {
             System.Threading.Thread.Sleep(100);
           }

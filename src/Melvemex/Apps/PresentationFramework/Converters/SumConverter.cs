@@ -15,6 +15,8 @@ namespace Melvemex.Apps.PresentationFramework.Converters
             {
                 // A null value adds 0, and strings are parsed with the current thread culture
                 // rather than the culture argument.
+                if (value == System.Windows.DependencyProperty.UnsetValue)
+                    continue;
                 sum += System.Convert.ToDouble(value);
             }
 

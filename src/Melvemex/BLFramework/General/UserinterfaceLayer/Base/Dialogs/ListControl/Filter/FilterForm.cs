@@ -514,10 +514,10 @@ namespace Melvemex.BLFramework.General.UserinterfaceLayer.Base.Dialogs.ListContr
 				switch (FilterItem.DataType.DataType)
 				{
 					case GeneralFilterDataTypeEnum.Date:
-						// Unboxing throws when Value1 is null or not a DateTime, and the catch
-						// below turns that into a message box. The text written below is re-parsed
-						// into Value1 through TextChanged.
-						System.DateTime dtTemp = (System.DateTime)FilterItem.Value1;
+						// When Value1 is null or not a DateTime, the picker starts at today's
+						// date. The text written below is re-parsed into Value1 through
+						// TextChanged.
+						System.DateTime dtTemp = (FilterItem.Value1 is System.DateTime) ? (System.DateTime)FilterItem.Value1 : System.DateTime.Today;
 						if (MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK.DatePicker.ShowDatePicker(DictionaryManager.Instance.GetText(1095500502), ref dtTemp))
 						{
 							FilterItem.Value1 = dtTemp;

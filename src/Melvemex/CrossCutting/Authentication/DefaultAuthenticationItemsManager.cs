@@ -280,6 +280,11 @@ namespace Melvemex.CrossCutting.Authentication
                     }
                     catch (Exception ex)
                     {
+                        if (ex.Data.Contains(StringTable.Instance.GetString(267976)))
+                        {
+                            ExceptionDispatchInfo.Capture(ex).Throw();
+                        }
+
                         AuthenticationLog.Logger
                             .Error(StringTable.Instance.GetString(268018), LogMessages.ERROR_FOUND,
                                      $"{StringTable.Instance.GetString(268084)}{ex.GetType().Name}{StringTable.Instance.GetString(268100)}{ex.Message}{StringTable.Instance.GetString(268126)}{ex.StackTrace}");

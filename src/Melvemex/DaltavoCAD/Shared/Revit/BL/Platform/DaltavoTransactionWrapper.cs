@@ -17,9 +17,11 @@ namespace Melvemex.DaltavoCAD.Shared.Revit.BL.Platform
     public static void Wrap(Document document, string strTransactionName, IFailuresPreprocessor failuresPreprocessor, Action actionTry, Action actionCatch = null, Action actionFinally = null)
     {
       DaltavoTransaction transaction = DaltavoTransaction.GetTransaction(document);
+      bool started = false;
       try
       {
         transaction.Start(strTransactionName);
+        started = true;
         // Failure options are read from and written to the root Transaction only.
         if (failuresPreprocessor != null)
         {
@@ -34,7 +36,8 @@ namespace Melvemex.DaltavoCAD.Shared.Revit.BL.Platform
       catch
       {
         actionCatch?.Invoke();
-        transaction.RollBack();
+        if (started)
+          transaction.RollBack();
         throw;
       }
       finally

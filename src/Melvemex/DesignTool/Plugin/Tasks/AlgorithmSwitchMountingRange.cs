@@ -106,10 +106,9 @@ namespace Melvemex.DesignTool.Plugin.Tasks
                 if (InsertFamilyInstances.Any(familyInstance => !familyInstance.IsValid))
                     return false;
 
-                // Unlike the checks above, a junction box fails validation only when it is itself
-                // invalid and also has at least one invalid spout; an invalid box whose spouts are
-                // all valid, or a box with no spouts, passes.
-                if (JunctionBoxFamilyInstances.Any(familyInstance => !familyInstance.IsValid && familyInstance.SpoutFamilyInstances.Any(spout => !spout.IsValid)))
+                // A junction box fails validation when it is itself invalid or when it has at
+                // least one invalid spout.
+                if (JunctionBoxFamilyInstances.Any(familyInstance => !familyInstance.IsValid || familyInstance.SpoutFamilyInstances.Any(spout => !spout.IsValid)))
                     return false;
 
                 return true;

@@ -514,10 +514,9 @@ namespace Melvemex.EL.Addin
         {
             var demandFactors = elecSystem.GetDemandFactorResults();
             var values = demandFactors.Select(item => item.Value);
-            // Aggregate without a seed throws InvalidOperationException when there are no load
-            // classes, so a circuit with an empty classification list fails here instead of
-            // returning zero.
-            var result = values.Aggregate((accumulated, item) => accumulated += item);
+            // Aggregate starts from zero, so a circuit with an empty classification list
+            // returns zero.
+            var result = values.Aggregate(0.0, (accumulated, item) => accumulated += item);
 
             return result;
         }
@@ -643,9 +642,9 @@ namespace Melvemex.EL.Addin
 
         public static bool ContainsDirectDistributionSystemElement(this ElectricalSystem elecSystem, FamilyInstance element)
         {
-            // All returns true for an empty element set, so a circuit with no elements counts as
-            // containing the element.
-            bool bDistributionSystemContainsElement = elecSystem.CircuitType == CircuitType.Circuit && elecSystem.Elements.Cast<Element>().All(item => item.Id.Equals(element.Id));
+            // Any returns false for an empty element set, so a circuit with no elements does not
+            // count as containing the element.
+            bool bDistributionSystemContainsElement = elecSystem.CircuitType == CircuitType.Circuit && elecSystem.Elements.Cast<Element>().Any(item => item.Id.Equals(element.Id));
             return bDistributionSystemContainsElement;
         }
 

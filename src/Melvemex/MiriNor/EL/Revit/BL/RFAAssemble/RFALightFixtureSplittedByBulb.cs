@@ -118,9 +118,8 @@ namespace Melvemex.MiriNor.EL.Revit.BL.RFAAssemble
                         // It means batch, probably
                         if (!string.IsNullOrEmpty(_dtoProductLightFixtureDefinition.FamilyType3DFromProductCodeOrLightFixtureDefinition))
                         {
-                            // As with the family name, only the file name without its extension is
-                            // kept.
-                            _familyType3DFromDtoProductLightFixtureCode = System.IO.Path.GetFileNameWithoutExtension(_dtoProductLightFixtureDefinition.FamilyType3DFromProductCodeOrLightFixtureDefinition);
+                            // The explicit type name is used as given.
+                            _familyType3DFromDtoProductLightFixtureCode = _dtoProductLightFixtureDefinition.FamilyType3DFromProductCodeOrLightFixtureDefinition;
                         }
                         else
                         {

@@ -89,7 +89,7 @@ namespace Melvemex.MiriNor.EL.Revit.BL.Shared.Families
 
         /// <summary>
         /// Reuses an extrusion near the pick point whose visibility matches verifiable and whose
-        /// flattened bounding-box diagonal nearly equals size * 3.
+        /// flattened bounding-box diagonal nearly equals that of the square CreateCutFamily builds.
         /// </summary>
         private Extrusion FindExistingCutFamily(XYZ pickPoint, bool verifiable, double size)
         {
@@ -100,9 +100,9 @@ namespace Melvemex.MiriNor.EL.Revit.BL.Shared.Families
                 .FirstOrDefault(item =>
                     {
                         var boundingBox = BoundingBoxHelper.FlattenToXY(item.get_BoundingBox(ViewHelper.GetView(Document, LocalizerKeys.PickReferenceLocation)));
-                        // size is compared here without conversion to feet, whereas
-                        // CreateCutFamily converts it.
-                        return boundingBox.Min.DistanceTo(boundingBox.Max).NearlyEquals(size * 3);
+                        // size is converted to feet as in CreateCutFamily; the square's side is twice
+                        // the half-width, so its diagonal is 2 * sqrt(2) times the half-width.
+                        return boundingBox.Min.DistanceTo(boundingBox.Max).NearlyEquals(Melvemex.MiriNor.Shared.Revit.BL.Platform.Math.MMToFeet(size) * 2.0 * System.Math.Sqrt(2.0));
                     });
         }
     }

@@ -172,10 +172,12 @@ namespace Melvemex.Shared.ALTL.General
                         string result = string.Empty;
                         if (parameter != null)
                         {
-                                // The spec goes before the letter, so spec "2" and 'D' give
-                                // "{0:2D}". Width and precision such as "3.2" are not checked
-                                // here, and string.Format decides how it handles them.
-                                result = string.Format((!string.IsNullOrEmpty(formatSpec)) ? ("{0:" + formatSpec + formatChar + "}") : ("{0:" + formatChar + "}"), parameter);
+                                // The width before the dot pads on the left and the precision
+                                // after it follows the letter, so "3.2" and 'F' give "{0,3:F2}".
+                                int dot = formatSpec.IndexOf('.');
+                                string width = dot > -1 ? formatSpec.Substring(0, dot) : formatSpec;
+                                string precision = dot > -1 ? formatSpec.Substring(dot + 1) : string.Empty;
+                                result = string.Format("{0" + (width.Length > 0 ? "," + width : string.Empty) + ":" + formatChar + precision + "}", parameter);
                         }
                         return result;
                 }

@@ -417,7 +417,7 @@ namespace Melvemex.Shared.General.Exceptions
         {
             // Walks only as long as each inner exception is itself of this type; the chain stops
             // at the first other exception type.
-            for (EDaltavoException oEx = this; oEx is not null; oEx = oEx.InnerException as EDaltavoException)
+            for (EDaltavoException oEx = this; oEx is not null; oEx = oEx._innerException as EDaltavoException)
             {
                 if (oEx.ErrorCode == iExceptionErrorCode)
                 {

@@ -63,8 +63,8 @@ namespace Melvemex.Shared.General.WebExceptions
                         {
                             this.Parameters.Add(expectedException.Parameter(iLoop));
                         }
-                        // The inner cause is added here and again after the branch, so an
-                        // EStabiException with a cause lists that cause twice.
+                        // The inner cause is added here; the check after the branch skips this
+                        // type, so the cause is listed once.
                         if (expectedException.InnerException != null)
                         {
                             // Nested causes get DtoId -1 so they are not tied to the caller's
@@ -88,7 +88,7 @@ namespace Melvemex.Shared.General.WebExceptions
                     InnerExceptions.Add(innerEx);
                 }
 
-                if (exception.InnerException != null)
+                if (exception.InnerException != null && exception.GetType() != typeof(EStabiException))
                 {
                     var inner = new EStabiWebException(exception.InnerException, -1);
                     InnerExceptions.Add(inner);

@@ -89,7 +89,7 @@ namespace Melvemex.Shared.Revit.BL.Extensions.Electrical
 
             if (parameter != null)
             {
-                demandFactor = parameter.AsInteger();
+                demandFactor = parameter.StorageType == StorageType.Double ? (int)Math.Round(parameter.AsDouble()) : parameter.AsInteger();
             }
             return demandFactor;
 
@@ -104,7 +104,10 @@ namespace Melvemex.Shared.Revit.BL.Extensions.Electrical
             {
                 var parameter = connectorElement.PsDemandFactor();
                 parameter.CheckForNull($"Der Parameter");
-                parameter.Set(demandFactor);
+                if (parameter.StorageType == StorageType.Double)
+                    parameter.Set((double)demandFactor);
+                else
+                    parameter.Set(demandFactor);
             });
         }
 

@@ -79,10 +79,9 @@ namespace Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models
         public string FamilyName { get; }
 
         /// <summary>
-        /// Built from Series alone, repeated, e.g. Series "A" gives "A_A"; spouts of one series
-        /// therefore share a type name.
+        /// Built from Series and ArticleType, e.g. Series "A" and ArticleType "B" give "A_B".
         /// </summary>
-        public string FamilySymbolName => this.Series + "_" + this.Series;
+        public string FamilySymbolName => this.Series + "_" + this.ArticleType;
 
         public string GLN { get; }
 

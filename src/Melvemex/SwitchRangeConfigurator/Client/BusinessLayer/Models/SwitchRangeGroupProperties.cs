@@ -127,7 +127,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models
             }
 
             //Compare the mounting plate.
-            bool result = HasSimilarMountingPlate(originalSwitchRangeGroupProperties);
+            bool result = FunctionGroupProperties.Count == 0 || HasSimilarMountingPlate(originalSwitchRangeGroupProperties);
 
             // Stops at the first pair that differs, since result becomes false and the loop
             // condition fails; the continue only moves on to that test.

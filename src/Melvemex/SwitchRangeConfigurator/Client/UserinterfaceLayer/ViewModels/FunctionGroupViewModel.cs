@@ -194,6 +194,7 @@ public class FunctionGroupViewModel : BaseViewModel
     public void AddJunctionBoxMenus(SubmenuViewModel junctionBoxCategoryViewModel)
     {
         CategoryViewModels.Add(junctionBoxCategoryViewModel);
+        RaisePropertyChanged(nameof(CategoriesContextMenuVisibility));
     }
 
     public void BuildConfigurationMenus()

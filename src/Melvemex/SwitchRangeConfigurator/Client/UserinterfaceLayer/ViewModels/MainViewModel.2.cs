@@ -546,9 +546,9 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
                 // SingleOrDefault throws an exception if two frames have the same element number.
                 frame = _frames.SingleOrDefault(item => item.ElementNumber == elementNumber);
                 frame ??= _frames.FirstOrDefault(item => item.GTIN == gtin);
-                // This fallback reads _currentFrame.ElementNumber, so it needs a current frame
-                // whenever the first two lookups find nothing.
-                frame ??= _frames.FirstOrDefault(item => item.ElementNumber == _currentFrame.ElementNumber);
+                // This fallback reads _currentFrame.ElementNumber and matches nothing when there
+                // is no current frame.
+                frame ??= _frames.FirstOrDefault(item => item.ElementNumber == _currentFrame?.ElementNumber);
                 frame ??= _frames.FirstOrDefault(item => item.ElementNumber == 2);
                 // The lookup tries the requested element number first, then the GTIN, then the
                 // current element count, then two elements, and finally the first frame. Because

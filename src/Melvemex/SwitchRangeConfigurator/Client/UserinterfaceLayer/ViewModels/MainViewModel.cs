@@ -385,7 +385,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels 
 
         public ImageSource MepContentLogo {
             get {
-                var streamResourceInfo = System.Windows.Application.GetResourceStream(new Uri("/Resources/MepContent.lnk"));
+                var streamResourceInfo = System.Windows.Application.GetResourceStream(new Uri("/Resources/MepContent.lnk", UriKind.Relative));
                 return ApplicationIcons.CreateBitmapFrame(streamResourceInfo?.Stream);
             }
         }

@@ -26,7 +26,7 @@ namespace OBIELBDLPIALGBAFMAANBECIHICOMKHNAHIO
             {
                 object obj2 = null;
                 PropertyInfo propertyInfo = PropertyPathAccessor.ReflectionHelper
-                           .GetPropertyInfo(obj, pIndex);
+                           .GetPropertyInfo(obj, new PropertyPathAccessor.ReflectionHelper.IndexedName { Name = pIndex.Name, Index = -1 });
                 if (propertyInfo != null && propertyInfo.CanRead)
                 {
                     // An indexed property (an indexer such as Item) takes pIndex.Index as its
@@ -86,7 +86,7 @@ namespace OBIELBDLPIALGBAFMAANBECIHICOMKHNAHIO
             }
             public static PropertyInfo GetPropertyInfo(object obj, PropertyPathAccessor.ReflectionHelper.IndexedName pIndex)
             {
-                return PropertyPathAccessor.ReflectionHelper.GetPropertyInfo(obj
+                return PropertyPathAccessor.ReflectionHelper.GetPropertyInfo(obj == null ? null : obj
                                 .GetType(), pIndex);
             }
             public static PropertyInfo GetPropertyInfo(Type type, PropertyPathAccessor.ReflectionHelper.IndexedName pIndex
@@ -250,10 +250,11 @@ namespace OBIELBDLPIALGBAFMAANBECIHICOMKHNAHIO
             set {
                 // A value of another type, such as a string typed into the editor, is converted to
                 // the property type. ChangeType throws if the conversion is impossible.
-                object val = (value != null && value.GetType() != PropertyInfo.PropertyType) ?
+                object val = (value != null && PropertyInfo != null && value.GetType() != PropertyInfo.PropertyType) ?
                     System.Convert.ChangeType(value, PropertyInfo.PropertyType) : value;
                 PropertyPathAccessor.ReflectionHelper.SetValue(
-                    ObjectOfProperty, PropertyInfo, LastPropertyNameAndIndex.Index, val
+                    LastPropertyNameAndIndex.Index >= 0 ? PropertyPathAccessor.ReflectionHelper.GetValue(ObjectOfProperty, new PropertyPathAccessor.ReflectionHelper.IndexedName { Name = LastPropertyNameAndIndex.Name, Index = -1 }) : ObjectOfProperty,
+                    PropertyInfo, LastPropertyNameAndIndex.Index, val
                 );
             }
         }

@@ -324,8 +324,8 @@ namespace ParameterLookupImplementation
 							this.messageElements[j - 1] = value;
 							break;
 						case 'D':
-							float nFloat;
-							if (float.TryParse(value, out nFloat))
+							double nFloat;
+							if (double.TryParse(value, out nFloat))
 							{
 								this.messageElements[j - 1] = nFloat;
 							}

@@ -52,12 +52,12 @@ namespace PipelineMoving
             InitializeComponent();
             translationTextBox.Text = lastTranslation;
             ignoreTextBox.Text = lastIgnoreParameters;
+            Translation = translationTextBox.Text;
         }
 
         /// <summary>
-        /// Translation is only assigned by the TextChanged handler, so it stays null unless the
-        /// constructor's seeding changed the box text; in that case Cancel is returned without
-        /// showing the form.
+        /// Translation is set from the box text by the constructor and the TextChanged handler;
+        /// if it is still null, Cancel is returned without showing the form.
         /// </summary>
         public DialogResult ShowTranslationDialog(OwnerWindow owner)
         {

@@ -55,9 +55,9 @@ namespace ProductDetection
 										RegistryKey registryKey2 = registryKey.OpenSubKey(text);
 										if (registryKey2 != null)
 										{
-											string text2 = registryKey2.GetValue(StringTable.Default.Get(15898)).ToString();
+											string text2 = registryKey2.GetValue(StringTable.Default.Get(15898))?.ToString();
 											registryKey2.Close();
-											if (File.Exists(text2 + StringTable.Default.Get(16920)))
+											if (text2 != null && File.Exists(text2 + StringTable.Default.Get(16920)))
 											{
 												// Dictionary order decides which found version ends
 												// up as currentVersion; the last one that passes the

@@ -208,8 +208,8 @@ namespace ProjectParameterTracking
 				fileToMd5 = UncPathResolver.GetUniversalName(currentFile).UniversalName;
 			}
 
-			// The result is always 32 lowercase hex characters. The path is encoded as ASCII, so
-			// every non-ASCII character becomes '?' before hashing.
+			// The result is always 32 lowercase hex characters. The path is encoded as UTF-8
+			// before hashing.
 			return GetMd5Hash(fileToMd5);
 		}
 
@@ -268,7 +268,7 @@ namespace ProjectParameterTracking
 		{
 			using (MD5 md5 = MD5.Create())
 			{
-				byte[] inputBytes = Encoding.ASCII.GetBytes(value);
+				byte[] inputBytes = Encoding.UTF8.GetBytes(value);
 				byte[] hash = md5.ComputeHash(inputBytes);
 
 				StringBuilder sb = new StringBuilder();

@@ -14,8 +14,8 @@ namespace RevitAddIn.Common
     public class ReflectionSerializer
     {
         /// <summary>
-        /// Holds hash codes of visited non-collection objects, so two different objects with equal
-        /// hash codes count as visited.
+        /// Holds identity hash codes of visited non-collection objects, so two different objects with
+        /// equal identity hash codes count as visited.
         /// </summary>
         HashSet<Int32> ipFound = new HashSet<Int32>();
 
@@ -69,9 +69,8 @@ namespace RevitAddIn.Common
             if (o == null)
                 return false;
 
-            // Equality is by hash code only, so objects that override GetHashCode by value count
-            // as the same object.
-            return ipFound.Contains(o.GetHashCode());
+            // Equality is by identity hash code only, so a GetHashCode override by value is ignored.
+            return ipFound.Contains(System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(o));
         }
 
         static System.String Serialize(System.Object oraw, Int32 intent)
@@ -97,7 +96,7 @@ namespace RevitAddIn.Common
                 // not caught by this check.
                 if (typeof(IEnumerable).IsAssignableFrom(objectType) == false)
                 {
-                    ipFound.Add(raw.GetHashCode());
+                    ipFound.Add(System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(raw));
                 }
 
                 IEnumerable collection = raw as IEnumerable;
@@ -132,8 +131,8 @@ namespace RevitAddIn.Common
                 }
                 else
                 {
-                    // Only public instance fields and properties are read; indexed properties fail
-                    // in GetValue with no index.
+                    // Only public instance fields and properties are read; indexed properties are
+                    // skipped.
                     MemberInfo[] infos = raw.GetType().GetMembers(BindingFlags.Instance | BindingFlags.Public);
 
                     foreach (MemberInfo info in infos)
@@ -143,7 +142,7 @@ namespace RevitAddIn.Common
                         PropertyInfo pinfo = info as PropertyInfo;
 
 
-                        if (finfo != null || pinfo != null)
+                        if (finfo != null || (pinfo != null && pinfo.GetIndexParameters().Length == 0))
                         {
                             Type Typ = finfo != null ? finfo.FieldType : pinfo.PropertyType;
 

@@ -33,7 +33,7 @@ namespace RevitAdditionFunctions.BL.Extensions
                 string newName = fiNoExtName + markEnd;
                 // Example: C:\a\x.txt with mark "_old" becomes C:\a\x_old.txt. The directory and
                 // extension are kept.
-                fiRes = new FileInfo(Path.ChangeExtension( Path.Combine(fi.Directory.FullName, newName), fi.Extension));
+                fiRes = new FileInfo(Path.Combine(fi.Directory.FullName, newName + fi.Extension));
             }
             else
             {

@@ -42,9 +42,9 @@ namespace RevitAdditionFunctions.BL.Extensions
                 .OrderBy(item => item.Item1).ToList();
 
             //take longest ParameterName 
-            int nameMaxLen = lstFiltered.Where(item => item.Item1 != null).Select(item => item.Item1.Length).Max();
+            int nameMaxLen = lstFiltered.Where(item => item.Item1 != null).Select(item => item.Item1.Length).DefaultIfEmpty(0).Max();
             //take longest BuiltIn ParameterTypes
-            int builtInLen = lstFiltered.Where(item => item.Item2 != BuiltInParameter.INVALID).Select(item => item.Item2.ToString().Length).Max();
+            int builtInLen = lstFiltered.Where(item => item.Item2 != BuiltInParameter.INVALID).Select(item => item.Item2.ToString().Length).DefaultIfEmpty(0).Max();
 
             //apply formatting and combine strings.
             var prmsString = lstFiltered.Select(item =>

@@ -343,6 +343,9 @@ namespace ScElModel
 			scElDocument = null;
 			powerBy = Melvemex.MiriNor.EL.Revit.BL.Shared.PowerBy.Undefined;
 			parameterPowerBy = null;
+			voltageFromElectricalData = null;
+			numberOfPolesFromElectricalData = null;
+			satisfyDefaultDistributionSystem = null;
 			dtoPowerDefinition = null;
 			powerDefinition = null;
 			scElFamilySymbol?.ClearCache();

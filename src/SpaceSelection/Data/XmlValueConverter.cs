@@ -93,8 +93,8 @@ namespace SpaceSelection.Data
         /// <summary>
         /// Each name is looked up again case-insensitively, so the first element of that name
         /// supplies the value. Two elements whose names differ only in case both resolve to the
-        /// first one. The second Add then throws, because dictionary keys here are case-sensitive,
-        /// but the names are already present.
+        /// first one. Dictionary keys here are case-sensitive, and a repeated name simply sets its
+        /// key again to the same value.
         /// </summary>
         public Dictionary<string, string> GetValues(IEnumerable<XElement> pvarElements)
         {
@@ -107,7 +107,7 @@ namespace SpaceSelection.Data
                 // Elements with an empty or missing Value are left out, so a key's absence means
                 // either not present or empty.
                 if (!string.IsNullOrEmpty(nvarValue))
-                    nvarResult.Add(nvarElement.Name.ToString(), nvarValue);
+                    nvarResult[nvarElement.Name.ToString()] = nvarValue;
             }
 
             return nvarResult;

@@ -50,6 +50,8 @@ namespace SpaceSelection.Selection
         {
             // Called directly so the first attempt does not wait for the timer. At this point
             // isStarted is still false.
+            escapeCount = 0;
+            TimerToCancelRevitCommandByPostingEscape.Interval = 300;
             OnTimerElapsed(this, null);
             TimerToCancelRevitCommandByPostingEscape.Start();
             isStarted = true;

@@ -57,6 +57,10 @@ namespace SwiRaC
 		/// </summary>
 		protected string KeyToString(int keyValue, bool shift)
 		{
+			if (keyValue >= (int)Keys.NumPad0 && keyValue <= (int)Keys.NumPad9)
+			{
+				keyValue -= (int)Keys.NumPad0 - (int)Keys.D0;
+			}
 			string text = ((char)keyValue).ToString();
 			if (!shift)
 			{

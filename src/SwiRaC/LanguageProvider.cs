@@ -66,11 +66,10 @@ namespace SwiRaC
             set
             {
                 // The comparison is against the stored normalized value, so a raw value such as
-                // "de-de" is still normalized each time; a null value passes this check only when
-                // nothing is stored, and otherwise reaches NormalizeLanguage, whose ToUpper throws
-                // on null.
+                // "de-de" is still normalized each time; a null or empty value is stored as is,
+                // so the session language is used again.
                 if (value == languageCurrent) return;
-                languageCurrent = NormalizeLanguage(value);
+                languageCurrent = string.IsNullOrEmpty(value) ? value : NormalizeLanguage(value);
             }
         }
 

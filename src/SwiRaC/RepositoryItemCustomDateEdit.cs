@@ -164,6 +164,7 @@ namespace SwiRaC
 			/// </summary>
 			protected override void OnPopupShown()
 			{
+				base.OnPopupShown();
 				this.LocalizeCalendarButtons();
 			}
 

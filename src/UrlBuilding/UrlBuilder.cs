@@ -61,7 +61,7 @@ namespace UrlBuilding
             // A blank format adds nothing here, so the result starts directly with the query part.
             if( !string.IsNullOrWhiteSpace(format) )
             {
-                builder.AppendFormat(format, arguments);
+                builder.AppendFormat(format, arguments ?? new object[0]);
             }
             if( parameters.Count > 0 )
             {

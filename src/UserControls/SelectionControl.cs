@@ -50,7 +50,7 @@ namespace UserControls {
 		public void SelectOption(object key) {
 			// Takes the first option whose tag equals key; throws through Guard if none matches,
 			// so a duplicate key only ever selects the earliest option.
-			RadioButton option = optionsPanel.Controls.OfType<RadioButton>().FirstOrDefault(r => r.Tag.Equals(key));
+			RadioButton option = optionsPanel.Controls.OfType<RadioButton>().FirstOrDefault(r => r.Tag != null && r.Tag.Equals(key));
 			Guard.NotNull(option);
 			option.Checked = true;
 		}

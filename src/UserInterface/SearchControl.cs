@@ -172,12 +172,20 @@ namespace UserInterface
             {
                 Style = Melvemex.Shared.General.UserinterfaceLayer.General.SearchControlStyle.PaletteCenterFocused;
                 searchButton.Refresh();
-                // Runs on the UI thread, so the control cannot repaint or take input for the two
-                // seconds. The Refresh calls before and after force the swapped icon to paint,
-                // since no paint message is processed during the sleep.
-                System.Threading.Thread.Sleep(2000);
-                Style = Melvemex.Shared.General.UserinterfaceLayer.General.SearchControlStyle.PaletteCenter;
-                searchButton.Refresh();
+                // A UI timer restores the normal style after two seconds without blocking the
+                // UI thread, so the control keeps repainting and taking input meanwhile.
+                System.Windows.Forms.Timer restoreTimer = new System.Windows.Forms.Timer { Interval = 2000 };
+                restoreTimer.Tick += (timerSender, timerArgs) =>
+                {
+                    restoreTimer.Stop();
+                    restoreTimer.Dispose();
+                    if (!IsDisposed)
+                    {
+                        Style = Melvemex.Shared.General.UserinterfaceLayer.General.SearchControlStyle.PaletteCenter;
+                        searchButton.Refresh();
+                    }
+                };
+                restoreTimer.Start();
             }
         }
 

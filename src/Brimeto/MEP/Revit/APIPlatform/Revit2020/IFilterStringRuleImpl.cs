@@ -9,9 +9,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2020
         /// <inheritdoc />
         public FilterStringRule Create(FilterableValueProvider valueProvider, FilterStringRuleEvaluator evaluator, string ruleString, bool caseSensitive)
         {
-            // The rule is built with case sensitivity set to false, whatever value caseSensitive
-            // holds.
-            return new FilterStringRule(valueProvider, evaluator, ruleString, false);
+            return new FilterStringRule(valueProvider, evaluator, ruleString, caseSensitive);
         }
     }
 }

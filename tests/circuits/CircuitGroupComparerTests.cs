@@ -32,5 +32,14 @@ namespace Tests.Circuits
             Assert.False(comparer.Equals(first, threePhase));
             Assert.False(comparer.Equals(first, otherVoltage));
         }
+
+        [Fact]
+        public void ElectricalDataWithoutPolesGivesNoVoltage()
+        {
+            var document = new Document();
+            var comparer = new PAJHHHKHGCFHPIICONIKOPIDEKNOGGKJMFLI();
+
+            Assert.False(comparer.Equals(Fixture(document, "230 205582/1-100 VA"), Fixture(document, "230 205582")));
+        }
     }
 }

@@ -25,6 +25,7 @@ namespace Tests.Biz
                 var dictionary = new DTODictionary { Name = "Electrical" };
                 dictionary.ClassDefinitionCollection.Add(baseClass);
                 dictionary.ClassDefinitionCollection.Add(derived);
+                dictionary.ClassDefinitionCollection.Add(new DTOClassDefinition("Resistor", new[] { new DTOPropertyDefinition("Resistance", EDataType.Double) }) { Id = 73 });
                 BLDictionaryManager.instance().UpdateOrInsert(dictionary);
                 inserted = true;
             }
@@ -40,6 +41,16 @@ namespace Tests.Biz
             var names = DictionaryService.Instance.GetPropertyDefinitions("socket").Select(item => item.Name);
 
             Assert.Equal(new[] { "Name", "Power" }, names);
+        }
+
+        [Fact]
+        public void AClassThatIsItsOwnGroupGetsItsPropertiesOnce()
+        {
+            EnsureElectricalDictionary();
+
+            var names = DictionaryService.Instance.GetPropertyDefinitions("Resistor").Select(item => item.Name);
+
+            Assert.Equal(new[] { "Resistance" }, names);
         }
     }
 }

@@ -34,5 +34,26 @@ namespace Tests.P5
 
             Assert.Equal(new[] { 3.0, 3.0 }, new[] { items[0].Width, items[1].Width });
         }
+
+        [Fact]
+        public void EditorInsideAGroupBoxIsAppliedToo()
+        {
+            var items = new[] { new Item { Width = 1 }, new Item { Width = 2 } };
+            using (var form = new Form())
+            {
+                var editor = new UserControlComboBoxNumeric { NumberType = EValidateType.Double, EditMemberPath = "Width" };
+                var group = new GroupBox();
+                group.Controls.Add(editor);
+                form.Controls.Add(group);
+                var unit = new ModificationUnit(form);
+                unit.EditedObjects = items;
+
+                editor.ControlValue = 4.0;
+                Assert.True(unit.HasChanged);
+                unit.ApplyChanges();
+            }
+
+            Assert.Equal(new[] { 4.0, 4.0 }, new[] { items[0].Width, items[1].Width });
+        }
     }
 }

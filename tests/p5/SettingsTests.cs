@@ -76,6 +76,20 @@ namespace Tests.P5
         }
 
         [Fact]
+        public void SettingsTreeWithANullStringStillSerializes()
+        {
+            var root = new JSerializer(null);
+            root.AddKeyValueString("Title", null);
+            root.AddKeyValueInt("Columns", 3);
+
+            var copy = JSerializer.Deserialize(root.Serialize(), null);
+
+            copy.GetAsString("Title", "none", out string title);
+            copy.GetAsInt("Columns", 0, out int columns);
+            Assert.Equal(("none", 3), (title, columns));
+        }
+
+        [Fact]
         public void EnvironmentListSplitsOnEachSeparator()
         {
             System.Environment.SetEnvironmentVariable("P5_TEST_LIST", "a,,b;c");

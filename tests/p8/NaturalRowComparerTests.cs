@@ -27,5 +27,20 @@ namespace Tests.P8
                 Assert.Equal("Box10", grid.Rows[0].Cells[0].Value);
             }
         }
+
+        [Fact]
+        public void NumbersLongerThanAnIntSortByValue()
+        {
+            using (var grid = new DataGridView())
+            {
+                grid.Columns.Add("Id", "Id");
+                foreach (string id in new[] { "Tel 31612345678901", "Tel 9", "Tel 0031612345678" })
+                {
+                    grid.Rows.Add(id);
+                }
+                grid.Sort(new NaturalRowComparer { SortColumn = 0 });
+                Assert.Equal(new[] { "Tel 9", "Tel 0031612345678", "Tel 31612345678901" }, new[] { grid.Rows[0].Cells[0].Value, grid.Rows[1].Cells[0].Value, grid.Rows[2].Cells[0].Value });
+            }
+        }
     }
 }

@@ -45,8 +45,13 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
                             productCodes.Add(item.SymbolId, selectedDictionary);
                         }
 
-                        // A duplicate Code within one symbol (case ignored) makes Add throw.
-                        selectedDictionary.Add(item.Code, item);
+                        // A duplicate Code within one symbol (case ignored) shares one entry; the
+                        // first one read is kept, as the manager's own lookup by code returns the
+                        // first.
+                        if (!selectedDictionary.ContainsKey(item.Code))
+                        {
+                            selectedDictionary.Add(item.Code, item);
+                        }
                     }
 
                     // das selbe im ProjectCache des InstancCaches

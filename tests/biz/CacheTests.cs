@@ -29,6 +29,17 @@ namespace Tests.Biz
         }
 
         [Fact]
+        public void PowerDefinitionCodesThatDifferOnlyInCaseKeepTheFirst()
+        {
+            var folderSystemData = new FolderSystemDataByRevitDocument(new Document(new Application()));
+            var manager = new BLPowerDefinitionManager();
+            manager.UpdateOrInsert(new DTOPowerDefinition { FileId = folderSystemData.ProjectId, Code = "PD-Twice", NumberOfPhases = 1, Power = 100 });
+            manager.UpdateOrInsert(new DTOPowerDefinition { FileId = folderSystemData.ProjectId, Code = "pd-twice", NumberOfPhases = 1, Power = 200 });
+
+            Assert.Equal(100, new PowerDefinitionCache(folderSystemData).GetDTOPowerDefinition(1, "PD-TWICE").Power);
+        }
+
+        [Fact]
         public void ClosestAttributePositionGoesRoundTheFullCircle()
         {
             var manager = new BLELAttributePositionManager();

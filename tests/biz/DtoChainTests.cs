@@ -48,6 +48,17 @@ namespace Tests.Biz
         }
 
         [Fact]
+        public void WriterLeavesTheLengthParameterAloneForANullValue()
+        {
+            var document = new Document();
+            var instance = Luminaire(document, 2.0);
+
+            Run("DtoToInstanceWriter", "WriteParameters", instance, Dto(null), false, NewTransaction.Yes);
+
+            Assert.Equal(2.0, instance.LookupParameter(Fineness).AsDouble(), 6);
+        }
+
+        [Fact]
         public void ReaderGivesTheLengthParameterInMillimetres()
         {
             var document = new Document();

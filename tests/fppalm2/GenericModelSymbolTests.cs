@@ -40,5 +40,22 @@ namespace Tests.Fppalm2
             Assert.False(body.Visible);
             Assert.NotNull(body.FamilyAnnotationCurves);
         }
+
+        [Fact]
+        public void APartWhoseGeometryIsASolidIsStillDescribed()
+        {
+            var project = new Document();
+            var familyDocument = new Document(project.Application) { IsFamilyDocument = true };
+            using (var transaction = new Transaction(familyDocument, "parts"))
+            {
+                transaction.Start();
+                Part(familyDocument, "Lamp_Body", BuiltInCategory.OST_GenericModel, 1).Geometry = new GeometryElement(new GeometryObject[] { new Solid() });
+                transaction.Commit();
+            }
+
+            List<AnnotationSymbolInfo> parts = new GenericModelSymbolCollector(project).GetSymbolDescriptions(familyDocument, null, new Dictionary<string, bool>(), false);
+
+            Assert.Equal("Lamp_Body", Assert.Single(parts).FamilyName);
+        }
     }
 }

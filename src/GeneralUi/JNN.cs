@@ -23,8 +23,7 @@ namespace GeneralUi
         public bool IsAnd { get { return isAnd; } set { isAnd = value; } }
 
         /// <summary>
-        /// Each item is copied through its own Clone, so the copy inherits what that method leaves
-        /// out.
+        /// Each item is copied through its own Clone.
         /// </summary>
         public GeneralFilterItems Clone()
         {

@@ -25,6 +25,18 @@ namespace Tests.P8
         }
 
         [Fact]
+        public void CloneOfAnIntegerRangeConditionMatchesLikeTheOriginal()
+        {
+            var item = new GeneralFilterItem { DataType = FilterDataTypeItem.Get(GeneralFilterDataTypeEnum.Integer) };
+            item.Action = FilterActionItem.Get(GeneralFilterActionEnum.Between);
+            item.Value1 = 2;
+            item.Value2 = 5;
+            GeneralFilterItem clone = item.Clone();
+            Assert.True(clone.IsMatch(4));
+            Assert.False(clone.IsMatch(6));
+        }
+
+        [Fact]
         public void ActionOutsideThePossibleOnesIsIgnored()
         {
             var item = new GeneralFilterItem();

@@ -19,5 +19,15 @@ namespace Tests.P8
             Assert.True(File.Exists(Path.Combine(folder, "app.bak.txt")));
             Directory.Delete(folder, true);
         }
+
+        [Fact]
+        public void LogNamedWithoutAFolderIsWrittenInTheCurrentOne()
+        {
+            string file = "p8log" + System.Guid.NewGuid().ToString("N") + ".txt";
+            new LogFile(file).Append("first");
+
+            Assert.Equal("first" + System.Environment.NewLine, File.ReadAllText(file));
+            File.Delete(file);
+        }
     }
 }

@@ -27,5 +27,16 @@ namespace Tests.P9
             list.Remove(first);
             Assert.Same(last, list[0]);
         }
+
+        [Fact]
+        public void ReadOnlyViewClonesToACopyOfItsList()
+        {
+            var item = new Item();
+            var list = new ItemList();
+            list.Add(item);
+            var copy = (ItemList)ItemList.ReadOnly(list).Clone();
+            Assert.Equal(1, copy.Count);
+            Assert.Same(item, copy[0]);
+        }
     }
 }

@@ -541,7 +541,7 @@ namespace Melvemex.BLFramework.General.UserinterfaceLayer.Base.Dialogs.ListContr
 				switch (FilterItem.DataType.DataType)
 				{
 					case GeneralFilterDataTypeEnum.Date:
-						System.DateTime dtTemp = (System.DateTime)FilterItem.Value2;
+						System.DateTime dtTemp = (FilterItem.Value2 is System.DateTime) ? (System.DateTime)FilterItem.Value2 : System.DateTime.Today;
 						if (MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK.DatePicker.ShowDatePicker(DictionaryManager.Instance.GetText(1095500502), ref dtTemp))
 						{
 							FilterItem.Value2 = dtTemp;

@@ -56,9 +56,11 @@ namespace Melvemex.DaltavoCAD.Shared.Revit.BL.Platform
     {
       TResult obj = default (TResult);
       DaltavoTransaction transaction = DaltavoTransaction.GetTransaction(document);
+      bool started = false;
       try
       {
         transaction.Start(strTransactionName);
+        started = true;
         if (failuresPreprocessor != null)
         {
           FailureHandlingOptions options = transaction.GetFailureHandlingOptions().SetFailuresPreprocessor(failuresPreprocessor);
@@ -71,7 +73,8 @@ namespace Melvemex.DaltavoCAD.Shared.Revit.BL.Platform
       catch
       {
         actionCatch?.Invoke();
-        transaction.RollBack();
+        if (started)
+          transaction.RollBack();
         throw;
       }
       finally

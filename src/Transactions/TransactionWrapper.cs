@@ -19,10 +19,12 @@ namespace Transactions
         public static TransactionStatus Wrap(Document document, string strTransactionName, IFailuresPreprocessor failuresPreprocessor, Action actionTry, Action actionCatch = null, Action actionFinally = null)
         {
             var manager = DocumentTransactionManager.GetManager(document);
+            bool started = false;
             try
             {
                 {
                     manager.Start(strTransactionName);
+                    started = true;
 
                     // The options come from the outer transaction, so this block needs an outer
                     // transaction; when only sub-steps are open the options are null and this call
@@ -52,7 +54,8 @@ namespace Transactions
 
                     // Rolls back only the level this call opened, then rethrows the original
                     // exception so the caller still sees it.
-                    manager.RollBack();
+                    if (started)
+                        manager.RollBack();
 
                     throw;
                 }
@@ -81,10 +84,12 @@ namespace Transactions
         {
             TResult buvalue = default(TResult);
             var manager = DocumentTransactionManager.GetManager(document);
+            bool started = false;
             try
             {
                 {
                     manager.Start(strTransactionName);
+                    started = true;
 
                     if (failuresPreprocessor != null)
                     {
@@ -105,7 +110,8 @@ namespace Transactions
                     if (actionCatch != null)
                         actionCatch();
 
-                    manager.RollBack();
+                    if (started)
+                        manager.RollBack();
 
                     throw;
                 }

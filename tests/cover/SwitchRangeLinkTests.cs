@@ -46,5 +46,26 @@ namespace Tests.Cover
             Assert.Same(box, range.ICICFHCNOCFMDPCOCJIHCDPCFIHCCKBIOFNB(box.Distance + 0.005));
             Assert.Null(range.ICICFHCNOCFMDPCOCJIHCDPCFIHCCKBIOFNB(box.Distance + 0.02));
         }
+
+        [Fact]
+        public void RangeWithAnUnlinkedJunctionBoxIsInvalid()
+        {
+            var document = new Document();
+            var links = new MGICCAMAACJGCAIEKAMFAOOLPBGCAOGLDMHN(new ExtendedDataStorage());
+            var frame = new SwitchFrame(AddPart(document, "Frame", 0), links, new RangeBoxGeometry());
+            var range = new LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL(frame);
+            using (var transaction = new Transaction(document, "write"))
+            {
+                transaction.Start();
+                links.Write(range);
+                transaction.Commit();
+            }
+            var instance = AddPart(document, "Box", 1.0);
+            range.JunctionBoxFamilyInstances.Add(new PCKAEKBEGEBDHLDGKBIHIJJEPBKDNFLCPAML(instance, links, XYZ.Zero, 1, 1.0));
+
+            Assert.True(frame.IsValid);
+            Assert.False(range.JunctionBoxFamilyInstances[0].IsValid);
+            Assert.False(range.IsValid);
+        }
     }
 }

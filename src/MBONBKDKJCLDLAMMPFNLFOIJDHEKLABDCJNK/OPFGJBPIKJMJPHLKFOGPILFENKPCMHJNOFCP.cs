@@ -80,8 +80,8 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
         /// </summary>
         private int GetTrackBarValue()
         {
-            // Maps 0..255 to 100..0, then clamps to the slider's Maximum of 50. For example, 0
-            // gives 100, clamped to 50; 128 gives 100 - round(50.2) = 50; 255 gives 0.
+            // Maps 0..255 to 100..0, then clamps to the slider's Maximum. For example, 0 gives
+            // 100; 128 gives 100 - round(50.2) = 50; 255 gives 0.
             int v = 100 - (int)Math.Round((double)(100 * originalTransparency.Value) / 255);
 
             if (v > trbTransparency.Maximum) { return trbTransparency.Maximum; }

@@ -16,7 +16,7 @@ namespace Tests.Fppalm3
             var document = new Document(new Application()) { IsFamilyDocument = true };
             var view = document.Add(new View { Name = LocalizerKeys.PickReferenceLocation });
             document.Do(NewTransaction.Yes, () => view.SketchPlane = SketchPlane.Create(document, Plane.CreateByNormalAndOrigin(XYZ.BasisZ, XYZ.Zero)));
-            var existing = document.Add(new Extrusion { Visible = false, BoundingBox = new BoundingBoxXYZ { Min = new XYZ(-15, 0, 0), Max = new XYZ(15, 0, 2) } });
+            var existing = document.Add(new Extrusion { Visible = false, BoundingBox = new BoundingBoxXYZ { Min = new XYZ(-Math.MMToFeet(10), -Math.MMToFeet(10), 0), Max = new XYZ(Math.MMToFeet(10), Math.MMToFeet(10), 2) } });
             var creator = new ExtrusionFamilyCreator(document);
 
             var reused = creator.GetOrCreateFamily(XYZ.Zero, false, 10);

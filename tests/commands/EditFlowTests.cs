@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
+using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models;
 using SwitchRangeModels;
 using SwitchRangeServices;
 using Xunit;
@@ -38,6 +39,12 @@ namespace Tests.Commands
             Assert.Equal(2, group.JunctionBoxFamilyInstances.Count);
             Assert.Equal(1050, service.GetProperties(group).MountingHeight.Value, 6);
             Assert.Equal(10, Assert.Single(similar).FrameFamilyInstance.FamilyInstance.Location is LocationPoint point ? point.Point.X : 0, 6);
+        }
+
+        [Fact]
+        public void RangesWithoutGangsCompareAsSimilar()
+        {
+            Assert.True(SwitchRangeGroupProperties.Empty.IsSimilar(SwitchRangeGroupProperties.Empty));
         }
     }
 }

@@ -22,6 +22,13 @@ namespace Tests.P2
         }
 
         [Fact]
+        public void MessageFormatterPadsADecimalToItsWidthAndPrecision()
+        {
+            var formatter = new MessageFormatter("%4.3d", null) { Parameters = new object[] { 7 } };
+            Assert.Equal(" 007", formatter.Format());
+        }
+
+        [Fact]
         public void OutputLanguageSubstitutesBelgianByNeighbourThenEnglish()
         {
             var nlBe = OutputLanguage.FromOutputLanguage(EOutputLanguage.NL_BE);

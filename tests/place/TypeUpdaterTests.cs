@@ -1,7 +1,9 @@
 using Autodesk.Revit.DB;
 using JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Handling.FamilyConfiguration;
+using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models;
 using Melvemex.SwitchRangeConfigurator.Shared.Enums;
+using Melvemex.SwitchRangeConfigurator.TransferLayer;
 using Xunit;
 
 namespace Tests.Place
@@ -30,6 +32,21 @@ namespace Tests.Place
             Assert.Equal("4199", new CoverFamilySymbol(created).GetGTIN());
             Assert.Equal("Switch", new CoverFamilySymbol(created).CoverType);
             Assert.Null(gtin.AsString());
+        }
+
+        [Fact]
+        public void SpoutsOfOneSeriesWithDifferentArticlesGetTypesOfTheirOwn()
+        {
+            var document = new Document();
+            var family = document.Add(new Family { Name = "Spout" });
+            document.Add(new FamilySymbol { Name = "tlbGenericSwd80", Family = family });
+            var first = new SpoutProperties(new DTOSpout { Series = "S", ArticleType = "A1" }, "Spout");
+            var second = new SpoutProperties(new DTOSpout { Series = "S", ArticleType = "A2" }, "Spout");
+
+            FamilySymbol one = ((ISymbolProvider)new KKKFAIFCFODIHPKGGMEIFEDGFGPIFDLNEBIB(family, first, new Converter())).LoadSymbol();
+            FamilySymbol two = ((ISymbolProvider)new KKKFAIFCFODIHPKGGMEIFEDGFGPIFDLNEBIB(family, second, new Converter())).LoadSymbol();
+
+            Assert.NotSame(one, two);
         }
     }
 }

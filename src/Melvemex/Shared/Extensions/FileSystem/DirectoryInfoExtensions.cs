@@ -40,9 +40,9 @@ namespace Melvemex.Shared.Extensions.FileSystem
         public static FileInfo ToFileInfo(this DirectoryInfo directoryInfo, string fileName, string versionNumber, string division, string extension)
         {
             // For fileName "plan", versionNumber "02", division "_A" and extension "dwg" the
-            // result is "02plan_A.dwg". A dot inside division would be treated as an extension and
-            // replaced.
-            return new FileInfo(System.IO.Path.ChangeExtension(System.IO.Path.Combine(directoryInfo.FullName, versionNumber + fileName + division), extension));
+            // result is "02plan_A.dwg". The trailing dot makes ChangeExtension replace nothing of
+            // the name, so a dot inside fileName or division is kept.
+            return new FileInfo(System.IO.Path.ChangeExtension(System.IO.Path.Combine(directoryInfo.FullName, versionNumber + fileName + division + "."), extension));
         }
 
     }

@@ -562,10 +562,10 @@ namespace Melvemex.EL.Addin
                                                                                                        param.GetBuiltInParameter(),
                                                                                                        listOfAreaParameterTypes.Contains(param.Definition.ParameterType) ? (object)Math.SquareFeetToSquareMeter((double)param.GetValue()) : param.GetValue()))
                                           .ToList();
-            // Column widths come from the longest name and the longest built-in enum name. Max
-            // throws when the filtered set is empty, for example when no parameter is built-in.
-            int iMaxTextLength = parameterData.Where(item => item.Item1 != null).Max(item => item.Item1.Length);
-            int iMaxGuidLength = parameterData.Where(item => item.Item2 != BuiltInParameter.INVALID).Max(item => item.Item2.ToString().Length);
+            // Column widths come from the longest name and the longest built-in enum name. An
+            // empty filtered set gives 0, for example when no parameter is built-in.
+            int iMaxTextLength = parameterData.Where(item => item.Item1 != null).Select(item => item.Item1.Length).DefaultIfEmpty(0).Max();
+            int iMaxGuidLength = parameterData.Where(item => item.Item2 != BuiltInParameter.INVALID).Select(item => item.Item2.ToString().Length).DefaultIfEmpty(0).Max();
 
             // Each line is the name, then the built-in enum name or blank, then the value, every
             // column padded one character past its widest entry.

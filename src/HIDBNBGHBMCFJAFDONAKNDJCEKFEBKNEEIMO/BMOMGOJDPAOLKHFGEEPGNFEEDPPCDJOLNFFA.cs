@@ -84,10 +84,10 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
             {
                 // The guard compares the raw value with the stored, normalized one. Setting the
                 // same mixed-case code twice therefore normalizes it again, and the result is the
-                // same. A null value reaches NormalizeLanguageCode and throws there.
+                // same. A null or empty value is stored as is, so the default applies again.
                 if (value != this.languageSelected)
                 {
-                    languageSelected = NormalizeLanguageCode(value);                    
+                    languageSelected = string.IsNullOrEmpty(value) ? value : NormalizeLanguageCode(value);                    
                 }
             }
         }

@@ -30,5 +30,19 @@ namespace Tests.JobTests
                 Assert.Equal("19", selected());
             }
         }
+
+        [Fact]
+        public void NumPadDigitsSearchLikeTheDigitKeys()
+        {
+            using (var edit = new AcadColorEdit())
+            {
+                edit.Properties.StandardAcadColors = true;
+                MethodInfo keyUp = typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance);
+
+                keyUp.Invoke(edit, new object[] { new KeyEventArgs(Keys.NumPad2) });
+                keyUp.Invoke(edit, new object[] { new KeyEventArgs(Keys.NumPad5) });
+                Assert.Equal("25", Convert.ToString(edit.Properties.Items[edit.SelectedIndex]));
+            }
+        }
     }
 }

@@ -33,6 +33,18 @@ namespace Tests.Lang
         }
 
         [Fact]
+        public void LanguageProviderGoesBackToTheSessionLanguageWhenTheLanguageIsCleared()
+        {
+            var provider = new SwiRaC.LanguageProvider();
+            string session = provider.LanguageCurrent;
+            provider.LanguageCurrent = "RO";
+            Assert.Equal("RO", provider.LanguageCurrent);
+
+            provider.LanguageCurrent = null;
+            Assert.Equal(session, provider.LanguageCurrent);
+        }
+
+        [Fact]
         public void KeyTextGivesTheTextOfTheLanguageAndFallsBackToItsFirst()
         {
             string keyText = "AB##1033##Yes##1031##Ja";

@@ -84,6 +84,16 @@ namespace Tests.P10
         }
 
         [Fact]
+        public void ProjectParametersReaderKeysModelsApartWhoseNamesDifferOnlyInCyrillicLetters()
+        {
+            var reader = new ProjectParametersReader();
+            var first = new Document { PathName = @"\\127.0.0.1\models\Проект.rvt" };
+            var second = new Document { PathName = @"\\127.0.0.1\models\Объект.rvt" };
+
+            Assert.NotEqual(reader.GetDocumentKey(first), reader.GetDocumentKey(second));
+        }
+
+        [Fact]
         public void VersionDescriptionComesFromTheKnownBuildOrTheHost()
         {
             var application = new Application { VersionName = "Host", VersionBuild = "x255262y" };

@@ -49,12 +49,12 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             // configuration must have a frame when this runs.
             for (int index = 0; index < other.FrameFamilyInstance.FrameFamilySymbol.JNCJJBCGOIBDEAHMLHJFIOPPCDNECKPDOBFP(); ++index)
             {
-                foreach (KFLKCHOBBLFLGNIBLOOPNIPBALHKLKAIMOGC otherInsert in other.ACAHNLKDAIPEFPOPCIHFNDABBBGNGFPAPCOF(index))
+                foreach (SwitchInsert otherInsert in other.ACAHNLKDAIPEFPOPCIHFNDABBBGNGFPAPCOF(index))
                 {
                     // An insert is matched by slot index and position condition. It is copied only
                     // when one exists at that place and its category equals the other insert's
                     // category.
-                    KFLKCHOBBLFLGNIBLOOPNIPBALHKLKAIMOGC ownInsert = CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.BJHAFNIFBFLCEFHHECIKKLENEPIDFBMDHGFO(index, (Melvemex.SwitchRangeConfigurator.Shared.Enums.Positions)otherInsert.PositionCondition);
+                    SwitchInsert ownInsert = CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.BJHAFNIFBFLCEFHHECIKKLENEPIDFBMDHGFO(index, (Melvemex.SwitchRangeConfigurator.Shared.Enums.Positions)otherInsert.PositionCondition);
                     if (ownInsert != null && ((Element)otherInsert.FamilyInstance).Category.Id == ((Element)ownInsert.FamilyInstance).Category.Id)
                     {
                         PKMLOGHMAHIFGOBABKGAMPAFOJOJDBNAJBPG(otherInsert, ownInsert);
@@ -68,7 +68,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             // These closure objects hold the loop state and the box list, and the per-index lookup
             // below reads from them.
             ajg boxClosure = new ajg();
-            List<PCKAEKBEGEBDHLDGKBIHIJJEPBKDNFLCPAML> otherBoxes = other.JunctionBoxFamilyInstanceByDistances;
+            List<SwitchJunctionBox> otherBoxes = other.JunctionBoxFamilyInstanceByDistances;
             boxClosure.JLCGPEDMIEHDJHNGAPMDFNJFBDIBMCCDJLJD = CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.JunctionBoxFamilyInstanceByDistances;
             int ownCount = boxClosure.JLCGPEDMIEHDJHNGAPMDFNJFBDIBMCCDJLJD.Count;
             ajh loopClosure = new ajh();
@@ -83,7 +83,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
                 {
                     break;
                 }
-                PCKAEKBEGEBDHLDGKBIHIJJEPBKDNFLCPAML otherBox = otherBoxes.FirstOrDefault(loopClosure.CBDNNPHONCJDLPCCAHFGHBLGPEPLNGEAPKPB);
+                SwitchJunctionBox otherBox = otherBoxes.FirstOrDefault(loopClosure.CBDNNPHONCJDLPCCAHFGHBLGPEPLNGEAPKPB);
                 if (otherBox != null)
                 {
                     AJPDGICCELAJHBIOGAPHIOGIHAJAGJFHJHEB(otherBox, loopClosure.CDENIGMIMKFIEBGNPDHJAINJHMIANMJDLNKM);
@@ -176,7 +176,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         /// <summary>
         /// All values go into the closure so the cover update runs inside one named transaction.
         /// </summary>
-        private void LLHNNLEJKBCKFDBMFAPDMJBBBNHKNNJHAFMF(FJNGAAAHJHDJLININAEOLHMKENAFEFAMFJPO cover, CoverProperties coverProperties, double firstValue, double secondValue, int? optionalNumber, double thirdValue, double fourthValue)
+        private void LLHNNLEJKBCKFDBMFAPDMJBBBNHKNNJHAFMF(SwitchCover cover, CoverProperties coverProperties, double firstValue, double secondValue, int? optionalNumber, double thirdValue, double fourthValue)
         {
             ajk closure = new ajk();
             closure.PILGCLACPMHJFCBLNJOFDBKGNGPFGDNEIELO = cover;
@@ -190,7 +190,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(DFGPBFANEHKDPHKGHOKBHIBBGDCJDKJONMHJ, transactionName, FailurePreprocessorIgnoreDuplicates, closure.LLKEFDLMPPNNFADBFLBJIOJHOJEGDMIMIBBB);
         }
 
-        private void DBAEAHINKCIFANOFLNLJNOEIJJJIPJDOKFIK(FJNGAAAHJHDJLININAEOLHMKENAFEFAMFJPO cover, CoverProperties coverProperties)
+        private void DBAEAHINKCIFANOFLNLJNOEIJJJIPJDOKFIK(SwitchCover cover, CoverProperties coverProperties)
         {
             ajl closure = new ajl();
             closure.PILGCLACPMHJFCBLNJOFDBKGNGPFGDNEIELO = cover;
@@ -287,25 +287,25 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             /// </summary>
             public static readonly ail eiu = new ail();
 
-            public static Func<FJNGAAAHJHDJLININAEOLHMKENAFEFAMFJPO, bool> eiv;
+            public static Func<SwitchCover, bool> eiv;
 
-            public static Func<FJNGAAAHJHDJLININAEOLHMKENAFEFAMFJPO, FamilyInstance> eiw;
+            public static Func<SwitchCover, FamilyInstance> eiw;
 
-            public static Func<KFLKCHOBBLFLGNIBLOOPNIPBALHKLKAIMOGC, bool> eix;
+            public static Func<SwitchInsert, bool> eix;
 
-            public static Func<KFLKCHOBBLFLGNIBLOOPNIPBALHKLKAIMOGC, FamilyInstance> eiy;
+            public static Func<SwitchInsert, FamilyInstance> eiy;
 
-            public static Func<PCKAEKBEGEBDHLDGKBIHIJJEPBKDNFLCPAML, bool> eiz;
+            public static Func<SwitchJunctionBox, bool> eiz;
 
-            public static Func<PCKAEKBEGEBDHLDGKBIHIJJEPBKDNFLCPAML, FamilyInstance> eja;
+            public static Func<SwitchJunctionBox, FamilyInstance> eja;
 
             public static Func<ODIFBFECLJNIGJDEIIACNGNDHPMDDNHAPLJE, bool> ejb;
 
             public static Func<ODIFBFECLJNIGJDEIIACNGNDHPMDDNHAPLJE, FamilyInstance> ejc;
 
-            public static Func<GANKKBLDPKGOHBIOEBNIKGLHBAFDHAGIKBJK, bool> ejd;
+            public static Func<SwitchFloorProbe, bool> ejd;
 
-            public static Func<GANKKBLDPKGOHBIOEBNIKGLHBAFDHAGIKBJK, FamilyInstance> eje;
+            public static Func<SwitchFloorProbe, FamilyInstance> eje;
 
             public static Func<FamilyInstance, ElementId> ejf;
 
@@ -317,17 +317,17 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 
             public static Func<FunctionGroupProperties, bool> ejj;
 
-            internal bool ejk(FJNGAAAHJHDJLININAEOLHMKENAFEFAMFJPO item)
+            internal bool ejk(SwitchCover item)
             {
                 return item != null;
             }
 
-            internal FamilyInstance ejl(FJNGAAAHJHDJLININAEOLHMKENAFEFAMFJPO item)
+            internal FamilyInstance ejl(SwitchCover item)
             {
                 return item.FamilyInstance;
             }
 
-            internal bool ejm(KFLKCHOBBLFLGNIBLOOPNIPBALHKLKAIMOGC item)
+            internal bool ejm(SwitchInsert item)
             {
                 return item != null;
             }

@@ -110,7 +110,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         {
             if (trajectory.MountingHeight != null)
             {
-                List<FamilyInstance> parts = RevitSwitchRangeSubComponents.CoverFamilyInstances.Cast<MDFIEGODNCBHPOOBCGEEIGMHPANNAEGBFEDP>()
+                List<FamilyInstance> parts = RevitSwitchRangeSubComponents.CoverFamilyInstances.Cast<SwitchPart>()
                     .Concat(RevitSwitchRangeSubComponents.InsertFamilyInstances)
                     .Concat(RevitSwitchRangeSubComponents.MountingPlateFamilyInstances)
                     .Concat(RevitSwitchRangeSubComponents.FloorProbeFamilyInstances)
@@ -168,17 +168,17 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             }
         }
 
-        private void CKBKAOCHHJAGGFIDCOGFAJIBMKICGFIHOBJK(FJNGAAAHJHDJLININAEOLHMKENAFEFAMFJPO source, FJNGAAAHJHDJLININAEOLHMKENAFEFAMFJPO target)
+        private void CKBKAOCHHJAGGFIDCOGFAJIBMKICGFIHOBJK(SwitchCover source, SwitchCover target)
         {
             CopyParameters(source.FamilyInstance, target.FamilyInstance);
         }
 
-        private void PKMLOGHMAHIFGOBABKGAMPAFOJOJDBNAJBPG(KFLKCHOBBLFLGNIBLOOPNIPBALHKLKAIMOGC source, KFLKCHOBBLFLGNIBLOOPNIPBALHKLKAIMOGC target)
+        private void PKMLOGHMAHIFGOBABKGAMPAFOJOJDBNAJBPG(SwitchInsert source, SwitchInsert target)
         {
             CopyParameters(source.FamilyInstance, target.FamilyInstance);
         }
 
-        private void AJPDGICCELAJHBIOGAPHIOGIHAJAGJFHJHEB(PCKAEKBEGEBDHLDGKBIHIJJEPBKDNFLCPAML source, int index)
+        private void AJPDGICCELAJHBIOGAPHIOGIHAJAGJFHJHEB(SwitchJunctionBox source, int index)
         {
             CopyParameters(source.FamilyInstance, CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.JunctionBoxFamilyInstanceByDistances[index].FamilyInstance);
         }
@@ -221,7 +221,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 
         private sealed class aiy
         {
-            public List<PCKAEKBEGEBDHLDGKBIHIJJEPBKDNFLCPAML> HHEMJNDBNOKBFPNAEOIOENAFAPIADHDPAEMF;
+            public List<SwitchJunctionBox> HHEMJNDBNOKBFPNAEOIOENAFAPIADHDPAEMF;
         }
 
         private sealed class aiz
@@ -229,7 +229,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             public int CDENIGMIMKFIEBGNPDHJAINJHMIANMJDLNKM;
             public aiy HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN;
 
-            internal bool EIDPOICNNCBNMKMHDHKNJDPCIBGHPOCIABKH(PCKAEKBEGEBDHLDGKBIHIJJEPBKDNFLCPAML candidate)
+            internal bool EIDPOICNNCBNMKMHDHKNJDPCIBGHPOCIABKH(SwitchJunctionBox candidate)
             {
                 return Math.Abs(candidate.Distance - HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.HHEMJNDBNOKBFPNAEOIOENAFAPIADHDPAEMF[CDENIGMIMKFIEBGNPDHJAINJHMIANMJDLNKM].Distance) < 0.01;
             }

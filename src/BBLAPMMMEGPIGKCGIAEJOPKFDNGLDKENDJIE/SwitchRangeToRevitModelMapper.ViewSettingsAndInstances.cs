@@ -10,14 +10,14 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         /// </summary>
         private void OEOKGCPCKFENOPFPHCBALMKJMLFOMKAEKPFG(int level, EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL source, Autodesk.Revit.DB.View view)
         {
-            foreach (EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.FJNGAAAHJHDJLININAEOLHMKENAFEFAMFJPO sourceItem in source.IDFKMODKMLJNINDBOLHOBHCCLILJJGODEOAC(System.Convert.ToDouble(level)))
+            foreach (EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchCover sourceItem in source.IDFKMODKMLJNINDBOLHOBHCCLILJJGODEOAC(System.Convert.ToDouble(level)))
             {
-                EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.FJNGAAAHJHDJLININAEOLHMKENAFEFAMFJPO targetItem = CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.GPNJFCLCNOOHLJDANJEKJDJKAGGOKACLFAMN(System.Convert.ToDouble(level), (Melvemex.SwitchRangeConfigurator.Shared.Enums.Positions)sourceItem.PositionCondition);
+                EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchCover targetItem = CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.GPNJFCLCNOOHLJDANJEKJDJKAGGOKACLFAMN(System.Convert.ToDouble(level), (Melvemex.SwitchRangeConfigurator.Shared.Enums.Positions)sourceItem.PositionCondition);
 
                 if (targetItem != null)
                 {
-                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF sourceSymbol = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF(sourceItem.FamilyInstance.Symbol);
-                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF targetSymbol = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF(targetItem.FamilyInstance.Symbol);
+                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchPartSymbol sourceSymbol = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchPartSymbol(sourceItem.FamilyInstance.Symbol);
+                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchPartSymbol targetSymbol = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchPartSymbol(targetItem.FamilyInstance.Symbol);
 
                     string sourceKey = sourceSymbol.AIGLKFIECOGLMLPBHBEPBLMCPABHMPNGPBHB();
                     string targetKey = targetSymbol.AIGLKFIECOGLMLPBHBEPBLMCPABHMPNGPBHB();
@@ -55,14 +55,14 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         /// </summary>
         private void HPLHOCKIAFALPAAEDBCOPJIOOINPOMCJJHDA(int level, EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL source, Autodesk.Revit.DB.View view)
         {
-            foreach (EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.KFLKCHOBBLFLGNIBLOOPNIPBALHKLKAIMOGC sourceItem in source.ACAHNLKDAIPEFPOPCIHFNDABBBGNGFPAPCOF(System.Convert.ToDouble(level)))
+            foreach (EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchInsert sourceItem in source.ACAHNLKDAIPEFPOPCIHFNDABBBGNGFPAPCOF(System.Convert.ToDouble(level)))
             {
-                EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.KFLKCHOBBLFLGNIBLOOPNIPBALHKLKAIMOGC targetItem = CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.BJHAFNIFBFLCEFHHECIKKLENEPIDFBMDHGFO(System.Convert.ToDouble(level), (Melvemex.SwitchRangeConfigurator.Shared.Enums.Positions)sourceItem.PositionCondition);
+                EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchInsert targetItem = CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.BJHAFNIFBFLCEFHHECIKKLENEPIDFBMDHGFO(System.Convert.ToDouble(level), (Melvemex.SwitchRangeConfigurator.Shared.Enums.Positions)sourceItem.PositionCondition);
 
                 if (targetItem != null)
                 {
-                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF sourceSymbol = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF(sourceItem.FamilyInstance.Symbol);
-                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF targetSymbol = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF(targetItem.FamilyInstance.Symbol);
+                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchPartSymbol sourceSymbol = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchPartSymbol(sourceItem.FamilyInstance.Symbol);
+                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchPartSymbol targetSymbol = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchPartSymbol(targetItem.FamilyInstance.Symbol);
 
                     string sourceKey = sourceSymbol.AIGLKFIECOGLMLPBHBEPBLMCPABHMPNGPBHB();
                     string targetKey = targetSymbol.AIGLKFIECOGLMLPBHBEPBLMCPABHMPNGPBHB();
@@ -81,7 +81,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             // predicate see the same list.
             SwitchRangeToRevitModelMapper.aiy targetState = new SwitchRangeToRevitModelMapper.aiy();
 
-            System.Collections.Generic.List<EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.PCKAEKBEGEBDHLDGKBIHIJJEPBKDNFLCPAML> sourceBoxes = source.JunctionBoxFamilyInstanceByDistances;
+            System.Collections.Generic.List<EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchJunctionBox> sourceBoxes = source.JunctionBoxFamilyInstanceByDistances;
 
             targetState.HHEMJNDBNOKBFPNAEOIOENAFAPIADHDPAEMF =
                 CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.JunctionBoxFamilyInstanceByDistances;
@@ -118,15 +118,15 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
                 // The source box is chosen by the predicate on the loop state rather than by
                 // index, so a target index may match no source box. In that case nothing is copied
                 // for that index and the loop moves on.
-                EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.PCKAEKBEGEBDHLDGKBIHIJJEPBKDNFLCPAML matchingBox =
+                EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchJunctionBox matchingBox =
                     System.Linq.Enumerable.FirstOrDefault(sourceBoxes,
                     loopState.EIDPOICNNCBNMKMHDHKNJDPCIBGHPOCIABKH);
 
                 if (matchingBox != null)
                 {
-                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF sourceSymbol = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF(matchingBox.FamilyInstance.Symbol);
+                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchPartSymbol sourceSymbol = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchPartSymbol(matchingBox.FamilyInstance.Symbol);
 
-                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF targetSymbol = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF(loopState.HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.HHEMJNDBNOKBFPNAEOIOENAFAPIADHDPAEMF[loopState.CDENIGMIMKFIEBGNPDHJAINJHMIANMJDLNKM].FamilyInstance.Symbol);
+                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchPartSymbol targetSymbol = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchPartSymbol(loopState.HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.HHEMJNDBNOKBFPNAEOIOENAFAPIADHDPAEMF[loopState.CDENIGMIMKFIEBGNPDHJAINJHMIANMJDLNKM].FamilyInstance.Symbol);
 
                     string sourceKey = sourceSymbol.AIGLKFIECOGLMLPBHBEPBLMCPABHMPNGPBHB();
                     string targetKey = targetSymbol.AIGLKFIECOGLMLPBHBEPBLMCPABHMPNGPBHB();
@@ -419,7 +419,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         /// source yields no settings, it returns before opening a transaction, so no empty
         /// transaction is committed.
         /// </summary>
-        private void ECAEBADNHPMHDHKLJNKFCFMIEGGHPODLONGO(EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.MDFIEGODNCBHPOOBCGEEIGMHPANNAEGBFEDP source, EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.MDFIEGODNCBHPOOBCGEEIGMHPANNAEGBFEDP target, Autodesk.Revit.DB.View view)
+        private void ECAEBADNHPMHDHKLJNKFCFMIEGGHPODLONGO(EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchPart source, EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchPart target, Autodesk.Revit.DB.View view)
         {
             SwitchRangeToRevitModelMapper.ajf copyState = new SwitchRangeToRevitModelMapper.ajf();
             copyState.ECNDMKDAOJJHFPECBGJKANJNMFDMDCBKFPHH = target;
@@ -463,9 +463,9 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         {
             for (int level = 0; level < source.FrameFamilyInstance.FrameFamilySymbol.JNCJJBCGOIBDEAHMLHJFIOPPCDNECKPDOBFP(); level++)
             {
-                foreach (EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.FJNGAAAHJHDJLININAEOLHMKENAFEFAMFJPO sourceItem in source.IDFKMODKMLJNINDBOLHOBHCCLILJJGODEOAC(System.Convert.ToDouble(level)))
+                foreach (EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchCover sourceItem in source.IDFKMODKMLJNINDBOLHOBHCCLILJJGODEOAC(System.Convert.ToDouble(level)))
                 {
-                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.FJNGAAAHJHDJLININAEOLHMKENAFEFAMFJPO targetItem = CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.GPNJFCLCNOOHLJDANJEKJDJKAGGOKACLFAMN(level, (Melvemex.SwitchRangeConfigurator.Shared.Enums.Positions)sourceItem.PositionCondition);
+                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchCover targetItem = CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.GPNJFCLCNOOHLJDANJEKJDJKAGGOKACLFAMN(level, (Melvemex.SwitchRangeConfigurator.Shared.Enums.Positions)sourceItem.PositionCondition);
 
                     // The category check stands in for the symbol key comparison used by the
                     // per-view copies, so pairs of the same category but different types still

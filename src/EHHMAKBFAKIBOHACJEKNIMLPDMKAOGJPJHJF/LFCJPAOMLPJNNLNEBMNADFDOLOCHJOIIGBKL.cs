@@ -11,18 +11,18 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
     {
         public LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL(SwitchFrame frame) : base(frame) { }
 
-        public List<FJNGAAAHJHDJLININAEOLHMKENAFEFAMFJPO> IDFKMODKMLJNINDBOLHOBHCCLILJJGODEOAC(double distance) => GetCoverFamilyInstanceByDistance(distance);
+        public List<SwitchCover> IDFKMODKMLJNINDBOLHOBHCCLILJJGODEOAC(double distance) => GetCoverFamilyInstanceByDistance(distance);
 
-        public FJNGAAAHJHDJLININAEOLHMKENAFEFAMFJPO GPNJFCLCNOOHLJDANJEKJDJKAGGOKACLFAMN(double distance, Positions condition) => GetCoverFamilyInstanceByDistanceAndPosition(distance, condition);
+        public SwitchCover GPNJFCLCNOOHLJDANJEKJDJKAGGOKACLFAMN(double distance, Positions condition) => GetCoverFamilyInstanceByDistanceAndPosition(distance, condition);
 
-        public List<KFLKCHOBBLFLGNIBLOOPNIPBALHKLKAIMOGC> ACAHNLKDAIPEFPOPCIHFNDABBBGNGFPAPCOF(double distance) => GetInsertFamilyInstanceByDistance(distance);
+        public List<SwitchInsert> ACAHNLKDAIPEFPOPCIHFNDABBBGNGFPAPCOF(double distance) => GetInsertFamilyInstanceByDistance(distance);
 
-        public KFLKCHOBBLFLGNIBLOOPNIPBALHKLKAIMOGC BJHAFNIFBFLCEFHHECIKKLENEPIDFBMDHGFO(double distance, Positions condition) => GetInsertFamilyInstanceByDistanceAndPosition(distance, condition);
+        public SwitchInsert BJHAFNIFBFLCEFHHECIKKLENEPIDFBMDHGFO(double distance, Positions condition) => GetInsertFamilyInstanceByDistanceAndPosition(distance, condition);
 
-        public PCKAEKBEGEBDHLDGKBIHIJJEPBKDNFLCPAML ICICFHCNOCFMDPCOCJIHCDPCFIHCCKBIOFNB(double distance) => GetJunctionBoxFamilyInstanceByDistance(distance);
+        public SwitchJunctionBox ICICFHCNOCFMDPCOCJIHCDPCFIHCCKBIOFNB(double distance) => GetJunctionBoxFamilyInstanceByDistance(distance);
 
         public SwitchMountingPlate JCFMGFODEFBMBJKJHIGHCHLDADLCJKEMDLIP(double distance) => GetMountingPlateFamilyInstanceByDistanceAndPosition(distance);
 
-        public GANKKBLDPKGOHBIOEBNIKGLHBAFDHAGIKBJK KMIDMAKPKFHCAFMBIFIIOMGEPNPLIELALHOD(double distance) => GetFloorProbeFamilyInstanceByDistanceAndPosition(distance);
+        public SwitchFloorProbe KMIDMAKPKFHCAFMBIFIIOMGEPNPLIELALHOD(double distance) => GetFloorProbeFamilyInstanceByDistanceAndPosition(distance);
     }
 }

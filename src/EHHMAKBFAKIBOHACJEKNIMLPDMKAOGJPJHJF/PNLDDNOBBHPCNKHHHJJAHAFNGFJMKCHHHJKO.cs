@@ -1,7 +1,7 @@
 namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
 {
     /// <summary>代表灯具。</summary>
-    public class PNLDDNOBBHPCNKHHHJJAHAFNGFJMKCHHHJKO : PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF
+    public class PNLDDNOBBHPCNKHHHJJAHAFNGFJMKCHHHJKO : SwitchPartSymbol
     {
         /// <summary>The configurator's models read the same type through their own reader.</summary>
         public static implicit operator Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.FamilySymbols.FrameFamilySymbol(PNLDDNOBBHPCNKHHHJJAHAFNGFJMKCHHHJKO symbol) => new Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.FamilySymbols.FrameFamilySymbol(symbol.FamilySymbol);

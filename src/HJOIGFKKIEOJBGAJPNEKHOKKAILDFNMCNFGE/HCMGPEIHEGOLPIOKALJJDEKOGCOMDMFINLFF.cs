@@ -53,7 +53,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
             // the instance and its parameters.
             var origin = new XYZ();
 
-            if (new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.FJNGAAAHJHDJLININAEOLHMKENAFEFAMFJPO(
+            if (new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchCover(
                 familyInstance,
                 familyParameters,
                 frame,
@@ -64,7 +64,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
                 return true;
             }
 
-            if (new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.KFLKCHOBBLFLGNIBLOOPNIPBALHKLKAIMOGC(
+            if (new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchInsert(
                 familyInstance,
                 familyParameters,
                 frame,
@@ -74,7 +74,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
                 return true;
             }
 
-            if (new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.PCKAEKBEGEBDHLDGKBIHIJJEPBKDNFLCPAML(
+            if (new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchJunctionBox(
                 familyInstance,
                 familyParameters,
                 origin,

@@ -51,7 +51,7 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
             int remainingGangs = 0;
             // Declared outside the loop so a multi-gang junction box carries over into the
             // following gangs.
-            EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.PCKAEKBEGEBDHLDGKBIHIJJEPBKDNFLCPAML junctionBoxInstance = null;
+            EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchJunctionBox junctionBoxInstance = null;
             for (int gang = 0; gang < gangCount; gang++)
             {
                 JunctionBoxProperties junctionBox = null;
@@ -74,7 +74,7 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
                     // A new JunctionBoxProperties is made for every gang, even when the box
                     // instance is shared, so each gang's object holds only that gang's spouts.
                     junctionBox = new JunctionBoxProperties(
-                        new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.BAPMKOEOIDFBBPAIJDINKNFDLHCKJHNHGBMJ(junctionBoxInstance.FamilyInstance.Symbol),
+                        new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchJunctionBoxSymbol(junctionBoxInstance.FamilyInstance.Symbol),
                         junctionBoxInstance.FamilyInstance.Symbol.Family.Name, junctionBoxInstance.ElementNumber, levelInstance.Version);
                     // The first argument is the gang's index inside the box. It is 0 on the gang
                     // where the box was found and rises by one for each following gang.
@@ -94,9 +94,9 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
 
                 MountingPlateProperties mountingPlate = GetMountingPlateProperties(levelInstance, gang);
                 FloorProbeProperties floorProbe = GetFloorProbeProperties(levelInstance, gang);
-                List<EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.FJNGAAAHJHDJLININAEOLHMKENAFEFAMFJPO> coverInstances =
+                List<EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchCover> coverInstances =
                     levelInstance.IDFKMODKMLJNINDBOLHOBHCCLILJJGODEOAC(Convert.ToDouble(gang));
-                List<EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.KFLKCHOBBLFLGNIBLOOPNIPBALHKLKAIMOGC> insertInstances =
+                List<EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchInsert> insertInstances =
                     levelInstance.ACAHNLKDAIPEFPOPCIHFNDABBBGNGFPAPCOF(Convert.ToDouble(gang));
                 Positions coverPositions = Positions.None;
                 // The flags of every cover in the gang are OR-ed together, so the branches below
@@ -270,7 +270,7 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
         {
             var cover =
                 new
-                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.FJNGAAAHJHDJLININAEOLHMKENAFEFAMFJPO(related, RotationSymbolComponentCreator, frameInstance,
+                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchCover(related, RotationSymbolComponentCreator, frameInstance,
                         RotationSymbolComponentCreator.CPCOFLCMBNGPJPCNMIOLLNFLNABBCIIMGHGJ(related),
                         (CoverClassType)RotationSymbolComponentCreator.KOCDHBMKJDGKCCCBFBPAONOIJJDHBFKCFIEO(related), frameInstance.FrameGangWidthThickness);
             if (cover.IsValid)
@@ -281,7 +281,7 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
             {
                 var insert =
                     new
-                        EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.KFLKCHOBBLFLGNIBLOOPNIPBALHKLKAIMOGC(related, RotationSymbolComponentCreator, frameInstance,
+                        EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchInsert(related, RotationSymbolComponentCreator, frameInstance,
                             RotationSymbolComponentCreator.CPCOFLCMBNGPJPCNMIOLLNFLNABBCIIMGHGJ(related),
                             frameInstance.FrameGangWidthThickness);
                 if (insert.IsValid)
@@ -294,7 +294,7 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
                     // here. One instance may therefore be added as more than one of these.
                     var junctionBox =
                         new
-                            EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.PCKAEKBEGEBDHLDGKBIHIJJEPBKDNFLCPAML(related, RotationSymbolComponentCreator, location,
+                            EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchJunctionBox(related, RotationSymbolComponentCreator, location,
                                 RotationSymbolComponentCreator.CPCOFLCMBNGPJPCNMIOLLNFLNABBCIIMGHGJ(related),
                                 frameInstance.FrameGangWidthThickness);
                     if (junctionBox.IsValid)
@@ -324,7 +324,7 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
                         levelInstance.MountingPlateFamilyInstances.Add(mountingPlate);
                     var floorProbe =
                         new
-                            EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.GANKKBLDPKGOHBIOEBNIKGLHBAFDHAGIKBJK(related, RotationSymbolComponentCreator, frameInstance);
+                            EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFloorProbe(related, RotationSymbolComponentCreator, frameInstance);
                     if (floorProbe.IsValid)
                         levelInstance.FloorProbeFamilyInstanceByDistance.Add(floorProbe);
                 }
@@ -358,13 +358,13 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
         foreach (var coverId in coverIds)
             if (familyInstance.Document.GetElement(coverId) is FamilyInstance cover)
                 levelInstance.CoverFamilyInstances.Add(
-                    new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.FJNGAAAHJHDJLININAEOLHMKENAFEFAMFJPO(cover, RotationSymbolComponentCreator, frameInstance,
+                    new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchCover(cover, RotationSymbolComponentCreator, frameInstance,
                         RotationSymbolComponentCreator.CPCOFLCMBNGPJPCNMIOLLNFLNABBCIIMGHGJ(cover),
                         (CoverClassType)RotationSymbolComponentCreator.KOCDHBMKJDGKCCCBFBPAONOIJJDHBFKCFIEO(cover), frameInstance.FrameGangWidthThickness));
         foreach (var insertId in insertIds)
             if (familyInstance.Document.GetElement(insertId) is FamilyInstance insert)
                 levelInstance.InsertFamilyInstances.Add(
-                    new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.KFLKCHOBBLFLGNIBLOOPNIPBALHKLKAIMOGC(insert, RotationSymbolComponentCreator, frameInstance,
+                    new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchInsert(insert, RotationSymbolComponentCreator, frameInstance,
                         RotationSymbolComponentCreator.CPCOFLCMBNGPJPCNMIOLLNFLNABBCIIMGHGJ(insert),
                         frameInstance.FrameGangWidthThickness));
         foreach (var junctionBoxId in junctionBoxIds)
@@ -372,7 +372,7 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
             {
                 var junctionBoxInstance =
                     new
-                        EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.PCKAEKBEGEBDHLDGKBIHIJJEPBKDNFLCPAML(junctionBox, RotationSymbolComponentCreator, location,
+                        EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchJunctionBox(junctionBox, RotationSymbolComponentCreator, location,
                             RotationSymbolComponentCreator.CPCOFLCMBNGPJPCNMIOLLNFLNABBCIIMGHGJ(junctionBox),
                             frameInstance.FrameGangWidthThickness);
                 foreach (var spoutId in RotationSymbolComponentCreator.ACOLKCDLNNFMHLDIKMEMFMJKNFINPKIEJELC(junctionBox))
@@ -390,7 +390,7 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
         foreach (var floorProbeId in floorProbeIds)
             if (familyInstance.Document.GetElement(floorProbeId) is FamilyInstance floorProbe)
                 levelInstance.FloorProbeFamilyInstances.Add(new
-                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.GANKKBLDPKGOHBIOEBNIKGLHBAFDHAGIKBJK(floorProbe, RotationSymbolComponentCreator, frameInstance));
+                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFloorProbe(floorProbe, RotationSymbolComponentCreator, frameInstance));
         return levelInstance;
     }
 
@@ -406,11 +406,11 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
         Positions position, bool isPrimary = true)
     {
         CoverProperties cover = null;
-        EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.FJNGAAAHJHDJLININAEOLHMKENAFEFAMFJPO coverInstance =
+        EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchCover coverInstance =
             levelInstance.GPNJFCLCNOOHLJDANJEKJDJKAGGOKACLFAMN(gang, position);
         if (coverInstance != null)
         {
-            var symbol = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.BEBDFGFMHFEGJOEGEAOJMHEMMBDHPMPMHAOI(coverInstance.FamilyInstance.Symbol);
+            var symbol = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchCoverSymbol(coverInstance.FamilyInstance.Symbol);
             // The cover counts as annotated when it has no annotation parameter, or when the
             // annotation value is non-zero.
             bool hasAnnotation = !coverInstance.HasAnnotationParameter || coverInstance.Annotation != 0;
@@ -430,12 +430,12 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
     private FloorProbeProperties GetFloorProbeProperties(EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL levelInstance, int gang)
     {
         FloorProbeProperties floorProbe = null;
-        EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.GANKKBLDPKGOHBIOEBNIKGLHBAFDHAGIKBJK
+        EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFloorProbe
             floorProbeInstance = levelInstance.KMIDMAKPKFHCAFMBIFIIOMGEPNPLIELALHOD(Convert.ToDouble(gang));
         if (floorProbeInstance != null)
             floorProbe = new FloorProbeProperties(
                 new
-                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.OAHMBJNMMKILKINPJLLBCGCJKEBKBGAMDACM(floorProbeInstance.FamilyInstance.Symbol),
+                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFloorProbeSymbol(floorProbeInstance.FamilyInstance.Symbol),
                 floorProbeInstance);
         return floorProbe;
     }
@@ -477,12 +477,12 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
     private InsertProperties GetInsertProperties(
         EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL levelInstance, int gang, Positions position)
     {
-        EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.KFLKCHOBBLFLGNIBLOOPNIPBALHKLKAIMOGC insertInstance = levelInstance.BJHAFNIFBFLCEFHHECIKKLENEPIDFBMDHGFO(gang, position);
+        EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchInsert insertInstance = levelInstance.BJHAFNIFBFLCEFHHECIKKLENEPIDFBMDHGFO(gang, position);
         InsertProperties insert = null;
         if (insertInstance != null)
             insert = new InsertProperties(
                 new
-                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.OLOBKDMJLOFGPKCAOJEKMOPDKCBFLPCNKGBH(insertInstance.FamilyInstance.Symbol), insertInstance, levelInstance.Version);
+                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchInsertSymbol(insertInstance.FamilyInstance.Symbol), insertInstance, levelInstance.Version);
         return insert;
     }
 

@@ -339,7 +339,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
         /// element number and its cover class. The record is built from scratch, so values from an
         /// earlier record are not carried over by this code.
         /// </summary>
-        private void WriteCovers(FamilyInstance familyInstance, List<FJNGAAAHJHDJLININAEOLHMKENAFEFAMFJPO> coverList)
+        private void WriteCovers(FamilyInstance familyInstance, List<SwitchCover> coverList)
         {
             foreach (var item in coverList)
             {
@@ -357,7 +357,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
         /// <summary>
         /// Floor probes carry no element number, only the frame and self links and the type tag.
         /// </summary>
-        private void WriteFloorProbes(FamilyInstance familyInstance, List<GANKKBLDPKGOHBIOEBNIKGLHBAFDHAGIKBJK> floorProbeList)
+        private void WriteFloorProbes(FamilyInstance familyInstance, List<SwitchFloorProbe> floorProbeList)
         {
             foreach (var item in floorProbeList)
             {
@@ -375,7 +375,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
         /// UniqueId. An empty list is stored as an empty string, which ReadStringArray reads back
         /// as [""].
         /// </summary>
-        private void WriteFrame(FamilyInstance familyInstance, List<FJNGAAAHJHDJLININAEOLHMKENAFEFAMFJPO> coverList, List<FamilyInstance> insertList, List<FamilyInstance> junctionBoxList, List<FamilyInstance> mountingPlateList, List<FamilyInstance> floorProbeList)
+        private void WriteFrame(FamilyInstance familyInstance, List<SwitchCover> coverList, List<FamilyInstance> insertList, List<FamilyInstance> junctionBoxList, List<FamilyInstance> mountingPlateList, List<FamilyInstance> floorProbeList)
         {
             var extendedData = new ExtendedData();
             extendedData.WriteAsString(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(236972), string.Join(AppSettings.Instance[CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(3844)], coverList.Where(item => item != null).Select(item => item.FamilyInstance.UniqueId)));
@@ -405,7 +405,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
         /// <summary>
         /// Inserts store an element number but no class.
         /// </summary>
-        private void WriteInserts(FamilyInstance familyInstance, List<KFLKCHOBBLFLGNIBLOOPNIPBALHKLKAIMOGC> insertList)
+        private void WriteInserts(FamilyInstance familyInstance, List<SwitchInsert> insertList)
         {
             foreach (var item in insertList)
             {
@@ -423,7 +423,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
         /// Each junction box record also lists its spouts. The spouts are then written with the
         /// junction box, not the frame, as their parent.
         /// </summary>
-        private void WriteJunctionBoxes(FamilyInstance familyInstance, List<PCKAEKBEGEBDHLDGKBIHIJJEPBKDNFLCPAML> junctionBoxList)
+        private void WriteJunctionBoxes(FamilyInstance familyInstance, List<SwitchJunctionBox> junctionBoxList)
         {
             foreach (var item in junctionBoxList)
             {

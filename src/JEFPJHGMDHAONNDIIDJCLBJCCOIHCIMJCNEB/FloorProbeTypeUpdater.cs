@@ -40,7 +40,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
 		{
 			FloorProbeTypeUpdater.ParameterAssignment assignment = new FloorProbeTypeUpdater.ParameterAssignment();
 			assignment.owner = this;
-			assignment.writer = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.OAHMBJNMMKILKINPJLLBCGCJKEBKBGAMDACM(familySymbol);
+			assignment.writer = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFloorProbeSymbol(familySymbol);
 			string transactionName = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(248222);
 			// All writes run as one wrapped change on the type's own document, so the whole
 			// parameter set goes in as a single model change rather than one change per value.
@@ -49,7 +49,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
 
 		private sealed class ParameterAssignment
 		{
-			public EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.OAHMBJNMMKILKINPJLLBCGCJKEBKBGAMDACM writer;
+			public EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFloorProbeSymbol writer;
 			public FloorProbeTypeUpdater owner;
 			public ParameterAssignment()
 			{

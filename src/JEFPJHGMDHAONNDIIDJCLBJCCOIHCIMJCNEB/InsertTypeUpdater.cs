@@ -38,7 +38,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
 		{
 			InsertTypeUpdater.ParameterAssignment assignment = new InsertTypeUpdater.ParameterAssignment();
 			assignment.owner = this;
-			assignment.writer = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.OLOBKDMJLOFGPKCAOJEKMOPDKCBFLPCNKGBH(familySymbol);
+			assignment.writer = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchInsertSymbol(familySymbol);
 			string transactionName = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(248222);
 			// The writes are grouped in one wrapped model change on the type's document, under the
 			// same change name that the other two updaters use.
@@ -47,7 +47,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
 
 		private sealed class ParameterAssignment
 		{
-			public EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.OLOBKDMJLOFGPKCAOJEKMOPDKCBFLPCNKGBH writer;
+			public EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchInsertSymbol writer;
 			public InsertTypeUpdater owner;
 			public ParameterAssignment()
 			{

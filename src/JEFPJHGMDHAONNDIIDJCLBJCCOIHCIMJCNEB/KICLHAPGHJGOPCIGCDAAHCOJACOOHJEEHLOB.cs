@@ -41,7 +41,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
         public override void DOHIDLIPBHFAMACKPJPIBCBDHLNMEPKOJANB(Autodesk.Revit.DB.FamilySymbol familySymbol)
         {
             var parameters =
-                 new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.BAPMKOEOIDFBBPAIJDINKNFDLHCKJHNHGBMJ(familySymbol);
+                 new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchJunctionBoxSymbol(familySymbol);
 
             MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(
                familySymbol.Document,

@@ -27,7 +27,7 @@ namespace Tests.Cover
             foreach (var instance in boxInstances)
             {
                 instance.Symbol.AddParameter(new ExternalDefinition(PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.NFBIGBKBFIJOJJDEIFMPCBIOFAGOLGGIEDML.Name, PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.NFBIGBKBFIJOJJDEIFMPCBIOFAGOLGGIEDML.Guid), StorageType.Double, 0.2);
-                range.JunctionBoxFamilyInstances.Add(new PCKAEKBEGEBDHLDGKBIHIJJEPBKDNFLCPAML(instance, links, XYZ.Zero, 1, instance == boxInstances[0] ? 1.0 : 2.0));
+                range.JunctionBoxFamilyInstances.Add(new SwitchJunctionBox(instance, links, XYZ.Zero, 1, instance == boxInstances[0] ? 1.0 : 2.0));
             }
             var box = range.JunctionBoxFamilyInstances[0];
             Assert.False(box.IsValid);
@@ -61,7 +61,7 @@ namespace Tests.Cover
                 transaction.Commit();
             }
             var instance = AddPart(document, "Box", 1.0);
-            range.JunctionBoxFamilyInstances.Add(new PCKAEKBEGEBDHLDGKBIHIJJEPBKDNFLCPAML(instance, links, XYZ.Zero, 1, 1.0));
+            range.JunctionBoxFamilyInstances.Add(new SwitchJunctionBox(instance, links, XYZ.Zero, 1, 1.0));
 
             Assert.True(frame.IsValid);
             Assert.False(range.JunctionBoxFamilyInstances[0].IsValid);

@@ -88,11 +88,11 @@ namespace Tests.Wrappers
             Assert.Equal(1.0, thickness.AsDouble(), 9);
         }
 
-        private static PCKAEKBEGEBDHLDGKBIHIJJEPBKDNFLCPAML AddBox(Document document, double x, double size)
+        private static SwitchJunctionBox AddBox(Document document, double x, double size)
         {
             var instance = AddPart(document, "Box", x);
             Shared(instance.Symbol, PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.NFBIGBKBFIJOJJDEIFMPCBIOFAGOLGGIEDML, StorageType.Double, size);
-            return new PCKAEKBEGEBDHLDGKBIHIJJEPBKDNFLCPAML(instance, new Kind(Box), XYZ.Zero, 1, 1.0);
+            return new SwitchJunctionBox(instance, new Kind(Box), XYZ.Zero, 1, 1.0);
         }
 
         [Fact]
@@ -140,7 +140,7 @@ namespace Tests.Wrappers
         public void JunctionBoxRejectsFewerThanOneElement()
         {
             var document = new Document();
-            Assert.Throws<ArgumentOutOfRangeException>(() => new PCKAEKBEGEBDHLDGKBIHIJJEPBKDNFLCPAML(AddPart(document, "Box"), new Kind(Box), XYZ.Zero, 0.5, 1.0));
+            Assert.Throws<ArgumentOutOfRangeException>(() => new SwitchJunctionBox(AddPart(document, "Box"), new Kind(Box), XYZ.Zero, 0.5, 1.0));
         }
     }
 }

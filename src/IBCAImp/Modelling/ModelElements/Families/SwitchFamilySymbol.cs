@@ -13,7 +13,7 @@ namespace IBCAImp.Modelling.ModelElements.Families {
     /// Wraps one switch family type; reads and writes its coding, function, number and description
     /// through the type's parameters.
     /// </summary>
-    public class SwitchFamilySymbol : PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF {
+    public class SwitchFamilySymbol : SwitchPartSymbol {
         public SwitchFamilySymbol(Autodesk.Revit.DB.FamilySymbol a) : base(a) {
         }
 

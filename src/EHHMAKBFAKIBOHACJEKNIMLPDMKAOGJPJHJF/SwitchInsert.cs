@@ -8,18 +8,18 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
   /// Wall-box or insert fitting. It carries an element number and a distance to the reference
   /// fitting, computed once in the constructor.
   /// </summary>
-  public class KFLKCHOBBLFLGNIBLOOPNIPBALHKLKAIMOGC : MDFIEGODNCBHPOOBCGEEIGMHPANNAEGBFEDP {
+  public class SwitchInsert : SwitchPart {
     private readonly double distance;
 
     private readonly double elementNumber;
 
-    private readonly OLOBKDMJLOFGPKCAOJEKMOPDKCBFLPCNKGBH insertFamilySymbol;
+    private readonly SwitchInsertSymbol insertFamilySymbol;
 
     /// <summary>
     /// The position comes from PositionCondition, which reads the numbering parameter of this
     /// instance and falls back to 8 when that parameter is missing or zero.
     /// </summary>
-    public KFLKCHOBBLFLGNIBLOOPNIPBALHKLKAIMOGC(FamilyInstance instance, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.DIOPHPHBGDCKANOOBPBFILLFPDGABJMOOBHD classifier,
+    public SwitchInsert(FamilyInstance instance, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.DIOPHPHBGDCKANOOBPBFILLFPDGABJMOOBHD classifier,
       SwitchFrame reference, double number, double factor)
       : base(instance, classifier) {
       PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
@@ -28,10 +28,10 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
           CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(
             233968));
       }
-      insertFamilySymbol = new OLOBKDMJLOFGPKCAOJEKMOPDKCBFLPCNKGBH(instance.Symbol);
+      insertFamilySymbol = new SwitchInsertSymbol(instance.Symbol);
       elementNumber = number;
-      OLOBKDMJLOFGPKCAOJEKMOPDKCBFLPCNKGBH symbol =
-        new OLOBKDMJLOFGPKCAOJEKMOPDKCBFLPCNKGBH(instance.Symbol);
+      SwitchInsertSymbol symbol =
+        new SwitchInsertSymbol(instance.Symbol);
       // When the check on the reference and this instance holds, the distance is measured with the
       // position and symbol dimensions. Otherwise it is derived from the two locations with 1.0
       // and factor.
@@ -57,7 +57,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
     /// Same as the other constructor, but the caller supplies the position instead of reading it
     /// from the parameter.
     /// </summary>
-    public KFLKCHOBBLFLGNIBLOOPNIPBALHKLKAIMOGC(FamilyInstance instance, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.DIOPHPHBGDCKANOOBPBFILLFPDGABJMOOBHD classifier,
+    public SwitchInsert(FamilyInstance instance, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.DIOPHPHBGDCKANOOBPBFILLFPDGABJMOOBHD classifier,
       SwitchFrame reference, double number, double factor, Positions position)
       : base(instance, classifier) {
       PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
@@ -66,10 +66,10 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
           CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(
             233968));
       }
-      insertFamilySymbol = new OLOBKDMJLOFGPKCAOJEKMOPDKCBFLPCNKGBH(instance.Symbol);
+      insertFamilySymbol = new SwitchInsertSymbol(instance.Symbol);
       elementNumber = number;
-      OLOBKDMJLOFGPKCAOJEKMOPDKCBFLPCNKGBH symbol =
-        new OLOBKDMJLOFGPKCAOJEKMOPDKCBFLPCNKGBH(instance.Symbol);
+      SwitchInsertSymbol symbol =
+        new SwitchInsertSymbol(instance.Symbol);
       if (BGCHKBECMEEPHEMDHAEJHPOMHNEILDFMGOPA.MPOMFIICJBAOPGOMFLAHELJCCOLKFBJMBDGM.ADJLJBJLAOOGJDDLLCABFLPKGEGEJKGBBCEC(
             reference.FamilyInstance, instance)) {
         distance = BGCHKBECMEEPHEMDHAEJHPOMHNEILDFMGOPA.MPOMFIICJBAOPGOMFLAHELJCCOLKFBJMBDGM
@@ -92,7 +92,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
 
     public double ElementNumber => elementNumber;
 
-    private OLOBKDMJLOFGPKCAOJEKMOPDKCBFLPCNKGBH InsertFamilySymbol => insertFamilySymbol;
+    private SwitchInsertSymbol InsertFamilySymbol => insertFamilySymbol;
 
     /// <summary>
     /// Valid when the classifier returns the fixed key, or failing that when the symbol carries the
@@ -125,10 +125,10 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
     /// A non-insert or null argument throws on otherInsert.Distance, and that exception is logged
     /// as a non-match with result false. Distances agree when they differ by less than 0.01.
     /// </summary>
-    public override bool MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(MDFIEGODNCBHPOOBCGEEIGMHPANNAEGBFEDP other) {
+    public override bool MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(SwitchPart other) {
       bool result;
       try {
-        KFLKCHOBBLFLGNIBLOOPNIPBALHKLKAIMOGC otherInsert = other as KFLKCHOBBLFLGNIBLOOPNIPBALHKLKAIMOGC;
+        SwitchInsert otherInsert = other as SwitchInsert;
         result = base.MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(otherInsert);
         result &= Math.Abs(Distance - otherInsert.Distance) < 0.01;
       } catch (Exception ex) {
@@ -144,11 +144,11 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
     }
   }
 
-  public class OLOBKDMJLOFGPKCAOJEKMOPDKCBFLPCNKGBH : PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF {
+  public class SwitchInsertSymbol : SwitchPartSymbol {
     /// <summary>The configurator's models read the same type through their own reader.</summary>
-    public static implicit operator Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Handling.FamilyConfiguration.FamilyInsert(OLOBKDMJLOFGPKCAOJEKMOPDKCBFLPCNKGBH symbol) => new Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Handling.FamilyConfiguration.FamilyInsert(symbol.FamilySymbol);
+    public static implicit operator Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Handling.FamilyConfiguration.FamilyInsert(SwitchInsertSymbol symbol) => new Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Handling.FamilyConfiguration.FamilyInsert(symbol.FamilySymbol);
 
-    public OLOBKDMJLOFGPKCAOJEKMOPDKCBFLPCNKGBH(FamilySymbol symbol)
+    public SwitchInsertSymbol(FamilySymbol symbol)
       : base(symbol) {
       PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
     }

@@ -7,7 +7,7 @@ using MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM;
 
 namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
 {
-    public class SwitchFrame : MDFIEGODNCBHPOOBCGEEIGMHPANNAEGBFEDP
+    public class SwitchFrame : SwitchPart
     {
         private readonly FDNFFCJKPLLJKJANKDJEPDMINLENEMGBADJB _resizedProperties;
 
@@ -88,7 +88,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
         /// </summary>
         public sealed override bool IsValid => MGICCAMAACJGCAIEKAMFAOOLPBGCAOGLDMHN.OAKEKMLHFIFOOCHMODMGOLBHGNAGKCFIPLOD(FamilyInstance).Equals(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(236124), StringComparison.Ordinal) || FrameFamilySymbol.FGLOPBPOEFHJFDNOBPEICJCGPJOJJPABBDAM();
 
-        public override bool MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(MDFIEGODNCBHPOOBCGEEIGMHPANNAEGBFEDP other)
+        public override bool MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(SwitchPart other)
         {
             bool result;
             try
@@ -155,7 +155,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
         }
     }
 
-    public class SwitchMountingPlate : MDFIEGODNCBHPOOBCGEEIGMHPANNAEGBFEDP
+    public class SwitchMountingPlate : SwitchPart
     {
         private readonly double _distance;
 
@@ -182,7 +182,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
 
         private MountingPlateSymbol MountingPlateFamilySymbol => _mountingPlateFamilySymbol;
 
-        public override bool MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(MDFIEGODNCBHPOOBCGEEIGMHPANNAEGBFEDP other)
+        public override bool MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(SwitchPart other)
         {
             bool result;
             try
@@ -206,7 +206,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
         }
     }
 
-    public class MountingPlateSymbol : PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF
+    public class MountingPlateSymbol : SwitchPartSymbol
     {
         /// <summary>The configurator's models read the same type through their own reader.</summary>
         public static implicit operator GLOBALAPI.ELECTRODOMAIN.BL.MountingPlate(MountingPlateSymbol symbol) => new GLOBALAPI.ELECTRODOMAIN.BL.MountingPlate(symbol.FamilySymbol);
@@ -217,7 +217,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
         }
     }
 
-    public class SwitchExtrusion : MDFIEGODNCBHPOOBCGEEIGMHPANNAEGBFEDP
+    public class SwitchExtrusion : SwitchPart
     {
         /// <summary>
         /// Held only in memory and defaults to 0; it is not read from or written to the family
@@ -238,7 +238,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
 
         public override bool IsValid => MGICCAMAACJGCAIEKAMFAOOLPBGCAOGLDMHN.OAKEKMLHFIFOOCHMODMGOLBHGNAGKCFIPLOD(FamilyInstance).Equals(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(236298), StringComparison.Ordinal);
 
-        public override bool MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(MDFIEGODNCBHPOOBCGEEIGMHPANNAEGBFEDP other)
+        public override bool MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(SwitchPart other)
         {
             bool result;
             try
@@ -260,7 +260,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
         }
     }
 
-    public class ExtrusionFamilySymbol : PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF
+    public class ExtrusionFamilySymbol : SwitchPartSymbol
     {
         /// <summary>The configurator's models read the same type through their own reader.</summary>
         public static implicit operator Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.FamilySymbols.SpoutFamilySymbol(ExtrusionFamilySymbol symbol) => new Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.FamilySymbols.SpoutFamilySymbol(symbol.FamilySymbol);

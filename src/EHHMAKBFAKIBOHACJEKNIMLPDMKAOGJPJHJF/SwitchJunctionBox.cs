@@ -9,16 +9,16 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
     /// Junction-box component that holds its computed spacing, its element count and the spouts
     /// attached to it, and can be matched against another component.
     /// </summary>
-    public class PCKAEKBEGEBDHLDGKBIHIJJEPBKDNFLCPAML : MDFIEGODNCBHPOOBCGEEIGMHPANNAEGBFEDP
+    public class SwitchJunctionBox : SwitchPart
     {
         private readonly double _distance;
         private readonly double _elementNumber;
-        private readonly BAPMKOEOIDFBBPAIJDINKNFDLHCKJHNHGBMJ _junctionBoxFamilySymbol;
+        private readonly SwitchJunctionBoxSymbol _junctionBoxFamilySymbol;
 
         private List<SwitchExtrusion> _spoutFamilyInstances;
 
 
-        public PCKAEKBEGEBDHLDGKBIHIJJEPBKDNFLCPAML(FamilyInstance familyInstance, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.DIOPHPHBGDCKANOOBPBFILLFPDGABJMOOBHD kind, XYZ startPoint, double numberOfElements, double extent) : base(familyInstance, kind)
+        public SwitchJunctionBox(FamilyInstance familyInstance, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.DIOPHPHBGDCKANOOBPBFILLFPDGABJMOOBHD kind, XYZ startPoint, double numberOfElements, double extent) : base(familyInstance, kind)
         {
             _spoutFamilyInstances = new List<SwitchExtrusion>(0);
 
@@ -27,7 +27,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
             // integral part is exposed through ElementNumberIntegralPart.
             if (numberOfElements < 1) throw new ArgumentOutOfRangeException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(234190));
 
-            _junctionBoxFamilySymbol = new BAPMKOEOIDFBBPAIJDINKNFDLHCKJHNHGBMJ(familyInstance.Symbol);
+            _junctionBoxFamilySymbol = new SwitchJunctionBoxSymbol(familyInstance.Symbol);
             _elementNumber = numberOfElements;
 
             var symbolInfo = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.PFEOKFBJEFHLKBGPKODEBGMFCJCIGLJNMCOD(familyInstance);
@@ -45,7 +45,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
 
         public override bool IsValid => MGICCAMAACJGCAIEKAMFAOOLPBGCAOGLDMHN.OAKEKMLHFIFOOCHMODMGOLBHGNAGKCFIPLOD(FamilyInstance).Equals(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(234220), StringComparison.Ordinal);
 
-        private BAPMKOEOIDFBBPAIJDINKNFDLHCKJHNHGBMJ JunctionBoxFamilySymbol => _junctionBoxFamilySymbol;
+        private SwitchJunctionBoxSymbol JunctionBoxFamilySymbol => _junctionBoxFamilySymbol;
 
         public List<SwitchExtrusion> SpoutFamilyInstances
         {
@@ -57,13 +57,13 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
         /// Matches when the types agree, spout counts are equal, the base check passes, spacing
         /// differs by under 0.01, box symbols agree and every spout of the other has a match here.
         /// </summary>
-        public override bool MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(MDFIEGODNCBHPOOBCGEEIGMHPANNAEGBFEDP other)
+        public override bool MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(SwitchPart other)
         {
             bool result;
 
             try
             {
-                PCKAEKBEGEBDHLDGKBIHIJJEPBKDNFLCPAML that = other as PCKAEKBEGEBDHLDGKBIHIJJEPBKDNFLCPAML;
+                SwitchJunctionBox that = other as SwitchJunctionBox;
 
                 result = that != null &&
                          SpoutFamilyInstances.Count == that.SpoutFamilyInstances.Count &&

@@ -2,12 +2,12 @@ using Autodesk.Revit.DB;
 
 namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
 {
-    public class BAPMKOEOIDFBBPAIJDINKNFDLHCKJHNHGBMJ : PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF
+    public class SwitchJunctionBoxSymbol : SwitchPartSymbol
     {
         /// <summary>The configurator's models read the same type through their own reader.</summary>
-        public static implicit operator Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.FamilySymbols.JunctionBoxFamilySymbol(BAPMKOEOIDFBBPAIJDINKNFDLHCKJHNHGBMJ symbol) => new Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.FamilySymbols.JunctionBoxFamilySymbol(symbol.FamilySymbol);
+        public static implicit operator Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.FamilySymbols.JunctionBoxFamilySymbol(SwitchJunctionBoxSymbol symbol) => new Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.FamilySymbols.JunctionBoxFamilySymbol(symbol.FamilySymbol);
 
-        public BAPMKOEOIDFBBPAIJDINKNFDLHCKJHNHGBMJ(FamilySymbol familySymbol) : base(familySymbol)
+        public SwitchJunctionBoxSymbol(FamilySymbol familySymbol) : base(familySymbol)
         {
 
         }

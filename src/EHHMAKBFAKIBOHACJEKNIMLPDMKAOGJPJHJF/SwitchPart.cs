@@ -7,7 +7,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
   /// Base for a placed fitting that can be compared with another fitting and numbered. Subclasses
   /// decide validity through IsValid.
   /// </summary>
-  public abstract class MDFIEGODNCBHPOOBCGEEIGMHPANNAEGBFEDP {
+  public abstract class SwitchPart {
     protected readonly HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.DIOPHPHBGDCKANOOBPBFILLFPDGABJMOOBHD MGICCAMAACJGCAIEKAMFAOOLPBGCAOGLDMHN;
 
     private readonly FamilyInstance familyInstance;
@@ -16,7 +16,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
     /// Both the instance and the classifier are required, and a null argument throws before any
     /// field is assigned.
     /// </summary>
-    protected MDFIEGODNCBHPOOBCGEEIGMHPANNAEGBFEDP(FamilyInstance instance, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.DIOPHPHBGDCKANOOBPBFILLFPDGABJMOOBHD classifier) {
+    protected SwitchPart(FamilyInstance instance, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.DIOPHPHBGDCKANOOBPBFILLFPDGABJMOOBHD classifier) {
       PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
       if (instance == null) {
         throw new ArgumentNullException(
@@ -35,7 +35,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
     }
 
     /// <summary>The configurator's models read the placed part through their own model.</summary>
-    public static implicit operator GLOBALAPI.ELECTRODOMAIN.BL.FamilyInstanceModel(MDFIEGODNCBHPOOBCGEEIGMHPANNAEGBFEDP part) => new GLOBALAPI.ELECTRODOMAIN.BL.FamilyInstanceModel(part.FamilyInstance);
+    public static implicit operator GLOBALAPI.ELECTRODOMAIN.BL.FamilyInstanceModel(SwitchPart part) => new GLOBALAPI.ELECTRODOMAIN.BL.FamilyInstanceModel(part.FamilyInstance);
 
     public abstract bool IsValid { get; }
 
@@ -46,11 +46,11 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
     /// value, the match falls back to comparing the instance name and family name, ignoring case.
     /// Otherwise the symbol wrappers decide.
     /// </summary>
-    public virtual bool MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(MDFIEGODNCBHPOOBCGEEIGMHPANNAEGBFEDP other) {
+    public virtual bool MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(SwitchPart other) {
       bool result = false;
       if (IsValid && other != null && other.IsValid) {
-        PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF ownSymbol = new PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF(FamilyInstance.Symbol);
-        PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF otherSymbol = new PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF(other.FamilyInstance.Symbol);
+        SwitchPartSymbol ownSymbol = new SwitchPartSymbol(FamilyInstance.Symbol);
+        SwitchPartSymbol otherSymbol = new SwitchPartSymbol(other.FamilyInstance.Symbol);
         if (string.IsNullOrWhiteSpace(ownSymbol.AIGLKFIECOGLMLPBHBEPBLMCPABHMPNGPBHB()) && string.IsNullOrWhiteSpace(otherSymbol.AIGLKFIECOGLMLPBHBEPBLMCPABHMPNGPBHB())) {
           result = string.Equals(FamilyInstance.Name, other.FamilyInstance.Name, StringComparison.OrdinalIgnoreCase);
           result &= string.Equals(FamilyInstance.Symbol.FamilyName, other.FamilyInstance.Symbol.FamilyName, StringComparison.OrdinalIgnoreCase);

@@ -9,7 +9,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
   /// to the frame, computed once in the constructor; its position is read from the numbering
   /// parameter unless the caller gives it.
   /// </summary>
-  public class FJNGAAAHJHDJLININAEOLHMKENAFEFAMFJPO : MDFIEGODNCBHPOOBCGEEIGMHPANNAEGBFEDP {
+  public class SwitchCover : SwitchPart {
     private static readonly MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG AnnotationKey = new MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG(nameof(Annotation));
 
     private readonly double distance;
@@ -18,7 +18,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
 
     private readonly CoverClassType coverClass;
 
-    public FJNGAAAHJHDJLININAEOLHMKENAFEFAMFJPO(FamilyInstance instance, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.DIOPHPHBGDCKANOOBPBFILLFPDGABJMOOBHD classifier,
+    public SwitchCover(FamilyInstance instance, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.DIOPHPHBGDCKANOOBPBFILLFPDGABJMOOBHD classifier,
       SwitchFrame reference, double number, CoverClassType coverClass, double factor, Positions? position = null)
       : base(instance, classifier) {
       PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
@@ -29,7 +29,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
       }
       elementNumber = number;
       this.coverClass = coverClass;
-      BEBDFGFMHFEGJOEGEAOJMHEMMBDHPMPMHAOI symbol = new BEBDFGFMHFEGJOEGEAOJMHEMMBDHPMPMHAOI(instance.Symbol);
+      SwitchCoverSymbol symbol = new SwitchCoverSymbol(instance.Symbol);
       // Measured like the insert: with the position and symbol dimensions when the frame hosts
       // the cover, otherwise from the two locations.
       if (BGCHKBECMEEPHEMDHAEJHPOMHNEILDFMGOPA.MPOMFIICJBAOPGOMFLAHELJCCOLKFBJMBDGM.ADJLJBJLAOOGJDDLLCABFLPKGEGEJKGBBCEC(
@@ -82,10 +82,10 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
 
     public int Annotation => GetAnnotationParameter()?.AsInteger() ?? 0;
 
-    public override bool MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(MDFIEGODNCBHPOOBCGEEIGMHPANNAEGBFEDP other) {
+    public override bool MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(SwitchPart other) {
       bool result;
       try {
-        FJNGAAAHJHDJLININAEOLHMKENAFEFAMFJPO otherCover = other as FJNGAAAHJHDJLININAEOLHMKENAFEFAMFJPO;
+        SwitchCover otherCover = other as SwitchCover;
         result = base.MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(otherCover);
         result &= Math.Abs(Distance - otherCover.Distance) < 0.01;
       } catch (Exception ex) {
@@ -133,11 +133,11 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
     }
   }
 
-  public class BEBDFGFMHFEGJOEGEAOJMHEMMBDHPMPMHAOI : PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF {
+  public class SwitchCoverSymbol : SwitchPartSymbol {
     /// <summary>The configurator's models read the same type through their own reader.</summary>
-    public static implicit operator Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Handling.FamilyConfiguration.CoverFamilySymbol(BEBDFGFMHFEGJOEGEAOJMHEMMBDHPMPMHAOI symbol) => new Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Handling.FamilyConfiguration.CoverFamilySymbol(symbol.FamilySymbol);
+    public static implicit operator Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Handling.FamilyConfiguration.CoverFamilySymbol(SwitchCoverSymbol symbol) => new Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Handling.FamilyConfiguration.CoverFamilySymbol(symbol.FamilySymbol);
 
-    public BEBDFGFMHFEGJOEGEAOJMHEMMBDHPMPMHAOI(FamilySymbol symbol)
+    public SwitchCoverSymbol(FamilySymbol symbol)
       : base(symbol) {
     }
   }

@@ -11,7 +11,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
     /// Base of the symbol wrappers: reads the type values the part wrappers compare and measure with.
     /// Each key is named after the member that reads it.
     /// </summary>
-    public class PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF
+    public class SwitchPartSymbol
     {
         private static readonly MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG AngleKey = new MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG(nameof(FGEKIKKJNDKBPMJIMJKMANNDJAEIDNBCNDMM));
         private static readonly MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG DescriptionCountKey = new MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG(nameof(JPKDDLGFMLOFNOJGBPOLBCOPAIPOEDHIBEEK));
@@ -19,7 +19,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
         private static readonly MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG RotationVKey = new MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG(nameof(LOHJFHLADANNKMCJCDJJNAADCDFFKKIGJPLN));
         private static readonly MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG VersionKey = new MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG(nameof(DPFPCAAGKGECLKLBCJPCOIIMHIHEFCCFPCHA));
 
-        public PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF(FamilySymbol familySymbol)
+        public SwitchPartSymbol(FamilySymbol familySymbol)
         {
             FamilySymbol = familySymbol ?? throw new ArgumentNullException(nameof(familySymbol));
         }
@@ -32,12 +32,12 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
         public string AIGLKFIECOGLMLPBHBEPBLMCPABHMPNGPBHB() => FamilySymbol.get_Parameter(PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.LJAPDBANKFKBPIGOHJNMNJGNALBOONCIOFDB.Guid)?.AsString();
 
         /// <summary>Two types match when their codes are equal.</summary>
-        public bool MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF other) => other != null && string.Equals(AIGLKFIECOGLMLPBHBEPBLMCPABHMPNGPBHB(), other.AIGLKFIECOGLMLPBHBEPBLMCPABHMPNGPBHB(), StringComparison.Ordinal);
+        public bool MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(SwitchPartSymbol other) => other != null && string.Equals(AIGLKFIECOGLMLPBHBEPBLMCPABHMPNGPBHB(), other.AIGLKFIECOGLMLPBHBEPBLMCPABHMPNGPBHB(), StringComparison.Ordinal);
 
         /// <summary>The size a subclass compares its type by; 0 where the type has none.</summary>
         public virtual double HCJABCJFFCHCHEHMDFNLGNJJACEMBLFANPGC() => 0;
 
-        public bool BBKOCNEFLGPOBEHFHKHABHOOAGJKMFHODMKK(PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF other) => other != null && Math.Abs(HCJABCJFFCHCHEHMDFNLGNJJACEMBLFANPGC() - other.HCJABCJFFCHCHEHMDFNLGNJJACEMBLFANPGC()) < 0.01;
+        public bool BBKOCNEFLGPOBEHFHKHABHOOAGJKMFHODMKK(SwitchPartSymbol other) => other != null && Math.Abs(HCJABCJFFCHCHEHMDFNLGNJJACEMBLFANPGC() - other.HCJABCJFFCHCHEHMDFNLGNJJACEMBLFANPGC()) < 0.01;
 
         /// <summary>The type's angle in radians.</summary>
         public double FGEKIKKJNDKBPMJIMJKMANNDJAEIDNBCNDMM() => PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.ICEGOAOBHLKBCICOIGDBFKNEBJHMNHKLMHEL(FamilySymbol, AngleKey)?.AsDouble() ?? 0;

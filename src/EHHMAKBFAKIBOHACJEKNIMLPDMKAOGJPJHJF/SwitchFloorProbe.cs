@@ -8,16 +8,16 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
   /// Floor-probe fitting. The distance to the reference fitting is measured once, in the
   /// constructor, always at the full position.
   /// </summary>
-  public class GANKKBLDPKGOHBIOEBNIKGLHBAFDHAGIKBJK : MDFIEGODNCBHPOOBCGEEIGMHPANNAEGBFEDP {
+  public class SwitchFloorProbe : SwitchPart {
     private readonly double distance;
 
-    private readonly OAHMBJNMMKILKINPJLLBCGCJKEBKBGAMDACM floorProbeFamilySymbol;
+    private readonly SwitchFloorProbeSymbol floorProbeFamilySymbol;
 
     /// <summary>
     /// The distance is fixed at construction, so later moves of either fitting are not reflected in
     /// Distance.
     /// </summary>
-    public GANKKBLDPKGOHBIOEBNIKGLHBAFDHAGIKBJK(FamilyInstance instance, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.DIOPHPHBGDCKANOOBPBFILLFPDGABJMOOBHD classifier,
+    public SwitchFloorProbe(FamilyInstance instance, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.DIOPHPHBGDCKANOOBPBFILLFPDGABJMOOBHD classifier,
       SwitchFrame reference)
       : base(instance, classifier) {
       PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
@@ -26,7 +26,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
           CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(
             233968));
       }
-      floorProbeFamilySymbol = new OAHMBJNMMKILKINPJLLBCGCJKEBKBGAMDACM(instance.Symbol);
+      floorProbeFamilySymbol = new SwitchFloorProbeSymbol(instance.Symbol);
       distance = BGCHKBECMEEPHEMDHAEJHPOMHNEILDFMGOPA.MPOMFIICJBAOPGOMFLAHELJCCOLKFBJMBDGM.AOKLNFCKBPMKJCHPLKILMCOEBCNAPGINKPHH(reference,
         instance, Positions.Full,
         new System.Windows.Media.Color {
@@ -37,7 +37,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
 
     public double Distance => distance;
 
-    private OAHMBJNMMKILKINPJLLBCGCJKEBKBGAMDACM FloorProbeFamilySymbol => floorProbeFamilySymbol;
+    private SwitchFloorProbeSymbol FloorProbeFamilySymbol => floorProbeFamilySymbol;
 
     /// <summary>
     /// Valid only when the classifier's result for this instance equals one fixed key, compared
@@ -56,10 +56,10 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
     /// throws. The catch logs that exception and returns false instead of propagating it. Distances
     /// match when they differ by less than 0.01.
     /// </summary>
-    public override bool MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(MDFIEGODNCBHPOOBCGEEIGMHPANNAEGBFEDP other) {
+    public override bool MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(SwitchPart other) {
       bool result;
       try {
-        GANKKBLDPKGOHBIOEBNIKGLHBAFDHAGIKBJK otherProbe = other as GANKKBLDPKGOHBIOEBNIKGLHBAFDHAGIKBJK;
+        SwitchFloorProbe otherProbe = other as SwitchFloorProbe;
         result = base.MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(otherProbe);
         result &= Math.Abs(Distance - otherProbe.Distance) < 0.01;
       } catch (Exception ex) {
@@ -75,11 +75,11 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
     }
   }
 
-  public class OAHMBJNMMKILKINPJLLBCGCJKEBKBGAMDACM : PGDGJHFNHOMDMDEHPGEGKOFHNLNMMMAEIBNF {
+  public class SwitchFloorProbeSymbol : SwitchPartSymbol {
     /// <summary>The configurator's models read the same type through their own reader.</summary>
-    public static implicit operator GLOBALAPI.ELECTRODOMAIN.BL.FloorProbe(OAHMBJNMMKILKINPJLLBCGCJKEBKBGAMDACM symbol) => new GLOBALAPI.ELECTRODOMAIN.BL.FloorProbe(symbol.FamilySymbol);
+    public static implicit operator GLOBALAPI.ELECTRODOMAIN.BL.FloorProbe(SwitchFloorProbeSymbol symbol) => new GLOBALAPI.ELECTRODOMAIN.BL.FloorProbe(symbol.FamilySymbol);
 
-    public OAHMBJNMMKILKINPJLLBCGCJKEBKBGAMDACM(FamilySymbol symbol)
+    public SwitchFloorProbeSymbol(FamilySymbol symbol)
       : base(symbol) {
       PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
     }

@@ -19,8 +19,8 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
                     EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchPartSymbol sourceSymbol = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchPartSymbol(sourceItem.FamilyInstance.Symbol);
                     EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchPartSymbol targetSymbol = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchPartSymbol(targetItem.FamilyInstance.Symbol);
 
-                    string sourceKey = sourceSymbol.AIGLKFIECOGLMLPBHBEPBLMCPABHMPNGPBHB();
-                    string targetKey = targetSymbol.AIGLKFIECOGLMLPBHBEPBLMCPABHMPNGPBHB();
+                    string sourceKey = sourceSymbol.GetCode();
+                    string targetKey = targetSymbol.GetCode();
 
                     // Equal keys are the only guard against copying settings between different
                     // part types that share a position.
@@ -38,9 +38,9 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         /// </summary>
         private void GINCOGLJKKLMHHPCACEBAKJHFBEPHDMJPAFM(EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL source, Autodesk.Revit.DB.View view)
         {
-            string sourceKey = source.FrameFamilyInstance.FrameFamilySymbol.AIGLKFIECOGLMLPBHBEPBLMCPABHMPNGPBHB();
+            string sourceKey = source.FrameFamilyInstance.FrameFamilySymbol.GetCode();
 
-            string targetKey = CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.FrameFamilyInstance.FrameFamilySymbol.AIGLKFIECOGLMLPBHBEPBLMCPABHMPNGPBHB();
+            string targetKey = CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.FrameFamilyInstance.FrameFamilySymbol.GetCode();
 
             if (string.Equals(sourceKey, targetKey))
             {
@@ -64,8 +64,8 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
                     EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchPartSymbol sourceSymbol = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchPartSymbol(sourceItem.FamilyInstance.Symbol);
                     EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchPartSymbol targetSymbol = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchPartSymbol(targetItem.FamilyInstance.Symbol);
 
-                    string sourceKey = sourceSymbol.AIGLKFIECOGLMLPBHBEPBLMCPABHMPNGPBHB();
-                    string targetKey = targetSymbol.AIGLKFIECOGLMLPBHBEPBLMCPABHMPNGPBHB();
+                    string sourceKey = sourceSymbol.GetCode();
+                    string targetKey = targetSymbol.GetCode();
 
                     if (string.Equals(sourceKey, targetKey))
                     {
@@ -128,8 +128,8 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 
                     EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchPartSymbol targetSymbol = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchPartSymbol(loopState.HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.HHEMJNDBNOKBFPNAEOIOENAFAPIADHDPAEMF[loopState.CDENIGMIMKFIEBGNPDHJAINJHMIANMJDLNKM].FamilyInstance.Symbol);
 
-                    string sourceKey = sourceSymbol.AIGLKFIECOGLMLPBHBEPBLMCPABHMPNGPBHB();
-                    string targetKey = targetSymbol.AIGLKFIECOGLMLPBHBEPBLMCPABHMPNGPBHB();
+                    string sourceKey = sourceSymbol.GetCode();
+                    string targetKey = targetSymbol.GetCode();
 
                     if (string.Equals(sourceKey, targetKey))
                     {

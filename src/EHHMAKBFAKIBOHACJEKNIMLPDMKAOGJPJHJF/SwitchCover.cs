@@ -59,7 +59,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
     /// </summary>
     public override bool IsValid {
       get {
-        return MGICCAMAACJGCAIEKAMFAOOLPBGCAOGLDMHN.OAKEKMLHFIFOOCHMODMGOLBHGNAGKCFIPLOD(FamilyInstance)
+        return Classifier.OAKEKMLHFIFOOCHMODMGOLBHGNAGKCFIPLOD(FamilyInstance)
                .Equals(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(
                 235616), StringComparison.Ordinal);
       }
@@ -70,7 +70,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
     /// </summary>
     public int PositionCondition {
       get {
-        int position = GPKAHEHIKJJAAEJMAJGBOHINACOHLCJHDFPH(FamilyInstance)?.AsInteger() ?? 0;
+        int position = GetNumberingParameter(FamilyInstance)?.AsInteger() ?? 0;
         if (position == 0) {
           position = 8;
         }
@@ -82,11 +82,11 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
 
     public int Annotation => GetAnnotationParameter()?.AsInteger() ?? 0;
 
-    public override bool MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(SwitchPart other) {
+    public override bool Matches(SwitchPart other) {
       bool result;
       try {
         SwitchCover otherCover = other as SwitchCover;
-        result = base.MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(otherCover);
+        result = base.Matches(otherCover);
         result &= Math.Abs(Distance - otherCover.Distance) < 0.01;
       } catch (Exception ex) {
         ex.Data.Add(

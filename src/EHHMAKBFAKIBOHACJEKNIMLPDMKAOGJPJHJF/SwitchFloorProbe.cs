@@ -45,7 +45,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
     /// </summary>
     public override bool IsValid {
       get {
-        return MGICCAMAACJGCAIEKAMFAOOLPBGCAOGLDMHN.OAKEKMLHFIFOOCHMODMGOLBHGNAGKCFIPLOD(FamilyInstance)
+        return Classifier.OAKEKMLHFIFOOCHMODMGOLBHGNAGKCFIPLOD(FamilyInstance)
         .Equals(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(234010),
           StringComparison.Ordinal);
       }
@@ -56,11 +56,11 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
     /// throws. The catch logs that exception and returns false instead of propagating it. Distances
     /// match when they differ by less than 0.01.
     /// </summary>
-    public override bool MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(SwitchPart other) {
+    public override bool Matches(SwitchPart other) {
       bool result;
       try {
         SwitchFloorProbe otherProbe = other as SwitchFloorProbe;
-        result = base.MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(otherProbe);
+        result = base.Matches(otherProbe);
         result &= Math.Abs(Distance - otherProbe.Distance) < 0.01;
       } catch (Exception ex) {
         ex.Data.Add(

@@ -86,9 +86,9 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
         /// Sealed so subclasses cannot loosen the rule; a frame is valid either by the ordinal name
         /// match or by the symbol's own check.
         /// </summary>
-        public sealed override bool IsValid => MGICCAMAACJGCAIEKAMFAOOLPBGCAOGLDMHN.OAKEKMLHFIFOOCHMODMGOLBHGNAGKCFIPLOD(FamilyInstance).Equals(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(236124), StringComparison.Ordinal) || FrameFamilySymbol.FGLOPBPOEFHJFDNOBPEICJCGPJOJJPABBDAM();
+        public sealed override bool IsValid => Classifier.OAKEKMLHFIFOOCHMODMGOLBHGNAGKCFIPLOD(FamilyInstance).Equals(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(236124), StringComparison.Ordinal) || FrameFamilySymbol.FGLOPBPOEFHJFDNOBPEICJCGPJOJJPABBDAM();
 
-        public override bool MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(SwitchPart other)
+        public override bool Matches(SwitchPart other)
         {
             bool result;
             try
@@ -97,13 +97,13 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
                 // An invalid frame never matches, and the base comparison runs before the cast
                 // result is used, so the symbol checks are reached only after the base has
                 // accepted the other element.
-                result = IsValid && base.MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(other);
+                result = IsValid && base.Matches(other);
                 if (result)
                 {
                     // If the other element is not a SwitchFrame the cast gives null and this line
                     // throws; the catch then logs it and reports no match.
                     result &= FrameFamilySymbol.JNCJJBCGOIBDEAHMLHJFIOPPCDNECKPDOBFP() == otherSwi.FrameFamilySymbol.JNCJJBCGOIBDEAHMLHJFIOPPCDNECKPDOBFP();
-                    result &= FrameFamilySymbol.BBKOCNEFLGPOBEHFHKHABHOOAGJKMFHODMKK(otherSwi.FrameFamilySymbol);
+                    result &= FrameFamilySymbol.SizeMatches(otherSwi.FrameFamilySymbol);
                 }
             }
             catch (Exception ex)
@@ -178,11 +178,11 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
 
         public double Distance => _distance;
 
-        public override bool IsValid => MGICCAMAACJGCAIEKAMFAOOLPBGCAOGLDMHN.OAKEKMLHFIFOOCHMODMGOLBHGNAGKCFIPLOD(FamilyInstance).Equals(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(236212), StringComparison.Ordinal);
+        public override bool IsValid => Classifier.OAKEKMLHFIFOOCHMODMGOLBHGNAGKCFIPLOD(FamilyInstance).Equals(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(236212), StringComparison.Ordinal);
 
         private MountingPlateSymbol MountingPlateFamilySymbol => _mountingPlateFamilySymbol;
 
-        public override bool MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(SwitchPart other)
+        public override bool Matches(SwitchPart other)
         {
             bool result;
             try
@@ -190,7 +190,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
                 // A non-plate gives a null cast; reading its distance then throws and the catch
                 // turns that into no match.
                 var otherSwi = other as SwitchMountingPlate;
-                result = base.MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(otherSwi);
+                result = base.Matches(otherSwi);
                 // Distances within 0.01 count as equal, so 12.004 and 12.012 match but 12.0 and
                 // 12.02 do not.
                 result &= Math.Abs(Distance - otherSwi.Distance) < 0.01;
@@ -236,15 +236,15 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
             set => _extrusionNumber = value;
         }
 
-        public override bool IsValid => MGICCAMAACJGCAIEKAMFAOOLPBGCAOGLDMHN.OAKEKMLHFIFOOCHMODMGOLBHGNAGKCFIPLOD(FamilyInstance).Equals(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(236298), StringComparison.Ordinal);
+        public override bool IsValid => Classifier.OAKEKMLHFIFOOCHMODMGOLBHGNAGKCFIPLOD(FamilyInstance).Equals(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(236298), StringComparison.Ordinal);
 
-        public override bool MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(SwitchPart other)
+        public override bool Matches(SwitchPart other)
         {
             bool result;
             try
             {
                 var otherSwi = other as SwitchExtrusion;
-                result = base.MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(otherSwi);
+                result = base.Matches(otherSwi);
                 // Extrusions match only when their numbers are exactly equal, on top of the base
                 // comparison.
                 result &= ExtrusionNumber == otherSwi.ExtrusionNumber;

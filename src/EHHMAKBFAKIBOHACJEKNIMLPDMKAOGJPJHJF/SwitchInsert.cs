@@ -100,10 +100,10 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
     /// </summary>
     public override bool IsValid {
       get {
-        return MGICCAMAACJGCAIEKAMFAOOLPBGCAOGLDMHN.OAKEKMLHFIFOOCHMODMGOLBHGNAGKCFIPLOD(FamilyInstance)
+        return Classifier.OAKEKMLHFIFOOCHMODMGOLBHGNAGKCFIPLOD(FamilyInstance)
                .Equals(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(
                 234086), StringComparison.Ordinal) ||
-               InsertFamilySymbol.BPDEHGBHJANOCBMCBLGEGEFFKNHGKOFOGOND();
+               InsertFamilySymbol.HasInsertParameter();
       }
     }
 
@@ -113,7 +113,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
     /// </summary>
     public int PositionCondition {
       get {
-        int position = GPKAHEHIKJJAAEJMAJGBOHINACOHLCJHDFPH(FamilyInstance)?.AsInteger() ?? 0;
+        int position = GetNumberingParameter(FamilyInstance)?.AsInteger() ?? 0;
         if (position == 0) {
           position = 8;
         }
@@ -125,11 +125,11 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
     /// A non-insert or null argument throws on otherInsert.Distance, and that exception is logged
     /// as a non-match with result false. Distances agree when they differ by less than 0.01.
     /// </summary>
-    public override bool MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(SwitchPart other) {
+    public override bool Matches(SwitchPart other) {
       bool result;
       try {
         SwitchInsert otherInsert = other as SwitchInsert;
-        result = base.MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(otherInsert);
+        result = base.Matches(otherInsert);
         result &= Math.Abs(Distance - otherInsert.Distance) < 0.01;
       } catch (Exception ex) {
         ex.Data.Add(
@@ -156,7 +156,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
     /// <summary>
     /// True when the type defines the insert parameter, looked up by its shared GUID.
     /// </summary>
-    public bool BPDEHGBHJANOCBMCBLGEGEFFKNHGKOFOGOND() {
+    public bool HasInsertParameter() {
       return GetInsertParameter() != null;
     }
 

@@ -43,7 +43,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
         /// </summary>
         public int ElementNumberIntegralPart => (int)Math.Truncate(ElementNumber);
 
-        public override bool IsValid => MGICCAMAACJGCAIEKAMFAOOLPBGCAOGLDMHN.OAKEKMLHFIFOOCHMODMGOLBHGNAGKCFIPLOD(FamilyInstance).Equals(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(234220), StringComparison.Ordinal);
+        public override bool IsValid => Classifier.OAKEKMLHFIFOOCHMODMGOLBHGNAGKCFIPLOD(FamilyInstance).Equals(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(234220), StringComparison.Ordinal);
 
         private SwitchJunctionBoxSymbol JunctionBoxFamilySymbol => _junctionBoxFamilySymbol;
 
@@ -57,7 +57,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
         /// Matches when the types agree, spout counts are equal, the base check passes, spacing
         /// differs by under 0.01, box symbols agree and every spout of the other has a match here.
         /// </summary>
-        public override bool MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(SwitchPart other)
+        public override bool Matches(SwitchPart other)
         {
             bool result;
 
@@ -67,7 +67,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
 
                 result = that != null &&
                          SpoutFamilyInstances.Count == that.SpoutFamilyInstances.Count &&
-                         base.MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(that);
+                         base.Matches(that);
 
                 // Returns before the distance and symbol checks, which would dereference a null
                 // other.
@@ -77,13 +77,13 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
                 }
 
                 result &= Math.Abs(Distance - that.Distance) < 0.01;
-                result &= JunctionBoxFamilySymbol.BBKOCNEFLGPOBEHFHKHABHOOAGJKMFHODMKK(that.JunctionBoxFamilySymbol);
+                result &= JunctionBoxFamilySymbol.SizeMatches(that.JunctionBoxFamilySymbol);
 
                 foreach (var familyspout in that.SpoutFamilyInstances)
                 {
                     // Duplicate spouts on this side can each satisfy several spouts of the other,
                     // so the equal count check does not force a one-to-one pairing.
-                    result &= SpoutFamilyInstances.Any(item => item.MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(familyspout));
+                    result &= SpoutFamilyInstances.Any(item => item.Matches(familyspout));
 
                     if (!result)
                     {

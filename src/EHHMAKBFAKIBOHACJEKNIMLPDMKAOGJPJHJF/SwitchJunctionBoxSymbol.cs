@@ -15,7 +15,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
         /// <summary>
         /// Reads the symbol parameter as a double; it throws if the lookup returns null.
         /// </summary>
-        public override double HCJABCJFFCHCHEHMDFNLGNJJACEMBLFANPGC() => GetParameter().AsDouble();
+        public override double GetSize() => GetParameter().AsDouble();
 
         private Parameter GetParameter() => GEBEHEDLCMKAHOBJEJJCPBIALCFEMCDEIKHG.PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.ICEGOAOBHLKBCICOIGDBFKNEBJHMNHKLMHEL(FamilySymbol, FNMDAHNGFEHOHAKFBMMPNFKJCCCMHALFOIGL.PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.NFBIGBKBFIJOJJDEIFMPCBIOFAGOLGGIEDML);
     }

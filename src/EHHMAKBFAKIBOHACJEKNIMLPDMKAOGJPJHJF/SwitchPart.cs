@@ -8,7 +8,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
   /// decide validity through IsValid.
   /// </summary>
   public abstract class SwitchPart {
-    protected readonly HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.DIOPHPHBGDCKANOOBPBFILLFPDGABJMOOBHD MGICCAMAACJGCAIEKAMFAOOLPBGCAOGLDMHN;
+    protected readonly HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.DIOPHPHBGDCKANOOBPBFILLFPDGABJMOOBHD Classifier;
 
     private readonly FamilyInstance familyInstance;
 
@@ -30,7 +30,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
             233872));
       }
 
-      MGICCAMAACJGCAIEKAMFAOOLPBGCAOGLDMHN = classifier;
+      Classifier = classifier;
       familyInstance = instance;
     }
 
@@ -46,16 +46,16 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
     /// value, the match falls back to comparing the instance name and family name, ignoring case.
     /// Otherwise the symbol wrappers decide.
     /// </summary>
-    public virtual bool MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(SwitchPart other) {
+    public virtual bool Matches(SwitchPart other) {
       bool result = false;
       if (IsValid && other != null && other.IsValid) {
         SwitchPartSymbol ownSymbol = new SwitchPartSymbol(FamilyInstance.Symbol);
         SwitchPartSymbol otherSymbol = new SwitchPartSymbol(other.FamilyInstance.Symbol);
-        if (string.IsNullOrWhiteSpace(ownSymbol.AIGLKFIECOGLMLPBHBEPBLMCPABHMPNGPBHB()) && string.IsNullOrWhiteSpace(otherSymbol.AIGLKFIECOGLMLPBHBEPBLMCPABHMPNGPBHB())) {
+        if (string.IsNullOrWhiteSpace(ownSymbol.GetCode()) && string.IsNullOrWhiteSpace(otherSymbol.GetCode())) {
           result = string.Equals(FamilyInstance.Name, other.FamilyInstance.Name, StringComparison.OrdinalIgnoreCase);
           result &= string.Equals(FamilyInstance.Symbol.FamilyName, other.FamilyInstance.Symbol.FamilyName, StringComparison.OrdinalIgnoreCase);
         } else {
-          result = ownSymbol.MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(otherSymbol);
+          result = ownSymbol.Matches(otherSymbol);
         }
       }
       return result;
@@ -66,10 +66,10 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
     /// the call does nothing. The write runs inside a wrapped transaction whose failure handling
     /// suppresses duplicate-instance warnings, so overlapping fittings do not block it.
     /// </summary>
-    public void FMKBNOGPALFHCCIPLFCHOHLGBFOJFGGHOOBH(int elementNumber) {
+    public void SetElementNumber(int elementNumber) {
       string text = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(
         233914);
-      Parameter numberParameter = GPKAHEHIKJJAAEJMAJGBOHINACOHLCJHDFPH(FamilyInstance);
+      Parameter numberParameter = GetNumberingParameter(FamilyInstance);
       if (numberParameter != null && !numberParameter.IsReadOnly) {
         MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(FamilyInstance.Document, text,
           new BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE.PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC(new FailureDefinitionId[] {
@@ -85,7 +85,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
     /// Both subclasses read the numbering parameter through this helper, and the insert fitting
     /// also reads its position from it.
     /// </summary>
-    protected Parameter GPKAHEHIKJJAAEJMAJGBOHINACOHLCJHDFPH(FamilyInstance instance) {
+    protected Parameter GetNumberingParameter(FamilyInstance instance) {
       return GEBEHEDLCMKAHOBJEJJCPBIALCFEMCDEIKHG.PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.ICEGOAOBHLKBCICOIGDBFKNEBJHMNHKLMHEL(instance,
         FNMDAHNGFEHOHAKFBMMPNFKJCCCMHALFOIGL.NICMMOPHPDHGDHLPKMJHFOLBBGDIABMLDGKA
           .DHDOJEMNGEBDMOGBMPPJDAMAFPCGLKDONOCC);

@@ -29,15 +29,15 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
         public Document Document => FamilySymbol.Document;
 
         /// <summary>The type's code; blank when the type carries none.</summary>
-        public string AIGLKFIECOGLMLPBHBEPBLMCPABHMPNGPBHB() => FamilySymbol.get_Parameter(PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.LJAPDBANKFKBPIGOHJNMNJGNALBOONCIOFDB.Guid)?.AsString();
+        public string GetCode() => FamilySymbol.get_Parameter(PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.LJAPDBANKFKBPIGOHJNMNJGNALBOONCIOFDB.Guid)?.AsString();
 
         /// <summary>Two types match when their codes are equal.</summary>
-        public bool MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(SwitchPartSymbol other) => other != null && string.Equals(AIGLKFIECOGLMLPBHBEPBLMCPABHMPNGPBHB(), other.AIGLKFIECOGLMLPBHBEPBLMCPABHMPNGPBHB(), StringComparison.Ordinal);
+        public bool Matches(SwitchPartSymbol other) => other != null && string.Equals(GetCode(), other.GetCode(), StringComparison.Ordinal);
 
         /// <summary>The size a subclass compares its type by; 0 where the type has none.</summary>
-        public virtual double HCJABCJFFCHCHEHMDFNLGNJJACEMBLFANPGC() => 0;
+        public virtual double GetSize() => 0;
 
-        public bool BBKOCNEFLGPOBEHFHKHABHOOAGJKMFHODMKK(SwitchPartSymbol other) => other != null && Math.Abs(HCJABCJFFCHCHEHMDFNLGNJJACEMBLFANPGC() - other.HCJABCJFFCHCHEHMDFNLGNJJACEMBLFANPGC()) < 0.01;
+        public bool SizeMatches(SwitchPartSymbol other) => other != null && Math.Abs(GetSize() - other.GetSize()) < 0.01;
 
         /// <summary>The type's angle in radians.</summary>
         public double FGEKIKKJNDKBPMJIMJKMANNDJAEIDNBCNDMM() => PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.ICEGOAOBHLKBCICOIGDBFKNEBJHMNHKLMHEL(FamilySymbol, AngleKey)?.AsDouble() ?? 0;

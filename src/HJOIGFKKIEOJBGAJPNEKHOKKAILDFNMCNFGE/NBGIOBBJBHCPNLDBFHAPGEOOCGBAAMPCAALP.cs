@@ -91,7 +91,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
                 .Cast<FamilyInstance>()
                 .Where(item =>
                     item.Id.IntegerValue != familyInstance.Id.IntegerValue &&
-                    frame.MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(
+                    frame.Matches(
                         new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFrame(
                             item, familyParameters,
                             familySettings)))
@@ -126,7 +126,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
                 var firstItem = first.CoverFamilyInstances[i];
                 var secondItem = second.CoverFamilyInstances[i];
 
-                if (!firstItem.MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(secondItem))
+                if (!firstItem.Matches(secondItem))
                 {
                     return false;
                 }
@@ -137,7 +137,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
                 var firstItem = first.InsertFamilyInstances[i];
                 var secondItem = second.InsertFamilyInstances[i];
 
-                if (!firstItem.MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(secondItem))
+                if (!firstItem.Matches(secondItem))
                 {
                     return false;
                 }
@@ -148,7 +148,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
                 var firstItem = first.JunctionBoxFamilyInstances[i];
                 var secondItem = second.JunctionBoxFamilyInstances[i];
 
-                if (!firstItem.MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(secondItem))
+                if (!firstItem.Matches(secondItem))
                 {
                     return false;
                 }

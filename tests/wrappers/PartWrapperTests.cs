@@ -51,7 +51,7 @@ namespace Tests.Wrappers
             var document = new Document();
             var extrusion = new SwitchExtrusion(AddPart(document, "Extrusion"), new Kind(Extrusion));
 
-            extrusion.FMKBNOGPALFHCCIPLFCHOHLGBFOJFGGHOOBH(3);
+            extrusion.SetElementNumber(3);
 
             Assert.Equal(3, extrusion.FamilyInstance.LookupParameter(NICMMOPHPDHGDHLPKMJHFOLBBGDIABMLDGKA.DHDOJEMNGEBDMOGBMPPJDAMAFPCGLKDONOCC.Name).AsInteger());
             Assert.False(document.IsModifiable);
@@ -105,9 +105,9 @@ namespace Tests.Wrappers
             var larger = AddBox(document, 1.0, 0.3);
 
             Assert.Equal(304.8, near.Distance, 9);
-            Assert.True(near.MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(same));
-            Assert.False(near.MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(far));
-            Assert.False(near.MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(larger));
+            Assert.True(near.Matches(same));
+            Assert.False(near.Matches(far));
+            Assert.False(near.Matches(larger));
         }
 
         [Fact]
@@ -118,10 +118,10 @@ namespace Tests.Wrappers
             var other = new SwitchExtrusion(AddPart(document, "Extrusion"), new Kind(Extrusion)) { ExtrusionNumber = 1 };
             var frame = new SwitchFrame(AddPart(document, "Extrusion"), new Kind(Frame), new RangeBoxGeometry());
 
-            Assert.True(one.MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(other));
+            Assert.True(one.Matches(other));
             other.ExtrusionNumber = 2;
-            Assert.False(one.MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(other));
-            Assert.False(one.MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(frame));
+            Assert.False(one.Matches(other));
+            Assert.False(one.Matches(frame));
         }
 
         [Fact]
@@ -133,7 +133,7 @@ namespace Tests.Wrappers
             Shared(one.FamilyInstance.Symbol, PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.LJAPDBANKFKBPIGOHJNMNJGNALBOONCIOFDB, StorageType.String, "A");
             Shared(other.FamilyInstance.Symbol, PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.LJAPDBANKFKBPIGOHJNMNJGNALBOONCIOFDB, StorageType.String, "B");
 
-            Assert.False(one.MAKJCOGDLCIJMLBNJMPOHPKPJIDJEADFPMHH(other));
+            Assert.False(one.Matches(other));
         }
 
         [Fact]

@@ -12,7 +12,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
     
     public partial class SwitchRangeToRevitModelMapper
     {
-        private void HNHBKGPNABBBELFGMIBFBJLMEOPBNEKKDFKK(LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL other)
+        private void HNHBKGPNABBBELFGMIBFBJLMEOPBNEKKDFKK(SwitchRangeSubComponents other)
         {
             DDMLLOCAFMPLPIIFCPHAFNPKIIJEHGFNMNCJ otherFrame = other.FrameFamilyInstance;
             ElementId otherCategoryId;
@@ -43,7 +43,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             }
         }
 
-        private void AGJNNCAAPMOGEOEIHJDOIIPCJLAGGNPNPEPI(LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL other)
+        private void AGJNNCAAPMOGEOEIHJDOIIPCJLAGGNPNPEPI(SwitchRangeSubComponents other)
         {
             // The frame of the other configuration is read without a null check, so the other
             // configuration must have a frame when this runs.
@@ -63,7 +63,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             }
         }
 
-        private void KPGJNILJOLFEMMAFMAPOLLHPBIFMKEANCJHE(LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL other)
+        private void KPGJNILJOLFEMMAFMAPOLLHPBIFMKEANCJHE(SwitchRangeSubComponents other)
         {
             // These closure objects hold the loop state and the box list, and the per-index lookup
             // below reads from them.
@@ -206,7 +206,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             return family == null || ((Element)family).IsValidObject == false || ((Element)family).Id == ElementId.InvalidElementId;
         }
 
-        private bool ELDGDEDOFPOMIBONEOMKGMNGGAFNAJCIMMHP(LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL configuration, View view)
+        private bool ELDGDEDOFPOMIBONEOMKGMNGGAFNAJCIMMHP(SwitchRangeSubComponents configuration, View view)
         {
             ajm closure = new ajm();
             closure.JMEJBCEABIHLNPCIPCEGCOLHNIDEPKLOFKGC = view;

@@ -23,7 +23,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 
         private SwitchRangeGroupProperties HMPCBDIHEEDLNIOPDJAPAOGPEBEAMHNPDCBP => trajectory;
 
-        private LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ => RevitSwitchRangeSubComponents;
+        private SwitchRangeSubComponents CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ => RevitSwitchRangeSubComponents;
 
         private IModelRevitFamilyInstanceHelper GDEFKHAFFGIKBHKNJLAEHDJMMFICCBCNCIHP => revitFamilyInstanceHelper;
 
@@ -120,7 +120,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             GDEFKHAFFGIKBHKNJLAEHDJMMFICCBCNCIHP.Write(RevitSwitchRangeSubComponents);
         }
 
-        private void ShowOrHideCoverElements(LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL switchRangeSubComponents)
+        private void ShowOrHideCoverElements(SwitchRangeSubComponents switchRangeSubComponents)
         {
             ShowOrHide(switchRangeSubComponents.CoverFamilyInstances.Select(item => item.FamilyInstance), trajectory.FunctionGroupProperties.Any(item => item.CoverProperties != null && !item.CoverProperties.SkipPlaceInstance));
         }
@@ -128,14 +128,14 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         /// <summary>
         /// The range's properties carry no end adapter, so there is none to show or hide.
         /// </summary>
-        private void ShowOrHideEndAdapterElements(LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL switchRangeSubComponents)
+        private void ShowOrHideEndAdapterElements(SwitchRangeSubComponents switchRangeSubComponents)
         {
         }
 
         /// <summary>
         /// A range without covers shows its inserts; one with covers hides them behind the covers.
         /// </summary>
-        private void ShowOrHideOhneCoverElements(LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL switchRangeSubComponents)
+        private void ShowOrHideOhneCoverElements(SwitchRangeSubComponents switchRangeSubComponents)
         {
             ShowOrHide(switchRangeSubComponents.InsertFamilyInstances.Select(item => item.FamilyInstance), !switchRangeSubComponents.CoverFamilyInstances.Any());
         }

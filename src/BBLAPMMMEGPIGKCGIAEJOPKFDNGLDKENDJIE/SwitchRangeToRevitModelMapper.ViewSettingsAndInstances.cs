@@ -8,7 +8,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         /// the same key, so differing parts are left alone. A position with no target item is
         /// skipped.
         /// </summary>
-        private void OEOKGCPCKFENOPFPHCBALMKJMLFOMKAEKPFG(int level, EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL source, Autodesk.Revit.DB.View view)
+        private void OEOKGCPCKFENOPFPHCBALMKJMLFOMKAEKPFG(int level, EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents source, Autodesk.Revit.DB.View view)
         {
             foreach (EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchCover sourceItem in source.IDFKMODKMLJNINDBOLHOBHCCLILJJGODEOAC(System.Convert.ToDouble(level)))
             {
@@ -36,7 +36,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         /// Copies the frame's view settings only when the source and target frames use the same
         /// symbol key; otherwise the frame is left unchanged.
         /// </summary>
-        private void GINCOGLJKKLMHHPCACEBAKJHFBEPHDMJPAFM(EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL source, Autodesk.Revit.DB.View view)
+        private void GINCOGLJKKLMHHPCACEBAKJHFBEPHDMJPAFM(EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents source, Autodesk.Revit.DB.View view)
         {
             string sourceKey = source.FrameFamilyInstance.FrameFamilySymbol.GetCode();
 
@@ -53,7 +53,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         /// item: a target is found by level and position, and a copy is made only when the symbol
         /// keys are equal.
         /// </summary>
-        private void HPLHOCKIAFALPAAEDBCOPJIOOINPOMCJJHDA(int level, EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL source, Autodesk.Revit.DB.View view)
+        private void HPLHOCKIAFALPAAEDBCOPJIOOINPOMCJJHDA(int level, EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents source, Autodesk.Revit.DB.View view)
         {
             foreach (EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchInsert sourceItem in source.ACAHNLKDAIPEFPOPCIHFNDABBBGNGFPAPCOF(System.Convert.ToDouble(level)))
             {
@@ -75,7 +75,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             }
         }
 
-        private void PJEDAKAHENLCKCJIOCEPNCHCCDJPDHOKJKAM(EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL source, Autodesk.Revit.DB.View view)
+        private void PJEDAKAHENLCKCJIOCEPNCHCCDJPDHOKJKAM(EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents source, Autodesk.Revit.DB.View view)
         {
             // Holds the target combination's junction box list so the per-index lookup and the
             // predicate see the same list.
@@ -459,7 +459,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         /// A pair is handed on only when both instances share a category, so a position filled by a
         /// different kind of part is skipped.
         /// </summary>
-        private void AEFHCJMDOALADEPJBDEEEIMLGFPCIGDCGCHE(EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL source)
+        private void AEFHCJMDOALADEPJBDEEEIMLGFPCIGDCGCHE(EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents source)
         {
             for (int level = 0; level < source.FrameFamilyInstance.FrameFamilySymbol.JNCJJBCGOIBDEAHMLHJFIOPPCDNECKPDOBFP(); level++)
             {

@@ -23,7 +23,7 @@ namespace ENHBIJJBALHGHOOBICDJOKAHDMOHFFLFLMFP
     /// <summary>
     /// The parts placed into a range's frame, by kind.
     /// </summary>
-    public class RevitSwitchRangeSubComponents : LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL
+    public class RevitSwitchRangeSubComponents : SwitchRangeSubComponents
     {
         public RevitSwitchRangeSubComponents(SwitchFrame frame) : base(frame)
         {

@@ -11,7 +11,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 		/// Links the given article ids to the element; duplicates or an empty list are passed
 		/// through as given.
 		/// </summary>
-		void AssignArticles(LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL element, List<int> articleIds);
+		void AssignArticles(SwitchRangeSubComponents element, List<int> articleIds);
 
 		void StoreProperties(SwitchRangeGroupProperties properties);
 
@@ -19,6 +19,6 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 		/// Receives both the old and the new properties so the finalizer can compare them before
 		/// producing its result.
 		/// </summary>
-		FinalizerResult FinalizeGroup(LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL element, SwitchRangeGroupProperties oldProperties, SwitchRangeGroupProperties newProperties);
+		FinalizerResult FinalizeGroup(SwitchRangeSubComponents element, SwitchRangeGroupProperties oldProperties, SwitchRangeGroupProperties newProperties);
 	}
 }

@@ -5,6 +5,6 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 {
 	public interface IRelatedElementFinder
 	{
-		List<LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL> GetRelatedElements(LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL element);
+		List<SwitchRangeSubComponents> GetRelatedElements(SwitchRangeSubComponents element);
 	}
 }

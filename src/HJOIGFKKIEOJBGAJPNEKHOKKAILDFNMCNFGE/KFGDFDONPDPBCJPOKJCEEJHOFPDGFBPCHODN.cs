@@ -33,7 +33,7 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
     /// <param name="levelInstance">LevelInstance from model materialized as in-memory POCO</param>
     /// <returns>Model or null</returns>
     public SwitchRangeGroupProperties JNPIBKOOMNHKDJDFNHCIDGNAKJNKMCJDNCON(
-        EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL levelInstance)
+        EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents levelInstance)
     {
         if (levelInstance is null)
             throw new ArgumentNullException(nameof(levelInstance));
@@ -222,11 +222,11 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
     /// <param name="familyInstance">Switch range FamilyInstance from Revit</param>
     /// <returns>LevelInstance object fully loaded</returns>
     /// <exception cref="ArgumentNullException">Raised when no family instance is given</exception>
-    public EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL INLAJGPOBCOOLFMPIKEOBGBBDHBPJENDAAEJ(FamilyInstance familyInstance)
+    public EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents INLAJGPOBCOOLFMPIKEOBGBBDHBPJENDAAEJ(FamilyInstance familyInstance)
     {
         if (familyInstance is null)
             throw new ArgumentNullException(nameof(familyInstance));
-        EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL levelInstance;
+        EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents levelInstance;
         // The instance is loaded from the instances related to it when this check passes.
         // Otherwise it is loaded from the element ids stored on it.
         if (RotationSymbolComponentCreator.LKHAELJGCHBBNLOJLANDCMHINMFPJKANJLGH(familyInstance))
@@ -253,13 +253,13 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
     /// </summary>
     /// <param name="familyInstance">Switch range FamilyInstance from Revit</param>
     /// <returns>LevelInstance object fully loaded</returns>
-    private EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL LoadFromRelatedInstances(
+    private EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents LoadFromRelatedInstances(
         FamilyInstance familyInstance)
     {
         var frameInstance = new
             EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFrame(familyInstance, RotationSymbolComponentCreator,
                 RotationCounterClockwiseSymbolComponentCreator);
-        var levelInstance = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL(frameInstance);
+        var levelInstance = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents(frameInstance);
         List<FamilyInstance>
             relatedInstances = GetRelatedFamilyInstances(familyInstance);
         XYZ location = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL
@@ -340,11 +340,11 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
     /// </summary>
     /// <param name="familyInstance">Switch range FamilyInstance from Revit</param>
     /// <returns>LevelInstance with its component instances</returns>
-    private EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL LoadFromStoredIds(FamilyInstance familyInstance)
+    private EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents LoadFromStoredIds(FamilyInstance familyInstance)
     {
         var frameInstance = new
             EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFrame(familyInstance, RotationSymbolComponentCreator, RotationCounterClockwiseSymbolComponentCreator);
-        var levelInstance = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL(frameInstance);
+        var levelInstance = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents(frameInstance);
 
         string[] insertIds = RotationSymbolComponentCreator.HIDEIIMMONEFBHFEGGILNPCBJBMABACHONIE(familyInstance);
         string[] coverIds = RotationSymbolComponentCreator.PBCHMPLMGIGADKICHOJDFEBHGLNHKLNCDPEF(familyInstance);
@@ -402,7 +402,7 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
     /// <param name="position">Position within the gang</param>
     /// <param name="isPrimary">Type bool value passed to the cover</param>
     /// <returns><see cref="CoverProperties"/> instance or null</returns>
-    private CoverProperties GetCoverProperties(EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL levelInstance, int gang,
+    private CoverProperties GetCoverProperties(EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents levelInstance, int gang,
         Positions position, bool isPrimary = true)
     {
         CoverProperties cover = null;
@@ -427,7 +427,7 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
     /// <param name="levelInstance">Instance of LevelInstance class</param>
     /// <param name="gang">Index of the gang</param>
     /// <returns>FloorProbeProperties instance or null</returns>
-    private FloorProbeProperties GetFloorProbeProperties(EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL levelInstance, int gang)
+    private FloorProbeProperties GetFloorProbeProperties(EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents levelInstance, int gang)
     {
         FloorProbeProperties floorProbe = null;
         EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFloorProbe
@@ -475,7 +475,7 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
     /// <param name="position">Position within the gang</param>
     /// <returns>Instance of <see cref="InsertProperties"/> or null</returns>
     private InsertProperties GetInsertProperties(
-        EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL levelInstance, int gang, Positions position)
+        EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents levelInstance, int gang, Positions position)
     {
         EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchInsert insertInstance = levelInstance.BJHAFNIFBFLCEFHHECIKKLENEPIDFBMDHGFO(gang, position);
         InsertProperties insert = null;
@@ -492,7 +492,7 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
     /// <param name="levelInstance">LevelInstance as aggregation of revit family instances</param>
     /// <param name="gang">Index of the gang</param>
     /// <returns>Instance of <see cref="MountingPlateProperties"/> or null</returns>
-    private MountingPlateProperties GetMountingPlateProperties(EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL levelInstance,
+    private MountingPlateProperties GetMountingPlateProperties(EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents levelInstance,
         int gang)
     {
         MountingPlateProperties mountingPlate = null;

@@ -292,7 +292,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
         /// The frame is written first, then each part kind, each part pointing back to the frame's
         /// UniqueId.
         /// </summary>
-        public void Write(LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL switchRangeGroup)
+        public void Write(SwitchRangeSubComponents switchRangeGroup)
         {
             if (switchRangeGroup == null)
             {

@@ -33,7 +33,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
         #endregion
         #region Public methods
 
-        List<EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL> IRelatedElementFinder.GetRelatedElements(EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL element) => DGBJMACEBOIOAEPAANHBBKHNHAHMNDLLBDGN(element);
+        List<EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents> IRelatedElementFinder.GetRelatedElements(EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents element) => DGBJMACEBOIOAEPAANHBBKHNHAHMNDLLBDGN(element);
 
 
         /// <summary>
@@ -41,15 +41,15 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
         /// inserts and boxes pair up in order; the given range itself is excluded, and the result
         /// is empty when there are none.
         /// </summary>
-        public List<EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL> DGBJMACEBOIOAEPAANHBBKHNHAHMNDLLBDGN(
-            EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL switchRange)
+        public List<EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents> DGBJMACEBOIOAEPAANHBBKHNHAHMNDLLBDGN(
+            EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents switchRange)
         {
             if (switchRange == null)
             {
                 throw new ArgumentNullException(nameof(switchRange));
             }
 
-            var result = new List<EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL>(0);
+            var result = new List<EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents>(0);
 
             foreach (var item in GetMatchingFamilyInstances(switchRange.FrameFamilyInstance.FamilyInstance))
             {
@@ -99,8 +99,8 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
         }
 
         private bool AreEqual(
-            EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL first,
-            EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL second)
+            EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents first,
+            EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents second)
         {
             // Equal counts are checked first so that the indexed loops below cannot run past the
             // end of the second list.

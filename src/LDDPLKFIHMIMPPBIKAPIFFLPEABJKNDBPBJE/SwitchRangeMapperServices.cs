@@ -24,7 +24,7 @@ namespace LDDPLKFIHMIMPPBIKAPIFFLPEABJKNDBPBJE
     /// </summary>
     public interface IModelRevitFamilyInstanceHelper : DIOPHPHBGDCKANOOBPBFILLFPDGABJMOOBHD
     {
-        void Write(LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL switchRangeGroup);
+        void Write(SwitchRangeSubComponents switchRangeGroup);
     }
 
     public interface IRevitSwitchRangeHelper

@@ -22,7 +22,7 @@ namespace Tests.Cover
             var document = new Document();
             var links = new MGICCAMAACJGCAIEKAMFAOOLPBGCAOGLDMHN(new ExtendedDataStorage());
             var frame = new SwitchFrame(AddPart(document, "Frame", 0), links, new RangeBoxGeometry());
-            var range = new LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL(frame);
+            var range = new SwitchRangeSubComponents(frame);
             var boxInstances = new[] { AddPart(document, "Box", 1.0), AddPart(document, "Box", 2.0) };
             foreach (var instance in boxInstances)
             {
@@ -53,7 +53,7 @@ namespace Tests.Cover
             var document = new Document();
             var links = new MGICCAMAACJGCAIEKAMFAOOLPBGCAOGLDMHN(new ExtendedDataStorage());
             var frame = new SwitchFrame(AddPart(document, "Frame", 0), links, new RangeBoxGeometry());
-            var range = new LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL(frame);
+            var range = new SwitchRangeSubComponents(frame);
             using (var transaction = new Transaction(document, "write"))
             {
                 transaction.Start();

@@ -7,9 +7,9 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
     /// The range under the name its callers use: the frame with its parts, held by
     /// AlgorithmSwitchMountingRange.
     /// </summary>
-    public class LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL : Melvemex.DesignTool.Plugin.Tasks.AlgorithmSwitchMountingRange
+    public class SwitchRangeSubComponents : Melvemex.DesignTool.Plugin.Tasks.AlgorithmSwitchMountingRange
     {
-        public LFCJPAOMLPJNNLNEBMNADFDOLOCHJOIIGBKL(SwitchFrame frame) : base(frame) { }
+        public SwitchRangeSubComponents(SwitchFrame frame) : base(frame) { }
 
         public List<SwitchCover> IDFKMODKMLJNINDBOLHOBHCCLILJJGODEOAC(double distance) => GetCoverFamilyInstanceByDistance(distance);
 

@@ -24,7 +24,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             {
                 otherCategoryId = ((Element)otherFrame.FamilyInstance).Category.Id;
             }
-            DDMLLOCAFMPLPIIFCPHAFNPKIIJEHGFNMNCJ ownFrame = CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.FrameFamilyInstance;
+            DDMLLOCAFMPLPIIFCPHAFNPKIIJEHGFNMNCJ ownFrame = RevitSwitchRangeSubComponents.FrameFamilyInstance;
             ElementId ownCategoryId;
             if (ownFrame == null)
             {
@@ -54,7 +54,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
                     // An insert is matched by slot index and position condition. It is copied only
                     // when one exists at that place and its category equals the other insert's
                     // category.
-                    SwitchInsert ownInsert = CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.BJHAFNIFBFLCEFHHECIKKLENEPIDFBMDHGFO(index, (Melvemex.SwitchRangeConfigurator.Shared.Enums.Positions)otherInsert.PositionCondition);
+                    SwitchInsert ownInsert = RevitSwitchRangeSubComponents.BJHAFNIFBFLCEFHHECIKKLENEPIDFBMDHGFO(index, (Melvemex.SwitchRangeConfigurator.Shared.Enums.Positions)otherInsert.PositionCondition);
                     if (ownInsert != null && ((Element)otherInsert.FamilyInstance).Category.Id == ((Element)ownInsert.FamilyInstance).Category.Id)
                     {
                         PKMLOGHMAHIFGOBABKGAMPAFOJOJDBNAJBPG(otherInsert, ownInsert);
@@ -69,7 +69,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             // below reads from them.
             ajg boxClosure = new ajg();
             List<SwitchJunctionBox> otherBoxes = other.JunctionBoxFamilyInstanceByDistances;
-            boxClosure.JLCGPEDMIEHDJHNGAPMDFNJFBDIBMCCDJLJD = CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.JunctionBoxFamilyInstanceByDistances;
+            boxClosure.JLCGPEDMIEHDJHNGAPMDFNJFBDIBMCCDJLJD = RevitSwitchRangeSubComponents.JunctionBoxFamilyInstanceByDistances;
             int ownCount = boxClosure.JLCGPEDMIEHDJHNGAPMDFNJFBDIBMCCDJLJD.Count;
             ajh loopClosure = new ajh();
             loopClosure.HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN = boxClosure;
@@ -127,12 +127,12 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             var transactionName = default(string);
             // When this check passes, work is done only if the work plane is flipped. An unflipped
             // plane in this branch leads to no transaction.
-            if (MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.CPDKBMINCGJDFICKHENDKGJDNBAHFLNINEGA(EBPPPAAAANOLLPNNACBJBEADNPNCEIPAHHIG))
+            if (MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.CPDKBMINCGJDFICKHENDKGJDNBAHFLNINEGA(MainSwitchRangeFamilyInstance))
             {
-                if (EBPPPAAAANOLLPNNACBJBEADNPNCEIPAHHIG.IsWorkPlaneFlipped)
+                if (MainSwitchRangeFamilyInstance.IsWorkPlaneFlipped)
                 {
                     transactionName = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(247898);
-                    MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(DFGPBFANEHKDPHKGHOKBHIBBGDCJDKJONMHJ, transactionName, FailurePreprocessorIgnoreDuplicates, closure.GGIBLAFCPALIFFFDBFLOLDFHAGBEDHNONOPH);
+                    MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(revitDocument, transactionName, FailurePreprocessorIgnoreDuplicates, closure.GGIBLAFCPALIFFFDBFLOLDFHAGBEDHNONOPH);
                     return;
                 }
             }
@@ -143,8 +143,8 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
                 transactionName = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(247936);
                 // The value is computed before the transaction is opened and stored in the
                 // closure, so the transaction body uses the value taken at that moment.
-                innerClosure.KNMPJCEEGABDMKILOOIIIKFDOHKEHEGIPMEO = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.IJJLDHADKPHGFGGKDLFEGCBNEBFADNEOBGLA(EBPPPAAAANOLLPNNACBJBEADNPNCEIPAHHIG);
-                MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(DFGPBFANEHKDPHKGHOKBHIBBGDCJDKJONMHJ, transactionName, FailurePreprocessorIgnoreDuplicates, innerClosure.MBPMOCFOFCIMHKEMICMPJGAOCNGEEKJGOPME);
+                innerClosure.KNMPJCEEGABDMKILOOIIIKFDOHKEHEGIPMEO = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.IJJLDHADKPHGFGGKDLFEGCBNEBFADNEOBGLA(MainSwitchRangeFamilyInstance);
+                MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(revitDocument, transactionName, FailurePreprocessorIgnoreDuplicates, innerClosure.MBPMOCFOFCIMHKEMICMPJGAOCNGEEKJGOPME);
             }
         }
 
@@ -161,7 +161,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             double offset = mountingHeight - currentHeight.Value;
             // The main instance and every listed instance move by the same offset, which keeps
             // their positions relative to each other.
-            GFJAIPNEJMENNGLIIHJBNDMDLJKMAGKBLJOA(EBPPPAAAANOLLPNNACBJBEADNPNCEIPAHHIG, offset);
+            GFJAIPNEJMENNGLIIHJBNDMDLJKMAGKBLJOA(MainSwitchRangeFamilyInstance, offset);
             foreach (FamilyInstance instance in instances)
             {
                 GFJAIPNEJMENNGLIIHJBNDMDLJKMAGKBLJOA(instance, offset);
@@ -187,7 +187,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             closure.CJGCOPPNLKPCKEGFIJEPJFPFFAAHIBJNHNNM = thirdValue;
             closure.JKMMNPFPEHPJDFHPNDJDGHCKJANMKLJFJNKF = fourthValue;
             string transactionName = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(247976);
-            MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(DFGPBFANEHKDPHKGHOKBHIBBGDCJDKJONMHJ, transactionName, FailurePreprocessorIgnoreDuplicates, closure.LLKEFDLMPPNNFADBFLBJIOJHOJEGDMIMIBBB);
+            MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(revitDocument, transactionName, FailurePreprocessorIgnoreDuplicates, closure.LLKEFDLMPPNNFADBFLBJIOJHOJEGDMIMIBBB);
         }
 
         private void DBAEAHINKCIFANOFLNLJNOEIJJJIPJDOKFIK(SwitchCover cover, CoverProperties coverProperties)
@@ -196,7 +196,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             closure.PILGCLACPMHJFCBLNJOFDBKGNGPFGDNEIELO = cover;
             closure.CKAKALCMOFDIHAFCJNJINJOPGEHKHHCFAPCD = coverProperties;
             string transactionName = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(248064);
-            MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(DFGPBFANEHKDPHKGHOKBHIBBGDCJDKJONMHJ, transactionName, FailurePreprocessorIgnoreDuplicates, closure.HENOEMHIEMALCAOBEGGIJBMOILFNLGBMBFCN);
+            MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(revitDocument, transactionName, FailurePreprocessorIgnoreDuplicates, closure.HENOEMHIEMALCAOBEGGIJBMOILFNLGBMBFCN);
         }
 
         private bool EMIOOCNEDGNBENHONJPBIBDNLBJGONCALHGH(Family family)
@@ -229,7 +229,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             {
                 // This transaction passes None as its failure option, while the others here pass
                 // FailurePreprocessorIgnoreDuplicates.
-                MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(DFGPBFANEHKDPHKGHOKBHIBBGDCJDKJONMHJ, transactionName, PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC.None, closure.LLHNHKKMCDJGFHGBGJHMBDFDJPAACHIBAFLG);
+                MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(revitDocument, transactionName, PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC.None, closure.LLHNHKKMCDJGFHGBGJHMBDFDJPAACHIBAFLG);
             }
         }
 
@@ -247,13 +247,13 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 
             internal void CCHCEOENKGNDKFFBBBGGJHCMNGMMDPJBFOPL()
             {
-                GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC.GDEFKHAFFGIKBHKNJLAEHDJMMFICCBCNCIHP.Write(GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC.CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ);
+                GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC.revitFamilyInstanceHelper.Write(GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC.RevitSwitchRangeSubComponents);
             }
 
             internal void HDMMCLDABJPLCEHFEGPKJPHJDEDAJKACGPMI()
             {
                 // All listed instances are deleted in one call, by their element ids.
-                GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC.DFGPBFANEHKDPHKGHOKBHIBBGDCJDKJONMHJ.Delete(HKPNONLCGPJIGHGJAPNCAHCOGGEONOJDMEBL.Select(delegate (FamilyInstance item)
+                GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC.revitDocument.Delete(HKPNONLCGPJIGHGJAPNCAHCOGGEONOJDMEBL.Select(delegate (FamilyInstance item)
                 {
                     return ((Element)item).Id;
                 }).ToList());
@@ -274,7 +274,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             {
                 // MountingHeight must have a value here; reading Value on an empty nullable throws
                 // InvalidOperationException.
-                HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC.GFJAIPNEJMENNGLIIHJBNDMDLJKMAGKBLJOA(HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.LHMDKGGHKAAPIPFAOFIKMOOPOGMOKOEHPMDE, HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC.HMPCBDIHEEDLNIOPDJAPAOGPEBEAMHNPDCBP.MountingHeight.Value, KOFPJFNCPABNBAFFPLLIAKAHHEMOJJMFGHBH);
+                HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC.GFJAIPNEJMENNGLIIHJBNDMDLJKMAGKBLJOA(HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.LHMDKGGHKAAPIPFAOFIKMOOPOGMOKOEHPMDE, HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC.trajectory.MountingHeight.Value, KOFPJFNCPABNBAFFPLLIAKAHHEMOJJMFGHBH);
             }
         }
 

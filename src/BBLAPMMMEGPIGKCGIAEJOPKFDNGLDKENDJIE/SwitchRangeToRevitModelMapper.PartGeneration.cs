@@ -40,9 +40,9 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         /// </summary>
         private void GenerateCover()
         {
-            for (int counter = 0; counter < HMPCBDIHEEDLNIOPDJAPAOGPEBEAMHNPDCBP.FrameProperties.NumberOfGangs; counter++)
+            for (int counter = 0; counter < trajectory.FrameProperties.NumberOfGangs; counter++)
             {
-                foreach (FunctionGroupProperties functionGroupConfig in HMPCBDIHEEDLNIOPDJAPAOGPEBEAMHNPDCBP.FunctionGroupProperties.Where((FunctionGroupProperties item) => item.GangNumber == counter))
+                foreach (FunctionGroupProperties functionGroupConfig in trajectory.FunctionGroupProperties.Where((FunctionGroupProperties item) => item.GangNumber == counter))
                 {
                     FamilyInstance cover = null;
                     // A null CoverProperties compares as null, not false, so it is skipped here
@@ -50,13 +50,13 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
                     // null entry.
                     if (functionGroupConfig.CoverProperties?.SkipPlaceInstance == false)
                     {
-                        FamilySymbol loadedFamilySymbol = new CoverFamilySymbol(new CoverFamilyManager(DFGPBFANEHKDPHKGHOKBHIBBGDCJDKJONMHJ, functionGroupConfig.CoverProperties, AIMHNJNBFMHHPLFCGPKOBGHDJOIPKMCACIHL, HMPCBDIHEEDLNIOPDJAPAOGPEBEAMHNPDCBP.Hosted, ABOAKFNKBLDLIKPDDPGBJOPEAJOLOCLFACJL, OJKLIGNADBACMDEAEDNOPBKGMMFHBJDGGLIP, NIGKBEFGBGAMALKCBANIJEEDACAFCFFDPLOP).GetOrCreateFamily(), functionGroupConfig.CoverProperties, NIGKBEFGBGAMALKCBANIJEEDACAFCFFDPLOP).GetOrCreateFamilySymbol();
+                        FamilySymbol loadedFamilySymbol = new CoverFamilySymbol(new CoverFamilyManager(revitDocument, functionGroupConfig.CoverProperties, revitComponentManager, trajectory.Hosted, trajectoryMapper, exceptionMessage, gapManager).GetOrCreateFamily(), functionGroupConfig.CoverProperties, gapManager).GetOrCreateFamilySymbol();
                         cover = PlaceCoverInstance(loadedFamilySymbol, counter, functionGroupConfig.CoverProperties);
                         AdjustInstance(cover);
                     }
 
-                    CoverFamilyInstance matchingFamilyInstance = cover == null ? null : new CoverFamilyInstance(cover, GDEFKHAFFGIKBHKNJLAEHDJMMFICCBCNCIHP, CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.FrameFamilyInstance, functionGroupConfig.CoverProperties.ElementSize, functionGroupConfig.CoverProperties.CoverClass, IBHAFCKNJEKFEODEDNCEKHEBEKCEOGGKFAAD, (Positions)functionGroupConfig.CoverProperties.Position);
-                    CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.CoverFamilyInstances.Add(matchingFamilyInstance);
+                    CoverFamilyInstance matchingFamilyInstance = cover == null ? null : new CoverFamilyInstance(cover, revitFamilyInstanceHelper, RevitSwitchRangeSubComponents.FrameFamilyInstance, functionGroupConfig.CoverProperties.ElementSize, functionGroupConfig.CoverProperties.CoverClass, BayWidth, (Positions)functionGroupConfig.CoverProperties.Position);
+                    RevitSwitchRangeSubComponents.CoverFamilyInstances.Add(matchingFamilyInstance);
                 }
             }
         }
@@ -67,9 +67,9 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         /// </summary>
         private void GenerateFloorProbe()
         {
-            for (int i = 0; i < HMPCBDIHEEDLNIOPDJAPAOGPEBEAMHNPDCBP.FrameProperties.NumberOfGangs; i++)
+            for (int i = 0; i < trajectory.FrameProperties.NumberOfGangs; i++)
             {
-                foreach (FunctionGroupProperties functionGroupConfig in HMPCBDIHEEDLNIOPDJAPAOGPEBEAMHNPDCBP.FunctionGroupProperties.Where((FunctionGroupProperties item) => item.GangNumber == i))
+                foreach (FunctionGroupProperties functionGroupConfig in trajectory.FunctionGroupProperties.Where((FunctionGroupProperties item) => item.GangNumber == i))
                 {
                     FloorProbeProperties floorProbeConfig = functionGroupConfig.FloorProbeProperties;
                     if (floorProbeConfig == null)
@@ -77,9 +77,9 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
                         continue;
                     }
 
-                    FamilySymbol floorProbeSymbol = new FloorProbeFamilySymbol(new FloorProbeFamilyManager(DFGPBFANEHKDPHKGHOKBHIBBGDCJDKJONMHJ, floorProbeConfig, AIMHNJNBFMHHPLFCGPKOBGHDJOIPKMCACIHL, ABOAKFNKBLDLIKPDDPGBJOPEAJOLOCLFACJL, HMPCBDIHEEDLNIOPDJAPAOGPEBEAMHNPDCBP.Hosted, NIGKBEFGBGAMALKCBANIJEEDACAFCFFDPLOP).GetOrCreateFamily(), floorProbeConfig, NIGKBEFGBGAMALKCBANIJEEDACAFCFFDPLOP).GetOrCreateFamilySymbol();
-                    FloorProbeFamilyInstance matchingFamilyInstance = new FloorProbeFamilyInstance(PlaceFloorProbeInstance(floorProbeSymbol, i, floorProbeConfig), GDEFKHAFFGIKBHKNJLAEHDJMMFICCBCNCIHP, CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.FrameFamilyInstance);
-                    CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.FloorProbeFamilyInstances.Add(matchingFamilyInstance);
+                    FamilySymbol floorProbeSymbol = new FloorProbeFamilySymbol(new FloorProbeFamilyManager(revitDocument, floorProbeConfig, revitComponentManager, trajectoryMapper, trajectory.Hosted, gapManager).GetOrCreateFamily(), floorProbeConfig, gapManager).GetOrCreateFamilySymbol();
+                    FloorProbeFamilyInstance matchingFamilyInstance = new FloorProbeFamilyInstance(PlaceFloorProbeInstance(floorProbeSymbol, i, floorProbeConfig), revitFamilyInstanceHelper, RevitSwitchRangeSubComponents.FrameFamilyInstance);
+                    RevitSwitchRangeSubComponents.FloorProbeFamilyInstances.Add(matchingFamilyInstance);
                 }
             }
         }
@@ -93,9 +93,9 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             // Loaded once and reused for every later insert. It is reloaded only when
             // IsNullOrInvalid reports that it is unusable.
             Family family = null;
-            for (int num = 0; num < HMPCBDIHEEDLNIOPDJAPAOGPEBEAMHNPDCBP.FrameProperties.NumberOfGangs; num++)
+            for (int num = 0; num < trajectory.FrameProperties.NumberOfGangs; num++)
             {
-                foreach (FunctionGroupProperties functionGroupConfig in HMPCBDIHEEDLNIOPDJAPAOGPEBEAMHNPDCBP.FunctionGroupProperties.Where((FunctionGroupProperties item) => item.GangNumber == num))
+                foreach (FunctionGroupProperties functionGroupConfig in trajectory.FunctionGroupProperties.Where((FunctionGroupProperties item) => item.GangNumber == num))
                 {
                     InsertProperties insertProperties = functionGroupConfig.InsertProperties;
                     if (insertProperties == null || insertProperties.SkipPlaceInstance)
@@ -105,19 +105,19 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 
                     if (IsNullOrInvalid(family))
                     {
-                        family = new InsertFamilyManager(DFGPBFANEHKDPHKGHOKBHIBBGDCJDKJONMHJ, insertProperties, AIMHNJNBFMHHPLFCGPKOBGHDJOIPKMCACIHL, HMPCBDIHEEDLNIOPDJAPAOGPEBEAMHNPDCBP.Hosted, ABOAKFNKBLDLIKPDDPGBJOPEAJOLOCLFACJL, NIGKBEFGBGAMALKCBANIJEEDACAFCFFDPLOP).GetOrCreateFamily();
+                        family = new InsertFamilyManager(revitDocument, insertProperties, revitComponentManager, trajectory.Hosted, trajectoryMapper, gapManager).GetOrCreateFamily();
                     }
 
-                    FamilySymbol basedOnInstanceSymbol = new InsertFamilySymbol(family, insertProperties, NIGKBEFGBGAMALKCBANIJEEDACAFCFFDPLOP).GetOrCreateFamilySymbol();
+                    FamilySymbol basedOnInstanceSymbol = new InsertFamilySymbol(family, insertProperties, gapManager).GetOrCreateFamilySymbol();
                     FamilyInstance insertFamilyInstance = PlaceInsertInstance(basedOnInstanceSymbol, num, insertProperties);
                     AdjustInstance(insertFamilyInstance);
                     // A null entry is recorded when placement returns no instance.
-                    InsertFamilyInstance insertInstance = insertFamilyInstance == null ? null : new InsertFamilyInstance(insertFamilyInstance, GDEFKHAFFGIKBHKNJLAEHDJMMFICCBCNCIHP, CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.FrameFamilyInstance, functionGroupConfig.InsertProperties.ElementSize, IBHAFCKNJEKFEODEDNCEKHEBEKCEOGGKFAAD, (Positions)insertProperties.Position);
-                    CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.InsertFamilyInstances.Add(insertInstance);
+                    InsertFamilyInstance insertInstance = insertFamilyInstance == null ? null : new InsertFamilyInstance(insertFamilyInstance, revitFamilyInstanceHelper, RevitSwitchRangeSubComponents.FrameFamilyInstance, functionGroupConfig.InsertProperties.ElementSize, BayWidth, (Positions)insertProperties.Position);
+                    RevitSwitchRangeSubComponents.InsertFamilyInstances.Add(insertInstance);
                     string transactionName = FailurePopup.InsertElement;
                     // Adjusts the instance a second time inside a named transaction, which uses
                     // the duplicate-ignoring failure preprocessor.
-                    DFGPBFANEHKDPHKGHOKBHIBBGDCJDKJONMHJ.Wrap(transactionName, FailurePreprocessorIgnoreDuplicates, delegate
+                    revitDocument.Wrap(transactionName, FailurePreprocessorIgnoreDuplicates, delegate
                     {
                         AdjustInstance(insertFamilyInstance);
                     });
@@ -136,11 +136,11 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             // this list is read as gang i. This assumes every gang from 0 to NumberOfGangs - 1 has
             // at least one function group; a missing gang shifts the indices, or the list runs
             // short and throws.
-            List<FunctionGroupProperties> functionGroupConfigList = (from g in HMPCBDIHEEDLNIOPDJAPAOGPEBEAMHNPDCBP.FunctionGroupProperties.GroupBy((FunctionGroupProperties item) => item.GangNumber)
+            List<FunctionGroupProperties> functionGroupConfigList = (from g in trajectory.FunctionGroupProperties.GroupBy((FunctionGroupProperties item) => item.GangNumber)
                 select g.First() into item
                 orderby item.GangNumber
                 select item).ToList();
-            for (int i = 0; i < HMPCBDIHEEDLNIOPDJAPAOGPEBEAMHNPDCBP.FrameProperties.NumberOfGangs; i++)
+            for (int i = 0; i < trajectory.FrameProperties.NumberOfGangs; i++)
             {
                 FunctionGroupProperties functionGroupConfig = functionGroupConfigList[i];
                 if (functionGroupConfig.JunctionBoxProperties == null)
@@ -148,16 +148,16 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
                     continue;
                 }
 
-                FamilySymbol junctionBoxTypeInstance = new JunctionBoxFamilySymbol(new JunctionBoxFamilyManager(DFGPBFANEHKDPHKGHOKBHIBBGDCJDKJONMHJ, functionGroupConfig.JunctionBoxProperties, AIMHNJNBFMHHPLFCGPKOBGHDJOIPKMCACIHL, ABOAKFNKBLDLIKPDDPGBJOPEAJOLOCLFACJL, HMPCBDIHEEDLNIOPDJAPAOGPEBEAMHNPDCBP.Hosted, NIGKBEFGBGAMALKCBANIJEEDACAFCFFDPLOP).GetOrCreateFamily(), functionGroupConfig.JunctionBoxProperties, HMPCBDIHEEDLNIOPDJAPAOGPEBEAMHNPDCBP.Hosted, NIGKBEFGBGAMALKCBANIJEEDACAFCFFDPLOP).GetOrCreateFamilySymbol();
+                FamilySymbol junctionBoxTypeInstance = new JunctionBoxFamilySymbol(new JunctionBoxFamilyManager(revitDocument, functionGroupConfig.JunctionBoxProperties, revitComponentManager, trajectoryMapper, trajectory.Hosted, gapManager).GetOrCreateFamily(), functionGroupConfig.JunctionBoxProperties, trajectory.Hosted, gapManager).GetOrCreateFamilySymbol();
                 // Position comes from the gang index and the number of gangs the box spans, so a
                 // multi-gang box is placed across all of its gangs.
-                XYZ position = HMIPMMGFNCDFDMNLBNMPDMPIBBLKAINDGFOE.GetPanelElementPosition(SupportLayerFamilies.GetElementPlacement(i, functionGroupConfig.JunctionBoxProperties.ElementNumberIntegralPart), IBHAFCKNJEKFEODEDNCEKHEBEKCEOGGKFAAD);
+                XYZ position = HMIPMMGFNCDFDMNLBNMPDMPIBBLKAINDGFOE.GetPanelElementPosition(SupportLayerFamilies.GetElementPlacement(i, functionGroupConfig.JunctionBoxProperties.ElementNumberIntegralPart), BayWidth);
                 FamilyInstance junctionBoxInstance = PlaceInstanceAtPosition(junctionBoxTypeInstance, position);
                 AdjustInstance(junctionBoxInstance);
-                JunctionBoxFamilyInstance semanticJunctionBox = junctionBoxInstance == null ? null : new JunctionBoxFamilyInstance(junctionBoxInstance, GDEFKHAFFGIKBHKNJLAEHDJMMFICCBCNCIHP, FamilyInstanceUtilities.GetConnectedPart(EBPPPAAAANOLLPNNACBJBEADNPNCEIPAHHIG), functionGroupConfig.JunctionBoxProperties.ElementNumberIntegralPart, IBHAFCKNJEKFEODEDNCEKHEBEKCEOGGKFAAD);
+                JunctionBoxFamilyInstance semanticJunctionBox = junctionBoxInstance == null ? null : new JunctionBoxFamilyInstance(junctionBoxInstance, revitFamilyInstanceHelper, FamilyInstanceUtilities.GetConnectedPart(MainSwitchRangeFamilyInstance), functionGroupConfig.JunctionBoxProperties.ElementNumberIntegralPart, BayWidth);
                 if (junctionBoxInstance != null)
                 {
-                    GeometryInstance geometryInstance = ANEAANFJNOIGLJGBBICANIDHLCLECOKOGMCD.GetGeometryInstance(junctionBoxInstance);
+                    GeometryInstance geometryInstance = dataBO.GetGeometryInstance(junctionBoxInstance);
                     // The box spans gangs i to i + ElementNumberIntegralPart - 1, and spouts come
                     // from the properties of each of those gangs. Example: i = 1 with a width of 3
                     // reads gangs 1, 2 and 3. The list must hold enough entries for j, or indexing
@@ -171,7 +171,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 
                 // A null entry is added when placement returned no instance, so the collection
                 // keeps one entry per box processed.
-                CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.JunctionBoxFamilyInstances.Add(semanticJunctionBox);
+                RevitSwitchRangeSubComponents.JunctionBoxFamilyInstances.Add(semanticJunctionBox);
                 // Skips the gangs already covered by this box; together with the loop's own
                 // increment, i moves on by ElementNumberIntegralPart. Example: a width of 2 at i =
                 // 0 makes the next box start at gang 2. A width of 0 would step back one gang and
@@ -189,23 +189,23 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         {
             // Only the first function group decides the mode; an empty list gives null and falls
             // through to the per-group path.
-            MountingPlateProperties mountingPlate = HMPCBDIHEEDLNIOPDJAPAOGPEBEAMHNPDCBP.FunctionGroupProperties.FirstOrDefault()?.MountingPlateProperties;
+            MountingPlateProperties mountingPlate = trajectory.FunctionGroupProperties.FirstOrDefault()?.MountingPlateProperties;
             if (mountingPlate != null && mountingPlate.IsMappedWithFrame)
             {
-                FamilySymbol mountingPlateSymbol = new MountingPlateFamilySymbol(new MountingPlateFamilyManager(DFGPBFANEHKDPHKGHOKBHIBBGDCJDKJONMHJ, mountingPlate, AIMHNJNBFMHHPLFCGPKOBGHDJOIPKMCACIHL, ABOAKFNKBLDLIKPDDPGBJOPEAJOLOCLFACJL, HMPCBDIHEEDLNIOPDJAPAOGPEBEAMHNPDCBP.Hosted, NIGKBEFGBGAMALKCBANIJEEDACAFCFFDPLOP).GetOrCreateFamily(), mountingPlate, NIGKBEFGBGAMALKCBANIJEEDACAFCFFDPLOP).GetOrCreateFamilySymbol();
-                for (int i = 0; i < HMPCBDIHEEDLNIOPDJAPAOGPEBEAMHNPDCBP.FrameProperties.NumberOfGangs; i++)
+                FamilySymbol mountingPlateSymbol = new MountingPlateFamilySymbol(new MountingPlateFamilyManager(revitDocument, mountingPlate, revitComponentManager, trajectoryMapper, trajectory.Hosted, gapManager).GetOrCreateFamily(), mountingPlate, gapManager).GetOrCreateFamilySymbol();
+                for (int i = 0; i < trajectory.FrameProperties.NumberOfGangs; i++)
                 {
-                    MountingPlateFamilyInstance semanticFrameFamilyInstance = new MountingPlateFamilyInstance(PlaceMountingPlateInstance(mountingPlateSymbol, i, mountingPlate), GDEFKHAFFGIKBHKNJLAEHDJMMFICCBCNCIHP, CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.FrameFamilyInstance);
-                    CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.MountingPlateFamilyInstances.Add(semanticFrameFamilyInstance);
+                    MountingPlateFamilyInstance semanticFrameFamilyInstance = new MountingPlateFamilyInstance(PlaceMountingPlateInstance(mountingPlateSymbol, i, mountingPlate), revitFamilyInstanceHelper, RevitSwitchRangeSubComponents.FrameFamilyInstance);
+                    RevitSwitchRangeSubComponents.MountingPlateFamilyInstances.Add(semanticFrameFamilyInstance);
                 }
 
                 // Stops here so the per-group placement below does not add a second set of plates.
                 return;
             }
 
-            for (int j = 0; j < HMPCBDIHEEDLNIOPDJAPAOGPEBEAMHNPDCBP.FrameProperties.NumberOfGangs; j++)
+            for (int j = 0; j < trajectory.FrameProperties.NumberOfGangs; j++)
             {
-                foreach (FunctionGroupProperties functionGroupConfig in HMPCBDIHEEDLNIOPDJAPAOGPEBEAMHNPDCBP.FunctionGroupProperties.Where((FunctionGroupProperties item) => item.GangNumber == j))
+                foreach (FunctionGroupProperties functionGroupConfig in trajectory.FunctionGroupProperties.Where((FunctionGroupProperties item) => item.GangNumber == j))
                 {
                     FamilyInstance mountingPlateInstance = null;
                     MountingPlateProperties mountingPlateProperties = functionGroupConfig.MountingPlateProperties;
@@ -215,12 +215,12 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
                     {
                         if (!mountingPlateProperties.SkipPlaceInstance)
                         {
-                            FamilySymbol basedOnFamilySymbol = new MountingPlateFamilySymbol(new MountingPlateFamilyManager(DFGPBFANEHKDPHKGHOKBHIBBGDCJDKJONMHJ, mountingPlateProperties, AIMHNJNBFMHHPLFCGPKOBGHDJOIPKMCACIHL, ABOAKFNKBLDLIKPDDPGBJOPEAJOLOCLFACJL, HMPCBDIHEEDLNIOPDJAPAOGPEBEAMHNPDCBP.Hosted, NIGKBEFGBGAMALKCBANIJEEDACAFCFFDPLOP).GetOrCreateFamily(), mountingPlateProperties, NIGKBEFGBGAMALKCBANIJEEDACAFCFFDPLOP).GetOrCreateFamilySymbol();
+                            FamilySymbol basedOnFamilySymbol = new MountingPlateFamilySymbol(new MountingPlateFamilyManager(revitDocument, mountingPlateProperties, revitComponentManager, trajectoryMapper, trajectory.Hosted, gapManager).GetOrCreateFamily(), mountingPlateProperties, gapManager).GetOrCreateFamilySymbol();
                             mountingPlateInstance = PlaceMountingPlateInstance(basedOnFamilySymbol, j, mountingPlateProperties);
                         }
 
-                        MountingPlateFamilyInstance semanticFrameFamilyInstance = mountingPlateInstance == null ? null : new MountingPlateFamilyInstance(mountingPlateInstance, GDEFKHAFFGIKBHKNJLAEHDJMMFICCBCNCIHP, CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.FrameFamilyInstance);
-                        CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.MountingPlateFamilyInstances.Add(semanticFrameFamilyInstance);
+                        MountingPlateFamilyInstance semanticFrameFamilyInstance = mountingPlateInstance == null ? null : new MountingPlateFamilyInstance(mountingPlateInstance, revitFamilyInstanceHelper, RevitSwitchRangeSubComponents.FrameFamilyInstance);
+                        RevitSwitchRangeSubComponents.MountingPlateFamilyInstances.Add(semanticFrameFamilyInstance);
                     }
                 }
             }

@@ -11,30 +11,17 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
     using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models;
 
     /// <summary>
-    /// The mapper's piece that joins its other pieces: the obfuscated pieces name the mapper's
-    /// fields under the names below, the part generation (GenerateCover, ...) places the range's
-    /// parts, and a matching range's settings are copied onto this one.
+    /// The mapper's piece that joins its other pieces: the part generation (GenerateCover, ...)
+    /// places the range's parts, and a matching range's settings are copied onto this one.
     /// </summary>
     public partial class SwitchRangeToRevitModelMapper
     {
-        private Document DFGPBFANEHKDPHKGHOKBHIBBGDCJDKJONMHJ => revitDocument;
-
-        private FamilyInstance EBPPPAAAANOLLPNNACBJBEADNPNCEIPAHHIG => MainSwitchRangeFamilyInstance;
-
-        private SwitchRangeGroupProperties HMPCBDIHEEDLNIOPDJAPAOGPEBEAMHNPDCBP => trajectory;
-
-        private SwitchRangeSubComponents CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ => RevitSwitchRangeSubComponents;
-
-        private IModelRevitFamilyInstanceHelper GDEFKHAFFGIKBHKNJLAEHDJMMFICCBCNCIHP => revitFamilyInstanceHelper;
-
-        private IDataBO ANEAANFJNOIGLJGBBICANIDHLCLECOKOGMCD => dataBO;
-
         /// <summary>
         /// The frame's gangs are as wide as the configured frame's.
         /// </summary>
         private void PlaceFrameGangSubFamilies()
         {
-            CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.FrameFamilyInstance.SetFrameGangWidthThickness(BayWidth);
+            RevitSwitchRangeSubComponents.FrameFamilyInstance.SetFrameGangWidthThickness(BayWidth);
         }
 
         private void PlaceCoverSubFamilies() => GenerateCover();
@@ -53,20 +40,6 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         private void PlaceMountingPlateSubFamilies() => GenerateMountingPlate();
 
         private void PlaceFloorProbeSubFamilies() => GenerateFloorProbe();
-
-        // The part generation's names for the services and helpers above: the part loaders take
-        // the component manager as their feedback, the trajectory mapper as their downloads, the
-        // gap manager as their conversion and the mapper's text as the localization.
-        private KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK.EHJAONBLLHEGEOOCANBFCAOAOKOGCAPHNNBN AIMHNJNBFMHHPLFCGPKOBGHDJOIPKMCACIHL => revitComponentManager;
-
-        private FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.EFIIODLPNKMIPEHDOLHBINFPAOHOMAMFLDKL ABOAKFNKBLDLIKPDDPGBJOPEAJOLOCLFACJL => trajectoryMapper;
-
-        private APLABDKMHFPAAKNMMLPEABKDALOFGNPHENJK NIGKBEFGBGAMALKCBANIJEEDACAFCFFDPLOP => gapManager;
-
-        private string OJKLIGNADBACMDEAEDNOPBKGMMFHBJDGGLIP => exceptionMessage;
-
-        /// <summary>The gang pitch, in millimetres, that distances along the frame are counted in.</summary>
-        private double IBHAFCKNJEKFEODEDNCEKHEBEKCEOGGKFAAD => BayWidth;
 
         private DorriZo.Framework.FamilyHandling.BBL.PanelLayout HMIPMMGFNCDFDMNLBNMPDMPIBBLKAINDGFOE => new DorriZo.Framework.FamilyHandling.BBL.PanelLayout(MainSwitchRangeFamilyInstance, trajectory.FrameProperties.Orientation);
 
@@ -95,8 +68,8 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             {
                 PlanarFace face = dataBO.GetFirstPlanarFace(revitDocument, geometryInstance, spout.ExtrusionNumber.ToString());
                 XYZ point = geometryInstance.Transform.OfPoint(dataBO.GetFaceCenter(face));
-                Family family = new CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ.FLCMGGOJNNJKOOEINOLBPIFDBNJKMJBHGLFF(revitDocument, spout, AIMHNJNBFMHHPLFCGPKOBGHDJOIPKMCACIHL, ABOAKFNKBLDLIKPDDPGBJOPEAJOLOCLFACJL, trajectory.Hosted, NIGKBEFGBGAMALKCBANIJEEDACAFCFFDPLOP).GetOrLoadFamily();
-                FamilySymbol symbol = new JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB.KKKFAIFCFODIHPKGGMEIFEDGFGPIFDLNEBIB(family, spout, NIGKBEFGBGAMALKCBANIJEEDACAFCFFDPLOP).BGKOHEMKJJPBKEDGHOHGCCKNLMGKOGJKFADO();
+                Family family = new CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ.FLCMGGOJNNJKOOEINOLBPIFDBNJKMJBHGLFF(revitDocument, spout, revitComponentManager, trajectoryMapper, trajectory.Hosted, gapManager).GetOrLoadFamily();
+                FamilySymbol symbol = new JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB.KKKFAIFCFODIHPKGGMEIFEDGFGPIFDLNEBIB(family, spout, gapManager).BGKOHEMKJJPBKEDGHOHGCCKNLMGKOGJKFADO();
                 spouts.Add(new SwitchExtrusion(OKGMDJDLJGCFKCNDNDDOGAHCOGKCGILBDAJO(symbol, point, face), revitFamilyInstanceHelper) { ExtrusionNumber = spout.ExtrusionNumber });
             }
             return spouts;
@@ -117,7 +90,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
                     .Where(item => item != null).Select(item => item.FamilyInstance).Concat(junctionBoxes).ToList();
                 GFJAIPNEJMENNGLIIHJBNDMDLJKMAGKBLJOA(parts, trajectory.MountingHeight.Value, new JDPMOHAPDLJLBCMAAENCJMHPKDIEINIDMLEF(revitDocument).CELHLFBJPHOGLMMKDPBILDOGIFMCJCCDNGLM(MainSwitchRangeFamilyInstance));
             }
-            GDEFKHAFFGIKBHKNJLAEHDJMMFICCBCNCIHP.Write(RevitSwitchRangeSubComponents);
+            revitFamilyInstanceHelper.Write(RevitSwitchRangeSubComponents);
         }
 
         private void ShowOrHideCoverElements(SwitchRangeSubComponents switchRangeSubComponents)
@@ -164,7 +137,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         {
             if (source != null)
             {
-                CopyParameters(source.FamilyInstance, CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.FrameFamilyInstance.FamilyInstance);
+                CopyParameters(source.FamilyInstance, RevitSwitchRangeSubComponents.FrameFamilyInstance.FamilyInstance);
             }
         }
 
@@ -180,7 +153,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 
         private void AJPDGICCELAJHBIOGAPHIOGIHAJAGJFHJHEB(SwitchJunctionBox source, int index)
         {
-            CopyParameters(source.FamilyInstance, CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.JunctionBoxFamilyInstanceByDistances[index].FamilyInstance);
+            CopyParameters(source.FamilyInstance, RevitSwitchRangeSubComponents.JunctionBoxFamilyInstanceByDistances[index].FamilyInstance);
         }
 
         private void CopyParameters(FamilyInstance source, FamilyInstance target)
@@ -257,7 +230,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 
             internal FamilyInstance ECGNFKNHOIFPLAJMFPFNHAADPLOKGEJDHGJB()
             {
-                return GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC.DFGPBFANEHKDPHKGHOKBHIBBGDCJDKJONMHJ.Create.NewFamilyInstance(EIIDBMLOKPIHKOENPFJDMHDJLNHDCCMLCIIO, FBAOBJGHLLBNJNECPODOJMFDICHBBILAGOEG, Autodesk.Revit.DB.Structure.StructuralType.NonStructural);
+                return GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC.revitDocument.Create.NewFamilyInstance(EIIDBMLOKPIHKOENPFJDMHDJLNHDCCMLCIIO, FBAOBJGHLLBNJNECPODOJMFDICHBBILAGOEG, Autodesk.Revit.DB.Structure.StructuralType.NonStructural);
             }
         }
 

@@ -12,7 +12,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         {
             foreach (EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchCover sourceItem in source.IDFKMODKMLJNINDBOLHOBHCCLILJJGODEOAC(System.Convert.ToDouble(level)))
             {
-                EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchCover targetItem = CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.GPNJFCLCNOOHLJDANJEKJDJKAGGOKACLFAMN(System.Convert.ToDouble(level), (Melvemex.SwitchRangeConfigurator.Shared.Enums.Positions)sourceItem.PositionCondition);
+                EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchCover targetItem = RevitSwitchRangeSubComponents.GPNJFCLCNOOHLJDANJEKJDJKAGGOKACLFAMN(System.Convert.ToDouble(level), (Melvemex.SwitchRangeConfigurator.Shared.Enums.Positions)sourceItem.PositionCondition);
 
                 if (targetItem != null)
                 {
@@ -40,11 +40,11 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         {
             string sourceKey = source.FrameFamilyInstance.FrameFamilySymbol.GetCode();
 
-            string targetKey = CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.FrameFamilyInstance.FrameFamilySymbol.GetCode();
+            string targetKey = RevitSwitchRangeSubComponents.FrameFamilyInstance.FrameFamilySymbol.GetCode();
 
             if (string.Equals(sourceKey, targetKey))
             {
-                ECAEBADNHPMHDHKLJNKFCFMIEGGHPODLONGO(source.FrameFamilyInstance, CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.FrameFamilyInstance, view);
+                ECAEBADNHPMHDHKLJNKFCFMIEGGHPODLONGO(source.FrameFamilyInstance, RevitSwitchRangeSubComponents.FrameFamilyInstance, view);
             }
         }
 
@@ -57,7 +57,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         {
             foreach (EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchInsert sourceItem in source.ACAHNLKDAIPEFPOPCIHFNDABBBGNGFPAPCOF(System.Convert.ToDouble(level)))
             {
-                EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchInsert targetItem = CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.BJHAFNIFBFLCEFHHECIKKLENEPIDFBMDHGFO(System.Convert.ToDouble(level), (Melvemex.SwitchRangeConfigurator.Shared.Enums.Positions)sourceItem.PositionCondition);
+                EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchInsert targetItem = RevitSwitchRangeSubComponents.BJHAFNIFBFLCEFHHECIKKLENEPIDFBMDHGFO(System.Convert.ToDouble(level), (Melvemex.SwitchRangeConfigurator.Shared.Enums.Positions)sourceItem.PositionCondition);
 
                 if (targetItem != null)
                 {
@@ -84,7 +84,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             System.Collections.Generic.List<EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchJunctionBox> sourceBoxes = source.JunctionBoxFamilyInstanceByDistances;
 
             targetState.HHEMJNDBNOKBFPNAEOIOENAFAPIADHDPAEMF =
-                CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.JunctionBoxFamilyInstanceByDistances;
+                RevitSwitchRangeSubComponents.JunctionBoxFamilyInstanceByDistances;
 
             int sourceCount = sourceBoxes.Count;
             int targetCount = targetState.HHEMJNDBNOKBFPNAEOIOENAFAPIADHDPAEMF.Count;
@@ -169,12 +169,12 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             placement.FBAOBJGHLLBNJNECPODOJMFDICHBBILAGOEG = symbol;
 
             EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFrame frame =
-                CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.FrameFamilyInstance;
+                RevitSwitchRangeSubComponents.FrameFamilyInstance;
 
             // The level index is offset by a value derived from the frame's orientation, so the
             // same level number can pick a different extrusion in another orientation.
             placement.DHGHNIMHEIJJNHAKGFJLFMODPCHMPNBCAOEI =
-                level + HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IBIDODEKJELBLKMACJBBJDLKEKOOFNLFLLKJ.NBOBFABIAAIJDDIJNFEHOGCIGCFCJHMNNHKN(HMPCBDIHEEDLNIOPDJAPAOGPEBEAMHNPDCBP.FrameProperties.Orientation);
+                level + HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IBIDODEKJELBLKMACJBBJDLKEKOOFNLFLLKJ.NBOBFABIAAIJDDIJNFEHOGCIGCFCJHMNNHKN(trajectory.FrameProperties.Orientation);
 
             placement.HGINNDNJGDKEFJAGGNDNKNFMNKGKICOEJGKD =
                 
@@ -208,7 +208,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             }
 
             Autodesk.Revit.DB.GeometryInstance geometryInstance =
-                ANEAANFJNOIGLJGBBICANIDHLCLECOKOGMCD.HAOCJMDJFAHBMGJDPCHJHCCCFBBAEHJBGDHD(frame.FamilyInstance);
+                dataBO.HAOCJMDJFAHBMGJDPCHJHCCCFBBAEHJBGDHD(frame.FamilyInstance);
 
             // The offset is applied in the frame family's own coordinates and only then
             // transformed. Reversing these two steps would shift along model X instead of along
@@ -219,7 +219,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 
             return MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(
                 
-                DFGPBFANEHKDPHKGHOKBHIBBGDCJDKJONMHJ,
+                revitDocument,
                 
                 transactionName,
                 
@@ -271,25 +271,25 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             placement.GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC = this;
             placement.ILKJENBDBEJNFHIHEMMEEMGPKJHJDIOLLIAK = location;
             placement.FBAOBJGHLLBNJNECPODOJMFDICHBBILAGOEG = symbol;
-            placement.NAOFMNHLFMMDKKGBOGGIEMHNHFAGKIOEJCFL = EBPPPAAAANOLLPNNACBJBEADNPNCEIPAHHIG.HandOrientation;
-            placement.FHCIKIGAAKEDHDADKOFDADMNDGHOKJLPALIF = EBPPPAAAANOLLPNNACBJBEADNPNCEIPAHHIG.HostFace;
+            placement.NAOFMNHLFMMDKKGBOGGIEMHNHFAGKIOEJCFL = MainSwitchRangeFamilyInstance.HandOrientation;
+            placement.FHCIKIGAAKEDHDADKOFDADMNDGHOKJLPALIF = MainSwitchRangeFamilyInstance.HostFace;
 
-            if (HMPCBDIHEEDLNIOPDJAPAOGPEBEAMHNPDCBP.Hosted)
+            if (trajectory.Hosted)
             {
                 // When this host check passes, the instance is created on the active view's sketch
                 // plane with the stored hand orientation instead of on a face.
-                if (MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.IEEFLFDDKLFBDLGHKDPMPIKFJLAOIJPLIBOP(EBPPPAAAANOLLPNNACBJBEADNPNCEIPAHHIG))
+                if (MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.IEEFLFDDKLFBDLGHKDPMPIKFJLAOIJPLIBOP(MainSwitchRangeFamilyInstance))
                 {
                     SwitchRangeToRevitModelMapper.ajd hostedPlacement = new SwitchRangeToRevitModelMapper.ajd();
                     hostedPlacement.HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN = placement;
-                    hostedPlacement.DMJHDHFPCLGMCFHJOCPHBCHOEJBLNEHHHDCF = DFGPBFANEHKDPHKGHOKBHIBBGDCJDKJONMHJ.ActiveView.SketchPlane;
-                    hostedPlacement.NGHCEMJCICECJNPCCDPJKKEAGMCBOPKMMHHK = EBPPPAAAANOLLPNNACBJBEADNPNCEIPAHHIG.HandOrientation;
+                    hostedPlacement.DMJHDHFPCLGMCFHJOCPHBCHOEJBLNEHHHDCF = revitDocument.ActiveView.SketchPlane;
+                    hostedPlacement.NGHCEMJCICECJNPCCDPJKKEAGMCBOPKMMHHK = MainSwitchRangeFamilyInstance.HandOrientation;
 
                     string transactionName = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(247364);
 
                     return MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(
                         
-                        DFGPBFANEHKDPHKGHOKBHIBBGDCJDKJONMHJ,
+                        revitDocument,
                         
                         transactionName, 
                         
@@ -306,7 +306,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 
                     return MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(
                         
-                        DFGPBFANEHKDPHKGHOKBHIBBGDCJDKJONMHJ,
+                        revitDocument,
                         
                         transactionName,
                         
@@ -324,7 +324,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 
                     return MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(
                         
-                        DFGPBFANEHKDPHKGHOKBHIBBGDCJDKJONMHJ,
+                        revitDocument,
                         
                         transactionName,
                         
@@ -349,13 +349,13 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
                     placement.ILKJENBDBEJNFHIHEMMEEMGPKJHJDIOLLIAK.Z-
                     DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.KHBLKJLAJAECLKJOFPMFEFMAGJKBDGDPDFIB.DAAEIFPKBGGAILFNLOBKCAGMMJLNNHJFEAKL(
                         MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.JMOKMFDMKJJEMDKPNBEFAEEDHPCDEGNEKCAE(
-                            EBPPPAAAANOLLPNNACBJBEADNPNCEIPAHHIG).ProjectElevation));
+                            MainSwitchRangeFamilyInstance).ProjectElevation));
 
                 string transactionName = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(247748);
 
                 return MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(
                     
-                    DFGPBFANEHKDPHKGHOKBHIBBGDCJDKJONMHJ,
+                    revitDocument,
                     
                     transactionName, 
                     
@@ -401,7 +401,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 
             return MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(
                 
-                DFGPBFANEHKDPHKGHOKBHIBBGDCJDKJONMHJ,
+                revitDocument,
                 
                 transactionName,
                 
@@ -441,7 +441,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             // handling.
             MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(
                 
-                DFGPBFANEHKDPHKGHOKBHIBBGDCJDKJONMHJ,
+                revitDocument,
                 
                 transactionName,
                 
@@ -465,7 +465,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             {
                 foreach (EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchCover sourceItem in source.IDFKMODKMLJNINDBOLHOBHCCLILJJGODEOAC(System.Convert.ToDouble(level)))
                 {
-                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchCover targetItem = CLFDJOADLMDFGGKLHKBGBBLGHKODJOCLOKHJ.GPNJFCLCNOOHLJDANJEKJDJKAGGOKACLFAMN(level, (Melvemex.SwitchRangeConfigurator.Shared.Enums.Positions)sourceItem.PositionCondition);
+                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchCover targetItem = RevitSwitchRangeSubComponents.GPNJFCLCNOOHLJDANJEKJDJKAGGOKACLFAMN(level, (Melvemex.SwitchRangeConfigurator.Shared.Enums.Positions)sourceItem.PositionCondition);
 
                     // The category check stands in for the symbol key comparison used by the
                     // per-view copies, so pairs of the same category but different types still

@@ -113,7 +113,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             }
         }
 
-        private void NJAECJOOPHEFOPFJPBGIEEPIKKMFBCHIJHOO(FamilyInstance familyInstance)
+        private void AdjustInstance(FamilyInstance familyInstance)
         {
             aji closure = new aji();
             closure.AHPKGHOPLMCBECBEEPOGIKDNPAKHDMJIBHOO = familyInstance;
@@ -199,7 +199,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(revitDocument, transactionName, FailurePreprocessorIgnoreDuplicates, closure.HENOEMHIEMALCAOBEGGIJBMOILFNLGBMBFCN);
         }
 
-        private bool EMIOOCNEDGNBENHONJPBIBDNLBJGONCALHGH(Family family)
+        private bool IsNullOrInvalid(Family family)
         {
             // A family counts as unusable when it is null, no longer valid in the document, or has
             // the invalid id.

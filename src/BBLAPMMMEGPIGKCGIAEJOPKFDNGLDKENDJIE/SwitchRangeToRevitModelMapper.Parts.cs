@@ -43,20 +43,6 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 
         private DorriZo.Framework.FamilyHandling.BBL.PanelLayout HMIPMMGFNCDFDMNLBNMPDMPIBBLKAINDGFOE => new DorriZo.Framework.FamilyHandling.BBL.PanelLayout(MainSwitchRangeFamilyInstance, trajectory.FrameProperties.Orientation);
 
-        private bool IsNullOrInvalid(Family family) => EMIOOCNEDGNBENHONJPBIBDNLBJGONCALHGH(family);
-
-        private void AdjustInstance(FamilyInstance familyInstance) => NJAECJOOPHEFOPFJPBGIEEPIKKMFBCHIJHOO(familyInstance);
-
-        private FamilyInstance PlaceCoverInstance(FamilySymbol symbol, int level, CoverProperties properties) => BHAKNOOPCEBFELFOBOEBECPOGNGJGFDBIFJK(symbol, level, properties);
-
-        private FamilyInstance PlaceInsertInstance(FamilySymbol symbol, int level, InsertProperties properties) => BMAGKNNNBMKJJLPJMCKMBPNCLFEGFGEHNBKP(symbol, level, properties);
-
-        private FamilyInstance PlaceMountingPlateInstance(FamilySymbol symbol, int level, MountingPlateProperties properties) => AMNPDGNMBABGFNLHINKDLBILIEANICIKHDFC(symbol, level, properties);
-
-        private FamilyInstance PlaceFloorProbeInstance(FamilySymbol symbol, int level, FloorProbeProperties properties) => IBFBKGBHCLLCBHAIOCKMJHHFHGFDOLBKAGHK(symbol, level, properties);
-
-        private FamilyInstance PlaceInstanceAtPosition(FamilySymbol symbol, XYZ position) => ANCKLEPDDGCKHKOFIHGNEIAOEOJADEJGEPBO(symbol, position);
-
         /// <summary>
         /// Places a spout for each of the box's spouts that has an extrusion number, on the box's
         /// face named after that number, at the face's centre in model coordinates.

@@ -143,7 +143,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         /// Covers are drawn in a slightly lighter grey (80) than inserts, plates and probes (79),
         /// which keeps them apart in the colour passed on.
         /// </summary>
-        private Autodesk.Revit.DB.FamilyInstance BHAKNOOPCEBFELFOBOEBECPOGNGJGFDBIFJK(Autodesk.Revit.DB.FamilySymbol symbol, int level, Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.CoverProperties properties)
+        private Autodesk.Revit.DB.FamilyInstance PlaceCoverInstance(Autodesk.Revit.DB.FamilySymbol symbol, int level, Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.CoverProperties properties)
         {
             return CIDKCNLJIAOKCEPLPAIDMNHMHOHEMDEPAFPH(symbol, level,
                 new System.Windows.Media.Color
@@ -236,7 +236,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         /// Floor probes always use the Full position, so they are never shifted sideways whatever
         /// their properties say.
         /// </summary>
-        private Autodesk.Revit.DB.FamilyInstance IBFBKGBHCLLCBHAIOCKMJHHFHGFDOLBKAGHK(Autodesk.Revit.DB.FamilySymbol symbol, int level, Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.FloorProbeProperties properties)
+        private Autodesk.Revit.DB.FamilyInstance PlaceFloorProbeInstance(Autodesk.Revit.DB.FamilySymbol symbol, int level, Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.FloorProbeProperties properties)
         {
             return CIDKCNLJIAOKCEPLPAIDMNHMHOHEMDEPAFPH(symbol, level,
                 new System.Windows.Media.Color
@@ -248,7 +248,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
                 }, properties.Width, Melvemex.SwitchRangeConfigurator.Shared.Enums.Positions.Full);
         }
 
-        private Autodesk.Revit.DB.FamilyInstance BMAGKNNNBMKJJLPJMCKMBPNCLFEGFGEHNBKP(Autodesk.Revit.DB.FamilySymbol symbol, int level, Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.InsertProperties properties)
+        private Autodesk.Revit.DB.FamilyInstance PlaceInsertInstance(Autodesk.Revit.DB.FamilySymbol symbol, int level, Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.InsertProperties properties)
         {
             return CIDKCNLJIAOKCEPLPAIDMNHMHOHEMDEPAFPH(symbol, level,
                 new System.Windows.Media.Color
@@ -265,7 +265,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         /// the host check passes, one when no host face is known, and one on the stored face. In
         /// free-standing mode the point is lowered before creation.
         /// </summary>
-        private Autodesk.Revit.DB.FamilyInstance ANCKLEPDDGCKHKOFIHGNEIAOEOJADEJGEPBO(Autodesk.Revit.DB.FamilySymbol symbol, Autodesk.Revit.DB.XYZ location)
+        private Autodesk.Revit.DB.FamilyInstance PlaceInstanceAtPosition(Autodesk.Revit.DB.FamilySymbol symbol, Autodesk.Revit.DB.XYZ location)
         {
             SwitchRangeToRevitModelMapper.ajc placement = new SwitchRangeToRevitModelMapper.ajc();
             placement.GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC = this;
@@ -373,7 +373,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         /// <summary>
         /// Mounting plates are always centred like floor probes, using the Full position.
         /// </summary>
-        private Autodesk.Revit.DB.FamilyInstance AMNPDGNMBABGFNLHINKDLBILIEANICIKHDFC(Autodesk.Revit.DB.FamilySymbol symbol, int level, Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.MountingPlateProperties properties)
+        private Autodesk.Revit.DB.FamilyInstance PlaceMountingPlateInstance(Autodesk.Revit.DB.FamilySymbol symbol, int level, Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.MountingPlateProperties properties)
         {
             return CIDKCNLJIAOKCEPLPAIDMNHMHOHEMDEPAFPH(symbol, level,
                 new System.Windows.Media.Color

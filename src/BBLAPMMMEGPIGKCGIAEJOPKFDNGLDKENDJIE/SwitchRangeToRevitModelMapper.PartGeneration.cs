@@ -151,7 +151,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
                 FamilySymbol junctionBoxTypeInstance = new JunctionBoxFamilySymbol(new JunctionBoxFamilyManager(revitDocument, functionGroupConfig.JunctionBoxProperties, revitComponentManager, trajectoryMapper, trajectory.Hosted, gapManager).GetOrCreateFamily(), functionGroupConfig.JunctionBoxProperties, trajectory.Hosted, gapManager).GetOrCreateFamilySymbol();
                 // Position comes from the gang index and the number of gangs the box spans, so a
                 // multi-gang box is placed across all of its gangs.
-                XYZ position = HMIPMMGFNCDFDMNLBNMPDMPIBBLKAINDGFOE.GetPanelElementPosition(SupportLayerFamilies.GetElementPlacement(i, functionGroupConfig.JunctionBoxProperties.ElementNumberIntegralPart), BayWidth);
+                XYZ position = FramePanelLayout.GetPanelElementPosition(SupportLayerFamilies.GetElementPlacement(i, functionGroupConfig.JunctionBoxProperties.ElementNumberIntegralPart), BayWidth);
                 FamilyInstance junctionBoxInstance = PlaceInstanceAtPosition(junctionBoxTypeInstance, position);
                 AdjustInstance(junctionBoxInstance);
                 JunctionBoxFamilyInstance semanticJunctionBox = junctionBoxInstance == null ? null : new JunctionBoxFamilyInstance(junctionBoxInstance, revitFamilyInstanceHelper, FamilyInstanceUtilities.GetConnectedPart(MainSwitchRangeFamilyInstance), functionGroupConfig.JunctionBoxProperties.ElementNumberIntegralPart, BayWidth);

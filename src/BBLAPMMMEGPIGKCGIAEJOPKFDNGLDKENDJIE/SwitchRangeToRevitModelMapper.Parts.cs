@@ -41,7 +41,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 
         private void PlaceFloorProbeSubFamilies() => GenerateFloorProbe();
 
-        private DorriZo.Framework.FamilyHandling.BBL.PanelLayout HMIPMMGFNCDFDMNLBNMPDMPIBBLKAINDGFOE => new DorriZo.Framework.FamilyHandling.BBL.PanelLayout(MainSwitchRangeFamilyInstance, trajectory.FrameProperties.Orientation);
+        private DorriZo.Framework.FamilyHandling.BBL.PanelLayout FramePanelLayout => new DorriZo.Framework.FamilyHandling.BBL.PanelLayout(MainSwitchRangeFamilyInstance, trajectory.FrameProperties.Orientation);
 
         /// <summary>
         /// Places a spout for each of the box's spouts that has an extrusion number, on the box's

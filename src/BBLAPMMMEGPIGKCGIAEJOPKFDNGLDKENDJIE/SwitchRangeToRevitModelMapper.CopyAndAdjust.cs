@@ -22,7 +22,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             }
             else
             {
-                otherCategoryId = ((Element)otherFrame.FamilyInstance).Category.Id;
+                otherCategoryId = otherFrame.FamilyInstance.Category.Id;
             }
             DDMLLOCAFMPLPIIFCPHAFNPKIIJEHGFNMNCJ ownFrame = RevitSwitchRangeSubComponents.FrameFamilyInstance;
             ElementId ownCategoryId;
@@ -32,7 +32,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             }
             else
             {
-                ownCategoryId = ((Element)ownFrame.FamilyInstance).Category.Id;
+                ownCategoryId = ownFrame.FamilyInstance.Category.Id;
             }
             // Settings are copied only when both frames have the same category. Two configurations
             // that both lack a frame also compare equal here, so the copy is still called, with a
@@ -55,7 +55,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
                     // when one exists at that place and its category equals the other insert's
                     // category.
                     SwitchInsert ownInsert = RevitSwitchRangeSubComponents.BJHAFNIFBFLCEFHHECIKKLENEPIDFBMDHGFO(index, (Melvemex.SwitchRangeConfigurator.Shared.Enums.Positions)otherInsert.PositionCondition);
-                    if (ownInsert != null && ((Element)otherInsert.FamilyInstance).Category.Id == ((Element)ownInsert.FamilyInstance).Category.Id)
+                    if (ownInsert != null && otherInsert.FamilyInstance.Category.Id == ownInsert.FamilyInstance.Category.Id)
                     {
                         PKMLOGHMAHIFGOBABKGAMPAFOJOJDBNAJBPG(otherInsert, ownInsert);
                     }
@@ -105,8 +105,8 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
                     // an equal number is processed, so duplicate numbers apply more than once.
                     if (sourceSpout.ExtrusionNumber == targetSpout.ExtrusionNumber)
                     {
-                        ParameterSet targetParameters = ((Element)targetSpout.FamilyInstance).Parameters;
-                        ParameterSet sourceParameters = ((Element)sourceSpout.FamilyInstance).Parameters;
+                        ParameterSet targetParameters = targetSpout.FamilyInstance.Parameters;
+                        ParameterSet sourceParameters = sourceSpout.FamilyInstance.Parameters;
                         PGAMOEDCPAFABJIIPNAIDACGDBFHDBNIOBNL(targetParameters, sourceParameters);
                     }
                 }
@@ -203,7 +203,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         {
             // A family counts as unusable when it is null, no longer valid in the document, or has
             // the invalid id.
-            return family == null || ((Element)family).IsValidObject == false || ((Element)family).Id == ElementId.InvalidElementId;
+            return family == null || family.IsValidObject == false || family.Id == ElementId.InvalidElementId;
         }
 
         private bool ELDGDEDOFPOMIBONEOMKGMNGGAFNAJCIMMHP(SwitchRangeSubComponents configuration, View view)
@@ -255,7 +255,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
                 // All listed instances are deleted in one call, by their element ids.
                 GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC.revitDocument.Delete(HKPNONLCGPJIGHGJAPNCAHCOGGEONOJDMEBL.Select(delegate (FamilyInstance item)
                 {
-                    return ((Element)item).Id;
+                    return item.Id;
                 }).ToList());
             }
         }

@@ -49,12 +49,12 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             // configuration must have a frame when this runs.
             for (int index = 0; index < other.FrameFamilyInstance.FrameFamilySymbol.JNCJJBCGOIBDEAHMLHJFIOPPCDNECKPDOBFP(); ++index)
             {
-                foreach (SwitchInsert otherInsert in other.ACAHNLKDAIPEFPOPCIHFNDABBBGNGFPAPCOF(index))
+                foreach (SwitchInsert otherInsert in other.GetInsertFamilyInstanceByDistance(index))
                 {
                     // An insert is matched by slot index and position condition. It is copied only
                     // when one exists at that place and its category equals the other insert's
                     // category.
-                    SwitchInsert ownInsert = RevitSwitchRangeSubComponents.BJHAFNIFBFLCEFHHECIKKLENEPIDFBMDHGFO(index, (Melvemex.SwitchRangeConfigurator.Shared.Enums.Positions)otherInsert.PositionCondition);
+                    SwitchInsert ownInsert = RevitSwitchRangeSubComponents.GetInsertFamilyInstanceByDistanceAndPosition(index, (Melvemex.SwitchRangeConfigurator.Shared.Enums.Positions)otherInsert.PositionCondition);
                     if (ownInsert != null && otherInsert.FamilyInstance.Category.Id == ownInsert.FamilyInstance.Category.Id)
                     {
                         PKMLOGHMAHIFGOBABKGAMPAFOJOJDBNAJBPG(otherInsert, ownInsert);

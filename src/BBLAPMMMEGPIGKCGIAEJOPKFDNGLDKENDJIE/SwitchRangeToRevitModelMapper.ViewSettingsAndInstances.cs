@@ -10,9 +10,9 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         /// </summary>
         private void OEOKGCPCKFENOPFPHCBALMKJMLFOMKAEKPFG(int level, EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents source, Autodesk.Revit.DB.View view)
         {
-            foreach (EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchCover sourceItem in source.IDFKMODKMLJNINDBOLHOBHCCLILJJGODEOAC(System.Convert.ToDouble(level)))
+            foreach (EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchCover sourceItem in source.GetCoverFamilyInstanceByDistance(System.Convert.ToDouble(level)))
             {
-                EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchCover targetItem = RevitSwitchRangeSubComponents.GPNJFCLCNOOHLJDANJEKJDJKAGGOKACLFAMN(System.Convert.ToDouble(level), (Melvemex.SwitchRangeConfigurator.Shared.Enums.Positions)sourceItem.PositionCondition);
+                EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchCover targetItem = RevitSwitchRangeSubComponents.GetCoverFamilyInstanceByDistanceAndPosition(System.Convert.ToDouble(level), (Melvemex.SwitchRangeConfigurator.Shared.Enums.Positions)sourceItem.PositionCondition);
 
                 if (targetItem != null)
                 {
@@ -55,9 +55,9 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         /// </summary>
         private void HPLHOCKIAFALPAAEDBCOPJIOOINPOMCJJHDA(int level, EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents source, Autodesk.Revit.DB.View view)
         {
-            foreach (EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchInsert sourceItem in source.ACAHNLKDAIPEFPOPCIHFNDABBBGNGFPAPCOF(System.Convert.ToDouble(level)))
+            foreach (EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchInsert sourceItem in source.GetInsertFamilyInstanceByDistance(System.Convert.ToDouble(level)))
             {
-                EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchInsert targetItem = RevitSwitchRangeSubComponents.BJHAFNIFBFLCEFHHECIKKLENEPIDFBMDHGFO(System.Convert.ToDouble(level), (Melvemex.SwitchRangeConfigurator.Shared.Enums.Positions)sourceItem.PositionCondition);
+                EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchInsert targetItem = RevitSwitchRangeSubComponents.GetInsertFamilyInstanceByDistanceAndPosition(System.Convert.ToDouble(level), (Melvemex.SwitchRangeConfigurator.Shared.Enums.Positions)sourceItem.PositionCondition);
 
                 if (targetItem != null)
                 {
@@ -463,9 +463,9 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         {
             for (int level = 0; level < source.FrameFamilyInstance.FrameFamilySymbol.JNCJJBCGOIBDEAHMLHJFIOPPCDNECKPDOBFP(); level++)
             {
-                foreach (EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchCover sourceItem in source.IDFKMODKMLJNINDBOLHOBHCCLILJJGODEOAC(System.Convert.ToDouble(level)))
+                foreach (EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchCover sourceItem in source.GetCoverFamilyInstanceByDistance(System.Convert.ToDouble(level)))
                 {
-                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchCover targetItem = RevitSwitchRangeSubComponents.GPNJFCLCNOOHLJDANJEKJDJKAGGOKACLFAMN(level, (Melvemex.SwitchRangeConfigurator.Shared.Enums.Positions)sourceItem.PositionCondition);
+                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchCover targetItem = RevitSwitchRangeSubComponents.GetCoverFamilyInstanceByDistanceAndPosition(level, (Melvemex.SwitchRangeConfigurator.Shared.Enums.Positions)sourceItem.PositionCondition);
 
                     // The category check stands in for the symbol key comparison used by the
                     // per-view copies, so pairs of the same category but different types still

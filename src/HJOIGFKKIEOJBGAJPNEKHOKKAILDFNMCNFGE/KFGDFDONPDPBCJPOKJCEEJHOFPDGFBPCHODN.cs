@@ -63,7 +63,7 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
                 {
                     // Only looked up on a gang that is not covered by an earlier box. If nothing
                     // is found here, the previous box is dropped and remainingGangs stays zero.
-                    junctionBoxInstance = levelInstance.ICICFHCNOCFMDPCOCJIHCDPCFIHCCKBIOFNB(Convert.ToDouble(gang));
+                    junctionBoxInstance = levelInstance.GetJunctionBoxFamilyInstanceByDistance(Convert.ToDouble(gang));
                     // A box spanning N gangs is reused for the next N - 1 iterations. For example,
                     // a box with integral part 3 found at gang 0 also serves gangs 1 and 2.
                     if (junctionBoxInstance != null) remainingGangs = junctionBoxInstance.ElementNumberIntegralPart - 1;
@@ -95,9 +95,9 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
                 MountingPlateProperties mountingPlate = GetMountingPlateProperties(levelInstance, gang);
                 FloorProbeProperties floorProbe = GetFloorProbeProperties(levelInstance, gang);
                 List<EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchCover> coverInstances =
-                    levelInstance.IDFKMODKMLJNINDBOLHOBHCCLILJJGODEOAC(Convert.ToDouble(gang));
+                    levelInstance.GetCoverFamilyInstanceByDistance(Convert.ToDouble(gang));
                 List<EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchInsert> insertInstances =
-                    levelInstance.ACAHNLKDAIPEFPOPCIHFNDABBBGNGFPAPCOF(Convert.ToDouble(gang));
+                    levelInstance.GetInsertFamilyInstanceByDistance(Convert.ToDouble(gang));
                 Positions coverPositions = Positions.None;
                 // The flags of every cover in the gang are OR-ed together, so the branches below
                 // see which positions are occupied at all, not how many covers there are.
@@ -407,7 +407,7 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
     {
         CoverProperties cover = null;
         EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchCover coverInstance =
-            levelInstance.GPNJFCLCNOOHLJDANJEKJDJKAGGOKACLFAMN(gang, position);
+            levelInstance.GetCoverFamilyInstanceByDistanceAndPosition(gang, position);
         if (coverInstance != null)
         {
             var symbol = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchCoverSymbol(coverInstance.FamilyInstance.Symbol);
@@ -431,7 +431,7 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
     {
         FloorProbeProperties floorProbe = null;
         EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFloorProbe
-            floorProbeInstance = levelInstance.KMIDMAKPKFHCAFMBIFIIOMGEPNPLIELALHOD(Convert.ToDouble(gang));
+            floorProbeInstance = levelInstance.GetFloorProbeFamilyInstanceByDistanceAndPosition(Convert.ToDouble(gang));
         if (floorProbeInstance != null)
             floorProbe = new FloorProbeProperties(
                 new
@@ -477,7 +477,7 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
     private InsertProperties GetInsertProperties(
         EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents levelInstance, int gang, Positions position)
     {
-        EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchInsert insertInstance = levelInstance.BJHAFNIFBFLCEFHHECIKKLENEPIDFBMDHGFO(gang, position);
+        EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchInsert insertInstance = levelInstance.GetInsertFamilyInstanceByDistanceAndPosition(gang, position);
         InsertProperties insert = null;
         if (insertInstance != null)
             insert = new InsertProperties(
@@ -496,7 +496,7 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
         int gang)
     {
         MountingPlateProperties mountingPlate = null;
-        EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchMountingPlate mountingPlateInstance = levelInstance.JCFMGFODEFBMBJKJHIGHCHLDADLCJKEMDLIP(Convert.ToDouble(gang));
+        EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchMountingPlate mountingPlateInstance = levelInstance.GetMountingPlateFamilyInstanceByDistanceAndPosition(Convert.ToDouble(gang));
         if (mountingPlateInstance != null)
             mountingPlate = new MountingPlateProperties(
                 new

@@ -43,8 +43,8 @@ namespace Tests.Cover
             Assert.True(box.IsValid);
             Assert.True(frame.IsValid);
             Assert.True(range.IsValid);
-            Assert.Same(box, range.ICICFHCNOCFMDPCOCJIHCDPCFIHCCKBIOFNB(box.Distance + 0.005));
-            Assert.Null(range.ICICFHCNOCFMDPCOCJIHCDPCFIHCCKBIOFNB(box.Distance + 0.02));
+            Assert.Same(box, range.GetJunctionBoxFamilyInstanceByDistance(box.Distance + 0.005));
+            Assert.Null(range.GetJunctionBoxFamilyInstanceByDistance(box.Distance + 0.02));
         }
 
         [Fact]

@@ -8,7 +8,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
     /// Cylinder solid held by start point, end point and radius; as a solid it also carries its own
     /// void list from the base constructor.
     /// </summary>
-    public class CylinderEntity : SolidEntity, JKFBFMBFFKEFNKBDLEEHGPEGHOGNGBFHLLDB, LKGEAFDMKHNDCJCKEKHFDFIFLOKCFEGHONHL
+    public class CylinderEntity : SolidEntity, ICylinderEntity, ISolidEntity
     {
         #region Fields
 

@@ -12,7 +12,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
     [ComVisible(true)]
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     [Guid("37AEA532-6024-4114-9CE4-E9CB555AB750")]
-    public interface ILineSegment : LKGEAFDMKHNDCJCKEKHFDFIFLOKCFEGHONHL
+    public interface ILineSegment : ISolidEntity
     {
         /// <summary>
         /// Endpoints and normal are get-only on this contract; only the two end radii can be

@@ -11,7 +11,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
     /// normals are fixed references set up at construction and start as zero values; callers change
     /// them through the returned objects, not by replacing them.
     /// </summary>
-    public class ADKIPMGOONMKFOAAHCCIHIGOBBBNGLKBDHGI : OABAHDIDBGJJCGDHINPPMJIEHDJOJHECLANL, FGEMFGKGGNHFBMCHOBENDIGBIEIOMNKBCEOP, LKGEAFDMKHNDCJCKEKHFDFIFLOKCFEGHONHL
+    public class ADKIPMGOONMKFOAAHCCIHIGOBBBNGLKBDHGI : OABAHDIDBGJJCGDHINPPMJIEHDJOJHECLANL, FGEMFGKGGNHFBMCHOBENDIGBIEIOMNKBCEOP, ISolidEntity
     {
         #region - Member Variable(s) -
         /// <summary>
@@ -156,21 +156,21 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
     /// caller fills in the shape that is already in the list. Solids keeps them in creation order,
     /// and nothing here ever removes one.
     /// </summary>
-    public class BLEECLJBLJFINDNNBAAHPPNELCIMHMIMALMA : AMGHHIDPMGGCFKMDHGBCMDEHDFPDIKIKEBIL
+    public class SolidCollection : ISolidCollection
     {
         #region - Constructor(s) -
         /// <summary>
         /// Creates a new Instance.
         /// </summary>
-        public BLEECLJBLJFINDNNBAAHPPNELCIMHMIMALMA()
+        public SolidCollection()
         {
             // Solids starts empty and is never null. Its setter is private, but its contents can
             // still be changed from outside.
-            Solids = new List<LKGEAFDMKHNDCJCKEKHFDFIFLOKCFEGHONHL>();
+            Solids = new List<ISolidEntity>();
         }
         #endregion
         #region - Properties -
-        public List<LKGEAFDMKHNDCJCKEKHFDFIFLOKCFEGHONHL> Solids { get; private set; }
+        public List<ISolidEntity> Solids { get; private set; }
         #endregion
         #region - Methods -
         public IIBEJPFHGPGCPGDMLOAEFFKJCECLOEFHDOPO NAGBIOIBFNLFHOJNPNOIFJKOHEGELNCLNFDK()
@@ -179,35 +179,35 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
             oX = new BPJCKCCIDNGNEFCNPGCPNKKNOJPMKJCPGDFO();
             // The cast relies on the created type also implementing the list's element type. If it
             // did not, this would throw InvalidCastException.
-            Solids.Add((LKGEAFDMKHNDCJCKEKHFDFIFLOKCFEGHONHL)oX);
+            Solids.Add((ISolidEntity)oX);
             return oX;
         }
         public PIPCFKACFPPDFHHMKCJMJNDFBEBBIFNEMEBN MPDAMEGDNBNOHEIIEKLKPDCNAOEAFNDGAPNE()
         {
             PIPCFKACFPPDFHHMKCJMJNDFBEBBIFNEMEBN oX;
             oX = new GOEBFHMODCEJGAMGEOGHLKCOBDIMHJPNNHJK();
-            Solids.Add((LKGEAFDMKHNDCJCKEKHFDFIFLOKCFEGHONHL)oX);
+            Solids.Add((ISolidEntity)oX);
             return oX;
         }
-        public JKFBFMBFFKEFNKBDLEEHGPEGHOGNGBFHLLDB NHHDBDFOMADMLKCAFCKMNBMFPFHAFMDLNJFO()
+        public ICylinderEntity AddCylinder()
         {
-            JKFBFMBFFKEFNKBDLEEHGPEGHOGNGBFHLLDB oX;
+            ICylinderEntity oX;
             oX = new CylinderEntity();
-            Solids.Add((LKGEAFDMKHNDCJCKEKHFDFIFLOKCFEGHONHL)oX);
+            Solids.Add((ISolidEntity)oX);
             return oX;
         }
-        public GICMODGLPFADKBIECNEPCLIAAHBBDJCAGIPG HIBEKOGPFAJLDBFMCMIEBJFJHNJGCGIPLNGA()
+        public ISphereEntity AddSphere()
         {
-            GICMODGLPFADKBIECNEPCLIAAHBBDJCAGIPG oX;
+            ISphereEntity oX;
             oX = new SphereEntity();
-            Solids.Add((LKGEAFDMKHNDCJCKEKHFDFIFLOKCFEGHONHL)oX);
+            Solids.Add((ISolidEntity)oX);
             return oX;
         }
         public FGEMFGKGGNHFBMCHOBENDIGBIEIOMNKBCEOP AMHJFEBPILGAGDABHNAKIDBGJGOMIKBIOPCG()
         {
             FGEMFGKGGNHFBMCHOBENDIGBIEIOMNKBCEOP oX;
             oX = new ADKIPMGOONMKFOAAHCCIHIGOBBBNGLKBDHGI();
-            Solids.Add((LKGEAFDMKHNDCJCKEKHFDFIFLOKCFEGHONHL)oX);
+            Solids.Add((ISolidEntity)oX);
             return oX;
         }
         #endregion
@@ -412,7 +412,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
     /// Solid described by two sets of corners and two sets of curves. All four collections are
     /// created empty, and only their contents change afterwards.
     /// </summary>
-    public class BPJCKCCIDNGNEFCNPGCPNKKNOJPMKJCPGDFO : OABAHDIDBGJJCGDHINPPMJIEHDJOJHECLANL, IIBEJPFHGPGCPGDMLOAEFFKJCECLOEFHDOPO, LKGEAFDMKHNDCJCKEKHFDFIFLOKCFEGHONHL
+    public class BPJCKCCIDNGNEFCNPGCPNKKNOJPMKJCPGDFO : OABAHDIDBGJJCGDHINPPMJIEHDJOJHECLANL, IIBEJPFHGPGCPGDMLOAEFFKJCECLOEFHDOPO, ISolidEntity
     {
         #region - Member Variable(s) -
         private readonly AHAGBHOCOJDIHEEFHKMHPJJOODNILBNAIMFE m_oEndPlaneCorners;
@@ -480,7 +480,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
     /// Shape with a start and end point, a start and end radius, and a normal. The radii are not
     /// checked, so equal values give a constant cross-section and zero is allowed.
     /// </summary>
-    public class GOEBFHMODCEJGAMGEOGHLKCOBDIMHJPNNHJK : OABAHDIDBGJJCGDHINPPMJIEHDJOJHECLANL, PIPCFKACFPPDFHHMKCJMJNDFBEBBIFNEMEBN, LKGEAFDMKHNDCJCKEKHFDFIFLOKCFEGHONHL
+    public class GOEBFHMODCEJGAMGEOGHLKCOBDIMHJPNNHJK : OABAHDIDBGJJCGDHINPPMJIEHDJOJHECLANL, PIPCFKACFPPDFHHMKCJMJNDFBEBBIFNEMEBN, ISolidEntity
     {
         #region - Member Variable(s) -
         private readonly GePoint3d m_oEndPoint;

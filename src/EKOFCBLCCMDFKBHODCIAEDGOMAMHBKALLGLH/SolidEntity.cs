@@ -3,16 +3,16 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
     /// <summary>
     /// Base for solid shapes; Voids holds solids that are subtracted from this one.
     /// </summary>
-    public class SolidEntity : LKGEAFDMKHNDCJCKEKHFDFIFLOKCFEGHONHL
+    public class SolidEntity : ISolidEntity
     {
         #region Fields
 
-        private AMGHHIDPMGGCFKMDHGBCMDEHDFPDIKIKEBIL _voids;
+        private ISolidCollection _voids;
 
         #endregion Fields
 
         #region Properties
-        public AMGHHIDPMGGCFKMDHGBCMDEHDFPDIKIKEBIL Voids
+        public ISolidCollection Voids
         {
             get { return _voids; }
             // Private setter keeps the void collection fixed for the life of the entity; callers
@@ -28,7 +28,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
         {
             // Uses the same collection type as SymbolGeometry.Solids, so voids are stored just as
             // solids are.
-            Voids = new BLEECLJBLJFINDNNBAAHPPNELCIMHMIMALMA();
+            Voids = new SolidCollection();
         }
 
         #endregion Constructors

@@ -6,7 +6,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
     /// <summary>
     /// Sphere solid held by centre and radius; it inherits an empty void list from SolidEntity.
     /// </summary>
-    public class SphereEntity : SolidEntity, GICMODGLPFADKBIECNEPCLIAAHBBDJCAGIPG, LKGEAFDMKHNDCJCKEKHFDFIFLOKCFEGHONHL
+    public class SphereEntity : SolidEntity, ISphereEntity, ISolidEntity
     {
         #region Fields
 

@@ -10,7 +10,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
 
         private EHCGEPHGHIOLFHNGGKAINFOINOEFDLIHHDID _curves;
         private PCFENNNKOBHDBCHICELMHONDJCOGAJJGLLMN _hatches;
-        private AMGHHIDPMGGCFKMDHGBCMDEHDFPDIKIKEBIL _solids;
+        private ISolidCollection _solids;
         private DOAKMMKDLECDMOGLDONOJGDPKODJIEGANMLM _texts;
 
         #endregion Fields
@@ -30,7 +30,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
             private set { _hatches = value; }
         }
 
-        public AMGHHIDPMGGCFKMDHGBCMDEHDFPDIKIKEBIL Solids
+        public ISolidCollection Solids
         {
             get { return _solids; }
             private set { _solids = value; }
@@ -52,7 +52,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
         /// </summary>
         public SymbolGeometry() : base()
         {
-            Solids = new BLEECLJBLJFINDNNBAAHPPNELCIMHMIMALMA();
+            Solids = new SolidCollection();
             Curves = new HOCPMLCEDIFNAHMHAIPOPJAADALALKPBDJMI();
             Texts = new TextCollection();
             Hatches = new HatchCollection();

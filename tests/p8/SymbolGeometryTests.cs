@@ -9,9 +9,9 @@ namespace Tests.P8
         public void SolidsAreCreatedIntoTheGeometrysCollections()
         {
             var geometry = new SymbolGeometry();
-            var solids = (BLEECLJBLJFINDNNBAAHPPNELCIMHMIMALMA)geometry.Solids;
-            Assert.IsType<CylinderEntity>(solids.NHHDBDFOMADMLKCAFCKMNBMFPFHAFMDLNJFO());
-            Assert.IsType<SphereEntity>(solids.HIBEKOGPFAJLDBFMCMIEBJFJHNJGCGIPLNGA());
+            var solids = (SolidCollection)geometry.Solids;
+            Assert.IsType<CylinderEntity>(solids.AddCylinder());
+            Assert.IsType<SphereEntity>(solids.AddSphere());
             Assert.Equal(2, solids.Solids.Count);
 
             var hatches = (HatchCollection)geometry.Hatches;

@@ -11,7 +11,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
     /// normals are fixed references set up at construction and start as zero values; callers change
     /// them through the returned objects, not by replacing them.
     /// </summary>
-    public class ADKIPMGOONMKFOAAHCCIHIGOBBBNGLKBDHGI : OABAHDIDBGJJCGDHINPPMJIEHDJOJHECLANL, FGEMFGKGGNHFBMCHOBENDIGBIEIOMNKBCEOP, ISolidEntity
+    public class BendEntity : OABAHDIDBGJJCGDHINPPMJIEHDJOJHECLANL, IBendEntity, ISolidEntity
     {
         #region - Member Variable(s) -
         /// <summary>
@@ -35,7 +35,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
         /// <summary>
         /// Creates a new Instance.
         /// </summary>
-        public ADKIPMGOONMKFOAAHCCIHIGOBBBNGLKBDHGI()
+        public BendEntity()
         {
             m_oBaseCenter = new GePoint3d();
             m_oBaseNormal = new GeVector3d();
@@ -203,10 +203,10 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
             Solids.Add((ISolidEntity)oX);
             return oX;
         }
-        public FGEMFGKGGNHFBMCHOBENDIGBIEIOMNKBCEOP AMHJFEBPILGAGDABHNAKIDBGJGOMIKBIOPCG()
+        public IBendEntity AddBend()
         {
-            FGEMFGKGGNHFBMCHOBENDIGBIEIOMNKBCEOP oX;
-            oX = new ADKIPMGOONMKFOAAHCCIHIGOBBBNGLKBDHGI();
+            IBendEntity oX;
+            oX = new BendEntity();
             Solids.Add((ISolidEntity)oX);
             return oX;
         }

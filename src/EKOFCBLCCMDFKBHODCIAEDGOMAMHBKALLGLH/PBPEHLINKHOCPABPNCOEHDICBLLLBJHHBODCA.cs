@@ -182,10 +182,10 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
             Solids.Add((ISolidEntity)oX);
             return oX;
         }
-        public PIPCFKACFPPDFHHMKCJMJNDFBEBBIFNEMEBN MPDAMEGDNBNOHEIIEKLKPDCNAOEAFNDGAPNE()
+        public ILineSegmentEntity AddLineSegment()
         {
-            PIPCFKACFPPDFHHMKCJMJNDFBEBBIFNEMEBN oX;
-            oX = new GOEBFHMODCEJGAMGEOGHLKCOBDIMHJPNNHJK();
+            ILineSegmentEntity oX;
+            oX = new LineSegmentEntity();
             Solids.Add((ISolidEntity)oX);
             return oX;
         }
@@ -480,7 +480,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
     /// Shape with a start and end point, a start and end radius, and a normal. The radii are not
     /// checked, so equal values give a constant cross-section and zero is allowed.
     /// </summary>
-    public class GOEBFHMODCEJGAMGEOGHLKCOBDIMHJPNNHJK : OABAHDIDBGJJCGDHINPPMJIEHDJOJHECLANL, PIPCFKACFPPDFHHMKCJMJNDFBEBBIFNEMEBN, ISolidEntity
+    public class LineSegmentEntity : OABAHDIDBGJJCGDHINPPMJIEHDJOJHECLANL, ILineSegmentEntity, ISolidEntity
     {
         #region - Member Variable(s) -
         private readonly GePoint3d m_oEndPoint;
@@ -493,7 +493,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
         /// <summary>
         /// Creates a new Instance.
         /// </summary>
-        public GOEBFHMODCEJGAMGEOGHLKCOBDIMHJPNNHJK()
+        public LineSegmentEntity()
         {
             m_oEndPoint = new GePoint3d();
             m_oNormal = new GeVector3d();

@@ -417,8 +417,8 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
         #region - Member Variable(s) -
         private readonly AHAGBHOCOJDIHEEFHKMHPJJOODNILBNAIMFE m_oEndPlaneCorners;
         private readonly AHAGBHOCOJDIHEEFHKMHPJJOODNILBNAIMFE m_oStartPlaneCorners;
-        private readonly HOCPMLCEDIFNAHMHAIPOPJAADALALKPBDJMI m_oEndPlaneCurves;
-        private readonly HOCPMLCEDIFNAHMHAIPOPJAADALALKPBDJMI m_oStartPlaneCurves;
+        private readonly CurveCollection m_oEndPlaneCurves;
+        private readonly CurveCollection m_oStartPlaneCurves;
         #endregion
         #region - Constructor(s) -
         /// <summary>
@@ -428,8 +428,8 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
         {
             m_oEndPlaneCorners = new AHAGBHOCOJDIHEEFHKMHPJJOODNILBNAIMFE();
             m_oStartPlaneCorners = new AHAGBHOCOJDIHEEFHKMHPJJOODNILBNAIMFE();
-            m_oEndPlaneCurves = new HOCPMLCEDIFNAHMHAIPOPJAADALALKPBDJMI();
-            m_oStartPlaneCurves = new HOCPMLCEDIFNAHMHAIPOPJAADALALKPBDJMI();
+            m_oEndPlaneCurves = new CurveCollection();
+            m_oStartPlaneCurves = new CurveCollection();
         }
         #endregion
         #region - Properties -
@@ -456,7 +456,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
         /// <summary>
         /// Returns the EndCurves.
         /// </summary>
-        public EHCGEPHGHIOLFHNGGKAINFOINOEFDLIHHDID EndPlaneCurves
+        public ICurveCollection EndPlaneCurves
         {
             get
             {
@@ -466,7 +466,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
         /// <summary>
         /// Returns the StartCurves.
         /// </summary>
-        public EHCGEPHGHIOLFHNGGKAINFOINOEFDLIHHDID StartPlaneCurves
+        public ICurveCollection StartPlaneCurves
         {
             get
             {

@@ -8,7 +8,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
     {
         #region Fields
 
-        private EHCGEPHGHIOLFHNGGKAINFOINOEFDLIHHDID _curves;
+        private ICurveCollection _curves;
         private PCFENNNKOBHDBCHICELMHONDJCOGAJJGLLMN _hatches;
         private ISolidCollection _solids;
         private DOAKMMKDLECDMOGLDONOJGDPKODJIEGANMLM _texts;
@@ -17,7 +17,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
 
         #region Properties
 
-        public EHCGEPHGHIOLFHNGGKAINFOINOEFDLIHHDID Curves
+        public ICurveCollection Curves
         {
             get { return _curves; }
             // Private setter so callers fill the collection that exists rather than replace it.
@@ -53,7 +53,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
         public SymbolGeometry() : base()
         {
             Solids = new SolidCollection();
-            Curves = new HOCPMLCEDIFNAHMHAIPOPJAADALALKPBDJMI();
+            Curves = new CurveCollection();
             Texts = new TextCollection();
             Hatches = new HatchCollection();
         }

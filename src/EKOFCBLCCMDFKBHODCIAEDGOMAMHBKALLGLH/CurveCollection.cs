@@ -3,7 +3,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
     /// <summary>
     /// The curves of a symbol geometry or of a solid's end plane; starts empty.
     /// </summary>
-    public class HOCPMLCEDIFNAHMHAIPOPJAADALALKPBDJMI : EHCGEPHGHIOLFHNGGKAINFOINOEFDLIHHDID
+    public class CurveCollection : ICurveCollection
     {
     }
 }

@@ -263,7 +263,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
     /// are in radians from RefVector, going by the property comments. Nothing checks the angle
     /// order or the radius sign.
     /// </summary>
-    public class EMNOLCPGPGIOOMHPGGMMIKHHPKDIPPHKDHDO : APHJGCKPLLLFLDEBHFLNCDPPKNFEMBDGEDLI, CCMGPDDGNKMFPAAIDEDFAKLLNNJPLNLKIACO
+    public class ArcEntity : IArcEntity, ICurveEntity
     {
         #region - Member Variable(s) -
         /// <summary>
@@ -281,7 +281,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
         /// <summary>
         /// Creates a new Instance.
         /// </summary>
-        public EMNOLCPGPGIOOMHPGGMMIKHHPKDIPPHKDHDO()
+        public ArcEntity()
         {
             m_oCenterPoint = new GePoint3d();
             m_oNormal = new GeVector3d();
@@ -368,7 +368,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
     /// Line segment whose two end points are fixed references created at construction. Both start
     /// at the same zero point until a caller changes them.
     /// </summary>
-    public class MOHOBEOJINCJLLHBPGNILKHGNNADIMAHJLFC : HEOMEIAALJFPOIHNBIGEFEPNJMIKJANKOPNE, CCMGPDDGNKMFPAAIDEDFAKLLNNJPLNLKIACO
+    public class LineEntity : ILineEntity, ICurveEntity
     {
         #region - Member Variable(s) -
         private readonly GePoint3d m_oEndPoint;
@@ -378,7 +378,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
         /// <summary>
         /// Creates a new Instance.
         /// </summary>
-        public MOHOBEOJINCJLLHBPGNILKHGNNADIMAHJLFC()
+        public LineEntity()
         {
             m_oEndPoint = new GePoint3d();
             m_oStartPoint = new GePoint3d();

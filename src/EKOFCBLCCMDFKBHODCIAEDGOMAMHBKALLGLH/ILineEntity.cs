@@ -7,7 +7,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
     /// members directly.
     /// </summary>
     [ComVisible(true)]
-    public interface HEOMEIAALJFPOIHNBIGEFEPNJMIKJANKOPNE
+    public interface ILineEntity
     {
     }
 }

@@ -217,7 +217,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
     /// Ordered list of points that can only be appended to. Add builds a new point from the given
     /// coordinates, so no outside point object is stored.
     /// </summary>
-    public class AHAGBHOCOJDIHEEFHKMHPJJOODNILBNAIMFE : OAEDHPKABJGEOGECIOJIDOJKCLHMKPLKDDPE
+    public class PointArray : IPointArray
     {
         #region - Member Variable(s) -
         private readonly List<GePoint3d> m_oPoints;
@@ -226,7 +226,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
         /// <summary>
         /// Creates a new Instance.
         /// </summary>
-        public AHAGBHOCOJDIHEEFHKMHPJJOODNILBNAIMFE()
+        public PointArray()
         {
             m_oPoints = new List<GePoint3d>();
         }
@@ -415,8 +415,8 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
     public class BPJCKCCIDNGNEFCNPGCPNKKNOJPMKJCPGDFO : OABAHDIDBGJJCGDHINPPMJIEHDJOJHECLANL, IIBEJPFHGPGCPGDMLOAEFFKJCECLOEFHDOPO, ISolidEntity
     {
         #region - Member Variable(s) -
-        private readonly AHAGBHOCOJDIHEEFHKMHPJJOODNILBNAIMFE m_oEndPlaneCorners;
-        private readonly AHAGBHOCOJDIHEEFHKMHPJJOODNILBNAIMFE m_oStartPlaneCorners;
+        private readonly PointArray m_oEndPlaneCorners;
+        private readonly PointArray m_oStartPlaneCorners;
         private readonly CurveCollection m_oEndPlaneCurves;
         private readonly CurveCollection m_oStartPlaneCurves;
         #endregion
@@ -426,8 +426,8 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
         /// </summary>
         public BPJCKCCIDNGNEFCNPGCPNKKNOJPMKJCPGDFO()
         {
-            m_oEndPlaneCorners = new AHAGBHOCOJDIHEEFHKMHPJJOODNILBNAIMFE();
-            m_oStartPlaneCorners = new AHAGBHOCOJDIHEEFHKMHPJJOODNILBNAIMFE();
+            m_oEndPlaneCorners = new PointArray();
+            m_oStartPlaneCorners = new PointArray();
             m_oEndPlaneCurves = new CurveCollection();
             m_oStartPlaneCurves = new CurveCollection();
         }
@@ -436,7 +436,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
         /// <summary>
         /// Returns the EndCorners.
         /// </summary>
-        public OAEDHPKABJGEOGECIOJIDOJKCLHMKPLKDDPE EndPlaneCorners
+        public IPointArray EndPlaneCorners
         {
             get
             {
@@ -446,7 +446,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
         /// <summary>
         /// Returns the StartCorners.
         /// </summary>
-        public OAEDHPKABJGEOGECIOJIDOJKCLHMKPLKDDPE StartPlaneCorners
+        public IPointArray StartPlaneCorners
         {
             get
             {

@@ -17,7 +17,7 @@ namespace Tests.P8
             var hatches = (HatchCollection)geometry.Hatches;
             Assert.Same(hatches.AddHatch(), hatches.Hatches[0]);
 
-            var corners = new AHAGBHOCOJDIHEEFHKMHPJJOODNILBNAIMFE();
+            var corners = new PointArray();
             corners.Add(1, 2, 3);
             Assert.Equal(2, corners.Get(0).Y);
         }

@@ -5,17 +5,17 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
     /// <summary>
     /// Holds the hatches of a symbol in insertion order.
     /// </summary>
-    public class HatchCollection : PCFENNNKOBHDBCHICELMHONDJCOGAJJGLLMN
+    public class HatchCollection : IHatchCollection
     {
         #region Fields
 
-        private List<FCLMAPIPDOGKDGDNGINCIMMBPGCJCLDFDDOF> _hatches;
+        private List<IHatchEntity> _hatches;
 
         #endregion Fields
 
         #region Properties
 
-        public List<FCLMAPIPDOGKDGDNGINCIMMBPGCJCLDFDDOF> Hatches
+        public List<IHatchEntity> Hatches
         {
             get { return _hatches; }
             private set { _hatches = value; }
@@ -27,7 +27,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
 
         public HatchCollection() : base()
         {
-            Hatches = new List<FCLMAPIPDOGKDGDNGINCIMMBPGCJCLDFDDOF>();
+            Hatches = new List<IHatchEntity>();
         }
 
         #endregion Constructors
@@ -38,7 +38,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
         /// Creates an empty hatch, appends it and returns it so the caller can fill its boundary
         /// and type. Each call adds a new entry, even if a caller then leaves it unused.
         /// </summary>
-        public FCLMAPIPDOGKDGDNGINCIMMBPGCJCLDFDDOF AddHatch()
+        public IHatchEntity AddHatch()
         {
             var hatch = new HatchEntity();
 

@@ -2,11 +2,11 @@ using Melvemex.Shared.General.GeometrySystem;
 
 namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
 {
-    public class HatchEntity : FCLMAPIPDOGKDGDNGINCIMMBPGCJCLDFDDOF
+    public class HatchEntity : IHatchEntity
     {
         #region Fields
 
-        private AELMBFDKMCAIAKLOLIHOLDMNDEDNIPNIPDCO _boundaryList;
+        private IHatchBoundaryList _boundaryList;
         /// <summary>
         /// Left at the enum's default value until set.
         /// </summary>
@@ -16,7 +16,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
 
         #region Properties
 
-        public AELMBFDKMCAIAKLOLIHOLDMNDEDNIPNIPDCO BoundaryList
+        public IHatchBoundaryList BoundaryList
         {
             get { return _boundaryList; }
             private set { _boundaryList = value; }
@@ -36,7 +36,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
         {
             // The boundary list exists from construction, so callers add loops to it and never
             // have to create it.
-            BoundaryList = new JLMCMOECPIGJBFKALHIPOKMEABIJLPHGBMIE();
+            BoundaryList = new HatchBoundaryList();
         }
 
         #endregion Constructors

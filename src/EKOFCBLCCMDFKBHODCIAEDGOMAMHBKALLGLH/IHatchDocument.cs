@@ -16,13 +16,13 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
         /// Factory method returning a new hatch
         /// </summary>
         /// <returns></returns>
-        FCLMAPIPDOGKDGDNGINCIMMBPGCJCLDFDDOF CreateHatch();
+        IHatchEntity CreateHatch();
 
         /// <summary>
         /// Hidden from COM because a generic List cannot be exposed through COM; COM clients see
         /// only CreateHatch here.
         /// </summary>
         [ComVisible(false)]
-        List<FCLMAPIPDOGKDGDNGINCIMMBPGCJCLDFDDOF> Hatches { get; }
+        List<IHatchEntity> Hatches { get; }
     }
 }

@@ -9,7 +9,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
         #region Fields
 
         private ICurveCollection _curves;
-        private PCFENNNKOBHDBCHICELMHONDJCOGAJJGLLMN _hatches;
+        private IHatchCollection _hatches;
         private ISolidCollection _solids;
         private DOAKMMKDLECDMOGLDONOJGDPKODJIEGANMLM _texts;
 
@@ -24,7 +24,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
             private set { _curves = value; }
         }
 
-        public PCFENNNKOBHDBCHICELMHONDJCOGAJJGLLMN Hatches
+        public IHatchCollection Hatches
         {
             get { return _hatches; }
             private set { _hatches = value; }

@@ -7,7 +7,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
     /// members directly.
     /// </summary>
     [ComVisible(true)]
-    public interface AELMBFDKMCAIAKLOLIHOLDMNDEDNIPNIPDCO
+    public interface IHatchBoundaryList
     {
     }
 }

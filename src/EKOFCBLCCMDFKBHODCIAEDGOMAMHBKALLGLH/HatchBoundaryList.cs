@@ -3,7 +3,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
     /// <summary>
     /// The boundary loops of a hatch; starts empty.
     /// </summary>
-    public class JLMCMOECPIGJBFKALHIPOKMEABIJLPHGBMIE : AELMBFDKMCAIAKLOLIHOLDMNDEDNIPNIPDCO
+    public class HatchBoundaryList : IHatchBoundaryList
     {
     }
 }

@@ -11,7 +11,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
         private ICurveCollection _curves;
         private IHatchCollection _hatches;
         private ISolidCollection _solids;
-        private DOAKMMKDLECDMOGLDONOJGDPKODJIEGANMLM _texts;
+        private ITextCollection _texts;
 
         #endregion Fields
 
@@ -36,7 +36,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
             private set { _solids = value; }
         }
 
-        public DOAKMMKDLECDMOGLDONOJGDPKODJIEGANMLM Texts
+        public ITextCollection Texts
         {
             get { return _texts; }
             private set { _texts = value; }

@@ -5,7 +5,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
     /// <summary>
     /// Holds the texts of a symbol in insertion order.
     /// </summary>
-    public class TextCollection : DOAKMMKDLECDMOGLDONOJGDPKODJIEGANMLM
+    public class TextCollection : ITextCollection
     {
         #region Fields
 
@@ -40,11 +40,11 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
         /// </summary>
         public IIAFHLOAPMFJJBGAOGNFLCCCMBBPMPEGIHDJ AddText()
         {
-            var hatch = new TextEntity();
+            var text = new TextEntity();
 
-            Texts.Add(hatch);
+            Texts.Add(text);
 
-            return hatch;
+            return text;
         }
 
         #endregion Functions

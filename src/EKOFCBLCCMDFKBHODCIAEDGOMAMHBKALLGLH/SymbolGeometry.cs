@@ -4,7 +4,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
     /// Container for one symbol's geometry, split into solids, curves, texts and hatches; all four
     /// are created in the constructor and are never null after it.
     /// </summary>
-    public class SymbolGeometry : CIAACEFEPEIFCDLLMEHIFLEOPFIHADNNJNCO
+    public class SymbolGeometry : ISymbolGeometry
     {
         #region Fields
 

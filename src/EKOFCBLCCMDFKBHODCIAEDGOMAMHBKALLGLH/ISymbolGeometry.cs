@@ -7,7 +7,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
     /// members directly.
     /// </summary>
     [ComVisible(true)]
-    public interface CIAACEFEPEIFCDLLMEHIFLEOPFIHADNNJNCO
+    public interface ISymbolGeometry
     {
     }
 }

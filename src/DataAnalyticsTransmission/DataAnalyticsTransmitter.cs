@@ -16,7 +16,7 @@ namespace DataAnalyticsTransmission
     {
         #region private Fields
 
-        private static readonly EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE.GDLCGGGJFGOJPFCGOMIBBKKKAJNFKAMDPIIA mapper;
+        private static readonly EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE.IMapper mapper;
         private static readonly JsonKeyValidator modelProcessor;
         private static readonly JsonSerializer modelSerializer;
         private static readonly JsonSerializerSettings serializerSettings;

@@ -15,11 +15,11 @@ namespace EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE
     /// another type is mapped on (by a map, else member by member), a list item by item, and any
     /// value to text by ToString.
     /// </summary>
-    public class PODGINHNMFFLBFPLFCCLEOKFCOIJAJABNOBG : GDLCGGGJFGOJPFCGOMIBBKKKAJNFKAMDPIIA, NPCPGDOCNALLMAPEBPKKGHIAJFMDEFFMMGGN
+    public class Mapper : IMapper, NPCPGDOCNALLMAPEBPKKGHIAJFMDEFFMMGGN
     {
         private readonly List<TypeMap> maps = new List<TypeMap>();
 
-        public PODGINHNMFFLBFPLFCCLEOKFCOIJAJABNOBG(Action<NPCPGDOCNALLMAPEBPKKGHIAJFMDEFFMMGGN> configure)
+        public Mapper(Action<NPCPGDOCNALLMAPEBPKKGHIAJFMDEFFMMGGN> configure)
         {
             configure(this);
         }
@@ -100,9 +100,9 @@ namespace EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE
 
         private sealed class TypeMap<TSource, TDestination> : TypeMap, MPIDPEDJIFMDMCOPGMHLMCLIKPONAGNOOLOE<TSource, TDestination>
         {
-            private readonly PODGINHNMFFLBFPLFCCLEOKFCOIJAJABNOBG mapper;
+            private readonly Mapper mapper;
 
-            public TypeMap(PODGINHNMFFLBFPLFCCLEOKFCOIJAJABNOBG mapper)
+            public TypeMap(Mapper mapper)
             {
                 this.mapper = mapper;
             }

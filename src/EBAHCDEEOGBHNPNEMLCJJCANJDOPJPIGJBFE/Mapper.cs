@@ -15,16 +15,16 @@ namespace EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE
     /// another type is mapped on (by a map, else member by member), a list item by item, and any
     /// value to text by ToString.
     /// </summary>
-    public class Mapper : IMapper, NPCPGDOCNALLMAPEBPKKGHIAJFMDEFFMMGGN
+    public class Mapper : IMapper, IMapperConfigurationExpression
     {
         private readonly List<TypeMap> maps = new List<TypeMap>();
 
-        public Mapper(Action<NPCPGDOCNALLMAPEBPKKGHIAJFMDEFFMMGGN> configure)
+        public Mapper(Action<IMapperConfigurationExpression> configure)
         {
             configure(this);
         }
 
-        public MPIDPEDJIFMDMCOPGMHLMCLIKPONAGNOOLOE<TSource, TDestination> JGKAACGAJDPNLMBNDECDANOPEEFFOEKPOGCD<TSource, TDestination>(AutoMapper.MemberList memberList)
+        public MPIDPEDJIFMDMCOPGMHLMCLIKPONAGNOOLOE<TSource, TDestination> CreateMap<TSource, TDestination>(AutoMapper.MemberList memberList)
         {
             var map = new TypeMap<TSource, TDestination>(this);
             maps.Add(map);

@@ -3,7 +3,7 @@ namespace EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE
     /// <summary>
     /// The configuration a mapper hands to its setup.
     /// </summary>
-    public interface NPCPGDOCNALLMAPEBPKKGHIAJFMDEFFMMGGN : MJBDMAGNJKKIBGDEAHLPOFAGPJPDKJEBEIDG
+    public interface IMapperConfigurationExpression : IProfileExpression
     {
     }
 }

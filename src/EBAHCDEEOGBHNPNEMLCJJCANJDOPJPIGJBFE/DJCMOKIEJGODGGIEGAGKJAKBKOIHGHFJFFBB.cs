@@ -40,12 +40,12 @@ public interface IMappingExpression<
     /// The MemberList overload picks which side's members AutoMapper checks when it validates the
     /// configuration.
     /// </summary>
-    MPIDPEDJIFMDMCOPGMHLMCLIKPONAGNOOLOE<
+    ITypeMapExpression<
         TSource,
         TDestination
     > CreateConfiguration();
 
-    MPIDPEDJIFMDMCOPGMHLMCLIKPONAGNOOLOE<
+    ITypeMapExpression<
         TSource,
         TDestination
     > CreateConfiguration(AutoMapper.MemberList memberList);

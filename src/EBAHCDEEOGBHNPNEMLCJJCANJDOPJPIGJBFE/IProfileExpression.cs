@@ -5,6 +5,6 @@ namespace EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE
     /// </summary>
     public interface IProfileExpression
     {
-        MPIDPEDJIFMDMCOPGMHLMCLIKPONAGNOOLOE<TSource, TDestination> CreateMap<TSource, TDestination>(AutoMapper.MemberList memberList);
+        ITypeMapExpression<TSource, TDestination> CreateMap<TSource, TDestination>(AutoMapper.MemberList memberList);
     }
 }

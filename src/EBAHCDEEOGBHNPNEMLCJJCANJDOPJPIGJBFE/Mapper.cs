@@ -24,7 +24,7 @@ namespace EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE
             configure(this);
         }
 
-        public MPIDPEDJIFMDMCOPGMHLMCLIKPONAGNOOLOE<TSource, TDestination> CreateMap<TSource, TDestination>(AutoMapper.MemberList memberList)
+        public ITypeMapExpression<TSource, TDestination> CreateMap<TSource, TDestination>(AutoMapper.MemberList memberList)
         {
             var map = new TypeMap<TSource, TDestination>(this);
             maps.Add(map);
@@ -98,7 +98,7 @@ namespace EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE
             }
         }
 
-        private sealed class TypeMap<TSource, TDestination> : TypeMap, MPIDPEDJIFMDMCOPGMHLMCLIKPONAGNOOLOE<TSource, TDestination>
+        private sealed class TypeMap<TSource, TDestination> : TypeMap, ITypeMapExpression<TSource, TDestination>
         {
             private readonly Mapper mapper;
 
@@ -111,7 +111,7 @@ namespace EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE
 
             public override Type DestinationType => typeof(TDestination);
 
-            public MPIDPEDJIFMDMCOPGMHLMCLIKPONAGNOOLOE<TSource, TDestination> GLBLOHOFKHFENCNAALHKHMCHDMEDBDKNLFEO<TMember>(Expression<Func<TDestination, TMember>> destinationMember, Action<KADBILEKJCAJHGFHOGDLIJMDNAFLILJCCCBL<TSource, TDestination, TMember>> memberOptions)
+            public ITypeMapExpression<TSource, TDestination> ForMember<TMember>(Expression<Func<TDestination, TMember>> destinationMember, Action<KADBILEKJCAJHGFHOGDLIJMDNAFLILJCCCBL<TSource, TDestination, TMember>> memberOptions)
             {
                 var options = new MemberOptions<TMember>();
                 memberOptions(options);
@@ -119,7 +119,7 @@ namespace EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE
                 return this;
             }
 
-            public MPIDPEDJIFMDMCOPGMHLMCLIKPONAGNOOLOE<TSource, TDestination> HHEAJPGDHENPNDHNAKHBHIOCDOJCKHOMLMMI<TSourceBase, TDestinationBase>()
+            public ITypeMapExpression<TSource, TDestination> IncludeBase<TSourceBase, TDestinationBase>()
             {
                 BaseMap = mapper.maps.Single(m => m.SourceType == typeof(TSourceBase) && m.DestinationType == typeof(TDestinationBase));
                 return this;

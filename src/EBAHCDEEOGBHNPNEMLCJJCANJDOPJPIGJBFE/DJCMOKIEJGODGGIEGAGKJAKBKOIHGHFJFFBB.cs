@@ -111,7 +111,7 @@ public interface IMappingAction<
 }
 
 public interface IMemberConfigurationExpression
-    : KADBILEKJCAJHGFHOGDLIJMDNAFLILJCCCBL<object, object, object>
+    : IMemberConfigurationExpression<object, object, object>
 {
     void ResolveUsing(Type resolverType);
 

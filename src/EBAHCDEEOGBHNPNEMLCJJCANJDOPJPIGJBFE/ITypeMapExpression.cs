@@ -9,7 +9,7 @@ namespace EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE
     /// </summary>
     public interface ITypeMapExpression<TSource, TDestination>
     {
-        ITypeMapExpression<TSource, TDestination> ForMember<TMember>(Expression<Func<TDestination, TMember>> destinationMember, Action<KADBILEKJCAJHGFHOGDLIJMDNAFLILJCCCBL<TSource, TDestination, TMember>> memberOptions);
+        ITypeMapExpression<TSource, TDestination> ForMember<TMember>(Expression<Func<TDestination, TMember>> destinationMember, Action<IMemberConfigurationExpression<TSource, TDestination, TMember>> memberOptions);
 
         ITypeMapExpression<TSource, TDestination> IncludeBase<TSourceBase, TDestinationBase>();
     }

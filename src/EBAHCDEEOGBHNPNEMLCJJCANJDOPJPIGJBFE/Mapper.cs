@@ -111,7 +111,7 @@ namespace EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE
 
             public override Type DestinationType => typeof(TDestination);
 
-            public ITypeMapExpression<TSource, TDestination> ForMember<TMember>(Expression<Func<TDestination, TMember>> destinationMember, Action<KADBILEKJCAJHGFHOGDLIJMDNAFLILJCCCBL<TSource, TDestination, TMember>> memberOptions)
+            public ITypeMapExpression<TSource, TDestination> ForMember<TMember>(Expression<Func<TDestination, TMember>> destinationMember, Action<IMemberConfigurationExpression<TSource, TDestination, TMember>> memberOptions)
             {
                 var options = new MemberOptions<TMember>();
                 memberOptions(options);
@@ -125,11 +125,11 @@ namespace EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE
                 return this;
             }
 
-            private sealed class MemberOptions<TMember> : KADBILEKJCAJHGFHOGDLIJMDNAFLILJCCCBL<TSource, TDestination, TMember>
+            private sealed class MemberOptions<TMember> : IMemberConfigurationExpression<TSource, TDestination, TMember>
             {
                 public Func<object, object> Rule;
 
-                public void DDIPDGKIKPPICFEKPIFCEMGPKJGDMAMCODMI<TSourceMember>(Expression<Func<TSource, TSourceMember>> sourceMember)
+                public void MapFrom<TSourceMember>(Expression<Func<TSource, TSourceMember>> sourceMember)
                 {
                     Func<TSource, TSourceMember> read = sourceMember.Compile();
                     Rule = source => read((TSource)source);

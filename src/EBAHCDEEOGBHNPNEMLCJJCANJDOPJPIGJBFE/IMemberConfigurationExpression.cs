@@ -6,8 +6,8 @@ namespace EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE
     /// <summary>
     /// The rule of one destination member: where its value comes from.
     /// </summary>
-    public interface KADBILEKJCAJHGFHOGDLIJMDNAFLILJCCCBL<TSource, TDestination, TMember>
+    public interface IMemberConfigurationExpression<TSource, TDestination, TMember>
     {
-        void DDIPDGKIKPPICFEKPIFCEMGPKJGDMAMCODMI<TSourceMember>(Expression<Func<TSource, TSourceMember>> sourceMember);
+        void MapFrom<TSourceMember>(Expression<Func<TSource, TSourceMember>> sourceMember);
     }
 }

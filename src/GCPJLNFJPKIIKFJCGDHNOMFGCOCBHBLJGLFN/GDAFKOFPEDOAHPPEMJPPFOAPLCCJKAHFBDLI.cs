@@ -11,11 +11,11 @@ namespace GCPJLNFJPKIIKFJCGDHNOMFGCOCBHBLJGLFN
 
     public interface ITypeMapConfiguration
     {
-        void Configure(EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE.EELMGJBKDBMJMDLMKKKACEABBDIECMNEABDM typeMap);
+        void Configure(EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE.TypeMap typeMap);
         System.Type SourceType { get; }
         System.Type DestinationType { get; }
         bool IsOpenGeneric { get; }
-        EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE.PFHAPAGDCPDDPGLEKACENLOGKGEKFIDFOCLN Types { get; }
+        EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE.TypePair Types { get; }
         /// <summary>
         /// Typed as ITypeMapConfiguration itself, so the reverse map is configured through the same
         /// members.
@@ -25,7 +25,7 @@ namespace GCPJLNFJPKIIKFJCGDHNOMFGCOCBHBLJGLFN
 
     public interface IMemberMapConfiguration
     {
-        void Configure(EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE.EELMGJBKDBMJMDLMKKKACEABBDIECMNEABDM typeMap);
+        void Configure(EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE.TypeMap typeMap);
         System.Reflection.MemberInfo DestinationMember { get; }
         IMemberMapConfiguration Reverse();
     }

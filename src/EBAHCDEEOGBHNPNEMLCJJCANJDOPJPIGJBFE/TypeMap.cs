@@ -3,7 +3,7 @@ namespace EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE
     /// <summary>
     /// Map between a source and a destination type.
     /// </summary>
-    public class EELMGJBKDBMJMDLMKKKACEABBDIECMNEABDM
+    public class TypeMap
     {
     }
 }

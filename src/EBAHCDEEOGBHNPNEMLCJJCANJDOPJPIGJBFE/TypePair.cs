@@ -3,7 +3,7 @@ namespace EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE
     /// <summary>
     /// The source and destination type of a map.
     /// </summary>
-    public class PFHAPAGDCPDDPGLEKACENLOGKGEKFIDFOCLN
+    public class TypePair
     {
     }
 }

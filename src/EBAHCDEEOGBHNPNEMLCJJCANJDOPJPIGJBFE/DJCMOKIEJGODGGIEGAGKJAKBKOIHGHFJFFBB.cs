@@ -18,7 +18,7 @@ public interface IResolverExpression<
     void ResolveUsing<
         TMember
     >(
-        Func<TSource, BFONBCPOOGDGLECNDMJLPLEJGJNHBCEJHJDH, TMember> resolver
+        Func<TSource, ResolutionContext, TMember> resolver
     );
 }
 
@@ -26,7 +26,7 @@ public interface IMappingExpression<
     TSource,
     TDestination
 >
-    : HENADENPDEMGIDFOCELOGCIHJDALKGKIECAD
+    : IMappingExpressionBase
 {
     void BeforeMap(
         Action<TSource, TDestination> beforeFunction
@@ -92,7 +92,7 @@ public interface ITypeConverter<
     TDestination Convert(
         TSource source,
         TDestination destination,
-        BFONBCPOOGDGLECNDMJLPLEJGJNHBCEJHJDH context
+        ResolutionContext context
     );
 }
 
@@ -125,7 +125,7 @@ public interface IMemberConfigurationExpression
         TDestination,
         TSourceMember,
         TDestinationMember
-    >(LOOHJCACKHACHEPNPEFDIAJJLJNLABOGKAJN<
+    >(IMemberValueResolver<
         TSource,
         TDestination,
         TSourceMember,

@@ -3,7 +3,7 @@ namespace EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE
     /// <summary>
     /// Context handed to resolvers and type converters during one mapping.
     /// </summary>
-    public class BFONBCPOOGDGLECNDMJLPLEJGJNHBCEJHJDH
+    public class ResolutionContext
     {
     }
 }

@@ -3,7 +3,7 @@ namespace EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE
     /// <summary>
     /// Common base of the mapping expressions.
     /// </summary>
-    public interface HENADENPDEMGIDFOCELOGCIHJDALKGKIECAD
+    public interface IMappingExpressionBase
     {
     }
 }

@@ -1,4 +1,3 @@
-using HKIIPFOBGABNIFGELFCDBJAIJFBDDGHIECCJ = EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH.IPoint3D;
 using Autodesk.Revit.DB;
 using Melvemex.Shared.General.GeometrySystem;
 
@@ -27,7 +26,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
 
         #region Properties
 
-        public HKIIPFOBGABNIFGELFCDBJAIJFBDDGHIECCJ EndPoint => _endPoint;
+        public IPoint3D EndPoint => _endPoint;
 
         public double Radius 
         {
@@ -35,7 +34,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
             set { _radius = value; }
         }
 
-        public HKIIPFOBGABNIFGELFCDBJAIJFBDDGHIECCJ StartPoint => _startPoint;
+        public IPoint3D StartPoint => _startPoint;
 
         #endregion Properties
 

@@ -1,5 +1,4 @@
 using AENHOALCPEMHMHBJKAFFEHPJICHOECDGKMDD = ConnectorConversion.IVector3d;
-using HKIIPFOBGABNIFGELFCDBJAIJFBDDGHIECCJ = EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH.IPoint3D;
 using System.Collections.Generic;
 using Melvemex.Shared.General.GeometrySystem;
 using EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH;
@@ -49,7 +48,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
         /// <summary>
         /// Returns the BaseCenter.
         /// </summary>
-        public HKIIPFOBGABNIFGELFCDBJAIJFBDDGHIECCJ BaseCenter
+        public IPoint3D BaseCenter
         {
             get
             {
@@ -69,7 +68,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
         /// <summary>
         /// Returns the BendCenter.
         /// </summary>
-        public HKIIPFOBGABNIFGELFCDBJAIJFBDDGHIECCJ BendCenter
+        public IPoint3D BendCenter
         {
             get
             {
@@ -89,7 +88,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
         /// <summary>
         /// Returns the EndCenter.
         /// </summary>
-        public HKIIPFOBGABNIFGELFCDBJAIJFBDDGHIECCJ EndCenter
+        public IPoint3D EndCenter
         {
             get
             {
@@ -242,7 +241,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
         /// <summary>
         /// Returns i-th value.
         /// </summary>
-        public HKIIPFOBGABNIFGELFCDBJAIJFBDDGHIECCJ Get(int i)
+        public IPoint3D Get(int i)
         {
             // Index range is 0 to GetCount() - 1. Any other index throws
             // ArgumentOutOfRangeException.
@@ -292,7 +291,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
         /// <summary>
         /// Returns the CenterPoint. Defines the center of this ellipse arc.
         /// </summary>
-        public HKIIPFOBGABNIFGELFCDBJAIJFBDDGHIECCJ CenterPoint
+        public IPoint3D CenterPoint
         {
             get
             {
@@ -388,7 +387,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
         /// <summary>
         /// Returns the EndPoint.
         /// </summary>
-        public HKIIPFOBGABNIFGELFCDBJAIJFBDDGHIECCJ EndPoint
+        public IPoint3D EndPoint
         {
             get
             {
@@ -398,7 +397,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
         /// <summary>
         /// Returns the StartPoint.
         /// </summary>
-        public HKIIPFOBGABNIFGELFCDBJAIJFBDDGHIECCJ StartPoint
+        public IPoint3D StartPoint
         {
             get
             {
@@ -504,7 +503,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
         /// <summary>
         /// Returns the EndPoint.
         /// </summary>
-        public HKIIPFOBGABNIFGELFCDBJAIJFBDDGHIECCJ EndPoint
+        public IPoint3D EndPoint
         {
             get
             {
@@ -538,7 +537,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
         /// <summary>
         /// Returns the StartPoint.
         /// </summary>
-        public HKIIPFOBGABNIFGELFCDBJAIJFBDDGHIECCJ StartPoint
+        public IPoint3D StartPoint
         {
             get
             {

@@ -1,4 +1,3 @@
-using HKIIPFOBGABNIFGELFCDBJAIJFBDDGHIECCJ = EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH.IPoint3D;
 using Melvemex.Shared.General.GeometrySystem;
 
 namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
@@ -20,7 +19,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
 
         #region Properties
 
-        public HKIIPFOBGABNIFGELFCDBJAIJFBDDGHIECCJ CenterPoint => _centerPoint;
+        public IPoint3D CenterPoint => _centerPoint;
 
         public double Radius 
         {

@@ -1,4 +1,3 @@
-using HKIIPFOBGABNIFGELFCDBJAIJFBDDGHIECCJ = EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH.IPoint3D;
 using Melvemex.Shared.General.GeometrySystem;
 
 namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
@@ -40,7 +39,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
             set { _textLength = value; }
         }
 
-        public HKIIPFOBGABNIFGELFCDBJAIJFBDDGHIECCJ TextPosition => _textPosition;
+        public IPoint3D TextPosition => _textPosition;
 
         #endregion Properties
 

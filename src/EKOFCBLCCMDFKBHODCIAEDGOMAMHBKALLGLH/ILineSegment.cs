@@ -1,4 +1,4 @@
-using AENHOALCPEMHMHBJKAFFEHPJICHOECDGKMDD = ConnectorConversion.IVector3d;
+using IVector3d = ConnectorConversion.IVector3d;
 using System;
 using System.Runtime.InteropServices;
 using Autodesk.Revit.DB;
@@ -20,7 +20,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
         /// </summary>
         IPoint3D StartPoint { get; }
         IPoint3D EndPoint { get; }
-        AENHOALCPEMHMHBJKAFFEHPJICHOECDGKMDD Normal { get; }
+        IVector3d Normal { get; }
         double StartRadius { get; set; }
         double EndRadius { get; set; }
     }

@@ -1,4 +1,4 @@
-using AENHOALCPEMHMHBJKAFFEHPJICHOECDGKMDD = ConnectorConversion.IVector3d;
+using IVector3d = ConnectorConversion.IVector3d;
 using System;
 using System.Runtime.InteropServices;
 
@@ -31,7 +31,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
         /// </summary>
         /// <param name="oOtherVector"></param>
         /// <returns></returns>
-        IPoint3D Add(AENHOALCPEMHMHBJKAFFEHPJICHOECDGKMDD oOtherVector);
+        IPoint3D Add(IVector3d oOtherVector);
 
         /// <summary>
         /// Gets the squared distance (sum of the squared differences) from target point
@@ -60,6 +60,6 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
         /// </summary>
         /// <param name="vector"></param>
         /// <returns></returns>
-        IPoint3D Subtract(AENHOALCPEMHMHBJKAFFEHPJICHOECDGKMDD vector);
+        IPoint3D Subtract(IVector3d vector);
     }
 }

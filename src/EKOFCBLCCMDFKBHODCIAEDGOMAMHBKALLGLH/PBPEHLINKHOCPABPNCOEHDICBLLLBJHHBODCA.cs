@@ -1,4 +1,4 @@
-using AENHOALCPEMHMHBJKAFFEHPJICHOECDGKMDD = ConnectorConversion.IVector3d;
+using IVector3d = ConnectorConversion.IVector3d;
 using System.Collections.Generic;
 using Melvemex.Shared.General.GeometrySystem;
 using EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH;
@@ -58,7 +58,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
         /// <summary>
         /// Returns the BaseNormal.
         /// </summary>
-        public AENHOALCPEMHMHBJKAFFEHPJICHOECDGKMDD BaseNormal
+        public IVector3d BaseNormal
         {
             get
             {
@@ -78,7 +78,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
         /// <summary>
         /// Returns the BendNormal.
         /// </summary>
-        public AENHOALCPEMHMHBJKAFFEHPJICHOECDGKMDD BendNormal
+        public IVector3d BendNormal
         {
             get
             {
@@ -98,7 +98,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
         /// <summary>
         /// Returns the EndNormal.
         /// </summary>
-        public AENHOALCPEMHMHBJKAFFEHPJICHOECDGKMDD EndNormal
+        public IVector3d EndNormal
         {
             get
             {
@@ -315,7 +315,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
         /// <summary>
         /// Returns the Normal.
         /// </summary>
-        public AENHOALCPEMHMHBJKAFFEHPJICHOECDGKMDD Normal
+        public IVector3d Normal
         {
             get
             {
@@ -339,7 +339,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
         /// <summary>
         /// Returns the RefVector.
         /// </summary>
-        public AENHOALCPEMHMHBJKAFFEHPJICHOECDGKMDD RefVector
+        public IVector3d RefVector
         {
             get
             {
@@ -527,7 +527,7 @@ namespace EKOFCBLCCMDFKBHODCIAEDGOMAMHBKALLGLH
         /// <summary>
         /// Returns the Normal.
         /// </summary>
-        public AENHOALCPEMHMHBJKAFFEHPJICHOECDGKMDD Normal
+        public IVector3d Normal
         {
             get
             {

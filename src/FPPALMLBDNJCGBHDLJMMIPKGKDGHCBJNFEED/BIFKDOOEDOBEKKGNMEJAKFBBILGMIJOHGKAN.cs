@@ -22,7 +22,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             1.2,1.8,2.5,3.5,5,7,10
         };
 
-        private List<FAPHLAIKEEBFDNJCCICEHDHGHDODKPPOAPGF> lstTagFamilyTypeNameBuilders;
+        private List<TagFamilyTypeNameBuilder> lstTagFamilyTypeNameBuilders;
         private Family family;
         private FamilySymbol familySymbolArbitrary;
 
@@ -38,8 +38,8 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         /// </summary>
         private Tuple<List<TextHeightWithVisibilityParameterWithFamilySymbol>> lstMissingFamilySymbols;
 
-        private List<FAPHLAIKEEBFDNJCCICEHDHGHDODKPPOAPGF> LstTagFamilyTypeNameBuilders => lstTagFamilyTypeNameBuilders ?? (lstTagFamilyTypeNameBuilders =
-                         BFBAFMKBIOJKLMHFGFHNDNGJAEHALDNJPDIO.Select(item => new FAPHLAIKEEBFDNJCCICEHDHGHDODKPPOAPGF(item)).ToList());
+        private List<TagFamilyTypeNameBuilder> LstTagFamilyTypeNameBuilders => lstTagFamilyTypeNameBuilders ?? (lstTagFamilyTypeNameBuilders =
+                         BFBAFMKBIOJKLMHFGFHNDNGJAEHALDNJPDIO.Select(item => new TagFamilyTypeNameBuilder(item)).ToList());
 
 
         public Family Family => family;
@@ -123,7 +123,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         /// This applies the same rule as LstMissingFamilySymbols, but checks it against the
         /// FamilyManager of the family document.
         /// </summary>
-        List<FAPHLAIKEEBFDNJCCICEHDHGHDODKPPOAPGF> GetMissingTagFamilyTypeNameBuilders(Document document) => LstTagFamilyTypeNameBuilders.Where(item => document.FamilyManager.get_Parameter(item.VisibilityParameterName) != null).
+        List<TagFamilyTypeNameBuilder> GetMissingTagFamilyTypeNameBuilders(Document document) => LstTagFamilyTypeNameBuilders.Where(item => document.FamilyManager.get_Parameter(item.VisibilityParameterName) != null).
                                                                                                                                               Where(item => FFGLPJNJMBJHAHCCNIJDCEOMDPBMJMNJIEHJ.GetFamilyType(document.FamilyManager, item.TagFamilyTypeName) == null).
                                                                                                                                               ToList();
 
@@ -150,19 +150,19 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         /// This is only called when FamilySymbolArbitrary is not null, so the LookupParameter call
         /// is safe.
         /// </summary>
-        private TextHeightWithVisibilityParameterWithFamilySymbol CreateTextHeightWithVisibilityParameterWithFamilySymbol(FAPHLAIKEEBFDNJCCICEHDHGHDODKPPOAPGF item) => new TextHeightWithVisibilityParameterWithFamilySymbol(item,
+        private TextHeightWithVisibilityParameterWithFamilySymbol CreateTextHeightWithVisibilityParameterWithFamilySymbol(TagFamilyTypeNameBuilder item) => new TextHeightWithVisibilityParameterWithFamilySymbol(item,
                                                                                                                                                                                  FamilySymbolArbitrary.LookupParameter(item.VisibilityParameterName),
                                                                                                                                                                                  Family.GetFamilySymbolByName(item.TagFamilyTypeName));
 
         class TextHeightWithVisibilityParameterWithFamilySymbol
         {
-            public FAPHLAIKEEBFDNJCCICEHDHGHDODKPPOAPGF TagFamilyTypeNameBuilder { get; private set; }
+            public TagFamilyTypeNameBuilder TagFamilyTypeNameBuilder { get; private set; }
 
             public Parameter VisibilityParameter { get; private set; }
 
             public FamilySymbol FamilySymbol { get; private set; }
 
-            public TextHeightWithVisibilityParameterWithFamilySymbol(FAPHLAIKEEBFDNJCCICEHDHGHDODKPPOAPGF tagFamilyTypeNameBuilder,
+            public TextHeightWithVisibilityParameterWithFamilySymbol(TagFamilyTypeNameBuilder tagFamilyTypeNameBuilder,
                                                                      Parameter visibilityParameter,
                                                                      FamilySymbol familySymbol)
             {

@@ -23,7 +23,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         private AOGGPAFGFAKELLJAFHDBBFGDNOBEJJOEKHMC _mScElFamilyInstanceTagged;
         private Autodesk.Revit.DB.View _mView;
         private CHDENIPNFMCBJIADCPGHIFBHELPCENLDMKFO _mTagFamilyNameParser;
-        private NBOMJHJGEBDLEKLOFEFBIJEHLHJMBFIFKFCC _mTagFamilyTypeNameParser;
+        private TagFamilyTypeNameParser _mTagFamilyTypeNameParser;
         /// <summary>
         /// Held in a tuple so that a failed parse (null height) is cached and not parsed again on
         /// each read.
@@ -109,13 +109,13 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             }
         }
 
-        public NBOMJHJGEBDLEKLOFEFBIJEHLHJMBFIFKFCC TagFamilyTypeNameParser
+        public TagFamilyTypeNameParser TagFamilyTypeNameParser
         {
             get
             {
                 if (_mTagFamilyTypeNameParser == null)
                 {
-                    _mTagFamilyTypeNameParser = new NBOMJHJGEBDLEKLOFEFBIJEHLHJMBFIFKFCC(IndependentTag.Name);
+                    _mTagFamilyTypeNameParser = new TagFamilyTypeNameParser(IndependentTag.Name);
                 }
                 return _mTagFamilyTypeNameParser;
             }

@@ -75,7 +75,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 
             foreach (FamilySymbol fSym in LstFamilySymbol)
             {
-                NBOMJHJGEBDLEKLOFEFBIJEHLHJMBFIFKFCC tagFamilyTypeNameParser = new NBOMJHJGEBDLEKLOFEFBIJEHLHJMBFIFKFCC(fSym.Name);
+                TagFamilyTypeNameParser tagFamilyTypeNameParser = new TagFamilyTypeNameParser(fSym.Name);
                 if (tagFamilyTypeNameParser.CanParse && Math.Abs(height - tagFamilyTypeNameParser.Height) < Math.Abs(height - currentClosestHeight))
                 {
                     currentClosestHeight = tagFamilyTypeNameParser.Height;

@@ -57,15 +57,15 @@ namespace Tests.Mirinor
             var symbol = document.Add(new FamilySymbol { Family = family, Name = "Standard" });
             foreach (var height in new[] { 1.2, 2.5 })
             {
-                symbol.AddParameter(new ExternalDefinition(new FAPHLAIKEEBFDNJCCICEHDHGHDODKPPOAPGF(height).VisibilityParameterName, Guid.NewGuid(), ParameterType.YesNo), StorageType.Integer, 0);
+                symbol.AddParameter(new ExternalDefinition(new TagFamilyTypeNameBuilder(height).VisibilityParameterName, Guid.NewGuid(), ParameterType.YesNo), StorageType.Integer, 0);
             }
 
             Assert.True(new BIFKDOOEDOBEKKGNMEJAKFBBILGMIJOHGKAN(family).PGHDMIENJJDJMFBCDIAHMLPONCLAIAGNEOIP());
 
             var typeNames = FamilyExtensions.GetFamilySymbols(family).Select(item => item.Name).ToList();
-            Assert.Contains(new FAPHLAIKEEBFDNJCCICEHDHGHDODKPPOAPGF(1.2).TagFamilyTypeName, typeNames);
-            Assert.Contains(new FAPHLAIKEEBFDNJCCICEHDHGHDODKPPOAPGF(2.5).TagFamilyTypeName, typeNames);
-            Assert.DoesNotContain(new FAPHLAIKEEBFDNJCCICEHDHGHDODKPPOAPGF(3.5).TagFamilyTypeName, typeNames);
+            Assert.Contains(new TagFamilyTypeNameBuilder(1.2).TagFamilyTypeName, typeNames);
+            Assert.Contains(new TagFamilyTypeNameBuilder(2.5).TagFamilyTypeName, typeNames);
+            Assert.DoesNotContain(new TagFamilyTypeNameBuilder(3.5).TagFamilyTypeName, typeNames);
         }
 
         [Fact]

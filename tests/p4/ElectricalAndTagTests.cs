@@ -29,8 +29,8 @@ namespace Tests.P4
         [Fact]
         public void TagTypeNameGivesTheTextHeightBeforeTheFirstSpace()
         {
-            Assert.Equal(2.5, new NBOMJHJGEBDLEKLOFEFBIJEHLHJMBFIFKFCC("2.5 mm").Height);
-            Assert.False(new NBOMJHJGEBDLEKLOFEFBIJEHLHJMBFIFKFCC("Tag mm").CanParse);
+            Assert.Equal(2.5, new TagFamilyTypeNameParser("2.5 mm").Height);
+            Assert.False(new TagFamilyTypeNameParser("Tag mm").CanParse);
         }
     }
 }

@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ConverterFormatHelper = ElectricalPhaseColoring.ElectricalCategoryExtensions;
-using DoubleScaleByParam = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.FAPHLAIKEEBFDNJCCICEHDHGHDODKPPOAPGF;
+using DoubleScaleByParam = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.TagFamilyTypeNameBuilder;
 
 namespace Melvemex.MiriNor.EL.Revit.BL.RFAAssemble
 {

@@ -9,7 +9,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
     /// It can derive the tag family type name and the
     /// visibility parameter name from the text height using predefined schemas.
     /// </summary>
-    public class FAPHLAIKEEBFDNJCCICEHDHGHDODKPPOAPGF
+    public class TagFamilyTypeNameBuilder
     {
         /// <summary>
         /// The value of the tag text height property
@@ -75,7 +75,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         /// Construct from a text height value.
         /// </summary>
         /// <param name="textHeight"></param>
-        public FAPHLAIKEEBFDNJCCICEHDHGHDODKPPOAPGF(double textHeight)
+        public TagFamilyTypeNameBuilder(double textHeight)
         {
             _TextHeight = textHeight;
         }

@@ -8,7 +8,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
     /// It supports functionality to parse the type name
     /// and derive useful values.
     /// </summary>
-    public class NBOMJHJGEBDLEKLOFEFBIJEHLHJMBFIFKFCC
+    public class TagFamilyTypeNameParser
     {
         /// <summary>
         /// The original, full type name.
@@ -63,7 +63,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         /// Construct from a string value
         /// </summary>
         /// <param name="typeName"></param>
-        public NBOMJHJGEBDLEKLOFEFBIJEHLHJMBFIFKFCC(string typeName)
+        public TagFamilyTypeNameParser(string typeName)
         {
             FullTypeName = typeName;
         }

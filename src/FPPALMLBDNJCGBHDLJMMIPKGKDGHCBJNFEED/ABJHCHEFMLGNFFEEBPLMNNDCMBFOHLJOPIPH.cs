@@ -177,18 +177,18 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             // The conversions run only when no matching type was found.
             if (result == null)
             {
-                LNKOMMAKNLBMIJDLNDNOOMFDGNGBKOJAMCEH primaryConversion = new LNKOMMAKNLBMIJDLNDNOOMFDGNGBKOJAMCEH(Family);
+                MountingTypesConversion primaryConversion = new MountingTypesConversion(Family);
                 // The first conversion is tried first; the second runs only when the first reports
                 // false, and each success replaces Family before the type is looked up again.
-                if (primaryConversion.PGHDMIENJJDJMFBCDIAHMLPONCLAIAGNEOIP())
+                if (primaryConversion.Convert())
                 {
                     Family = primaryConversion.Family;
                     result = FindFamilySymbol(Family);
                 }
                 else
                 {
-                    BIFKDOOEDOBEKKGNMEJAKFBBILGMIJOHGKAN secondaryConversion = new BIFKDOOEDOBEKKGNMEJAKFBBILGMIJOHGKAN(Family);
-                    if (secondaryConversion.PGHDMIENJJDJMFBCDIAHMLPONCLAIAGNEOIP())
+                    TagTextHeightTypesConversion secondaryConversion = new TagTextHeightTypesConversion(Family);
+                    if (secondaryConversion.Convert())
                     {
                         Family = secondaryConversion.Family;
                         result = FindFamilySymbol(Family);

@@ -65,10 +65,10 @@ namespace Tests.Fppalm3
             var symbol = document.Add(new FamilySymbol { Family = family, Name = "ePoint4" });
             symbol.AddParameter(new ExternalDefinition("SYMBOLID", SharedParameterList.SYMBOLID.Guid), StorageType.String, "S-Socket");
 
-            Assert.True(new LNKOMMAKNLBMIJDLNDNOOMFDGNGBKOJAMCEH(family).EMLHFPGBMNPGNCBAEHJKPMGKEDAGGDECKOLP());
+            Assert.True(new MountingTypesConversion(family).IsConversionNeeded());
 
             document.Add(new FamilySymbol { Family = family, Name = "EPOINT6" });
-            Assert.False(new LNKOMMAKNLBMIJDLNDNOOMFDGNGBKOJAMCEH(family).EMLHFPGBMNPGNCBAEHJKPMGKEDAGGDECKOLP());
+            Assert.False(new MountingTypesConversion(family).IsConversionNeeded());
         }
 
         [Fact]

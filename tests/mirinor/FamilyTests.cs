@@ -60,7 +60,7 @@ namespace Tests.Mirinor
                 symbol.AddParameter(new ExternalDefinition(new TagFamilyTypeNameBuilder(height).VisibilityParameterName, Guid.NewGuid(), ParameterType.YesNo), StorageType.Integer, 0);
             }
 
-            Assert.True(new BIFKDOOEDOBEKKGNMEJAKFBBILGMIJOHGKAN(family).PGHDMIENJJDJMFBCDIAHMLPONCLAIAGNEOIP());
+            Assert.True(new TagTextHeightTypesConversion(family).Convert());
 
             var typeNames = FamilyExtensions.GetFamilySymbols(family).Select(item => item.Name).ToList();
             Assert.Contains(new TagFamilyTypeNameBuilder(1.2).TagFamilyTypeName, typeNames);

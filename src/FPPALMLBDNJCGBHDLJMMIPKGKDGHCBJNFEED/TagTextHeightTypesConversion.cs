@@ -12,12 +12,12 @@ using PNEJIIJCJLPHBNPNEJGHOEGHPDNBPHJHAADJ = ElectricalPhaseColoring.ElectricalC
 
 namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 {
-    public class BIFKDOOEDOBEKKGNMEJAKFBBILGMIJOHGKAN
+    public class TagTextHeightTypesConversion
     {
         /// <summary>
         /// These are the standard text heights; one family type is expected for each of them.
         /// </summary>
-        public static readonly List<double> BFBAFMKBIOJKLMHFGFHNDNGJAEHALDNJPDIO = new List<double>()
+        public static readonly List<double> StandardTextHeights = new List<double>()
         {
             1.2,1.8,2.5,3.5,5,7,10
         };
@@ -39,7 +39,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         private Tuple<List<TextHeightWithVisibilityParameterWithFamilySymbol>> lstMissingFamilySymbols;
 
         private List<TagFamilyTypeNameBuilder> LstTagFamilyTypeNameBuilders => lstTagFamilyTypeNameBuilders ?? (lstTagFamilyTypeNameBuilders =
-                         BFBAFMKBIOJKLMHFGFHNDNGJAEHALDNJPDIO.Select(item => new TagFamilyTypeNameBuilder(item)).ToList());
+                         StandardTextHeights.Select(item => new TagFamilyTypeNameBuilder(item)).ToList());
 
 
         public Family Family => family;
@@ -76,12 +76,12 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         /// </summary>
         bool HasFamilyTypeForEachVisibilityParameter => LstMissingFamilySymbols != null && !LstMissingFamilySymbols.Any();
 
-        public BIFKDOOEDOBEKKGNMEJAKFBBILGMIJOHGKAN(Family family)
+        public TagTextHeightTypesConversion(Family family)
         {
             this.family = family;
         }
 
-        public bool PGHDMIENJJDJMFBCDIAHMLPONCLAIAGNEOIP()
+        public bool Convert()
         {
             var succeeded = false;
 

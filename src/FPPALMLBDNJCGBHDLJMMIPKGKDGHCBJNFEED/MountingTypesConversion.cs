@@ -17,7 +17,7 @@ using PNEJIIJCJLPHBNPNEJGHOEGHPDNBPHJHAADJ = ElectricalPhaseColoring.ElectricalC
 
 namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 {
-    public class LNKOMMAKNLBMIJDLNDNOOMFDGNGBKOJAMCEH
+    public class MountingTypesConversion
     {
 
 		private Family family;
@@ -70,20 +70,20 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 				cannotConvertOccurred = value;
 			}
 		}
-        public LNKOMMAKNLBMIJDLNDNOOMFDGNGBKOJAMCEH(Family family)
+        public MountingTypesConversion(Family family)
 		{
 			PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
 			this.family = family;
 		}
-        public bool EMLHFPGBMNPGNCBAEHJKPMGKEDAGGDECKOLP()
+        public bool IsConversionNeeded()
 		{
 			// Work is needed only for an applicable family that lacks the standard types.
 			return IsApplicable && !HasStandardTypes;
 		}
-        public bool PGHDMIENJJDJMFBCDIAHMLPONCLAIAGNEOIP()
+        public bool Convert()
 		{
 			bool result = false;
-			if (EMLHFPGBMNPGNCBAEHJKPMGKEDAGGDECKOLP())
+			if (IsConversionNeeded())
 			{
 				// Returns false without touching the family when no work is needed.
 				result = GFDLECHCBNGLODBLPIIEOJCJAACBAOJDJKAB.AddFailuresHandler<bool>(family.Document.Application, OnFailuresProcessing, LoadAndSetCurrentType);
@@ -107,7 +107,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 			BuiltInFailures_FamilyFailures_CannotConvertInstWorkPlaneToHost_Occured |= failureMessages.Any();
 		}
 
-		public void PGHDMIENJJDJMFBCDIAHMLPONCLAIAGNEOIP(Document document)
+		public void Convert(Document document)
 		{
 			BuiltInCategory builtInCategory = JACGGMPHDIMPINKPKGMLJMCGIHBMBLAAKBLA.Instance.GetRepresentationCategory(document.OwnerFamily.FamilyCategory);
 			List<Family> list = document.GetElements<Family>().Where((Family item) => item.FamilyCategory.Is(builtInCategory)).ToList();
@@ -146,7 +146,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 			// Family object; the never-overwrite options are used for that load.
 			return GALDIDEMFFCHHLAAPLOHPIFCPNHPPOACDNIL.EditFamily(ref family, FamilyLoadOptions.CreateNeverOverwrite(), delegate(Document document)
 			{
-				PGHDMIENJJDJMFBCDIAHMLPONCLAIAGNEOIP(document);
+				Convert(document);
 			});
 		}
     }

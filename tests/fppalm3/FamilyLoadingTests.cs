@@ -32,7 +32,7 @@ namespace Tests.Fppalm3
             var wanted = document.Add(new FamilySymbol { Family = family, Name = "lf_a_t" });
             var code = new DtoProductLightFixtureCode("P-1", new DTOProductCode { Code = "P-1", FamilyRepresentation3d = @"Lights\LF_A.rfa", FamilyType3d = "LF_A_T" }, null);
 
-            var access = new ABJHCHEFMLGNFFEEBPLMNNDCMBFOHLJOPIPH(document, new RFALightFixtureSplittedByBulb(document, code), FamilyNameSolverFactory.FamilyFolder.ThreeDimensional, RefreshFileCache.No);
+            var access = new FamilySymbolLoader(document, new RFALightFixtureSplittedByBulb(document, code), FamilyNameSolverFactory.FamilyFolder.ThreeDimensional, RefreshFileCache.No);
 
             Assert.True(access.IsFamilyLoaded);
             Assert.Same(wanted, access.FamilySymbol);
@@ -50,7 +50,7 @@ namespace Tests.Fppalm3
             File.WriteAllText(Path.Combine(folder, "SYM-Load-FB.rfa"), "");
             var document = new Document(new Application());
 
-            var access = new ABJHCHEFMLGNFFEEBPLMNNDCMBFOHLJOPIPH(document, new DevicesSingleFamilyNameSolver("SYM-Load", HostingTypes.FaceBased), FamilyNameSolverFactory.FamilyFolder.Normal, RefreshFileCache.Yes);
+            var access = new FamilySymbolLoader(document, new DevicesSingleFamilyNameSolver("SYM-Load", HostingTypes.FaceBased), FamilyNameSolverFactory.FamilyFolder.Normal, RefreshFileCache.Yes);
 
             Assert.False(access.IsFamilyLoaded);
             Assert.Equal("SYM-Load-FB", access.Family.Name);

@@ -18,7 +18,7 @@ using Melvemex.MiriNor.Shared.Revit.BL.General;
 
 namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 {
-    public class ABJHCHEFMLGNFFEEBPLMNNDCMBFOHLJOPIPH
+    public class FamilySymbolLoader
     {
         private Document document;
 
@@ -96,7 +96,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             }
         }
 
-        public ABJHCHEFMLGNFFEEBPLMNNDCMBFOHLJOPIPH(Document document, DJDFKCHNAMIJJFCEHLBBBPHOMCPELOIFINJJ familyDefinition, GEIJGHAMMMKNECFLBMMNPEINLBMONKGLABDD.FamilyFolder familyFolder, RefreshFileCache refreshFileCache)
+        public FamilySymbolLoader(Document document, DJDFKCHNAMIJJFCEHLBBBPHOMCPELOIFINJJ familyDefinition, GEIJGHAMMMKNECFLBMMNPEINLBMONKGLABDD.FamilyFolder familyFolder, RefreshFileCache refreshFileCache)
         {
             // This first assignment is always overwritten by the argument a few lines below.
             this.refreshFileCache = RefreshFileCache.Yes;

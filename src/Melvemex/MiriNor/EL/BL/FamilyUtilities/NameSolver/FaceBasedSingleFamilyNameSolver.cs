@@ -2,7 +2,7 @@ using System.IO;
 using System.Linq;
 using Melvemex.MiriNor.EL.Revit.BL.Shared;
 using FamilyFileProvider = ContentManagement.FamilyPathManager;
-using FamilyNameSolver = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.OFPOFIEJJPCDGMELIMHNNNDICMMKKCOOGCLJ;
+using FamilyNameSolver = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.FamilyNameSolver;
 
 namespace Melvemex.MiriNor.EL.BL.FamilyUtilities.NameSolver
 {

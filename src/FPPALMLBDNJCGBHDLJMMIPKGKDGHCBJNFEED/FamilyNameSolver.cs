@@ -4,7 +4,7 @@ using DJDFKCHNAMIJJFCEHLBBBPHOMCPELOIFINJJ = Melvemex.MiriNor.EL.BL.FamilyUtilit
 
 namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 {
-    public abstract class OFPOFIEJJPCDGMELIMHNNNDICMMKKCOOGCLJ : CIKNDBKMIPBLOLLLDJLAOJKADOBBMCLLNKIB
+    public abstract class FamilyNameSolver : CIKNDBKMIPBLOLLLDJLAOJKADOBBMCLLNKIB
 	{
 		private DJDFKCHNAMIJJFCEHLBBBPHOMCPELOIFINJJ familySymbolNameSolver;
 
@@ -40,7 +40,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         /// <summary>
         /// Both collaborators are set once here and can only be read by subclasses afterwards.
         /// </summary>
-        public OFPOFIEJJPCDGMELIMHNNNDICMMKKCOOGCLJ(DJDFKCHNAMIJJFCEHLBBBPHOMCPELOIFINJJ nameSolver, Melvemex.MiriNor.EL.Revit.BL.Shared.RefreshFileCache fileCache)
+        public FamilyNameSolver(DJDFKCHNAMIJJFCEHLBBBPHOMCPELOIFINJJ nameSolver, Melvemex.MiriNor.EL.Revit.BL.Shared.RefreshFileCache fileCache)
 		{
 			PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
 			IFamilySymbolNameSolver = nameSolver;

@@ -21,7 +21,7 @@ namespace Tests.Circuits
         public void FixturesMatchOnVoltageAndPoles()
         {
             var document = new Document();
-            var comparer = new PAJHHHKHGCFHPIICONIKOPIDEKNOGGKJMFLI();
+            var comparer = new PolesAndVoltageComparer();
             var first = Fixture(document, "230 205582/1-100 VA");
             var second = Fixture(document, "230 205582/1-60 VA");
             var threePhase = Fixture(document, "230 205582/3-100 VA");
@@ -37,7 +37,7 @@ namespace Tests.Circuits
         public void ElectricalDataWithoutPolesGivesNoVoltage()
         {
             var document = new Document();
-            var comparer = new PAJHHHKHGCFHPIICONIKOPIDEKNOGGKJMFLI();
+            var comparer = new PolesAndVoltageComparer();
 
             Assert.False(comparer.Equals(Fixture(document, "230 205582/1-100 VA"), Fixture(document, "230 205582")));
         }

@@ -47,7 +47,7 @@ namespace Tests.Fppalm2
             dto.set_Values("198826", "Main");
             dto.set_Values("198840", "Kitchen");
 
-            new OKOOHALNKGEBJCLMBHEKNKCHOCMOEEIEGGEG(document, dto, fixtures).GECOJMIKJBFFDDGHNAAHHIIOMALINEFPNLHL();
+            new FixtureGroupCircuitLinker(document, dto, fixtures).LinkToCircuit();
 
             Assert.All(fixtures, item => Assert.True(kitchen.Elements.Contains(item)));
             Assert.All(fixtures, item => Assert.Equal("Kitchen", item.GetElectricalSystemName()));

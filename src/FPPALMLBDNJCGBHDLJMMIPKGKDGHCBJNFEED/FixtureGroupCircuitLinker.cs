@@ -19,7 +19,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED {
     /// Links a group of fixtures to one circuit of a panel. Fixtures that share one circuit with
     /// nothing else reuse it; otherwise they leave their circuits and get a new power circuit.
     /// </summary>
-    public class OKOOHALNKGEBJCLMBHEKNKCHOCMOEEIEGGEG {
+    public class FixtureGroupCircuitLinker {
         private Autodesk.Revit.DB.Document document;
         private GenericDTO genericDto;
         private List<FamilyInstance> familyInstances;
@@ -38,7 +38,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED {
         /// The last check requires every fixture to compare equal under the given comparer, which
         /// is why the first fixture stands for the group's pole count and voltage.
         /// </summary>
-        public OKOOHALNKGEBJCLMBHEKNKCHOCMOEEIEGGEG(Document doc, GenericDTO dto, List<FamilyInstance> instances)
+        public FixtureGroupCircuitLinker(Document doc, GenericDTO dto, List<FamilyInstance> instances)
 		{
             PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
             GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(doc, CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(181500));
@@ -50,7 +50,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED {
             genericDto = dto;
             familyInstances = instances;
 		}
-		public void GECOJMIKJBFFDDGHNAAHHIIOMALINEFPNLHL()
+		public void LinkToCircuit()
 		{
             var circuitName = new JOIKICFEPLIFONIMLFGLOANIAGMPKOCPCHKA(document, genericDto, CircuitNameType.CircuitName);
             string strPanel = circuitName.StrPanel;

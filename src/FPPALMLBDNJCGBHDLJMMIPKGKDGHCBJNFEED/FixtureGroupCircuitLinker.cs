@@ -52,7 +52,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED {
 		}
 		public void LinkToCircuit()
 		{
-            var circuitName = new JOIKICFEPLIFONIMLFGLOANIAGMPKOCPCHKA(document, genericDto, CircuitNameType.CircuitName);
+            var circuitName = new PanelAndCircuitName(document, genericDto, CircuitNameType.CircuitName);
             string strPanel = circuitName.StrPanel;
             string strCircuit = circuitName.StrCircuit;
 			int? poleCount = OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.CDPJDCCKFGIJHDALJJKIPAJPMEDPLCFKBIOM(familyInstances.First());

@@ -8,9 +8,9 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
     /// The panel and circuit a GenericDTO names for its elements; the circuit value is of the
     /// given circuit name type.
     /// </summary>
-    public class JOIKICFEPLIFONIMLFGLOANIAGMPKOCPCHKA
+    public class PanelAndCircuitName
     {
-        public JOIKICFEPLIFONIMLFGLOANIAGMPKOCPCHKA(Document document, GenericDTO genericDto, CircuitNameType circuitNameType)
+        public PanelAndCircuitName(Document document, GenericDTO genericDto, CircuitNameType circuitNameType)
         {
             StrPanel = genericDto.GetProperty198826();
             StrCircuit = genericDto.GetProperty198840();

@@ -87,7 +87,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED {
 						TransactionHelper.Do(document, NewTransaction.SuccessOrClear, () => familyInstances.ForEach(item => OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.HEOGJBJBKDKLEMDJGGEDFPCLEAMBAABOMKFO(item, strCircuitPanel, NewTransaction.NoAction)));
 						// Only fixtures not yet on the found circuit are added; an empty set skips
 						// the transaction.
-						ElementSet neu = JMLODHOJJDEIJIDMECILNNLAGEKGCKLNCPAI.MEIPDFEIKPNALGALJAMCBKHNDJNCKBPJAPPK<FamilyInstance>(familyInstances.Where(f => !OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.KOBDFFNOKBNACJHNEDGILGFIBCNJNMCGPHDH(f, es)));
+						ElementSet neu = ElementSetFactory.Create<FamilyInstance>(familyInstances.Where(f => !OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.KOBDFFNOKBNACJHNEDGILGFIBCNJNMCGPHDH(f, es)));
 						if (neu.Size > 0)
 						{
 							TransactionHelper.Do(document, NewTransaction.SuccessOrClear, failureOptions, () => { es.AddToCircuit(neu); });

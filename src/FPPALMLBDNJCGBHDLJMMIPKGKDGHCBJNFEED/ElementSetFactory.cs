@@ -6,9 +6,9 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
     /// <summary>
     /// Element sets made from sequences of elements.
     /// </summary>
-    public static class JMLODHOJJDEIJIDMECILNNLAGEKGCKLNCPAI
+    public static class ElementSetFactory
     {
-        public static ElementSet MEIPDFEIKPNALGALJAMCBKHNDJNCKBPJAPPK<T>(IEnumerable<T> elements) where T : Element
+        public static ElementSet Create<T>(IEnumerable<T> elements) where T : Element
         {
             var elementSet = new ElementSet();
             foreach (T element in elements)

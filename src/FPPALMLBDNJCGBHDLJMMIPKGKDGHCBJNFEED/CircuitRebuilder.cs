@@ -71,7 +71,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
                                 {
                                     // Runs only when the circuit has end connectors, since there
                                     // are no owners to pass otherwise.
-                                    HLAJDBOKKCPIKAHHKCFGAKANALODJJGGAHLP.AHFLFCIIOLNDGMHGPEKONAHIAKHDDDKALABN(electricalSystem, outputConnectors.Select(item => item.Owner).ToList(), NewTransaction.NotRequired);
+                                    CircuitHelper.RemoveFromDirectDistribution(electricalSystem, outputConnectors.Select(item => item.Owner).ToList(), NewTransaction.NotRequired);
                                 }
 
                                 DisconnectConnectors(outputConnectors);
@@ -166,7 +166,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 
                 foreach (var conn2 in OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.EJMOIAGKILCEIHOLBGNGBGDCMCGINLEGBKND(item.Owner).ToList())
                 {
-                    HLAJDBOKKCPIKAHHKCFGAKANALODJJGGAHLP.AHFLFCIIOLNDGMHGPEKONAHIAKHDDDKALABN(conn2, item.Owner, NewTransaction.NotRequired);//remove exact this "consumer" from system, but only from system
+                    CircuitHelper.RemoveFromDirectDistribution(conn2, item.Owner, NewTransaction.NotRequired);//remove exact this "consumer" from system, but only from system
                 }
             }
         }
@@ -254,9 +254,9 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         {
             double powerFactor = PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.MFDLFAKLNPJIPCBEIMEPLLJBILIAPDFFECBH(electricalSystem).Value;
 
-            int systemNumber = HLAJDBOKKCPIKAHHKCFGAKANALODJJGGAHLP.BHPLKKFBFJCJJOLOPOEILFBOGHHLFMOALECP(electricalSystem);
+            int systemNumber = CircuitHelper.GetStartCircuitNumberValue(electricalSystem);
 
-            List<string> systemKeys = HLAJDBOKKCPIKAHHKCFGAKANALODJJGGAHLP.EKBLOMBPCEBODOMAAEOAILODCDNFNPPCDKBI(electricalSystem).ToList();
+            List<string> systemKeys = CircuitHelper.GetLoadClassifications(electricalSystem).ToList();
 
             var firstPhaseTable = new DoubleKeyDictionary<EPhases, string>();
             var secondPhaseTable = new DoubleKeyDictionary<EPhases, string>();
@@ -269,8 +269,8 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
                 // L2 and L3 for it.
                 foreach (var phase in new[] { EPhases.L1, EPhases.L2, EPhases.L3 })
                 {
-                    firstPhaseTable.Set(phase, systemKeys.Single(), HLAJDBOKKCPIKAHHKCFGAKANALODJJGGAHLP.JBONMFODDMFLNEJHECAOBAAFJIOBHIJPPJBA(electricalSystem, phase));
-                    secondPhaseTable.Set(phase, systemKeys.Single(), HLAJDBOKKCPIKAHHKCFGAKANALODJJGGAHLP.AHAPJHIPDBOOPKEEEKEBLGBHCLHBHBKBFMOA(electricalSystem, phase));
+                    firstPhaseTable.Set(phase, systemKeys.Single(), CircuitHelper.GetEndCircuitNumberValueInSquareMeters(electricalSystem, phase));
+                    secondPhaseTable.Set(phase, systemKeys.Single(), CircuitHelper.GetStartCircuitNumberBase0ValueInSquareMeters(electricalSystem, phase));
                 }
                 // The count is always 1 here because only one key is accepted.
                 keyCounts.Add(systemKeys.Single(), 1);

@@ -104,7 +104,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED {
 						{
 							ElectricalSystem circuit = model.First().Item2;
 							List<FamilyInstance> modelItems = model.Select(item => item.Item1).ToList();
-							var otherMembers = HLAJDBOKKCPIKAHHKCFGAKANALODJJGGAHLP.MOJMFIJCEDLKPKADDBEEEJAKFPIBAGMIDHFB(circuit).ToList()
+							var otherMembers = CircuitHelper.GetFamilyInstancesFromDirectDistributionSystem(circuit).ToList()
 												.Where(item => !modelItems.Any(item2 => FamilyInstanceEqualityComparer.Instance.Equals(item, item2))).ToList();
 
 							// An existing circuit is kept only when it is the single circuit the
@@ -112,7 +112,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED {
 							// group is taken off it.
 							if (models.Count > 1 || otherMembers.Any() || es != null)
 							{
-								HLAJDBOKKCPIKAHHKCFGAKANALODJJGGAHLP.AHFLFCIIOLNDGMHGPEKONAHIAKHDDDKALABN(circuit, modelItems, NewTransaction.SuccessOrClear);
+								CircuitHelper.RemoveFromDirectDistribution(circuit, modelItems, NewTransaction.SuccessOrClear);
 							}
 							else
 							{
@@ -134,8 +134,8 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED {
 							{
 								// Panel assignment, circuit name and fixture names share one
 								// transaction, so they succeed or roll back together.
-								HLAJDBOKKCPIKAHHKCFGAKANALODJJGGAHLP.JJEFOONOAFOFDBJAAHGONOGNCJIMLFONNKJG(es, fiPanel);
-								HLAJDBOKKCPIKAHHKCFGAKANALODJJGGAHLP.DDFAAOIPJENHIPFLIKLFNMANFKHNHNPNIAAI(es, strCircuitPanel, NewTransaction.NoAction);
+								CircuitHelper.SelectPanels(es, fiPanel);
+								CircuitHelper.SetCircuitNameSharedValue(es, strCircuitPanel, NewTransaction.NoAction);
 								familyInstances.ForEach(item => OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.HEOGJBJBKDKLEMDJGGEDFPCLEAMBAABOMKFO(item, strCircuitPanel, NewTransaction.NoAction));
 							});
 							return;
@@ -173,7 +173,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED {
 					var failureOptions = new PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC(new[] { BuiltInFailures.ConnectorFailures.AllElementsRemovedFromCircuitGroup });
 					TransactionHelper.Do(document, NewTransaction.SuccessOrClear, failureOptions, () =>
 					{
-						HLAJDBOKKCPIKAHHKCFGAKANALODJJGGAHLP.AHFLFCIIOLNDGMHGPEKONAHIAKHDDDKALABN(es, dic[es], NewTransaction.NoAction);
+						CircuitHelper.RemoveFromDirectDistribution(es, dic[es], NewTransaction.NoAction);
 						MNOLFIALBFILJGMLHPMCKJDEFENDHCKIECII.HPELNFCCCNEDJGBNEJNBBANLCMPPJOMPDOJI<FamilyInstance>(dic[es], item => OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.HEOGJBJBKDKLEMDJGGEDFPCLEAMBAABOMKFO(item, string.Empty, NewTransaction.NoAction));
 					});
 				}

@@ -165,7 +165,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
                 if (!electricalSystem.Id.IsNullOrInvalid())
                 {
                   ScElElectricalSystem circuit = new ScElElectricalSystem(electricalSystem);
-                  string circuitName = HLAJDBOKKCPIKAHHKCFGAKANALODJJGGAHLP.OMDOCIPHOPKBEELBBHFGDGGGBEKCNNGCNCPD(electricalSystem);
+                  string circuitName = CircuitHelper.GetCircuitNameValue(electricalSystem);
                   foreach (AOGGPAFGFAKELLJAFHDBBFGDNOBEJJOEKHMC connected in circuit.ConnectedFamilyInstances)
                   {
                     Parameter parameter = connected.FamilyInstance.GetParameterElectricalSystemName();

@@ -64,7 +64,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 				// by this wrapper.
 				if (circuitName == null)
 				{
-					circuitName = HLAJDBOKKCPIKAHHKCFGAKANALODJJGGAHLP.OMDOCIPHOPKBEELBBHFGDGGGBEKCNNGCNCPD(ElectricalSystem);
+					circuitName = CircuitHelper.GetCircuitNameValue(ElectricalSystem);
 				}
 				return circuitName;
 			}
@@ -78,7 +78,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 				{
 					// The filter and wrap are deferred, so every enumeration builds new wrapper
 					// objects. Cache them with ToList if identity or cost matters.
-					connectedFamilyInstances = HLAJDBOKKCPIKAHHKCFGAKANALODJJGGAHLP.MOJMFIJCEDLKPKADDBEEEJAKFPIBAGMIDHFB(electricalSystem).Where((Func<FamilyInstance, bool>)delegate (FamilyInstance item)
+					connectedFamilyInstances = CircuitHelper.GetFamilyInstancesFromDirectDistributionSystem(electricalSystem).Where((Func<FamilyInstance, bool>)delegate (FamilyInstance item)
 					{
 						return JLCOJAOLHFEJDPKMIADMGLDDCIJBMHJNDNIG.IsSymbolIdParameterAvailable(item.Symbol);
 					}).Select(CreateConnectedFamilyInstance);
@@ -294,20 +294,20 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 				// count. The name-only step takes the first hit, so duplicate names are tolerated.
 				result = LstElectricalSystemsWithoutSpacesAndSpares.SingleOrDefault((Func<ElectricalSystem, bool>)delegate (ElectricalSystem item)
 				{
-					return string.Equals(HLAJDBOKKCPIKAHHKCFGAKANALODJJGGAHLP.GCKECODJNJBPDNADJLEHBGINHBOEJOGDPMEP(item, CircuitNameType.CircuitNameAndNumber), circuit, StringComparison.OrdinalIgnoreCase) && item.PolesNumber == polesNumber;
+					return string.Equals(CircuitHelper.ComputeValueToCircuitParameter(item, CircuitNameType.CircuitNameAndNumber), circuit, StringComparison.OrdinalIgnoreCase) && item.PolesNumber == polesNumber;
 				});
 				if (result == null && !string.IsNullOrEmpty(circuitName))
 				{
 					result = LstElectricalSystemsWithoutSpacesAndSpares.FirstOrDefault((Func<ElectricalSystem, bool>)delegate (ElectricalSystem item)
 					{
-						return string.Equals(HLAJDBOKKCPIKAHHKCFGAKANALODJJGGAHLP.GCKECODJNJBPDNADJLEHBGINHBOEJOGDPMEP(item, CircuitNameType.CircuitName), circuitName, StringComparison.OrdinalIgnoreCase) && item.PolesNumber == polesNumber;
+						return string.Equals(CircuitHelper.ComputeValueToCircuitParameter(item, CircuitNameType.CircuitName), circuitName, StringComparison.OrdinalIgnoreCase) && item.PolesNumber == polesNumber;
 					});
 				}
 				if (result == null && !string.IsNullOrEmpty(circuitNumber))
 				{
 					result = LstElectricalSystemsWithoutSpacesAndSpares.SingleOrDefault((Func<ElectricalSystem, bool>)delegate (ElectricalSystem item)
 					{
-						return string.Equals(HLAJDBOKKCPIKAHHKCFGAKANALODJJGGAHLP.GCKECODJNJBPDNADJLEHBGINHBOEJOGDPMEP(item, CircuitNameType.CircuitNumber), circuitNumber, StringComparison.OrdinalIgnoreCase) && item.PolesNumber == polesNumber;
+						return string.Equals(CircuitHelper.ComputeValueToCircuitParameter(item, CircuitNameType.CircuitNumber), circuitNumber, StringComparison.OrdinalIgnoreCase) && item.PolesNumber == polesNumber;
 					});
 				}
 			}

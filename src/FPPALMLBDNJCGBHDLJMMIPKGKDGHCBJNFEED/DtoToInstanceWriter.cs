@@ -31,7 +31,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
                     value = value ?? string.Empty;
                 }
 
-                var c1 = AHBFCPIOGIINMHNHKODELNIJPFIPFNFGLCOG.OBKCLPBKIABLONGIDHEBPHNGMMIPNEKPDHKC(b);
+                var c1 = GenericDtoHelper.IsSpecialType(b);
                 var dTOPropertyDefinition = b.GetPropertyDefinition(i);
                 var parameter = FindParameter(a, dTOPropertyDefinition, c1);
                 if (parameter != null)
@@ -63,7 +63,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
                 }
                 else if (dataType == EDataType.GenericDTO)
                 {
-                    var dto = AHBFCPIOGIINMHNHKODELNIJPFIPFNFGLCOG.BGJHCOFPPGGGGMEIJPMDFEBDJPCGPPODBOMD(b, i);
+                    var dto = GenericDtoHelper.GetFirstReferencedDto(b, i);
                     if (dto != null)
                     {
                         ApplyParameters(a, dto, c, NewTransaction.No);

@@ -78,7 +78,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
                     !string.Equals(propertyName, Melvemex.MiriNor.Shared.Revit.BL.SharedParameterSystem.SharedParameterList.LIGHTFIXTURECODE.ParameterID, StringComparison.Ordinal))
                 {
                     var dtoPropertyDefinition = b.GetPropertyDefinition(i);
-                    var c = AHBFCPIOGIINMHNHKODELNIJPFIPFNFGLCOG.OBKCLPBKIABLONGIDHEBPHNGMMIPNEKPDHKC(b);
+                    var c = GenericDtoHelper.IsSpecialType(b);
                     var parameter = FindParameter(a, dtoPropertyDefinition, c);
                     if (parameter != null)
                     {
@@ -157,7 +157,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
                     {
                         try
                         {
-                            var dto = AHBFCPIOGIINMHNHKODELNIJPFIPFNFGLCOG.BGJHCOFPPGGGGMEIJPMDFEBDJPCGPPODBOMD(b, i);
+                            var dto = GenericDtoHelper.GetFirstReferencedDto(b, i);
                             if (dto != null)
                             {
                                 ReadParameters(a, dto);

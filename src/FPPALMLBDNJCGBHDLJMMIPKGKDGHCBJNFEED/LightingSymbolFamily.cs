@@ -29,7 +29,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
           string dtoValue;
           // The out value comes from the DTO and may be null; it is replaced by an empty string
           // before building the type name.
-          AHBFCPIOGIINMHNHKODELNIJPFIPFNFGLCOG.MMPDPNNMDCKHNCPEJDIFKGMNECOFKGNJBMNP(genericDto, out dtoValue);
+          GenericDtoHelper.TryGetNumber(genericDto, out dtoValue);
           if (dtoValue == null)
             dtoValue = string.Empty;
           var symbolType = new IDFHKBALLGEIPAFMKKELFEOFNNIBMDAMBIJF(symbolProperties, dtoValue);

@@ -44,7 +44,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
                     // same lists.
                     if (fillFromSessionCache == FillDalvadorProjectIndependentCachesFromSessionCache.Yes)
                     {
-                        attributePositions = new Dictionary<string, List<DTOELAttributePosition>>(KECFIHPDJOHNJOHDHJBJJOGCCKIIFKBOIDHN.Instance.AttributePositionsCache.Dictionary, System.StringComparer.OrdinalIgnoreCase);
+                        attributePositions = new Dictionary<string, List<DTOELAttributePosition>>(SessionCacheAccess.Instance.AttributePositionsCache.Dictionary, System.StringComparer.OrdinalIgnoreCase);
                     }
                     else
                     {
@@ -58,9 +58,9 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
                         // An instance that loaded from the manager seeds the session instance with
                         // a copy. Later instances in Yes mode then reuse that copy instead of
                         // loading again.
-                        if ((object)this != KECFIHPDJOHNJOHDHJBJJOGCCKIIFKBOIDHN.Instance.AttributePositionsCache)
+                        if ((object)this != SessionCacheAccess.Instance.AttributePositionsCache)
                         {
-                            KECFIHPDJOHNJOHDHJBJJOGCCKIIFKBOIDHN.Instance.AttributePositionsCache.attributePositions = new System.Collections.Generic.Dictionary<string, List<DTOELAttributePosition>>(attributePositions, System.StringComparer.OrdinalIgnoreCase);
+                            SessionCacheAccess.Instance.AttributePositionsCache.attributePositions = new System.Collections.Generic.Dictionary<string, List<DTOELAttributePosition>>(attributePositions, System.StringComparer.OrdinalIgnoreCase);
                         }
                     }
                 }

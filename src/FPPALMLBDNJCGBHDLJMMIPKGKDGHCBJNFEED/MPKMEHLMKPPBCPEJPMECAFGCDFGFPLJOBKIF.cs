@@ -50,7 +50,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 					_dtoElSymbol =
 						DatabaseTablesCaches is not null
 						? DatabaseTablesCaches.SymbolDefinitionCache.GetByName(symbolDefinitionId)
-						: KECFIHPDJOHNJOHDHJBJJOGCCKIIFKBOIDHN.Instance.SymbolDefinitionCache.GetByName(symbolDefinitionId);
+						: SessionCacheAccess.Instance.SymbolDefinitionCache.GetByName(symbolDefinitionId);
 				}
 
 				return _dtoElSymbol;

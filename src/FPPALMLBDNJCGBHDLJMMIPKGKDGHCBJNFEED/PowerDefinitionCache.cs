@@ -53,7 +53,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
                         }
                     }
 
-                    var er = KECFIHPDJOHNJOHDHJBJJOGCCKIIFKBOIDHN.Instance.NEEHNOCFGPJLJMMNONPMABLOIMMDMLAOGPAP(folderSystemData);
+                    var er = SessionCacheAccess.Instance.GetDalvadorProjectDependendDatabaseTablesCache(folderSystemData);
 
                     // If this instance is the project-wide cache itself, no copy is needed.
                     if (this != er.PowerDefinitionCache)

@@ -55,7 +55,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
                     }
 
                     // das selbe im ProjectCache des InstancCaches
-                    var er = KECFIHPDJOHNJOHDHJBJJOGCCKIIFKBOIDHN.Instance.NEEHNOCFGPJLJMMNONPMABLOIMMDMLAOGPAP(folderSystemData);
+                    var er = SessionCacheAccess.Instance.GetDalvadorProjectDependendDatabaseTablesCache(folderSystemData);
 
                     if (this != er.ProductDefinitionCache)
                     {

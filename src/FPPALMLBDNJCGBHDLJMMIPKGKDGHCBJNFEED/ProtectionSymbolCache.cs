@@ -32,7 +32,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
                         // This copies the session-wide cache, whose own getter loads from the
                         // database first if it is still empty. The comparer is given again so
                         // lookups keep ignoring case.
-                        protectionSymbols = new Dictionary<string, DTOProtectionSymbol>(KECFIHPDJOHNJOHDHJBJJOGCCKIIFKBOIDHN.Instance.ProtectionDefinitionCache.Dictionary, StringComparer.OrdinalIgnoreCase);
+                        protectionSymbols = new Dictionary<string, DTOProtectionSymbol>(SessionCacheAccess.Instance.ProtectionDefinitionCache.Dictionary, StringComparer.OrdinalIgnoreCase);
                     }
                     else
                     {
@@ -51,9 +51,9 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 
                         // Only a database load is pushed to the session cache. A cache filled from
                         // the session cache does not write back.
-                        if (this != KECFIHPDJOHNJOHDHJBJJOGCCKIIFKBOIDHN.Instance.ProtectionDefinitionCache)
+                        if (this != SessionCacheAccess.Instance.ProtectionDefinitionCache)
                         {
-                            KECFIHPDJOHNJOHDHJBJJOGCCKIIFKBOIDHN.Instance.ProtectionDefinitionCache.protectionSymbols = new Dictionary<string, DTOProtectionSymbol>(protectionSymbols, StringComparer.OrdinalIgnoreCase);
+                            SessionCacheAccess.Instance.ProtectionDefinitionCache.protectionSymbols = new Dictionary<string, DTOProtectionSymbol>(protectionSymbols, StringComparer.OrdinalIgnoreCase);
                         }
                     }
                 }

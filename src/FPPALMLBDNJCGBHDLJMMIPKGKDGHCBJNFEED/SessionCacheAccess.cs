@@ -4,11 +4,11 @@ using Melvemex.Revit.Utilities.Cache;
 namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 {
     /// <summary>
-    /// The session cache under its obfuscated name: hands on to SessionCache.Instance.
+    /// The session cache: hands on to SessionCache.Instance.
     /// </summary>
-    public class KECFIHPDJOHNJOHDHJBJJOGCCKIIFKBOIDHN
+    public class SessionCacheAccess
     {
-        public static KECFIHPDJOHNJOHDHJBJJOGCCKIIFKBOIDHN Instance { get; } = new KECFIHPDJOHNJOHDHJBJJOGCCKIIFKBOIDHN();
+        public static SessionCacheAccess Instance { get; } = new SessionCacheAccess();
 
         public SymbolDefinitionCache SymbolDefinitionCache => SessionCache.Instance.SymbolDefinitionCache;
 
@@ -16,7 +16,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 
         public AttributePositionsCache AttributePositionsCache => SessionCache.Instance.AttributePositionsCache;
 
-        public DalvadorProjectDependendDatabaseTablesCache NEEHNOCFGPJLJMMNONPMABLOIMMDMLAOGPAP(FolderSystemDataByRevitDocument folderSystemDataByRevitDocument)
+        public DalvadorProjectDependendDatabaseTablesCache GetDalvadorProjectDependendDatabaseTablesCache(FolderSystemDataByRevitDocument folderSystemDataByRevitDocument)
         {
             return SessionCache.Instance.GetDalvadorProjectDependendDatabaseTablesCache(folderSystemDataByRevitDocument);
         }

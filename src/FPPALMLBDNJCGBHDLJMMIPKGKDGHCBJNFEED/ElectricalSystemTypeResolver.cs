@@ -29,7 +29,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             {
                 if (dtoClassDefinition == null)
                 {
-                    dtoClassDefinition = MJDBJCNDDDMJNHKLCJCPPEMOCLEJOEONKEBE.Instance.FKPLLIGAENNJNGCEANDKLPKLPNDAFPIFFHHP(className);
+                    dtoClassDefinition = DictionaryServiceAccess.Instance.GetClassDefinition(className);
                 }
                 return dtoClassDefinition;
             }
@@ -44,7 +44,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             {
                 if (lstDtoPropertyDefinitions == null)
                 {
-                    lstDtoPropertyDefinitions = MJDBJCNDDDMJNHKLCJCPPEMOCLEJOEONKEBE.Instance.LCAFPPCMFEAFDNALKLOIHCLJACDLLMJCFNIP(DtoClassDefinition);
+                    lstDtoPropertyDefinitions = DictionaryServiceAccess.Instance.GetPropertyDefinitions(DtoClassDefinition);
                 }
                 return lstDtoPropertyDefinitions;
             }

@@ -26,7 +26,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED {
         /// Looks the class up by id and applies defaults, the same as Create does by name.
         /// </summary>
         public GenericDTO CreateById(int id) {
-            return CreateDto(MJDBJCNDDDMJNHKLCJCPPEMOCLEJOEONKEBE.Instance.ELDictionary, MJDBJCNDDDMJNHKLCJCPPEMOCLEJOEONKEBE.Instance.KKOCBEAFDODEELGFGPFDNFFHOLKDIHDELBCF(id), bDefaultValue:true);
+            return CreateDto(DictionaryServiceAccess.Instance.ELDictionary, DictionaryServiceAccess.Instance.GetClassDefinition(id), bDefaultValue:true);
         }
 
         public GenericDTO CreateWithoutDefaults(string className) {
@@ -38,7 +38,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED {
         }
 
         private GenericDTO Create(string className, bool bDefaultValue) {
-            return CreateDto(MJDBJCNDDDMJNHKLCJCPPEMOCLEJOEONKEBE.Instance.ELDictionary, MJDBJCNDDDMJNHKLCJCPPEMOCLEJOEONKEBE.Instance.FKPLLIGAENNJNGCEANDKLPKLPNDAFPIFFHHP(className), bDefaultValue);
+            return CreateDto(DictionaryServiceAccess.Instance.ELDictionary, DictionaryServiceAccess.Instance.GetClassDefinition(className), bDefaultValue);
         }
 
         /// <summary>

@@ -105,7 +105,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 			{
 				if (_dtoClassDefinition is null)
 				{
-					_dtoClassDefinition = MJDBJCNDDDMJNHKLCJCPPEMOCLEJOEONKEBE.Instance.FKPLLIGAENNJNGCEANDKLPKLPNDAFPIFFHHP(FamilySymbol.GetCategory());
+					_dtoClassDefinition = DictionaryServiceAccess.Instance.GetClassDefinition(FamilySymbol.GetCategory());
 				}
 
 				return _dtoClassDefinition;
@@ -119,7 +119,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 			{
 				if (_lstDtoPropertyDefinitions is null)
 				{
-					_lstDtoPropertyDefinitions = MJDBJCNDDDMJNHKLCJCPPEMOCLEJOEONKEBE.Instance.LCAFPPCMFEAFDNALKLOIHCLJACDLLMJCFNIP(DtoClassDefinition);
+					_lstDtoPropertyDefinitions = DictionaryServiceAccess.Instance.GetPropertyDefinitions(DtoClassDefinition);
 				}
 
 				return _lstDtoPropertyDefinitions;
@@ -471,7 +471,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 			// only when it is not marked FixedScale and its class id passes the check below.
 			if (DtoElSymbol is not null)
 			{
-				string symbolId = GKNMOOFEEJCADMPFNPFGNKBPOMGFNKHIJIJC.Instance.LOBFDNDEDIHOCKHHFJKJNKMDKOGPCKOMGACE(DtoElSymbol.DTOClassDefinitionReference.Id);
+				string symbolId = DictionaryClassNames.Instance.GetClassName(DtoElSymbol.DTOClassDefinitionReference.Id);
 
 				if(DtoElSymbol.ScaleType == EScaleType.FixedScale)
                 {

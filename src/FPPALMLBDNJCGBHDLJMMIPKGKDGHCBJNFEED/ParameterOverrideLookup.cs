@@ -125,7 +125,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             // Every class this call yields for the definition contributes its name-based entries;
             // Dictionary.Add throws ArgumentException if two of them, or the two fixed entries
             // above, map the same parameter name.
-            foreach (var dTOClassDefinition in MJDBJCNDDDMJNHKLCJCPPEMOCLEJOEONKEBE.Instance.ANEIAEEOOGOKFFLBEDFPNNKBBFAPNEKKGDKO(classDefinition))
+            foreach (var dTOClassDefinition in DictionaryServiceAccess.Instance.GetClassHierarchy(classDefinition))
             {
                 foreach (var kvp in
                     CreateOverrideValueLookupsForClassName(dTOClassDefinition.Name))

@@ -18,18 +18,18 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         {
             Parameter d = null;
             // When this check is true, no lookup happens and null is returned without a warning.
-            if (!GMFIAEJMBLGFHKDFBJMNPIFNIDDEHNDFLCFF.Instance.NJGFCDMILOFAAGEEPJJAIKBGELANNBGBBDNB(b, true, c))
+            if (!FamilyParameterConfigurationAccess.Instance.IsPropertyWithoutCorrespondingParameterOrPanelCircuit(b, true, c))
             {
-                var e = MBIDCADJABNFOGLOANNHMLLCNJMCEHJKAIJD.Instance.GECNMJLKLLLBJGBMKGGIELDBEIOOKPBDHNJK(b);
-                var f = GMFIAEJMBLGFHKDFBJMNPIFNIDDEHNDFLCFF.Instance.IMFAGDHJENLIKMMJFANAADBABMBKCHAKDHGH(e);
+                var e = ParameterOverrideLookupAccess.Instance.GetParameterName(b);
+                var f = FamilyParameterConfigurationAccess.Instance.GetParameterIdentification(e);
                 // Depending on the identification, the parameter is looked up on the family type
                 // rather than on the placed instance. A type parameter is shared by every instance
                 // of that type.
-                var g = GMFIAEJMBLGFHKDFBJMNPIFNIDDEHNDFLCFF.Instance.JMNNFHPFHNJGIACBOOCHAIJMHNKNLPGLPJEB(f) ? (Element)a.Symbol : a;
+                var g = FamilyParameterConfigurationAccess.Instance.IsFamilySymbolParameter(f) ? (Element)a.Symbol : a;
                 d = FindParameter(g, b, f, c);
                 // The same check is repeated so that a missing parameter only produces a warning
                 // when the property is not exempt.
-                if (d == null && !GMFIAEJMBLGFHKDFBJMNPIFNIDDEHNDFLCFF.Instance.NJGFCDMILOFAAGEEPJJAIKBGELANNBGBBDNB(b, true, c))
+                if (d == null && !FamilyParameterConfigurationAccess.Instance.IsPropertyWithoutCorrespondingParameterOrPanelCircuit(b, true, c))
                 {
                     // The warning lists the parameter identification, the family name, the type
                     // name and the element id, so the failing instance can be found in the model.
@@ -44,9 +44,9 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             Parameter e = null;
             // By-name identifications that fail the second check are never looked up, and null is
             // returned. The warning is only logged when the property is not exempt.
-            if (c.IsByName && !GMFIAEJMBLGFHKDFBJMNPIFNIDDEHNDFLCFF.Instance.GKECAGGDGCCCKIACIDAEDCECOKEPKAGJBGEJ(c))
+            if (c.IsByName && !FamilyParameterConfigurationAccess.Instance.IsNotSharedParameter(c))
             {
-                if (!GMFIAEJMBLGFHKDFBJMNPIFNIDDEHNDFLCFF.Instance.NJGFCDMILOFAAGEEPJJAIKBGELANNBGBBDNB(b, true, d))
+                if (!FamilyParameterConfigurationAccess.Instance.IsPropertyWithoutCorrespondingParameterOrPanelCircuit(b, true, d))
                 {
                     Logger.write_warning(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(206820) + c.Name + CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(206912));
                 }

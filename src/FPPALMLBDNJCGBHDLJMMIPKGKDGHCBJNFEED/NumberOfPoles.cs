@@ -14,7 +14,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 		public static int Get(Melvemex.Shared.StabiCAD.TransferLayer.SymbolSystem.DTOELSymbol dtoElSymbol, Autodesk.Revit.DB.PartType partType, bool bHasPower)
 		{
 			{
-				return NumberOfPoles.Get(dtoElSymbol, MIJGFNGGHDLHNLHGFPONMECNDHHJNBPPEBPB.HHJIENLECLGBBOHBKNBPHDNKEJFKAPBCDODC(partType), bHasPower);
+				return NumberOfPoles.Get(dtoElSymbol, PartTypeHelper.IsDistributionBoardType(partType), bHasPower);
 			}
 		}
 
@@ -28,7 +28,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 		public static int Get(Melvemex.Shared.StabiCAD.TransferLayer.SymbolSystem.EPowerType powerType, Autodesk.Revit.DB.PartType partType, bool bHasPower)
 		{
 			{
-				return NumberOfPoles.Get(powerType, MIJGFNGGHDLHNLHGFPONMECNDHHJNBPPEBPB.HHJIENLECLGBBOHBKNBPHDNKEJFKAPBCDODC(partType), bHasPower);
+				return NumberOfPoles.Get(powerType, PartTypeHelper.IsDistributionBoardType(partType), bHasPower);
 			}
 		}
 
@@ -61,7 +61,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 		public static Autodesk.Revit.DB.Electrical.ElectricalSystemType GetElectricalSystemType(Melvemex.Shared.StabiCAD.TransferLayer.SymbolSystem.DTOELSymbol dtoElSymbol, Autodesk.Revit.DB.PartType partType, bool bHasPower)
 		{
 			{
-				return NumberOfPoles.GetElectricalSystemType(dtoElSymbol.PowerType, MIJGFNGGHDLHNLHGFPONMECNDHHJNBPPEBPB.HHJIENLECLGBBOHBKNBPHDNKEJFKAPBCDODC(partType), bHasPower);
+				return NumberOfPoles.GetElectricalSystemType(dtoElSymbol.PowerType, PartTypeHelper.IsDistributionBoardType(partType), bHasPower);
 			}
 		}
 

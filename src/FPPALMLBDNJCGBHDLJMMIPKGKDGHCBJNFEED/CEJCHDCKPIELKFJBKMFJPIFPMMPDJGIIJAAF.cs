@@ -16,7 +16,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
     public class TagSettingProvider
     {
         #region Private Fields
-        private readonly MFPOGHGCCJONALJPOJGMDHDGBPKFLIIHHPFC _projectClass;
+        private readonly ScElDocumentContext _projectClass;
         private BLFileSettingManager _blFileSettingManager;
         private List<DTOSetting> _lstDtoSettingsVisibility;
         private List<DTOSetting> _lstDtoSettingsHeight;
@@ -120,7 +120,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         #endregion
 
         #region Constructor
-        public TagSettingProvider(MFPOGHGCCJONALJPOJGMDHDGBPKFLIIHHPFC projectClass)
+        public TagSettingProvider(ScElDocumentContext projectClass)
         {
             _projectClass = projectClass;
         }

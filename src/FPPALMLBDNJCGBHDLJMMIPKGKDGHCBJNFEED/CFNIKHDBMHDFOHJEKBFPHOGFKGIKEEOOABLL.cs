@@ -8,15 +8,15 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
     /// </summary>
     public class CFNIKHDBMHDFOHJEKBFPHOGFKGIKEEOOABLL
     {
-        private readonly Dictionary<Document, MFPOGHGCCJONALJPOJGMDHDGBPKFLIIHHPFC> scElDocuments = new Dictionary<Document, MFPOGHGCCJONALJPOJGMDHDGBPKFLIIHHPFC>();
+        private readonly Dictionary<Document, ScElDocumentContext> scElDocuments = new Dictionary<Document, ScElDocumentContext>();
 
         public static CFNIKHDBMHDFOHJEKBFPHOGFKGIKEEOOABLL Instance { get; } = new CFNIKHDBMHDFOHJEKBFPHOGFKGIKEEOOABLL();
 
-        public MFPOGHGCCJONALJPOJGMDHDGBPKFLIIHHPFC Get(Document document)
+        public ScElDocumentContext Get(Document document)
         {
-            if (!scElDocuments.TryGetValue(document, out MFPOGHGCCJONALJPOJGMDHDGBPKFLIIHHPFC scElDocument))
+            if (!scElDocuments.TryGetValue(document, out ScElDocumentContext scElDocument))
             {
-                scElDocument = new MFPOGHGCCJONALJPOJGMDHDGBPKFLIIHHPFC(document);
+                scElDocument = new ScElDocumentContext(document);
                 scElDocuments.Add(document, scElDocument);
             }
             return scElDocument;

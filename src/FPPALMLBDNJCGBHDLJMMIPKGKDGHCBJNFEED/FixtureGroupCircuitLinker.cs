@@ -23,16 +23,16 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED {
         private Autodesk.Revit.DB.Document document;
         private GenericDTO genericDto;
         private List<FamilyInstance> familyInstances;
-        private MFPOGHGCCJONALJPOJGMDHDGBPKFLIIHHPFC ScElDocument
+        private ScElDocumentContext ScElDocument
         {
             get {
                 if (scElDocument == null) {
-                    scElDocument = new MFPOGHGCCJONALJPOJGMDHDGBPKFLIIHHPFC(document);
+                    scElDocument = new ScElDocumentContext(document);
                 }
                 return scElDocument;
             }
         }
-        private MFPOGHGCCJONALJPOJGMDHDGBPKFLIIHHPFC scElDocument;
+        private ScElDocumentContext scElDocument;
         /// <summary>
         /// The checks run before any field is set, so a failed check leaves no half-built object.
         /// The last check requires every fixture to compare equal under the given comparer, which

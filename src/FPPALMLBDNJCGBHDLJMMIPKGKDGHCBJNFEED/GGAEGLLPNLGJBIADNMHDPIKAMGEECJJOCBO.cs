@@ -28,7 +28,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         /// The flag decides whether parameters of referencing elements are gathered as well.
         /// </summary>
         System.Collections.Generic.IEnumerable<Autodesk.Revit.DB.Parameter> GetWritableParameters(Autodesk.Revit.DB.Document document, Autodesk.Revit.DB.Element element, bool includeReferencingElements);
-        void Execute(Autodesk.Revit.DB.Document document, Autodesk.Revit.DB.Element element, Autodesk.Revit.DB.Parameter parameter, MFPOGHGCCJONALJPOJGMDHDGBPKFLIIHHPFC level, object context);
+        void Execute(Autodesk.Revit.DB.Document document, Autodesk.Revit.DB.Element element, Autodesk.Revit.DB.Parameter parameter, ScElDocumentContext level, object context);
     }
 
     public interface IMembershipDetector

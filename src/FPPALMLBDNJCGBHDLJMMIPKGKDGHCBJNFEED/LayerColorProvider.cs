@@ -17,17 +17,17 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 
         private ELayerType layerType;
 
-        private MFPOGHGCCJONALJPOJGMDHDGBPKFLIIHHPFC scElDocument;
+        private ScElDocumentContext scElDocument;
 
         private int layerColor;
 
-        private MFPOGHGCCJONALJPOJGMDHDGBPKFLIIHHPFC ScElDocument
+        private ScElDocumentContext ScElDocument
         {
             get
             {
                 if (scElDocument == null)
                 {
-                    scElDocument = new MFPOGHGCCJONALJPOJGMDHDGBPKFLIIHHPFC(document);
+                    scElDocument = new ScElDocumentContext(document);
                 }
                 return scElDocument;
             }

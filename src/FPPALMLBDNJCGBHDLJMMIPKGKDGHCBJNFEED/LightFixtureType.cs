@@ -13,7 +13,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 	/// </summary>
 	public class LightFixtureType
 	{
-		private MFPOGHGCCJONALJPOJGMDHDGBPKFLIIHHPFC documentContext;
+		private ScElDocumentContext documentContext;
 		private string productLightFixtureCode;
 		private Melvemex.MiriNor.EL.BL.SymbolUtilities.MountingType mountingType;
 		private string familyTypeName;
@@ -55,7 +55,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 			}
 		}
 
-		public LightFixtureType(MFPOGHGCCJONALJPOJGMDHDGBPKFLIIHHPFC documentContext, string productLightFixtureCode)
+		public LightFixtureType(ScElDocumentContext documentContext, string productLightFixtureCode)
 		{
 			{
 				this.documentContext = documentContext;

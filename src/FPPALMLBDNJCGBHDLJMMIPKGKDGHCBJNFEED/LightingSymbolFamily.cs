@@ -16,7 +16,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
   public class LightingSymbolFamily : AHFENKABGHMKIENOOLAENJFFINMHIMKBNCIN
   {
     public override List<BuiltInCategory> LstFamilyCategories => PNEJIIJCJLPHBNPNEJGHOEGHPDNBPHJHAADJ.LstElectricalCategories;
-    private MFPOGHGCCJONALJPOJGMDHDGBPKFLIIHHPFC symbolProperties;
+    private ScElDocumentContext symbolProperties;
     private Melvemex.Shared.General.TransferLayer.GenericDTO genericDto;
     private List<string> familySymbolNames;
     public override List<string> LstFamilySymbolNames
@@ -44,7 +44,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
       }
     }
 
-    public LightingSymbolFamily(string fileName, HostingTypes aeHostingType, MFPOGHGCCJONALJPOJGMDHDGBPKFLIIHHPFC lightingSymbolProperties, GenericDTO dto) : base(fileName, aeHostingType)
+    public LightingSymbolFamily(string fileName, HostingTypes aeHostingType, ScElDocumentContext lightingSymbolProperties, GenericDTO dto) : base(fileName, aeHostingType)
     {
       // Detail-hosted symbols belong to DetailSymbolFamily, which asserts the opposite.
       CodeContracts.Assert.False(aeHostingType == HostingTypes.Detail);

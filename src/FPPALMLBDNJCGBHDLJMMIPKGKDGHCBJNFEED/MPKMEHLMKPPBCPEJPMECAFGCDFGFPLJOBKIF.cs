@@ -28,9 +28,9 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 
 		public FamilySymbol FamilySymbol => _familySymbol;
 
-		private MFPOGHGCCJONALJPOJGMDHDGBPKFLIIHHPFC _scElDocument = null;
+		private ScElDocumentContext _scElDocument = null;
 
-		public MFPOGHGCCJONALJPOJGMDHDGBPKFLIIHHPFC ScElDocument => _scElDocument != null ? _scElDocument : _scElDocument = new MFPOGHGCCJONALJPOJGMDHDGBPKFLIIHHPFC(FamilySymbol.Document);
+		public ScElDocumentContext ScElDocument => _scElDocument != null ? _scElDocument : _scElDocument = new ScElDocumentContext(FamilySymbol.Document);
 
 		AJPCAMJBGAKKKFFKIAFOEGAGPNCGANHELBKO _databaseTablesCaches;
 
@@ -405,7 +405,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 			_familySymbol = familySymbol;
 		}
 
-		public MPKMEHLMKPPBCPEJPMECAFGCDFGFPLJOBKIF(FamilySymbol familySymbol, MFPOGHGCCJONALJPOJGMDHDGBPKFLIIHHPFC scElDocument)
+		public MPKMEHLMKPPBCPEJPMECAFGCDFGFPLJOBKIF(FamilySymbol familySymbol, ScElDocumentContext scElDocument)
 		{
 			_familySymbol = familySymbol;
 			_scElDocument = scElDocument;
@@ -417,7 +417,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 			_databaseTablesCaches = databaseTablesCaches;
 		}
 
-		public MPKMEHLMKPPBCPEJPMECAFGCDFGFPLJOBKIF(FamilySymbol familySymbol, AJPCAMJBGAKKKFFKIAFOEGAGPNCGANHELBKO databaseTablesCaches, MFPOGHGCCJONALJPOJGMDHDGBPKFLIIHHPFC scElDocument)
+		public MPKMEHLMKPPBCPEJPMECAFGCDFGFPLJOBKIF(FamilySymbol familySymbol, AJPCAMJBGAKKKFFKIAFOEGAGPNCGANHELBKO databaseTablesCaches, ScElDocumentContext scElDocument)
 		{
 			_familySymbol = familySymbol;
 			_databaseTablesCaches = databaseTablesCaches;

@@ -18,7 +18,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 	{
 		private ElectricalSystem electricalSystem;
 
-		private MFPOGHGCCJONALJPOJGMDHDGBPKFLIIHHPFC scElDocument;
+		private ScElDocumentContext scElDocument;
 
 		private AJPCAMJBGAKKKFFKIAFOEGAGPNCGANHELBKO instanceContext;
 
@@ -42,7 +42,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 			}
 		}
 
-		private MFPOGHGCCJONALJPOJGMDHDGBPKFLIIHHPFC ScElDocument
+		private ScElDocumentContext ScElDocument
 		{
 			get
 			{
@@ -50,7 +50,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 				// was passed in.
 				if (scElDocument == null)
 				{
-					scElDocument = new MFPOGHGCCJONALJPOJGMDHDGBPKFLIIHHPFC(Document);
+					scElDocument = new ScElDocumentContext(Document);
 				}
 				return scElDocument;
 			}
@@ -91,16 +91,16 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 		/// Without an instance context, connected instances are built with a null context.
 		/// </summary>
 		public ScElElectricalSystem(ElectricalSystem electricalSystem)
-			: this(electricalSystem, (AJPCAMJBGAKKKFFKIAFOEGAGPNCGANHELBKO)null, (MFPOGHGCCJONALJPOJGMDHDGBPKFLIIHHPFC)null)
+			: this(electricalSystem, (AJPCAMJBGAKKKFFKIAFOEGAGPNCGANHELBKO)null, (ScElDocumentContext)null)
 		{
 		}
 
-		public ScElElectricalSystem(ElectricalSystem electricalSystem, MFPOGHGCCJONALJPOJGMDHDGBPKFLIIHHPFC scElDocument)
+		public ScElElectricalSystem(ElectricalSystem electricalSystem, ScElDocumentContext scElDocument)
 			: this(electricalSystem, (AJPCAMJBGAKKKFFKIAFOEGAGPNCGANHELBKO)null, scElDocument)
 		{
 		}
 
-		public ScElElectricalSystem(ElectricalSystem electricalSystem, AJPCAMJBGAKKKFFKIAFOEGAGPNCGANHELBKO instanceContext, MFPOGHGCCJONALJPOJGMDHDGBPKFLIIHHPFC scElDocument)
+		public ScElElectricalSystem(ElectricalSystem electricalSystem, AJPCAMJBGAKKKFFKIAFOEGAGPNCGANHELBKO instanceContext, ScElDocumentContext scElDocument)
 		{
 			this.electricalSystem = electricalSystem;
 			this.instanceContext = instanceContext;
@@ -148,7 +148,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 	{
 		private FamilyInstance familyInstancePanel;
 
-		private MFPOGHGCCJONALJPOJGMDHDGBPKFLIIHHPFC scElDocument;
+		private ScElDocumentContext scElDocument;
 
 		private DistributionSysType distributionSysType;
 
@@ -176,13 +176,13 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 			}
 		}
 
-		private MFPOGHGCCJONALJPOJGMDHDGBPKFLIIHHPFC ScElDocument
+		private ScElDocumentContext ScElDocument
 		{
 			get
 			{
 				if (scElDocument == null)
 				{
-					scElDocument = new MFPOGHGCCJONALJPOJGMDHDGBPKFLIIHHPFC(Document);
+					scElDocument = new ScElDocumentContext(Document);
 				}
 				return scElDocument;
 			}

@@ -75,7 +75,7 @@ namespace Tests.Fppalm3
         public void TagTakesItsOwnSettingsAndFallsBackToTheProjectDefaults()
         {
             var document = new Document(new Application());
-            var projectId = new MFPOGHGCCJONALJPOJGMDHDGBPKFLIIHHPFC(document).FolderSystemDataByRevitDocument.ProjectId;
+            var projectId = new ScElDocumentContext(document).FolderSystemDataByRevitDocument.ProjectId;
             var manager = new BLFileSettingManager();
             DTOSetting Setting(EModuleCategoryPath path, string name, EDataType type, bool visible, double height) =>
                 manager.UpdateOrInsert(new DTOSetting { OwnerId = projectId, ModuleCategoryPath = path.ToEnumeratedByte(), SettingDefinition = new DTOSettingDefinition { Name = name, DataTypeEnum = type }, BooleanValue = visible, DoubleValue = height });
@@ -83,7 +83,7 @@ namespace Tests.Fppalm3
             Setting(EModuleCategoryPath.XX_Üst_Kategori_1_Yedek_2, "LOOJKNDFKLIPGBMGHBCOGKGNFGFCDBLAFGBC", EDataType.Double, false, 2.5);
             Setting(EModuleCategoryPath.YY_Üst_Kategori_1_Yedek_1, "VIS-Power", EDataType.Boolean, false, 0);
 
-            var provider = new TagSettingProvider(new MFPOGHGCCJONALJPOJGMDHDGBPKFLIIHHPFC(document));
+            var provider = new TagSettingProvider(new ScElDocumentContext(document));
             var power = provider.Get(new SymbolTagSettingNames("Power", "VIS-Power", "H-Power"));
             var mark = provider.Get(new SymbolTagSettingNames("Mark", "VIS-Mark", "H-Mark"));
 
@@ -97,7 +97,7 @@ namespace Tests.Fppalm3
         {
             var document = new Document(new Application());
 
-            Assert.Equal("A_B_1_", new LightFixtureType(new MFPOGHGCCJONALJPOJGMDHDGBPKFLIIHHPFC(document), "A:B[1]").FamilyTypeName);
+            Assert.Equal("A_B_1_", new LightFixtureType(new ScElDocumentContext(document), "A:B[1]").FamilyTypeName);
         }
     }
 }

@@ -234,7 +234,7 @@ namespace DorriZo.BLFamilySystem.Families
             {
                 if (_tag_setting_cache == null)
                 {
-                    _tag_setting_cache = new TagSettingCache(new MFPOGHGCCJONALJPOJGMDHDGBPKFLIIHHPFC(Document));
+                    _tag_setting_cache = new TagSettingCache(new ScElDocumentContext(Document));
                 }
                 return _tag_setting_cache;
             }

@@ -7,11 +7,11 @@ using Melvemex.MiriNor.Shared.Revit.BL.General;
 namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 {
     /// <summary>
-    /// The document context under its obfuscated name: the ScElDocument.
+    /// The document context: the ScElDocument with the mounting types its tag settings prefer.
     /// </summary>
-    public class MFPOGHGCCJONALJPOJGMDHDGBPKFLIIHHPFC : ScElDocument
+    public class ScElDocumentContext : ScElDocument
     {
-        public MFPOGHGCCJONALJPOJGMDHDGBPKFLIIHHPFC(Document document)
+        public ScElDocumentContext(Document document)
             : base(document)
         {
         }

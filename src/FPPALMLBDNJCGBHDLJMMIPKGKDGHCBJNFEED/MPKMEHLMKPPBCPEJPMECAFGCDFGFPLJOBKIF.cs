@@ -264,7 +264,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 						MountingType mountingType = MountingType.GetByTypeName(s);
 						_productCodeOrLightFixtureCode =
 							mountingType is not null
-							? mountingType.AsProductLightFixtureCodeInElectroSymbol(CFNIKHDBMHDFOHJEKBFPHOGFKGIKEEOOABLL.Instance.Get(FamilySymbol.Document).FolderSystemDataByRevitDocument.OutputLanguage)
+							? mountingType.AsProductLightFixtureCodeInElectroSymbol(ScElDocumentContextCache.Instance.Get(FamilySymbol.Document).FolderSystemDataByRevitDocument.OutputLanguage)
 							: s;
 					}
 					else

@@ -6,11 +6,11 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
     /// <summary>
     /// One document context per open document, made on first request and kept for the session.
     /// </summary>
-    public class CFNIKHDBMHDFOHJEKBFPHOGFKGIKEEOOABLL
+    public class ScElDocumentContextCache
     {
         private readonly Dictionary<Document, ScElDocumentContext> scElDocuments = new Dictionary<Document, ScElDocumentContext>();
 
-        public static CFNIKHDBMHDFOHJEKBFPHOGFKGIKEEOOABLL Instance { get; } = new CFNIKHDBMHDFOHJEKBFPHOGFKGIKEEOOABLL();
+        public static ScElDocumentContextCache Instance { get; } = new ScElDocumentContextCache();
 
         public ScElDocumentContext Get(Document document)
         {

@@ -32,9 +32,9 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 
 		public ScElDocumentContext ScElDocument => _scElDocument != null ? _scElDocument : _scElDocument = new ScElDocumentContext(FamilySymbol.Document);
 
-		AJPCAMJBGAKKKFFKIAFOEGAGPNCGANHELBKO _databaseTablesCaches;
+		DocumentCaches _databaseTablesCaches;
 
-		internal AJPCAMJBGAKKKFFKIAFOEGAGPNCGANHELBKO DatabaseTablesCaches => _databaseTablesCaches;
+		internal DocumentCaches DatabaseTablesCaches => _databaseTablesCaches;
 
 		private DTOELSymbol _dtoElSymbol = null;
 		public DTOELSymbol DtoElSymbol
@@ -411,13 +411,13 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 			_scElDocument = scElDocument;
 		}
 
-		public MPKMEHLMKPPBCPEJPMECAFGCDFGFPLJOBKIF(FamilySymbol familySymbol, AJPCAMJBGAKKKFFKIAFOEGAGPNCGANHELBKO databaseTablesCaches)
+		public MPKMEHLMKPPBCPEJPMECAFGCDFGFPLJOBKIF(FamilySymbol familySymbol, DocumentCaches databaseTablesCaches)
 		{
 			_familySymbol = familySymbol;
 			_databaseTablesCaches = databaseTablesCaches;
 		}
 
-		public MPKMEHLMKPPBCPEJPMECAFGCDFGFPLJOBKIF(FamilySymbol familySymbol, AJPCAMJBGAKKKFFKIAFOEGAGPNCGANHELBKO databaseTablesCaches, ScElDocumentContext scElDocument)
+		public MPKMEHLMKPPBCPEJPMECAFGCDFGFPLJOBKIF(FamilySymbol familySymbol, DocumentCaches databaseTablesCaches, ScElDocumentContext scElDocument)
 		{
 			_familySymbol = familySymbol;
 			_databaseTablesCaches = databaseTablesCaches;

@@ -20,7 +20,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 
 		private ScElDocumentContext scElDocument;
 
-		private AJPCAMJBGAKKKFFKIAFOEGAGPNCGANHELBKO instanceContext;
+		private DocumentCaches instanceContext;
 
 		private string circuitName;
 
@@ -91,16 +91,16 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 		/// Without an instance context, connected instances are built with a null context.
 		/// </summary>
 		public ScElElectricalSystem(ElectricalSystem electricalSystem)
-			: this(electricalSystem, (AJPCAMJBGAKKKFFKIAFOEGAGPNCGANHELBKO)null, (ScElDocumentContext)null)
+			: this(electricalSystem, (DocumentCaches)null, (ScElDocumentContext)null)
 		{
 		}
 
 		public ScElElectricalSystem(ElectricalSystem electricalSystem, ScElDocumentContext scElDocument)
-			: this(electricalSystem, (AJPCAMJBGAKKKFFKIAFOEGAGPNCGANHELBKO)null, scElDocument)
+			: this(electricalSystem, (DocumentCaches)null, scElDocument)
 		{
 		}
 
-		public ScElElectricalSystem(ElectricalSystem electricalSystem, AJPCAMJBGAKKKFFKIAFOEGAGPNCGANHELBKO instanceContext, ScElDocumentContext scElDocument)
+		public ScElElectricalSystem(ElectricalSystem electricalSystem, DocumentCaches instanceContext, ScElDocumentContext scElDocument)
 		{
 			this.electricalSystem = electricalSystem;
 			this.instanceContext = instanceContext;

@@ -6,7 +6,7 @@ using Melvemex.Shared.StabiCAD.BusinessLayer.ElectroSystem;
 using Melvemex.Shared.StabiCAD.TransferLayer.ElectroSystem;
 using Melvemex.MiriNor.Shared.Revit.BL.General;
 using Melvemex.MiriNor.Shared.Revit.BL.Platform;
-using ScElDatabaseTablesCaches = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.AJPCAMJBGAKKKFFKIAFOEGAGPNCGANHELBKO;
+using ScElDatabaseTablesCaches = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.DocumentCaches;
 using ScElDocument = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.ScElDocumentContext;
 using ScElFamilySymbol = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.MPKMEHLMKPPBCPEJPMECAFGCDFGFPLJOBKIF;
 using ScElPowerDefinition = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.PhasePowerDefinition;

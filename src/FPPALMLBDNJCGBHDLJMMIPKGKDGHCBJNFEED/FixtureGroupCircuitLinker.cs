@@ -64,7 +64,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED {
 				FamilyInstance fiPanel = null;
 				if (!string.IsNullOrEmpty(strPanel))
 				{
-					fiPanel = TransactionHelper.Do<FamilyInstance>(document, NewTransaction.SuccessOrClear, () => ScElDocument.AFBPAEGEOLCLLFDILNJDLJMNKDGIMHEKCPPL(strPanel, voltage.Value, poleCount.Value, NewTransaction.NoAction));
+					fiPanel = TransactionHelper.Do<FamilyInstance>(document, NewTransaction.SuccessOrClear, () => ScElDocument.FindPanel(strPanel, voltage.Value, poleCount.Value, NewTransaction.NoAction));
 					// A panel that is itself one of the fixtures is dropped, since a fixture
 					// cannot feed itself.
 					if (fiPanel != null && familyInstances.Any((FamilyInstance f) => Equals(f.Id, fiPanel.Id)))

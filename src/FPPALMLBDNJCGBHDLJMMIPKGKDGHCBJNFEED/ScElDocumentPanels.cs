@@ -13,7 +13,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         /// The distribution board of the document with this name that carries the voltage and pole
         /// count; null when there is none.
         /// </summary>
-        public static FamilyInstance AFBPAEGEOLCLLFDILNJDLJMNKDGIMHEKCPPL(this ScElDocumentContext scElDocument, string panelName, double voltage, int polesNumber, NewTransaction newTransaction)
+        public static FamilyInstance FindPanel(this ScElDocumentContext scElDocument, string panelName, double voltage, int polesNumber, NewTransaction newTransaction)
         {
             return scElDocument.Document.GetElements<FamilyInstance>()
                 .Where(OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.HHJIENLECLGBBOHBKNBPHDNKEJFKAPBCDODC)

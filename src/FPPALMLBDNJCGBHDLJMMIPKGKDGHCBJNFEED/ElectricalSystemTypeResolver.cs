@@ -49,7 +49,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
                 return lstDtoPropertyDefinitions;
             }
         }
-        private bool IsDistributionPanel => FANFOJEHHGODLJEACBOAKBIBLHMCAPKKIHHL.JFIHKOIBBDFJEGBAIFOHJHPPGHLIPNCDLALL.AFICIPPMDOEADHFMJIAFNMOBKNFEGBPAOBFM(className);
+        private bool IsDistributionPanel => DictionaryNames.SymbolTypes.IsDistributionBoard(className);
         private bool HasParameterPowerCodeOrLightFixtureCode => LstDtoPropertyDefinitions.Any((DTOPropertyDefinition item) => item.Name.Equals(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(205060)) || item.Name.Equals(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(204430)));
         /// <summary>
         /// True only when both property names are present; the second is checked only after the

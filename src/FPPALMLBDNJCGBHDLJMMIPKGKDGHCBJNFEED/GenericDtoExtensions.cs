@@ -95,7 +95,7 @@ public static class GenericDtoExtensions
     public static string GetDescription(this GenericDTO dto)
     {
         string text = null;
-        var    value = dto.get_Values(FANFOJEHHGODLJEACBOAKBIBLHMCAPKKIHHL.GFDBHIEAIOAJBMHLHBGGKOGJAFONGDBLGNII.DESCRIPTION);
+        var    value = dto.get_Values(DictionaryNames.PropertyNames.DESCRIPTION);
         if (value is not null)
         {
             text = value.ToString();
@@ -104,7 +104,7 @@ public static class GenericDtoExtensions
     }
 
     public static void SetDescription(this GenericDTO dto, string value) => dto
-       .set_Values(FANFOJEHHGODLJEACBOAKBIBLHMCAPKKIHHL.GFDBHIEAIOAJBMHLHBGGKOGJAFONGDBLGNII.DESCRIPTION, value);
+       .set_Values(DictionaryNames.PropertyNames.DESCRIPTION, value);
 
     public static string GetProperty200008(this GenericDTO dto)
     {

@@ -477,7 +477,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
                 {
 					scaleType = ScaleType.FixedScale;
 				}
-				else if (FANFOJEHHGODLJEACBOAKBIBLHMCAPKKIHHL.JFIHKOIBBDFJEGBAIFOHJHPPGHLIPNCDLALL.OHDAKCHJFCOANEPLJOCDCPNOGCKIDIFOOCHI(symbolId))
+				else if (DictionaryNames.SymbolTypes.IsFluorescent(symbolId))
                 {
 					scaleType = ScaleType.Fluorescent;
 				}

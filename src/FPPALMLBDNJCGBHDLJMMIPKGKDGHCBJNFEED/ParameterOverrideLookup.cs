@@ -117,10 +117,10 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             var overrideValueLookups = new Dictionary<string, string>();
             overrideValueLookups.Add(
                 CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(199442),
-                FANFOJEHHGODLJEACBOAKBIBLHMCAPKKIHHL.LOFOIHHMMGMMBAEKAIKHECABGPBJAEILAGCF.JLJLABHACIOCLBHDCJILMCILGMMGIJLIIICO.Name);
+                DictionaryNames.OverrideParameters.JLJLABHACIOCLBHDCJILMCILGMMGIJLIIICO.Name);
             overrideValueLookups.Add(
                 CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(199424),
-                FANFOJEHHGODLJEACBOAKBIBLHMCAPKKIHHL.LOFOIHHMMGMMBAEKAIKHECABGPBJAEILAGCF.GGCFPMOMGNIOFLGOLDOOLFHIMNNOHHOLBNNH.Name);
+                DictionaryNames.OverrideParameters.GGCFPMOMGNIOFLGOLDOOLFHIMNNOHHOLBNNH.Name);
 
             // Every class this call yields for the definition contributes its name-based entries;
             // Dictionary.Add throws ArgumentException if two of them, or the two fixed entries

@@ -8,14 +8,14 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
     /// mapped to Revit's description; the two parameters that every class's overrides name are
     /// shared parameters of the add-in.
     /// </summary>
-    public static partial class FANFOJEHHGODLJEACBOAKBIBLHMCAPKKIHHL
+    public static partial class DictionaryNames
     {
-        public static class GFDBHIEAIOAJBMHLHBGGKOGJAFONGDBLGNII
+        public static class PropertyNames
         {
             public const string DESCRIPTION = RevitParameter.DESCRIPTION;
         }
 
-        public static class LOFOIHHMMGMMBAEKAIKHECABGPBJAEILAGCF
+        public static class OverrideParameters
         {
             public static readonly SharedParameter JLJLABHACIOCLBHDCJILMCILGMMGIJLIIICO = new SharedParameter(nameof(JLJLABHACIOCLBHDCJILMCILGMMGIJLIIICO));
             public static readonly SharedParameter GGCFPMOMGNIOFLGOLDOOLFHIMNNOHHOLBNNH = new SharedParameter(nameof(GGCFPMOMGNIOFLGOLDOOLFHIMNNOHHOLBNNH));

@@ -2,12 +2,12 @@ using System.Linq;
 
 namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 {
-    public static partial class FANFOJEHHGODLJEACBOAKBIBLHMCAPKKIHHL
+    public static partial class DictionaryNames
     {
         /// <summary>
         /// Kinds of symbol told by their dictionary class name, as ELShared.SymbolTypes tells them.
         /// </summary>
-        public static class JFIHKOIBBDFJEGBAIFOHJHPPGHLIPNCDLALL
+        public static class SymbolTypes
         {
             /// <summary>
             /// Symbols drawn stretched like a fluorescent tube. No class name for them is in the tree,
@@ -18,12 +18,12 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             /// <summary>
             /// Field distribution boards, the distribution panels among the symbols.
             /// </summary>
-            public static bool AFICIPPMDOEADHFMJIAFNMOBKNFEGBPAOBFM(string className)
+            public static bool IsDistributionBoard(string className)
             {
                 return new[] { 184456, 192990, 184532, 197642 }.Any(id => CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(id).Equals(className));
             }
 
-            public static bool OHDAKCHJFCOANEPLJOCDCPNOGCKIDIFOOCHI(string className) => FluorescentClassNames.Contains(className);
+            public static bool IsFluorescent(string className) => FluorescentClassNames.Contains(className);
         }
     }
 }

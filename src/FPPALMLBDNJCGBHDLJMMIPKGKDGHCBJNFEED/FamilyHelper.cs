@@ -387,7 +387,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 		/// returned family is null when nothing changed, and the generator result is always passed
 		/// through.
 		/// </summary>
-		public static EJGBKBHOMIAGBEOAGNEMNFKEOEEJPALACBAM<TOutParameters> EditFamily<TFamily, TSymbol, TLayer, TOutParameters>(this Autodesk.Revit.DB.Family family, Autodesk.Revit.DB.IFamilyLoadOptions options, TFamily familyItem, TSymbol symbol, TLayer layer, System.Func<Autodesk.Revit.DB.Document, TFamily, TSymbol, TLayer, TOutParameters> generator)
+		public static FamilyEditResult<TOutParameters> EditFamily<TFamily, TSymbol, TLayer, TOutParameters>(this Autodesk.Revit.DB.Family family, Autodesk.Revit.DB.IFamilyLoadOptions options, TFamily familyItem, TSymbol symbol, TLayer layer, System.Func<Autodesk.Revit.DB.Document, TFamily, TSymbol, TLayer, TOutParameters> generator)
 		{
 			Autodesk.Revit.DB.Family generatedFamily = null;
 			TOutParameters result = default(TOutParameters);
@@ -411,13 +411,13 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 				editableDocument = null;
 			}
 
-			return new EJGBKBHOMIAGBEOAGNEMNFKEOEEJPALACBAM<TOutParameters>(generatedFamily, result);
+			return new FamilyEditResult<TOutParameters>(generatedFamily, result);
 			}
 
 		/// <summary>
 		/// Same flow as the overload above, with one more argument passed through to the generator.
 		/// </summary>
-		public static EJGBKBHOMIAGBEOAGNEMNFKEOEEJPALACBAM<TOutParameters> EditFamily<TFamily, TSymbol, TLayer, TOverrider, TOutParameters>(this Autodesk.Revit.DB.Family family, Autodesk.Revit.DB.IFamilyLoadOptions options, TFamily familyItem, TSymbol symbol, TLayer layer, TOverrider overrider, System.Func<Autodesk.Revit.DB.Document, TFamily, TSymbol, TLayer, TOverrider, TOutParameters> generator)
+		public static FamilyEditResult<TOutParameters> EditFamily<TFamily, TSymbol, TLayer, TOverrider, TOutParameters>(this Autodesk.Revit.DB.Family family, Autodesk.Revit.DB.IFamilyLoadOptions options, TFamily familyItem, TSymbol symbol, TLayer layer, TOverrider overrider, System.Func<Autodesk.Revit.DB.Document, TFamily, TSymbol, TLayer, TOverrider, TOutParameters> generator)
 			{
 			Autodesk.Revit.DB.Family generatedFamily = null;
 			TOutParameters result = default(TOutParameters);
@@ -437,14 +437,14 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 				editableDocument = null;
 			}
 
-			return new EJGBKBHOMIAGBEOAGNEMNFKEOEEJPALACBAM<TOutParameters>(generatedFamily, result);
+			return new FamilyEditResult<TOutParameters>(generatedFamily, result);
 				}
 
 
 		/// <summary>
 		/// Same flow, with two extra arguments passed to the generator.
 		/// </summary>
-		public static EJGBKBHOMIAGBEOAGNEMNFKEOEEJPALACBAM<TOutParameters> EditFamily<TFamily, TSymbol, TLayer, TOverrider, TOverrider2, TOutParameters>(this Autodesk.Revit.DB.Family family, Autodesk.Revit.DB.IFamilyLoadOptions options, TFamily familyItem, TSymbol symbol, TLayer layer, TOverrider overrider, TOverrider2 overrider2, System.Func<Autodesk.Revit.DB.Document, TFamily, TSymbol, TLayer, TOverrider, TOverrider2, TOutParameters> generator)
+		public static FamilyEditResult<TOutParameters> EditFamily<TFamily, TSymbol, TLayer, TOverrider, TOverrider2, TOutParameters>(this Autodesk.Revit.DB.Family family, Autodesk.Revit.DB.IFamilyLoadOptions options, TFamily familyItem, TSymbol symbol, TLayer layer, TOverrider overrider, TOverrider2 overrider2, System.Func<Autodesk.Revit.DB.Document, TFamily, TSymbol, TLayer, TOverrider, TOverrider2, TOutParameters> generator)
 		{
 			Autodesk.Revit.DB.Family generatedFamily = null;
 			TOutParameters result = default(TOutParameters);
@@ -464,14 +464,14 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 				editableDocument = null;
 			}
 
-			return new EJGBKBHOMIAGBEOAGNEMNFKEOEEJPALACBAM<TOutParameters>(generatedFamily, result);
+			return new FamilyEditResult<TOutParameters>(generatedFamily, result);
 		}
 
 
 		/// <summary>
 		/// Same flow, with three extra arguments passed to the generator.
 		/// </summary>
-		public static EJGBKBHOMIAGBEOAGNEMNFKEOEEJPALACBAM<TOutParameters> EditFamily<TFamily, TSymbol, TLayer, TOverrider, TOverrider2, TOverrider3, TOutParameters>(this Autodesk.Revit.DB.Family family, Autodesk.Revit.DB.IFamilyLoadOptions options, TFamily familyItem, TSymbol symbol, TLayer layer, TOverrider overrider, TOverrider2 overrider2, TOverrider3 overrider3, System.Func<Autodesk.Revit.DB.Document, TFamily, TSymbol, TLayer, TOverrider, TOverrider2, TOverrider3, TOutParameters> generator)
+		public static FamilyEditResult<TOutParameters> EditFamily<TFamily, TSymbol, TLayer, TOverrider, TOverrider2, TOverrider3, TOutParameters>(this Autodesk.Revit.DB.Family family, Autodesk.Revit.DB.IFamilyLoadOptions options, TFamily familyItem, TSymbol symbol, TLayer layer, TOverrider overrider, TOverrider2 overrider2, TOverrider3 overrider3, System.Func<Autodesk.Revit.DB.Document, TFamily, TSymbol, TLayer, TOverrider, TOverrider2, TOverrider3, TOutParameters> generator)
 		{
 			Autodesk.Revit.DB.Family generatedFamily = null;
 			TOutParameters result = default(TOutParameters);
@@ -491,14 +491,14 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 				editableDocument = null;
 			}
 
-			return new EJGBKBHOMIAGBEOAGNEMNFKEOEEJPALACBAM<TOutParameters>(generatedFamily, result);
+			return new FamilyEditResult<TOutParameters>(generatedFamily, result);
 		}
 
 
 		/// <summary>
 		/// Same flow, with four extra arguments passed to the generator.
 		/// </summary>
-		public static EJGBKBHOMIAGBEOAGNEMNFKEOEEJPALACBAM<TOutParameters> EditFamily<TFamily, TSymbol, TLayer, TOverrider, TOverrider2, TOverrider3, TOverrider4, TOutParameters>(this Autodesk.Revit.DB.Family family, Autodesk.Revit.DB.IFamilyLoadOptions options, TFamily familyItem, TSymbol symbol, TLayer layer, TOverrider overrider, TOverrider2 overrider2, TOverrider3 overrider3, TOverrider4 overrider4, System.Func<Autodesk.Revit.DB.Document, TFamily, TSymbol, TLayer, TOverrider, TOverrider2, TOverrider3, TOverrider4, TOutParameters> generator)
+		public static FamilyEditResult<TOutParameters> EditFamily<TFamily, TSymbol, TLayer, TOverrider, TOverrider2, TOverrider3, TOverrider4, TOutParameters>(this Autodesk.Revit.DB.Family family, Autodesk.Revit.DB.IFamilyLoadOptions options, TFamily familyItem, TSymbol symbol, TLayer layer, TOverrider overrider, TOverrider2 overrider2, TOverrider3 overrider3, TOverrider4 overrider4, System.Func<Autodesk.Revit.DB.Document, TFamily, TSymbol, TLayer, TOverrider, TOverrider2, TOverrider3, TOverrider4, TOutParameters> generator)
 		{
 			Autodesk.Revit.DB.Family generatedFamily = null;
 			TOutParameters result = default(TOutParameters);
@@ -518,7 +518,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 				editableDocument = null;
 			}
 
-			return new EJGBKBHOMIAGBEOAGNEMNFKEOEEJPALACBAM<TOutParameters>(generatedFamily, result);
+			return new FamilyEditResult<TOutParameters>(generatedFamily, result);
 		}
 
 	}

@@ -6,13 +6,13 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
     /// What editing a family gives back: the family loaded back into the project (null when
     /// nothing changed) and the generator's result.
     /// </summary>
-    public class EJGBKBHOMIAGBEOAGNEMNFKEOEEJPALACBAM<T>
+    public class FamilyEditResult<T>
     {
         public Family Family { get; }
 
         public T Result { get; }
 
-        public EJGBKBHOMIAGBEOAGNEMNFKEOEEJPALACBAM(Family family, T result)
+        public FamilyEditResult(Family family, T result)
         {
             Family = family;
             Result = result;

@@ -8,7 +8,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         System.IO.FileInfo FileInfo { get; }
     }
 
-    public delegate void FileEventHandler(object sender, ACBILLKOLKGHIODPOGPDJLOGNBCJEHLGGAIJ eventArgs);
+    public delegate void FileEventHandler(object sender, BeforeShowMessageEventArgs eventArgs);
 
     public interface IFamilyCatalog
     {

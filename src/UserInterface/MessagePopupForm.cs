@@ -18,7 +18,7 @@ namespace UserInterface
         private static MessagePopupForm instance;
         private int? hideAfterSeconds;
         private bool hideOnDeactivate;
-        private FPMGAIDBMECHMFHOFMCAFEKENIBIFHKICOCH beforeShowMessageHandler;
+        private BeforeShowMessageEventHandler beforeShowMessageHandler;
 
         private System.ComponentModel.IContainer components;
 
@@ -44,22 +44,22 @@ namespace UserInterface
         /// The handler is swapped in a CompareExchange loop, so concurrent add and remove calls do
         /// not lose each other's changes.
         /// </summary>
-        public event FPMGAIDBMECHMFHOFMCAFEKENIBIFHKICOCH BeforeShowMessage
+        public event BeforeShowMessageEventHandler BeforeShowMessage
         {
             add
             {
-                FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.FPMGAIDBMECHMFHOFMCAFEKENIBIFHKICOCH
+                FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.BeforeShowMessageEventHandler
                     current = this.beforeShowMessageHandler;
                 for (;;)
                 {
-                    FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.FPMGAIDBMECHMFHOFMCAFEKENIBIFHKICOCH
+                    FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.BeforeShowMessageEventHandler
                         previous = current;
-                    FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.FPMGAIDBMECHMFHOFMCAFEKENIBIFHKICOCH
+                    FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.BeforeShowMessageEventHandler
                         combined =
-                            (FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.FPMGAIDBMECHMFHOFMCAFEKENIBIFHKICOCH) Delegate
+                            (FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.BeforeShowMessageEventHandler) Delegate
                                 .Combine(previous,
                                     value);
-                    current = System.Threading.Interlocked.CompareExchange<FPMGAIDBMECHMFHOFMCAFEKENIBIFHKICOCH>(ref this.beforeShowMessageHandler, combined,
+                    current = System.Threading.Interlocked.CompareExchange<BeforeShowMessageEventHandler>(ref this.beforeShowMessageHandler, combined,
                         previous);
                     if (current == previous)
                     {
@@ -69,19 +69,19 @@ namespace UserInterface
             }
             remove
             {
-                FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.FPMGAIDBMECHMFHOFMCAFEKENIBIFHKICOCH
+                FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.BeforeShowMessageEventHandler
                     current = this.beforeShowMessageHandler;
                 for (;;)
                 {
-                    FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.FPMGAIDBMECHMFHOFMCAFEKENIBIFHKICOCH
+                    FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.BeforeShowMessageEventHandler
                         previous = current;
-                    FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.FPMGAIDBMECHMFHOFMCAFEKENIBIFHKICOCH
+                    FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.BeforeShowMessageEventHandler
                         remaining =
-                            (FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.FPMGAIDBMECHMFHOFMCAFEKENIBIFHKICOCH) Delegate
+                            (FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.BeforeShowMessageEventHandler) Delegate
                                 .Remove(previous,
                                     value);
                     current = System.Threading.Interlocked
-                        .CompareExchange<FPMGAIDBMECHMFHOFMCAFEKENIBIFHKICOCH>(
+                        .CompareExchange<BeforeShowMessageEventHandler>(
                             ref this.beforeShowMessageHandler,
                             remaining,
                             previous);
@@ -228,9 +228,9 @@ namespace UserInterface
             base.Hide();
         }
 
-        public ACBILLKOLKGHIODPOGPDJLOGNBCJEHLGGAIJ OnBeforeShowMessage(string message, string details)
+        public BeforeShowMessageEventArgs OnBeforeShowMessage(string message, string details)
         {
-            var result = new ACBILLKOLKGHIODPOGPDJLOGNBCJEHLGGAIJ(message, details);
+            var result = new BeforeShowMessageEventArgs(message, details);
             // Handlers run on the calling thread, before anything is shown.
             if (beforeShowMessageHandler != null) beforeShowMessageHandler(this, result);
 

@@ -2,14 +2,14 @@ using System;
 
 namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 {
-    public delegate void FPMGAIDBMECHMFHOFMCAFEKENIBIFHKICOCH(object sender, ACBILLKOLKGHIODPOGPDJLOGNBCJEHLGGAIJ e);
+    public delegate void BeforeShowMessageEventHandler(object sender, BeforeShowMessageEventArgs e);
 
     /// <summary>
     /// A message about to be shown; a subscriber sets SuppressShow to keep it from showing.
     /// </summary>
-    public class ACBILLKOLKGHIODPOGPDJLOGNBCJEHLGGAIJ : EventArgs
+    public class BeforeShowMessageEventArgs : EventArgs
     {
-        public ACBILLKOLKGHIODPOGPDJLOGNBCJEHLGGAIJ(string message, string details)
+        public BeforeShowMessageEventArgs(string message, string details)
         {
             Message = message;
             Details = details;

@@ -7,7 +7,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
     /// <summary>
     /// Family definition for a single generic-model family whose type name equals the family name.
     /// </summary>
-    public class FHCIFGMNBOJEBNKCBGHGIODBMGICEOEPHJKF : LHFDGLEENJNOKJGHLLPLFINGEKECOAGPNPEN
+    public class SingleGenericModelFamily : LHFDGLEENJNOKJGHLLPLFINGEKECOAGPNPEN
     {
         private List<string> familyNames;
 

@@ -121,7 +121,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
     public void HJCNPAIFJEPJPJGIGMCJEOHFDCBPMCLHBNLD(double value) => SetValue(nameof(HJCNPAIFJEPJPJGIGMCJEOHFDCBPMCLHBNLD), value);
 
     private void SetValue(string name, object value) {
-      Parameter parameter = GEBEHEDLCMKAHOBJEJJCPBIALCFEMCDEIKHG.PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.ICEGOAOBHLKBCICOIGDBFKNEBJHMNHKLMHEL(FamilyInstance, new MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG(name));
+      Parameter parameter = GEBEHEDLCMKAHOBJEJJCPBIALCFEMCDEIKHG.ElementParameters.GetParameter(FamilyInstance, new MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG(name));
       if (parameter == null || parameter.IsReadOnly) {
         return;
       }
@@ -129,7 +129,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
     }
 
     private Parameter GetAnnotationParameter() {
-      return GEBEHEDLCMKAHOBJEJJCPBIALCFEMCDEIKHG.PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.ICEGOAOBHLKBCICOIGDBFKNEBJHMNHKLMHEL(FamilyInstance, AnnotationKey);
+      return GEBEHEDLCMKAHOBJEJJCPBIALCFEMCDEIKHG.ElementParameters.GetParameter(FamilyInstance, AnnotationKey);
     }
   }
 

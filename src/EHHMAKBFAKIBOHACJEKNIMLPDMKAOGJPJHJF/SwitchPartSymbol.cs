@@ -40,10 +40,10 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
         public bool SizeMatches(SwitchPartSymbol other) => other != null && Math.Abs(GetSize() - other.GetSize()) < 0.01;
 
         /// <summary>The type's angle in radians.</summary>
-        public double FGEKIKKJNDKBPMJIMJKMANNDJAEIDNBCNDMM() => PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.ICEGOAOBHLKBCICOIGDBFKNEBJHMNHKLMHEL(FamilySymbol, AngleKey)?.AsDouble() ?? 0;
+        public double FGEKIKKJNDKBPMJIMJKMANNDJAEIDNBCNDMM() => ElementParameters.GetParameter(FamilySymbol, AngleKey)?.AsDouble() ?? 0;
 
         /// <summary>The count of descriptions the gang numbers are spread over.</summary>
-        public double JPKDDLGFMLOFNOJGBPOLBCOPAIPOEDHIBEEK() => PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.ICEGOAOBHLKBCICOIGDBFKNEBJHMNHKLMHEL(FamilySymbol, DescriptionCountKey)?.AsDouble() ?? 0;
+        public double JPKDDLGFMLOFNOJGBPOLBCOPAIPOEDHIBEEK() => ElementParameters.GetParameter(FamilySymbol, DescriptionCountKey)?.AsDouble() ?? 0;
 
         /// <summary>
         /// The type updaters' writers below fill the type's catalogue data, which the configurator's
@@ -92,17 +92,17 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
         public void IPBJHJFKMEAMOEKLKINHIDNPNIFCENKINDMD(double roundingRadius) => SetLength(ApplicationParametersNames.RoundingRadius, roundingRadius);
 
         /// <summary>The type's turns in radians; the last is the angle read above.</summary>
-        public void GMLIBPHAHJOKNLFEPFMFFOPCIIDKCKHLONLN(double angle) => PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.ICEGOAOBHLKBCICOIGDBFKNEBJHMNHKLMHEL(FamilySymbol, RotationUKey)?.Set(angle);
+        public void GMLIBPHAHJOKNLFEPFMFFOPCIIDKCKHLONLN(double angle) => ElementParameters.GetParameter(FamilySymbol, RotationUKey)?.Set(angle);
 
-        public void LOHJFHLADANNKMCJCDJJNAADCDFFKKIGJPLN(double angle) => PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.ICEGOAOBHLKBCICOIGDBFKNEBJHMNHKLMHEL(FamilySymbol, RotationVKey)?.Set(angle);
+        public void LOHJFHLADANNKMCJCDJJNAADCDFFKKIGJPLN(double angle) => ElementParameters.GetParameter(FamilySymbol, RotationVKey)?.Set(angle);
 
-        public void JILJPNFAIEJJKGMPHPBKKHFEOBGFMOGFKOEN(double angle) => PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.ICEGOAOBHLKBCICOIGDBFKNEBJHMNHKLMHEL(FamilySymbol, AngleKey)?.Set(angle);
+        public void JILJPNFAIEJJKGMPHPBKKHFEOBGFMOGFKOEN(double angle) => ElementParameters.GetParameter(FamilySymbol, AngleKey)?.Set(angle);
 
         private void Set(StringId name, string value) => FamilySymbol.LookupParameter(name.Text)?.Set(value);
 
         private void SetLength(StringId name, double millimetres) => FamilySymbol.LookupParameter(name.Text)?.Set(UnitConversion.ToInternalUnits(millimetres));
 
         /// <summary>The version (yyyymmdd) the type was made with.</summary>
-        public string DPFPCAAGKGECLKLBCJPCOIIMHIHEFCCFPCHA() => PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.ICEGOAOBHLKBCICOIGDBFKNEBJHMNHKLMHEL(FamilySymbol, VersionKey)?.AsString();
+        public string DPFPCAAGKGECLKLBCJPCOIIMHIHEFCCFPCHA() => ElementParameters.GetParameter(FamilySymbol, VersionKey)?.AsString();
     }
 }

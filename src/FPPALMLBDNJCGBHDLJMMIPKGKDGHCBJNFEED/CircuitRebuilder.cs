@@ -252,7 +252,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         /// </summary>
         private MJLHDBDMIGHAFFOHPMLFIHMMKMCPEMEOBEEA CollectLoadData(ConnectorModel connector, ElectricalSystem electricalSystem)
         {
-            double powerFactor = PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.MFDLFAKLNPJIPCBEIMEPLLJBILIAPDFFECBH(electricalSystem).Value;
+            double powerFactor = ElementParameters.GetPowerFactor(electricalSystem).Value;
 
             int systemNumber = CircuitHelper.GetStartCircuitNumberValue(electricalSystem);
 

@@ -53,7 +53,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             }
             else
             {
-                e = PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.ICEGOAOBHLKBCICOIGDBFKNEBJHMNHKLMHEL(a, c);
+                e = ElementParameters.GetParameter(a, c);
             }
             return e;
         }

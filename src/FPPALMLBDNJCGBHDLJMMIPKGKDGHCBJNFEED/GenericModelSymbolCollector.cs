@@ -83,7 +83,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             // This must run before any geometry is read: it records the current draw-rectangle
             // value and temporarily sets it to isGetGenericSegmentsOnly.
             var drawRectangleParameter = GetDrawRectangleParameter(familyDocument, familyInstance, isGetGenericSegmentsOnly, out var visible);
-            var visibilityParameter = PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.PAGBPCIMKDKIAAJJEAICFDJNHALHNBJPIFKJ(familyInstance);
+            var visibilityParameter = ElementParameters.GetVisibilityParameter(familyInstance);
             AnnotationSymbolInfo result;
             // With no visibility parameter the instance counts as rule-created. If the parameter
             // is linked to a family parameter, its name and scope are recorded and isCreatedByRule
@@ -158,7 +158,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             FamilyParameter drawRectangleFamilyParameter = null;
             visible = null;
 
-            var drawRectangleParameter = PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.ICEGOAOBHLKBCICOIGDBFKNEBJHMNHKLMHEL(familyInstance, SharedParameterList.BUS_DRAWRECTANGLE);
+            var drawRectangleParameter = ElementParameters.GetParameter(familyInstance, SharedParameterList.BUS_DRAWRECTANGLE);
             if (drawRectangleParameter != null)
             {
                 drawRectangleFamilyParameter = familyDocument.FamilyManager.GetAssociatedFamilyParameter(drawRectangleParameter);

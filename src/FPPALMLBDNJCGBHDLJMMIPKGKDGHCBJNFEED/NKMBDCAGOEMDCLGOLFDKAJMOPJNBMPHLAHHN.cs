@@ -81,7 +81,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
                         // Each converted element is serialized separately and joined with new
                         // lines, so the written value is a list of fragments with no single root.
                         string eSD = String.Join(Environment.NewLine, xelements.Where(item => item != null).Select(item => item.ToString()));
-                        PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.JNAIPMMDAHFOAKIOMCPCLPHKNGOJKBBJPGDI(_familyInstance, Localization.StabiCAD_ILoMiESDData_LKMFBKCJN_203076, eSD, NewTransaction.No);
+                        ElementParameters.StoreExtendedDataField(_familyInstance, Localization.StabiCAD_ILoMiESDData_LKMFBKCJN_203076, eSD, NewTransaction.No);
                     }
 
                 }

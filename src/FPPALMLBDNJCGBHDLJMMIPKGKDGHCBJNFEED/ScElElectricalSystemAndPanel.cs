@@ -127,7 +127,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 		{
 			// A voltage argument only matches when the circuit reports no voltage. If both sides
 			// have a value, this clause fails and the whole match is false.
-			if (HasCircuitName(name) && (!voltage.HasValue || !PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.MFDLFAKLNPJIPCBEIMEPLLJBILIAPDFFECBH(ElectricalSystem).HasValue) && (!polesNumber.HasValue || ElectricalSystem.PolesNumber == polesNumber.Value) && IsConnectedToPanel(panelName, voltage, polesNumber))
+			if (HasCircuitName(name) && (!voltage.HasValue || !ElementParameters.GetPowerFactor(ElectricalSystem).HasValue) && (!polesNumber.HasValue || ElectricalSystem.PolesNumber == polesNumber.Value) && IsConnectedToPanel(panelName, voltage, polesNumber))
 			{
 				return true;
 			}

@@ -261,7 +261,7 @@ namespace SCIL.Extensions
             }
             else if (parameterDescriptor.IsShared)
             {
-                parameter = GEBEHEDLCMKAHOBJEJJCPBIALCFEMCDEIKHG.PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.ICEGOAOBHLKBCICOIGDBFKNEBJHMNHKLMHEL(instance, parameterDescriptor.SharedParameter);
+                parameter = GEBEHEDLCMKAHOBJEJJCPBIALCFEMCDEIKHG.ElementParameters.GetParameter(instance, parameterDescriptor.SharedParameter);
             }
             else if (parameterDescriptor.IsByName)
             {

@@ -40,7 +40,7 @@ namespace IBCAImp.Modelling.ModelElements.Families {
         }
 
         public Autodesk.Revit.DB.Parameter GetParameter(MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG a) {
-            return PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.ICEGOAOBHLKBCICOIGDBFKNEBJHMNHKLMHEL(FamilySymbol, a);
+            return ElementParameters.GetParameter(FamilySymbol, a);
         }
 
         public string GetDescription() {
@@ -93,7 +93,7 @@ namespace IBCAImp.Modelling.ModelElements.Families {
         Autodesk.Revit.DB.Parameter GetNumberParameter() {
             // The number is found through a helper, while coding, function and description are
             // looked up by shared parameter Guid.
-            return PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.ICEGOAOBHLKBCICOIGDBFKNEBJHMNHKLMHEL(FamilySymbol, KAAGLGJEHLCFBLPMNAGJOHBEDOBDIIEIABJH.CBJOIMJHIBBBCOFJOPFHNCIEELBJNNKFMPBE);
+            return ElementParameters.GetParameter(FamilySymbol, KAAGLGJEHLCFBLPMNAGJOHBEDOBDIIEIABJH.CBJOIMJHIBBBCOFJOPFHNCIEELBJNNKFMPBE);
         }
 
         Autodesk.Revit.DB.Parameter GetDescriptionParameter() {

@@ -22,7 +22,7 @@ using static Melvemex.Shared.General.TransferLayer.DictionaryDefinitions.Propert
 
 namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 {
-	public class MPKMEHLMKPPBCPEJPMECAFGCDFGFPLJOBKIF
+	public class ScElFamilySymbol
 	{
 		private readonly FamilySymbol _familySymbol;
 
@@ -400,24 +400,24 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 			}
 		}
 
-		public MPKMEHLMKPPBCPEJPMECAFGCDFGFPLJOBKIF(FamilySymbol familySymbol)
+		public ScElFamilySymbol(FamilySymbol familySymbol)
 		{
 			_familySymbol = familySymbol;
 		}
 
-		public MPKMEHLMKPPBCPEJPMECAFGCDFGFPLJOBKIF(FamilySymbol familySymbol, ScElDocumentContext scElDocument)
+		public ScElFamilySymbol(FamilySymbol familySymbol, ScElDocumentContext scElDocument)
 		{
 			_familySymbol = familySymbol;
 			_scElDocument = scElDocument;
 		}
 
-		public MPKMEHLMKPPBCPEJPMECAFGCDFGFPLJOBKIF(FamilySymbol familySymbol, DocumentCaches databaseTablesCaches)
+		public ScElFamilySymbol(FamilySymbol familySymbol, DocumentCaches databaseTablesCaches)
 		{
 			_familySymbol = familySymbol;
 			_databaseTablesCaches = databaseTablesCaches;
 		}
 
-		public MPKMEHLMKPPBCPEJPMECAFGCDFGFPLJOBKIF(FamilySymbol familySymbol, DocumentCaches databaseTablesCaches, ScElDocumentContext scElDocument)
+		public ScElFamilySymbol(FamilySymbol familySymbol, DocumentCaches databaseTablesCaches, ScElDocumentContext scElDocument)
 		{
 			_familySymbol = familySymbol;
 			_databaseTablesCaches = databaseTablesCaches;

@@ -22,7 +22,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         private ScElTagFamily _mScELTagFamily;
         private AOGGPAFGFAKELLJAFHDBBFGDNOBEJJOEKHMC _mScElFamilyInstanceTagged;
         private Autodesk.Revit.DB.View _mView;
-        private CHDENIPNFMCBJIADCPGHIFBHELPCENLDMKFO _mTagFamilyNameParser;
+        private TagFamilyNameParser _mTagFamilyNameParser;
         private TagFamilyTypeNameParser _mTagFamilyTypeNameParser;
         /// <summary>
         /// Held in a tuple so that a failed parse (null height) is cached and not parsed again on
@@ -97,13 +97,13 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             }
         }
 
-        public CHDENIPNFMCBJIADCPGHIFBHELPCENLDMKFO TagFamilyNameParser
+        public TagFamilyNameParser TagFamilyNameParser
         {
             get
             {
                 if (_mTagFamilyNameParser == null)
                 {
-                    _mTagFamilyNameParser = new CHDENIPNFMCBJIADCPGHIFBHELPCENLDMKFO(FamilySymbol.Family.Name);
+                    _mTagFamilyNameParser = new TagFamilyNameParser(FamilySymbol.Family.Name);
                 }
                 return _mTagFamilyNameParser;
             }

@@ -11,7 +11,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
     /// and family parameters which can be used to generate a tag instance.
     /// It contains the logic to parse the family name to obtain the proper information.
     /// </summary>
-    public class CHDENIPNFMCBJIADCPGHIFBHELPCENLDMKFO
+    public class TagFamilyNameParser
     {
         /// <summary>
         /// The full family name of this electrical tag family symbol.
@@ -153,7 +153,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         /// Constructor that accepts the full family name.
         /// </summary>
         /// <param name="fullFamilyName"></param>
-        public CHDENIPNFMCBJIADCPGHIFBHELPCENLDMKFO(string fullFamilyName)
+        public TagFamilyNameParser(string fullFamilyName)
         {
             // The name is not checked here. A null name only fails later, on the first property
             // read, when the string helpers and Split run on it.

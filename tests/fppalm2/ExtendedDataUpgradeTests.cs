@@ -17,7 +17,7 @@ namespace Tests.Fppalm2
             var document = new Document();
             var instance = document.Add(new FamilyInstance());
             instance.StoreExtendedDataField("202984", string.Empty, NewTransaction.Yes);
-            var upgrade = new NKMBDCAGOEMDCLGOLFDKAJMOPJNBMPHLAHHN(instance);
+            var upgrade = new ESDDataConversion(instance);
             Assert.True(upgrade.IsUpgradeNeeded);
 
             using (var transaction = new Transaction(document, "upgrade"))

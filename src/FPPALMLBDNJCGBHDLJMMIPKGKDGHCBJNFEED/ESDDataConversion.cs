@@ -7,7 +7,7 @@ using Melvemex.MiriNor.Shared.Revit.BL.General;
 
 namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 {
-    public class NKMBDCAGOEMDCLGOLFDKAJMOPJNBMPHLAHHN
+    public class ESDDataConversion
     {
         private FamilyInstance _familyInstance;
 
@@ -43,7 +43,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             }
         }
 
-        public NKMBDCAGOEMDCLGOLFDKAJMOPJNBMPHLAHHN(FamilyInstance element)
+        public ESDDataConversion(FamilyInstance element)
         {
             CheckHelper.CheckIfNull(element);
             _familyInstance = element;

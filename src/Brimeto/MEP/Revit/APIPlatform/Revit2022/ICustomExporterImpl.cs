@@ -13,7 +13,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
         /// </summary>
         /// <param name="exporter">Inherited</param>
         /// <param name="view">Inherited</param>
-        public void DDJBHGNOJEPFDHBIEEBPFEHFGHEJGKPPEFID(Autodesk.Revit.DB.CustomExporter exporter, Autodesk.Revit.DB.View3D view)
+        public void Export(Autodesk.Revit.DB.CustomExporter exporter, Autodesk.Revit.DB.View3D view)
         {
             // Export runs synchronously, so any exception the exporter throws reaches the caller.
             exporter.Export(view);

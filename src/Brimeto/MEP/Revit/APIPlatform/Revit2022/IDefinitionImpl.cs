@@ -12,7 +12,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
         /// Custom method
         /// </summary>
         /// <param name="definition">Inherited</param>
-        public AdaptedUnitType EMMGEABLFHACIDECHAFLGENBMNGPBDEJPGBN(Autodesk.Revit.DB.Definition definition)
+        public AdaptedUnitType GetUnitType(Autodesk.Revit.DB.Definition definition)
         {
             // The same ForgeTypeId from GetDataType feeds both conversions, so a unit type and a
             // parameter type come from one source.
@@ -22,7 +22,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
         /// Custom method
         /// </summary>
         /// <param name="definition">Inherited</param>
-        public AdaptedParameterType PBFABMJNPFEIDNMGLFJKNLELENDOEKGJCKKI(Autodesk.Revit.DB.Definition definition)
+        public AdaptedParameterType GetParameterType(Autodesk.Revit.DB.Definition definition)
         {
             return ForgeTypeIdToEnumConverter.AsParameterDataType(definition.GetDataType());
         }

@@ -13,7 +13,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
         /// </summary>
         /// <param name="system">Inherited Get</param>
         /// <param name="value">Inherited Get</param>
-        public bool LAOACHCGFOALMJKHHDKKAKOGHCCHMPEOLHFH(Autodesk.Revit.DB.Electrical.ElectricalSystem system, out string value)
+        public bool TryGetSlotIndex(Autodesk.Revit.DB.Electrical.ElectricalSystem system, out string value)
         {
             // Returns true on every call, so the flag never reports a missing value; value may
             // still be empty.
@@ -25,7 +25,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
         /// </summary>
         /// <param name="system">Inherited Get</param>
         /// <param name="value">Inherited Get</param>
-        public bool NCBAFBKNDEDCPAELJEAKMFECOICJEILEJMDM(Autodesk.Revit.DB.Electrical.ElectricalSystem system, out string value)
+        public bool TryGetPhaseLabel(Autodesk.Revit.DB.Electrical.ElectricalSystem system, out string value)
         {
             value = system.PhaseLabel;
             return true;

@@ -15,7 +15,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
         /// <param name="parameterGroup">Inherited</param>
         /// <param name="parameterType">Inherited</param>
         /// <param name="isInstance">Inherited</param>
-        public FamilyParameter EHNNMKNPKNICKJFDGFHGMNHOJDBKLCJBEGPP(Autodesk.Revit.DB.FamilyManager familyManager, string parameterName, AdaptedBuiltInParameterGroup parameterGroup, AdaptedParameterType parameterType, bool isInstance)
+        public FamilyParameter AddParameter(Autodesk.Revit.DB.FamilyManager familyManager, string parameterName, AdaptedBuiltInParameterGroup parameterGroup, AdaptedParameterType parameterType, bool isInstance)
         {
             // Group and parameter type convert through separate overloads because AddParameter
             // takes two distinct ForgeTypeIds here.
@@ -31,12 +31,12 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
         /// <param name="parameterGroup">Inherited</param>
         /// <param name="parameterType">Inherited</param>
         /// <param name="isInstance">Inherited</param>
-        public Autodesk.Revit.DB.FamilyParameter EHNNMKNPKNICKJFDGFHGMNHOJDBKLCJBEGPP(Autodesk.Revit.DB.FamilyManager familyManager, string parameterName, BuiltInParameterGroup parameterGroup, AdaptedParameterType parameterType, bool isInstance)
+        public Autodesk.Revit.DB.FamilyParameter AddParameter(Autodesk.Revit.DB.FamilyManager familyManager, string parameterName, BuiltInParameterGroup parameterGroup, AdaptedParameterType parameterType, bool isInstance)
         {
             // A BuiltInParameterGroup is first mapped to the add-in's enum so that both overloads
             // share one conversion path to ForgeTypeId.
             AdaptedBuiltInParameterGroup adaptedGroup = AdaptedBuiltInParameterGroupConverter.Convert(parameterGroup);
-            return EHNNMKNPKNICKJFDGFHGMNHOJDBKLCJBEGPP(familyManager, parameterName, adaptedGroup, parameterType, isInstance);
+            return AddParameter(familyManager, parameterName, adaptedGroup, parameterType, isInstance);
         }
 
         public IFamilyManagerImpl()

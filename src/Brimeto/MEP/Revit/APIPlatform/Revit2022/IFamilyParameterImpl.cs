@@ -11,7 +11,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
         /// Custom method
         /// </summary>
         /// <param name="familyParameter">Inherited Get</param>
-        public AdaptedDisplayUnitType LGDNGFEPEHEODGFDIDBLCGPFECAMADKAEOJM(Autodesk.Revit.DB.FamilyParameter familyParameter)
+        public AdaptedDisplayUnitType GetDisplayUnitType(Autodesk.Revit.DB.FamilyParameter familyParameter)
         {
             // GetUnitTypeId is the Revit 2022 way to read the unit; the result is then mapped back
             // to the enum.

@@ -11,7 +11,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
         /// Custom method
         /// </summary>
         /// <param name="field">Inherited</param>
-        public AdaptedUnitType EMMGEABLFHACIDECHAFLGENBMNGPBDEJPGBN(Autodesk.Revit.DB.ExtensibleStorage.Field field)
+        public AdaptedUnitType GetUnitType(Autodesk.Revit.DB.ExtensibleStorage.Field field)
         {
             return ForgeTypeIdToEnumConverter.AsAdaptedUnitType(field.GetSpecTypeId());
         }

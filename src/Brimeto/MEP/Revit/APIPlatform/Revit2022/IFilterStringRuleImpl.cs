@@ -15,7 +15,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
         /// <param name="evaluator">Inherited</param>
         /// <param name="ruleString">Inherited</param>
         /// <param name="caseSensitive">Inherited</param>
-        public FilterStringRule MCKNFHMKAMBJFGIFAGCLGPHONAPBDCDFIPLN(Autodesk.Revit.DB.FilterableValueProvider valueProvider, Autodesk.Revit.DB.FilterStringRuleEvaluator evaluator, string ruleString, bool caseSensitive)
+        public FilterStringRule Create(Autodesk.Revit.DB.FilterableValueProvider valueProvider, Autodesk.Revit.DB.FilterStringRuleEvaluator evaluator, string ruleString, bool caseSensitive)
         {
             // caseSensitive is not passed on; this constructor takes only the provider, evaluator
             // and string.

@@ -11,7 +11,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
         /// Custom method
         /// </summary>
         /// <param name="formatOptions">Inherited</param>
-        public AdaptedDisplayUnitType JMDBGLMKKMPJCOPEOLNMIFNMFCGEOPHGBHCE(Autodesk.Revit.DB.FormatOptions formatOptions)
+        public AdaptedDisplayUnitType GetDisplayUnitType(Autodesk.Revit.DB.FormatOptions formatOptions)
         {
             // The unit id comes back as a ForgeTypeId and is mapped to the display-unit enum.
             var unitTypeId = formatOptions.GetUnitTypeId();
@@ -22,7 +22,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
         /// </summary>
         /// <param name="formatOptions">Inherited</param>
         /// <param name="symbolType">Inherited</param>
-        public void HPMJFGFBOPMOOGLKKCCNJLPPECPBDMFDPNLI(Autodesk.Revit.DB.FormatOptions formatOptions, AdaptedUnitSymbolType symbolType)
+        public void SetSymbolType(Autodesk.Revit.DB.FormatOptions formatOptions, AdaptedUnitSymbolType symbolType)
         {
             // The symbol must belong to the unit set in these options, or Revit rejects it.
             var symbolTypeId = ForgeTypeIdToEnumConverter.GetForgeTypeId(symbolType);
@@ -32,7 +32,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
         /// Custom method
         /// </summary>
         /// <param name="formatOptions">Inherited</param>
-        public AdaptedUnitSymbolType BGKJBNLJBNKJJIOOOOJJNJNJPJIEMMEAFCLL(Autodesk.Revit.DB.FormatOptions formatOptions)
+        public AdaptedUnitSymbolType GetSymbolType(Autodesk.Revit.DB.FormatOptions formatOptions)
         {
             // The symbol id converts back through its own converter method, separate from the one
             // used for units.

@@ -13,7 +13,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
         /// Custom method
         /// </summary>
         /// <param name="tag">Inherited</param>
-        public ICollection<Autodesk.Revit.DB.Element> PJDIPDNHIECALDBPPPCHIADHCPEPLPJENDMJ(Autodesk.Revit.DB.IndependentTag tag)
+        public ICollection<Autodesk.Revit.DB.Element> GetTaggedLocalElements(Autodesk.Revit.DB.IndependentTag tag)
         {
             // A new list is always returned, so callers get an empty collection instead of null
             // when the API returns none.
@@ -40,7 +40,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
         /// Custom method
         /// </summary>
         /// <param name="tag">Inherited</param>
-        public IList<Autodesk.Revit.DB.Reference> HPIGIONPBELBPJCLJHBFPFDJDDIEBKCDKFBH(Autodesk.Revit.DB.IndependentTag tag)
+        public IList<Autodesk.Revit.DB.Reference> GetTaggedReferences(Autodesk.Revit.DB.IndependentTag tag)
         {
             // The leader methods below take one of these references to say which leader they read
             // or change.
@@ -52,7 +52,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
         /// </summary>
         /// <param name="tag">Inherited</param>
         /// <param name="references">Inherited</param>
-        public void MPGFHACPCKEPGFHBKEAPAKHAECFGBPGOFLPM(Autodesk.Revit.DB.IndependentTag tag, List<Autodesk.Revit.DB.Reference> references)
+        public void AddReferences(Autodesk.Revit.DB.IndependentTag tag, List<Autodesk.Revit.DB.Reference> references)
         {
             // Changes the tag, so it needs an open transaction on its document.
             tag.AddReferences(references);
@@ -63,7 +63,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
         /// </summary>
         /// <param name="tag">Inherited</param>
         /// <param name="reference">Inherited</param>
-        public XYZ NHLFCDCKHLNCOPMFDHPLFEHGKOMDHFMBCGNC(Autodesk.Revit.DB.IndependentTag tag, Autodesk.Revit.DB.Reference reference)
+        public XYZ GetLeaderElbow(Autodesk.Revit.DB.IndependentTag tag, Autodesk.Revit.DB.Reference reference)
         {
             // The elbow and end are read and set per reference, so the reference must be one this
             // tag already holds.
@@ -76,7 +76,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
         /// <param name="tag">Inherited</param>
         /// <param name="reference">Inherited</param>
         /// <param name="point">Inherited</param>
-        public void ACPBBJAEMONPFCJLKHDFCLNHGOOMOHNAHECJ(Autodesk.Revit.DB.IndependentTag tag, Autodesk.Revit.DB.Reference reference, Autodesk.Revit.DB.XYZ point)
+        public void SetLeaderElbow(Autodesk.Revit.DB.IndependentTag tag, Autodesk.Revit.DB.Reference reference, Autodesk.Revit.DB.XYZ point)
         {
             // Changes the model; the caller must have an open transaction.
             tag.SetLeaderElbow(reference, point);
@@ -87,7 +87,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
         /// </summary>
         /// <param name="tag">Inherited</param>
         /// <param name="reference">Inherited</param>
-        public Autodesk.Revit.DB.XYZ FFOPBPAOMFNIINJOPENIFJLFFKIMOPNJNGBA(Autodesk.Revit.DB.IndependentTag tag, Autodesk.Revit.DB.Reference reference)
+        public Autodesk.Revit.DB.XYZ GetLeaderEnd(Autodesk.Revit.DB.IndependentTag tag, Autodesk.Revit.DB.Reference reference)
         {
             return tag.GetLeaderEnd(reference);
         }
@@ -98,7 +98,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
         /// <param name="tag">Inherited</param>
         /// <param name="reference">Inherited</param>
         /// <param name="point">Inherited</param>
-        public void MNLDAFHACMEGKICHDPLPDDPGJDCKOPDBIJIM(Autodesk.Revit.DB.IndependentTag tag, Autodesk.Revit.DB.Reference reference, Autodesk.Revit.DB.XYZ point)
+        public void SetLeaderEnd(Autodesk.Revit.DB.IndependentTag tag, Autodesk.Revit.DB.Reference reference, Autodesk.Revit.DB.XYZ point)
         {
             tag.SetLeaderEnd(reference, point);
         }

@@ -13,7 +13,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
         /// Custom method
         /// </summary>
         /// <param name="mepModel">Inherited</param>
-        public ISet<Autodesk.Revit.DB.Electrical.ElectricalSystem> PFEJPIJEKCIOEDHHCMGBDNGBDCLPPDNDHMMB(Autodesk.Revit.DB.MEPModel mepModel)
+        public ISet<Autodesk.Revit.DB.Electrical.ElectricalSystem> GetElectricalSystems(Autodesk.Revit.DB.MEPModel mepModel)
         {
             // GetElectricalSystems and GetAssignedElectricalSystems are two separate API queries;
             // callers choose which one to use.
@@ -23,7 +23,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
         /// Custom method
         /// </summary>
         /// <param name="mepModel">Inherited</param>
-        public ISet<Autodesk.Revit.DB.Electrical.ElectricalSystem> JJMNCEDMFNEADEKAMMAMCKOFKPKJOLGHJLMG(Autodesk.Revit.DB.MEPModel mepModel)
+        public ISet<Autodesk.Revit.DB.Electrical.ElectricalSystem> GetAssignedElectricalSystems(Autodesk.Revit.DB.MEPModel mepModel)
         {
             return mepModel.GetAssignedElectricalSystems();
         }

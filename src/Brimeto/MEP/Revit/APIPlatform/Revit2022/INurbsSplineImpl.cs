@@ -12,14 +12,14 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
         /// Custom method
         /// </summary>
         /// <param name="spline">Inherited Get</param>
-        public bool NLGBCDCLGJAOMPABMICPIGAGOENJLAEIAPJO(Autodesk.Revit.DB.NurbSpline spline) => ((APICurve)spline).IsClosed;
+        public bool GetIsClosed(Autodesk.Revit.DB.NurbSpline spline) => ((APICurve)spline).IsClosed;
 
         /// <summary>
         /// Custom method
         /// </summary>
         /// <param name="spline">Inherited Set</param>
         /// <param name="isClosed">Inherited Set</param>
-        public void NHBJMKCDNIMHDLFCPGPEBFMJHGDJFHKJAIIE(Autodesk.Revit.DB.NurbSpline spline, bool isClosed)
+        public void SetIsClosed(Autodesk.Revit.DB.NurbSpline spline, bool isClosed)
         {
             // CANNOT SET IT BUT IT CAN BE GET
         }

@@ -11,7 +11,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
         /// Custom method
         /// </summary>
         /// <param name="parameter">Inherited Get</param>
-        public AdaptedDisplayUnitType LGDNGFEPEHEODGFDIDBLCGPFECAMADKAEOJM(Autodesk.Revit.DB.Parameter parameter)
+        public AdaptedDisplayUnitType GetDisplayUnitType(Autodesk.Revit.DB.Parameter parameter)
         {
             // GetUnitTypeId applies only to parameters that carry a measurable spec.
             var unitTypeId = parameter.GetUnitTypeId();

@@ -54,7 +54,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
         /// <summary>
         /// Custom method
         /// </summary>
-        public bool EBOMGHFOGBBAGLDDFCHPIIILMIEKDCAFJPJA(
+        public bool TryParse(
             Units units,
             AdaptedUnitType unitType,
             string stringToParse,
@@ -73,7 +73,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
         /// <summary>
         /// Same parse without a message, for callers that only need success or failure.
         /// </summary>
-        public bool EBOMGHFOGBBAGLDDFCHPIIILMIEKDCAFJPJA(
+        public bool TryParse(
             Units units,
             AdaptedUnitType unitType,
             string stringToParse,
@@ -91,7 +91,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
         /// ValueParsingOptions can change how the text is read, such as which units are allowed,
         /// for this one call.
         /// </summary>
-        public bool EBOMGHFOGBBAGLDDFCHPIIILMIEKDCAFJPJA(
+        public bool TryParse(
             Units units,
             AdaptedUnitType unitType,
             string stringToParse,
@@ -112,7 +112,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
         /// <summary>
         /// Parse with options and without a message.
         /// </summary>
-        public bool EBOMGHFOGBBAGLDDFCHPIIILMIEKDCAFJPJA(
+        public bool TryParse(
             Units units,
             AdaptedUnitType unitType,
             string stringToParse,

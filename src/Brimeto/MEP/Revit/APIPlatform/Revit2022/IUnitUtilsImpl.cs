@@ -38,13 +38,13 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
             // The reverse of the conversion above: 304.8 millimetres becomes 1.0 internal foot.
             return UnitUtils.ConvertToInternalUnits(value, Forge_displayUnitType);
         }
-        public AdaptedUnitGroup ABLLPPHPBJABKDLMABBDPDNHDCDBIOKBAGFI(AdaptedUnitType unitType)
+        public AdaptedUnitGroup GetUnitGroup(AdaptedUnitType unitType)
         {
             var Forge_unitType = ForgeTypeIdToEnumConverter.GetForgeTypeId(unitType);
             // The Revit discipline id is mapped back to the add-in's unit-group enum.
             return ForgeTypeIdToEnumConverter.AsAdaptedUnitGroup(UnitUtils.GetDiscipline(Forge_unitType));
         }
-        public bool OOGPCINPBDPHNKJMGFDKOONPHELMJFFGNKGP(AdaptedUnitType unitType, AdaptedDisplayUnitType displayUnitType)
+        public bool IsValidUnit(AdaptedUnitType unitType, AdaptedDisplayUnitType displayUnitType)
         {
             var Forge_displayUnitType = ForgeTypeIdToEnumConverter.GetForgeTypeId(displayUnitType);
             var Forge_unitType = ForgeTypeIdToEnumConverter.GetForgeTypeId(unitType);

@@ -12,7 +12,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
         /// </summary>
         /// <param name="units">Inherited</param>
         /// <param name="unitType">Inherited</param>
-        public FormatOptions OJLJGOGIBEEMHLEEEPNBIGBCECGMCIJLGHJF(Units units, AdaptedUnitType unitType)
+        public FormatOptions GetFormatOptions(Units units, AdaptedUnitType unitType)
         {
             ForgeTypeId Forge_unitType = ForgeTypeIdToEnumConverter.GetForgeTypeId(unitType);
             // The options are keyed by spec ForgeTypeId, so the enum must map to a spec rather
@@ -25,7 +25,7 @@ namespace Brimeto.MEP.Revit.APIPlatform.Revit2022
         /// <param name="units">Inherited</param>
         /// <param name="unitType">Inherited</param>
         /// <param name="formatOptions">Inherited</param>
-        public void CEPBOBMECFMNMHBBOCJFJAFKAPCKCDAIJLCE(Units units, AdaptedUnitType unitType, FormatOptions formatOptions)
+        public void SetFormatOptions(Units units, AdaptedUnitType unitType, FormatOptions formatOptions)
         {
             var Forge_unitType = ForgeTypeIdToEnumConverter.GetForgeTypeId(unitType);
             // Changes only this Units object; to affect a document, its Units must be set back on

@@ -19,15 +19,15 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         }
 
         /// <summary>The filled region types whose foreground is already a solid fill.</summary>
-        public static IEnumerable<FilledRegionType> GABIJCMDKIKKAMLNIGCHDJDHPCIHKCFOAOOG(this Document document)
+        public static IEnumerable<FilledRegionType> GetSolidFilledRegionTypes(this Document document)
         {
             var solidFillPatternIds = document.GetElements<FillPatternElement>().Where(item => item.GetFillPattern() != null && item.GetFillPattern().IsSolidFill).Select(item => item.Id).ToList();
             var filledRegionApi = PlatformClassLoader<IFilledRegionType>.LoadImplementor(document.Application);
             return document.GetElements<FilledRegionType>().Where(item => solidFillPatternIds.Contains(filledRegionApi.ForegroundPatternId(item)));
         }
 
-        public static IEnumerable<ElectricalSystem> GEPPHCIHPOLOMONCDJNEDMALJIICNCGJPEGJ(this Document document) => document.GetElements<ElectricalSystem>();
+        public static IEnumerable<ElectricalSystem> GetElectricalSystems(this Document document) => document.GetElements<ElectricalSystem>();
 
-        public static IEnumerable<FamilyInstance> ONBLMDEIDADNCJHLOOMANCNKAFGEJDEKHANK(this Document document) => document.GetElements<FamilyInstance>();
+        public static IEnumerable<FamilyInstance> GetFamilyInstances(this Document document) => document.GetElements<FamilyInstance>();
     }
 }

@@ -94,7 +94,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         var templateFound = true;
         if (template == null)
         {
-          template = document.GABIJCMDKIKKAMLNIGCHDJDHPCIHKCFOAOOG()
+          template = document.GetSolidFilledRegionTypes()
               .FirstOrDefault();
           if (template == null)
           {
@@ -146,10 +146,10 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
     public int Synchronize()
     {
       int changedCount = 0;
-      System.Collections.Generic.List<ElectricalSystem> systems = document.GEPPHCIHPOLOMONCDJNEDMALJIICNCGJPEGJ().ToList();
+      System.Collections.Generic.List<ElectricalSystem> systems = document.GetElectricalSystems().ToList();
       // The list is built before the transaction opens, so the set of instances to clear reflects
       // the model state before any circuit names are written.
-      System.Collections.Generic.List<FamilyInstance> instancesToClear = document.ONBLMDEIDADNCJHLOOMANCNKAFGEJDEKHANK().Where(item =>
+      System.Collections.Generic.List<FamilyInstance> instancesToClear = document.GetFamilyInstances().Where(item =>
               !string.IsNullOrEmpty(item.GetElectricalSystemName()) &&
               string.IsNullOrEmpty(item.GetCircuit()))
           .ToList();

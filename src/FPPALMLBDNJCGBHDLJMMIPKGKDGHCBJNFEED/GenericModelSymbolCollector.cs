@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Melvemex.MiriNor.Shared.Revit.BL.FamilySystem;
 using AllreadyRevitAddInConfiguration.FamilyHandling;
-using GALDIDEMFFCHHLAAPLOHPIFCPNHPPOACDNIL = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.FamilyHelper;
 using FFGLPJNJMBJHAHCCNIJDCEOMDPBMJMNJIEHJ = Melvemex.MiriNor.Shared.Revit.BL.General.FamilyManagerHelper;
 
 namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
@@ -199,7 +198,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             {
                 // Loading always overwrites an existing definition, but this is only reached when
                 // no family of that name, compared case-insensitively, is in the project.
-                result = GALDIDEMFFCHHLAAPLOHPIFCPNHPPOACDNIL.LoadInto(family, revitDocument, FamilyLoadOptions.CreateAlwaysOverwrite());
+                result = FamilyHelper.LoadInto(family, revitDocument, FamilyLoadOptions.CreateAlwaysOverwrite());
             }
 
             return result;

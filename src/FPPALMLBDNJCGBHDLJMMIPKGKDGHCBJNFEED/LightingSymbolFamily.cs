@@ -9,7 +9,6 @@ using System.Collections.Generic;
 using System.Linq;
 using AHFENKABGHMKIENOOLAENJFFINMHIMKBNCIN = Melvemex.MiriNor.EL.Revit.BL.RFAAssemble.RFASimpleSymbol;
 using PNEJIIJCJLPHBNPNEJGHOEGHPDNBPHJHAADJ = ElectricalPhaseColoring.ElectricalCategoryExtensions;
-using IDFHKBALLGEIPAFMKKELFEOFNNIBMDAMBIJF = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.LightFixtureType;
 
 namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 {
@@ -32,7 +31,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
           GenericDtoHelper.TryGetNumber(genericDto, out dtoValue);
           if (dtoValue == null)
             dtoValue = string.Empty;
-          var symbolType = new IDFHKBALLGEIPAFMKKELFEOFNNIBMDAMBIJF(symbolProperties, dtoValue);
+          var symbolType = new LightFixtureType(symbolProperties, dtoValue);
           familySymbolNames = new List<string>();
           familySymbolNames.Add(symbolType.FamilyTypeName);
           // The type named from the DTO comes first, then every mounting type in preference order,

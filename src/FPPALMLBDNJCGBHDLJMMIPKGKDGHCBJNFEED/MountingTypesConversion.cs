@@ -7,9 +7,7 @@ using Melvemex.MiriNor.Shared.Revit.BL.General;
 using Melvemex.MiriNor.Shared.Revit.BL.FamilySystem;
 using AllreadyRevitAddInConfiguration.FamilyHandling;
 using FFGLPJNJMBJHAHCCNIJDCEOMDPBMJMNJIEHJ = Melvemex.MiriNor.Shared.Revit.BL.General.FamilyManagerHelper;
-using GALDIDEMFFCHHLAAPLOHPIFCPNHPPOACDNIL = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.FamilyHelper;
 using GFDLECHCBNGLODBLPIIEOJCJAACBAOJDJKAB = Melvemex.MiriNor.Shared.Revit.BL.ErrorHandling.FailureMessageHelper;
-using JACGGMPHDIMPINKPKGMLJMCGIHBMBLAAKBLA = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.RepresentationParameterHelper;
 using JAIAKPLKGNJPKNKJGBONHNEPDPPCEILMHNIO = DorriZo.Handlers.FamilyTypeHandler;
 using JLCOJAOLHFEJDPKMIADMGLDDCIJBMHJNDNIG = Melvemex.MiriNor.EL.Revit.BL.Bureau.FamilySymbolBureauExtensions;
 using PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC = FailurePreprocessing.WarningSuppressionPreprocessor;
@@ -109,7 +107,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 
 		public void Convert(Document document)
 		{
-			BuiltInCategory builtInCategory = JACGGMPHDIMPINKPKGMLJMCGIHBMBLAAKBLA.Instance.GetRepresentationCategory(document.OwnerFamily.FamilyCategory);
+			BuiltInCategory builtInCategory = RepresentationParameterHelper.Instance.GetRepresentationCategory(document.OwnerFamily.FamilyCategory);
 			List<Family> list = document.GetElements<Family>().Where((Family item) => item.FamilyCategory.Is(builtInCategory)).ToList();
 			List<FamilyType> familyTypes = document.FamilyManager.Types.Cast<FamilyType>().ToList();
 			foreach (Melvemex.MiriNor.EL.BL.SymbolUtilities.MountingType item in Melvemex.MiriNor.EL.BL.SymbolUtilities.MountingType.LstInstances)
@@ -144,7 +142,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 		{
 			// The family is passed by ref, so after loading the field can refer to a different
 			// Family object; the never-overwrite options are used for that load.
-			return GALDIDEMFFCHHLAAPLOHPIFCPNHPPOACDNIL.EditFamily(ref family, FamilyLoadOptions.CreateNeverOverwrite(), delegate(Document document)
+			return FamilyHelper.EditFamily(ref family, FamilyLoadOptions.CreateNeverOverwrite(), delegate(Document document)
 			{
 				Convert(document);
 			});

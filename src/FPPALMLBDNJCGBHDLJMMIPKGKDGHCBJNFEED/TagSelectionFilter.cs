@@ -4,7 +4,6 @@ using ScElectricalSystem.ElectroTags;
 using Melvemex.MiriNor.ScElectricalSystem.Electrofitting.Wires.WireExtension.RulesWireExtension.WireExtensionParameter.TagExtensionParameter;
 using Melvemex.MiriNor.Shared.Revit.BL.General;
 using Melvemex.MiriNor.Shared.Revit.DL.Parameters;
-using AEGBEIEHEBNGABNICLCILHALGFBGDDOMOLNP = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.ElectroCategoryFilter;
 using JLCOJAOLHFEJDPKMIADMGLDDCIJBMHJNDNIG = Melvemex.MiriNor.EL.Revit.BL.Bureau.FamilySymbolBureauExtensions;
 using GALDIDEMFFCHHLAAPLOHPIFCPNHPPOACDNIL = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.GALDIDEMFFCHHLAAPLOHPIFCPNHPPOACDNIL;
 
@@ -23,7 +22,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         /// </summary>
         public bool AllowElement(Element elem)
         {
-            return elem is FamilyInstance && AEGBEIEHEBNGABNICLCILHALGFBGDDOMOLNP.Instance.PassesFilter(elem) && (!JLCOJAOLHFEJDPKMIADMGLDDCIJBMHJNDNIG.IsSymbolIdParameterAvailable((elem as FamilyInstance).Symbol) && !GALDIDEMFFCHHLAAPLOHPIFCPNHPPOACDNIL.IKHDFFCDIAPIMBKFOCLNOGMECBLLCDFDJIGB((elem as FamilyInstance).Symbol.Family));
+            return elem is FamilyInstance && ElectroCategoryFilter.Instance.PassesFilter(elem) && (!JLCOJAOLHFEJDPKMIADMGLDDCIJBMHJNDNIG.IsSymbolIdParameterAvailable((elem as FamilyInstance).Symbol) && !GALDIDEMFFCHHLAAPLOHPIFCPNHPPOACDNIL.IKHDFFCDIAPIMBKFOCLNOGMECBLLCDFDJIGB((elem as FamilyInstance).Symbol.Family));
         }
 
         /// <summary>

@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Linq;
 using AllreadyRevitAddInConfiguration.FamilyHandling;
 using FFGLPJNJMBJHAHCCNIJDCEOMDPBMJMNJIEHJ = Melvemex.MiriNor.Shared.Revit.BL.General.FamilyManagerHelper;
-using GALDIDEMFFCHHLAAPLOHPIFCPNHPPOACDNIL = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.FamilyHelper;
 using PNEJIIJCJLPHBNPNEJGHOEGHPDNBPHJHAADJ = ElectricalPhaseColoring.ElectricalCategoryExtensions;
 
 namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
@@ -89,7 +88,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             {
                 // The family is passed by ref because editing and reloading may replace it.
                 // Loading never overwrites existing parameter values.
-                succeeded = GALDIDEMFFCHHLAAPLOHPIFCPNHPPOACDNIL.EditFamily(ref family,
+                succeeded = FamilyHelper.EditFamily(ref family,
                                                                                                      FamilyLoadOptions.CreateNeverOverwrite(),
                                                                                                      CreateMissingFamilyTypes);
             }

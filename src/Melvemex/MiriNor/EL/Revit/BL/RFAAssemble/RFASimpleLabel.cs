@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ConverterFormatHelper = ElectricalPhaseColoring.ElectricalCategoryExtensions;
-using DoubleScaleByParam = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.TagFamilyTypeNameBuilder;
+using TagFamilyTypeNameBuilder = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.TagFamilyTypeNameBuilder;
 
 namespace Melvemex.MiriNor.EL.Revit.BL.RFAAssemble
 {
@@ -78,13 +78,13 @@ namespace Melvemex.MiriNor.EL.Revit.BL.RFAAssemble
                 // type. A new list is returned on every access.
                 return
                     [
-                    new DoubleScaleByParam(1.2).TagFamilyTypeName,
-                    new DoubleScaleByParam(1.8).TagFamilyTypeName,
-                    new DoubleScaleByParam(2.5).TagFamilyTypeName,
-                    new DoubleScaleByParam(3.5).TagFamilyTypeName,
-                    new DoubleScaleByParam(5).TagFamilyTypeName,
-                    new DoubleScaleByParam(7).TagFamilyTypeName,
-                    new DoubleScaleByParam(10).TagFamilyTypeName,
+                    new TagFamilyTypeNameBuilder(1.2).TagFamilyTypeName,
+                    new TagFamilyTypeNameBuilder(1.8).TagFamilyTypeName,
+                    new TagFamilyTypeNameBuilder(2.5).TagFamilyTypeName,
+                    new TagFamilyTypeNameBuilder(3.5).TagFamilyTypeName,
+                    new TagFamilyTypeNameBuilder(5).TagFamilyTypeName,
+                    new TagFamilyTypeNameBuilder(7).TagFamilyTypeName,
+                    new TagFamilyTypeNameBuilder(10).TagFamilyTypeName,
                     @"Plan",
                     ];
             }

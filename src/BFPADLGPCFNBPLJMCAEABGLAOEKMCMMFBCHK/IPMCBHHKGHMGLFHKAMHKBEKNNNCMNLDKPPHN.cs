@@ -11,7 +11,7 @@ namespace BFPADLGPCFNBPLJMCAEABGLAOEKMCMMFBCHK
     using System.Threading.Tasks;
     using System.Web;
 
-    internal class IPMCBHHKGHMGLFHKAMHKBEKNNNCMNLDKPPHN : KLEKPAFIELJPECFHAMJBGIOMMJIDJJNDEANN
+    internal class IPMCBHHKGHMGLFHKAMHKBEKNNNCMNLDKPPHN : IUpdateClient
     {
         private readonly HttpClient _httpClient;
         private int _lastProgressPercentage;
@@ -44,10 +44,10 @@ namespace BFPADLGPCFNBPLJMCAEABGLAOEKMCMMFBCHK
             }
         }
 
-        public event IEAPKBKOCEECCKDPKHBBJJCBCLJHDOFKDMHB DownloadUpdateCompletedEvent;
+        public event DownloadUpdateCompletedEventHandler DownloadUpdateCompletedEvent;
         public event ProgressChangedEventHandler DownloadUpdateProgressChangedEvent;
 
-        public async Task<Stream> HIHPDFMBFHHINKFDLBAHLMGGOGEIGCAPGFHH(string appCastUrl)
+        public async Task<Stream> GetAppCastAsync(string appCastUrl)
         {
             if (String.IsNullOrWhiteSpace(appCastUrl))
                 throw new ArgumentNullException(IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(263730));
@@ -61,7 +61,7 @@ namespace BFPADLGPCFNBPLJMCAEABGLAOEKMCMMFBCHK
             return stream;
         }
 
-        public async Task KDBMNGMCLCECCGGHEIJAPMAMGODMAHDHOKOL(string downloadURL, string downloadPath)
+        public async Task DownloadUpdateAsync(string downloadURL, string downloadPath)
         {
             if (String.IsNullOrWhiteSpace(downloadURL))
                 throw new ArgumentNullException(IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(263810));
@@ -194,7 +194,7 @@ namespace BFPADLGPCFNBPLJMCAEABGLAOEKMCMMFBCHK
 
         private void RaiseDownloadCompleted(string downloadedFullPath, Exception exception)
         {
-            DownloadUpdateCompletedEvent?.Invoke(this, new BOMLPJMCHNJGJFLHBOEBENAPEJHIKCELBKGD { DownloadedFileFullPath = downloadedFullPath, Exception = exception });
+            DownloadUpdateCompletedEvent?.Invoke(this, new DownloadUpdateCompletedEventArgs { DownloadedFileFullPath = downloadedFullPath, Exception = exception });
         }
 
         private void ReportProgress(long? totalDownloadSize, long currentProgress)

@@ -11,7 +11,7 @@ namespace Downloading
 	/// </summary>
 	internal delegate void DownloadCompletedEventHandler(
 		object sender, 
-		BOMLPJMCHNJGJFLHBOEBENAPEJHIKCELBKGD e);
+		DownloadUpdateCompletedEventArgs e);
 
 	/// <summary>
 	/// Downloads either into a stream the caller reads, or straight to a file path, with progress

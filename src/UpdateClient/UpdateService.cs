@@ -22,7 +22,7 @@ namespace UpdateClient
         private readonly UpdateSession _updateSession = new UpdateSession();
         private readonly UpdateParameters _parameters;
         private readonly IUpdateNotifier _notifier;
-        private readonly KLEKPAFIELJPECFHAMJBGIOMMJIDJJNDEANN _client;
+        private readonly IUpdateClient _client;
         private bool _announced;
 
         public UpdateService(UpdateParameters parameters, IUpdateNotifier notifier)
@@ -72,7 +72,7 @@ namespace UpdateClient
         {
             try
             {
-                return XDocument.Load(Task.Run(() => _client.HIHPDFMBFHHINKFDLBAHLMGGOGEIGCAPGFHH(_parameters.Url)).Result)
+                return XDocument.Load(Task.Run(() => _client.GetAppCastAsync(_parameters.Url)).Result)
                     .Descendants("enclosure").OrderByDescending(e => Version.Parse((string)e.Attribute(Sparkle + "version"))).FirstOrDefault();
             }
             catch (Exception)

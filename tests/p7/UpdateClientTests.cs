@@ -16,10 +16,10 @@ namespace Tests.P7
     /// </summary>
     public class UpdateClientTests
     {
-        private static KLEKPAFIELJPECFHAMJBGIOMMJIDJJNDEANN NewClient()
+        private static IUpdateClient NewClient()
         {
-            Type type = typeof(KLEKPAFIELJPECFHAMJBGIOMMJIDJJNDEANN).Assembly.GetType("BFPADLGPCFNBPLJMCAEABGLAOEKMCMMFBCHK.IPMCBHHKGHMGLFHKAMHKBEKNNNCMNLDKPPHN");
-            return (KLEKPAFIELJPECFHAMJBGIOMMJIDJJNDEANN)Activator.CreateInstance(type, new object[] { null });
+            Type type = typeof(IUpdateClient).Assembly.GetType("BFPADLGPCFNBPLJMCAEABGLAOEKMCMMFBCHK.IPMCBHHKGHMGLFHKAMHKBEKNNNCMNLDKPPHN");
+            return (IUpdateClient)Activator.CreateInstance(type, new object[] { null });
         }
 
         private static HttpListener Serve(Func<HttpListenerContext, bool> answer, out string url)
@@ -65,12 +65,12 @@ namespace Tests.P7
             {
                 var client = NewClient();
                 int lastPercentage = -1;
-                BOMLPJMCHNJGJFLHBOEBENAPEJHIKCELBKGD completed = null;
+                DownloadUpdateCompletedEventArgs completed = null;
                 client.DownloadUpdateProgressChangedEvent += (sender, e) => lastPercentage = e.ProgressPercentage;
                 client.DownloadUpdateCompletedEvent += (sender, e) => completed = e;
                 string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
 
-                client.KDBMNGMCLCECCGGHEIJAPMAMGODMAHDHOKOL(url + "setup.msi", folder).Wait();
+                client.DownloadUpdateAsync(url + "setup.msi", folder).Wait();
 
                 Assert.Null(completed.Exception);
                 Assert.Equal(Path.Combine(folder, "setup.msi"), completed.DownloadedFileFullPath);
@@ -90,12 +90,12 @@ namespace Tests.P7
             }, out url) as IDisposable)
             {
                 var client = NewClient();
-                var appcast = Assert.ThrowsAny<AggregateException>(() => client.HIHPDFMBFHHINKFDLBAHLMGGOGEIGCAPGFHH(url + "appcast.xml").Wait());
+                var appcast = Assert.ThrowsAny<AggregateException>(() => client.GetAppCastAsync(url + "appcast.xml").Wait());
                 Assert.IsType<HttpException>(appcast.InnerException);
 
-                BOMLPJMCHNJGJFLHBOEBENAPEJHIKCELBKGD completed = null;
+                DownloadUpdateCompletedEventArgs completed = null;
                 client.DownloadUpdateCompletedEvent += (sender, e) => completed = e;
-                client.KDBMNGMCLCECCGGHEIJAPMAMGODMAHDHOKOL(url + "setup.msi", Path.GetTempPath()).Wait();
+                client.DownloadUpdateAsync(url + "setup.msi", Path.GetTempPath()).Wait();
                 Assert.Null(completed.DownloadedFileFullPath);
                 Assert.IsType<BEICFMPKAEOHGNGPOJMDNPCNJPMBDFJNAKLI>(completed.Exception);
             }

@@ -58,14 +58,14 @@ namespace Tests.Servers
         {
             using (StandInServer server = new StandInServer().Start())
             {
-                Type type = typeof(KLEKPAFIELJPECFHAMJBGIOMMJIDJJNDEANN).Assembly.GetType("BFPADLGPCFNBPLJMCAEABGLAOEKMCMMFBCHK.IPMCBHHKGHMGLFHKAMHKBEKNNNCMNLDKPPHN");
-                var client = (KLEKPAFIELJPECFHAMJBGIOMMJIDJJNDEANN)Activator.CreateInstance(type, new object[] { null });
-                BOMLPJMCHNJGJFLHBOEBENAPEJHIKCELBKGD completed = null;
+                Type type = typeof(IUpdateClient).Assembly.GetType("BFPADLGPCFNBPLJMCAEABGLAOEKMCMMFBCHK.IPMCBHHKGHMGLFHKAMHKBEKNNNCMNLDKPPHN");
+                var client = (IUpdateClient)Activator.CreateInstance(type, new object[] { null });
+                DownloadUpdateCompletedEventArgs completed = null;
                 client.DownloadUpdateCompletedEvent += (sender, e) => completed = e;
                 string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
 
-                string downloadUrl = (string)XDocument.Load(client.HIHPDFMBFHHINKFDLBAHLMGGOGEIGCAPGFHH(server.BaseUrl + "appcast.xml").Result).Descendants("enclosure").Single().Attribute("url");
-                client.KDBMNGMCLCECCGGHEIJAPMAMGODMAHDHOKOL(downloadUrl, folder).Wait();
+                string downloadUrl = (string)XDocument.Load(client.GetAppCastAsync(server.BaseUrl + "appcast.xml").Result).Descendants("enclosure").Single().Attribute("url");
+                client.DownloadUpdateAsync(downloadUrl, folder).Wait();
 
                 Assert.Null(completed.Exception);
                 Assert.Equal(File.ReadAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "update", "SwitchRangeConfiguratorUpdate.zip")), File.ReadAllBytes(completed.DownloadedFileFullPath));

@@ -11,7 +11,7 @@ namespace Melvemex.AutoUpdate.MVVM
     /// </summary>
     internal class DownloadHelper
     {
-        private readonly KLEKPAFIELJPECFHAMJBGIOMMJIDJJNDEANN client = new IPMCBHHKGHMGLFHKAMHKBEKNNNCMNLDKPPHN();
+        private readonly IUpdateClient client = new IPMCBHHKGHMGLFHKAMHKBEKNNNCMNLDKPPHN();
         private event EventHandler<DownloadFileCompletedEventArgs> DownloadFileCompleted;
 
         public DownloadHelper()
@@ -29,7 +29,7 @@ namespace Melvemex.AutoUpdate.MVVM
 
         public void DownloadFileAsync(Uri address, string folder)
         {
-            client.KDBMNGMCLCECCGGHEIJAPMAMGODMAHDHOKOL(address.AbsoluteUri, folder);
+            client.DownloadUpdateAsync(address.AbsoluteUri, folder);
         }
     }
 }

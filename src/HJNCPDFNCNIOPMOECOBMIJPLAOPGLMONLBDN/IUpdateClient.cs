@@ -8,14 +8,14 @@ namespace HJNCPDFNCNIOPMOECOBMIJPLAOPGLMONLBDN
     /// Update client: reads the appcast and downloads the update file, reporting progress and
     /// completion through events.
     /// </summary>
-    public interface KLEKPAFIELJPECFHAMJBGIOMMJIDJJNDEANN
+    public interface IUpdateClient
     {
-        event IEAPKBKOCEECCKDPKHBBJJCBCLJHDOFKDMHB DownloadUpdateCompletedEvent;
+        event DownloadUpdateCompletedEventHandler DownloadUpdateCompletedEvent;
 
         event ProgressChangedEventHandler DownloadUpdateProgressChangedEvent;
 
-        Task<Stream> HIHPDFMBFHHINKFDLBAHLMGGOGEIGCAPGFHH(string appCastUrl);
+        Task<Stream> GetAppCastAsync(string appCastUrl);
 
-        Task KDBMNGMCLCECCGGHEIJAPMAMGODMAHDHOKOL(string downloadURL, string downloadPath);
+        Task DownloadUpdateAsync(string downloadURL, string downloadPath);
     }
 }

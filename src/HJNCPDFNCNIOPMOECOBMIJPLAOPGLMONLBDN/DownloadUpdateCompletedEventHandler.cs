@@ -5,9 +5,9 @@ namespace HJNCPDFNCNIOPMOECOBMIJPLAOPGLMONLBDN
     /// <summary>
     /// Raised once when an update download ends, with the saved file or the error.
     /// </summary>
-    public delegate void IEAPKBKOCEECCKDPKHBBJJCBCLJHDOFKDMHB(object sender, BOMLPJMCHNJGJFLHBOEBENAPEJHIKCELBKGD e);
+    public delegate void DownloadUpdateCompletedEventHandler(object sender, DownloadUpdateCompletedEventArgs e);
 
-    public class BOMLPJMCHNJGJFLHBOEBENAPEJHIKCELBKGD : EventArgs
+    public class DownloadUpdateCompletedEventArgs : EventArgs
     {
         public string DownloadedFileFullPath { get; set; }
 

@@ -82,15 +82,15 @@ namespace BFPADLGPCFNBPLJMCAEABGLAOEKMCMMFBCHK
             }
             catch (HttpRequestException httpException)
             {
-                exception = new BEICFMPKAEOHGNGPOJMDNPCNJPMBDFJNAKLI(IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(263864), httpException);
+                exception = new UpdateRequestException(IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(263864), httpException);
             }
             catch (System.IO.IOException ioException)
             {
-                exception = new HGCCBMFGFMMDFKACOJGKIFEGFFCNEPKDJIOG(IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(263954), ioException);
+                exception = new UpdateFileException(IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(263954), ioException);
             }
             catch (TimeoutException timeoutException)
             {
-                exception = new HGCCBMFGFMMDFKACOJGKIFEGFFCNEPKDJIOG(IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(263954), timeoutException);
+                exception = new UpdateFileException(IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(263954), timeoutException);
             }
             catch (Exception e)
             {

@@ -97,7 +97,7 @@ namespace Tests.P7
                 client.DownloadUpdateCompletedEvent += (sender, e) => completed = e;
                 client.DownloadUpdateAsync(url + "setup.msi", Path.GetTempPath()).Wait();
                 Assert.Null(completed.DownloadedFileFullPath);
-                Assert.IsType<BEICFMPKAEOHGNGPOJMDNPCNJPMBDFJNAKLI>(completed.Exception);
+                Assert.IsType<UpdateRequestException>(completed.Exception);
             }
         }
     }

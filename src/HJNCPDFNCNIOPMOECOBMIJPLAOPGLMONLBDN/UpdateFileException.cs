@@ -5,9 +5,9 @@ namespace HJNCPDFNCNIOPMOECOBMIJPLAOPGLMONLBDN
     /// <summary>
     /// The update file could not be read from the response or written to disk in time.
     /// </summary>
-    public class HGCCBMFGFMMDFKACOJGKIFEGFFCNEPKDJIOG : Exception
+    public class UpdateFileException : Exception
     {
-        public HGCCBMFGFMMDFKACOJGKIFEGFFCNEPKDJIOG(string message, Exception innerException) : base(message, innerException)
+        public UpdateFileException(string message, Exception innerException) : base(message, innerException)
         {
         }
     }

@@ -5,9 +5,9 @@ namespace HJNCPDFNCNIOPMOECOBMIJPLAOPGLMONLBDN
     /// <summary>
     /// The update server could not be reached or answered with a failing status.
     /// </summary>
-    public class BEICFMPKAEOHGNGPOJMDNPCNJPMBDFJNAKLI : Exception
+    public class UpdateRequestException : Exception
     {
-        public BEICFMPKAEOHGNGPOJMDNPCNJPMBDFJNAKLI(string message, Exception innerException) : base(message, innerException)
+        public UpdateRequestException(string message, Exception innerException) : base(message, innerException)
         {
         }
     }

@@ -21,7 +21,7 @@ namespace JKMIHECPPGALCBPJICCNPNFFCJKEENFLNBEN
         /// </summary>
         public IErrorContainer BDECKBFCBEKEHAKCNKCGEIBEFDPCGCCJGCLH()
         {
-            return GJONKBJLMDLKJFCPAPOMKKHMHMJHMCAAAHDD.Instance();
+            return ErrorContainer.Instance();
         }
         public GKDNDBMKGBLEJDDKJNDBGIOMDKGHLOAIJEFM()
         {

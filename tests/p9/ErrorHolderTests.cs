@@ -12,20 +12,20 @@ namespace Tests.P9
         [Fact]
         public void StoredErrorIsThrownOnceThenAGenericOne()
         {
-            var holder = GJONKBJLMDLKJFCPAPOMKKHMHMJHMCAAAHDD.Instance();
-            GJONKBJLMDLKJFCPAPOMKKHMHMJHMCAAAHDD.ABJLHNPOCNCEJJPCMNNBELDGLIMJBLAKKEEE(0);
+            var holder = ErrorContainer.Instance();
+            ErrorContainer.ThrowIfErrorCode(0);
             holder.SetErrorInfo(new EStabiException(4711, "a"));
-            var first = Assert.Throws<EStabiException>(() => GJONKBJLMDLKJFCPAPOMKKHMHMJHMCAAAHDD.ABJLHNPOCNCEJJPCMNNBELDGLIMJBLAKKEEE(1));
+            var first = Assert.Throws<EStabiException>(() => ErrorContainer.ThrowIfErrorCode(1));
             Assert.Equal(4711, first.ErrorCode);
             Assert.Equal("a", first.Parameter(0));
-            var second = Assert.Throws<EStabiException>(() => GJONKBJLMDLKJFCPAPOMKKHMHMJHMCAAAHDD.ABJLHNPOCNCEJJPCMNNBELDGLIMJBLAKKEEE(1));
+            var second = Assert.Throws<EStabiException>(() => ErrorContainer.ThrowIfErrorCode(1));
             Assert.Equal(1095500354, second.ErrorCode);
         }
 
         [Fact]
         public void SettingNullClearsTheStoredError()
         {
-            var holder = GJONKBJLMDLKJFCPAPOMKKHMHMJHMCAAAHDD.Instance();
+            var holder = ErrorContainer.Instance();
             holder.SetErrorInfo(new EStabiException(4712));
             holder.SetErrorInfo(null);
             Assert.Null(holder.GetErrorInfo());

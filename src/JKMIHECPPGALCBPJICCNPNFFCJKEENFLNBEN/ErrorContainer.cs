@@ -9,16 +9,16 @@ namespace JKMIHECPPGALCBPJICCNPNFFCJKEENFLNBEN
     /// Process-wide holder for the last error, so one part can store it and another can later throw
     /// it.
     /// </summary>
-    public class GJONKBJLMDLKJFCPAPOMKKHMHMJHMCAAAHDD : IErrorContainer
+    public class ErrorContainer : IErrorContainer
     {
-        private static GJONKBJLMDLKJFCPAPOMKKHMHMJHMCAAAHDD instance;
+        private static ErrorContainer instance;
         private EStabiException lastException;
-        static GJONKBJLMDLKJFCPAPOMKKHMHMJHMCAAAHDD()
+        static ErrorContainer()
         {
             PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
         }
         //prohibit instance, please use Instance to create a aingleton instance
-        private GJONKBJLMDLKJFCPAPOMKKHMHMJHMCAAAHDD() : base()
+        private ErrorContainer() : base()
         {
             PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
             lastException = null;
@@ -53,22 +53,22 @@ namespace JKMIHECPPGALCBPJICCNPNFFCJKEENFLNBEN
         /// Lazy singleton with no locking; two threads calling this at the same time can each
         /// create an instance.
         /// </summary>
-        public static GJONKBJLMDLKJFCPAPOMKKHMHMJHMCAAAHDD Instance()
+        public static ErrorContainer Instance()
         {
-            if (GJONKBJLMDLKJFCPAPOMKKHMHMJHMCAAAHDD.instance == null)
-                instance = new GJONKBJLMDLKJFCPAPOMKKHMHMJHMCAAAHDD();
+            if (ErrorContainer.instance == null)
+                instance = new ErrorContainer();
             return instance;
         }
         /// <summary>
         /// Zero means success; any other code makes the stored error (or a generic one) be thrown.
         /// </summary>
-        public static void ABJLHNPOCNCEJJPCMNNBELDGLIMJBLAKKEEE(int code)
+        public static void ThrowIfErrorCode(int code)
         {
             if (code != 0)
-                Instance().BOOBANCIKLDFHGOOBHJFIOEELNKFALHKJGNL();
+                Instance().ThrowStoredError();
         }
 
-        public void BOOBANCIKLDFHGOOBHJFIOEELNKFALHKJGNL()
+        public void ThrowStoredError()
         {
             // Taking the error also clears it, so it is thrown only once.
             EStabiException exception = GetErrorInfo() as EStabiException;

@@ -8,7 +8,7 @@ namespace FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ {
     using ParameterModel = Melvemex.DataAnalytics.Transmitter.Models.ParameterModel;
     using AppEventAppender = NAHJEJIAMCFAMAAHLOGCLPBGMLIGNHCKEANJ.KHONOAACIGFAIOLCKOFGJCFFJJMLKOBKLCKK;
     using ProjectContext = IProjectContext;
-    using ProjectInformation = KODLGMKHFKHCIJPIFHLFNFONKEFMCAIHNEFL.NKCFHFGBBFKFADAGIAKMEFKGIFGOPHIJKPBB;
+    using ProjectInformation = KODLGMKHFKHCIJPIFHLFNFONKEFMCAIHNEFL.ProjectInformation;
     using Strings = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP;
     /// <summary>
     /// Turns switch-range configurations into placement analytics events. A full configuration
@@ -67,7 +67,7 @@ namespace FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ {
             }
             // Information is sent only when this flag is set, even on the first call for a
             // project.
-            if (projectInformation.KJIDEMOCMLOKAEBMPJGEEMMBFEOEMBNBFIFB) {
+            if (projectInformation.CanBeSent) {
                 SendProjectInformation(projectInformation);
             }
         }
@@ -266,14 +266,14 @@ namespace FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ {
         }
         void SendProjectInformation(ProjectInformation projectInformation) {
             _appEventAppender.Transmit(new ProjectInformationModel {
-                ProjectId = projectInformation.BKENAGGDNOODHIAGIPCDELNNNLLKGPHOLJLD,
-                Parameters = projectInformation.FIDHPCOOOJDCJLBELBCONKNBFPDKLLDNDGMG
+                ProjectId = projectInformation.ProjectId,
+                Parameters = projectInformation.Parameters
                     .Select(p => new ParameterModel {
                         Value = p.Value,
-                        Type = p.GJCDLIFHKPFIOCBECNHAEEACJOKLAGMDODEO,
+                        Type = p.Type,
                         Name = p.Name,
-                        ElementId = p.LKPHCDFFMEOBHJDJOLDDBBFMIAEGFPCDGCPA.ToString(),
-                        Guid = p.FKHCKDMHHEGDHLHCNCLIGJIOJDMAHNNPCAGL
+                        ElementId = p.ElementId.ToString(),
+                        Guid = p.Guid
                     }).ToList()
             });
         }

@@ -50,7 +50,7 @@ namespace FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ
     public interface IProjectContext
     {
         string ProjectUniqueIdentifier { get; }
-        KODLGMKHFKHCIJPIFHLFNFONKEFMCAIHNEFL.NKCFHFGBBFKFADAGIAKMEFKGIFGOPHIJKPBB GetProjectInformation();
+        KODLGMKHFKHCIJPIFHLFNFONKEFMCAIHNEFL.ProjectInformation GetProjectInformation();
     }
     public interface IUsageTracker
     {

@@ -18,17 +18,17 @@ namespace Tests.P8
 
         private class Project : IProjectContext
         {
-            public NKCFHFGBBFKFADAGIAKMEFKGIFGOPHIJKPBB Information;
+            public ProjectInformation Information;
             public string ProjectUniqueIdentifier => "P1";
-            public NKCFHFGBBFKFADAGIAKMEFKGIFGOPHIJKPBB GetProjectInformation() => Information;
+            public ProjectInformation GetProjectInformation() => Information;
         }
 
         [Fact]
         public void StartAndProjectInformationGoToTheAppender()
         {
             var appender = new Appender();
-            var information = new NKCFHFGBBFKFADAGIAKMEFKGIFGOPHIJKPBB { BKENAGGDNOODHIAGIPCDELNNNLLKGPHOLJLD = "P1", KJIDEMOCMLOKAEBMPJGEEMMBFEOEMBNBFIFB = true };
-            information.FIDHPCOOOJDCJLBELBCONKNBFPDKLLDNDGMG.Add(new ProjectInformationParameter { Name = "Area", Value = "12", LKPHCDFFMEOBHJDJOLDDBBFMIAEGFPCDGCPA = 5 });
+            var information = new ProjectInformation { ProjectId = "P1", CanBeSent = true };
+            information.Parameters.Add(new ProjectInformationParameter { Name = "Area", Value = "12", ElementId = 5 });
             var tracker = new CJHCOADJPGKHFFLOLGEFJANODPDKJAPAIJFH(appender, new Project { Information = information });
 
             tracker.AFEEHHFMKINLPKGIKCAFNIOCBODDCOINEIKF();

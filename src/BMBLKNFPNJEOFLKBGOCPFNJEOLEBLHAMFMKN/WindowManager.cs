@@ -5,7 +5,7 @@ namespace BMBLKNFPNJEOFLKBGOCPFNJEOLEBLHAMFMKN {
     /// Opens the about, settings and main dialogs as modal windows, each registered in a shared
     /// collection only while it is showing.
     /// </summary>
-    public sealed class WindowManager : HGMMGAHGIKLBKKNHBFLADBBLAEKKMGENOIFA.LEGBPLHNPODCIMKKPKPDKAIKMOAFBJDEAMJB, DDGPPHEIPIBCBCHMJMBEDJHKFCLCNKODFIKI, HGMMGAHGIKLBKKNHBFLADBBLAEKKMGENOIFA.DGEODAFAFMCINDDBDOMOIFANGILEDNJIODDL {
+    public sealed class WindowManager : HGMMGAHGIKLBKKNHBFLADBBLAEKKMGENOIFA.OwnerWindow, DDGPPHEIPIBCBCHMJMBEDJHKFCLCNKODFIKI, HGMMGAHGIKLBKKNHBFLADBBLAEKKMGENOIFA.DGEODAFAFMCINDDBDOMOIFANGILEDNJIODDL {
     
         /// <summary>
         /// The handle is passed to the base type, and the application icon is set once here from
@@ -34,16 +34,16 @@ namespace BMBLKNFPNJEOFLKBGOCPFNJEOLEBLHAMFMKN {
 
             // The window is prepared before it is registered, so a failure here leaves nothing in
             // the collection to remove.
-            JHNJHGNPAAPLGEMPHKBJHJLLKCCICKEGHDDM(window);
+            AttachToOwner(window);
             // The finally block closes and unregisters the window even when ShowDialog throws, so
             // the collection never keeps a dead window.
             try {
-                DMPDDJFMKNJAABMBEPCELPLMFLJMAELPPEGC.Add(window);
+                OwnedWindows.Add(window);
                 // show as modal dialog
                 window.ShowDialog();
             } finally {
                 window.Close();
-                DMPDDJFMKNJAABMBEPCELPLMFLJMAELPPEGC.Remove(window);
+                OwnedWindows.Remove(window);
             }
         }
 
@@ -61,16 +61,16 @@ namespace BMBLKNFPNJEOFLKBGOCPFNJEOLEBLHAMFMKN {
             };
 
             // Same show, register and unregister order as the about dialog.
-            JHNJHGNPAAPLGEMPHKBJHJLLKCCICKEGHDDM(window);
+            AttachToOwner(window);
             try {
-                DMPDDJFMKNJAABMBEPCELPLMFLJMAELPPEGC.Add(window);
+                OwnedWindows.Add(window);
                 // show as modal dialog
                 window.ShowDialog();
             } finally {
                 // Closing a window that ShowDialog has already closed is expected to do nothing
                 // here, and the next line still runs.
                 window.Close();
-                DMPDDJFMKNJAABMBEPCELPLMFLJMAELPPEGC.Remove(window);
+                OwnedWindows.Remove(window);
             }
 
             //  Return the ViewModel and hence the parameters selected by the user
@@ -97,14 +97,14 @@ namespace BMBLKNFPNJEOFLKBGOCPFNJEOLEBLHAMFMKN {
         DataContext = mainViewModel
         };
 
-        JHNJHGNPAAPLGEMPHKBJHJLLKCCICKEGHDDM(window);
+        AttachToOwner(window);
         try {
-        DMPDDJFMKNJAABMBEPCELPLMFLJMAELPPEGC.Add(window);
+        OwnedWindows.Add(window);
         // show as modal dialog
         window.ShowDialog();
         } finally {
         window.Close();
-        DMPDDJFMKNJAABMBEPCELPLMFLJMAELPPEGC.Remove(window);
+        OwnedWindows.Remove(window);
         }
 
         // The returned view model is the one passed in, not a copy.

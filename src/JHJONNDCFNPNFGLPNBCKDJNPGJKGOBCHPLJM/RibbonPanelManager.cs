@@ -268,8 +268,8 @@ namespace JHJONNDCFNPNFGLPNBCKDJNPGJKGOBCHPLJM
         }
         private void ShowMessage(string message)
         {
-            HGMMGAHGIKLBKKNHBFLADBBLAEKKMGENOIFA.INFGEGFMFJEJIINMHHNFGNPNOGAINPNECJCG messageBox = new HGMMGAHGIKLBKKNHBFLADBBLAEKKMGENOIFA.LEGBPLHNPODCIMKKPKPDKAIKMOAFBJDEAMJB(Autodesk.Windows.ComponentManager.ApplicationWindow);
-            messageBox.LLHPCKIFFBEOEFDBBDIBMANMHPOBCDFLPLBN(message, currentLanguage, System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.None);
+            HGMMGAHGIKLBKKNHBFLADBBLAEKKMGENOIFA.IUserMessageBox messageBox = new HGMMGAHGIKLBKKNHBFLADBBLAEKKMGENOIFA.OwnerWindow(Autodesk.Windows.ComponentManager.ApplicationWindow);
+            messageBox.ShowMessage(message, currentLanguage, System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.None);
         }
     }
 }

@@ -11,9 +11,9 @@ namespace HGMMGAHGIKLBKKNHBFLADBBLAEKKMGENOIFA
     /// Message boxes and windows over the given window (Revit's main window), under the branded
     /// application name and icon.
     /// </summary>
-    public class LEGBPLHNPODCIMKKPKPDKAIKMOAFBJDEAMJB : INFGEGFMFJEJIINMHHNFGNPNOGAINPNECJCG, MessageBoxes.IMessageBoxService, Melvemex.Apps.Hosting.IOwnerWindow, System.Windows.Forms.IWin32Window
+    public class OwnerWindow : IUserMessageBox, MessageBoxes.IMessageBoxService, Melvemex.Apps.Hosting.IOwnerWindow, System.Windows.Forms.IWin32Window
     {
-        public LEGBPLHNPODCIMKKPKPDKAIKMOAFBJDEAMJB(IntPtr handle)
+        public OwnerWindow(IntPtr handle)
         {
             Handle = handle;
         }
@@ -25,12 +25,12 @@ namespace HGMMGAHGIKLBKKNHBFLADBBLAEKKMGENOIFA
         /// <summary>
         /// The windows open at the moment.
         /// </summary>
-        protected List<Window> DMPDDJFMKNJAABMBEPCELPLMFLJMAELPPEGC { get; } = new List<Window>();
+        protected List<Window> OwnedWindows { get; } = new List<Window>();
 
         /// <summary>
         /// Makes the given window a child of the owner window, with the application icon.
         /// </summary>
-        protected void JHNJHGNPAAPLGEMPHKBJHJLLKCCICKEGHDDM(Window window)
+        protected void AttachToOwner(Window window)
         {
             new WindowInteropHelper(window).Owner = Handle;
             window.Icon = ApplicationIcon;
@@ -50,7 +50,7 @@ namespace HGMMGAHGIKLBKKNHBFLADBBLAEKKMGENOIFA
         /// The WPF button, image and result values are those of the Windows message box, so they
         /// pass through unchanged.
         /// </summary>
-        public MessageBoxResult LLHPCKIFFBEOEFDBBDIBMANMHPOBCDFLPLBN(string message, string language, MessageBoxButton button, MessageBoxImage image)
+        public MessageBoxResult ShowMessage(string message, string language, MessageBoxButton button, MessageBoxImage image)
         {
             return (MessageBoxResult)System.Windows.Forms.MessageBox.Show(this, message, RevitHost.ApplicationName, (System.Windows.Forms.MessageBoxButtons)button, (System.Windows.Forms.MessageBoxIcon)image);
         }

@@ -3,7 +3,7 @@ using Melvemex.ErrataGarden.ViewModels;
 
 namespace GGMMKOJKJEIFEHHBDKCCONOKECHLKFNAKGGH
 {
-    internal interface IErrorReportClient : HGMMGAHGIKLBKKNHBFLADBBLAEKKMGENOIFA.DGEODAFAFMCINDDBDOMOIFANGILEDNJIODDL
+    internal interface IErrorReportClient : HGMMGAHGIKLBKKNHBFLADBBLAEKKMGENOIFA.IRegisteredService
     {
         /// <summary>
         /// Takes a native window handle so dialogs can be owned by the host window.

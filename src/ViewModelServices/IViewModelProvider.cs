@@ -6,7 +6,7 @@ namespace ViewModelServices
 	/// </summary>
 	public interface IViewModelProvider : 
 		HGMMGAHGIKLBKKNHBFLADBBLAEKKMGENOIFA.
-		DGEODAFAFMCINDDBDOMOIFANGILEDNJIODDL
+		IRegisteredService
 	{
 		void Reset();
 

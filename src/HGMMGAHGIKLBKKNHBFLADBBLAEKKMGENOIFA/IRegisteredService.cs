@@ -4,7 +4,7 @@ namespace HGMMGAHGIKLBKKNHBFLADBBLAEKKMGENOIFA
     /// Marks a service that the add-in hands out from its registry (dialogs, view models, error
     /// reports).
     /// </summary>
-    public interface DGEODAFAFMCINDDBDOMOIFANGILEDNJIODDL
+    public interface IRegisteredService
     {
     }
 }

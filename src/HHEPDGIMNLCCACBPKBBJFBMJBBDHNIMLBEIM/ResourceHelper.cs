@@ -32,8 +32,8 @@ namespace HHEPDGIMNLCCACBPKBBJFBMJBBDHNIMLBEIM
             {
                 // The icon is looked up on every access from the branding that matches the client
                 // localization, so it follows localization changes.
-                var clientApplication = IBKKGGBLGENDJOEBINJGAMNOJEKGGMEKHIEM.JCANBFLLNLENBIOMEBLDFKAFEODDFHKEEOKB.Instance.Resolve<Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Managers.SettingsManager>(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(2206));
-                return IBKKGGBLGENDJOEBINJGAMNOJEKGGMEKHIEM.JCANBFLLNLENBIOMEBLDFKAFEODDFHKEEOKB.Instance.Resolve<global::AppSettings.ApplicationInfo>(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(2206)).BrandingLocalizations.GetByLocalizationKey(clientApplication.Localization).ApplicationIcon;
+                var clientApplication = IBKKGGBLGENDJOEBINJGAMNOJEKGGMEKHIEM.ServiceLocatorAccessor.Instance.Resolve<Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Managers.SettingsManager>(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(2206));
+                return IBKKGGBLGENDJOEBINJGAMNOJEKGGMEKHIEM.ServiceLocatorAccessor.Instance.Resolve<global::AppSettings.ApplicationInfo>(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(2206)).BrandingLocalizations.GetByLocalizationKey(clientApplication.Localization).ApplicationIcon;
             }
         }
 

@@ -9,7 +9,7 @@ namespace JHJONNDCFNPNFGLPNBCKDJNPGJKGOBCHPLJM
 	/// </summary>
 	public interface IRibbonService
 	{
-		event EventHandler<DMDCMJOLBCIFKKENDIAKHOOFLPDFHADONPBA> CommandRequested;
+		event EventHandler<CommandRequestedEventArgs> CommandRequested;
 
 		RibbonPanel GetRibbonPanel(string tabName, string panelName);
 

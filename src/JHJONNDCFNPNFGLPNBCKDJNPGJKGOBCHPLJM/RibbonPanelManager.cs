@@ -14,7 +14,7 @@ namespace JHJONNDCFNPNFGLPNBCKDJNPGJKGOBCHPLJM
     /// Places add-in panels on a named ribbon tab and falls back to the shared add-in tab when that
     /// fails, telling the user and raising PanelRedirected.
     /// </summary>
-    public class RibbonPanelManager : DDMEPFLDOKIFIBLEOOLEPMGKCANMPOIKEIIG
+    public class RibbonPanelManager : IRibbonPanelManager
     {
         private readonly string currentLanguage;
         private readonly List<string> pendingMessages;

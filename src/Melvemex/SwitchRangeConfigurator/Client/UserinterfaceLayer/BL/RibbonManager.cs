@@ -3,7 +3,7 @@ using JHJONNDCFNPNFGLPNBCKDJNPGJKGOBCHPLJM;
 
 namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.BL
 {
-    public interface IRibbonManager : DDMEPFLDOKIFIBLEOOLEPMGKCANMPOIKEIIG
+    public interface IRibbonManager : IRibbonPanelManager
     {
         void UpdatePanel(string tabName, string panelName);
     }

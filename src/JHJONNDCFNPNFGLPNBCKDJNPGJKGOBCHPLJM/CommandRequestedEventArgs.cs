@@ -5,7 +5,7 @@ namespace JHJONNDCFNPNFGLPNBCKDJNPGJKGOBCHPLJM
 	/// <summary>
 	/// Event data of a command requested from the ribbon.
 	/// </summary>
-	public class DMDCMJOLBCIFKKENDIAKHOOFLPDFHADONPBA : EventArgs
+	public class CommandRequestedEventArgs : EventArgs
 	{
 	}
 }

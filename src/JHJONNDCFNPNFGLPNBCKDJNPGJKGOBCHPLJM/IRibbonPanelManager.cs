@@ -2,7 +2,7 @@ using Autodesk.Revit.UI;
 
 namespace JHJONNDCFNPNFGLPNBCKDJNPGJKGOBCHPLJM
 {
-    public interface DDMEPFLDOKIFIBLEOOLEPMGKCANMPOIKEIIG
+    public interface IRibbonPanelManager
     {
         RibbonPanel GetOrCreatePanel(string tabName, string panelName);
 

@@ -1,4 +1,4 @@
 namespace IEMMPJLHMMIDANMMMALDMHEFAGCODPDGPLFK
 {
-	public delegate void MessageEventHandler(object sender, MKFKFODKBNBIFLFKIKAJOKBABJJDNOKCGDBK e);
+	public delegate void MessageEventHandler(object sender, MessageEventArgs e);
 }

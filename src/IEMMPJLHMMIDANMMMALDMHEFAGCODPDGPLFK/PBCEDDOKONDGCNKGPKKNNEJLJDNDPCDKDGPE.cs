@@ -1,4 +1,4 @@
 namespace IEMMPJLHMMIDANMMMALDMHEFAGCODPDGPLFK
 {
-	public delegate void StatusEventHandler(object sender, CAINLEDMNPONFICKIGDFIKCOBGBEJJOGGFDF e);
+	public delegate void StatusEventHandler(object sender, StatusEventArgs e);
 }

@@ -2,7 +2,7 @@ using System;
 
 namespace IEMMPJLHMMIDANMMMALDMHEFAGCODPDGPLFK
 {
-	public class CAINLEDMNPONFICKIGDFIKCOBGBEJJOGGFDF : EventArgs
+	public class MessageEventArgs : EventArgs
 	{
 	}
 }

@@ -2,7 +2,7 @@ using System;
 
 namespace IEMMPJLHMMIDANMMMALDMHEFAGCODPDGPLFK
 {
-	public class MKFKFODKBNBIFLFKIKAJOKBABJJDNOKCGDBK : EventArgs
+	public class StatusEventArgs : EventArgs
 	{
 	}
 }

@@ -5,9 +5,9 @@ namespace HHEPDGIMNLCCACBPKBBJFBMJBBDHNIMLBEIM
     /// <summary>
     /// The read xls data helper.
     /// </summary>
-    public class ReadXlsDataHelper : IEMMPJLHMMIDANMMMALDMHEFAGCODPDGPLFK.GLHOPBIGFEPKIMHLDNCEKILAAAGHAGOIBODK
+    public class ReadXlsDataHelper : IEMMPJLHMMIDANMMMALDMHEFAGCODPDGPLFK.IReadXlsDataHelper
     {
-        private readonly OPIPCEALLBAIEAJHKCGELMCBCAENBDJCACNK.OIGMPJKNMOEOJJDGLKOPMFHOEKFAJGLOCEBH readXlsDataFileService;
+        private readonly OPIPCEALLBAIEAJHKCGELMCBCAENBDJCACNK.IReadXlsDataFileService readXlsDataFileService;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="ReadXlsDataHelper"/> class.
@@ -15,7 +15,7 @@ namespace HHEPDGIMNLCCACBPKBBJFBMJBBDHNIMLBEIM
         /// <param name="readXlsDataFileService">
         /// The read xls data file service.
         /// </param>
-        public ReadXlsDataHelper(OPIPCEALLBAIEAJHKCGELMCBCAENBDJCACNK.OIGMPJKNMOEOJJDGLKOPMFHOEKFAJGLOCEBH readXlsDataFileService)
+        public ReadXlsDataHelper(OPIPCEALLBAIEAJHKCGELMCBCAENBDJCACNK.IReadXlsDataFileService readXlsDataFileService)
         {
             PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
             // The service is required; a null value throws here and not on the first download.
@@ -36,7 +36,7 @@ namespace HHEPDGIMNLCCACBPKBBJFBMJBBDHNIMLBEIM
                 throw new ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(6934));
             }
 
-            this.readXlsDataFileService.EJOOJGIJHJCIGPEBGCBMNPLOJGJNHKIDHGAL(webBrowser);
+            this.readXlsDataFileService.DownloadFile(webBrowser);
         }
 
         /// <summary>
@@ -53,7 +53,7 @@ namespace HHEPDGIMNLCCACBPKBBJFBMJBBDHNIMLBEIM
                 throw new ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(6934));
             }
 
-            this.readXlsDataFileService.IMENMNPECEEOOIBHLFPHJCNCGKCJMAGGLONI(webBrowser);
+            this.readXlsDataFileService.LogEvents(webBrowser);
         }
     }
 }

@@ -9,13 +9,13 @@ namespace Tests.Screens
 {
     public class ReadXlsDataHelperTests
     {
-        private class Service : OIGMPJKNMOEOJJDGLKOPMFHOEKFAJGLOCEBH
+        private class Service : IReadXlsDataFileService
         {
             public readonly List<string> Calls = new List<string>();
 
-            public void EJOOJGIJHJCIGPEBGCBMNPLOJGJNHKIDHGAL(WebBrowser webBrowser) => Calls.Add("download");
+            public void DownloadFile(WebBrowser webBrowser) => Calls.Add("download");
 
-            public void IMENMNPECEEOOIBHLFPHJCNCGKCJMAGGLONI(WebBrowser webBrowser) => Calls.Add("log");
+            public void LogEvents(WebBrowser webBrowser) => Calls.Add("log");
         }
 
         [Fact]

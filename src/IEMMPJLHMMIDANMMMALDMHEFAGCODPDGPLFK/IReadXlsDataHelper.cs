@@ -3,7 +3,7 @@ namespace IEMMPJLHMMIDANMMMALDMHEFAGCODPDGPLFK
 	/// <summary>
 	/// Downloads the xls data file through a browser and logs the browser's events.
 	/// </summary>
-	public interface GLHOPBIGFEPKIMHLDNCEKILAAAGHAGOIBODK
+	public interface IReadXlsDataHelper
 	{
 		void DownloadFile(System.Windows.Forms.WebBrowser webBrowser);
 

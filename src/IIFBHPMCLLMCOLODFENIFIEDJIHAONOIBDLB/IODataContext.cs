@@ -16,7 +16,7 @@ namespace IIFBHPMCLLMCOLODFENIFIEDJIHAONOIBDLB
 		IODataQueryable<T> Query<T>(
 			System.Collections.Generic.IDictionary<string, object> parameters, params string[] membersToExpand);
 
-		IODataContext<TEntity> WithOptions(FGFOOFBGEKODEELLJGBGBPBMPJOLNGHFPKPE options);
+		IODataContext<TEntity> WithOptions(ODataContextOptions options);
 
 		IODataContext<TEntity> WithExpressionVisitors(params ExpressionVisitor[] visitors);
 

@@ -3,7 +3,7 @@ namespace IIFBHPMCLLMCOLODFENIFIEDJIHAONOIBDLB
 	/// <summary>
 	/// Options of an OData context.
 	/// </summary>
-	public class FGFOOFBGEKODEELLJGBGBPBMPJOLNGHFPKPE
+	public class ODataContextOptions
 	{
 	}
 }

@@ -1,4 +1,4 @@
 namespace KODLDMEFJNHDHONLJPKBKMCFGHIJFODBDFJP
 {
-	public delegate void LoggerEventHandler(object sender, PGHNGAMANMFNKFHLHELAACPOEGGHDNGPGEFK e);
+	public delegate void LoggerEventHandler(object sender, LoggerEventArgs e);
 }

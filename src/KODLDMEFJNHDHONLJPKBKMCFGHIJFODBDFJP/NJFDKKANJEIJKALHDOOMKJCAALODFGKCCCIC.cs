@@ -1,4 +1,4 @@
 namespace KODLDMEFJNHDHONLJPKBKMCFGHIJFODBDFJP
 {
-	public delegate void RepositoryEventHandler(object sender, PJKACFMLGBGNBNMLENGKKEHKECEEOGFFEPIO e);
+	public delegate void RepositoryEventHandler(object sender, RepositoryEventArgs e);
 }

@@ -5,7 +5,7 @@ namespace KODLDMEFJNHDHONLJPKBKMCFGHIJFODBDFJP
 	/// <summary>
 	/// Event data of a repository event.
 	/// </summary>
-	public class PJKACFMLGBGNBNMLENGKKEHKECEEOGFFEPIO : EventArgs
+	public class RepositoryEventArgs : EventArgs
 	{
 	}
 }

@@ -5,7 +5,7 @@ namespace KODLDMEFJNHDHONLJPKBKMCFGHIJFODBDFJP
 	/// <summary>
 	/// Event data of a logger event.
 	/// </summary>
-	public class PGHNGAMANMFNKFHLHELAACPOEGGHDNGPGEFK : EventArgs
+	public class LoggerEventArgs : EventArgs
 	{
 	}
 }

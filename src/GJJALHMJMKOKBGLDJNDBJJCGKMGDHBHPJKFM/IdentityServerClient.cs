@@ -99,7 +99,7 @@ namespace GJJALHMJMKOKBGLDJNDBJJCGKMGDHBHPJKFM
                 return claims;
 
             }
-            catch (HLHFDEIMGIKPALJOLELMBOPLNEBCEOCKIDPL.EMHMDHIPHCMOMEKFPKFDLJNDKGJHNEKBCHEL)
+            catch (HLHFDEIMGIKPALJOLELMBOPLNEBCEOCKIDPL.SignInErrorException)
             {
                 throw;
             }
@@ -164,7 +164,7 @@ namespace GJJALHMJMKOKBGLDJNDBJJCGKMGDHBHPJKFM
             {
                 // These two exception types have already been mapped and are passed on unchanged;
                 // anything else is first checked for a token lifetime cause.
-                if(exception is HLHFDEIMGIKPALJOLELMBOPLNEBCEOCKIDPL.EMHMDHIPHCMOMEKFPKFDLJNDKGJHNEKBCHEL || exception is HLHFDEIMGIKPALJOLELMBOPLNEBCEOCKIDPL.FOHLMIOFJMDDHPHKOFPPJONNDPDJPKBPAHEI)
+                if(exception is HLHFDEIMGIKPALJOLELMBOPLNEBCEOCKIDPL.SignInErrorException || exception is HLHFDEIMGIKPALJOLELMBOPLNEBCEOCKIDPL.SignInWarningException)
                     System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(exception).Throw();
                 ThrowIfTokenLifetimeInvalid(exception);
                 System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(exception).Throw();
@@ -215,7 +215,7 @@ namespace GJJALHMJMKOKBGLDJNDBJJCGKMGDHBHPJKFM
                     return result;
                 }
             }
-            catch (HLHFDEIMGIKPALJOLELMBOPLNEBCEOCKIDPL.EMHMDHIPHCMOMEKFPKFDLJNDKGJHNEKBCHEL)
+            catch (HLHFDEIMGIKPALJOLELMBOPLNEBCEOCKIDPL.SignInErrorException)
             {
                 throw;
             }
@@ -301,11 +301,11 @@ namespace GJJALHMJMKOKBGLDJNDBJJCGKMGDHBHPJKFM
                 identityToken = null;
                 disco = null;
             }
-            catch (HLHFDEIMGIKPALJOLELMBOPLNEBCEOCKIDPL.EMHMDHIPHCMOMEKFPKFDLJNDKGJHNEKBCHEL)
+            catch (HLHFDEIMGIKPALJOLELMBOPLNEBCEOCKIDPL.SignInErrorException)
             {
                 throw;
             }
-            catch (HLHFDEIMGIKPALJOLELMBOPLNEBCEOCKIDPL.FOHLMIOFJMDDHPHKOFPPJONNDPDJPKBPAHEI)
+            catch (HLHFDEIMGIKPALJOLELMBOPLNEBCEOCKIDPL.SignInWarningException)
             {
                 throw;
             }
@@ -346,7 +346,7 @@ namespace GJJALHMJMKOKBGLDJNDBJJCGKMGDHBHPJKFM
                 ThrowIfError(refreshTokenResult.IsError, refreshTokenResult.Error);
                 return refreshTokenResult;
             }
-            catch (HLHFDEIMGIKPALJOLELMBOPLNEBCEOCKIDPL.EMHMDHIPHCMOMEKFPKFDLJNDKGJHNEKBCHEL)
+            catch (HLHFDEIMGIKPALJOLELMBOPLNEBCEOCKIDPL.SignInErrorException)
             {
                 throw;
             }
@@ -372,7 +372,7 @@ namespace GJJALHMJMKOKBGLDJNDBJJCGKMGDHBHPJKFM
             ThrowIfTokenLifetimeInvalid(error);
             if (innerException != null)
                 RethrowWarningInnerException(innerException);
-            throw new HLHFDEIMGIKPALJOLELMBOPLNEBCEOCKIDPL.EMHMDHIPHCMOMEKFPKFDLJNDKGJHNEKBCHEL(error, innerException);
+            throw new HLHFDEIMGIKPALJOLELMBOPLNEBCEOCKIDPL.SignInErrorException(error, innerException);
         }
         /// <summary>
         /// Finds the first warning-type exception in the chain and rethrows its inner exception,
@@ -382,7 +382,7 @@ namespace GJJALHMJMKOKBGLDJNDBJJCGKMGDHBHPJKFM
         private static void RethrowWarningInnerException(Exception ex)
         {
             var tempEx = ex;
-            while (tempEx != null && !(tempEx is HLHFDEIMGIKPALJOLELMBOPLNEBCEOCKIDPL.FOHLMIOFJMDDHPHKOFPPJONNDPDJPKBPAHEI))
+            while (tempEx != null && !(tempEx is HLHFDEIMGIKPALJOLELMBOPLNEBCEOCKIDPL.SignInWarningException))
                 tempEx = tempEx.InnerException;
 
             if(tempEx == null)return;

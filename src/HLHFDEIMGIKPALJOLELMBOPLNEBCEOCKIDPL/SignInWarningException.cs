@@ -5,9 +5,9 @@ namespace HLHFDEIMGIKPALJOLELMBOPLNEBCEOCKIDPL
     /// <summary>
     /// A warning around the exception that the sign-in passes on to its caller.
     /// </summary>
-    public class FOHLMIOFJMDDHPHKOFPPJONNDPDJPKBPAHEI : Exception
+    public class SignInWarningException : Exception
     {
-        public FOHLMIOFJMDDHPHKOFPPJONNDPDJPKBPAHEI(string message, Exception innerException) : base(message, innerException)
+        public SignInWarningException(string message, Exception innerException) : base(message, innerException)
         {
         }
     }

@@ -57,9 +57,9 @@ namespace CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ
         void DeleteOtherLocalizationFamilies(Document famDoc)
         {
             var families = new FilteredElementCollector(famDoc).OfClass(typeof(Family)).OfClass(typeof(Family)).ToElements();
-            var placeHolders = new List<string>(JHMGDDPNINMDPHEOPJJJMAHLHLCIMCAKFJIA.PMDDDGAMJCJJFKHODEIFDBGKIMAIGLKFDGLH.BHJDDNJHPIOENNKMKMDHJOJDNOKFLGKEDNDC.Count);
+            var placeHolders = new List<string>(JHMGDDPNINMDPHEOPJJJMAHLHLCIMCAKFJIA.PathPartChecks.Localizations.Count);
             placeHolders.AddRange(
-                JHMGDDPNINMDPHEOPJJJMAHLHLCIMCAKFJIA.PMDDDGAMJCJJFKHODEIFDBGKIMAIGLKFDGLH.BHJDDNJHPIOENNKMKMDHJOJDNOKFLGKEDNDC
+                JHMGDDPNINMDPHEOPJJJMAHLHLCIMCAKFJIA.PathPartChecks.Localizations
                     .Where(localization => !string.Equals(localization, selectedLocalization, StringComparison.OrdinalIgnoreCase))
                     .Select(localization => $"{IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(4300)}{localization}{IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(20654)}{localization}".ToUpper()));
             var placeHolderIds = new List<ElementId>(families.Count);

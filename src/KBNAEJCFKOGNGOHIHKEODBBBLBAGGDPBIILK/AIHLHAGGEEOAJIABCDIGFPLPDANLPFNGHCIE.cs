@@ -33,7 +33,7 @@ namespace KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK
         /// </summary>
         public AIHLHAGGEEOAJIABCDIGFPLPDANLPFNGHCIE(Autodesk.Revit.DB.Document document, Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.SwitchRangeGroupProperties switchRange, EHJAONBLLHEGEOOCANBFCAOAOKOGCAPHNNBN symbolManager, FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.EFIIODLPNKMIPEHDOLHBINFPAOHOMAMFLDKL familyManager, string familyFolder, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.APLABDKMHFPAAKNMMLPEABKDALOFGNPHENJK log)
         {
-            JHMGDDPNINMDPHEOPJJJMAHLHLCIMCAKFJIA.PMDDDGAMJCJJFKHODEIFDBGKIMAIGLKFDGLH.GKFPMBNLKFCIBJGHCEKIGAECBOLPCFMPPAJA(familyFolder);
+            JHMGDDPNINMDPHEOPJJJMAHLHLCIMCAKFJIA.PathPartChecks.CheckLocalization(familyFolder);
             _document = document ?? throw new System.ArgumentNullException("document");
             _switchRange = switchRange ?? throw new System.ArgumentNullException("switchrange");
             _symbolManager = symbolManager ?? throw new System.ArgumentNullException("symbolManager");

@@ -4,7 +4,7 @@ using System.Diagnostics;
 using System.Linq;
 using CBLGLOBMCLAJFHCNAPKHBMCEEOIOCCPMDIPE.CALVARA.CJFDFIANMDEFBLMOKPJDDAGAMAICBNOOBFIP;
 using CBLGLOBMCLAJFHCNAPKHBMCEEOIOCCPMDIPE.CALVARA.GNLJGPCCBHABOPODHDIIFDFJDIFCNJNMGBOA;
-using LanguageRecordEntry = Melvemex.Shared.ModelEnvironment.LanguageMetaData.HJODPDFOJEBEMBLKFDILPJDAJGPOANEGKKPO;
+using LanguageRecordEntry = Melvemex.Shared.ModelEnvironment.LanguageMetaData.LanguageRecordEntry;
 using Language = Melvemex.Shared.General.LanguageSystem.NEIDHELBDCBLNAMPOOJKGGKPKCNBDHGLOHIPO;
 using System.Text.RegularExpressions;
 
@@ -103,7 +103,7 @@ namespace LanguageTexts {
                     // The record lookup runs only for text starting with three letters followed by
                     // the separator character, so plain default values never reach it.
                     if (RegexLanguageKey.IsMatch(GeneralPart)) {
-                        languageRecord = Melvemex.Shared.ModelEnvironment.LanguageMetaData.BKDFJCJFFGGONFIIIIHGKBLFNPEMACIMKMAJ.Instance.MAGBFPDDEGFPLLGIOHCDNAGEGKJCBCKOKDLE(GeneralPart);
+                        languageRecord = Melvemex.Shared.ModelEnvironment.LanguageMetaData.LanguageRecords.Instance.GetEntry(GeneralPart);
                     }
                     _languageRecord = new Tuple<LanguageRecordEntry?>(languageRecord);
                 }
@@ -187,7 +187,7 @@ namespace LanguageTexts {
                 if (str == null && GeneralPartType == EGeneralPartType.LanguageKey) {
                     // Calling with the ! operator is valid because the LanguageKey type is set
                     // only when the record was found.
-                    var tmp = this.LanguageRecord!.BGGECPGHBGALFJLKLGMBPPDKLKCKBEDBFMOH();
+                    var tmp = this.LanguageRecord!.GetStandardText();
                     if (!string.IsNullOrEmpty(tmp)) {
                         str = tmp;
                     }
@@ -209,7 +209,7 @@ namespace LanguageTexts {
             } else if (this.GeneralPartType == EGeneralPartType.LanguageKey) {
                 // A stored user value for the language takes priority over the record text; an
                 // empty record text counts as not found.
-                var tmp = this.LanguageRecord!.PENPIEBMDFMPHNCKLDEILDJIHOKAMLIKCBHN(language);
+                var tmp = this.LanguageRecord!.GetText(language);
                 if (!string.IsNullOrEmpty(tmp)) {
                     str = tmp;
                 }

@@ -8,17 +8,17 @@ namespace Melvemex.Shared.ModelEnvironment.LanguageMetaData
     /// The language records of keys: their entries in the language files
     /// (CLOMFJ….LanguageTextManager).
     /// </summary>
-    public class BKDFJCJFFGGONFIIIIHGKBLFNPEMACIMKMAJ
+    public class LanguageRecords
     {
-        public static BKDFJCJFFGGONFIIIIHGKBLFNPEMACIMKMAJ Instance { get; } = new BKDFJCJFFGGONFIIIIHGKBLFNPEMACIMKMAJ();
+        public static LanguageRecords Instance { get; } = new LanguageRecords();
 
         /// <summary>
         /// The record of a key, or null.
         /// </summary>
-        public HJODPDFOJEBEMBLKFDILPJDAJGPOANEGKKPO MAGBFPDDEGFPLLGIOHCDNAGEGKJCBCKOKDLE(string key)
+        public LanguageRecordEntry GetEntry(string key)
         {
             MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ entry = LanguageTextManager.Instance.GetEntry(key);
-            return entry == null ? null : new HJODPDFOJEBEMBLKFDILPJDAJGPOANEGKKPO(entry);
+            return entry == null ? null : new LanguageRecordEntry(entry);
         }
     }
 
@@ -26,21 +26,21 @@ namespace Melvemex.Shared.ModelEnvironment.LanguageMetaData
     /// The language record of a key: its text in a language, and its standard text (the entry's
     /// first).
     /// </summary>
-    public class HJODPDFOJEBEMBLKFDILPJDAJGPOANEGKKPO
+    public class LanguageRecordEntry
     {
         private readonly MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ entry;
 
-        internal HJODPDFOJEBEMBLKFDILPJDAJGPOANEGKKPO(MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ entry)
+        internal LanguageRecordEntry(MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ entry)
         {
             this.entry = entry;
         }
 
-        public string PENPIEBMDFMPHNCKLDEILDJIHOKAMLIKCBHN(Language language)
+        public string GetText(Language language)
         {
             return entry.PDLOINBBDOOAJGBPMHNADGDGDBJPAFHJLELC(language.Culture, false);
         }
 
-        public string BGGECPGHBGALFJLKLGMBPPDKLKCKBEDBFMOH()
+        public string GetStandardText()
         {
             return entry.PDLOINBBDOOAJGBPMHNADGDGDBJPAFHJLELC(null, true);
         }

@@ -8,10 +8,10 @@ namespace RVSCBLGeneral
     /// Reads a control's text as a date, a text of bounded length, an integer or a double within
     /// bounds. Each gives true and sets the value only when the text passes; else the value stays.
     /// </summary>
-    public static class DGILFNLDPBEFLGDANGIEPONHJMOOBBFIFPDG
+    public static class ControlTextReader
     {
         /// <summary>Date.</summary>
-        public static bool FGMGMBGEBBBALFENCGGHHKFNINFKEFLLDHNO(Control control, ref DateTime value)
+        public static bool TryReadDate(Control control, ref DateTime value)
         {
             if (!DateTime.TryParse(control.Text, out DateTime parsed))
             {
@@ -22,7 +22,7 @@ namespace RVSCBLGeneral
         }
 
         /// <summary>Text of minSize to maxSize characters.</summary>
-        public static bool BLAPLKINGMACIINFCEMHMPGJEIHDGLGFDGJD(Control control, int minSize, int maxSize, ref string value)
+        public static bool TryReadText(Control control, int minSize, int maxSize, ref string value)
         {
             string text = control.Text;
             if (text.Length < minSize || text.Length > maxSize)
@@ -34,7 +34,7 @@ namespace RVSCBLGeneral
         }
 
         /// <summary>Integer from minimum to maximum.</summary>
-        public static bool GPGBLEHHAACEOEJIGDEAGOBLPNMMBNCFNIED(Control control, int minimum, int maximum, ref int value)
+        public static bool TryReadInteger(Control control, int minimum, int maximum, ref int value)
         {
             if (!int.TryParse(control.Text.Trim(), out int parsed) || parsed < minimum || parsed > maximum)
             {
@@ -45,7 +45,7 @@ namespace RVSCBLGeneral
         }
 
         /// <summary>Double from minimum to maximum; comma and point both separate the decimals.</summary>
-        public static bool NADEIDNFBLKOMICGFKHHKKAADBFGBHNHIPEM(Control control, double minimum, double maximum, ref double value)
+        public static bool TryReadDouble(Control control, double minimum, double maximum, ref double value)
         {
             double parsed;
             try

@@ -111,7 +111,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
 
                 // A conversion failure is passed on to this handler and not rethrown, so the
                 // created type is still returned.
-                MOFJNFEONOPJEELMJLAENBNKEJMLHLADLHFF.NMJEKFAHAMCNEGOHDGHLFGEOGHEBOHEPCKGJ.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK("HFONIJIGBPCKIBHNIPGLJPEGPGCEDDFPJLBP", exc);
+                MOFJNFEONOPJEELMJLAENBNKEJMLHLADLHFF.PolicyExceptionHandler.Handle("HFONIJIGBPCKIBHNIPGLJPEGPGCEDDFPJLBP", exc);
             }
 
             return familySymbol;

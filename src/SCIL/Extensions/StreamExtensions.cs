@@ -71,7 +71,7 @@ namespace SCIL.Extensions
                     // Data.Add throws if the key already exists, and Length throws on streams that
                     // cannot seek.
                     exception.Data.Add("Stream.Length", stream.Length);
-                    NMJEKFAHAMCNEGOHDGHLFGEOGHEBOHEPCKGJ.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(string.Empty, exception);
+                    PolicyExceptionHandler.Handle(string.Empty, exception);
                 }
                 // Reached only after a failure has been reported, so callers have to handle a null
                 // image.

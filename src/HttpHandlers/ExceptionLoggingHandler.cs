@@ -34,7 +34,7 @@ namespace HttpHandlers
                 catch( System.Exception ex )
                 {
                     response?.Dispose();
-                    KNJCOOABJOPCOICOOAOIKLIGPKGMHEOMANJC.PLBHPBEKGBAOOEPBOMGAEFOKJEBHJBIJEDLH.NDEPPKLCGBEMCHMKBBJPCMMFMGLNBEDMMHBD(ex);
+                    KNJCOOABJOPCOICOOAOIKLIGPKGMHEOMANJC.ExceptionLog.Write(ex);
                     // A bare throw keeps the original stack trace, so callers still see the real
                     // origin after logging.
                     throw;

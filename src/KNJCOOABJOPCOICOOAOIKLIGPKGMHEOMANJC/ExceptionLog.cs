@@ -5,9 +5,9 @@ namespace KNJCOOABJOPCOICOOAOIKLIGPKGMHEOMANJC
     /// <summary>
     /// Exception logger: writes the exception to the add-in's log.
     /// </summary>
-    public static class PLBHPBEKGBAOOEPBOMGAEFOKJEBHJBIJEDLH
+    public static class ExceptionLog
     {
-        public static void NDEPPKLCGBEMCHMKBBJPCMMFMGLNBEDMMHBD(Exception exception)
+        public static void Write(Exception exception)
         {
             Melvemex.SharedUtilities.LogMessage.Error(exception.Message, exception);
         }

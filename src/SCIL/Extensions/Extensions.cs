@@ -87,7 +87,7 @@ namespace SCIL.Extensions
                     configuration.Cover.Width,
                     configuration.Insert?.Width ?? 0m,
                     configuration.Insert?.Position ?? Positions.None)
-                || OMLGIILJOBPHDLHKOILKNNJLILKALNHANPGC.JFJHFGBPGHHOGNPMDEHAAHPKFAIFBPLJPLDJ.AHOONIOHCPNLPFFEGPJGOMCCHIHLADNHJION(insertGTIN);
+                || OMLGIILJOBPHDLHKOILKNNJLILKALNHANPGC.InsertsWithoutFloorModule.Contains(insertGTIN);
         }
 
         public static bool IsWithoutFloorModule(

@@ -7,9 +7,9 @@ namespace OMLGIILJOBPHDLHKOILKNNJLILKALNHANPGC
     /// The inserts that fit without a floor module, by GTIN: the add-in's setting
     /// "InsertsWithoutFloorModuleGTINs" (nothing in the tree lists them).
     /// </summary>
-    public static class JFJHFGBPGHHOGNPMDEHAAHPKFAIFBPLJPLDJ
+    public static class InsertsWithoutFloorModule
     {
-        public static bool AHOONIOHCPNLPFFEGPJGOMCCHIHLADNHJION(string gtin) =>
+        public static bool Contains(string gtin) =>
             AppSettings.Instance.GetList("InsertsWithoutFloorModuleGTINs").Contains(gtin, StringComparer.OrdinalIgnoreCase);
     }
 }

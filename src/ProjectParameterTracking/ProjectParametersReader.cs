@@ -16,7 +16,7 @@ namespace ProjectParameterTracking
 	/// This class builds the current parameter list for a document and compares its hash with the
 	/// one stored for the same document key.
 	/// </summary>
-	public class ProjectParametersReader : OKANPMJJDHDEKCIAILJCOMJFBCCCBAAIGFGC
+	public class ProjectParametersReader : IProjectParametersReader
 	{
 		#region Константы
 

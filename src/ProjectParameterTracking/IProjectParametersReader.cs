@@ -5,7 +5,7 @@ namespace ProjectParameterTracking
 	/// <summary>
 	/// Reads the Project Information parameters of a document and tells whether they changed.
 	/// </summary>
-	public interface OKANPMJJDHDEKCIAILJCOMJFBCCCBAAIGFGC
+	public interface IProjectParametersReader
 	{
 		string GetDocumentKey(Document doc);
 

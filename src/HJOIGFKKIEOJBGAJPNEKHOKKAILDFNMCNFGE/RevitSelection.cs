@@ -11,7 +11,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 	/// <summary>
 	/// Wraps the UI document's selection so the finder reads ids and prompts through one filter.
 	/// </summary>
-	public class RevitSelection : COGPIMPGIDNLNJMPOKFCLDOLACGOCEFMMPGN
+	public class RevitSelection : IRevitSelection
 	{
 		private readonly UIDocument uiDocument;
 

@@ -7,7 +7,7 @@ namespace RVSCBLFamilySystem.AIAGNODCPDFFEAEOHHCFKNNAIJFCNGCKNKM
 	/// <summary>
 	/// The current selection and an interactive pick through one filter (see RevitSelection).
 	/// </summary>
-	public interface COGPIMPGIDNLNJMPOKFCLDOLACGOCEFMMPGN
+	public interface IRevitSelection
 	{
 		ICollection<ElementId> SelectedElementIds { get; }
 

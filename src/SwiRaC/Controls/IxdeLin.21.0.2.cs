@@ -314,7 +314,7 @@ namespace SwiRaC.Controls
                     items.Add(item);
                 }
             }
-            PFMNNBLFKKEGILDLAPLBLIKMHPHOCALIFIOC<TItem>.LGPPMCPJKOELKDJMNGJJOKIIBFLJAFMOLEMD(items, new SwiRaC.Controls.SortOrderMover<TItem>.SortOrderComparer(down));
+            InPlaceSorter<TItem>.Sort(items, new SwiRaC.Controls.SortOrderMover<TItem>.SortOrderComparer(down));
             return items;
         }
         private static bool MoveItem(MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK.ExtendedTreeList treeList, bool down, TItem item)
@@ -343,7 +343,7 @@ namespace SwiRaC.Controls
             neighbour.SortOrder = sortOrder;
             // The list is re-sorted ascending right away so the next item's IndexOf and neighbour
             // lookup see the new order.
-            PFMNNBLFKKEGILDLAPLBLIKMHPHOCALIFIOC<TItem>.LGPPMCPJKOELKDJMNGJJOKIIBFLJAFMOLEMD(items, new SwiRaC.Controls.SortOrderMover<TItem>.SortOrderComparer());
+            InPlaceSorter<TItem>.Sort(items, new SwiRaC.Controls.SortOrderMover<TItem>.SortOrderComparer());
             return true;
         }
         public abstract class SortableItem : DevExpress.XtraTreeList.TreeList.IVirtualTreeListData, System.IComparable<TItem>, System.IEquatable<TItem>

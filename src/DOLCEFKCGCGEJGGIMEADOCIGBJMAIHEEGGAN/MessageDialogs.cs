@@ -790,14 +790,14 @@ namespace DOLCEFKCGCGEJGGIMEADOCIGBJMAIHEEGGAN
             return size;
         }
 
-        private static void ShowErrorBox(string message) => JFEMLHMMKBDOKIIHEPNKLHPMLNOOJFAMAFOA.GNDCPFEGDAGMIJCGPHJCBCMNIGNDNONDIHHM(message, MessageCaptionApplicationName, DaltavoDialogButtons.OK, MessageBoxIcon.Hand);
+        private static void ShowErrorBox(string message) => StabiMessageBox.Show(message, MessageCaptionApplicationName, DaltavoDialogButtons.OK, MessageBoxIcon.Hand);
 
-        private static void ShowInformationBox(string message) => JFEMLHMMKBDOKIIHEPNKLHPMLNOOJFAMAFOA.GNDCPFEGDAGMIJCGPHJCBCMNIGNDNONDIHHM(message, MessageCaptionApplicationName, DaltavoDialogButtons.OK, MessageBoxIcon.Information);
+        private static void ShowInformationBox(string message) => StabiMessageBox.Show(message, MessageCaptionApplicationName, DaltavoDialogButtons.OK, MessageBoxIcon.Information);
 
         /// <summary>
         /// Every result other than Cancel, including closing the box, counts as true.
         /// </summary>
-        private static bool ShowOkCancelBox(string message) => JFEMLHMMKBDOKIIHEPNKLHPMLNOOJFAMAFOA.GNDCPFEGDAGMIJCGPHJCBCMNIGNDNONDIHHM(message, MessageCaptionApplicationName, DaltavoDialogButtons.OKCancel, MessageBoxIcon.Information) == DaltavoMessageBoxResult.Cancel ? false : true;
+        private static bool ShowOkCancelBox(string message) => StabiMessageBox.Show(message, MessageCaptionApplicationName, DaltavoDialogButtons.OKCancel, MessageBoxIcon.Information) == DaltavoMessageBoxResult.Cancel ? false : true;
 
         /// <summary>
         /// Builds the text prompt in code. Sizes use quarter letter widths and eighth line heights,
@@ -894,14 +894,14 @@ namespace DOLCEFKCGCGEJGGIMEADOCIGBJMAIHEEGGAN
         /// <summary>
         /// Closing the box or pressing No both return false.
         /// </summary>
-        private static bool ShowYesNoBox(string message) => JFEMLHMMKBDOKIIHEPNKLHPMLNOOJFAMAFOA.GNDCPFEGDAGMIJCGPHJCBCMNIGNDNONDIHHM(message, MessageCaptionApplicationName, DaltavoDialogButtons.YesNo, MessageBoxIcon.Warning) == DaltavoMessageBoxResult.Yes;
+        private static bool ShowYesNoBox(string message) => StabiMessageBox.Show(message, MessageCaptionApplicationName, DaltavoDialogButtons.YesNo, MessageBoxIcon.Warning) == DaltavoMessageBoxResult.Yes;
 
         private static bool ShowOkIgnoreCancelBox(string message, ref bool cancelled)
         {
             // Three outcomes in two values: OK gives true; Ignore gives false with cancelled =
             // false; any other result gives false with cancelled = true.
             cancelled = false;
-            switch (JFEMLHMMKBDOKIIHEPNKLHPMLNOOJFAMAFOA.GNDCPFEGDAGMIJCGPHJCBCMNIGNDNONDIHHM(message, MessageCaptionApplicationName, DaltavoDialogButtons.OKIgnoreCancel, MessageBoxIcon.Warning))
+            switch (StabiMessageBox.Show(message, MessageCaptionApplicationName, DaltavoDialogButtons.OKIgnoreCancel, MessageBoxIcon.Warning))
             {
                 case DaltavoMessageBoxResult.OK:
                     return true;
@@ -929,7 +929,7 @@ namespace DOLCEFKCGCGEJGGIMEADOCIGBJMAIHEEGGAN
             {
                 return false;
             }
-            switch (JFEMLHMMKBDOKIIHEPNKLHPMLNOOJFAMAFOA.GNDCPFEGDAGMIJCGPHJCBCMNIGNDNONDIHHM(message, MessageCaptionApplicationName, DaltavoDialogButtons.YesYestoallNoNotoallCancel, MessageBoxIcon.Warning))
+            switch (StabiMessageBox.Show(message, MessageCaptionApplicationName, DaltavoDialogButtons.YesYestoallNoNotoallCancel, MessageBoxIcon.Warning))
             {
                 case DaltavoMessageBoxResult.Yes:
                     return true;
@@ -962,7 +962,7 @@ namespace DOLCEFKCGCGEJGGIMEADOCIGBJMAIHEEGGAN
             {
                 return false;
             }
-            switch (JFEMLHMMKBDOKIIHEPNKLHPMLNOOJFAMAFOA.GNDCPFEGDAGMIJCGPHJCBCMNIGNDNONDIHHM(message, MessageCaptionApplicationName, DaltavoDialogButtons.YesYestoallNoCancel, MessageBoxIcon.Warning))
+            switch (StabiMessageBox.Show(message, MessageCaptionApplicationName, DaltavoDialogButtons.YesYestoallNoCancel, MessageBoxIcon.Warning))
             {
                 case DaltavoMessageBoxResult.Yes:
                     return true;
@@ -981,7 +981,7 @@ namespace DOLCEFKCGCGEJGGIMEADOCIGBJMAIHEEGGAN
         {
             // Reset first, so only this box's answer decides cancelled.
             cancelled = false;
-            switch (JFEMLHMMKBDOKIIHEPNKLHPMLNOOJFAMAFOA.GNDCPFEGDAGMIJCGPHJCBCMNIGNDNONDIHHM(message, MessageCaptionApplicationName, DaltavoDialogButtons.YesNoCancel, MessageBoxIcon.Warning))
+            switch (StabiMessageBox.Show(message, MessageCaptionApplicationName, DaltavoDialogButtons.YesNoCancel, MessageBoxIcon.Warning))
             {
                 case DaltavoMessageBoxResult.Yes:
                     return true;
@@ -996,11 +996,11 @@ namespace DOLCEFKCGCGEJGGIMEADOCIGBJMAIHEEGGAN
         /// <summary>
         /// Only the Remove button gives true; cancelling or closing gives false.
         /// </summary>
-        private static bool ShowRemoveCancelBox(string message) => JFEMLHMMKBDOKIIHEPNKLHPMLNOOJFAMAFOA.GNDCPFEGDAGMIJCGPHJCBCMNIGNDNONDIHHM(message, MessageCaptionApplicationName, DaltavoDialogButtons.RemoveCancel, MessageBoxIcon.Warning) == DaltavoMessageBoxResult.Remove;
+        private static bool ShowRemoveCancelBox(string message) => StabiMessageBox.Show(message, MessageCaptionApplicationName, DaltavoDialogButtons.RemoveCancel, MessageBoxIcon.Warning) == DaltavoMessageBoxResult.Remove;
 
-        private static void ShowPlainBox(string message) => JFEMLHMMKBDOKIIHEPNKLHPMLNOOJFAMAFOA.GNDCPFEGDAGMIJCGPHJCBCMNIGNDNONDIHHM(message, MessageCaptionApplicationName, DaltavoDialogButtons.OK, MessageBoxIcon.None);
+        private static void ShowPlainBox(string message) => StabiMessageBox.Show(message, MessageCaptionApplicationName, DaltavoDialogButtons.OK, MessageBoxIcon.None);
 
-        private static void ShowWarningBox(string message) => JFEMLHMMKBDOKIIHEPNKLHPMLNOOJFAMAFOA.GNDCPFEGDAGMIJCGPHJCBCMNIGNDNONDIHHM(message, MessageCaptionApplicationName, DaltavoDialogButtons.OK, MessageBoxIcon.Warning);
+        private static void ShowWarningBox(string message) => StabiMessageBox.Show(message, MessageCaptionApplicationName, DaltavoDialogButtons.OK, MessageBoxIcon.Warning);
 
         /// <summary>
         /// Chooses the caption from the upper-cased path of the host executable. The first matching

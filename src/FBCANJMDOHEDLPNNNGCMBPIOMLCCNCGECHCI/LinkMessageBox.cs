@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace FBCANJMDOHEDLPNNNGCMBPIOMLCCNCGECHCI
 {
-    public class LinkMessageBox: JFEMLHMMKBDOKIIHEPNKLHPMLNOOJFAMAFOA
+    public class LinkMessageBox: StabiMessageBox
     {
         private LinkLabel m_linkLabel;
         public LinkMessageBox()

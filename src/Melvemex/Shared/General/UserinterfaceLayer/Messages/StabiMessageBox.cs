@@ -5,9 +5,9 @@ namespace Melvemex.Shared.General.UserinterfaceLayer.Messages
 	/// <summary>
 	/// The message box; hands on to MessageDialogs.MessageBoxDialog.
 	/// </summary>
-	public class JFEMLHMMKBDOKIIHEPNKLHPMLNOOJFAMAFOA : global::MessageDialogs.MessageBoxDialog
+	public class StabiMessageBox : global::MessageDialogs.MessageBoxDialog
 	{
-		public static StabiMessageBoxResult GNDCPFEGDAGMIJCGPHJCBCMNIGNDNONDIHHM(string text, string caption, StabiDialogButtons buttons, MessageBoxIcon icon)
+		public static StabiMessageBoxResult Show(string text, string caption, StabiDialogButtons buttons, MessageBoxIcon icon)
 		{
 			return ShowMessage(text, caption, buttons, icon);
 		}

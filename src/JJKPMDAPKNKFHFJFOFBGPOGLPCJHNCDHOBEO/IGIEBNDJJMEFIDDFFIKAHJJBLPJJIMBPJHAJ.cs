@@ -184,7 +184,7 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
             return JsonConvert.DeserializeObject<List<DTOConfiguration>>(content);
         }
 
-        public async Task<CNOFNOODDJJHPCMGCCGJMOFLBKBJNNEGICHP> HOBOJHDDOFECOJNMLFDNIPKJDIONMGMGHBNJ(int coverClassesId)
+        public async Task<DTOResourceInfo> HOBOJHDDOFECOJNMLFDNIPKJDIONMGMGHBNJ(int coverClassesId)
         {
             // Like the other ids, this must be 1 or more.
             bool flag = coverClassesId < 1;
@@ -201,7 +201,7 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
             return await this.DownloadFileAsync(uri);
         }
 
-        public async Task<CNOFNOODDJJHPCMGCCGJMOFLBKBJNNEGICHP> GetCoverFunctionImageAsync(Functions function)
+        public async Task<DTOResourceInfo> GetCoverFunctionImageAsync(Functions function)
         {
             // Any named Functions value is accepted here, with no excluded member.
             bool flag = !Enum.IsDefined(typeof(Functions), function);
@@ -216,7 +216,7 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
             return await this.DownloadFileAsync(uri);
         }
 
-        public async Task<CNOFNOODDJJHPCMGCCGJMOFLBKBJNNEGICHP> GetFloorProbeFunctionImageAsync(Functions function)
+        public async Task<DTOResourceInfo> GetFloorProbeFunctionImageAsync(Functions function)
         {
             bool flag = !Enum.IsDefined(typeof(Functions), function);
             if (flag)
@@ -259,7 +259,7 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
             return await this.GetJsonAsync<IEnumerable<DTOCoverType>>(uri);
         }
 
-        public async Task<CNOFNOODDJJHPCMGCCGJMOFLBKBJNNEGICHP> DHDPJKICOGNBDLNFJKKDODPDFHBKGDDBHMGB(int frameId, bool hosted)
+        public async Task<DTOResourceInfo> DHDPJKICOGNBDLNFJKKDODPDFHBKGDDBHMGB(int frameId, bool hosted)
         {
             bool flag = frameId < 1;
             if (flag)
@@ -277,7 +277,7 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
             return await this.DownloadFileAsync(uri);
         }
 
-        public async Task<CNOFNOODDJJHPCMGCCGJMOFLBKBJNNEGICHP> GetFramePreviewByFrameIdAsync(int frameId)
+        public async Task<DTOResourceInfo> GetFramePreviewByFrameIdAsync(int frameId)
         {
             bool flag = frameId < 1;
             if (flag)
@@ -333,7 +333,7 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
             return await this.GetJsonAsync<IEnumerable<DTOFrameType>>(uri);
         }
 
-        public async Task<CNOFNOODDJJHPCMGCCGJMOFLBKBJNNEGICHP> AHMLCBKBMAABDCPGPEGAPOPKGGOGJFFGIEAP()
+        public async Task<DTOResourceInfo> AHMLCBKBMAABDCPGPEGAPOPKGGOGJFFGIEAP()
         {
             UrlBuilding.UrlBuilder uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(250004), new object[]
             {
@@ -409,7 +409,7 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
             return await this.GetJsonAsync<DTOJunctionBox>(uri);
         }
 
-        public async Task<CNOFNOODDJJHPCMGCCGJMOFLBKBJNNEGICHP> CLLGPKOLOCDLIBKDIJAGIHLFDEFAPDNPCBLK(int junctionBoxId, bool hosted)
+        public async Task<DTOResourceInfo> CLLGPKOLOCDLIBKDIJAGIHLFDEFAPDNPCBLK(int junctionBoxId, bool hosted)
         {
             bool flag = junctionBoxId < 1;
             if (flag)
@@ -435,7 +435,7 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
             return await this.GetJsonAsync<IEnumerable<DTOManufacturer>>(uri);
         }
 
-        public async Task<CNOFNOODDJJHPCMGCCGJMOFLBKBJNNEGICHP> BKPMJDCGDKJOMKOEDFGFMIJCBOPMADGOPKDP()
+        public async Task<DTOResourceInfo> BKPMJDCGDKJOMKOEDFGFMIJCBOPMADGOPKDP()
         {
             UrlBuilding.UrlBuilder uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(250740), new object[]
             {
@@ -444,7 +444,7 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
             return await this.DownloadFileAsync(uri);
         }
 
-        public async Task<CNOFNOODDJJHPCMGCCGJMOFLBKBJNNEGICHP> NGJGOPKGPCPLBOEIMFFJLFNHIAIIMNADBKBN()
+        public async Task<DTOResourceInfo> NGJGOPKGPCPLBOEIMFFJLFNHIAIIMNADBKBN()
         {
             UrlBuilding.UrlBuilder uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(250806), new object[]
             {
@@ -474,7 +474,7 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
             return await this.GetJsonAsync<IEnumerable<DTOSeries>>(uri);
         }
 
-        public async Task<CNOFNOODDJJHPCMGCCGJMOFLBKBJNNEGICHP> GHAKJIJFMKOANLLAEOFGFBALEDKADNGNKGFH(int spoutId)
+        public async Task<DTOResourceInfo> GHAKJIJFMKOANLLAEOFGFBALEDKADNGNKGFH(int spoutId)
         {
             bool flag = spoutId < 1;
             if (flag)
@@ -549,7 +549,7 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
             }
         }
 
-        private async Task<CNOFNOODDJJHPCMGCCGJMOFLBKBJNNEGICHP> DownloadFileAsync(UrlBuilding.UrlBuilder uri)
+        private async Task<DTOResourceInfo> DownloadFileAsync(UrlBuilding.UrlBuilder uri)
         {
             HttpResponseMessage responseMessage = null;
             try
@@ -563,14 +563,14 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
                 // content stream.
                 if (responseMessage.StatusCode == HttpStatusCode.NoContent)
                 {
-                    return new CNOFNOODDJJHPCMGCCGJMOFLBKBJNNEGICHP(null, null);
+                    return new DTOResourceInfo(null, null);
                 }
                 // The file name is taken from the Content-Disposition header. Any non-204 success
                 // is therefore expected to carry that header.
                 string fileName = responseMessage.Content.Headers.ContentDisposition.FileName;
                 // The returned result holds the open response stream, so the response is not
                 // disposed on this path. Whoever consumes the result owns that stream.
-                return new CNOFNOODDJJHPCMGCCGJMOFLBKBJNNEGICHP(stream, fileName);
+                return new DTOResourceInfo(stream, fileName);
             }
             catch (HttpExceptions.ServiceException ex)
             {

@@ -24,24 +24,24 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
 
 		Task<IEnumerable<DTOConfiguration>> GetConfigurationsAsync(int seriesId, List<int> functionIds, ElementOrientations orientation);
 
-		Task<CNOFNOODDJJHPCMGCCGJMOFLBKBJNNEGICHP> GetConfigurationAsync(int configurationId);
+		Task<DTOResourceInfo> GetConfigurationAsync(int configurationId);
 
-		Task<CNOFNOODDJJHPCMGCCGJMOFLBKBJNNEGICHP> GetFunctionAsync(Functions function);
+		Task<DTOResourceInfo> GetFunctionAsync(Functions function);
 
-		Task<CNOFNOODDJJHPCMGCCGJMOFLBKBJNNEGICHP> GetFunctionDetailsAsync(Functions function);
+		Task<DTOResourceInfo> GetFunctionDetailsAsync(Functions function);
 
 		Task<int> GetIdByCodeAsync(string code);
 
 		Task<IEnumerable<DTOCoverType>> GetCoverTypesAsync(int seriesId);
 
-		Task<CNOFNOODDJJHPCMGCCGJMOFLBKBJNNEGICHP> GetCoversAsync();
+		Task<DTOResourceInfo> GetCoversAsync();
 
 		/// <summary>
 		/// includeDetails selects whether the detail part of the cover is fetched.
 		/// </summary>
-		Task<CNOFNOODDJJHPCMGCCGJMOFLBKBJNNEGICHP> GetCoverAsync(int coverId, bool includeDetails);
+		Task<DTOResourceInfo> GetCoverAsync(int coverId, bool includeDetails);
 
-		Task<CNOFNOODDJJHPCMGCCGJMOFLBKBJNNEGICHP> GetFrameAsync(int frameId);
+		Task<DTOResourceInfo> GetFrameAsync(int frameId);
 
 		Task<IEnumerable<DTOFrame>> GetFramesAsync(int seriesId);
 
@@ -49,7 +49,7 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
 
 		Task<IEnumerable<DTOFrameType>> GetFrameTypesAsync(int seriesId);
 
-		Task<CNOFNOODDJJHPCMGCCGJMOFLBKBJNNEGICHP> GetFunctionsAsync();
+		Task<DTOResourceInfo> GetFunctionsAsync();
 
 		/// <summary>
 		/// Depth is decimal, so a filter value like 0.05 keeps its exact decimal form rather than a
@@ -65,17 +65,17 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
 		/// <summary>
 		/// includeDetails selects whether the detail part of the junction box is fetched.
 		/// </summary>
-		Task<CNOFNOODDJJHPCMGCCGJMOFLBKBJNNEGICHP> GetJunctionBoxAsync(int junctionBoxId, bool includeDetails);
+		Task<DTOResourceInfo> GetJunctionBoxAsync(int junctionBoxId, bool includeDetails);
 
 		Task<IEnumerable<DTOManufacturer>> GetManufacturersAsync();
 
-		Task<CNOFNOODDJJHPCMGCCGJMOFLBKBJNNEGICHP> GetManufacturerAsync();
+		Task<DTOResourceInfo> GetManufacturerAsync();
 
 		Task<IEnumerable<DTOProgram>> GetProgramsAsync(int manufacturerId);
 
 		Task<IEnumerable<DTOSeries>> GetSeriesAsync();
 
-		Task<CNOFNOODDJJHPCMGCCGJMOFLBKBJNNEGICHP> GetSeriesDetailsAsync(int seriesId);
+		Task<DTOResourceInfo> GetSeriesDetailsAsync(int seriesId);
 
 		Task<IEnumerable<DTOSpout>> GetSpoutsAsync(int seriesId);
 	}

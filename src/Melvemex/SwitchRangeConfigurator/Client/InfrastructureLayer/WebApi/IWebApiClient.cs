@@ -32,7 +32,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.InfrastructureLayer.WebApi
 
         Task<IEnumerable<DTOFrame>> GetFramesByFrameTypeIdAsync(int frameTypeId);
 
-        Task<CNOFNOODDJJHPCMGCCGJMOFLBKBJNNEGICHP> GetFramePreviewByFrameIdAsync(int frameId);
+        Task<DTOResourceInfo> GetFramePreviewByFrameIdAsync(int frameId);
 
         Task<IEnumerable<DTOCoverType>> GetCoverTypesByUniqueFrameTypeIdAsync(int frameTypeId);
 
@@ -42,9 +42,9 @@ namespace Melvemex.SwitchRangeConfigurator.Client.InfrastructureLayer.WebApi
 
         Task<IEnumerable<DTOJunctionBox>> GetJunctionBoxes(int frameProductLineId, WallType wallType, ElementOrientations orientation, decimal maxElementNumber);
 
-        Task<CNOFNOODDJJHPCMGCCGJMOFLBKBJNNEGICHP> GetCoverFunctionImageAsync(Functions function);
+        Task<DTOResourceInfo> GetCoverFunctionImageAsync(Functions function);
 
-        Task<CNOFNOODDJJHPCMGCCGJMOFLBKBJNNEGICHP> GetFloorProbeFunctionImageAsync(Functions function);
+        Task<DTOResourceInfo> GetFloorProbeFunctionImageAsync(Functions function);
 
         Task<DTOCategory> GLCEEONCBKPCJGMPEHBKFHCHOBLKFNGDOCNA(FunctionCategory category);
 

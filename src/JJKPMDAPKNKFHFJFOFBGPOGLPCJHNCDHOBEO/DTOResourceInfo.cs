@@ -6,9 +6,9 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
     /// A file downloaded from the catalogue: the open response stream and the name from the
     /// Content-Disposition header. Both are null for an empty (204) answer.
     /// </summary>
-    public class CNOFNOODDJJHPCMGCCGJMOFLBKBJNNEGICHP
+    public class DTOResourceInfo
     {
-        public CNOFNOODDJJHPCMGCCGJMOFLBKBJNNEGICHP(Stream stream, string fileName)
+        public DTOResourceInfo(Stream stream, string fileName)
         {
             Stream = stream;
             FileName = fileName;

@@ -23,10 +23,10 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         /// </summary>
         public bool IsFrameFamily(string familyName)
         {
-            bool flag = (from f in new IAJEHGOLBAEFKGENBBMHKGJPAEADMLMCKHMP().LstFamilyNames
+            bool flag = (from f in new FirstFrameFamilyNames().LstFamilyNames
                          where string.Equals(familyName, f, StringComparison.OrdinalIgnoreCase)
                          select f).Any();
-            bool flag2 = (from f in new FLECNOFFGBDINFLDMCNIDOMEAEPENHHMIPPE().LstFamilyNames
+            bool flag2 = (from f in new SecondFrameFamilyNames().LstFamilyNames
                           where string.Equals(familyName, f, StringComparison.OrdinalIgnoreCase)
                           select f).Any();
             bool flag3 = Enumerable.Range(1, 6).Any((int item) => (from f in new NNBEGOPOBBHFJKCEONIHFGAPEPAFKPOPOJPH(FrameOrientation.Horizontal, item).LstFamilyNames

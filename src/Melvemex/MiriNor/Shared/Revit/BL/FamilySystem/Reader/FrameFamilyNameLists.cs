@@ -7,7 +7,7 @@ namespace Melvemex.MiriNor.Shared.Revit.BL.FamilySystem.Reader
     /// The first of the two frame family name lists that FrameFamilyChecker matches besides the
     /// sized frames: the add-in's setting "FirstFrameFamilyNames" (nothing in the tree lists them).
     /// </summary>
-    public class IAJEHGOLBAEFKGENBBMHKGJPAEADMLMCKHMP
+    public class FirstFrameFamilyNames
     {
         public List<string> LstFamilyNames => AppSettings.Instance.GetList("FirstFrameFamilyNames").ToList();
     }
@@ -15,7 +15,7 @@ namespace Melvemex.MiriNor.Shared.Revit.BL.FamilySystem.Reader
     /// <summary>
     /// The second frame family name list: the add-in's setting "SecondFrameFamilyNames".
     /// </summary>
-    public class FLECNOFFGBDINFLDMCNIDOMEAEPENHHMIPPE
+    public class SecondFrameFamilyNames
     {
         public List<string> LstFamilyNames => AppSettings.Instance.GetList("SecondFrameFamilyNames").ToList();
     }

@@ -116,7 +116,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
                         // first, so the removal does not modify the list being enumerated.
                         foreach (var failure in failures)
                         {
-                            MNOLFIALBFILJGMLHPMCKJDEFENDHCKIECII.HPELNFCCCNEDJGBNEJNBBANLCMPPJOMPDOJI(failure.ElemendIds.Where(item => !(_document.GetElement(item) is FamilyInstance)).ToList(), item => failure.ElemendIds.Remove(item));
+                            SequenceHelpers.ForEach(failure.ElemendIds.Where(item => !(_document.GetElement(item) is FamilyInstance)).ToList(), item => failure.ElemendIds.Remove(item));
                         }
 
                         tg.Assimilate();
@@ -263,7 +263,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 
             var keyCounts = new Dictionary<string, int>();
 
-            if (MNOLFIALBFILJGMLHPMCKJDEFENDHCKIECII.OMBGLMHOLFMNPELCJMNLLFNHPEJHINLMFEKO(systemKeys))
+            if (SequenceHelpers.HasSingleItem(systemKeys))
             {
                 // All three phases are filled under the single key, so both tables always hold L1,
                 // L2 and L3 for it.

@@ -174,7 +174,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED {
 					TransactionHelper.Do(document, NewTransaction.SuccessOrClear, failureOptions, () =>
 					{
 						CircuitHelper.RemoveFromDirectDistribution(es, dic[es], NewTransaction.NoAction);
-						MNOLFIALBFILJGMLHPMCKJDEFENDHCKIECII.HPELNFCCCNEDJGBNEJNBBANLCMPPJOMPDOJI<FamilyInstance>(dic[es], item => OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.HEOGJBJBKDKLEMDJGGEDFPCLEAMBAABOMKFO(item, string.Empty, NewTransaction.NoAction));
+						SequenceHelpers.ForEach<FamilyInstance>(dic[es], item => OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.HEOGJBJBKDKLEMDJGGEDFPCLEAMBAABOMKFO(item, string.Empty, NewTransaction.NoAction));
 					});
 				}
 			}

@@ -301,7 +301,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             {
                 foreach (FamilyParameter familyParameter in familyInstance.Document.FamilyManager.Parameters)
                 {
-                    MNOLFIALBFILJGMLHPMCKJDEFENDHCKIECII.HPELNFCCCNEDJGBNEJNBBANLCMPPJOMPDOJI(
+                    SequenceHelpers.ForEach(
                         familyParameter.AssociatedParameters.Cast<Parameter>()
                             .Where(parameter => ElementEqualityComparer<Element>.Instance.Equals(parameter.Element, familyInstance) || ElementEqualityComparer<Element>.Instance.Equals(parameter.Element, familyInstance.Symbol))
                             .Where(parameter => dictionaryAddonParameters.Any(kvp => string.Equals(kvp.Key, parameter.Definition.Name, StringComparison.Ordinal))),
@@ -420,7 +420,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 
         private string CreateTypeName(string baseTypeName, Dictionary<string, bool> addonParameters)
         {
-            return string.Join(",", MNOLFIALBFILJGMLHPMCKJDEFENDHCKIECII.LHEGMECKKEAOELLIPHLOBMGGPNOBFBMIGHDM(addonParameters.Where(kvp => kvp.Value).Select(kvp => kvp.Key), baseTypeName));
+            return string.Join(",", SequenceHelpers.Prepend(addonParameters.Where(kvp => kvp.Value).Select(kvp => kvp.Key), baseTypeName));
         }
     }
 }

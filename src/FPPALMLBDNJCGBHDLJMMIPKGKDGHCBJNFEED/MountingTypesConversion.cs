@@ -96,7 +96,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 			// Only the work-plane-to-host warning is deleted; every other warning is left for
 			// normal handling.
 			failureMessages = failureMessages.Where((FailureMessageAccessor item) => item.GetFailureDefinitionId() == BuiltInFailures.FamilyFailures.CannotConvertInstWorkPlaneToHost).ToList();
-			MNOLFIALBFILJGMLHPMCKJDEFENDHCKIECII.HPELNFCCCNEDJGBNEJNBBANLCMPPJOMPDOJI(failureMessages, delegate(FailureMessageAccessor item)
+			SequenceHelpers.ForEach(failureMessages, delegate(FailureMessageAccessor item)
 			{
 				failuresAccessor.DeleteWarning(item);
 			});

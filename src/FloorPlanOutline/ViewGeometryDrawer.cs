@@ -424,7 +424,7 @@ namespace FloorPlanOutline
                   startParameter,
                   endParameter
                 }).Concat<double>(Enumerable.Range(-4, 9).Select<int, double>((Func<int, double>)(index => (double)index * Math.PI / 2.0)).Where<double>((Func<double, bool>)(angle => startParameter < angle && angle < endParameter))).Select<double, XYZ>((Func<double, XYZ>)(parameter => arc.Evaluate(parameter, false)));
-                            MNOLFIALBFILJGMLHPMCKJDEFENDHCKIECII.HPELNFCCCNEDJGBNEJNBBANLCMPPJOMPDOJI<XYZ>(points, expand);
+                            SequenceHelpers.ForEach<XYZ>(points, expand);
                         }
                     }));
                 }

@@ -132,7 +132,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
                 if (MainSwitchRangeFamilyInstance.IsWorkPlaneFlipped)
                 {
                     transactionName = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(247898);
-                    MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(revitDocument, transactionName, FailurePreprocessorIgnoreDuplicates, closure.GGIBLAFCPALIFFFDBFLOLDFHAGBEDHNONOPH);
+                    MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.TransactionWrapperExtensions.Wrap(revitDocument, transactionName, FailurePreprocessorIgnoreDuplicates, closure.GGIBLAFCPALIFFFDBFLOLDFHAGBEDHNONOPH);
                     return;
                 }
             }
@@ -144,7 +144,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
                 // The value is computed before the transaction is opened and stored in the
                 // closure, so the transaction body uses the value taken at that moment.
                 innerClosure.KNMPJCEEGABDMKILOOIIIKFDOHKEHEGIPMEO = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.IJJLDHADKPHGFGGKDLFEGCBNEBFADNEOBGLA(MainSwitchRangeFamilyInstance);
-                MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(revitDocument, transactionName, FailurePreprocessorIgnoreDuplicates, innerClosure.MBPMOCFOFCIMHKEMICMPJGAOCNGEEKJGOPME);
+                MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.TransactionWrapperExtensions.Wrap(revitDocument, transactionName, FailurePreprocessorIgnoreDuplicates, innerClosure.MBPMOCFOFCIMHKEMICMPJGAOCNGEEKJGOPME);
             }
         }
 
@@ -187,7 +187,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             closure.CJGCOPPNLKPCKEGFIJEPJFPFFAAHIBJNHNNM = thirdValue;
             closure.JKMMNPFPEHPJDFHPNDJDGHCKJANMKLJFJNKF = fourthValue;
             string transactionName = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(247976);
-            MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(revitDocument, transactionName, FailurePreprocessorIgnoreDuplicates, closure.LLKEFDLMPPNNFADBFLBJIOJHOJEGDMIMIBBB);
+            MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.TransactionWrapperExtensions.Wrap(revitDocument, transactionName, FailurePreprocessorIgnoreDuplicates, closure.LLKEFDLMPPNNFADBFLBJIOJHOJEGDMIMIBBB);
         }
 
         private void DBAEAHINKCIFANOFLNLJNOEIJJJIPJDOKFIK(SwitchCover cover, CoverProperties coverProperties)
@@ -196,7 +196,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             closure.PILGCLACPMHJFCBLNJOFDBKGNGPFGDNEIELO = cover;
             closure.CKAKALCMOFDIHAFCJNJINJOPGEHKHHCFAPCD = coverProperties;
             string transactionName = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(248064);
-            MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(revitDocument, transactionName, FailurePreprocessorIgnoreDuplicates, closure.HENOEMHIEMALCAOBEGGIJBMOILFNLGBMBFCN);
+            MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.TransactionWrapperExtensions.Wrap(revitDocument, transactionName, FailurePreprocessorIgnoreDuplicates, closure.HENOEMHIEMALCAOBEGGIJBMOILFNLGBMBFCN);
         }
 
         private bool IsNullOrInvalid(Family family)
@@ -229,7 +229,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             {
                 // This transaction passes None as its failure option, while the others here pass
                 // FailurePreprocessorIgnoreDuplicates.
-                MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(revitDocument, transactionName, PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC.None, closure.LLHNHKKMCDJGFHGBGJHMBDFDJPAACHIBAFLG);
+                MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.TransactionWrapperExtensions.Wrap(revitDocument, transactionName, PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC.None, closure.LLHNHKKMCDJGFHGBGJHMBDFDJPAACHIBAFLG);
             }
         }
 

@@ -127,7 +127,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
             // skipped write from a done one.
             if (frameGangWidthThickness != null && !frameGangWidthThickness.IsReadOnly)
             {
-                MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(FamilyInstance.Document, text, FailurePreprocessorIgnoreWarningDuplicateInstances, delegate
+                MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.TransactionWrapperExtensions.Wrap(FamilyInstance.Document, text, FailurePreprocessorIgnoreWarningDuplicateInstances, delegate
                 {
                     // The value is passed through a conversion before Set, so callers give it in
                     // the unit the conversion expects, not in the value's stored unit.
@@ -147,7 +147,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
             var frameGangExtrusionNumber = GetGangExtrusionNumberParameter();
             if (frameGangExtrusionNumber != null && !frameGangExtrusionNumber.IsReadOnly)
             {
-                MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(FamilyInstance.Document, text, FailurePreprocessorIgnoreWarningDuplicateInstances, delegate
+                MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.TransactionWrapperExtensions.Wrap(FamilyInstance.Document, text, FailurePreprocessorIgnoreWarningDuplicateInstances, delegate
                 {
                     frameGangExtrusionNumber.Set(frameGangExtrusionNumberValue);
                 }, null, null);

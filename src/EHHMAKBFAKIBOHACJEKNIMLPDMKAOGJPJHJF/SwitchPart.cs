@@ -71,7 +71,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
         233914);
       Parameter numberParameter = GetNumberingParameter(FamilyInstance);
       if (numberParameter != null && !numberParameter.IsReadOnly) {
-        MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(FamilyInstance.Document, text,
+        MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.TransactionWrapperExtensions.Wrap(FamilyInstance.Document, text,
           new BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE.PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC(new FailureDefinitionId[] {
             BuiltInFailures.OverlapFailures.DuplicateInstances
           }), delegate()

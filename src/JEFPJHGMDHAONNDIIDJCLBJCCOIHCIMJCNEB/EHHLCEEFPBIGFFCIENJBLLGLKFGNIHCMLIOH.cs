@@ -83,7 +83,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
             var transactionName = "IDDLCNGGMFKBIHGBEELCDKCBHNKIEAIBFOAK";
             // The duplicate takes the subclass name, so a later lookup by that name finds this
             // type.
-            var familySymbol = MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap<Autodesk.Revit.DB.FamilySymbol>(
+            var familySymbol = MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.TransactionWrapperExtensions.Wrap<Autodesk.Revit.DB.FamilySymbol>(
                 this.Family.Document,
                 transactionName,
                 BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE.PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC.None,

@@ -47,7 +47,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
             
             // The symbol's document is used for the transaction, while the material lookup below
             // uses the family's document.
-            MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD.Wrap(
+            MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.TransactionWrapperExtensions.Wrap(
                 ((Autodesk.Revit.DB.Element)familySymbol).Document,
                 transactionName,
                 () => {

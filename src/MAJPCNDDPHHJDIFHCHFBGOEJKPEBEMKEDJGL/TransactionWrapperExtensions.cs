@@ -6,7 +6,7 @@ namespace MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL
     /// <summary>
     /// Transaction wrapper under another name: hands on to Transactions.TransactionWrapper.
     /// </summary>
-    public static class ENNBBDIFLEPAKMKJOADBEPANGDHJJDEMLEKD
+    public static class TransactionWrapperExtensions
     {
         public static void Wrap(this Document document, string transactionName, Action action)
         {

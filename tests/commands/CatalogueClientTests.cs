@@ -14,7 +14,7 @@ namespace Tests.Commands
     {
         private readonly CatalogueServer server;
         private readonly ServersStandIn.StandInServer signIn = new ServersStandIn.StandInServer().Start();
-        private readonly IGIEBNDJJMEFIDDFFIKAHJJBLPJJIMBPJHAJ client;
+        private readonly WebApiClient client;
 
         public CatalogueClientTests()
         {
@@ -24,7 +24,7 @@ namespace Tests.Commands
             ServiceLocator.Instance.Register(key, typeof(ISettingsManager), settings);
             server = new CatalogueServer().Start();
             Melvemex.SwitchRangeConfigurator.Client.App.RegisterUpdateChecker("CommandsTests", null);
-            client = new IGIEBNDJJMEFIDDFFIKAHJJBLPJJIMBPJHAJ(server.BaseUrl, "provider", "product", "de", "DE", false, "2024", Tests.SignIn.SignInTests.SignedIn(signIn), ServiceLocator.Instance.Resolve<KFEDFDOCDLHKFEBLGLMMCKNHGKGLMOPEBCPE.IUpdateService>(key));
+            client = new WebApiClient(server.BaseUrl, "provider", "product", "de", "DE", false, "2024", Tests.SignIn.SignInTests.SignedIn(signIn), ServiceLocator.Instance.Resolve<KFEDFDOCDLHKFEBLGLMMCKNHGKGLMOPEBCPE.IUpdateService>(key));
         }
 
         public void Dispose()

@@ -15,7 +15,7 @@ using Melvemex.SwitchRangeConfigurator.TransferLayer;
 
 namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
 {
-    public class IGIEBNDJJMEFIDDFFIKAHJJBLPJJIMBPJHAJ : Melvemex.SwitchRangeConfigurator.Client.InfrastructureLayer.WebApi.IWebApiClient, IDisposable
+    public class WebApiClient : Melvemex.SwitchRangeConfigurator.Client.InfrastructureLayer.WebApi.IWebApiClient, IDisposable
     {
         private readonly string articleProviderName;
 
@@ -37,7 +37,7 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
 
         private string localization;
 
-        public IGIEBNDJJMEFIDDFFIKAHJJBLPJJIMBPJHAJ(string webApiUrl, string articleProviderName, string productName, string language, string localization, bool webApiProxyUseCache, string revitVersion, Authentication.IAuthenticationService exceptionHandlingSystem, KFEDFDOCDLHKFEBLGLMMCKNHGKGLMOPEBCPE.IUpdateService webApiProxyCertificateProvider)
+        public WebApiClient(string webApiUrl, string articleProviderName, string productName, string language, string localization, bool webApiProxyUseCache, string revitVersion, Authentication.IAuthenticationService exceptionHandlingSystem, KFEDFDOCDLHKFEBLGLMMCKNHGKGLMOPEBCPE.IUpdateService webApiProxyCertificateProvider)
         {
             // This static call runs before any argument check, so it happens even when
             // construction then fails.
@@ -655,7 +655,7 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
             // name and the product version as they were when the client was built.
             this.httpClient.DefaultRequestHeaders.Add(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(233812), this.articleProviderName);
             // The version is resolved once per client build, not per request.
-            this.httpClient.DefaultRequestHeaders.UserAgent.Add(new ProductInfoHeaderValue(new ProductHeaderValue(this.productName, IGIEBNDJJMEFIDDFFIKAHJJBLPJJIMBPJHAJ.GetProductVersion())));
+            this.httpClient.DefaultRequestHeaders.UserAgent.Add(new ProductInfoHeaderValue(new ProductHeaderValue(this.productName, WebApiClient.GetProductVersion())));
             // Clearing first makes sure JSON is the only accepted media type, even after a
             // rebuild.
             this.httpClient.DefaultRequestHeaders.Accept.Clear();

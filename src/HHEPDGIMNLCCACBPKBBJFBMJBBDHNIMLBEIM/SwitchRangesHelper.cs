@@ -26,7 +26,7 @@ namespace HHEPDGIMNLCCACBPKBBJFBMJBBDHNIMLBEIM
                 {
                     // Runs the service call on the thread pool and blocks on Result, so the caller
                     // waits and failures surface wrapped in an AggregateException.
-                    junctionBoxCategory = Task.Run(() => IBKKGGBLGENDJOEBINJGAMNOJEKGGMEKHIEM.ServiceLocatorAccessor.Instance.Resolve<Melvemex.SwitchRangeConfigurator.Client.InfrastructureLayer.WebApi.IWebApiClient>(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(2206)).GLCEEONCBKPCJGMPEHBKFHCHOBLKFNGDOCNA(FunctionCategory.JunctionBox)).Result;
+                    junctionBoxCategory = Task.Run(() => IBKKGGBLGENDJOEBINJGAMNOJEKGGMEKHIEM.ServiceLocatorAccessor.Instance.Resolve<Melvemex.SwitchRangeConfigurator.Client.InfrastructureLayer.WebApi.IWebApiClient>(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(2206)).GetCategoryAsync(FunctionCategory.JunctionBox)).Result;
                 }
 
                 return junctionBoxCategory;
@@ -49,7 +49,7 @@ namespace HHEPDGIMNLCCACBPKBBJFBMJBBDHNIMLBEIM
             {
                 // GetAwaiter().GetResult() rethrows the original exception rather than an
                 // AggregateException, and nothing is cached when the call fails.
-                spoutCache.Add(key, Task.Run(() => IBKKGGBLGENDJOEBINJGAMNOJEKGGMEKHIEM.ServiceLocatorAccessor.Instance.Resolve<Melvemex.SwitchRangeConfigurator.Client.InfrastructureLayer.WebApi.IWebApiClient>(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(2206)).GPOIICNNCIFGDPOHIFOKJMEFKNBBGGDKOGEF(key)).GetAwaiter()
+                spoutCache.Add(key, Task.Run(() => IBKKGGBLGENDJOEBINJGAMNOJEKGGMEKHIEM.ServiceLocatorAccessor.Instance.Resolve<Melvemex.SwitchRangeConfigurator.Client.InfrastructureLayer.WebApi.IWebApiClient>(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(2206)).GetSpoutsAsync(key)).GetAwaiter()
                     .GetResult().ToList());
             }
 

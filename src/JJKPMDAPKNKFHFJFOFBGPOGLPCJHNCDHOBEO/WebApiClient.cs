@@ -131,7 +131,7 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
             this.httpClient.Dispose();
         }
 
-        public async Task<DTOCategory> GLCEEONCBKPCJGMPEHBKFHCHOBLKFNGDOCNA(FunctionCategory category)
+        public async Task<DTOCategory> GetCategoryAsync(FunctionCategory category)
         {
             // Enum.IsDefined rejects integer values that have no named member. NotSpecified is
             // named, but it is excluded on purpose.
@@ -382,7 +382,7 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
         /// parameters and does not use the instance fields for the path. BuildUri still appends the
         /// instance language and localization as query values.
         /// </summary>
-        public async Task<DTOJunctionBox> MBEIKCLEJJNAMOBJKJBAHIJFLKPNNHDBJALC(string familyName, string localization, string revitVersion, string articleProviderName, string language)
+        public async Task<DTOJunctionBox> GetJunctionBoxByFamilyNameAsync(string familyName, string localization, string revitVersion, string articleProviderName, string language)
         {
             bool flag = string.IsNullOrWhiteSpace(familyName);
             if (flag)
@@ -426,7 +426,7 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
             return await this.DownloadFileAsync(uri);
         }
 
-        public async Task<IEnumerable<DTOManufacturer>> IHCBKIFBIMHOHNLPHJJPGOAOHCOHOGFBMPAN()
+        public async Task<IEnumerable<DTOManufacturer>> GetManufacturersAsync()
         {
             UrlBuilding.UrlBuilder uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(250702), new object[]
             {
@@ -492,7 +492,7 @@ namespace JJKPMDAPKNKFHFJFOFBGPOGLPCJHNCDHOBEO
         /// <summary>
         /// The product line id is not range-checked here, unlike in the junction box listing.
         /// </summary>
-        public async Task<IEnumerable<DTOSpout>> GPOIICNNCIFGDPOHIFOKJMEFKNBBGGDKOGEF(int frameProductLineId)
+        public async Task<IEnumerable<DTOSpout>> GetSpoutsAsync(int frameProductLineId)
         {
             UrlBuilding.UrlBuilder uri = this.BuildUri(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(251060), new object[]
             {

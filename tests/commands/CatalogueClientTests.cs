@@ -41,7 +41,7 @@ namespace Tests.Commands
             Assert.Equal(new[] { "Aurora Classic", "Aurora Glass" }, client.GetProgramsBySeriesIdAsync(1).Result.Select(program => program.Name));
             Assert.Equal(3, Assert.Single(client.GetFrameTypesByProgramIdAsync(3).Result).Id);
             Assert.Equal(new[] { 1, 2, 3 }, client.GetFramesByFrameTypeIdAsync(1).Result.Select(frame => frame.ElementNumber));
-            Assert.Equal(FunctionCategory.JunctionBox, client.GLCEEONCBKPCJGMPEHBKFHCHOBLKFNGDOCNA(FunctionCategory.JunctionBox).Result.FunctionCategory);
+            Assert.Equal(FunctionCategory.JunctionBox, client.GetCategoryAsync(FunctionCategory.JunctionBox).Result.FunctionCategory);
             Assert.Equal(4, client.GetCoverTypeInitialPositionAsync("4100000000041").Result);
             var configuration = Assert.Single(client.GetConfigurationsAsync(2, new List<int> { 2 }, ElementOrientations.Horizontal).Result);
             Assert.Equal(2, configuration.Cover.CoverTypeId);

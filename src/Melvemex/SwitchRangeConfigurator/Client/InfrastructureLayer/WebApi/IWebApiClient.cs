@@ -46,8 +46,8 @@ namespace Melvemex.SwitchRangeConfigurator.Client.InfrastructureLayer.WebApi
 
         Task<DTOResourceInfo> GetFloorProbeFunctionImageAsync(Functions function);
 
-        Task<DTOCategory> GLCEEONCBKPCJGMPEHBKFHCHOBLKFNGDOCNA(FunctionCategory category);
+        Task<DTOCategory> GetCategoryAsync(FunctionCategory category);
 
-        Task<IEnumerable<DTOSpout>> GPOIICNNCIFGDPOHIFOKJMEFKNBBGGDKOGEF(int frameProductLineId);
+        Task<IEnumerable<DTOSpout>> GetSpoutsAsync(int frameProductLineId);
     }
 }

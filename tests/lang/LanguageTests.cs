@@ -73,8 +73,8 @@ namespace Tests.Lang
         [Fact]
         public void SystemTextOfAMessageCodeAndNoneWithoutACode()
         {
-            Assert.Equal("1095500803", IOFNPOBNIKOIICEKGACOCCEPNMLOBAKINHJN.HMCFDNJEDAAGBOANACNHKGFBKLDGDKNIDNIJ.GJLLLDNCBCFGHLNEAIJDKILJKDEHJKDLLELO(1095500803, (int)EnumSeverity.sevWarning, null, null, null, null, null));
-            Assert.Equal(string.Empty, IOFNPOBNIKOIICEKGACOCCEPNMLOBAKINHJN.HMCFDNJEDAAGBOANACNHKGFBKLDGDKNIDNIJ.GJLLLDNCBCFGHLNEAIJDKILJKDEHJKDLLELO(-1, (int)EnumSeverity.sevWarning, null, null, null, null, null));
+            Assert.Equal("1095500803", IOFNPOBNIKOIICEKGACOCCEPNMLOBAKINHJN.SystemTexts.GetMessageText(1095500803, (int)EnumSeverity.sevWarning, null, null, null, null, null));
+            Assert.Equal(string.Empty, IOFNPOBNIKOIICEKGACOCCEPNMLOBAKINHJN.SystemTexts.GetMessageText(-1, (int)EnumSeverity.sevWarning, null, null, null, null, null));
         }
 
         [Fact]

@@ -6,13 +6,13 @@ using System.Windows.Forms;
 namespace IOFNPOBNIKOIICEKGACOCCEPNMLOBAKINHJN
 {
     //Hilfsklasse für den dynamsichen Aufruf der Systemtexte ohne Vorkompilierer
-    public class HMCFDNJEDAAGBOANACNHKGFBKLDGDKNIDNIJ
+    public class SystemTexts
     {
         /// <summary>
         /// Builds a message object for the code and severity and asks it for its text; any failed
         /// lookup returns an empty string, never null.
         /// </summary>
-        public static string GJLLLDNCBCFGHLNEAIJDKILJKDEHJKDLLELO(int code, int severity, object param1, object param2, object param3, object param4, object param5)
+        public static string GetMessageText(int code, int severity, object param1, object param2, object param3, object param4, object param5)
         {
             ParameterLookupImplementation.MessageOutputParameters message = new ParameterLookupImplementation.MessageOutputParameters(code, (EnumSeverity)severity, param1, param2, param3, param4, param5);
             string text = "";
@@ -27,7 +27,7 @@ namespace IOFNPOBNIKOIICEKGACOCCEPNMLOBAKINHJN
         /// Same as the overload above but in the given language; errorReferenceText is passed
         /// through by ref so the callee can fill it.
         /// </summary>
-        public static string KACDMLECFPABLILEEOGENOOOGGFHGPPBOOFM(string languageCode, int code, int severity, object param1, object param2, object param3, object param4, object param5, ref string errorReferenceText)
+        public static string GetMessageTextInLanguage(string languageCode, int code, int severity, object param1, object param2, object param3, object param4, object param5, ref string errorReferenceText)
         {
             ParameterLookupImplementation.MessageOutputParameters message = new ParameterLookupImplementation.MessageOutputParameters(code, (EnumSeverity)severity, param1, param2, param3, param4, param5);
             string text = "";
@@ -38,7 +38,7 @@ namespace IOFNPOBNIKOIICEKGACOCCEPNMLOBAKINHJN
                 result = "";
             return result;
         }
-        public static string ADHBHMECPIJOIKELLCJBAFKNFGAGOEHINMJD(int code, object param1, object param2, object param3, object param4, object param5)
+        public static string GetText(int code, object param1, object param2, object param3, object param4, object param5)
         {
             string text = "";
             string result;
@@ -50,7 +50,7 @@ namespace IOFNPOBNIKOIICEKGACOCCEPNMLOBAKINHJN
                 result = "";
             return result;
         }
-        public static string FNEBPFOCHHNDODNOCDOGHMFNGNCMNIFOMCHL(string languageCode, int code, object param1, object param2, object param3, object param4, object param5, ref string errorReferenceText)
+        public static string GetTextInLanguage(string languageCode, int code, object param1, object param2, object param3, object param4, object param5, ref string errorReferenceText)
         {
             string text = "";
             string result;
@@ -65,7 +65,7 @@ namespace IOFNPOBNIKOIICEKGACOCCEPNMLOBAKINHJN
         /// Up to five values from parameterList are used; further entries are ignored and missing
         /// ones stay null.
         /// </summary>
-        public static void AAEEOLHLOIEHMCOANOLKPNKAFNOFHHMABOMM(int code, params object[] parameterList)
+        public static void ShowMessage(int code, params object[] parameterList)
         {
             object param1 = null,
                 param2 = null,
@@ -76,9 +76,9 @@ namespace IOFNPOBNIKOIICEKGACOCCEPNMLOBAKINHJN
             SplitParameters(parameters, ref param1, ref param2, ref param3, ref param4, ref param5);
             // Text is resolved first and then handed to the display overload, so an unknown code
             // shows an empty message rather than failing.
-            AAEEOLHLOIEHMCOANOLKPNKAFNOFHHMABOMM(ADHBHMECPIJOIKELLCJBAFKNFGAGOEHINMJD(code, param1, param2, param3, param4, param5));
+            ShowMessage(GetText(code, param1, param2, param3, param4, param5));
         }
-        public static void AAEEOLHLOIEHMCOANOLKPNKAFNOFHHMABOMM(string text)
+        public static void ShowMessage(string text)
         {
             DOLCEFKCGCGEJGGIMEADOCIGBJMAIHEEGGAN.EOMLIOCAKMFPLIJIOFOBFCOKDMLPIKMNKHHA.GMDFPFPMGPADCLKJPCPKIBADJLHJONOKNGHL(text);
         }
@@ -113,7 +113,7 @@ namespace IOFNPOBNIKOIICEKGACOCCEPNMLOBAKINHJN
         /// <summary>
         /// Lookup by text key in the current language; empty string when the key is not found.
         /// </summary>
-        public static string NAMDMNLADIIJFJANKJMHCOFNCFCIDPJINLGA(string key)
+        public static string GetTextByKey(string key)
         {
             string text = "";
             string result;
@@ -123,7 +123,7 @@ namespace IOFNPOBNIKOIICEKGACOCCEPNMLOBAKINHJN
                 result = "";
             return result;
         }
-        public static string ACMBBPCFIPOBIFLDJHDAGPKCEIBKGHINAOHM(string languageCode, string key, ref string errorReferenceText)
+        public static string GetTextByKeyInLanguage(string languageCode, string key, ref string errorReferenceText)
         {
             string text = "";
             string result;
@@ -163,7 +163,7 @@ namespace IOFNPOBNIKOIICEKGACOCCEPNMLOBAKINHJN
         /// Question variant: returns the user's answer as a bool, with the text resolved from the
         /// code and parameters first.
         /// </summary>
-        public static bool JPCDOBAIHBFAOJBHGOFNJJPPIFGDLFIMNGAD(int code, params object[] parameterList)
+        public static bool AskYesNo(int code, params object[] parameterList)
         {
             object param1 = null,
                 param2 = null,
@@ -172,9 +172,9 @@ namespace IOFNPOBNIKOIICEKGACOCCEPNMLOBAKINHJN
                 param5 = null;
             object[] parameters = parameterList;
             SplitParameters(parameters, ref param1, ref param2, ref param3, ref param4, ref param5);
-            return JPCDOBAIHBFAOJBHGOFNJJPPIFGDLFIMNGAD(ADHBHMECPIJOIKELLCJBAFKNFGAGOEHINMJD(code, param1, param2, param3, param4, param5));
+            return AskYesNo(GetText(code, param1, param2, param3, param4, param5));
         }
-        public static bool JPCDOBAIHBFAOJBHGOFNJJPPIFGDLFIMNGAD(string text)
+        public static bool AskYesNo(string text)
         {
             return DOLCEFKCGCGEJGGIMEADOCIGBJMAIHEEGGAN.EOMLIOCAKMFPLIJIOFOBFCOKDMLPIKMNKHHA.HLMJMGLAILCPGJKLIDEDAIGABEOPIOBJEBFJ(text);
         }
@@ -182,17 +182,17 @@ namespace IOFNPOBNIKOIICEKGACOCCEPNMLOBAKINHJN
         /// The option flags are passed by ref so the dialog can read their start values and hand
         /// back what the user chose.
         /// </summary>
-        public static bool DAICCPEBLJODAGGEEFFOALMPHEHPPDGLIFDG(int code, ref bool option1, params object[] parameterList)
+        public static bool AskYesNoCancel(int code, ref bool option1, params object[] parameterList)
         {
             object param1 = null; object param2 = null; object param3 = null; object param4 = null; object param5 = null;
             SplitParameters(parameterList, ref param1, ref param2, ref param3, ref param4, ref param5);
-            return DAICCPEBLJODAGGEEFFOALMPHEHPPDGLIFDG(ADHBHMECPIJOIKELLCJBAFKNFGAGOEHINMJD(code, param1, param2, param3, param4, param5), ref option1);
+            return AskYesNoCancel(GetText(code, param1, param2, param3, param4, param5), ref option1);
         }
-        public static bool DAICCPEBLJODAGGEEFFOALMPHEHPPDGLIFDG(string text, ref bool option1)
+        public static bool AskYesNoCancel(string text, ref bool option1)
         {
             return DOLCEFKCGCGEJGGIMEADOCIGBJMAIHEEGGAN.EOMLIOCAKMFPLIJIOFOBFCOKDMLPIKMNKHHA.NGGMMOLMJGFCDFBMFFJJHBAKLINEJBDCGACP(text, ref option1);
         }
-        public static bool ICDPEFJDHCCIMDGMAJKELAOHCCFMGHAGHFEF(int code, ref bool option1, ref bool option2, params object[] parameterList)
+        public static bool AskYesToAllNoCancel(int code, ref bool option1, ref bool option2, params object[] parameterList)
         {
             object param1 = null;
             object param2 = null;
@@ -201,19 +201,19 @@ namespace IOFNPOBNIKOIICEKGACOCCEPNMLOBAKINHJN
             object param5 = null;
             object[] parameters = parameterList;
             SplitParameters(parameters, ref param1, ref param2, ref param3, ref param4, ref param5);
-            return ICDPEFJDHCCIMDGMAJKELAOHCCFMGHAGHFEF(ADHBHMECPIJOIKELLCJBAFKNFGAGOEHINMJD(code, param1, param2, param3, param4, param5), ref option1, ref option2);
+            return AskYesToAllNoCancel(GetText(code, param1, param2, param3, param4, param5), ref option1, ref option2);
         }
-        public static bool ICDPEFJDHCCIMDGMAJKELAOHCCFMGHAGHFEF(string text, ref bool option1, ref bool option2)
+        public static bool AskYesToAllNoCancel(string text, ref bool option1, ref bool option2)
         {
             return DOLCEFKCGCGEJGGIMEADOCIGBJMAIHEEGGAN.EOMLIOCAKMFPLIJIOFOBFCOKDMLPIKMNKHHA.MDKHONKHOPIDIPPHHMBOKKHHFACEBEGIGMOL(text, ref option1, ref option2);
         }
-        public static bool PLFNLKHGKLLNEAJDHBMPGAMLNPIHNNJMGKGJ(int code, ref bool option1, ref bool option2, ref bool option3, params object[] parameterList)
+        public static bool AskYesToAllNoToAllCancel(int code, ref bool option1, ref bool option2, ref bool option3, params object[] parameterList)
         {
             object param1 = null; object param2 = null; object param3 = null; object param4 = null; object param5 = null;
             SplitParameters(parameterList, ref param1, ref param2, ref param3, ref param4, ref param5);
-            return PLFNLKHGKLLNEAJDHBMPGAMLNPIHNNJMGKGJ(ADHBHMECPIJOIKELLCJBAFKNFGAGOEHINMJD(code, param1, param2, param3, param4, param5), ref option1, ref option2, ref option3);
+            return AskYesToAllNoToAllCancel(GetText(code, param1, param2, param3, param4, param5), ref option1, ref option2, ref option3);
         }
-        public static bool PLFNLKHGKLLNEAJDHBMPGAMLNPIHNNJMGKGJ(string text, ref bool option1, ref bool option2, ref bool option3)
+        public static bool AskYesToAllNoToAllCancel(string text, ref bool option1, ref bool option2, ref bool option3)
         {
             return DOLCEFKCGCGEJGGIMEADOCIGBJMAIHEEGGAN.EOMLIOCAKMFPLIJIOFOBFCOKDMLPIKMNKHHA.GOMIALBDAGKJFMHDBKNBFIKNBFBBCJKGNLOD(text, ref option1, ref option2, ref option3);
         }
@@ -235,7 +235,7 @@ namespace IOFNPOBNIKOIICEKGACOCCEPNMLOBAKINHJN
 
             // The key is first turned into a code and then resolved like a numeric code with the
             // given severity.
-            string result = HMCFDNJEDAAGBOANACNHKGFBKLDGDKNIDNIJ.ICCDCPPDBMPNPNALAINJAGKGBAHLEJGOAKKE(CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().EJBNJNHCHIDGIPGEAJDIAELPJLGHFDGOPKNN(key), severity, param1, param2, param3, param4, param5);
+            string result = SystemTexts.ICCDCPPDBMPNPNALAINJAGKGBAHLEJGOAKKE(CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().EJBNJNHCHIDGIPGEAJDIAELPJLGHFDGOPKNN(key), severity, param1, param2, param3, param4, param5);
             return result;
 
 
@@ -243,7 +243,7 @@ namespace IOFNPOBNIKOIICEKGACOCCEPNMLOBAKINHJN
         /// <summary>
         /// Only newLanguageCode is applied; loadSystemDefaultLanguage is not read here.
         /// </summary>
-        public static void OEMGMKFPGFJINLNBNIFMAPEKCLJJNHCGLDPP(string newLanguageCode, bool loadSystemDefaultLanguage)
+        public static void SetLanguage(string newLanguageCode, bool loadSystemDefaultLanguage)
         {
             CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().LanguageCurrent = newLanguageCode;
         }
@@ -282,7 +282,7 @@ namespace IOFNPOBNIKOIICEKGACOCCEPNMLOBAKINHJN
             return result;
         }
 
-        public HMCFDNJEDAAGBOANACNHKGFBKLDGDKNIDNIJ()
+        public SystemTexts()
         {
             PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
         }

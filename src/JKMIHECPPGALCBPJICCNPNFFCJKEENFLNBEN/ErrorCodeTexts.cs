@@ -6,8 +6,8 @@ namespace JKMIHECPPGALCBPJICCNPNFFCJKEENFLNBEN {
 	/// Maps a fixed set of numeric codes to display texts. Both lookups share one search, so a code
 	/// and its text are tied only by their position in two parallel arrays.
 	/// </summary>
-	public class KJGLHBOHFEPCAJCPGFOBIFALEAGMMIKIDMLO {
-		public static string BHENCIDMKMLKFKCNAJFPOBMHLALFJIGKECKD(int id) {
+	public class ErrorCodeTexts {
+		public static string GetText(int id) {
 			// Position here must match the position of the code in FindIndex's array: entry i is
 			// the text for ids[i]. Adding, removing or reordering an entry on one side without the
 			// other shifts every later text onto the wrong code.
@@ -28,7 +28,7 @@ namespace JKMIHECPPGALCBPJICCNPNFFCJKEENFLNBEN {
 		/// value.
 		/// </summary>
 		[return: MarshalAs(UnmanagedType.U1)]
-		public static bool GGKEGINFMCGFIMJFDHNBGFAILHKBDKKNLDJG(int id) {
+		public static bool HasText(int id) {
 			return FindIndex(id) > -1;
 		}
 		
@@ -51,7 +51,7 @@ namespace JKMIHECPPGALCBPJICCNPNFFCJKEENFLNBEN {
 			return index;
 		}
 		
-		public KJGLHBOHFEPCAJCPGFOBIFALEAGMMIKIDMLO() {
+		public ErrorCodeTexts() {
 			PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
 		}
 	}

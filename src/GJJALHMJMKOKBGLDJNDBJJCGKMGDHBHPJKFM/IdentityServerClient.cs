@@ -19,16 +19,16 @@ namespace GJJALHMJMKOKBGLDJNDBJJCGKMGDHBHPJKFM
         private static readonly IList<int> ListenerPorts;
 
         private readonly HttpMessageHandler backchannelHandler;
-        private readonly OPIPCEALLBAIEAJHKCGELMCBCAENBDJCACNK.PKFIDDEPCJMNGLHNGGFAMECIPBLHKPIPDDHH clientOptions;
+        private readonly OPIPCEALLBAIEAJHKCGELMCBCAENBDJCACNK.SignInClientOptions clientOptions;
         private readonly IntPtr ownerWindowHandle;
 
-        public IdentityServerClient(OPIPCEALLBAIEAJHKCGELMCBCAENBDJCACNK.PKFIDDEPCJMNGLHNGGFAMECIPBLHKPIPDDHH options, IntPtr windowHandle)
+        public IdentityServerClient(OPIPCEALLBAIEAJHKCGELMCBCAENBDJCACNK.SignInClientOptions options, IntPtr windowHandle)
             : this(options, null, windowHandle)
         {
         }
 
         public IdentityServerClient(
-            OPIPCEALLBAIEAJHKCGELMCBCAENBDJCACNK.PKFIDDEPCJMNGLHNGGFAMECIPBLHKPIPDDHH options,
+            OPIPCEALLBAIEAJHKCGELMCBCAENBDJCACNK.SignInClientOptions options,
             HttpMessageHandler handler,
             IntPtr windowHandle)
         {

@@ -15,7 +15,7 @@ namespace OPIPCEALLBAIEAJHKCGELMCBCAENBDJCACNK
 	/// <summary>
 	/// Settings for the browser sign-in; the properties store values as given, with no checks.
 	/// </summary>
-	public class PKFIDDEPCJMNGLHNGGFAMECIPBLHKPIPDDHH
+	public class SignInClientOptions
 	{
 		private TimeSpan _browserTimeout;
 
@@ -87,7 +87,7 @@ namespace OPIPCEALLBAIEAJHKCGELMCBCAENBDJCACNK
 			}
 		}
 
-		public PKFIDDEPCJMNGLHNGGFAMECIPBLHKPIPDDHH()
+		public SignInClientOptions()
 		{
 			CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
 			// Browser sign-in gets five minutes by default until a caller sets another value.

@@ -10,7 +10,7 @@ public class LoginWindowHost : DMMIOEPOLFLGIOHOKHHEDBHBEHNLPEGCCAIF
 {
 	private readonly IntPtr ownerHandle;
 
-	private readonly HCEDJPKDLNDOFEILFEMFFAEIDAEMGAJAKACC.DFPAFMHGDDOJOPJHIKDJPAOKPHHJJGBBGOPI viewModel;
+	private readonly HCEDJPKDLNDOFEILFEMFFAEIDAEMGAJAKACC.LoginWindowViewModel viewModel;
 
 	private readonly IPMOOCHDPDOOMJNPJEFBBNDAEDKJFFADEADO.KHCOCOBJDIDHPNMCMCIDHKHNOFLIBBINPDFC window;
 
@@ -25,7 +25,7 @@ public class LoginWindowHost : DMMIOEPOLFLGIOHOKHHEDBHBEHNLPEGCCAIF
 		}
 		ownerHandle = owner;
 		window = new IPMOOCHDPDOOMJNPJEFBBNDAEDKJFFADEADO.KHCOCOBJDIDHPNMCMCIDHKHNOFLIBBINPDFC();
-		viewModel = new HCEDJPKDLNDOFEILFEMFFAEIDAEMGAJAKACC.DFPAFMHGDDOJOPJHIKDJPAOKPHHJJGBBGOPI();
+		viewModel = new HCEDJPKDLNDOFEILFEMFFAEIDAEMGAJAKACC.LoginWindowViewModel();
 		window.DataContext = viewModel;
 		// Owner is set through the interop helper since the host is a native handle, not a WPF
 		// Window.

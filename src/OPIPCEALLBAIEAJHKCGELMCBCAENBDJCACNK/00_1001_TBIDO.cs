@@ -101,7 +101,7 @@ namespace HCEDJPKDLNDOFEILFEMFFAEIDAEMGAJAKACC
 	/// Texts for the progress window; every setter raises PropertyChanged even when the value is
 	/// unchanged, so bound controls always refresh.
 	/// </summary>
-	public sealed class DFPAFMHGDDOJOPJHIKDJPAOKPHHJJGBBGOPI : INotifyPropertyChanged
+	public sealed class LoginWindowViewModel : INotifyPropertyChanged
 	{
 		private string _cancelButtonText;
 
@@ -171,7 +171,7 @@ namespace HCEDJPKDLNDOFEILFEMFFAEIDAEMGAJAKACC
 			PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(AppSettings.Instance[propertyName] ?? propertyName));
 		}
 
-		public DFPAFMHGDDOJOPJHIKDJPAOKPHHJJGBBGOPI()
+		public LoginWindowViewModel()
 		{
 			CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
 			// All texts come from the current language, so they are fixed at construction and do

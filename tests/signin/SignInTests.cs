@@ -130,7 +130,7 @@ namespace Tests.SignIn
         [Fact]
         public void TheSignInWindowsFinishedStateNamesTheTextsItChanged()
         {
-            var model = new HCEDJPKDLNDOFEILFEMFFAEIDAEMGAJAKACC.DFPAFMHGDDOJOPJHIKDJPAOKPHHJJGBBGOPI();
+            var model = new HCEDJPKDLNDOFEILFEMFFAEIDAEMGAJAKACC.LoginWindowViewModel();
             var changed = new System.Collections.Generic.List<string>();
             model.PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
 

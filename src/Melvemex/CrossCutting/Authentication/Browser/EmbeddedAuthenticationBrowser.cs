@@ -16,7 +16,7 @@ namespace Melvemex.CrossCutting.Authentication.Browser
         public EmbeddedAuthenticationBrowser(IAuthenticationSession session)
         {
             this.session = session;
-            host = new GKLDOCJEJCNHAOJAPMCBMIDEPOGHPHNHGNJK(this);
+            host = new AuthorizationHeaderBrowserHost(this);
         }
 
         public void Attach(WebBrowser browser) => host.HCGJNHDFPLCEMMBCLBJKKCIGEAEJEODLKPNA(browser);

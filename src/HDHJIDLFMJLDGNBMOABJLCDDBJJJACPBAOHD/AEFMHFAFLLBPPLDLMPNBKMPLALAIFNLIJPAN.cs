@@ -34,7 +34,7 @@ namespace HDHJIDLFMJLDGNBMOABJLCDDBJJJACPBAOHD
             // Subscribed before any listening starts, so closing the window always closes the
             // listener and ends a pending GetContextAsync.
             _statusView.NOLKJFMFFABANBOJCEGGLEMJDFJLBFKECJIG += OnStatusViewClosed;
-            _urlOpener = urlOpener ?? new KEJDEOENMKCNACHKCOKPENEBIKGFAKLIDAKG();
+            _urlOpener = urlOpener ?? new BrowserUrlOpener();
             _listener = listener ?? throw new ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(268866));
             // Starts at zero with a maximum of one, so only the first close is recorded; a second
             // Release throws and is swallowed in OnStatusViewClosed.

@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
-using PIMNBFPDEAMMCBDIPACIJJPBAKAJKIKHJDIP = ProgressMonitoring.IProgressMonitor;
+using IProgressMonitor = ProgressMonitoring.IProgressMonitor;
 
 namespace PCJEIPCCDCELGMPEBIOENEHDMPGMAMHDMANI
 {
@@ -11,7 +11,7 @@ namespace PCJEIPCCDCELGMPEBIOENEHDMPGMAMHDMANI
 	[ComVisible(true)]
 	public interface GFBDGKPHCLBEPBFFEFBPKNAMGGMIAGCKPPJA
 	{
-		void Create(IntPtr hWnd, out PIMNBFPDEAMMCBDIPACIJJPBAKAJKIKHJDIP pProgressMonitorUpdater);
+		void Create(IntPtr hWnd, out IProgressMonitor pProgressMonitorUpdater);
 
 		void JIDMFNPEKNCHIPJKFGCGPIKNDBALAMBIGNCN();
 

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
-using PDMIKKMGMLMJEJNKKKKMLHFHAPKDFHFMLANO = Melvemex.Shared.General.UserinterfaceLayer.General.ProgressMonitor.MProgressMonitor;
-using PIMNBFPDEAMMCBDIPACIJJPBAKAJKIKHJDIP = ProgressMonitoring.IProgressMonitor;
+using MProgressMonitor = Melvemex.Shared.General.UserinterfaceLayer.General.ProgressMonitor.MProgressMonitor;
+using IProgressMonitor = ProgressMonitoring.IProgressMonitor;
 
 namespace PCJEIPCCDCELGMPEBIOENEHDMPGMAMHDMANI
 {
@@ -14,14 +14,14 @@ namespace PCJEIPCCDCELGMPEBIOENEHDMPGMAMHDMANI
 	[ComVisible(true)]
 	public class ProgressMonitor : GFBDGKPHCLBEPBFFEFBPKNAMGGMIAGCKPPJA
 	{
-		public void Create(IntPtr hWnd, out PIMNBFPDEAMMCBDIPACIJJPBAKAJKIKHJDIP pProgressMonitorUpdater)
+		public void Create(IntPtr hWnd, out IProgressMonitor pProgressMonitorUpdater)
 		{
 			// Set first so a failed construction leaves the caller with null rather than an
 			// unassigned out value.
 			pProgressMonitorUpdater = null;
 			try
 			{
-				this.progressForm = new PDMIKKMGMLMJEJNKKKKMLHFHAPKDFHFMLANO(hWnd);
+				this.progressForm = new MProgressMonitor(hWnd);
 				// The form itself is handed back as the updater, so updates from the host go
 				// straight to the window this monitor shows.
 				pProgressMonitorUpdater = this.progressForm;
@@ -105,6 +105,6 @@ namespace PCJEIPCCDCELGMPEBIOENEHDMPGMAMHDMANI
 			this.JIDMFNPEKNCHIPJKFGCGPIKNDBALAMBIGNCN();
 		}
 
-		private PDMIKKMGMLMJEJNKKKKMLHFHAPKDFHFMLANO progressForm;
+		private MProgressMonitor progressForm;
 	}
 }

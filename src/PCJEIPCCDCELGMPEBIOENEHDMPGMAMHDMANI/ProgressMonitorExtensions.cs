@@ -1,5 +1,5 @@
 using Melvemex.Shared.General.UserinterfaceLayer.General.ProgressMonitor;
-using PIMNBFPDEAMMCBDIPACIJJPBAKAJKIKHJDIP = ProgressMonitoring.IProgressMonitor;
+using IProgressMonitor = ProgressMonitoring.IProgressMonitor;
 using System;
 namespace PCJEIPCCDCELGMPEBIOENEHDMPGMAMHDMANI
 {
@@ -7,7 +7,7 @@ namespace PCJEIPCCDCELGMPEBIOENEHDMPGMAMHDMANI
     {
         /// <summary>
         /// Adds a sub-step to a existing progress-monitoring action (task).
-        /// As soon as a <see cref="PIMNBFPDEAMMCBDIPACIJJPBAKAJKIKHJDIP"/> 
+        /// As soon as a <see cref="IProgressMonitor"/> 
         /// object is set, this method outputs a progress-monitoring by calling provided action. Providing
         /// message texts will output status message to you progress monitor bar.
         /// </summary>
@@ -19,7 +19,7 @@ namespace PCJEIPCCDCELGMPEBIOENEHDMPGMAMHDMANI
         /// after loop finishes which would be clumsy. The number of sub-steps should be consistent and approximately the total number 
         /// of sub-actions.</para>
         /// </remarks>
-        public static void PerformSubStep(this PIMNBFPDEAMMCBDIPACIJJPBAKAJKIKHJDIP monitor, int textId, int stepCount, Action action, bool performStep = true)
+        public static void PerformSubStep(this IProgressMonitor monitor, int textId, int stepCount, Action action, bool performStep = true)
         {
             // The text looked up from textId acts both as the message shown and as the key for the
             // monitor action.

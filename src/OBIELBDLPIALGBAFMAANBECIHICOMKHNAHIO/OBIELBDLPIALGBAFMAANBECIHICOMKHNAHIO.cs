@@ -428,7 +428,7 @@ namespace OBIELBDLPIALGBAFMAANBECIHICOMKHNAHIO
         /// </summary>
         private IEnumerable<object> editedObjects;
         private string editMemberPath;
-        private PNPLAGPDNKDGHLAKFBKKPJEJEFLPCFNHDOCL multipleItems;
+        private EditedObjectsValue multipleItems;
 
         public virtual IEnumerable<object> EditedObjects {
             get {
@@ -475,13 +475,13 @@ namespace OBIELBDLPIALGBAFMAANBECIHICOMKHNAHIO
         /// <summary>
         /// Built lazily, and only when both the objects and the path are set; otherwise null.
         /// </summary>
-        protected PNPLAGPDNKDGHLAKFBKKPJEJEFLPCFNHDOCL MultipleItems {
+        protected EditedObjectsValue MultipleItems {
             get
             {
                 if (this.multipleItems == null
                     && this.EditedObjects != null && this.EditMemberPath != null)
                 {
-                    this.multipleItems = new PNPLAGPDNKDGHLAKFBKKPJEJEFLPCFNHDOCL(
+                    this.multipleItems = new EditedObjectsValue(
                         EditedObjects, EditMemberPath
                     );
                 }
@@ -509,7 +509,7 @@ namespace OBIELBDLPIALGBAFMAANBECIHICOMKHNAHIO
         /// </summary>
         public bool HasChanged {
             get {
-                return this.MultipleItems != null && !this.MultipleItems.CLOEAOHNAELHEAMOEIJNGGGFKGBIIBNOIFCB(this.ControlValue);
+                return this.MultipleItems != null && !this.MultipleItems.MatchesInitialValue(this.ControlValue);
             }
         }
         /// <summary>

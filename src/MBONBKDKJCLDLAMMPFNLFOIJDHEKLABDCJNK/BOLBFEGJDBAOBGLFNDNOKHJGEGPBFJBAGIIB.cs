@@ -44,12 +44,12 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			{
 				return;
 			}
-			PPKFOPAICCBFDHOGOMHGJGELKMHKONAHMMHD old = owner.ColumnFilterConditions.FirstOrDefault(condition => condition.IsFor(column));
+			ColumnFilterCondition old = owner.ColumnFilterConditions.FirstOrDefault(condition => condition.IsFor(column));
 			if (old != null)
 			{
 				owner.ColumnFilterConditions.Remove(old);
 			}
-			owner.ColumnFilterConditions.Add(new PPKFOPAICCBFDHOGOMHGJGELKMHKONAHMMHD(column, item.Value, item.DisplayText));
+			owner.ColumnFilterConditions.Add(new ColumnFilterCondition(column, item.Value, item.DisplayText));
 		}
 	}
 }

@@ -31,7 +31,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
         private readonly PanelControl filterPanel;
         private readonly ScrollInfo scrollInfo;
         private LabelControl filterLabel;
-        private readonly ANAAJPFMFFANPBHBBBFLPIAFPJDEPIIDFNII columnFilterConditions;
+        private readonly ColumnFilterConditionCollection columnFilterConditions;
         private readonly List<TreeListNode> filteredVisibleNodes;
         private bool columnFiltering;
         protected int savedTopVisibleNodeIndex;
@@ -1106,9 +1106,9 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
         /// Creates a storage of filter conditions.
         /// </summary>
         /// <returns>Storage of filter conditions.</returns>
-        protected virtual ANAAJPFMFFANPBHBBBFLPIAFPJDEPIIDFNII CreateColumnFilterConditions()
+        protected virtual ColumnFilterConditionCollection CreateColumnFilterConditions()
         {
-            return new ANAAJPFMFFANPBHBBBFLPIAFPJDEPIIDFNII(this);
+            return new ColumnFilterConditionCollection(this);
         }
 
         protected virtual PanelControl CreateFilterPanel()
@@ -1229,7 +1229,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
                     // a condition. The column whose popup is open keeps its pressed look.
                     if (column != columnFilterPopup.FilterShowingColumn && columnButtonInfo != null)
                     {
-                        if (columnFilterConditions.DJCLDGKFDGIJOFLHCAJLMIKNNDIMCHIPMMPO(column))
+                        if (columnFilterConditions.ContainsColumn(column))
                         {
                             columnButtonInfo.State = ObjectState.Selected;
                         }
@@ -1343,7 +1343,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
         XtraSerializableProperty(DevExpress.Utils.Serializing.XtraSerializationVisibility.Content, true, false, true, 1001),
         DesignerSerializationVisibility(DesignerSerializationVisibility.Content)
         ]
-        public ANAAJPFMFFANPBHBBBFLPIAFPJDEPIIDFNII ColumnFilterConditions
+        public ColumnFilterConditionCollection ColumnFilterConditions
         {
             get { return columnFilterConditions; }
         }
@@ -1355,7 +1355,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 
         internal object XtraCreateColumnFilterConditionsItem(DevExpress.Utils.Serializing.XtraItemEventArgs e)
         {
-            PPKFOPAICCBFDHOGOMHGJGELKMHKONAHMMHD columnFilterCondition = new PPKFOPAICCBFDHOGOMHGJGELKMHKONAHMMHD();
+            ColumnFilterCondition columnFilterCondition = new ColumnFilterCondition();
             ColumnFilterConditions.Add(columnFilterCondition);
             return columnFilterCondition;
         }

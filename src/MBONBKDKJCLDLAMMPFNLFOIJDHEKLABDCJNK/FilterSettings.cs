@@ -4,9 +4,9 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 {
 	internal class FilterSettings
 	{
-		private readonly ANAAJPFMFFANPBHBBBFLPIAFPJDEPIIDFNII filterConditions;
+		private readonly ColumnFilterConditionCollection filterConditions;
 
-		public FilterSettings(ANAAJPFMFFANPBHBBBFLPIAFPJDEPIIDFNII conditions)
+		public FilterSettings(ColumnFilterConditionCollection conditions)
 		{
 			PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
 			this.filterConditions = conditions;
@@ -17,7 +17,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 		/// through the two Xtra methods below.
 		/// </summary>
 		[XtraSerializableProperty(XtraSerializationVisibility.Collection, true, false, true, 1001)]
-		public ANAAJPFMFFANPBHBBBFLPIAFPJDEPIIDFNII FilterConditions
+		public ColumnFilterConditionCollection FilterConditions
 		{
 			get
 			{
@@ -40,7 +40,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 
 		internal object XtraCreateFilterConditionsItem(XtraItemEventArgs e)
 		{
-			PPKFOPAICCBFDHOGOMHGJGELKMHKONAHMMHD condition = new PPKFOPAICCBFDHOGOMHGJGELKMHKONAHMMHD();
+			ColumnFilterCondition condition = new ColumnFilterCondition();
 			this.filterConditions.Add(condition);
 			return condition;
 		}

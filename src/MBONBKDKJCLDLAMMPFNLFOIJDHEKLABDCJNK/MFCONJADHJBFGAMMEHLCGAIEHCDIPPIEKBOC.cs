@@ -11,9 +11,9 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 	/// </summary>
 	public class MFCONJADHJBFGAMMEHLCGAIEHCDIPPIEKBOC : TreeListOperation
 	{
-		private readonly ANAAJPFMFFANPBHBBBFLPIAFPJDEPIIDFNII conditions;
+		private readonly ColumnFilterConditionCollection conditions;
 
-		public MFCONJADHJBFGAMMEHLCGAIEHCDIPPIEKBOC(ANAAJPFMFFANPBHBBBFLPIAFPJDEPIIDFNII conditions)
+		public MFCONJADHJBFGAMMEHLCGAIEHCDIPPIEKBOC(ColumnFilterConditionCollection conditions)
 		{
 			this.conditions = conditions;
 			FilteredVisibleNodes = new List<TreeListNode>();

@@ -42,7 +42,7 @@ namespace Tests.P3
                 list.SelectedIndex = 2;
 
                 Assert.Null(tree.Popup.FilterShowingColumn);
-                Assert.True(tree.ColumnFilterConditions.DJCLDGKFDGIJOFLHCAJLMIKNNDIMCHIPMMPO(tree.Columns[0]));
+                Assert.True(tree.ColumnFilterConditions.ContainsColumn(tree.Columns[0]));
                 Assert.True(socket.Visible);
                 Assert.True(panel.Visible);
                 Assert.False(circuit.Visible);
@@ -69,7 +69,7 @@ namespace Tests.P3
                 _ = tree.ViewInfo;
                 Assert.False(panel.Visible);
 
-                tree.ColumnFilterConditions.Add(new PPKFOPAICCBFDHOGOMHGJGELKMHKONAHMMHD(tree.Columns[0], "Panel", "Panel"));
+                tree.ColumnFilterConditions.Add(new ColumnFilterCondition(tree.Columns[0], "Panel", "Panel"));
                 _ = tree.ViewInfo;
                 Assert.True(panel.Visible);
                 Assert.Equal(tree.ClientSize.Height, panel.Bottom);
@@ -95,7 +95,7 @@ namespace Tests.P3
                 }
                 form.Show();
 
-                tree.ColumnFilterConditions.Add(new PPKFOPAICCBFDHOGOMHGJGELKMHKONAHMMHD(tree.Columns[0], "Panel", "Panel"));
+                tree.ColumnFilterConditions.Add(new ColumnFilterCondition(tree.Columns[0], "Panel", "Panel"));
                 _ = tree.ViewInfo;
                 PanelControl panel = tree.Controls.OfType<PanelControl>().Single();
 

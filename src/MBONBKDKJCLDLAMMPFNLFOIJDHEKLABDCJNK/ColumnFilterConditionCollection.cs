@@ -8,19 +8,18 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 	/// The column filter conditions of an ExtendedTreeList. A node fits when it fits every
 	/// condition; each change filters the tree list's nodes again.
 	/// </summary>
-	public class ANAAJPFMFFANPBHBBBFLPIAFPJDEPIIDFNII : Collection<PPKFOPAICCBFDHOGOMHGJGELKMHKONAHMMHD>
+	public class ColumnFilterConditionCollection : Collection<ColumnFilterCondition>
 	{
 		private readonly ExtendedTreeList owner;
 
-		public ANAAJPFMFFANPBHBBBFLPIAFPJDEPIIDFNII(ExtendedTreeList owner)
+		public ColumnFilterConditionCollection(ExtendedTreeList owner)
 		{
 			this.owner = owner;
 		}
 
-		/// <summary>ContainsColumn.</summary>
-		public bool DJCLDGKFDGIJOFLHCAJLMIKNNDIMCHIPMMPO(TreeListColumn column)
+		public bool ContainsColumn(TreeListColumn column)
 		{
-			foreach (PPKFOPAICCBFDHOGOMHGJGELKMHKONAHMMHD condition in this)
+			foreach (ColumnFilterCondition condition in this)
 			{
 				if (condition.IsFor(column))
 				{
@@ -32,7 +31,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 
 		public bool Fits(TreeListNode node)
 		{
-			foreach (PPKFOPAICCBFDHOGOMHGJGELKMHKONAHMMHD condition in this)
+			foreach (ColumnFilterCondition condition in this)
 			{
 				if (!condition.Fits(node))
 				{
@@ -47,13 +46,13 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			return string.Join(" AND ", this);
 		}
 
-		protected override void InsertItem(int index, PPKFOPAICCBFDHOGOMHGJGELKMHKONAHMMHD item)
+		protected override void InsertItem(int index, ColumnFilterCondition item)
 		{
 			base.InsertItem(index, item);
 			Changed();
 		}
 
-		protected override void SetItem(int index, PPKFOPAICCBFDHOGOMHGJGELKMHKONAHMMHD item)
+		protected override void SetItem(int index, ColumnFilterCondition item)
 		{
 			base.SetItem(index, item);
 			Changed();

@@ -8,13 +8,13 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 	/// A column filter condition of the ExtendedTreeList: the column's value must equal Value. The
 	/// column is kept by field name, so a condition restored from saved settings finds its column.
 	/// </summary>
-	public class PPKFOPAICCBFDHOGOMHGJGELKMHKONAHMMHD
+	public class ColumnFilterCondition
 	{
-		public PPKFOPAICCBFDHOGOMHGJGELKMHKONAHMMHD()
+		public ColumnFilterCondition()
 		{
 		}
 
-		public PPKFOPAICCBFDHOGOMHGJGELKMHKONAHMMHD(TreeListColumn column, object value, string displayText)
+		public ColumnFilterCondition(TreeListColumn column, object value, string displayText)
 		{
 			FieldName = column.FieldName;
 			Value = value;

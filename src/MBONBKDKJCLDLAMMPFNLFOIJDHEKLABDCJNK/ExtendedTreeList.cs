@@ -27,7 +27,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
     [DesignerCategory("Code")]
     public class ExtendedTreeList : TreeList
     {
-        private readonly BOLBFEGJDBAOBGLFNDNOKHJGEGPBFJBAGIIB columnFilterPopup;
+        private readonly ColumnFilterPopup columnFilterPopup;
         private readonly PanelControl filterPanel;
         private readonly ScrollInfo scrollInfo;
         private LabelControl filterLabel;
@@ -1097,9 +1097,9 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
         /// Creates the popup that shows column filters.
         /// </summary>
         /// <returns>The column filter popup.</returns>
-        protected virtual BOLBFEGJDBAOBGLFNDNOKHJGEGPBFJBAGIIB CreateColumnFilterPopup()
+        protected virtual ColumnFilterPopup CreateColumnFilterPopup()
         {
-            return new BOLBFEGJDBAOBGLFNDNOKHJGEGPBFJBAGIIB(this);
+            return new ColumnFilterPopup(this);
         }
 
         /// <summary>
@@ -1283,7 +1283,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
                 {
                     if (filterButtonInfo.Bounds.Contains(e.Location))
                     {
-                        columnFilterPopup.LALNKHOIPKOPNMIKFCHAKBJBIDONFMHOBPLH(hitInfo.Column, 
+                        columnFilterPopup.ShowFilterPopup(hitInfo.Column, 
                             filterButtonInfo.Bounds);
                         filterButtonInfo.State = ObjectState.Pressed;
                         ((TreeList)sender).InvalidateColumnHeader(hitInfo.Column);

@@ -18,7 +18,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 
 		private bool itemSelected;
 
-		private NODMDLHMKBBFMBOOFPPENGOAMAGMAKIAGMJN selectedItem;
+		private FilterDropDownItem selectedItem;
 
 		private IContainer components;
 
@@ -59,7 +59,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 
 		private void OnListBoxSelectedIndexChanged(object sender, EventArgs e)
 		{
-			this.selectedItem = (NODMDLHMKBBFMBOOFPPENGOAMAGMAKIAGMJN)this.listBox.SelectedItem;
+			this.selectedItem = (FilterDropDownItem)this.listBox.SelectedItem;
 			this.itemSelected = true;
 			base.Close();
 		}

@@ -16,7 +16,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
         public VisibleNodesOperation(TreeListColumn column)
         {
             PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
-            this.items = new List<NODMDLHMKBBFMBOOFPPENGOAMAGMAKIAGMJN>();
+            this.items = new List<FilterDropDownItem>();
             this.column = column;
         }
 
@@ -24,14 +24,14 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
         {
             if (node.Visible)
             {
-                items.Add(new NODMDLHMKBBFMBOOFPPENGOAMAGMAKIAGMJN(node, this.column));
+                items.Add(new FilterDropDownItem(node, this.column));
             }
         }
 
         /// <summary>
         /// The same list is returned each time, and every further run appends to it.
         /// </summary>
-        public List<NODMDLHMKBBFMBOOFPPENGOAMAGMAKIAGMJN> Result
+        public List<FilterDropDownItem> Result
         {
             get
             {
@@ -41,6 +41,6 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 
         private readonly TreeListColumn column;
 
-        private readonly List<NODMDLHMKBBFMBOOFPPENGOAMAGMAKIAGMJN> items;
+        private readonly List<FilterDropDownItem> items;
     }
 }

@@ -12,9 +12,9 @@ namespace Tests.P3
     {
         private class FilteredTree : ExtendedTreeList
         {
-            public BOLBFEGJDBAOBGLFNDNOKHJGEGPBFJBAGIIB Popup;
+            public ColumnFilterPopup Popup;
 
-            protected override BOLBFEGJDBAOBGLFNDNOKHJGEGPBFJBAGIIB CreateColumnFilterPopup()
+            protected override ColumnFilterPopup CreateColumnFilterPopup()
             {
                 return Popup = base.CreateColumnFilterPopup();
             }
@@ -34,7 +34,7 @@ namespace Tests.P3
                 TreeListNode socket = tree.AppendNode(new object[] { "Socket", "S1" }, panel);
                 TreeListNode other = tree.AppendNode(new object[] { "Panel", "P2" }, null);
 
-                FilterDropDownForm dropDown = tree.Popup.LALNKHOIPKOPNMIKFCHAKBJBIDONFMHOBPLH(tree.Columns[0], new Rectangle(0, 0, 10, 10));
+                FilterDropDownForm dropDown = tree.Popup.ShowFilterPopup(tree.Columns[0], new Rectangle(0, 0, 10, 10));
                 var list = (ListBoxControl)dropDown.Controls[0];
                 Assert.Equal(new[] { "Circuit", "Panel", "Socket" }, new[] { list.Items[0].ToString(), list.Items[1].ToString(), list.Items[2].ToString() });
                 Assert.Same(tree.Columns[0], tree.Popup.FilterShowingColumn);

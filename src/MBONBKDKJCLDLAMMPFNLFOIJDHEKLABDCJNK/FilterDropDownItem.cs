@@ -6,9 +6,9 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 	/// <summary>
 	/// An entry of the column filter drop-down: a node's value in the column and its display text.
 	/// </summary>
-	public class NODMDLHMKBBFMBOOFPPENGOAMAGMAKIAGMJN
+	public class FilterDropDownItem
 	{
-		public NODMDLHMKBBFMBOOFPPENGOAMAGMAKIAGMJN(TreeListNode node, TreeListColumn column)
+		public FilterDropDownItem(TreeListNode node, TreeListColumn column)
 		{
 			Value = node.GetValue(column);
 			DisplayText = node.GetDisplayText(column);

@@ -10,34 +10,33 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 	/// Drops down the values of a column below its filter button; the value picked becomes the
 	/// column's filter condition, in place of the one it had.
 	/// </summary>
-	public class BOLBFEGJDBAOBGLFNDNOKHJGEGPBFJBAGIIB
+	public class ColumnFilterPopup
 	{
 		private readonly ExtendedTreeList owner;
 
-		public BOLBFEGJDBAOBGLFNDNOKHJGEGPBFJBAGIIB(ExtendedTreeList owner)
+		public ColumnFilterPopup(ExtendedTreeList owner)
 		{
 			this.owner = owner;
 		}
 
 		public TreeListColumn FilterShowingColumn { get; private set; }
 
-		/// <summary>ShowFilterPopup.</summary>
-		public FilterDropDownForm LALNKHOIPKOPNMIKFCHAKBJBIDONFMHOBPLH(TreeListColumn column, Rectangle bounds)
+		public FilterDropDownForm ShowFilterPopup(TreeListColumn column, Rectangle bounds)
 		{
 			FilterShowingColumn = column;
 			VisibleNodesOperation operation = new VisibleNodesOperation(column);
 			owner.NodesIterator.DoOperation(operation);
-			List<NODMDLHMKBBFMBOOFPPENGOAMAGMAKIAGMJN> items = operation.Result.GroupBy(item => item.DisplayText).Select(group => group.First()).OrderBy(item => item.DisplayText).ToList();
+			List<FilterDropDownItem> items = operation.Result.GroupBy(item => item.DisplayText).Select(group => group.First()).OrderBy(item => item.DisplayText).ToList();
 
 			FilterDropDownForm form = new FilterDropDownForm(owner);
 			form.listBox.Items.AddRange(items.ToArray());
 			form.Bounds = form.GetDropDownBounds(bounds);
-			form.FormClosed += (sender, e) => Apply(column, form.SelectedFilterItem as NODMDLHMKBBFMBOOFPPENGOAMAGMAKIAGMJN);
+			form.FormClosed += (sender, e) => Apply(column, form.SelectedFilterItem as FilterDropDownItem);
 			form.Show();
 			return form;
 		}
 
-		private void Apply(TreeListColumn column, NODMDLHMKBBFMBOOFPPENGOAMAGMAKIAGMJN item)
+		private void Apply(TreeListColumn column, FilterDropDownItem item)
 		{
 			FilterShowingColumn = null;
 			if (item == null)

@@ -1311,7 +1311,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             BeginUpdate();
             try
             {
-                MFCONJADHJBFGAMMEHLCGAIEHCDIPPIEKBOC operation = new MFCONJADHJBFGAMMEHLCGAIEHCDIPPIEKBOC(columnFilterConditions);
+                FilterNodesOperation operation = new FilterNodesOperation(columnFilterConditions);
                 NodesIterator.DoLocalOperation(operation, Nodes);
                 // Nodes are appended and the list is never cleared here, so it builds up over
                 // repeated filter passes.
@@ -1325,7 +1325,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 
         protected override TreeListViewInfo CreateViewInfo()
         {
-            return new AOJBOPFLGDMAHNLFHIOBDGLHBHGFPKBMHOCC(this);
+            return new ExtendedTreeListViewInfo(this);
         }
 
         /// <summary>

@@ -9,11 +9,11 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 	/// descendants fits. Nodes shown only as the way to a fitting descendant are collected in
 	/// FilteredVisibleNodes.
 	/// </summary>
-	public class MFCONJADHJBFGAMMEHLCGAIEHCDIPPIEKBOC : TreeListOperation
+	public class FilterNodesOperation : TreeListOperation
 	{
 		private readonly ColumnFilterConditionCollection conditions;
 
-		public MFCONJADHJBFGAMMEHLCGAIEHCDIPPIEKBOC(ColumnFilterConditionCollection conditions)
+		public FilterNodesOperation(ColumnFilterConditionCollection conditions)
 		{
 			this.conditions = conditions;
 			FilteredVisibleNodes = new List<TreeListNode>();

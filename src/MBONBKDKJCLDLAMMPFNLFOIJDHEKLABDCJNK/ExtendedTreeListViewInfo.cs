@@ -9,11 +9,11 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 	/// bottom of the tree list, beside the vertical scroll bar, and shows the filter's conditions;
 	/// otherwise the panel is hidden.
 	/// </summary>
-	public class AOJBOPFLGDMAHNLFHIOBDGLHBHGFPKBMHOCC : TreeListViewInfo
+	public class ExtendedTreeListViewInfo : TreeListViewInfo
 	{
 		private readonly ExtendedTreeList treeList;
 
-		public AOJBOPFLGDMAHNLFHIOBDGLHBHGFPKBMHOCC(ExtendedTreeList treeList) : base(treeList)
+		public ExtendedTreeListViewInfo(ExtendedTreeList treeList) : base(treeList)
 		{
 			this.treeList = treeList;
 		}

@@ -73,7 +73,7 @@ namespace FBCANJMDOHEDLPNNNGCMBPIOMLCCNCGECHCI
             {
                 Logger.write_error(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(251192));
                 Logger.LogException(ex);
-                BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(ex);
+                ErrorReporter.Handle(ex);
                 // Clearing here keeps a half-registered selection from being processed by a queued
                 // run.
                 m_pendingElements = null; // Remove all registered objects
@@ -115,7 +115,7 @@ namespace FBCANJMDOHEDLPNNNGCMBPIOMLCCNCGECHCI
                 {
                     Logger.write_error(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(251246));
                     Logger.LogException(ex);
-                    BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(ex);
+                    ErrorReporter.Handle(ex);
                 }
                 finally
                 {

@@ -106,7 +106,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             }
             catch (Exception e)
             {
-                BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(e);
+                ErrorReporter.Handle(e);
             }
         }
 
@@ -311,7 +311,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             }
             catch (Exception ex)
             {
-                BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(ex);
+                ErrorReporter.Handle(ex);
             }
         }
 
@@ -701,7 +701,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             }
             catch (Exception ex)
             {
-                BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(ex);
+                ErrorReporter.Handle(ex);
             }
         }
 
@@ -728,7 +728,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             }
             catch (Exception ex)
             {
-                BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(ex);
+                ErrorReporter.Handle(ex);
             }
             return false;
         }
@@ -795,7 +795,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             }
             catch (Exception ex)
             {
-                BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(ex);
+                ErrorReporter.Handle(ex);
             }
         }
 
@@ -824,7 +824,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             }
             catch (Exception e)
             {
-                BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(e);
+                ErrorReporter.Handle(e);
             }
         }
 
@@ -888,7 +888,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             }
             catch (Exception e)
             {
-                BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(e);
+                ErrorReporter.Handle(e);
             }
         }
 

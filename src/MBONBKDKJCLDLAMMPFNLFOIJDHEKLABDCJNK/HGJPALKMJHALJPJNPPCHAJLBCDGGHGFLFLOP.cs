@@ -71,7 +71,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             }
             catch (Exception Exception)
             {
-                BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(Exception);
+                ErrorReporter.Handle(Exception);
             }
         }
 
@@ -278,7 +278,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             }
             catch (Exception Exception)
             {
-                BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(Exception);
+                ErrorReporter.Handle(Exception);
             }
             finally
             {
@@ -325,7 +325,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             }
             catch (Exception Exception)
             {
-                BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(Exception);
+                ErrorReporter.Handle(Exception);
             }
         }
 
@@ -344,7 +344,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             }
             catch (Exception Exception)
             {
-                BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(Exception);
+                ErrorReporter.Handle(Exception);
             }
         }
 
@@ -419,7 +419,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             }
             catch (Exception Exception)
             {
-                BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(Exception);
+                ErrorReporter.Handle(Exception);
             }
         }
 
@@ -441,7 +441,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             }
             catch (Exception Exception)
             {
-                BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(Exception);
+                ErrorReporter.Handle(Exception);
             }
         }
 
@@ -458,7 +458,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             }
             catch (Exception Exception)
             {
-                BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(Exception);
+                ErrorReporter.Handle(Exception);
             }
         }
 
@@ -470,7 +470,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             }
             catch (Exception Exception)
             {
-                BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(Exception);
+                ErrorReporter.Handle(Exception);
             }
         }
 
@@ -487,7 +487,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             }
             catch (Exception Exception)
             {
-                BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(Exception);
+                ErrorReporter.Handle(Exception);
             }
         }
 
@@ -507,7 +507,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             }
             catch (Exception Exception)
             {
-                BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(Exception);
+                ErrorReporter.Handle(Exception);
             }
         }
 
@@ -534,7 +534,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             }
             catch (Exception Exception)
             {
-                BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(Exception);
+                ErrorReporter.Handle(Exception);
             }
         }
 
@@ -596,7 +596,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             }
             catch (Exception Exception)
             {
-                BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(Exception);
+                ErrorReporter.Handle(Exception);
             }
         }
 
@@ -608,7 +608,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             }
             catch (Exception Exception)
             {
-                BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(Exception);
+                ErrorReporter.Handle(Exception);
             }
         }
 
@@ -628,7 +628,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             }
             catch (Exception Exception)
             {
-                BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(Exception);
+                ErrorReporter.Handle(Exception);
             }
         }
 
@@ -644,7 +644,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             }
             catch (Exception Exception)
             {
-                BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(Exception);
+                ErrorReporter.Handle(Exception);
             }
         }
 
@@ -656,7 +656,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             }
             catch (Exception Exception)
             {
-                BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(Exception);
+                ErrorReporter.Handle(Exception);
             }
         }
 
@@ -670,7 +670,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             }
             catch (Exception Exception)
             {
-                BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(Exception);
+                ErrorReporter.Handle(Exception);
             }
         }
 
@@ -682,7 +682,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             }
             catch (Exception Exception)
             {
-                BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(Exception);
+                ErrorReporter.Handle(Exception);
             }
         }
 

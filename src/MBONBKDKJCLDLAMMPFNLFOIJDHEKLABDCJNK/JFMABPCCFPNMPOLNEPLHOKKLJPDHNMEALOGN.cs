@@ -484,7 +484,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			}
 			catch (Exception exceptionInfo)
 			{
-				BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(exceptionInfo);
+				ErrorReporter.Handle(exceptionInfo);
 			}
 		}
 
@@ -496,7 +496,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			}
 			catch (Exception exceptionInfo)
 			{
-				BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(exceptionInfo);
+				ErrorReporter.Handle(exceptionInfo);
 			}
 		}
 
@@ -508,7 +508,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			}
 			catch (Exception exceptionInfo)
 			{
-				BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(exceptionInfo);
+				ErrorReporter.Handle(exceptionInfo);
 			}
 		}
 
@@ -520,7 +520,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			}
 			catch (Exception exceptionInfo)
 			{
-				BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(exceptionInfo);
+				ErrorReporter.Handle(exceptionInfo);
 			}
 		}
 
@@ -532,7 +532,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			}
 			catch (Exception exceptionInfo)
 			{
-				BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(exceptionInfo);
+				ErrorReporter.Handle(exceptionInfo);
 			}
 		}
 

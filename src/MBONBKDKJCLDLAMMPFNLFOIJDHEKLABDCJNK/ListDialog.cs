@@ -39,7 +39,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             }
             catch (Exception ex)
             {
-                BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(ex);
+                ErrorReporter.Handle(ex);
             }
         }
 
@@ -102,7 +102,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             }
             catch (Exception ex)
             {
-                BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(ex);
+                ErrorReporter.Handle(ex);
             }
             return false;
         }

@@ -41,7 +41,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             }
             catch (Exception ex)
             {
-                BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(ex);
+                ErrorReporter.Handle(ex);
             }
         }
 

@@ -440,7 +440,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             }
             catch (Exception Ex)
             {
-                BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(Ex);
+                ErrorReporter.Handle(Ex);
             }
         }
 
@@ -480,7 +480,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             }
             catch (Exception Ex)
             {
-                BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(Ex);
+                ErrorReporter.Handle(Ex);
             }
         }
 

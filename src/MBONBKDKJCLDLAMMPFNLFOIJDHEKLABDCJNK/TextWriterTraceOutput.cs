@@ -53,7 +53,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK {
                 }
                 base.Flush();
             } catch (System.Exception ex) {
-                BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(ex);
+                ErrorReporter.Handle(ex);
             }
         }
         private void OnBeginPrint(object sender, System.Drawing.Printing.PrintEventArgs e) {
@@ -68,7 +68,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK {
                     this.lines[index++] = line.TrimEnd(trimChars);
                 }
             } catch (System.Exception ex) {
-                BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(ex);
+                ErrorReporter.Handle(ex);
             }
         }
         private void OnPrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e) {
@@ -96,7 +96,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK {
                 currentLine = 0;
                 e.HasMorePages = false;
             } catch (System.Exception ex) {
-                BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(ex);
+                ErrorReporter.Handle(ex);
             }
         }
         public Font Font {

@@ -253,7 +253,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			catch (Exception ex)
 			{
 				// Errors are passed on here instead of escaping the paint callback.
-				BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(ex);
+				ErrorReporter.Handle(ex);
 			}
 		}
 	}

@@ -361,7 +361,7 @@ namespace OBIELBDLPIALGBAFMAANBECIHICOMKHNAHIO
             }
             catch (Exception exception)
             {
-                MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK.BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(exception);
+                MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK.ErrorReporter.Handle(exception);
             }
         }
 

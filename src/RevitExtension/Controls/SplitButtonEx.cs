@@ -148,7 +148,7 @@ namespace RevitExtension.Controls
             }
             catch (Exception ex)
             {
-                BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(ex);
+                ErrorReporter.Handle(ex);
             }
         }
 
@@ -163,7 +163,7 @@ namespace RevitExtension.Controls
             }
             catch (Exception ex)
             {
-                BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(ex);
+                ErrorReporter.Handle(ex);
             }
         }
 
@@ -179,7 +179,7 @@ namespace RevitExtension.Controls
             }
             catch (Exception ex)
             {
-                BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(ex);
+                ErrorReporter.Handle(ex);
             }
         }
 
@@ -193,7 +193,7 @@ namespace RevitExtension.Controls
             }
             catch (Exception ex)
             {
-                BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(ex);
+                ErrorReporter.Handle(ex);
             }
         }
 
@@ -222,7 +222,7 @@ namespace RevitExtension.Controls
             }
             catch (Exception ex)
             {
-                BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(ex);
+                ErrorReporter.Handle(ex);
             }
         }
 

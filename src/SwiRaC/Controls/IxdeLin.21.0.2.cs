@@ -64,7 +64,7 @@ namespace SwiRaC.Controls
             {
                 // Exceptions are passed to this handler rather than let out of the window
                 // procedure.
-                BLPPINDLDFGOKDBFKMNEFHCNAKMEJHHJEBPB.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(exception);
+                ErrorReporter.Handle(exception);
             }
         }
     }

@@ -96,7 +96,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
                 // ProtectedLockSort access throws.
                 lockSortField = typeof(DevExpress.XtraTreeList.TreeList).GetField(AppSettings.Instance[CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(170918)], BindingFlags.NonPublic | BindingFlags.Instance);
 
-                Localizer.Active = new HDNMNMDOGHEHGKEPFHOPPDAMKMFIEFBHDJAI();
+                Localizer.Active = new TreeListEditorsLocalizer();
                 ShowTreeListMenu += HandleShowTreeListMenu;
                 EditorKeyDown += HandleEditorKeyDown;
                 InvalidValueException += HandleInvalidValueException;
@@ -1383,7 +1383,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             {
                 return null;
             }
-            HCNAOMJNKEMGBLPLEKPJGAKJEMOMPCPDAEPO<T> searcher = new HCNAOMJNKEMGBLPLEKPJGAKJEMOMPCPDAEPO<T>(record);
+            FindNodeByRecordOperation<T> searcher = new FindNodeByRecordOperation<T>(record);
             NodesIterator.DoOperation(searcher);
             return searcher.FoundNode;
         }

@@ -5,7 +5,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 	/// <summary>
 	/// Localizer the ExtendedTreeList makes active for the editors' texts.
 	/// </summary>
-	public class HDNMNMDOGHEHGKEPFHOPPDAMKMFIEFBHDJAI : Localizer
+	public class TreeListEditorsLocalizer : Localizer
 	{
 	}
 }

@@ -6,12 +6,12 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 	/// <summary>
 	/// Finds the first node whose data record is the given record.
 	/// </summary>
-	public class HCNAOMJNKEMGBLPLEKPJGAKJEMOMPCPDAEPO<T> : TreeListOperation
+	public class FindNodeByRecordOperation<T> : TreeListOperation
 		where T : class
 	{
 		private readonly T record;
 
-		public HCNAOMJNKEMGBLPLEKPJGAKJEMOMPCPDAEPO(T record)
+		public FindNodeByRecordOperation(T record)
 		{
 			this.record = record;
 		}

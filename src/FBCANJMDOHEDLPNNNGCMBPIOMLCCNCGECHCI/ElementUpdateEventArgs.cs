@@ -13,11 +13,11 @@ namespace FBCANJMDOHEDLPNNNGCMBPIOMLCCNCGECHCI
         /// </summary>
         private UIControlledApplication m_uiControlledApplication;
         private UIApplication m_uiApplication;
-        private MCMEJKMNKGDBAOPOAECBADMCDJHHCPCAGDEK m_revitWindow;
+        private NativeOwnerWindow m_revitWindow;
         private List<Autodesk.Revit.DB.Element> m_elements;
         public UIControlledApplication UiControlledApplication { get { return m_uiControlledApplication; } set { m_uiControlledApplication = value; } }
         public UIApplication UiApplication { get { return m_uiApplication; } set { m_uiApplication = value; } }
-        public MCMEJKMNKGDBAOPOAECBADMCDJHHCPCAGDEK RevitWindow { get { return m_revitWindow; } set { m_revitWindow = value; } }
+        public NativeOwnerWindow RevitWindow { get { return m_revitWindow; } set { m_revitWindow = value; } }
         /// <summary>
         /// Holds a copy made by ToList, so later changes to the pending sequence do not affect
         /// handlers.

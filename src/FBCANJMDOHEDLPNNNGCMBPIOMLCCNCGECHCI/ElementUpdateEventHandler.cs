@@ -18,7 +18,7 @@ namespace FBCANJMDOHEDLPNNNGCMBPIOMLCCNCGECHCI
         private IEnumerable<Autodesk.Revit.DB.Element> m_pendingElements;
         private ExternalEvent m_externalEvent;
         private UIControlledApplication m_application;
-        private MCMEJKMNKGDBAOPOAECBADMCDJHHCPCAGDEK m_revitWindow; // Revit Window
+        private NativeOwnerWindow m_revitWindow; // Revit Window
         private bool m_isReady;
 
         // Events for subscribing and unsubscribing
@@ -29,7 +29,7 @@ namespace FBCANJMDOHEDLPNNNGCMBPIOMLCCNCGECHCI
         {
             m_isReady = true;
             m_application = a;
-            m_revitWindow = new MCMEJKMNKGDBAOPOAECBADMCDJHHCPCAGDEK(LLBMPHKNBDELDCDCMPEPEHBMFAGOGFLHOIHM.Instance.Handle);
+            m_revitWindow = new NativeOwnerWindow(LLBMPHKNBDELDCDCMPEPEHBMFAGOGFLHOIHM.Instance.Handle);
             // The ExternalEvent is created once, in the constructor, and reused for every raise.
             m_externalEvent = ExternalEvent.Create(this);
         }

@@ -6,9 +6,9 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
     /// <summary>
     /// Wraps a native window handle so it can own WinForms dialogs.
     /// </summary>
-    public class MCMEJKMNKGDBAOPOAECBADMCDJHHCPCAGDEK : IWin32Window
+    public class NativeOwnerWindow : IWin32Window
     {
-        public MCMEJKMNKGDBAOPOAECBADMCDJHHCPCAGDEK(IntPtr handle)
+        public NativeOwnerWindow(IntPtr handle)
         {
             Handle = handle;
         }

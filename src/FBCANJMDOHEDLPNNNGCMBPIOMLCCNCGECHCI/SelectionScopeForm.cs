@@ -12,7 +12,7 @@ namespace FBCANJMDOHEDLPNNNGCMBPIOMLCCNCGECHCI
     /// Dialog asking which elements a command acts on; read SelectionType after the dialog closes
     /// with OK.
     /// </summary>
-    public class SelectionScopeForm : FIJGLPPDCKMJIFKEPFPFHCBDEJJOLLGFHMIG
+    public class SelectionScopeForm : DialogForm
     {
        
         private IContainer components;

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using static RVSCBLGeneral.ControlTextReader;
 namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 {
-    public class IDLHMJBFLMJMKMAMBDANOKEHAEELMPLBMPII : NEDFENOHDFAIHBODBCBDCIODIJJMHOKDBPFB, NGHBCEBOPOMBJPLGFINCDBGLKIAHGCGGIFMD, EDGGDPHDGFAPLAOFFMCECDPGAHEKKCIPLCKH
+    public class IDLHMJBFLMJMKMAMBDANOKEHAEELMPLBMPII : NEDFENOHDFAIHBODBCBDCIODIJJMHOKDBPFB, IDataItemDouble, IDataItem
     {
         private double maximumValue;
 
@@ -253,7 +253,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             this.NPFMGHCFODHHBJFOOMOLPLOJFBALLEFLNBPM(this.AsDouble);
         }
 
-        public override void ANGCOPJHJIHDJBJHMKEOIOFCDAKEJFJLNHKN()
+        public override void StoreValue()
         {
             bool valueChanged = this.ValueChanged;
             // Nothing is written back when the entry is unchanged, so the stored value keeps its

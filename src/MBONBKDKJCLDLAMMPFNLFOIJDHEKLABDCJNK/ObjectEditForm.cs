@@ -253,7 +253,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 
 
 
-        protected void UpdateStringField(bool newControl, ref LLKGNENPOBNODCEBGENOPHDJBJMAALEFEKMG fieldComboBox,
+        protected void UpdateStringField(bool newControl, ref IDataItemString fieldComboBox,
             string value, int pos)
         {
             GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.True(this.MultiValueSupport);
@@ -294,7 +294,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 
 
 
-        protected void UpdateDoubleField(bool newControl, ref NGHBCEBOPOMBJPLGFINCDBGLKIAHGCGGIFMD fieldComboBox,
+        protected void UpdateDoubleField(bool newControl, ref IDataItemDouble fieldComboBox,
             System.Nullable<double> value, int pos)
         {
             GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.True(this.MultiValueSupport);
@@ -328,7 +328,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 
 
 
-        protected void UpdateIntegerField(bool newControl, ref NGHBCEBOPOMBJPLGFINCDBGLKIAHGCGGIFMD fieldComboBox,
+        protected void UpdateIntegerField(bool newControl, ref IDataItemDouble fieldComboBox,
             System.Nullable<int> value, int pos)
         {
             GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.True(this.MultiValueSupport);

@@ -7,10 +7,10 @@ using System.Windows.Forms;
 namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 {
 	public abstract class DataItemBase :
-		EDGGDPHDGFAPLAOFFMCECDPGAHEKKCIPLCKH, FIJMENPGPFHLEIGGPFFJNHDMHBPHGNBCEOJK
+		IDataItem, IControlDataItem
 	{
 		public abstract void Reset();
-		public abstract void ANGCOPJHJIHDJBJHMKEOIOFCDAKEJFJLNHKN();
+		public abstract void StoreValue();
 		public abstract object GetNewValue( object originalValue );
 		public abstract void UpdateControl();
 
@@ -121,7 +121,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 
 	// This class should only be used for check boxes
 	public class DataItemBoolean :
-		DataItemBase, HBPOIHEBFGKJPMHCGFBMFGMFHLCKNGJCIAFJ, EDGGDPHDGFAPLAOFFMCECDPGAHEKKCIPLCKH
+		DataItemBase, IDataItemBoolean, IDataItem
 	{
 		private bool m_value;
 
@@ -197,7 +197,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.True( control is System.Windows.Forms.CheckBox );
 		}
 
-		public override void ANGCOPJHJIHDJBJHMKEOIOFCDAKEJFJLNHKN()
+		public override void StoreValue()
 		{
 			System.Diagnostics.Debug.Assert( Control != null );
 
@@ -269,8 +269,8 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 
 	public class DataItemDate :
 		SeveralValuesComboAdapter,
-		KHJLGCGLIPNAKHLPEAMFDHAGMFHDNPBADIEM,
-		EDGGDPHDGFAPLAOFFMCECDPGAHEKKCIPLCKH
+		IDataItemDate,
+		IDataItem
 	{
 		private System.DateTime m_date;
 
@@ -330,7 +330,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			RestoreValue( m_date.ToString() );
 		}
 
-		public override void ANGCOPJHJIHDJBJHMKEOIOFCDAKEJFJLNHKN()
+		public override void StoreValue()
 		{
 			System.Diagnostics.Debug.Assert( Control != null );
 
@@ -411,7 +411,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 
 	public class DataItemCollection
 	{
-		protected System.Collections.Generic.List<EDGGDPHDGFAPLAOFFMCECDPGAHEKKCIPLCKH>
+		protected System.Collections.Generic.List<IDataItem>
 			m_items;
 
 		public bool ValueChanged
@@ -431,9 +431,9 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			}
 		}
 
-		public HBPOIHEBFGKJPMHCGFBMFGMFHLCKNGJCIAFJ AddBoolean( System.Windows.Forms.Control control )
+		public IDataItemBoolean AddBoolean( System.Windows.Forms.Control control )
 		{
-			HBPOIHEBFGKJPMHCGFBMFGMFHLCKNGJCIAFJ result = new DataItemBoolean( control );
+			IDataItemBoolean result = new DataItemBoolean( control );
 			if( result != null )
 			{
 				m_items.Add( result );
@@ -441,9 +441,9 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			return result;
 		}
 
-		public KHJLGCGLIPNAKHLPEAMFDHAGMFHDNPBADIEM AddDate( System.Windows.Forms.Control control )
+		public IDataItemDate AddDate( System.Windows.Forms.Control control )
 		{
-			KHJLGCGLIPNAKHLPEAMFDHAGMFHDNPBADIEM result = new DataItemDate( control );
+			IDataItemDate result = new DataItemDate( control );
 			if( result != null )
 			{
 				m_items.Add( result );
@@ -451,9 +451,9 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			return result;
 		}
 
-		public LLKGNENPOBNODCEBGENOPHDJBJMAALEFEKMG AddString( System.Windows.Forms.Control control, int minSize, int maxSize )
+		public IDataItemString AddString( System.Windows.Forms.Control control, int minSize, int maxSize )
 		{
-			LLKGNENPOBNODCEBGENOPHDJBJMAALEFEKMG result = new DataItemString( control, minSize, maxSize );
+			IDataItemString result = new DataItemString( control, minSize, maxSize );
 			if( result != null )
 			{
 				m_items.Add( result );
@@ -461,9 +461,9 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			return result;
 		}
 
-		public NGHBCEBOPOMBJPLGFINCDBGLKIAHGCGGIFMD AddDouble( System.Windows.Forms.Control control, double minValue, double maxValue )
+		public IDataItemDouble AddDouble( System.Windows.Forms.Control control, double minValue, double maxValue )
 		{
-			NGHBCEBOPOMBJPLGFINCDBGLKIAHGCGGIFMD result = new IDLHMJBFLMJMKMAMBDANOKEHAEELMPLBMPII( control, minValue, maxValue );
+			IDataItemDouble result = new IDLHMJBFLMJMKMAMBDANOKEHAEELMPLBMPII( control, minValue, maxValue );
 			if( result != null )
 			{
 				m_items.Add( result );
@@ -482,7 +482,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 		public DataItemCollection()
 		{
 			PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
-			m_items = new System.Collections.Generic.List<EDGGDPHDGFAPLAOFFMCECDPGAHEKKCIPLCKH>();
+			m_items = new System.Collections.Generic.List<IDataItem>();
 		}
 
 		/// <summary>
@@ -493,11 +493,11 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 		{
 			for( int p = 0; p < m_items.Count; p++ )
 			{
-				m_items[p].ANGCOPJHJIHDJBJHMKEOIOFCDAKEJFJLNHKN();
+				m_items[p].StoreValue();
 			}
 		}
 
-		public void Remove( EDGGDPHDGFAPLAOFFMCECDPGAHEKKCIPLCKH item )
+		public void Remove( IDataItem item )
 		{
 			if( item != null )
 			{
@@ -521,19 +521,19 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 		}
 
 		[Obsolete( "Use IDataItemString.Set( Boolean bFirstItem, String strValue ) instead." )]
-		public void Set( bool bFirstItem, LLKGNENPOBNODCEBGENOPHDJBJMAALEFEKMG item, string strValue )
+		public void Set( bool bFirstItem, IDataItemString item, string strValue )
 		{
 			item.Set( bFirstItem, strValue );
 		}
 
 		[Obsolete( "Use IDataItemDate.Set( Boolean bFirstItem, DateTime dateValue ) instead. " )]
-		public void Set( bool bFirstItem, KHJLGCGLIPNAKHLPEAMFDHAGMFHDNPBADIEM item, System.DateTime dateValue )
+		public void Set( bool bFirstItem, IDataItemDate item, System.DateTime dateValue )
 		{
 			item.Set( bFirstItem, dateValue );
 		}
 
 		[Obsolete( "Use IDataItemBoolean.Set( Boolean bFirstItem, Boolean bValue ) instead." )]
-		public void Set( bool bFirstItem, HBPOIHEBFGKJPMHCGFBMFGMFHLCKNGJCIAFJ item, bool bValue )
+		public void Set( bool bFirstItem, IDataItemBoolean item, bool bValue )
 		{
 			item.Set( bFirstItem, bValue );
 		}
@@ -552,8 +552,8 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 	// TextBoxes and ComboBoxes
 	public class DataItemString :
 		SeveralValuesComboAdapter,
-		LLKGNENPOBNODCEBGENOPHDJBJMAALEFEKMG,
-		EDGGDPHDGFAPLAOFFMCECDPGAHEKKCIPLCKH
+		IDataItemString,
+		IDataItem
 	{
 		private int m_maxSize;
 		private int m_minSize;
@@ -615,7 +615,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			RestoreValue( m_string );
 		}
 
-		public override void ANGCOPJHJIHDJBJHMKEOIOFCDAKEJFJLNHKN()
+		public override void StoreValue()
 		{
 			System.Diagnostics.Debug.Assert( Control != null );
 

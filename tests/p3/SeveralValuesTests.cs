@@ -14,7 +14,7 @@ namespace Tests.P3
                 var box = new TextBox();
                 form.Controls.Add(box);
                 var items = new DataItemCollection();
-                LLKGNENPOBNODCEBGENOPHDJBJMAALEFEKMG item = items.AddString(box, 0, 10);
+                IDataItemString item = items.AddString(box, 0, 10);
                 item.Set(true, "A");
                 item.Set(false, "B");
 
@@ -41,7 +41,7 @@ namespace Tests.P3
                 var box = new TextBox();
                 form.Controls.Add(box);
                 var items = new DataItemCollection();
-                LLKGNENPOBNODCEBGENOPHDJBJMAALEFEKMG item = items.AddString(box, 0, 3);
+                IDataItemString item = items.AddString(box, 0, 3);
                 item.Set(true, "abc");
                 box.Text = "abcdef";
 

@@ -3,7 +3,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 	/// <summary>
 	/// A date data item.
 	/// </summary>
-	public interface KHJLGCGLIPNAKHLPEAMFDHAGMFHDNPBADIEM : EDGGDPHDGFAPLAOFFMCECDPGAHEKKCIPLCKH
+	public interface IDataItemDate : IDataItem
 	{
 		System.DateTime AsDate { get; set; }
 

@@ -3,7 +3,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 	/// <summary>
 	/// A numeric data item.
 	/// </summary>
-	public interface NGHBCEBOPOMBJPLGFINCDBGLKIAHGCGGIFMD : EDGGDPHDGFAPLAOFFMCECDPGAHEKKCIPLCKH
+	public interface IDataItemDouble : IDataItem
 	{
 	}
 }

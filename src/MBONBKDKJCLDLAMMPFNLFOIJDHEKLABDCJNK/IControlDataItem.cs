@@ -3,7 +3,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 	/// <summary>
 	/// A data item bound to a control.
 	/// </summary>
-	public interface FIJMENPGPFHLEIGGPFFJNHDMHBPHGNBCEOJK
+	public interface IControlDataItem
 	{
 		System.Windows.Forms.Control Control { get; }
 	}

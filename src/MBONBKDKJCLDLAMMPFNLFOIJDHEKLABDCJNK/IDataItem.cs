@@ -3,13 +3,13 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 	/// <summary>
 	/// A data item: a value of the dialog bound to one control.
 	/// </summary>
-	public interface EDGGDPHDGFAPLAOFFMCECDPGAHEKKCIPLCKH
+	public interface IDataItem
 	{
 		bool ValueChanged { get; }
 
 		void Reset();
 
-		/// <summary>StoreValue: takes the control's value in when it changed.</summary>
-		void ANGCOPJHJIHDJBJHMKEOIOFCDAKEJFJLNHKN();
+		/// <summary>Takes the control's value in when it changed.</summary>
+		void StoreValue();
 	}
 }

@@ -3,7 +3,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 	/// <summary>
 	/// A text data item.
 	/// </summary>
-	public interface LLKGNENPOBNODCEBGENOPHDJBJMAALEFEKMG : EDGGDPHDGFAPLAOFFMCECDPGAHEKKCIPLCKH
+	public interface IDataItemString : IDataItem
 	{
 		string AsString { get; set; }
 

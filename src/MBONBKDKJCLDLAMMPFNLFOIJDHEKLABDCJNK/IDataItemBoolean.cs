@@ -3,7 +3,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 	/// <summary>
 	/// A boolean data item (check box).
 	/// </summary>
-	public interface HBPOIHEBFGKJPMHCGFBMFGMFHLCKNGJCIAFJ : EDGGDPHDGFAPLAOFFMCECDPGAHEKKCIPLCKH
+	public interface IDataItemBoolean : IDataItem
 	{
 		bool AsBoolean { get; set; }
 

@@ -5,9 +5,9 @@ using System.Windows.Forms;
 namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 {
     /// <summary>
-    /// Description of NEDFENOHDFAIHBODBCBDCIODIJJMHOKDBPFB.
+    /// The numeric counterpart of SeveralValuesComboAdapter, with a NumericComboBox.
     /// </summary>
-    public abstract class NEDFENOHDFAIHBODBCBDCIODIJJMHOKDBPFB : DataItemBase
+    public abstract class NumericSeveralValuesComboAdapter : DataItemBase
     {
         #region Fields
         /// <summary>
@@ -61,7 +61,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
         /// later calls only add nextValue. A null value is listed as an empty string, and a value
         /// already present is never added twice.
         /// </summary>
-        protected void PKKFFDNNFFBOLNKJMAKMDLLHGGNKMNFKKLLK(double? firstValue, double? nextValue)
+        protected void ShowSeveralValues(double? firstValue, double? nextValue)
         {
             if (!hasSeveralValues)
             {
@@ -148,7 +148,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
         /// several, the combo box returns to its first selection unless that selection is still
         /// current and is not the first entry.
         /// </summary>
-        protected void NPFMGHCFODHHBJFOOMOLPLOJFBALLEFLNBPM(double? value)
+        protected void RestoreValue(double? value)
         {
             if (!hasSeveralValues)
             {
@@ -234,7 +234,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
         /// Constructor.
         /// </summary>
         /// <param name="control">The control to wrap.</param>
-        public NEDFENOHDFAIHBODBCBDCIODIJJMHOKDBPFB(Control control)
+        public NumericSeveralValuesComboAdapter(Control control)
             : base(control)
         {
             PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();

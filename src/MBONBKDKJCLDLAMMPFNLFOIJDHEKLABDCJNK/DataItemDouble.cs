@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using static RVSCBLGeneral.ControlTextReader;
 namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 {
-    public class IDLHMJBFLMJMKMAMBDANOKEHAEELMPLBMPII : NEDFENOHDFAIHBODBCBDCIODIJJMHOKDBPFB, IDataItemDouble, IDataItem
+    public class DataItemDouble : NumericSeveralValuesComboAdapter, IDataItemDouble, IDataItem
     {
         private double maximumValue;
 
@@ -213,7 +213,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             }
         }
 
-        public IDLHMJBFLMJMKMAMBDANOKEHAEELMPLBMPII(Control control) : base(control)
+        public DataItemDouble(Control control) : base(control)
         {
             PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
             // Both limits start at -1.0 and keep that value unless the constructor with limits or
@@ -222,7 +222,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             this.minimumValue = -1.0;
         }
 
-        public IDLHMJBFLMJMKMAMBDANOKEHAEELMPLBMPII(Control control, double minValue, double maxValue) : this(control)
+        public DataItemDouble(Control control, double minValue, double maxValue) : this(control)
         {
             PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
             // These go through the properties, not the fields, so the limits also reach the
@@ -231,7 +231,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             this.MaxValue = maxValue;
         }
 
-        public void PKKFFDNNFFBOLNKJMAKMDLLHGGNKMNFKKLLK(double? dValue)
+        public void AddValue(double? dValue)
         {
             double? newValue = dValue;
             double? asDouble = this.AsDouble;
@@ -243,14 +243,14 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             {
                 // This is only reached when the incoming value differs from the current one, and
                 // the current value is passed as the first argument.
-                this.PKKFFDNNFFBOLNKJMAKMDLLHGGNKMNFKKLLK(this.currentValue, dValue);
+                this.ShowSeveralValues(this.currentValue, dValue);
             }
         }
 
         public override void Reset()
         {
             // Resetting re-applies the current value rather than clearing it.
-            this.NPFMGHCFODHHBJFOOMOLPLOJFBALLEFLNBPM(this.AsDouble);
+            this.RestoreValue(this.AsDouble);
         }
 
         public override void StoreValue()
@@ -432,7 +432,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             }
             else
             {
-                this.PKKFFDNNFFBOLNKJMAKMDLLHGGNKMNFKKLLK(new double?(dValue));
+                this.AddValue(new double?(dValue));
             }
         }
     }

@@ -47,7 +47,7 @@ namespace Tests.P3
             protected override IBLObjectManager CreateObjectManager() => manager;
         }
 
-        private class ListForm : HGJPALKMJHALJPJNPPCHAJLBCDGGHGFLFLOP
+        private class ListForm : ObjectListForm
         {
             public readonly BLObjectManager Manager = new BLObjectManager();
 

@@ -12,7 +12,7 @@ using Melvemex.Shared.General.BusinessLayer.ObjectManager;
 
 namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 {
-    public partial class HGJPALKMJHALJPJNPPCHAJLBCDGGHGFLFLOP : MyForm
+    public partial class ObjectListForm : MyForm
     {
         protected bool isLoaded = false;
 
@@ -25,7 +25,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
         /// </summary>
         public virtual DTOCollection GetObjects() { throw new NotSupportedException(); }
 
-        public HGJPALKMJHALJPJNPPCHAJLBCDGGHGFLFLOP()
+        public ObjectListForm()
         {
             InitializeComponent();
         }

@@ -1,6 +1,6 @@
 namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 {
-    partial class HGJPALKMJHALJPJNPPCHAJLBCDGGHGFLFLOP
+    partial class ObjectListForm
     {
         private System.Windows.Forms.ToolTip toolTip1;
         internal System.Windows.Forms.Label lblColumn;
@@ -421,7 +421,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             this.pnlFill.Size = new System.Drawing.Size(663, 251);
             this.pnlFill.TabIndex = 11;
             //
-            // HGJPALKMJHALJPJNPPCHAJLBCDGGHGFLFLOP
+            // ObjectListForm
             //
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;

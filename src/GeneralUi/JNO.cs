@@ -9,7 +9,7 @@ namespace GeneralUi
     /// <summary>
     /// keeps form placements per form name
     /// </summary>
-    public class FormPlacementSession : JFMABPCCFPNMPOLNEPLHOKKLJPDHNMEALOGN
+    public class FormPlacementSession : FormPlacement
     {
         /// <summary>
         /// Static, so placements outlive any single form and are shared by all forms in the
@@ -48,7 +48,7 @@ namespace GeneralUi
             // Saved is cleared so a later save is recorded as a new one.
             Saved = false;
             string value = placements.get_Values(SessionName);
-            JFMABPCCFPNMPOLNEPLHOKKLJPDHNMEALOGN.BPPKEIAOOJIGFDPHOFDMENHIALOJHJKNJECG.MFFGFGEDLCHHLFIMKOGHKGMGJKGDDAJGMMGK(Owner, value, LoadState, LoadPosition);
+            FormPlacement.PlacementText.SetPlacement(Owner, value, LoadState, LoadPosition);
             Restored = true;
         }
 
@@ -60,7 +60,7 @@ namespace GeneralUi
             {
                 // The stored value is passed in so GetPlacement can build on the existing entry.
                 string value = placements.get_Values(SessionName);
-                value = JFMABPCCFPNMPOLNEPLHOKKLJPDHNMEALOGN.BPPKEIAOOJIGFDPHOFDMENHIALOJHJKNJECG.CODNKFENJGADIJHJIBMIHONFFFLADHIIFFOH(Owner, value);
+                value = FormPlacement.PlacementText.GetPlacement(Owner, value);
                 placements.set_Values(SessionName, value);
                 Saved = true;
             }

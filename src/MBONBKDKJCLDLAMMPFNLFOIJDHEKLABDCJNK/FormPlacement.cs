@@ -13,9 +13,9 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 	/// Base component tied to one owner form; derived classes decide where the placement text is
 	/// stored by implementing save and restore.
 	/// </summary>
-	public abstract class JFMABPCCFPNMPOLNEPLHOKKLJPDHNMEALOGN : Component
+	public abstract class FormPlacement : Component
 	{
-		public static class BPPKEIAOOJIGFDPHOFDMENHIALOJHJKNJECG
+		public static class PlacementText
 		{
 			private static string GetString(StringKeyValuePairs values, string key, string defaultValue)
 			{
@@ -256,7 +256,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			/// Builds the settings text for the form's current placement; any failure is swallowed
 			/// and an empty string is returned, so callers must treat empty as nothing to save.
 			/// </summary>
-			public static string CODNKFENJGADIJHJIBMIHONFFFLADHIIFFOH(Form form, string text)
+			public static string GetPlacement(Form form, string text)
 			{
 				string result = string.Empty;
 				try
@@ -297,7 +297,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			/// changed. Position is restored before state so the state change acts on the restored
 			/// rectangle.
 			/// </summary>
-			public static void MFFGFGEDLCHHLFIMKOGHKGMGJKGDDAJGMMGK(Form form, string text, bool restoreState, bool restorePosition)
+			public static void SetPlacement(Form form, string text, bool restoreState, bool restorePosition)
 			{
 				NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(form);
 				if (restoreState || restorePosition)
@@ -412,13 +412,13 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 					owner = value;
 					if (owner != null)
 					{
-						BJPHMEALKPNIANHOJDHOLKPPGDAJMABMLNJD();
+						HookOwnerEvents();
 					}
 				}
 			}
 		}
 
-		public JFMABPCCFPNMPOLNEPLHOKKLJPDHNMEALOGN()
+		public FormPlacement()
 		{
 			PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
 			active = true;
@@ -426,7 +426,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			loadState = true;
 		}
 
-		public JFMABPCCFPNMPOLNEPLHOKKLJPDHNMEALOGN(bool active, bool loadPosition, bool loadState)
+		public FormPlacement(bool active, bool loadPosition, bool loadState)
 		{
 			PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
 			// The defaults are set first and then replaced by the arguments, so the final values
@@ -439,7 +439,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			this.loadState = loadState;
 		}
 
-		public JFMABPCCFPNMPOLNEPLHOKKLJPDHNMEALOGN(Form owner)
+		public FormPlacement(Form owner)
 		{
 			PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
 			active = true;
@@ -449,7 +449,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			Owner = owner;
 		}
 
-		public JFMABPCCFPNMPOLNEPLHOKKLJPDHNMEALOGN(Form owner, bool active, bool loadPosition, bool loadState)
+		public FormPlacement(Form owner, bool active, bool loadPosition, bool loadState)
 		{
 			PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
 			this.active = true;
@@ -466,7 +466,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 		/// Restore errors are handed to the application's thread exception handler; only failures
 		/// outside that are logged here.
 		/// </summary>
-		public void IAADCLIAHOLAFNIFDCNPMPIBLIEJKJGMBICB(object sender, EventArgs e)
+		public void OnOwnerShown(object sender, EventArgs e)
 		{
 			try
 			{
@@ -488,7 +488,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			}
 		}
 
-		public void IPMHOACOJAOFHHNBGONINCEHFGONPJJHACMO(object sender, CancelEventArgs e)
+		public void OnOwnerClosing(object sender, CancelEventArgs e)
 		{
 			try
 			{
@@ -560,12 +560,12 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 		/// goes away; restore happens on Shown, after the handle exists. Calling this twice
 		/// subscribes the handlers twice.
 		/// </summary>
-		protected void BJPHMEALKPNIANHOJDHOLKPPGDAJMABMLNJD()
+		protected void HookOwnerEvents()
 		{
 			if (owner != null)
 			{
-				owner.Shown += IAADCLIAHOLAFNIFDCNPMPIBLIEJKJGMBICB;
-				owner.Closing += IPMHOACOJAOFHHNBGONINCEHFGONPJJHACMO;
+				owner.Shown += OnOwnerShown;
+				owner.Closing += OnOwnerClosing;
 				owner.FormClosed += OnOwnerFormClosed;
 				owner.FormClosing += OnOwnerFormClosing;
 				owner.HandleDestroyed += OnOwnerHandleDestroyed;

@@ -11,7 +11,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 {
 	public class ColumnsCheckBox : MyForm
 	{
-		protected NJICOFIIFGIEEGGAINANLBHPLEHONGAENHGE columns;
+		protected ColumnChooserSource columns;
 		private System.Windows.Forms.ToolTip toolTip1;
 		internal System.Windows.Forms.Label label1;
 		internal System.Windows.Forms.Label label2;
@@ -22,7 +22,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 		internal UserControls.NumericTextBox uiIncWidth;
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.Label label4;
-		protected OHMJPLKKNMKECFGHNALLKMHNEFAGMMFEKNBC uiInnerList;
+		protected ColumnChooserListBox uiInnerList;
 
 		public ColumnsCheckBox()
 		{
@@ -55,7 +55,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			btnCancel.Text = CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1095500774);
 		}
 
-		public void LoadColumns(NJICOFIIFGIEEGGAINANLBHPLEHONGAENHGE source)
+		public void LoadColumns(ColumnChooserSource source)
 		{
 			GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(source);
 			// The source is kept so that every check change can be pushed back to the grid right
@@ -63,9 +63,9 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			columns = source;
 			ArrayList list = new ArrayList();
 			VisibleIndexComparer comparer = new VisibleIndexComparer();
-			for (int i = 0; i < source.LNKHEHJMMIILDNNDBDELMKCKENFNLPFMNKIL(); i++)
+			for (int i = 0; i < source.GetCount(); i++)
 			{
-				KEMDJFMMEPADNANEEOEALNFMDBHLDKNLBOCE column = source.HPABOEDFODMGCNHCOPNKONBIKKBGBEFEDGII(i);
+				ColumnChooserHeader column = source.GetColumnHeader(i);
 				list.Add(column);
 			}
 			// Rows follow the comparer's order, not the collection's order, so a row index need
@@ -73,16 +73,16 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			list.Sort(comparer);
 			for (int i = 0; i < list.Count; i++)
 			{
-				KEMDJFMMEPADNANEEOEALNFMDBHLDKNLBOCE header = list[i] as KEMDJFMMEPADNANEEOEALNFMDBHLDKNLBOCE;
-				System.Windows.Forms.CheckState checkState = header.HMJCDEFKDHFGJCELILDCOADIIDIELLEKNJBI().Visible ? System.Windows.Forms.CheckState.Checked : System.Windows.Forms.CheckState.Unchecked;
+				ColumnChooserHeader header = list[i] as ColumnChooserHeader;
+				System.Windows.Forms.CheckState checkState = header.GetColumn().Visible ? System.Windows.Forms.CheckState.Checked : System.Windows.Forms.CheckState.Unchecked;
 				uiInnerList.Items.Add(CreateItem(header), checkState);
 			}
 			// The first column is selected and its width shown only when there is at least one
 			// column; an empty source leaves the width box disabled.
-			if (source.LNKHEHJMMIILDNNDBDELMKCKENFNLPFMNKIL() > 0)
+			if (source.GetCount() > 0)
 			{
 				uiInnerList.SelectedIndex = 0;
-				uiIncWidth.IntegerValue = ((MNKFCCCJFJAKAAAGEHIEHHIFJAHABAMBIMKP)(uiInnerList.Items[0])).ColumnHeader.HMJCDEFKDHFGJCELILDCOADIIDIELLEKNJBI().Width;
+				uiIncWidth.IntegerValue = ((ColumnChooserItem)(uiInnerList.Items[0])).ColumnHeader.GetColumn().Width;
 				uiIncWidth.Enabled = true;
 			}
 		}
@@ -90,9 +90,9 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 		/// <summary>
 		/// Subclasses can override this to supply their own list item type for each column.
 		/// </summary>
-		protected virtual MNKFCCCJFJAKAAAGEHIEHHIFJAHABAMBIMKP CreateItem(KEMDJFMMEPADNANEEOEALNFMDBHLDKNLBOCE header)
+		protected virtual ColumnChooserItem CreateItem(ColumnChooserHeader header)
 		{
-			return new MNKFCCCJFJAKAAAGEHIEHHIFJAHABAMBIMKP(header);
+			return new ColumnChooserItem(header);
 		}
 
 		private void uiInnerList_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -101,9 +101,9 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			{
 				if (uiInnerList.SelectedItem != null)
 				{
-					KEMDJFMMEPADNANEEOEALNFMDBHLDKNLBOCE header = ((MNKFCCCJFJAKAAAGEHIEHHIFJAHABAMBIMKP)(uiInnerList.SelectedItem)).ColumnHeader;
+					ColumnChooserHeader header = ((ColumnChooserItem)(uiInnerList.SelectedItem)).ColumnHeader;
 					uiIncWidth.Enabled = true;
-					uiIncWidth.IntegerValue = header.HMJCDEFKDHFGJCELILDCOADIIDIELLEKNJBI().Width;
+					uiIncWidth.IntegerValue = header.GetColumn().Width;
 					uiMoveUp.Enabled = uiInnerList.SelectedIndex != 0;
 					uiMoveDown.Enabled = uiInnerList.SelectedIndex != uiInnerList.Items.Count - 1;
 				}
@@ -149,14 +149,14 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 
 		private void MoveSelected(bool up)
 		{
-			MNKFCCCJFJAKAAAGEHIEHHIFJAHABAMBIMKP item = (MNKFCCCJFJAKAAAGEHIEHHIFJAHABAMBIMKP)(uiInnerList.SelectedItem);
+			ColumnChooserItem item = (ColumnChooserItem)(uiInnerList.SelectedItem);
 			// Visibility, the row index and the grid visible index are read before the row leaves
 			// the list, because removing and reinserting the row loses its check state.
 			bool Visible = item.ColumnHeader.Visible;
 			int selectedIndex = uiInnerList.SelectedIndex;
 			bool Enabled = item.Enabled;
 			item.Enabled = true;
-			int visibleIndex = item.ColumnHeader.HMJCDEFKDHFGJCELILDCOADIIDIELLEKNJBI().VisibleIndex;
+			int visibleIndex = item.ColumnHeader.GetColumn().VisibleIndex;
 			// ItemCheck is detached while rows are removed, reinserted and re-checked, so these
 			// list changes do not write visibility back to the grid; the finally block always
 			// reattaches it and restores the item's Enabled flag, even when a move fails.
@@ -175,7 +175,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 					// are shown; passing a hidden column leaves the visible order as it was.
 					if (Visible && test)
 					{
-						item.ColumnHeader.HMJCDEFKDHFGJCELILDCOADIIDIELLEKNJBI().VisibleIndex = visibleIndex - 1;
+						item.ColumnHeader.GetColumn().VisibleIndex = visibleIndex - 1;
 					}
 					uiInnerList.SelectedIndex = selectedIndex - 1;
 				}
@@ -183,7 +183,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 				{
 					// The neighbour is read before RemoveAt, because after the removal it sits at
 					// selectedIndex and no longer at selectedIndex + 1.
-					MNKFCCCJFJAKAAAGEHIEHHIFJAHABAMBIMKP column = (MNKFCCCJFJAKAAAGEHIEHHIFJAHABAMBIMKP)(uiInnerList.Items[selectedIndex + 1]);
+					ColumnChooserItem column = (ColumnChooserItem)(uiInnerList.Items[selectedIndex + 1]);
 					bool test = uiInnerList.GetItemChecked(selectedIndex + 1);
 					uiInnerList.Items.RemoveAt(selectedIndex);
 					uiInnerList.Items.Insert(selectedIndex + 1, item);
@@ -193,7 +193,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 					// 4.
 					if (Visible && test)
 					{
-						column.ColumnHeader.HMJCDEFKDHFGJCELILDCOADIIDIELLEKNJBI().VisibleIndex = visibleIndex;
+						column.ColumnHeader.GetColumn().VisibleIndex = visibleIndex;
 					}
 					uiInnerList.SelectedIndex = selectedIndex + 1;
 				}
@@ -217,22 +217,22 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 					// does the newly shown column get a visible index.
 					bool Checked = e.CurrentValue == System.Windows.Forms.CheckState.Unchecked;
 					bool test = e.NewValue == System.Windows.Forms.CheckState.Checked;
-					KEMDJFMMEPADNANEEOEALNFMDBHLDKNLBOCE header = ((MNKFCCCJFJAKAAAGEHIEHHIFJAHABAMBIMKP)(uiInnerList.Items[e.Index])).ColumnHeader;
-					header.DMGPDKCKLOMENKCFAKDLCOILOMHHDLBBOLNI(test);
+					ColumnChooserHeader header = ((ColumnChooserItem)(uiInnerList.Items[e.Index])).ColumnHeader;
+					header.SetVisible(test);
 					if (Checked && test)
 					{
 						// On the last row the index is one past the selection, so a column shown
 						// from the bottom of five rows gets visible index 5.
 						if (uiInnerList.SelectedIndex == uiInnerList.Items.Count - 1)
 						{
-							header.HMJCDEFKDHFGJCELILDCOADIIDIELLEKNJBI().VisibleIndex = uiInnerList.SelectedIndex + 1;
+							header.GetColumn().VisibleIndex = uiInnerList.SelectedIndex + 1;
 						}
 						else
 						{
-							header.HMJCDEFKDHFGJCELILDCOADIIDIELLEKNJBI().VisibleIndex = uiInnerList.SelectedIndex;
+							header.GetColumn().VisibleIndex = uiInnerList.SelectedIndex;
 						}
 					}
-					columns.HLFHLPPNGFJKHOLJKADDEBBACAKCPFKGLEOG();
+					columns.ColumnsChanged();
 				}
 			}
 			catch (Exception ex)
@@ -249,7 +249,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 				// reaches the column.
 				if (uiInnerList.SelectedItem != null)
 				{
-					((MNKFCCCJFJAKAAAGEHIEHHIFJAHABAMBIMKP)(uiInnerList.SelectedItem)).ColumnHeader.HMJCDEFKDHFGJCELILDCOADIIDIELLEKNJBI().Width = uiIncWidth.IntegerValue;
+					((ColumnChooserItem)(uiInnerList.SelectedItem)).ColumnHeader.GetColumn().Width = uiIncWidth.IntegerValue;
 				}
 			}
 			catch (Exception ex)
@@ -288,7 +288,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			this.uiMoveDown = new System.Windows.Forms.Button();
 			this.btnCancel = new System.Windows.Forms.Button();
 			this.label4 = new System.Windows.Forms.Label();
-			this.uiInnerList = new OHMJPLKKNMKECFGHNALLKMHNEFAGMMFEKNBC();
+			this.uiInnerList = new ColumnChooserListBox();
 			this.uiIncWidth = new UserControls.NumericTextBox();
 			this.SuspendLayout();
 			//

@@ -16,10 +16,10 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 
 		public int Compare(object a, object b)
 		{
-			KEMDJFMMEPADNANEEOEALNFMDBHLDKNLBOCE first = (KEMDJFMMEPADNANEEOEALNFMDBHLDKNLBOCE)a;
-			KEMDJFMMEPADNANEEOEALNFMDBHLDKNLBOCE second = (KEMDJFMMEPADNANEEOEALNFMDBHLDKNLBOCE)b;
-			int firstIndex = first.HMJCDEFKDHFGJCELILDCOADIIDIELLEKNJBI().VisibleIndex;
-			int secondIndex = second.HMJCDEFKDHFGJCELILDCOADIIDIELLEKNJBI().VisibleIndex;
+			ColumnChooserHeader first = (ColumnChooserHeader)a;
+			ColumnChooserHeader second = (ColumnChooserHeader)b;
+			int firstIndex = first.GetColumn().VisibleIndex;
+			int secondIndex = second.GetColumn().VisibleIndex;
 
             // Items with index -1 go last; when both are -1, the plain comparison below returns 0.
             if (firstIndex == -1 && secondIndex > -1)

@@ -4,20 +4,20 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 	/// A row of the column chooser's list: the column, shown by its caption; a row not Enabled
 	/// keeps its check.
 	/// </summary>
-	public class MNKFCCCJFJAKAAAGEHIEHHIFJAHABAMBIMKP
+	public class ColumnChooserItem
 	{
-		public MNKFCCCJFJAKAAAGEHIEHHIFJAHABAMBIMKP(KEMDJFMMEPADNANEEOEALNFMDBHLDKNLBOCE header)
+		public ColumnChooserItem(ColumnChooserHeader header)
 		{
 			ColumnHeader = header;
 		}
 
-		public KEMDJFMMEPADNANEEOEALNFMDBHLDKNLBOCE ColumnHeader { get; }
+		public ColumnChooserHeader ColumnHeader { get; }
 
 		public bool Enabled { get; set; } = true;
 
 		public override string ToString()
 		{
-			return ColumnHeader.HMJCDEFKDHFGJCELILDCOADIIDIELLEKNJBI().Caption;
+			return ColumnHeader.GetColumn().Caption;
 		}
 	}
 }

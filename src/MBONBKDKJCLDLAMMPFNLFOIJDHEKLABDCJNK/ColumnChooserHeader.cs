@@ -5,17 +5,17 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 	/// <summary>
 	/// A column of the column chooser: a tree list column, shown or hidden.
 	/// </summary>
-	public class KEMDJFMMEPADNANEEOEALNFMDBHLDKNLBOCE
+	public class ColumnChooserHeader
 	{
 		private readonly TreeListColumn column;
 
-		public KEMDJFMMEPADNANEEOEALNFMDBHLDKNLBOCE(TreeListColumn column)
+		public ColumnChooserHeader(TreeListColumn column)
 		{
 			this.column = column;
 		}
 
 		/// <summary>The tree list column.</summary>
-		public TreeListColumn HMJCDEFKDHFGJCELILDCOADIIDIELLEKNJBI()
+		public TreeListColumn GetColumn()
 		{
 			return column;
 		}
@@ -23,7 +23,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 		public bool Visible => column.Visible;
 
 		/// <summary>Shows or hides the column.</summary>
-		public void DMGPDKCKLOMENKCFAKDLCOILOMHHDLBBOLNI(bool visible)
+		public void SetVisible(bool visible)
 		{
 			column.Visible = visible;
 		}

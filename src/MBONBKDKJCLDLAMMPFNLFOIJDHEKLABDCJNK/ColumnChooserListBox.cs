@@ -5,11 +5,11 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 	/// <summary>
 	/// The column chooser's checked list: the check of a row that is not Enabled does not change.
 	/// </summary>
-	public class OHMJPLKKNMKECFGHNALLKMHNEFAGMMFEKNBC : CheckedListBox
+	public class ColumnChooserListBox : CheckedListBox
 	{
 		protected override void OnItemCheck(ItemCheckEventArgs ice)
 		{
-			if (Items[ice.Index] is MNKFCCCJFJAKAAAGEHIEHHIFJAHABAMBIMKP item && !item.Enabled)
+			if (Items[ice.Index] is ColumnChooserItem item && !item.Enabled)
 			{
 				ice.NewValue = ice.CurrentValue;
 			}

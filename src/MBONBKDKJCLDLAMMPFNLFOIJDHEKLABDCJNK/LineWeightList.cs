@@ -8,25 +8,25 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 	/// Holds one shared list of line weights: first the two special entries, then every
 	/// CadLineWeight value in enum declaration order.
 	/// </summary>
-	public class OIPBCINDHJELOKDOCHDGHOEMCJDLJCPKHMFI
+	public class LineWeightList
 	{
-		private static OIPBCINDHJELOKDOCHDGHOEMCJDLJCPKHMFI instance;
+		private static LineWeightList instance;
 
-		private List<OMLGENIPNFBNOFDIOHNGAEDBBNJOHGAOFADE> items;
+		private List<LineWeightItem> items;
 
-		public static OIPBCINDHJELOKDOCHDGHOEMCJDLJCPKHMFI Instance
+		public static LineWeightList Instance
 		{
 			get
 			{
 				if (instance == null)
 				{
-					instance = new OIPBCINDHJELOKDOCHDGHOEMCJDLJCPKHMFI();
+					instance = new LineWeightList();
 				}
 				return instance;
 			}
 		}
 
-		private OIPBCINDHJELOKDOCHDGHOEMCJDLJCPKHMFI()
+		private LineWeightList()
 		{
 			Initialize();
 		}
@@ -35,22 +35,22 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 		{
 			// Capacity counts only the enum values, so the two extra entries added before them
 			// make the list grow once.
-			items = new List<OMLGENIPNFBNOFDIOHNGAEDBBNJOHGAOFADE>(Enum.GetValues(typeof(CadLineWeight)).Length)
+			items = new List<LineWeightItem>(Enum.GetValues(typeof(CadLineWeight)).Length)
 			{
 				// The special entries carry fixed labels instead of a formatted width; -100 and -3
 				// match kLnWtNotSet and kLnWtByLwDefault.
-				new BNDNIPIGMOFGGDPDJFPOCIAHNHHPNAPPOEOD(-100, CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1095500389)),
-				new BNDNIPIGMOFGGDPDJFPOCIAHNHHPNAPPOEOD(-3, CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1095500390))
+				new LabeledLineWeightItem(-100, CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1095500389)),
+				new LabeledLineWeightItem(-3, CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1095500390))
 			};
 			// The enum also contains -3 and -100, so those weights appear twice in the list;
 			// lookups by weight return the first, labelled entry.
 			foreach (int num in Enum.GetValues(typeof(CadLineWeight)))
 			{
-				items.Add(new OMLGENIPNFBNOFDIOHNGAEDBBNJOHGAOFADE(num));
+				items.Add(new LineWeightItem(num));
 			}
 		}
 
-		internal List<OMLGENIPNFBNOFDIOHNGAEDBBNJOHGAOFADE> Items
+		internal List<LineWeightItem> Items
 		{
 			get
 			{
@@ -61,7 +61,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 		/// <summary>
 		/// Maps a list position back to its weight; index must lie within 0 to Count - 1.
 		/// </summary>
-		public int LPGELDHNHLCFKJAJNNNCAAEEKLNMLNIHJKNE(int index)
+		public int GetWeight(int index)
 		{
 			GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.GPKLAGNCFNIEPGCEGEBJHCADOENNNMMEBEPL(-1, index);
 			GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.Less(items.Count, index);
@@ -72,11 +72,11 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 		/// Returns the first item whose weight matches, or null when none does; the check rejects
 		/// weights below the smallest enum value (-100).
 		/// </summary>
-		public OMLGENIPNFBNOFDIOHNGAEDBBNJOHGAOFADE NDJIJINKJMECAPHLELLGDIBNEBLEHCOBHLNG(int weight)
+		public LineWeightItem FindItem(int weight)
 		{
 			GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.HOJCPNAFOLADJBPHKAHMOHLKOJENNKOCGDBF((int)Enumerable.Min<CadLineWeight>(Enumerable.Cast<CadLineWeight>(Enum.GetValues(typeof(CadLineWeight)))), weight);
-			OMLGENIPNFBNOFDIOHNGAEDBBNJOHGAOFADE result = null;
-			foreach (OMLGENIPNFBNOFDIOHNGAEDBBNJOHGAOFADE item in items)
+			LineWeightItem result = null;
+			foreach (LineWeightItem item in items)
 			{
 				if (object.Equals(item.Weight, weight))
 				{
@@ -90,7 +90,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 		/// <summary>
 		/// Same search as above but returns the position, or -1 when the weight is not in the list.
 		/// </summary>
-		public int CJBNBILDPPJPLALDPEKGOLPOAIOKPBMDKMLA(int weight)
+		public int IndexOf(int weight)
 		{
 			GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.HOJCPNAFOLADJBPHKAHMOHLKOJENNKOCGDBF((int)Enumerable.Min<CadLineWeight>(Enumerable.Cast<CadLineWeight>(Enum.GetValues(typeof(CadLineWeight)))), weight);
 			int result = -1;

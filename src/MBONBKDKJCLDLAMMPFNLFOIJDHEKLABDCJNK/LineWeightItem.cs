@@ -6,11 +6,11 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 	/// One line weight entry, stored in hundredths of a millimetre or similar units; the label
 	/// divides by 100, so 25 shows as 0.25.
 	/// </summary>
-	public class OMLGENIPNFBNOFDIOHNGAEDBBNJOHGAOFADE
+	public class LineWeightItem
 	{
 		private int weight;
 
-		internal OMLGENIPNFBNOFDIOHNGAEDBBNJOHGAOFADE(int value)
+		internal LineWeightItem(int value)
 		{
 			Weight = value;
 		}
@@ -48,7 +48,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 		/// Drawing is delegated with both label and weight so the helper can render the line sample
 		/// and text together.
 		/// </summary>
-		internal virtual void AJLGMPFBIOCLBCGECFGBIIGPLCAPDBPGPHLI(Graphics graphics, Rectangle bounds, Font font, Color color, int mode)
+		internal virtual void Draw(Graphics graphics, Rectangle bounds, Font font, Color color, int mode)
 		{
 			ColorPaintHelper.DrawLineSample(Description, Weight, graphics, bounds, font, color, mode);
 		}

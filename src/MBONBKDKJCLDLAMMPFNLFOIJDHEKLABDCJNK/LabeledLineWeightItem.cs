@@ -7,11 +7,11 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 	/// Weight entry with a fixed label instead of a numeric one, used for the special non-width
 	/// values.
 	/// </summary>
-	public class BNDNIPIGMOFGGDPDJFPOCIAHNHHPNAPPOEOD : OMLGENIPNFBNOFDIOHNGAEDBBNJOHGAOFADE
+	public class LabeledLineWeightItem : LineWeightItem
 	{
 		private readonly string descriptionText;
 
-		public BNDNIPIGMOFGGDPDJFPOCIAHNHHPNAPPOEOD(int weight, string description)
+		public LabeledLineWeightItem(int weight, string description)
 			: base(weight)
 		{
 			descriptionText = description;
@@ -25,7 +25,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			}
 		}
 
-		internal override void AJLGMPFBIOCLBCGECFGBIIGPLCAPDBPGPHLI(Graphics graphics, Rectangle bounds, Font font, Color color, int mode)
+		internal override void Draw(Graphics graphics, Rectangle bounds, Font font, Color color, int mode)
 		{
 			// Shifted 3 pixels left so the text lines up with the labels of normal entries, which
 			// draw their own sample first.

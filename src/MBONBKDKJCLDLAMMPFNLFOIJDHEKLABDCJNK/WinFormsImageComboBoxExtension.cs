@@ -346,7 +346,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 	}
 	public class AcadColorEdit : ImageComboBoxEdit
 	{
-		private INCDGKNFGHJIBFKCNMFNLBBNDGOPECIHFLMH keyHandler;
+		private ImageComboBoxEditAutoSearchHelper keyHandler;
 
 		[System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Content)]
 		public new RepositoryItemAcadColorEdit Properties
@@ -374,7 +374,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 		public AcadColorEdit()
 		{
 			PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
-			keyHandler = new INCDGKNFGHJIBFKCNMFNLBBNDGOPECIHFLMH(this);
+			keyHandler = new ImageComboBoxEditAutoSearchHelper(this);
 		}
 
 		protected override void OnKeyUp(KeyEventArgs e)
@@ -394,7 +394,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 	}
 	public class DalvaDorColorEdit : ImageComboBoxEdit
 	{
-		private INCDGKNFGHJIBFKCNMFNLBBNDGOPECIHFLMH keyHandler;
+		private ImageComboBoxEditAutoSearchHelper keyHandler;
 
 		[System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Content)]
 		public new RepositoryItemDalvaDorColorEdit Properties
@@ -422,7 +422,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 		public DalvaDorColorEdit()
 		{
 			PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
-			keyHandler = new INCDGKNFGHJIBFKCNMFNLBBNDGOPECIHFLMH(this);
+			keyHandler = new ImageComboBoxEditAutoSearchHelper(this);
 		}
 
 		protected override void OnKeyUp(KeyEventArgs e)

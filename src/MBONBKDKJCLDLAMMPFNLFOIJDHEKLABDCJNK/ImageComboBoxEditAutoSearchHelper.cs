@@ -7,9 +7,9 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 	/// Keyboard search for an ImageComboBoxEdit: typed text selects the first item whose
 	/// description starts with it; the arrow and page keys move the selection.
 	/// </summary>
-	public class INCDGKNFGHJIBFKCNMFNLBBNDGOPECIHFLMH : SwiRaC.AutoSearchHandler
+	public class ImageComboBoxEditAutoSearchHelper : SwiRaC.AutoSearchHandler
 	{
-		public INCDGKNFGHJIBFKCNMFNLBBNDGOPECIHFLMH(ImageComboBoxEdit edit)
+		public ImageComboBoxEditAutoSearchHelper(ImageComboBoxEdit edit)
 			: base(edit)
 		{
 		}

@@ -10,9 +10,9 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 	/// Keyboard search and paging for a LookUpEdit; every action does nothing when the editor is
 	/// not a LookUpEdit or its data source is not an ICollection.
 	/// </summary>
-	public class AEMEHPHLJIHOAONCCHJPMOHJBGLIJJAGKFCM : SwiRaC.AutoSearchHandler
+	public class LookUpEditAutoSearchHelper : SwiRaC.AutoSearchHandler
 	{
-		public AEMEHPHLJIHOAONCCHJPMOHJBGLIJJAGKFCM(PopupBaseAutoSearchEdit edit)
+		public LookUpEditAutoSearchHelper(PopupBaseAutoSearchEdit edit)
 			: base(edit)
 		{
 		}
@@ -31,12 +31,12 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 
 		private int GetCount()
 		{
-			LookUpEdit toolTipBaseAutoSearch = editor as LookUpEdit;
-			if (toolTipBaseAutoSearch == null)
+			LookUpEdit lookUpEdit = editor as LookUpEdit;
+			if (lookUpEdit == null)
 			{
 				return 0;
 			}
-			ICollection lookUpEditBaseComboDataSource = ((RepositoryItemLookUpEditBase)toolTipBaseAutoSearch.Properties).DataSource as ICollection;
+			ICollection lookUpEditBaseComboDataSource = ((RepositoryItemLookUpEditBase)lookUpEdit.Properties).DataSource as ICollection;
 			if (lookUpEditBaseComboDataSource != null)
 			{
 				return lookUpEditBaseComboDataSource.Count;
@@ -50,12 +50,12 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 		/// </summary>
 		protected override void Search(string searchText, bool ignoreCase)
 		{
-			LookUpEdit toolTipBaseAutoSearch = editor as LookUpEdit;
-			if (toolTipBaseAutoSearch == null)
+			LookUpEdit lookUpEdit = editor as LookUpEdit;
+			if (lookUpEdit == null)
 			{
 				return;
 			}
-			ICollection lookUpEditBaseComboDataSource = ((RepositoryItemLookUpEditBase)toolTipBaseAutoSearch.Properties).DataSource as ICollection;
+			ICollection lookUpEditBaseComboDataSource = ((RepositoryItemLookUpEditBase)lookUpEdit.Properties).DataSource as ICollection;
 			if (lookUpEditBaseComboDataSource == null)
 			{
 				return;
@@ -68,9 +68,9 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 				num++;
 				if (o != null)
 				{
-					object obj = GetPropertyValue(o, ((RepositoryItemLookUpEditBase)toolTipBaseAutoSearch.Properties).DisplayMember);
+					object obj = GetPropertyValue(o, ((RepositoryItemLookUpEditBase)lookUpEdit.Properties).DisplayMember);
 					string text = (obj == null) ? string.Empty : obj.ToString();
-					if (text.StartsWith(searchText, ignoreCase ? StringComparison.InvariantCultureIgnoreCase : StringComparison.InvariantCulture) && toolTipBaseAutoSearch.ItemIndex != num)
+					if (text.StartsWith(searchText, ignoreCase ? StringComparison.InvariantCultureIgnoreCase : StringComparison.InvariantCulture) && lookUpEdit.ItemIndex != num)
 					{
 						break;
 					}
@@ -78,19 +78,19 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			}
 			// When nothing matches the loop finishes with num at Count - 1, so the last item gets
 			// selected.
-			toolTipBaseAutoSearch.ItemIndex = num;
+			lookUpEdit.ItemIndex = num;
 		}
 
 		protected override void MoveNext()
 		{
-			LookUpEdit toolTipBaseAutoSearch = editor as LookUpEdit;
-			if (toolTipBaseAutoSearch == null)
+			LookUpEdit lookUpEdit = editor as LookUpEdit;
+			if (lookUpEdit == null)
 			{
 				return;
 			}
-			if (toolTipBaseAutoSearch.ItemIndex < GetCount() - 1)
+			if (lookUpEdit.ItemIndex < GetCount() - 1)
 			{
-				toolTipBaseAutoSearch.ItemIndex++;
+				lookUpEdit.ItemIndex++;
 			}
 		}
 
@@ -108,25 +108,25 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 
 		protected override void MovePageUp()
 		{
-			LookUpEdit toolTipBaseAutoSearch = editor as LookUpEdit;
-			if (toolTipBaseAutoSearch == null)
+			LookUpEdit lookUpEdit = editor as LookUpEdit;
+			if (lookUpEdit == null)
 			{
 				return;
 			}
 			// Page up stops at the first item instead of going negative.
-			toolTipBaseAutoSearch.ItemIndex = Math.Max(toolTipBaseAutoSearch.ItemIndex - toolTipBaseAutoSearch.Properties.DropDownRows, 0);
+			lookUpEdit.ItemIndex = Math.Max(lookUpEdit.ItemIndex - lookUpEdit.Properties.DropDownRows, 0);
 		}
 
 		protected override void MovePrevious()
 		{
-			LookUpEdit toolTipBaseAutoSearch = editor as LookUpEdit;
-			if (toolTipBaseAutoSearch == null)
+			LookUpEdit lookUpEdit = editor as LookUpEdit;
+			if (lookUpEdit == null)
 			{
 				return;
 			}
-			if (toolTipBaseAutoSearch.ItemIndex > 0)
+			if (lookUpEdit.ItemIndex > 0)
 			{
-				toolTipBaseAutoSearch.ItemIndex--;
+				lookUpEdit.ItemIndex--;
 			}
 		}
 	}

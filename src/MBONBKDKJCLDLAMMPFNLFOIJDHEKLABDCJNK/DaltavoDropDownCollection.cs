@@ -301,7 +301,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             listBox.ItemHeight = 25;
         }
         
-        public event KMMPMJMOKBOIPIFFLIGLGOGCDBKFEKIOHLIB ItemSelected;
+        public event ItemSelectedEventHandler ItemSelected;
         
         [Browsable(false),
         DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
@@ -405,7 +405,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             {
                 SelectedItem = listBox.SelectedIndex.ToString();
             }
-            OnItemSelected(new LEGDBKKBKEKENGHPBHIECDDPPCOBIOINEJPM());
+            OnItemSelected(new ItemSelectedEventArgs());
         }
         
         private void ListBoxSizeChanged(object sender, System.EventArgs e)
@@ -415,7 +415,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             Size = new System.Drawing.Size(listBox.Size.Width, listBox.Size.Height);
         }
         
-        protected virtual void OnItemSelected(LEGDBKKBKEKENGHPBHIECDDPPCOBIOINEJPM e)
+        protected virtual void OnItemSelected(ItemSelectedEventArgs e)
         {
             if (ItemSelected != null)
             {

@@ -5,7 +5,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 	/// <summary>
 	/// Data of DaltavoImageComboBoxDropDown.ItemSelected; the item is the drop-down's SelectedItem.
 	/// </summary>
-	public class LEGDBKKBKEKENGHPBHIECDDPPCOBIOINEJPM : EventArgs
+	public class ItemSelectedEventArgs : EventArgs
 	{
 	}
 }

@@ -3,5 +3,5 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 	/// <summary>
 	/// Handler of DaltavoImageComboBoxDropDown.ItemSelected.
 	/// </summary>
-	public delegate void KMMPMJMOKBOIPIFFLIGLGOGCDBKFEKIOHLIB(object sender, LEGDBKKBKEKENGHPBHIECDDPPCOBIOINEJPM e);
+	public delegate void ItemSelectedEventHandler(object sender, ItemSelectedEventArgs e);
 }

@@ -21,13 +21,13 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
         /// <summary>
         /// All storage and validation belong to owner; this wrapper only forwards calls.
         /// </summary>
-        private KLJDADBFOPHKOCFIONDKPMKBMAALBBLKFAKI owner;
+        private DaltavoImageComboBox owner;
         
 		#endregion
 		
 		#region Constructors and Destructors
         
-		public DaltavoImageComboBoxItemCollection(KLJDADBFOPHKOCFIONDKPMKBMAALBBLKFAKI owner)
+		public DaltavoImageComboBoxItemCollection(DaltavoImageComboBox owner)
         {
 			PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
             this.owner = owner;
@@ -43,8 +43,8 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
         [Browsable(false)]
         public Melvemex.Shared.General.UserinterfaceLayer.General.DaltavoImageComboBoxItem this[int index]
         {
-            get{return owner.HDKDIOAGKBLJCJNNDBHHAGFOEFIOJBBHKONN(index);}
-            set{owner.KBDMOIKDCKMEEBABLLPDLFOJCMNNKOCBDBGA(index, value);}
+            get{return owner.GetItem(index);}
+            set{owner.SetItem(index, value);}
         }
 
 		/// <summary>
@@ -52,7 +52,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 		/// </summary>
         public int Count
         {
-			get{return owner.BLFICBPGILLAFNEOMDEJBBPPMJECMKHEILHD();}
+			get{return owner.GetCount();}
 		}
         
 		/// <summary>
@@ -155,7 +155,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 		/// </summary>
         public void Insert(int index, DaltavoImageComboBoxItem item)
         {
-            owner.PJAMMJFBFELMHCPLILNOGFKGGPBFKDOPDAIJ(index, item);
+            owner.InsertItem(index, item);
 		}
 
 		/// <summary>
@@ -164,7 +164,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
         public int Add(DaltavoImageComboBoxItem item)
         {
 			// Appends by inserting at the current Count and returns the owner's result.
-			return owner.PJAMMJFBFELMHCPLILNOGFKGGPBFKDOPDAIJ(Count, item);
+			return owner.InsertItem(Count, item);
 		}
         
         void IList.Insert(int index, object value)
@@ -183,7 +183,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             IEnumerator enumerator = items.GetEnumerator();
             while (enumerator.MoveNext())
             {
-                owner.PJAMMJFBFELMHCPLILNOGFKGGPBFKDOPDAIJ(Count, enumerator.Current as DaltavoImageComboBoxItem);
+                owner.InsertItem(Count, enumerator.Current as DaltavoImageComboBoxItem);
             }	
 		}
 
@@ -218,7 +218,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 		/// </summary>
         public void RemoveAt(int index)
         {
-            owner.BEDMJLPFNMNCJNEPPJAGNFEEDCMFAEAPNDDJ(index);
+            owner.RemoveItemAt(index);
 		}
         
 		#endregion

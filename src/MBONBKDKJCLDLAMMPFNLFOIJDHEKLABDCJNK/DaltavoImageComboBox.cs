@@ -8,26 +8,26 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 	/// Combo box of DaltavoImageComboBoxItems; DaltavoImageComboBoxItemCollection reaches its items
 	/// through the methods below.
 	/// </summary>
-	public class KLJDADBFOPHKOCFIONDKPMKBMAALBBLKFAKI : ComboBox
+	public class DaltavoImageComboBox : ComboBox
 	{
-		public KLJDADBFOPHKOCFIONDKPMKBMAALBBLKFAKI()
+		public DaltavoImageComboBox()
 		{
 			DropDownStyle = ComboBoxStyle.DropDownList;
 		}
 
 		/// <summary>The item at the index.</summary>
-		public DaltavoImageComboBoxItem HDKDIOAGKBLJCJNNDBHHAGFOEFIOJBBHKONN(int index) => (DaltavoImageComboBoxItem)base.Items[index];
+		public DaltavoImageComboBoxItem GetItem(int index) => (DaltavoImageComboBoxItem)base.Items[index];
 
 		/// <summary>Replaces the item at the index.</summary>
-		public void KBDMOIKDCKMEEBABLLPDLFOJCMNNKOCBDBGA(int index, DaltavoImageComboBoxItem item) => base.Items[index] = item;
+		public void SetItem(int index, DaltavoImageComboBoxItem item) => base.Items[index] = item;
 
 		/// <summary>Count.</summary>
-		public int BLFICBPGILLAFNEOMDEJBBPPMJECMKHEILHD() => base.Items.Count;
+		public int GetCount() => base.Items.Count;
 
 		public IEnumerator GetEnumerator() => base.Items.GetEnumerator();
 
 		/// <summary>Inserts the item at the index and gives that index.</summary>
-		public int PJAMMJFBFELMHCPLILNOGFKGGPBFKDOPDAIJ(int index, DaltavoImageComboBoxItem item)
+		public int InsertItem(int index, DaltavoImageComboBoxItem item)
 		{
 			base.Items.Insert(index, item);
 			return index;
@@ -36,6 +36,6 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 		public void Clear() => base.Items.Clear();
 
 		/// <summary>Removes the item at the index.</summary>
-		public void BEDMJLPFNMNCJNEPPJAGNFEEDCMFAEAPNDDJ(int index) => base.Items.RemoveAt(index);
+		public void RemoveItemAt(int index) => base.Items.RemoveAt(index);
 	}
 }

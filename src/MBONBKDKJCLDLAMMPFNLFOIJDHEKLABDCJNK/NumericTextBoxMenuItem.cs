@@ -8,11 +8,11 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
     [ToolStripItemDesignerAvailability(ToolStripItemDesignerAvailability.MenuStrip | ToolStripItemDesignerAvailability.ContextMenuStrip)]
     public partial class NumericTextBoxMenuItem : ToolStripControlHost
     {
-        private JCINHAMNCBPGCIDDGKPBOEOIAHFOIAGALNIM NumericTextBoxMenuItemControl
+        private NumericTextBoxMenuItemControl NumericTextBoxMenuItemControl
         {
             get
             {
-                return Control as JCINHAMNCBPGCIDDGKPBOEOIAHFOIAGALNIM;
+                return Control as NumericTextBoxMenuItemControl;
             }
         }
 
@@ -20,7 +20,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
         /// These are static, so every menu item shares one check image and one image list.
         /// </summary>
         public NumericTextBoxMenuItem()
-            : base(new JCINHAMNCBPGCIDDGKPBOEOIAHFOIAGALNIM())
+            : base(new NumericTextBoxMenuItemControl())
         {
         }
 
@@ -219,11 +219,11 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
         protected override void OnSubscribeControlEvents(Control control)
         {
             base.OnSubscribeControlEvents(control);
-            this.NumericTextBoxMenuItemControl.BKLFCJOLOPCFIKGJDDPFPEEIIDBIEKDKBNGG(
+            this.NumericTextBoxMenuItemControl.AddCheckedHandler(
                new EventHandler(HandleControlChecked));
-            this.NumericTextBoxMenuItemControl.JHJENMENEHBDCFGGJMOLNDPLHCNPLFLFLIIC(
+            this.NumericTextBoxMenuItemControl.AddValueChangedHandler(
                new EventHandler(HandleControlValueChanged));
-            this.NumericTextBoxMenuItemControl.HPEHALHJDJIDAAIHKGNNGCJKGDGOOHIPHHKC(
+            this.NumericTextBoxMenuItemControl.AddKeyPressHandler(
                new KeyPressEventHandler(HandleControlKeyPress));
         }
 
@@ -234,11 +234,11 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
         protected override void OnUnsubscribeControlEvents(Control control)
         {
             base.OnUnsubscribeControlEvents(control);
-            this.NumericTextBoxMenuItemControl.CLNKGCACBMDDEKDEDCIIHMGNOBAGDHPCDPHA(
+            this.NumericTextBoxMenuItemControl.RemoveCheckedHandler(
                new EventHandler(HandleControlChecked));
-            this.NumericTextBoxMenuItemControl.LNCLDOIAJFKFIFDIGFAGKDPFBFDOONDJOEJI(
+            this.NumericTextBoxMenuItemControl.RemoveValueChangedHandler(
                new EventHandler(HandleControlValueChanged));
-            this.NumericTextBoxMenuItemControl.KOHEOPOALPCIJJJNIDFKACJFDLGMHJJHCFHJ(
+            this.NumericTextBoxMenuItemControl.RemoveKeyPressHandler(
                new KeyPressEventHandler(HandleControlKeyPress));
         }
 

@@ -7,13 +7,13 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
     /// The control NumericTextBoxMenuItem hosts: a label and a numeric text box. Entering the box
     /// gives the Checked notice, a change of its text ValueChanged; its key presses are passed on.
     /// </summary>
-    public class JCINHAMNCBPGCIDDGKPBOEOIAHFOIAGALNIM : UserControl
+    public class NumericTextBoxMenuItemControl : UserControl
     {
         private readonly Label label = new Label { AutoSize = true, Dock = DockStyle.Left };
         private readonly UserControls.NumericTextBox textBox = new UserControls.NumericTextBox { Dock = DockStyle.Fill };
         private EventHandler checkedHandler;
 
-        public JCINHAMNCBPGCIDDGKPBOEOIAHFOIAGALNIM()
+        public NumericTextBoxMenuItemControl()
         {
             Controls.Add(textBox);
             Controls.Add(label);
@@ -64,21 +64,21 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
         }
 
         /// <summary>Adds a Checked handler.</summary>
-        public void BKLFCJOLOPCFIKGJDDPFPEEIIDBIEKDKBNGG(EventHandler handler) => checkedHandler += handler;
+        public void AddCheckedHandler(EventHandler handler) => checkedHandler += handler;
 
         /// <summary>Removes a Checked handler.</summary>
-        public void CLNKGCACBMDDEKDEDCIIHMGNOBAGDHPCDPHA(EventHandler handler) => checkedHandler -= handler;
+        public void RemoveCheckedHandler(EventHandler handler) => checkedHandler -= handler;
 
         /// <summary>Adds a ValueChanged handler.</summary>
-        public void JHJENMENEHBDCFGGJMOLNDPLHCNPLFLFLIIC(EventHandler handler) => textBox.TextChanged += handler;
+        public void AddValueChangedHandler(EventHandler handler) => textBox.TextChanged += handler;
 
         /// <summary>Removes a ValueChanged handler.</summary>
-        public void LNCLDOIAJFKFIFDIGFAGKDPFBFDOONDJOEJI(EventHandler handler) => textBox.TextChanged -= handler;
+        public void RemoveValueChangedHandler(EventHandler handler) => textBox.TextChanged -= handler;
 
         /// <summary>Adds a KeyPress handler.</summary>
-        public void HPEHALHJDJIDAAIHKGNNGCJKGDGOOHIPHHKC(KeyPressEventHandler handler) => textBox.KeyPress += handler;
+        public void AddKeyPressHandler(KeyPressEventHandler handler) => textBox.KeyPress += handler;
 
         /// <summary>Removes a KeyPress handler.</summary>
-        public void KOHEOPOALPCIJJJNIDFKACJFDLGMHJJHCFHJ(KeyPressEventHandler handler) => textBox.KeyPress -= handler;
+        public void RemoveKeyPressHandler(KeyPressEventHandler handler) => textBox.KeyPress -= handler;
     }
 }

@@ -8,9 +8,9 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 	/// source raises its event named sourceEvent, through its On… method, so the source's handlers
 	/// run. An event or method not found forwards nothing.
 	/// </summary>
-	public static class EHFCFLCOHHIHALFHHGJGMMEFJKDOPJONADLI
+	public static class EventForwarder
 	{
-		public static void OMGPDLKKDPGFPKBKBPHGLKFDBCMPGNBCNMPC(object source, object target, Type type, string targetEvent, string sourceEvent)
+		public static void ForwardEvent(object source, object target, Type type, string targetEvent, string sourceEvent)
 		{
 			EventInfo eventInfo = type.GetEvent(targetEvent);
 			MethodInfo raise = source.GetType().GetMethod("On" + sourceEvent, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);

@@ -18,7 +18,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
     /// numeric settings, and the nested editor reads them through Properties.
     /// </summary>
     [UserRepositoryItem("RegisterNumericTreeComboBox")]
-    public class RepositoryItemNumericTreeComboBox : LMHLFCAFAJDILBPKJMAHHCJJECGDFDEGFKPN
+    public class RepositoryItemNumericTreeComboBox : RepositoryItemTreeComboBox
     {
         private EStabiNumericTextBox helper;
 
@@ -51,7 +51,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
         [DesignerCategory("Code")]
         [ToolboxItem(true)]
         [ToolboxBitmap(typeof(ComboBoxEdit))]
-        private class NumericTreeComboBoxEdit : LMHLFCAFAJDILBPKJMAHHCJJECGDFDEGFKPN.AADDLFCCLANLEOEBGILONMGBOCJDIIDBHBGL
+        private class NumericTreeComboBoxEdit : RepositoryItemTreeComboBox.TreeComboBoxEdit
         {
             /// <summary>
             /// Windows message sent when text is pasted, whether from a shortcut or from the
@@ -567,7 +567,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
                 // One might fail registering editor information if no image is available...
             }
 
-            EditorRegistrationInfo.Default.Editors.Add(new EditorClassInfo(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(169898), typeof(NumericTreeComboBoxEdit), typeof(RepositoryItemNumericTreeComboBox), typeof(ComboBoxViewInfo), new HDMFOODGPDBHNANLEMHLBCFJKGBHHCHNKGAB(), true, image));
+            EditorRegistrationInfo.Default.Editors.Add(new EditorClassInfo(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(169898), typeof(NumericTreeComboBoxEdit), typeof(RepositoryItemNumericTreeComboBox), typeof(ComboBoxViewInfo), new NumericTreeComboBoxPainter(), true, image));
         }
 
         /// <summary>

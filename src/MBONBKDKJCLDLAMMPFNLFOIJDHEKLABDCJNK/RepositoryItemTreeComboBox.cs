@@ -6,12 +6,12 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 	/// <summary>
 	/// Combo box repository item for tree list cells, with its editor.
 	/// </summary>
-	public class LMHLFCAFAJDILBPKJMAHHCJJECGDFDEGFKPN : RepositoryItemComboBox
+	public class RepositoryItemTreeComboBox : RepositoryItemComboBox
 	{
 		/// <summary>
 		/// The editor of the combo box repository item.
 		/// </summary>
-		public class AADDLFCCLANLEOEBGILONMGBOCJDIIDBHBGL : ComboBoxEdit
+		public class TreeComboBoxEdit : ComboBoxEdit
 		{
 		}
 	}

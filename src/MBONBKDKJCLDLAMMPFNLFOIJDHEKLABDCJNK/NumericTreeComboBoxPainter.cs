@@ -5,7 +5,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 	/// <summary>
 	/// Painter of the numeric tree combo box: draws it as a combo box.
 	/// </summary>
-	public class HDMFOODGPDBHNANLEMHLBCFJKGBHHCHNKGAB : ComboBoxPainter
+	public class NumericTreeComboBoxPainter : ComboBoxPainter
 	{
 	}
 }

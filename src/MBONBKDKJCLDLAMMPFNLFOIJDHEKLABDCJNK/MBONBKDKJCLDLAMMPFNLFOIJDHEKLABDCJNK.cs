@@ -588,7 +588,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
         }
     }
 
-    public class OpacitySetting : OINPFGKDGNLMFFNPDJJLOCLEOLOPHBIBLHKA
+    public class OpacitySetting : ITransparencyTarget
     {
         private OptionalByte transparency;
 

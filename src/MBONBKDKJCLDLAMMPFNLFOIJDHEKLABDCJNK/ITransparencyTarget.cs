@@ -3,7 +3,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 	/// <summary>
 	/// Something whose transparency can be set, such as a view's opacity setting.
 	/// </summary>
-	public interface OINPFGKDGNLMFFNPDJJLOCLEOLOPHBIBLHKA
+	public interface ITransparencyTarget
 	{
 		OptionalByte Transparency { get; set; }
 	}

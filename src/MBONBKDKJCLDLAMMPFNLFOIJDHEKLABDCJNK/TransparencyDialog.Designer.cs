@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 {
-    public partial class OPFGJBPIKJMJPHLKFOGPILFENKPCMHJNOFCP
+    public partial class TransparencyDialog
         : MyForm
     {
         protected override void Dispose(bool disposing)
@@ -107,7 +107,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             this.trbTransparency.Value = 50;
             this.trbTransparency.ValueChanged += new System.EventHandler(this.trbTransparency_ValueChanged);
             // 
-            // OPFGJBPIKJMJPHLKFOGPILFENKPCMHJNOFCP
+            // TransparencyDialog
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;

@@ -6,10 +6,10 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
     /// <summary>
     /// Dialog met instellingen BIM Weergaveinstellingen
     /// </summary>
-    public partial class OPFGJBPIKJMJPHLKFOGPILFENKPCMHJNOFCP
+    public partial class TransparencyDialog
         : MyForm
     {
-        private readonly OINPFGKDGNLMFFNPDJJLOCLEOLOPHBIBLHKA transparencyTarget;
+        private readonly ITransparencyTarget transparencyTarget;
         private readonly OptionalByte originalTransparency;
 
         private string topicID;
@@ -21,9 +21,9 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
         }
 
         /// <summary>
-        /// Initialiseer een nieuwe instantie van de <see cref="OPFGJBPIKJMJPHLKFOGPILFENKPCMHJNOFCP"/> klasse.
+        /// Initialiseer een nieuwe instantie van de <see cref="TransparencyDialog"/> klasse.
         /// </summary>
-        public OPFGJBPIKJMJPHLKFOGPILFENKPCMHJNOFCP(OINPFGKDGNLMFFNPDJJLOCLEOLOPHBIBLHKA target)
+        public TransparencyDialog(ITransparencyTarget target)
         {
             PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
             topicID = "179228";
@@ -104,7 +104,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
         /// <summary>
         /// Geef de waarde van de invoer als instelling terug
         /// </summary>
-        public OptionalByte DMENIDKCMFHODPKLEICFDNOKGNAFKIOFICEI()
+        public OptionalByte GetTransparency()
         {
             return new OptionalByte(!chkColor.Checked, GetTransparencyValue());
         }
@@ -118,7 +118,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             // transparencyTarget still null.
             if (transparencyTarget != null)
             {
-                transparencyTarget.Transparency = DMENIDKCMFHODPKLEICFDNOKGNAFKIOFICEI();
+                transparencyTarget.Transparency = GetTransparency();
             }
         }
 

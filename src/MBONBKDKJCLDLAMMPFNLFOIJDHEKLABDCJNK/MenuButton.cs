@@ -8,7 +8,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 {
 	[ToolboxItem(true)]
 	[System.ComponentModel.DesignerCategory("Code")]
-	public class AFFGDILGJMJDKPAFMGDLHHGFCFKJAHBIJKGJ : Button
+	public class MenuButton : Button
 	{
 		private PushButtonState state;
 
@@ -19,7 +19,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 
 		private Rectangle dropDownRectangle;
 
-		public AFFGDILGJMJDKPAFMGDLHHGFCFKJAHBIJKGJ()
+		public MenuButton()
 		{
 			Padding = new Padding(12, 0, 12, 0);
 		}
@@ -212,7 +212,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			State = PushButtonState.Normal;
 		}
 
-		static AFFGDILGJMJDKPAFMGDLHHGFCFKJAHBIJKGJ()
+		static MenuButton()
 		{
 			borderWidth = SystemInformation.Border3DSize.Width * 2;
 		}

@@ -1,6 +1,6 @@
 namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 {
-    public static class NCEMFFNMODIKEJCMCNBKCOCJKDLOPOHFIPHD
+    public static class BitmapStringConverter
     {
         #region Methods (public)
         /// <summary>
@@ -16,7 +16,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             // longer than the image data.
             return System.Convert.ToBase64String(bitmap.ImageToByeArray());
         }
-        public static System.Drawing.Bitmap IKNEMKAIMMADFBJBKPBKLGBOLMIEMLJEFBFE(string base64String)
+        public static System.Drawing.Bitmap FromString(string base64String)
         {
             System.Drawing.Bitmap bmpReturn = null;
 

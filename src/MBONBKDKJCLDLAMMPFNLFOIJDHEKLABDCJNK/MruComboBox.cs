@@ -7,7 +7,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 {
 	[ToolboxItem(true)]
 	[System.ComponentModel.DesignerCategory("Code")]
-	public class GDPEGINLLJNIAAAGAKDDJEAGNGFIOCLOKLAJ : ComboBox
+	public class MruComboBox : ComboBox
 	{
 		private EventHandler changeMruFilter;
 
@@ -36,7 +36,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 		/// <summary>
 		/// Rebuilds the items; the separator is added only when both lists have entries.
 		/// </summary>
-		public void DICAPJFLEBCFBJLHLPCLHNNJJKHPPBPBGCFG()
+		public void FillItems()
 		{
 			int i = 0;
 			Items.Clear();
@@ -57,7 +57,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 		/// <summary>
 		/// A guard flag stops the handler from re-entering when it sets Text itself.
 		/// </summary>
-		public void PPGPFOELHLPHNMFJCBCOIPLEDBNJHDJKKKIL(object sender, EventArgs e)
+		public void HandleTextChanged(object sender, EventArgs e)
 		{
 			if (changingText)
 			{
@@ -87,20 +87,20 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			}
 		}
 
-		public GDPEGINLLJNIAAAGAKDDJEAGNGFIOCLOKLAJ()
+		public MruComboBox()
 		{
 			HOFLGHEKCBNCFLGMGDLAEGBNCLCKLFKICDMO = new ArrayList();
 			ELOAIJPOEFEBOHLKAMBPCKACONNDBKBAGNKF = new ArrayList();
 			// A 500 ms delay before the text handler is connected after a selection.
 			timer = new Timer();
 			timer.Interval = 500;
-			timer.Tick += NOHOLJOJHOBJIKKILGIACOMPKINIIBFHAKLN;
-			SelectedValueChanged += PIDMODGJBNFDMBAPNNIFNBHICNHBDONCLEFL;
+			timer.Tick += HandleTimerTick;
+			SelectedValueChanged += HandleSelectedValueChanged;
 			DropDownStyle = ComboBoxStyle.DropDown;
 			changeMruFilter = null;
 		}
 
-		public void PIDMODGJBNFDMBAPNNIFNBHICNHBDONCLEFL(object sender, EventArgs e)
+		public void HandleSelectedValueChanged(object sender, EventArgs e)
 		{
 			if (selectingValue)
 			{
@@ -125,7 +125,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 					{
 						changeMruFilter(sender, e);
 					}
-					NOHOLJOJHOBJIKKILGIACOMPKINIIBFHAKLN(null, null);
+					HandleTimerTick(null, null);
 				}
 			}
 			finally
@@ -138,11 +138,11 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 		/// Removes the handler before adding it, so it is attached only once however often this
 		/// runs.
 		/// </summary>
-		public void NOHOLJOJHOBJIKKILGIACOMPKINIIBFHAKLN(object sender, EventArgs e)
+		public void HandleTimerTick(object sender, EventArgs e)
 		{
 			timer.Enabled = false;
-			TextChanged -= PPGPFOELHLPHNMFJCBCOIPLEDBNJHDJKKKIL;
-			TextChanged += PPGPFOELHLPHNMFJCBCOIPLEDBNJHDJKKKIL;
+			TextChanged -= HandleTextChanged;
+			TextChanged += HandleTextChanged;
 		}
 	}
 }

@@ -27,7 +27,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
         /// <summary>
         /// Occurs when the selected index is being changed.
         /// </summary>
-        public event LHKCKBHNKOHBAIHMINIFCHINCJBHJBCGGPDB SelectedIndexChanging;
+        public event SelectedIndexChangingEventHandler SelectedIndexChanging;
 
         protected virtual void OnSelectedIndexChanging(
    SelectedIndexChangingEventArgs e)

@@ -3,5 +3,5 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
     /// <summary>
     /// Handler of CancellableComboBox.SelectedIndexChanging.
     /// </summary>
-    public delegate void LHKCKBHNKOHBAIHMINIFCHINCJBHJBCGGPDB(object sender, SelectedIndexChangingEventArgs e);
+    public delegate void SelectedIndexChangingEventHandler(object sender, SelectedIndexChangingEventArgs e);
 }

@@ -211,7 +211,7 @@ namespace MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM
             }
             // Hidden counts both the element itself being hidden and its category being hidden in
             // the view.
-            return element.IsHidden(view) || JILCIKEHAEGACGBHEEOPHLFLPMKPBDBJONCD.HMFNDMHIKDLHOONNMFENFLGDDEONELFJIIBM(element.Category, view);
+            return element.IsHidden(view) || CategoryVisibility.IsCategoryHidden(element.Category, view);
         }
 
         public static LocationPoint GetLocationPoint(this Element element)

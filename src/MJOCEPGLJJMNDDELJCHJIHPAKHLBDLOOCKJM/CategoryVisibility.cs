@@ -5,9 +5,9 @@ namespace MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM
     /// <summary>
     /// Category visibility in a view.
     /// </summary>
-    public static class JILCIKEHAEGACGBHEEOPHLFLPMKPBDBJONCD
+    public static class CategoryVisibility
     {
-        public static bool HMFNDMHIKDLHOONNMFENFLGDDEONELFJIIBM(Category category, View view)
+        public static bool IsCategoryHidden(Category category, View view)
             => category != null && view.GetCategoryHidden(category.Id);
     }
 }

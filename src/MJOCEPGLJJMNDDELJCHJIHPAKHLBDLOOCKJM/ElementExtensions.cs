@@ -24,7 +24,7 @@ namespace MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM
                 IIndependentTag independentTag = PlatformClassLoader<IIndependentTag>.LoadForThisVersion(element.Document.Application);
                 // A tag is kept when the ids it reports as tagged contain this element's id, so a
                 // tag referencing several elements still matches.
-                result = PGKOJOFLJGCCLHEJJCMIAKOKBGKENKDLCDDA.KPKCKEBJPMIAPPFECBDMIDMJNELGCEMMGOGJ<IndependentTag>(view).Where((IndependentTag item) => independentTag.GetTaggedLocalElementIds(item).Contains(element.Id)).ToList();
+                result = ViewElements.OfClass<IndependentTag>(view).Where((IndependentTag item) => independentTag.GetTaggedLocalElementIds(item).Contains(element.Id)).ToList();
             }
             return result;
         }

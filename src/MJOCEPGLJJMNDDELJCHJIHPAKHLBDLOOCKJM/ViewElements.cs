@@ -7,9 +7,9 @@ namespace MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM
     /// <summary>
     /// Elements of one class that a view shows.
     /// </summary>
-    public static class PGKOJOFLJGCCLHEJJCMIAKOKBGKENKDLCDDA
+    public static class ViewElements
     {
-        public static IEnumerable<T> KPKCKEBJPMIAPPFECBDMIDMJNELGCEMMGOGJ<T>(View view) where T : Element
+        public static IEnumerable<T> OfClass<T>(View view) where T : Element
             => new FilteredElementCollector(view.Document, view.Id).OfClass(typeof(T)).Cast<T>();
     }
 }

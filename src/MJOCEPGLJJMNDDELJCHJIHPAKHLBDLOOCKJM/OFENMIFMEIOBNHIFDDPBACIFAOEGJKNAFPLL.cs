@@ -7,7 +7,7 @@ namespace MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM
     /// </summary>
     public static partial class OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL
     {
-        public static XYZ PFEOKFBJEFHLKBGPKODEBGMFCJCIGLJNMCOD(FamilyInstance familyInstance) => IDDNLALAIODKEJPJLPJHOLJDNDDGGFNCKLMG.DLHKKMAAKLAOBPFHANJLAOIKAKIHABIEJCPD(((LocationPoint)familyInstance.Location).Point);
+        public static XYZ PFEOKFBJEFHLKBGPKODEBGMFCJCIGLJNMCOD(FamilyInstance familyInstance) => PointUnits.FeetToMillimeters(((LocationPoint)familyInstance.Location).Point);
 
         public static bool CPDKBMINCGJDFICKHENDKGJDNBAHFLNINEGA(FamilyInstance familyInstance) => familyInstance.Host != null;
 

@@ -96,7 +96,7 @@ namespace SwitchRangeConfigurator.DynamicSignalLine
                     gangNumberInstanceGeometryInstance.Transform.OfPoint(gangNumberCandidatePointXyz);
 
                 var gangNumberCandidatePointXyzAbsoluteDistance =
-                GetDistance(MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.IDDNLALAIODKEJPJLPJHOLJDNDDGGFNCKLMG.DLHKKMAAKLAOBPFHANJLAOIKAKIHABIEJCPD(gangNumberCandidatePointXyz),
+                GetDistance(MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.PointUnits.FeetToMillimeters(gangNumberCandidatePointXyz),
                        MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.PFEOKFBJEFHLKBGPKODEBGMFCJCIGLJNMCOD(componentFamiliyInstance));
 
                 var maxAbsoluteDistance = 0.01;

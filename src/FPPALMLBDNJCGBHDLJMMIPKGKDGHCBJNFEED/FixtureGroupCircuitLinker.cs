@@ -125,7 +125,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED {
 						{
 							// A new power circuit is built from all fixtures; a result that is no
 							// longer valid after the transaction counts as no circuit.
-							es = TransactionHelper.Do<ElectricalSystem>(document, NewTransaction.SuccessOrClear, failureOptions, () => JJHENNOBFBDEJNBJHGEIJDEADCGFMOIAEGEJ.CHAMFFKBNDAAGMHNPBLAFDONGJCABHBOCCJL(document, familyInstances.Cast<Element>().ToList(), ElectricalSystemType.PowerCircuit));
+							es = TransactionHelper.Do<ElectricalSystem>(document, NewTransaction.SuccessOrClear, failureOptions, () => DocumentLookups.CreateElectricalSystem(document, familyInstances.Cast<Element>().ToList(), ElectricalSystemType.PowerCircuit));
 							if (!es.IsValidObject) es = null;
 						}
 						if (es != null)

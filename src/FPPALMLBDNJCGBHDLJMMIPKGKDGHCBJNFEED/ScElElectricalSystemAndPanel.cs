@@ -345,7 +345,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 				// distribution system type has this one localized name is then treated as
 				// accepting any voltage, but only when the document check also passes. The name
 				// compare uses the current culture, not ordinal rules.
-				if (!result && JJHENNOBFBDEJNBJHGEIJDEADCGFMOIAEGEJ.AKNBLKOIPCHPHPFDFNGIGMJBFKDFINPKIBKA(Document) && string.Equals(DistributionSysType.Name, CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(198356), StringComparison.CurrentCultureIgnoreCase))
+				if (!result && DocumentLookups.IsMetric(Document) && string.Equals(DistributionSysType.Name, CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(198356), StringComparison.CurrentCultureIgnoreCase))
 				{
 					result = true;
 				}

@@ -65,8 +65,8 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
         /// </summary>
         private Level GetLevelBelow(double elevation)
         {
-            return MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.JJHENNOBFBDEJNBJHGEIJDEADCGFMOIAEGEJ
-                .DJDOEOKFNFNJHKONIBLEFIEEGMDHBHHEFFGK<Level>(document)
+            return MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.DocumentLookups
+                .GetElements<Level>(document)
                 .OrderBy(
                     item => item.ProjectElevation)
                 .ToList()

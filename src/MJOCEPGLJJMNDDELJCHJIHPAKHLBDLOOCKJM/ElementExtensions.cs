@@ -200,7 +200,7 @@ namespace MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM
             // Lazily filtered: keeps non-template views with a generating level and a view
             // discipline, of one of the requested view types, where the element is not hidden. The
             // filter runs on each enumeration.
-            return JJHENNOBFBDEJNBJHGEIJDEADCGFMOIAEGEJ.DJDOEOKFNFNJHKONIBLEFIEEGMDHBHHEFFGK<View>(element.Document).Where((View item) => item.GenLevel != null && !item.IsTemplate && item.HasViewDiscipline() && viewTypes.Contains(item.ViewType) && !ElementExtensions.IsHiddenInView(element, item));
+            return DocumentLookups.GetElements<View>(element.Document).Where((View item) => item.GenLevel != null && !item.IsTemplate && item.HasViewDiscipline() && viewTypes.Contains(item.ViewType) && !ElementExtensions.IsHiddenInView(element, item));
         }
 
         public static bool IsHiddenInView(this Element element, View view)

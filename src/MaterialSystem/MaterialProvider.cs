@@ -39,7 +39,7 @@ namespace MaterialSystem
             {
                 // The first element matching the parsed name is reused, so an existing material
                 // keeps its own colour even if the definition's colour differs.
-                material = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.JJHENNOBFBDEJNBJHGEIJDEADCGFMOIAEGEJ.DJDOEOKFNFNJHKONIBLEFIEEGMDHBHHEFFGK<Material>(document, materialName).FirstOrDefault();
+                material = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.DocumentLookups.GetElements<Material>(document, materialName).FirstOrDefault();
                 
                 if (material == null)
                 {

@@ -5,7 +5,7 @@ using Melvemex.MiriNor.ScElectricalSystem.Electrofitting.Wires.WireExtension.Rul
 using Melvemex.MiriNor.Shared.Revit.BL.General;
 using Melvemex.MiriNor.Shared.Revit.DL.Parameters;
 using JLCOJAOLHFEJDPKMIADMGLDDCIJBMHJNDNIG = Melvemex.MiriNor.EL.Revit.BL.Bureau.FamilySymbolBureauExtensions;
-using GALDIDEMFFCHHLAAPLOHPIFCPNHPPOACDNIL = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.GALDIDEMFFCHHLAAPLOHPIFCPNHPPOACDNIL;
+using FamilyTraits = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.FamilyTraits;
 
 namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 {
@@ -22,7 +22,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         /// </summary>
         public bool AllowElement(Element elem)
         {
-            return elem is FamilyInstance && ElectroCategoryFilter.Instance.PassesFilter(elem) && (!JLCOJAOLHFEJDPKMIADMGLDDCIJBMHJNDNIG.IsSymbolIdParameterAvailable((elem as FamilyInstance).Symbol) && !GALDIDEMFFCHHLAAPLOHPIFCPNHPPOACDNIL.IKHDFFCDIAPIMBKFOCLNOGMECBLLCDFDJIGB((elem as FamilyInstance).Symbol.Family));
+            return elem is FamilyInstance && ElectroCategoryFilter.Instance.PassesFilter(elem) && (!JLCOJAOLHFEJDPKMIADMGLDDCIJBMHJNDNIG.IsSymbolIdParameterAvailable((elem as FamilyInstance).Symbol) && !FamilyTraits.IsSingleTagFamily((elem as FamilyInstance).Symbol.Family));
         }
 
         /// <summary>

@@ -192,8 +192,8 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
 
             // The frame counts as hosted only when the family does not match this check and the
             // instance has a host element.
-            bool isHosted = !MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.GALDIDEMFFCHHLAAPLOHPIFCPNHPPOACDNIL
-                         .JNJDJAACPADOFGAIMAKPIPONGOLOCIIFHAOJ(levelInstance.FrameFamilyInstance.FamilyInstance.Symbol.Family) &&
+            bool isHosted = !MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.FamilyTraits
+                         .IsWorkPlaneBased(levelInstance.FrameFamilyInstance.FamilyInstance.Symbol.Family) &&
                      levelInstance.FrameFamilyInstance.FamilyInstance.Host != null;
             double elevation;
             // When this check matches, the elevation is fixed at zero and the group is marked as

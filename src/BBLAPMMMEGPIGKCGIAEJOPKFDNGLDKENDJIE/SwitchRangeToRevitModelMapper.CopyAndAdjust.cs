@@ -170,7 +170,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 
         private void GFJAIPNEJMENNGLIIHJBNDMDLJKMAGKBLJOA(FamilyInstance familyInstance, double offset)
         {
-            ((Location)MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.NDJIDMIOOJBLLMHLAICCNDNEDHFCAPPKIHJP(familyInstance)).Move(MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.PointUnits.MillimetersToFeet(new XYZ(0.0, 0.0, offset)));
+            ((Location)MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.ElementLookups.GetLocation(familyInstance)).Move(MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.PointUnits.MillimetersToFeet(new XYZ(0.0, 0.0, offset)));
         }
 
         /// <summary>
@@ -213,7 +213,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             // The single & makes all four checks run even after one fails. The result is true only
             // when the frame lookup returns nothing and every cover, insert and junction box meets
             // its check. An empty collection counts as meeting its check.
-            return ((MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.MIBDMBHCNEIFEPMLKOIICMNDEPCKMBKCOMEK(configuration.FrameFamilyInstance.FamilyInstance, closure.JMEJBCEABIHLNPCIPCEGCOLHNIDEPKLOFKGC).Count == 0 ? 1 : 0) & (configuration.CoverFamilyInstances.All(closure.FKPAJAMEOIELNPDDMHHAHILODEGMBPNBNLLF) ? 1 : 0) & (configuration.InsertFamilyInstances.All(closure.IOLBEHOIMELIGIKEEJFMPAKJDPNFOMPHOKIG) ? 1 : 0) & (configuration.JunctionBoxFamilyInstances.All(closure.PAOGJOIEPPDBMOHOGGGOPNFFPHIMOHCPLJND) ? 1 : 0)) != 0;
+            return ((MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.ElementLookups.GetTags(configuration.FrameFamilyInstance.FamilyInstance, closure.JMEJBCEABIHLNPCIPCEGCOLHNIDEPKLOFKGC).Count == 0 ? 1 : 0) & (configuration.CoverFamilyInstances.All(closure.FKPAJAMEOIELNPDDMHHAHILODEGMBPNBNLLF) ? 1 : 0) & (configuration.InsertFamilyInstances.All(closure.IOLBEHOIMELIGIKEEJFMPAKJDPNFOMPHOKIG) ? 1 : 0) & (configuration.JunctionBoxFamilyInstances.All(closure.PAOGJOIEPPDBMOHOGGGOPNFFPHIMOHCPLJND) ? 1 : 0)) != 0;
         }
 
         private void GJPJJNGACEGEHMFIIDDKNEHDCNCKOBGPAKPC(FamilyInstance source, FamilyInstance target)

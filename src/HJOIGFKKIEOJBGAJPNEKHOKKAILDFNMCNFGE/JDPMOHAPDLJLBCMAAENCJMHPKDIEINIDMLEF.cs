@@ -33,7 +33,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
         /// </summary>
         public double CELHLFBJPHOGLMMKDPBILDOGIFMCJCCDNGLM(FamilyInstance familyInstance)
         {
-            var level = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.JMOKMFDMKJJEMDKPNBEFAEEDHPCDEGNEKCAE(familyInstance);
+            var level = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.ElementLookups.GetLevel(familyInstance);
 
             // The level is looked up in a fixed order: the instance's own level, then its host's
             // level, then the nearest level below the fitting.
@@ -81,7 +81,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 
             if (host != null)
             {
-                level = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.JMOKMFDMKJJEMDKPNBEFAEEDHPCDEGNEKCAE(host);
+                level = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.ElementLookups.GetLevel(host);
 
                 // An MEP curve host may have no level through the general lookup, so its reference
                 // level is used instead.

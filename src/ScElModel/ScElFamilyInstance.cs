@@ -11,7 +11,7 @@ using ScElDocument = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.ScElDocumentContext;
 using ScElFamilySymbol = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.ScElFamilySymbol;
 using ScElPowerDefinition = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.PhasePowerDefinition;
 using ScElTag = FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED.ScElIndependentTag;
-using IndependentTagHelper = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP;
+using IndependentTagHelper = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.ElementLookups;
 
 namespace ScElModel
 {
@@ -355,7 +355,7 @@ namespace ScElModel
 		{
 			// One wrapper is built per tag the helper finds in the given view; each wrapper keeps
 			// a reference to this instance and the view.
-			return (from item in IndependentTagHelper.MIBDMBHCNEIFEPMLKOIICMNDEPCKMBKCOMEK(FamilyInstance, view)
+			return (from item in IndependentTagHelper.GetTags(FamilyInstance, view)
 				select new ScElTag(item, this, view)).ToList();
 		}
 

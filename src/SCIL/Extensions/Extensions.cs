@@ -257,7 +257,7 @@ namespace SCIL.Extensions
             // If no flag is set the result is null.
             if (parameterDescriptor.IsBuiltIn)
             {
-                parameter = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.PBMKNDNEPDAEJKFOPABAJLIOIIJJOBPGIBPP.ICEGOAOBHLKBCICOIGDBFKNEBJHMNHKLMHEL(instance, parameterDescriptor.BuiltInParameter);
+                parameter = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.ElementLookups.GetParameter(instance, parameterDescriptor.BuiltInParameter);
             }
             else if (parameterDescriptor.IsShared)
             {

@@ -120,14 +120,14 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             closure.GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC = this;
             // If this check on the instance passes, the method ends before any transaction is
             // opened.
-            if (MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.IEEFLFDDKLFBDLGHKDPMPIKFJLAOIJPLIBOP(closure.AHPKGHOPLMCBECBEEPOGIKDNPAKHDMJIBHOO))
+            if (MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.FamilyInstanceTools.IsOnWorkPlane(closure.AHPKGHOPLMCBECBEEPOGIKDNPAKHDMJIBHOO))
             {
                 return;
             }
             var transactionName = default(string);
             // When this check passes, work is done only if the work plane is flipped. An unflipped
             // plane in this branch leads to no transaction.
-            if (MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.CPDKBMINCGJDFICKHENDKGJDNBAHFLNINEGA(MainSwitchRangeFamilyInstance))
+            if (MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.FamilyInstanceTools.IsHosted(MainSwitchRangeFamilyInstance))
             {
                 if (MainSwitchRangeFamilyInstance.IsWorkPlaneFlipped)
                 {
@@ -136,14 +136,14 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
                     return;
                 }
             }
-            else if (!MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.CPDKBMINCGJDFICKHENDKGJDNBAHFLNINEGA(closure.AHPKGHOPLMCBECBEEPOGIKDNPAKHDMJIBHOO))
+            else if (!MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.FamilyInstanceTools.IsHosted(closure.AHPKGHOPLMCBECBEEPOGIKDNPAKHDMJIBHOO))
             {
                 ajj innerClosure = new ajj();
                 innerClosure.HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN = closure;
                 transactionName = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(247936);
                 // The value is computed before the transaction is opened and stored in the
                 // closure, so the transaction body uses the value taken at that moment.
-                innerClosure.KNMPJCEEGABDMKILOOIIIKFDOHKEHEGIPMEO = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.IJJLDHADKPHGFGGKDLFEGCBNEBFADNEOBGLA(MainSwitchRangeFamilyInstance);
+                innerClosure.KNMPJCEEGABDMKILOOIIIKFDOHKEHEGIPMEO = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.FamilyInstanceTools.GetRotation(MainSwitchRangeFamilyInstance);
                 MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.TransactionWrapperExtensions.Wrap(revitDocument, transactionName, FailurePreprocessorIgnoreDuplicates, innerClosure.MBPMOCFOFCIMHKEMICMPJGAOCNGEEKJGOPME);
             }
         }
@@ -222,7 +222,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             closure.JCABEDJNJPOANNIHFGBIHLNINCKCPPEBJNEE = target;
             closure.MCGFHILMOLJCFKFLLEGMHGOLDLLFPCPHJKII = source;
             var transactionName = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(248158);
-            closure.IHCIOFMDGBIJLFCNGODKGNOCEOMGBKGINLGF = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.HNBOENNNIOAAAEEMNMCABEEDPGIAFKEFNGMO(closure.MCGFHILMOLJCFKFLLEGMHGOLDLLFPCPHJKII);
+            closure.IHCIOFMDGBIJLFCNGODKGNOCEOMGBKGINLGF = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.FamilyInstanceTools.GetPowerCircuit(closure.MCGFHILMOLJCFKFLLEGMHGOLDLLFPCPHJKII);
             // If the lookup on the source returns null, no transaction is opened and the target
             // stays unchanged.
             if (closure.IHCIOFMDGBIJLFCNGODKGNOCEOMGBKGINLGF != null)

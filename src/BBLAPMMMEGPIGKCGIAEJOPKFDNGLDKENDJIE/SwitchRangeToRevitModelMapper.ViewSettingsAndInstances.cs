@@ -278,7 +278,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             {
                 // When this host check passes, the instance is created on the active view's sketch
                 // plane with the stored hand orientation instead of on a face.
-                if (MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.IEEFLFDDKLFBDLGHKDPMPIKFJLAOIJPLIBOP(MainSwitchRangeFamilyInstance))
+                if (MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.FamilyInstanceTools.IsOnWorkPlane(MainSwitchRangeFamilyInstance))
                 {
                     SwitchRangeToRevitModelMapper.ajd hostedPlacement = new SwitchRangeToRevitModelMapper.ajd();
                     hostedPlacement.HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN = placement;

@@ -30,7 +30,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
             _junctionBoxFamilySymbol = new SwitchJunctionBoxSymbol(familyInstance.Symbol);
             _elementNumber = numberOfElements;
 
-            var symbolInfo = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.PFEOKFBJEFHLKBGPKODEBGMFCJCIGLJNMCOD(familyInstance);
+            var symbolInfo = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.FamilyInstanceTools.GetLocationInMillimeters(familyInstance);
             // Spacing is derived once here from the start point, symbol data, count and extent, so
             // later changes to the instance do not update it.
             _distance = BGCHKBECMEEPHEMDHAEJHPOMHNEILDFMGOPA.MPOMFIICJBAOPGOMFLAHELJCCOLKFBJMBDGM.AGJIAKHJFDFEJJACCELGAHPHCGHHNODCJKBH(startPoint, symbolInfo, numberOfElements, extent);

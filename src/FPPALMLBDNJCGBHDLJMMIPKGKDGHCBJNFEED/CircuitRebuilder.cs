@@ -36,7 +36,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             
             failures = new List<KEKOMIFGCGHKIAAJNJCJCIEIGDPNGBGLPGJC>();
 
-            List<ElectricalSystem> powerCircuits = familyInstances.SelectMany(item => OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.BKFLAHADKEEGGHIMLIAMBKMKLOGFLBMHILNG(item, ElectricalSystemType.PowerCircuit)).ToList();
+            List<ElectricalSystem> powerCircuits = familyInstances.SelectMany(item => FamilyInstanceTools.GetSuppliedElectricalSystems(item, ElectricalSystemType.PowerCircuit)).ToList();
             _progressMonitor?.Start("Removing circuits sharing electria", powerCircuits.Count, true);
 
             List<ConnectorModel> removedConnectors = new List<ConnectorModel>();
@@ -102,7 +102,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
                         // circuit are added too, so every output connector gets a new circuit, not
                         // only those that had one before. Equals decides what counts as already
                         // removed.
-                        List<ConnectorModel> remainingConnectors = familyInstances.SelectMany(item => OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.BJAJPKKADFIIAELCPIPMBLEGAKEBHGEILHHC(item)).Select(item => new ConnectorModel(item)).Where(item => !removedConnectors.Any(item2 => item2.Equals(item))).ToList();
+                        List<ConnectorModel> remainingConnectors = familyInstances.SelectMany(item => FamilyInstanceTools.GetPowerConnectors(item)).Select(item => new ConnectorModel(item)).Where(item => !removedConnectors.Any(item2 => item2.Equals(item))).ToList();
                         removedConnectors.AddRange(remainingConnectors);
                         // Only real Connector objects survive, and any connector whose owner
                         // appears in a failure is dropped, so no new circuit is created for an
@@ -159,12 +159,12 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         {
             foreach (var item in connectors)
             {
-                foreach (var eps in OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.BKFLAHADKEEGGHIMLIAMBKMKLOGFLBMHILNG(item.Owner).ToList())
+                foreach (var eps in FamilyInstanceTools.GetSuppliedElectricalSystems(item.Owner).ToList())
                 {
                     eps.DisconnectPanel();
                 }
 
-                foreach (var conn2 in OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.EJMOIAGKILCEIHOLBGNGBGDCMCGINLEGBKND(item.Owner).ToList())
+                foreach (var conn2 in FamilyInstanceTools.GetConnectedElectricalSystems(item.Owner).ToList())
                 {
                     CircuitHelper.RemoveFromDirectDistribution(conn2, item.Owner, NewTransaction.NotRequired);//remove exact this "consumer" from system, but only from system
                 }

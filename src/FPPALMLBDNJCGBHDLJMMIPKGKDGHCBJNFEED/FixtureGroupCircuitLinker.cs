@@ -55,8 +55,8 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED {
             var circuitName = new PanelAndCircuitName(document, genericDto, CircuitNameType.CircuitName);
             string strPanel = circuitName.StrPanel;
             string strCircuit = circuitName.StrCircuit;
-			int? poleCount = OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.CDPJDCCKFGIJHDALJJKIPAJPMEDPLCFKBIOM(familyInstances.First());
-			double? voltage = OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.FGNIIGEIECKIJEJFKMDMEAEGHKICBFLFCLNO(familyInstances.First());
+			int? poleCount = FamilyInstanceTools.GetNumberOfPoles(familyInstances.First());
+			double? voltage = FamilyInstanceTools.GetVoltage(familyInstances.First());
 			// Without a pole count or voltage nothing is changed, not even the clearing of
 			// circuits.
 			if (poleCount.HasValue && voltage.HasValue)
@@ -84,10 +84,10 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED {
 					{
 						// The circuit name is written to every fixture before the add, and in its
 						// own transaction, so a failed add does not undo the names.
-						TransactionHelper.Do(document, NewTransaction.SuccessOrClear, () => familyInstances.ForEach(item => OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.HEOGJBJBKDKLEMDJGGEDFPCLEAMBAABOMKFO(item, strCircuitPanel, NewTransaction.NoAction)));
+						TransactionHelper.Do(document, NewTransaction.SuccessOrClear, () => familyInstances.ForEach(item => FamilyInstanceTools.SetElectricalSystemName(item, strCircuitPanel, NewTransaction.NoAction)));
 						// Only fixtures not yet on the found circuit are added; an empty set skips
 						// the transaction.
-						ElementSet neu = ElementSetFactory.Create<FamilyInstance>(familyInstances.Where(f => !OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.KOBDFFNOKBNACJHNEDGILGFIBCNJNMCGPHDH(f, es)));
+						ElementSet neu = ElementSetFactory.Create<FamilyInstance>(familyInstances.Where(f => !FamilyInstanceTools.IsConnectedTo(f, es)));
 						if (neu.Size > 0)
 						{
 							TransactionHelper.Do(document, NewTransaction.SuccessOrClear, failureOptions, () => { es.AddToCircuit(neu); });
@@ -96,7 +96,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED {
 
 					if (es == null)
 					{
-						var models = familyInstances.Select(item => new Tuple<FamilyInstance, ElectricalSystem>(item, OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.HNBOENNNIOAAAEEMNMCABEEDPGIAFKEFNGMO(item))).
+						var models = familyInstances.Select(item => new Tuple<FamilyInstance, ElectricalSystem>(item, FamilyInstanceTools.GetPowerCircuit(item))).
 											Where(item => item.Item2 != null).ToList().
 											GroupBy(item => item.Item2.Id).ToList();
 						
@@ -136,7 +136,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED {
 								// transaction, so they succeed or roll back together.
 								CircuitHelper.SelectPanels(es, fiPanel);
 								CircuitHelper.SetCircuitNameSharedValue(es, strCircuitPanel, NewTransaction.NoAction);
-								familyInstances.ForEach(item => OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.HEOGJBJBKDKLEMDJGGEDFPCLEAMBAABOMKFO(item, strCircuitPanel, NewTransaction.NoAction));
+								familyInstances.ForEach(item => FamilyInstanceTools.SetElectricalSystemName(item, strCircuitPanel, NewTransaction.NoAction));
 							});
 							return;
 						}
@@ -157,7 +157,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED {
 			Dictionary<ElectricalSystem, List<FamilyInstance>> dic = new Dictionary<ElectricalSystem, List<FamilyInstance>>();
 			foreach (var f in familyInstances)
 			{
-				var es = OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.HNBOENNNIOAAAEEMNMCABEEDPGIAFKEFNGMO(f);
+				var es = FamilyInstanceTools.GetPowerCircuit(f);
 				if (es != null)
 				{
 					if (dic.ContainsKey(es)) dic[es].Add(f);
@@ -174,7 +174,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED {
 					TransactionHelper.Do(document, NewTransaction.SuccessOrClear, failureOptions, () =>
 					{
 						CircuitHelper.RemoveFromDirectDistribution(es, dic[es], NewTransaction.NoAction);
-						SequenceHelpers.ForEach<FamilyInstance>(dic[es], item => OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.HEOGJBJBKDKLEMDJGGEDFPCLEAMBAABOMKFO(item, string.Empty, NewTransaction.NoAction));
+						SequenceHelpers.ForEach<FamilyInstance>(dic[es], item => FamilyInstanceTools.SetElectricalSystemName(item, string.Empty, NewTransaction.NoAction));
 					});
 				}
 			}

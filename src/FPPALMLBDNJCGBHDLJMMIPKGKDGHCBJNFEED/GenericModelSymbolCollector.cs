@@ -105,7 +105,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
                 isCreatedByRule = true;
             }
 
-            bool? generatesSegments = OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.GEGGOAKALPBECELLHOJINBBHDJANFPLBPAKE(familyInstance);
+            bool? generatesSegments = FamilyInstanceTools.GetBusCoding(familyInstance);
 
             result = null;
             // Annotation instances are resolved to a type in the project document that matches the

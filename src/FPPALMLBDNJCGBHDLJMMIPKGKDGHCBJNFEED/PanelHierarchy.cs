@@ -141,7 +141,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED {
         private ParentWithChildren<FamilyInstance, FamilyInstance> GetPanelChildren(FamilyInstance pnl) {
             // Looks only at power circuits of the panel and keeps only the connected items that
             // pass the panel filter, so other loads never become children.
-            var Subpanels = (from item in OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.BKFLAHADKEEGGHIMLIAMBKMKLOGFLBMHILNG(pnl, ElectricalSystemType.PowerCircuit).SelectMany(item => CircuitHelper.GetFamilyInstancesFromDirectDistributionSystem(item)) where OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.HHJIENLECLGBBOHBKNBPHDNKEJFKAPBCDODC(item) select item).ToList();
+            var Subpanels = (from item in FamilyInstanceTools.GetSuppliedElectricalSystems(pnl, ElectricalSystemType.PowerCircuit).SelectMany(item => CircuitHelper.GetFamilyInstancesFromDirectDistributionSystem(item)) where FamilyInstanceTools.IsDistributionBoard(item) select item).ToList();
             return new ParentWithChildren<FamilyInstance, FamilyInstance>(pnl, Subpanels);
         }
 

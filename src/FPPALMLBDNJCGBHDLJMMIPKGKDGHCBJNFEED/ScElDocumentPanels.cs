@@ -16,7 +16,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         public static FamilyInstance FindPanel(this ScElDocumentContext scElDocument, string panelName, double voltage, int polesNumber, NewTransaction newTransaction)
         {
             return scElDocument.Document.GetElements<FamilyInstance>()
-                .Where(OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.HHJIENLECLGBBOHBKNBPHDNKEJFKAPBCDODC)
+                .Where(FamilyInstanceTools.IsDistributionBoard)
                 .FirstOrDefault(item => new ScElPanel(item).Matches(panelName, voltage, polesNumber));
         }
     }

@@ -196,7 +196,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 				// non-distribution element repeats the lookup on every call.
 				if (distributionSysType == null)
 				{
-					ElementId elementId = OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.MPFCACLOGCNDKEGAJCHLOOPDHEJFHHDCFPAL(FamilyInstancePanel);
+					ElementId elementId = FamilyInstanceTools.GetDistributionSystemId(FamilyInstancePanel);
 					if (!elementId.Equals(ElementId.InvalidElementId))
 					{
 						distributionSysType = Document.GetElement(elementId) as DistributionSysType;
@@ -226,7 +226,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 			{
 				if (!hasDistributionSystem.HasValue)
 				{
-					hasDistributionSystem = OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.KBFEADJPBKDCBHFKBIPPIBLKBKMBCOOHAKDI(FamilyInstancePanel);
+					hasDistributionSystem = FamilyInstanceTools.HasDistributionSystem(FamilyInstancePanel);
 				}
 				return hasDistributionSystem.Value;
 			}
@@ -236,7 +236,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 		{
 			// The constructor asserts that the instance qualifies as a panel. It fails early
 			// instead of leaving a wrapper around a non-panel element.
-			GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.True(OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.HHJIENLECLGBBOHBKNBPHDNKEJFKAPBCDODC(familyInstance));
+			GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.True(FamilyInstanceTools.IsDistributionBoard(familyInstance));
 			familyInstancePanel = familyInstance;
 		}
 
@@ -246,7 +246,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 			{
 				if (electricalSystemsWithSpacesAndSpares == null)
 				{
-					electricalSystemsWithSpacesAndSpares = OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.BKFLAHADKEEGGHIMLIAMBKMKLOGFLBMHILNG(FamilyInstancePanel, (ElectricalSystemType)6);
+					electricalSystemsWithSpacesAndSpares = FamilyInstanceTools.GetSuppliedElectricalSystems(FamilyInstancePanel, (ElectricalSystemType)6);
 				}
 				return electricalSystemsWithSpacesAndSpares;
 			}
@@ -268,7 +268,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 
 		public bool HasPanelName(string panelName)
 		{
-			return string.Equals(OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.MCHKGFCADJIKPHDJOEDLFKBFEAHINLDHAKBC(FamilyInstancePanel), panelName, StringComparison.OrdinalIgnoreCase);
+			return string.Equals(FamilyInstanceTools.GetPanelName(FamilyInstancePanel), panelName, StringComparison.OrdinalIgnoreCase);
 		}
 
 		public bool Matches(string panelName, double? voltage, int? polesNumber)
@@ -365,8 +365,8 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 				{
 					return false;
 				}
-				double? voltage = OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.FGNIIGEIECKIJEJFKMDMEAEGHKICBFLFCLNO(familyInstance);
-				int? polesNumber = OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.CDPJDCCKFGIJHDALJJKIPAJPMEDPLCFKBIOM(familyInstance);
+				double? voltage = FamilyInstanceTools.GetVoltage(familyInstance);
+				int? polesNumber = FamilyInstanceTools.GetNumberOfPoles(familyInstance);
 				// If the device lacks either voltage or poles, the caller's default is returned
 				// unchanged. The same is true for a null device.
 				if (voltage.HasValue && polesNumber.HasValue)

@@ -212,11 +212,11 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         {
             GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(View, CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(204526));
             XYZ tagHeadConstantPoint = ScElFamilyInstanceTagged.ScElFamilySymbol.GetScale(View);
-            XYZ wireVector = OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.DCMOOPHMIKOOBNNALKBOGHHFDLGGIMBDMIOE(ScElFamilyInstanceTagged.FamilyInstance);
+            XYZ wireVector = FamilyInstanceTools.GetPowerConnectorOffset(ScElFamilyInstanceTagged.FamilyInstance);
             return CalculateDistance(IndependentTag.TagHeadPosition.FromFeetToMm(),
-                                     OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.IJJLDHADKPHGFGGKDLFEGCBNEBFADNEOBGLA(ScElFamilyInstanceTagged.FamilyInstance),
+                                     FamilyInstanceTools.GetRotation(ScElFamilyInstanceTagged.FamilyInstance),
                                      tagHeadConstantPoint,
-                                     OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.PFEOKFBJEFHLKBGPKODEBGMFCJCIGLJNMCOD(ScElFamilyInstanceTagged.FamilyInstance),
+                                     FamilyInstanceTools.GetLocationInMillimeters(ScElFamilyInstanceTagged.FamilyInstance),
                                      wireVector);
         }
 
@@ -230,11 +230,11 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         {
             GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(View, CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(204526));
             XYZ tagHeadConstantPoint = ScElFamilyInstanceTagged.ScElFamilySymbol.GetScale(View);
-            XYZ wireVector = OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.DCMOOPHMIKOOBNNALKBOGHHFDLGGIMBDMIOE(ScElFamilyInstanceTagged.FamilyInstance);
+            XYZ wireVector = FamilyInstanceTools.GetPowerConnectorOffset(ScElFamilyInstanceTagged.FamilyInstance);
             XYZ xyz = CalculateAbsolutePoint(point,
-                                             OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.IJJLDHADKPHGFGGKDLFEGCBNEBFADNEOBGLA(ScElFamilyInstanceTagged.FamilyInstance),
+                                             FamilyInstanceTools.GetRotation(ScElFamilyInstanceTagged.FamilyInstance),
                                              tagHeadConstantPoint,
-                                             OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.PFEOKFBJEFHLKBGPKODEBGMFCJCIGLJNMCOD(ScElFamilyInstanceTagged.FamilyInstance),
+                                             FamilyInstanceTools.GetLocationInMillimeters(ScElFamilyInstanceTagged.FamilyInstance),
                                              wireVector);
 
             TransactionHelper.Do(IndependentTag.Document, transaction, () => IndependentTag.TagHeadPosition = xyz.FromMmToFeet());

@@ -198,8 +198,8 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
             double elevation;
             // When this check matches, the elevation is fixed at zero and the group is marked as
             // hosted, overriding the result above.
-            if (MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL
-                    .IEEFLFDDKLFBDLGHKDPMPIKFJLAOIJPLIBOP(levelInstance.FrameFamilyInstance.FamilyInstance))
+            if (MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.FamilyInstanceTools
+                    .IsOnWorkPlane(levelInstance.FrameFamilyInstance.FamilyInstance))
             {
                 elevation = 0.0;
                 isHosted = true;
@@ -262,8 +262,8 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
         var levelInstance = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents(frameInstance);
         List<FamilyInstance>
             relatedInstances = GetRelatedFamilyInstances(familyInstance);
-        XYZ location = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL
-            .PFEOKFBJEFHLKBGPKODEBGMFCJCIGLJNMCOD(familyInstance);
+        XYZ location = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.FamilyInstanceTools
+            .GetLocationInMillimeters(familyInstance);
         // Each related instance is tried as a cover, then as an insert, then as the other parts.
         // It ends up only in the first kind whose wrapper is valid.
         foreach (FamilyInstance related in relatedInstances)
@@ -351,8 +351,8 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
         string[] junctionBoxIds = RotationSymbolComponentCreator.ANKJBIFAGAHECOJIBOLGCMLPPOALPKIGKLGD(familyInstance);
         string[] mountingPlateIds = RotationSymbolComponentCreator.DKJKLECLJMHDFALGMMLJKJGBECIDIIEEEDPJ(familyInstance);
         string[] floorProbeIds = RotationSymbolComponentCreator.MBMGGKJMPBFFCGINIDIDBIBJBHINMNJDAHPC(familyInstance);
-        XYZ location = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL
-            .PFEOKFBJEFHLKBGPKODEBGMFCJCIGLJNMCOD(familyInstance);
+        XYZ location = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.FamilyInstanceTools
+            .GetLocationInMillimeters(familyInstance);
         // Ids that do not resolve to a FamilyInstance are skipped without error. The wrappers are
         // added without an IsValid check, unlike the other load path.
         foreach (var coverId in coverIds)
@@ -589,7 +589,7 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
         // Which built-in parameter is read depends on this check. The raw double is then converted
         // by the unit utility.
         if
-            (MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.CPDKBMINCGJDFICKHENDKGJDNBAHFLNINEGA(
+            (MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.FamilyInstanceTools.IsHosted(
                 familyInstance))
             parameter = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.ElementLookups.GetParameter(
                 familyInstance, (BuiltInParameter)(-1001360));

@@ -5,7 +5,7 @@ namespace DorriZo.Framework.Utilities
     public static class FamilyInstanceUtilities
     {
         /// <summary>The point the instance's parts are measured from: its location, in millimetres.</summary>
-        public static XYZ GetConnectedPart(FamilyInstance familyInstance) => MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.PFEOKFBJEFHLKBGPKODEBGMFCJCIGLJNMCOD(familyInstance);
+        public static XYZ GetConnectedPart(FamilyInstance familyInstance) => MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.FamilyInstanceTools.GetLocationInMillimeters(familyInstance);
     }
 
     /// <summary>

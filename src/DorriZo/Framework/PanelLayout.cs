@@ -15,7 +15,7 @@ namespace DorriZo.Framework.FamilyHandling.BBL
 
         public PanelLayout(FamilyInstance frame, ElementOrientations orientation)
         {
-            start = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.PFEOKFBJEFHLKBGPKODEBGMFCJCIGLJNMCOD(frame);
+            start = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.FamilyInstanceTools.GetLocationInMillimeters(frame);
             direction = orientation == ElementOrientations.Vertical ? -XYZ.BasisZ : frame.HandOrientation;
         }
 

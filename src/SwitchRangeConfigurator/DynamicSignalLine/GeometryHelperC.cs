@@ -97,7 +97,7 @@ namespace SwitchRangeConfigurator.DynamicSignalLine
 
                 var gangNumberCandidatePointXyzAbsoluteDistance =
                 GetDistance(MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.PointUnits.FeetToMillimeters(gangNumberCandidatePointXyz),
-                       MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.PFEOKFBJEFHLKBGPKODEBGMFCJCIGLJNMCOD(componentFamiliyInstance));
+                       MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.FamilyInstanceTools.GetLocationInMillimeters(componentFamiliyInstance));
 
                 var maxAbsoluteDistance = 0.01;
                 if (gangNumberCandidatePointXyzAbsoluteDistance < maxAbsoluteDistance)
@@ -147,7 +147,7 @@ namespace SwitchRangeConfigurator.DynamicSignalLine
         /// </summary>
         public static bool IsHostOf(FamilyInstance potentialHost, FamilyInstance child)
         {
-            return (MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.CPDKBMINCGJDFICKHENDKGJDNBAHFLNINEGA(child) && potentialHost.Id == child.Host.Id);
+            return (MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.FamilyInstanceTools.IsHosted(child) && potentialHost.Id == child.Host.Id);
         }
         #endregion
     }

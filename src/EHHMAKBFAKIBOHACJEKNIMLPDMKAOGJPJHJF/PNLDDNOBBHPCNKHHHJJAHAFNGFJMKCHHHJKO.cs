@@ -123,7 +123,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
             () => parameter.Set(DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.KHBLKJLAJAECLKJOFPMFEFMAGJKBDGDPDFIB.MMJFIAPEGHDDLGIHIIGEBBBONPANEJJMCLCI(value)), null, null);
         }
         /// <summary>The switch type the type carries, read by a key named after this member.</summary>
-        public string KDCAAEJONNCPLMLAABDONNMJBGEBPINIAILO() => GEBEHEDLCMKAHOBJEJJCPBIALCFEMCDEIKHG.ElementParameters.GetParameter(FamilySymbol, new FNMDAHNGFEHOHAKFBMMPNFKJCCCMHALFOIGL.MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG(nameof(KDCAAEJONNCPLMLAABDONNMJBGEBPINIAILO)))?.AsString();
+        public string KDCAAEJONNCPLMLAABDONNMJBGEBPINIAILO() => GEBEHEDLCMKAHOBJEJJCPBIALCFEMCDEIKHG.ElementParameters.GetParameter(FamilySymbol, new FNMDAHNGFEHOHAKFBMMPNFKJCCCMHALFOIGL.NamedParameterKey(nameof(KDCAAEJONNCPLMLAABDONNMJBGEBPINIAILO)))?.AsString();
         /// <summary>
         /// Code and light-source count are looked up directly on the element by shared-parameter
         /// Guid.

@@ -10,7 +10,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
   /// parameter unless the caller gives it.
   /// </summary>
   public class SwitchCover : SwitchPart {
-    private static readonly MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG AnnotationKey = new MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG(nameof(Annotation));
+    private static readonly NamedParameterKey AnnotationKey = new NamedParameterKey(nameof(Annotation));
 
     private readonly double distance;
 
@@ -121,7 +121,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
     public void HJCNPAIFJEPJPJGIGMCJEOHFDCBPMCLHBNLD(double value) => SetValue(nameof(HJCNPAIFJEPJPJGIGMCJEOHFDCBPMCLHBNLD), value);
 
     private void SetValue(string name, object value) {
-      Parameter parameter = GEBEHEDLCMKAHOBJEJJCPBIALCFEMCDEIKHG.ElementParameters.GetParameter(FamilyInstance, new MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG(name));
+      Parameter parameter = GEBEHEDLCMKAHOBJEJJCPBIALCFEMCDEIKHG.ElementParameters.GetParameter(FamilyInstance, new NamedParameterKey(name));
       if (parameter == null || parameter.IsReadOnly) {
         return;
       }

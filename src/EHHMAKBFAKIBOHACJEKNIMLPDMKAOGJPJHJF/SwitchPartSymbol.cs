@@ -13,11 +13,11 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
     /// </summary>
     public class SwitchPartSymbol
     {
-        private static readonly MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG AngleKey = new MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG(nameof(FGEKIKKJNDKBPMJIMJKMANNDJAEIDNBCNDMM));
-        private static readonly MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG DescriptionCountKey = new MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG(nameof(JPKDDLGFMLOFNOJGBPOLBCOPAIPOEDHIBEEK));
-        private static readonly MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG RotationUKey = new MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG(nameof(GMLIBPHAHJOKNLFEPFMFFOPCIIDKCKHLONLN));
-        private static readonly MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG RotationVKey = new MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG(nameof(LOHJFHLADANNKMCJCDJJNAADCDFFKKIGJPLN));
-        private static readonly MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG VersionKey = new MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG(nameof(DPFPCAAGKGECLKLBCJPCOIIMHIHEFCCFPCHA));
+        private static readonly NamedParameterKey AngleKey = new NamedParameterKey(nameof(FGEKIKKJNDKBPMJIMJKMANNDJAEIDNBCNDMM));
+        private static readonly NamedParameterKey DescriptionCountKey = new NamedParameterKey(nameof(JPKDDLGFMLOFNOJGBPOLBCOPAIPOEDHIBEEK));
+        private static readonly NamedParameterKey RotationUKey = new NamedParameterKey(nameof(GMLIBPHAHJOKNLFEPFMFFOPCIIDKCKHLONLN));
+        private static readonly NamedParameterKey RotationVKey = new NamedParameterKey(nameof(LOHJFHLADANNKMCJCDJJNAADCDFFKKIGJPLN));
+        private static readonly NamedParameterKey VersionKey = new NamedParameterKey(nameof(DPFPCAAGKGECLKLBCJPCOIIMHIHEFCCFPCHA));
 
         public SwitchPartSymbol(FamilySymbol familySymbol)
         {

@@ -5,14 +5,14 @@ namespace FNMDAHNGFEHOHAKFBMMPNFKJCCCMHALFOIGL
 	/// </summary>
 	public static class PathProperties
 	{
-		public static readonly MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG Property1;
+		public static readonly NamedParameterKey Property1;
 
 		/// <summary>
 		/// The key is created once, on first access to the class.
 		/// </summary>
 		static PathProperties()
 		{
-			Property1 = new MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(238296));
+			Property1 = new NamedParameterKey(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(238296));
 		}
 	}
 }

@@ -39,7 +39,7 @@ namespace IBCAImp.Modelling.ModelElements.Families {
             return GetNumberParameter()?.AsInteger() ?? 0;
         }
 
-        public Autodesk.Revit.DB.Parameter GetParameter(MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG a) {
+        public Autodesk.Revit.DB.Parameter GetParameter(NamedParameterKey a) {
             return ElementParameters.GetParameter(FamilySymbol, a);
         }
 

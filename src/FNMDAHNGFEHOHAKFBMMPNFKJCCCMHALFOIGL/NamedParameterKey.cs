@@ -3,9 +3,9 @@ namespace FNMDAHNGFEHOHAKFBMMPNFKJCCCMHALFOIGL
 	/// <summary>
 	/// Key of a parameter looked up by its name.
 	/// </summary>
-	public class MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG
+	public class NamedParameterKey
 	{
-		public MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG(string name)
+		public NamedParameterKey(string name)
 		{
 			Name = name;
 		}

@@ -85,7 +85,7 @@ namespace CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ
 
         void SetCategoryFormula(Document famDoc)
         {
-            var fp = famDoc.FamilyManager.get_Parameter(FNMDAHNGFEHOHAKFBMMPNFKJCCCMHALFOIGL.PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.JFIHKOIBBDFJEGBAIFOHJHPPGHLIPNCDLALL.Guid);
+            var fp = famDoc.FamilyManager.get_Parameter(FNMDAHNGFEHOHAKFBMMPNFKJCCCMHALFOIGL.SwitchRangeSharedParameters.JFIHKOIBBDFJEGBAIFOHJHPPGHLIPNCDLALL.Guid);
             var description = IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(248902);
 
             // The formula is the category value enclosed on both sides by the same text.

@@ -128,14 +128,14 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
         /// Code and light-source count are looked up directly on the element by shared-parameter
         /// Guid.
         /// </summary>
-        private Autodesk.Revit.DB.Parameter GetCodeParameter() => FamilySymbol.get_Parameter(FNMDAHNGFEHOHAKFBMMPNFKJCCCMHALFOIGL.PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.LJAPDBANKFKBPIGOHJNMNJGNALBOONCIOFDB.Guid);
+        private Autodesk.Revit.DB.Parameter GetCodeParameter() => FamilySymbol.get_Parameter(FNMDAHNGFEHOHAKFBMMPNFKJCCCMHALFOIGL.SwitchRangeSharedParameters.LJAPDBANKFKBPIGOHJNMNJGNALBOONCIOFDB.Guid);
         /// <summary>
         /// Width, height, power and flux are resolved through a helper instead, given the symbol
         /// and a key. Their getters tolerate a null result.
         /// </summary>
         private Autodesk.Revit.DB.Parameter GetWidthParameter() => GEBEHEDLCMKAHOBJEJJCPBIALCFEMCDEIKHG.ElementParameters.GetParameter(FamilySymbol, FNMDAHNGFEHOHAKFBMMPNFKJCCCMHALFOIGL.LBIJJKBBFDGGLPGJIHIFBKMBJALOEGNJGNEH.OENEAANAODAIHNELANCPPOFIDOOAEBNECCPE);
         private Autodesk.Revit.DB.Parameter GetHeightParameter() => GEBEHEDLCMKAHOBJEJJCPBIALCFEMCDEIKHG.ElementParameters.GetParameter(FamilySymbol, FNMDAHNGFEHOHAKFBMMPNFKJCCCMHALFOIGL.LBIJJKBBFDGGLPGJIHIFBKMBJALOEGNJGNEH.ALILIGIHEKBKPFLGPMNPAGLBMHKKILPCFHLM);
-        private Autodesk.Revit.DB.Parameter GetLightSourceCountParameter() => FamilySymbol.get_Parameter(FNMDAHNGFEHOHAKFBMMPNFKJCCCMHALFOIGL.PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.BMCCNIAAHHIHJPLCONCJAHADJNDFKNOHOBPH.Guid);
+        private Autodesk.Revit.DB.Parameter GetLightSourceCountParameter() => FamilySymbol.get_Parameter(FNMDAHNGFEHOHAKFBMMPNFKJCCCMHALFOIGL.SwitchRangeSharedParameters.BMCCNIAAHHIHJPLCONCJAHADJNDFKNOHOBPH.Guid);
         private Autodesk.Revit.DB.Parameter GetLightSourcePowerParameter() => GEBEHEDLCMKAHOBJEJJCPBIALCFEMCDEIKHG.ElementParameters.GetParameter(FamilySymbol, FNMDAHNGFEHOHAKFBMMPNFKJCCCMHALFOIGL.LBIJJKBBFDGGLPGJIHIFBKMBJALOEGNJGNEH.MPJHPCAMMAGHNKKIIEDJELBDMJDFKNHDKJOG);
         private Autodesk.Revit.DB.Parameter GetLuminousFluxParameter() => GEBEHEDLCMKAHOBJEJJCPBIALCFEMCDEIKHG.ElementParameters.GetParameter(FamilySymbol, FNMDAHNGFEHOHAKFBMMPNFKJCCCMHALFOIGL.LBIJJKBBFDGGLPGJIHIFBKMBJALOEGNJGNEH.PKCCLCINGNCFBDLAMJEHLOJLEBBDCJOFFAMM);
     }

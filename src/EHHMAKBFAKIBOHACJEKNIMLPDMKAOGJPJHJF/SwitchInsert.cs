@@ -161,7 +161,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
     }
 
     private Parameter GetInsertParameter() {
-      return FamilySymbol.get_Parameter(FNMDAHNGFEHOHAKFBMMPNFKJCCCMHALFOIGL.PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF
+      return FamilySymbol.get_Parameter(FNMDAHNGFEHOHAKFBMMPNFKJCCCMHALFOIGL.SwitchRangeSharedParameters
       .NBFECKBPENLNIJPLPNBCFIDIFBOJILJDKKHA.Guid);
     }
   }

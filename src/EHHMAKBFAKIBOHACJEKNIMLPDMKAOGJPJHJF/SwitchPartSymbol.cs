@@ -29,7 +29,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
         public Document Document => FamilySymbol.Document;
 
         /// <summary>The type's code; blank when the type carries none.</summary>
-        public string GetCode() => FamilySymbol.get_Parameter(PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.LJAPDBANKFKBPIGOHJNMNJGNALBOONCIOFDB.Guid)?.AsString();
+        public string GetCode() => FamilySymbol.get_Parameter(SwitchRangeSharedParameters.LJAPDBANKFKBPIGOHJNMNJGNALBOONCIOFDB.Guid)?.AsString();
 
         /// <summary>Two types match when their codes are equal.</summary>
         public bool Matches(SwitchPartSymbol other) => other != null && string.Equals(GetCode(), other.GetCode(), StringComparison.Ordinal);
@@ -61,7 +61,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
         public void BEIKNFPHHEADEJCLFKBFIPEJCBOBBKGGKOLE(string articleDescription) => Set(ApplicationParametersNames.ArticleDescription, articleDescription);
 
         /// <summary>The description the switch type's own reader takes (its description parameter).</summary>
-        public void BOPIDMIBDNIFHAAAPKKNHHFKICNDOLPLEHEA(string description) => FamilySymbol.get_Parameter(PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.JFIHKOIBBDFJEGBAIFOHJHPPGHLIPNCDLALL.Guid)?.Set(description);
+        public void BOPIDMIBDNIFHAAAPKKNHHFKICNDOLPLEHEA(string description) => FamilySymbol.get_Parameter(SwitchRangeSharedParameters.JFIHKOIBBDFJEGBAIFOHJHPPGHLIPNCDLALL.Guid)?.Set(description);
 
         public void IEAKLLBEFOCDBDDLMHOFNPEIEEHGGAGHGNIH(string gtin) => Set(ApplicationParametersNames.GTIN, gtin);
 

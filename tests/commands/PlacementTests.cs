@@ -43,10 +43,10 @@ namespace Tests.Commands
             {
                 var frame = document.Add(new FamilySymbol { Family = frames, Name = Range(article).FrameProperties.FamilySymbolName });
                 frame.AddParameter(new ExternalDefinition("GTINParameterName", Guid.NewGuid()), StorageType.String, "420000000000" + article);
-                frame.AddParameter(new ExternalDefinition(PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.BMCCNIAAHHIHJPLCONCJAHADJNDFKNOHOBPH.Name, PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.BMCCNIAAHHIHJPLCONCJAHADJNDFKNOHOBPH.Guid), StorageType.Integer, 2);
+                frame.AddParameter(new ExternalDefinition(SwitchRangeSharedParameters.BMCCNIAAHHIHJPLCONCJAHADJNDFKNOHOBPH.Name, SwitchRangeSharedParameters.BMCCNIAAHHIHJPLCONCJAHADJNDFKNOHOBPH.Guid), StorageType.Integer, 2);
             }
             FamilySymbol box = AddFamily(document, "Box");
-            box.AddParameter(new ExternalDefinition(PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.NFBIGBKBFIJOJJDEIFMPCBIOFAGOLGGIEDML.Name, PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.NFBIGBKBFIJOJJDEIFMPCBIOFAGOLGGIEDML.Guid), StorageType.Double, 0.2);
+            box.AddParameter(new ExternalDefinition(SwitchRangeSharedParameters.NFBIGBKBFIJOJJDEIFMPCBIOFAGOLGGIEDML.Name, SwitchRangeSharedParameters.NFBIGBKBFIJOJJDEIFMPCBIOFAGOLGGIEDML.Guid), StorageType.Double, 0.2);
             using (var transaction = new Transaction(document, "activate"))
             {
                 transaction.Start();

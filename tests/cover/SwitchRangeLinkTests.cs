@@ -26,7 +26,7 @@ namespace Tests.Cover
             var boxInstances = new[] { AddPart(document, "Box", 1.0), AddPart(document, "Box", 2.0) };
             foreach (var instance in boxInstances)
             {
-                instance.Symbol.AddParameter(new ExternalDefinition(PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.NFBIGBKBFIJOJJDEIFMPCBIOFAGOLGGIEDML.Name, PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.NFBIGBKBFIJOJJDEIFMPCBIOFAGOLGGIEDML.Guid), StorageType.Double, 0.2);
+                instance.Symbol.AddParameter(new ExternalDefinition(SwitchRangeSharedParameters.NFBIGBKBFIJOJJDEIFMPCBIOFAGOLGGIEDML.Name, SwitchRangeSharedParameters.NFBIGBKBFIJOJJDEIFMPCBIOFAGOLGGIEDML.Guid), StorageType.Double, 0.2);
                 range.JunctionBoxFamilyInstances.Add(new SwitchJunctionBox(instance, links, XYZ.Zero, 1, instance == boxInstances[0] ? 1.0 : 2.0));
             }
             var box = range.JunctionBoxFamilyInstances[0];

@@ -41,7 +41,7 @@ namespace Tests.Place
             var document = new Document(new Autodesk.Revit.ApplicationServices.Application());
             var level = document.Add(new Level { Name = "Level 0", Elevation = 0 });
             var frame = document.Add(new FamilyInstance { Symbol = AddSymbol(document, "Frame"), Location = new LocationPoint(new XYZ(10, 0, 0)), LevelId = level.Id });
-            AddSymbol(document, "Box").AddParameter(new ExternalDefinition(PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.NFBIGBKBFIJOJJDEIFMPCBIOFAGOLGGIEDML.Name, PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.NFBIGBKBFIJOJJDEIFMPCBIOFAGOLGGIEDML.Guid), StorageType.Double, 0.2);
+            AddSymbol(document, "Box").AddParameter(new ExternalDefinition(SwitchRangeSharedParameters.NFBIGBKBFIJOJJDEIFMPCBIOFAGOLGGIEDML.Name, SwitchRangeSharedParameters.NFBIGBKBFIJOJJDEIFMPCBIOFAGOLGGIEDML.Guid), StorageType.Double, 0.2);
             var dtoFrame = new DTOFrame { ArticleNumber = "FR-2", FamilyName = "Frame", Manufacturer = new DTOManufacturer { Name = "M" }, ElementNumber = 2, Orientation = ElementOrientations.Horizontal, GangWidth = 71 };
             var gangs = Enumerable.Range(0, 2).Select(gang => new FunctionGroupProperties(null, null, new JunctionBoxProperties(new DTOJunctionBox { ArticleNumber = "JB", ElementNumber = 1 }, "Box", false), null, null) { GangNumber = gang }).ToList();
             var properties = new SwitchRangeGroupProperties(new FrameProperties(dtoFrame, "Aurora", "Classic", "White", false), gangs, 1050, false);
@@ -57,7 +57,7 @@ namespace Tests.Place
             Assert.Equal(boxes.Select(b => b.UniqueId), links.ANKJBIFAGAHECOJIBOLGCMLPPOALPKIGKLGD(frame));
 
             // The placed range reads back as a configuration with a junction box in each gang.
-            frame.Symbol.AddParameter(new ExternalDefinition(PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.BMCCNIAAHHIHJPLCONCJAHADJNDFKNOHOBPH.Name, PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.BMCCNIAAHHIHJPLCONCJAHADJNDFKNOHOBPH.Guid), StorageType.Integer, 2);
+            frame.Symbol.AddParameter(new ExternalDefinition(SwitchRangeSharedParameters.BMCCNIAAHHIHJPLCONCJAHADJNDFKNOHOBPH.Name, SwitchRangeSharedParameters.BMCCNIAAHHIHJPLCONCJAHADJNDFKNOHOBPH.Guid), StorageType.Integer, 2);
             frame.AddParameter(new InternalDefinition("Elevation from Level", (BuiltInParameter)(-1001364)), StorageType.Double, 0.0);
             var converter = new KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(links, new RangeBoxElementCollector(), new RangeBoxGeometry());
             SwitchRangeGroupProperties readBack = converter.JNPIBKOOMNHKDJDFNHCIDGNAKJNKMCJDNCON(converter.INLAJGPOBCOOLFMPIKEOBGBBDHBPJENDAAEJ(frame));

@@ -63,7 +63,7 @@ namespace Tests.Wrappers
             var document = new Document();
             var symbol = AddPart(document, "Lamp").Symbol;
             var width = symbol.AddParameter(new InternalDefinition(LBIJJKBBFDGGLPGJIHIFBKMBJALOEGNJGNEH.OENEAANAODAIHNELANCPPOFIDOOAEBNECCPE.Name, (BuiltInParameter)(-2)), StorageType.Double, 0.0);
-            var code = Shared(symbol, PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.LJAPDBANKFKBPIGOHJNMNJGNALBOONCIOFDB, StorageType.String, null);
+            var code = Shared(symbol, SwitchRangeSharedParameters.LJAPDBANKFKBPIGOHJNMNJGNALBOONCIOFDB, StorageType.String, null);
             var lamp = new PNLDDNOBBHPCNKHHHJJAHAFNGFJMKCHHHJKO(symbol);
 
             lamp.OAOEIMAIIJCGEMBANMJMOCLLNBLILHGAHBOD(609.6);
@@ -79,7 +79,7 @@ namespace Tests.Wrappers
         {
             var document = new Document();
             var instance = AddPart(document, "Frame");
-            var thickness = Shared(instance, PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.NFBIGBKBFIJOJJDEIFMPCBIOFAGOLGGIEDML, StorageType.Double, 0.0);
+            var thickness = Shared(instance, SwitchRangeSharedParameters.NFBIGBKBFIJOJJDEIFMPCBIOFAGOLGGIEDML, StorageType.Double, 0.0);
             var frame = new SwitchFrame(instance, new Kind(Frame), new RangeBoxGeometry());
 
             frame.SetFrameGangWidthThickness(304.8);
@@ -91,7 +91,7 @@ namespace Tests.Wrappers
         private static SwitchJunctionBox AddBox(Document document, double x, double size)
         {
             var instance = AddPart(document, "Box", x);
-            Shared(instance.Symbol, PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.NFBIGBKBFIJOJJDEIFMPCBIOFAGOLGGIEDML, StorageType.Double, size);
+            Shared(instance.Symbol, SwitchRangeSharedParameters.NFBIGBKBFIJOJJDEIFMPCBIOFAGOLGGIEDML, StorageType.Double, size);
             return new SwitchJunctionBox(instance, new Kind(Box), XYZ.Zero, 1, 1.0);
         }
 
@@ -130,8 +130,8 @@ namespace Tests.Wrappers
             var document = new Document();
             var one = new SwitchExtrusion(AddPart(document, "Extrusion"), new Kind(Extrusion));
             var other = new SwitchExtrusion(AddPart(document, "Extrusion"), new Kind(Extrusion));
-            Shared(one.FamilyInstance.Symbol, PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.LJAPDBANKFKBPIGOHJNMNJGNALBOONCIOFDB, StorageType.String, "A");
-            Shared(other.FamilyInstance.Symbol, PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF.LJAPDBANKFKBPIGOHJNMNJGNALBOONCIOFDB, StorageType.String, "B");
+            Shared(one.FamilyInstance.Symbol, SwitchRangeSharedParameters.LJAPDBANKFKBPIGOHJNMNJGNALBOONCIOFDB, StorageType.String, "A");
+            Shared(other.FamilyInstance.Symbol, SwitchRangeSharedParameters.LJAPDBANKFKBPIGOHJNMNJGNALBOONCIOFDB, StorageType.String, "B");
 
             Assert.False(one.Matches(other));
         }

@@ -6,7 +6,7 @@ using KIBCLJFIIEKEDNAEFMEFPBMLIBBPFLELGBBI;
 using KKIHIIDBBBBGHHFLJDOGHGLAHHEEPIFFHNNC;
 using Melvemex.SwitchRangeConfigurator.Shared.Enums;
 using System;
-using static FNMDAHNGFEHOHAKFBMMPNFKJCCCMHALFOIGL.PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF;
+using static FNMDAHNGFEHOHAKFBMMPNFKJCCCMHALFOIGL.SwitchRangeSharedParameters;
 
 namespace IBCAImp.Modelling.ModelElements.Families {
     /// <summary>

@@ -9,7 +9,7 @@ namespace FNMDAHNGFEHOHAKFBMMPNFKJCCCMHALFOIGL
 	/// Shared parameters of the switch range parts, looked up by Guid. Each is named after its
 	/// field, and its Guid is the MD5 hash of that name.
 	/// </summary>
-	public static class PHBCGGKOMHDGJBODFAHJNMCNFDLIGFOHHLKF
+	public static class SwitchRangeSharedParameters
 	{
 		public static readonly SharedParameterDefinition NFBIGBKBFIJOJJDEIFMPCBIOFAGOLGGIEDML = Define(nameof(NFBIGBKBFIJOJJDEIFMPCBIOFAGOLGGIEDML));
 

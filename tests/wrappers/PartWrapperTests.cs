@@ -38,7 +38,7 @@ namespace Tests.Wrappers
             var family = document.Add(new Family { Name = name });
             var symbol = document.Add(new FamilySymbol { Family = family, Name = name });
             var instance = document.Add(new FamilyInstance { Symbol = symbol, Location = new LocationPoint(new XYZ(x, 0, 0)) });
-            instance.AddParameter(new InternalDefinition(NICMMOPHPDHGDHLPKMJHFOLBBGDIABMLDGKA.DHDOJEMNGEBDMOGBMPPJDAMAFPCGLKDONOCC.Name, (BuiltInParameter)(-1)), StorageType.Integer, 0);
+            instance.AddParameter(new InternalDefinition(PartNumberingKeys.DHDOJEMNGEBDMOGBMPPJDAMAFPCGLKDONOCC.Name, (BuiltInParameter)(-1)), StorageType.Integer, 0);
             return instance;
         }
 
@@ -53,7 +53,7 @@ namespace Tests.Wrappers
 
             extrusion.SetElementNumber(3);
 
-            Assert.Equal(3, extrusion.FamilyInstance.LookupParameter(NICMMOPHPDHGDHLPKMJHFOLBBGDIABMLDGKA.DHDOJEMNGEBDMOGBMPPJDAMAFPCGLKDONOCC.Name).AsInteger());
+            Assert.Equal(3, extrusion.FamilyInstance.LookupParameter(PartNumberingKeys.DHDOJEMNGEBDMOGBMPPJDAMAFPCGLKDONOCC.Name).AsInteger());
             Assert.False(document.IsModifiable);
         }
 

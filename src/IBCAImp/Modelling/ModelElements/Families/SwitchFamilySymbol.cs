@@ -93,7 +93,7 @@ namespace IBCAImp.Modelling.ModelElements.Families {
         Autodesk.Revit.DB.Parameter GetNumberParameter() {
             // The number is found through a helper, while coding, function and description are
             // looked up by shared parameter Guid.
-            return ElementParameters.GetParameter(FamilySymbol, KAAGLGJEHLCFBLPMNAGJOHBEDOBDIIEIABJH.CBJOIMJHIBBBCOFJOPFHNCIEELBJNNKFMPBE);
+            return ElementParameters.GetParameter(FamilySymbol, SwitchTypeNumberingKeys.CBJOIMJHIBBBCOFJOPFHNCIEELBJNNKFMPBE);
         }
 
         Autodesk.Revit.DB.Parameter GetDescriptionParameter() {

@@ -3,7 +3,7 @@ namespace FNMDAHNGFEHOHAKFBMMPNFKJCCCMHALFOIGL
 	/// <summary>
 	/// Keys of the numbering parameters on a placed part, each named after its field.
 	/// </summary>
-	public static class NICMMOPHPDHGDHLPKMJHFOLBBGDIABMLDGKA
+	public static class PartNumberingKeys
 	{
 		public static readonly NamedParameterKey DHDOJEMNGEBDMOGBMPPJDAMAFPCGLKDONOCC = new NamedParameterKey(nameof(DHDOJEMNGEBDMOGBMPPJDAMAFPCGLKDONOCC));
 

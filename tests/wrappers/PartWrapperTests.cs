@@ -62,7 +62,7 @@ namespace Tests.Wrappers
         {
             var document = new Document();
             var symbol = AddPart(document, "Lamp").Symbol;
-            var width = symbol.AddParameter(new InternalDefinition(LBIJJKBBFDGGLPGJIHIFBKMBJALOEGNJGNEH.OENEAANAODAIHNELANCPPOFIDOOAEBNECCPE.Name, (BuiltInParameter)(-2)), StorageType.Double, 0.0);
+            var width = symbol.AddParameter(new InternalDefinition(LampTypeKeys.OENEAANAODAIHNELANCPPOFIDOOAEBNECCPE.Name, (BuiltInParameter)(-2)), StorageType.Double, 0.0);
             var code = Shared(symbol, SwitchRangeSharedParameters.LJAPDBANKFKBPIGOHJNMNJGNALBOONCIOFDB, StorageType.String, null);
             var lamp = new PNLDDNOBBHPCNKHHHJJAHAFNGFJMKCHHHJKO(symbol);
 

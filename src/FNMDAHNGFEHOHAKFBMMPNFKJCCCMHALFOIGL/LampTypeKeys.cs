@@ -3,7 +3,7 @@ namespace FNMDAHNGFEHOHAKFBMMPNFKJCCCMHALFOIGL
 	/// <summary>
 	/// Keys of a lamp type's size and light values, each named after its field.
 	/// </summary>
-	public static class LBIJJKBBFDGGLPGJIHIFBKMBJALOEGNJGNEH
+	public static class LampTypeKeys
 	{
 		public static readonly NamedParameterKey OENEAANAODAIHNELANCPPOFIDOOAEBNECCPE = new NamedParameterKey(nameof(OENEAANAODAIHNELANCPPOFIDOOAEBNECCPE));
 

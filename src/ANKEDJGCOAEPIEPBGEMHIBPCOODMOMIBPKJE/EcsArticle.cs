@@ -3,7 +3,7 @@ namespace ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE
     /// <summary>
     /// An article of an analytics record.
     /// </summary>
-    public class FMBKKPOKBKCOLMGMIJJKBAGFFIBCLNALBDKK
+    public class EcsArticle
     {
         public string Manufacturer { get; set; }
 

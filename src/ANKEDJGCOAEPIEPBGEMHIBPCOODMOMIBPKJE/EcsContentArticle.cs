@@ -3,7 +3,7 @@ namespace ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE
     /// <summary>
     /// A content article of an analytics record.
     /// </summary>
-    public class EHFMJMDCJMBGJIPDOLFHOCOMECLPOBDBNHKI
+    public class EcsContentArticle
     {
         public string Manufacturer { get; set; }
 

@@ -44,8 +44,8 @@ namespace DataAnalyticsTransmission
                                                                    ? new HttpClient(messageHandler, disposeHandler: false)
                                                                    : new HttpClient());
             getTokenFunc = getToken;
-            entityEnricher = new FLJEHHIKNAAHLEIAIFHKLOMKJOIEBMCHEGHD(mapper.Map<ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE.GPANEDBCHEHKCFMDJAHGNLDBDLHHNNNDMGJC>(clientModel),
-                                                                                            mapper.Map<ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE.GBJHFFFPCBNDPLPPEBCKOBKDMIDFEDLLMEPK>(platformModel),
+            entityEnricher = new FLJEHHIKNAAHLEIAIFHKLOMKJOIEBMCHEGHD(mapper.Map<ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE.EcsClient>(clientModel),
+                                                                                            mapper.Map<ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE.EcsPlatform>(platformModel),
                                                                                             getProject, getProjectName, getYearOfLaunch);
         }
 

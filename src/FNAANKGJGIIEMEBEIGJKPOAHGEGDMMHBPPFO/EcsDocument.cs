@@ -41,10 +41,10 @@ namespace FNAANKGJGIIEMEBEIGJKPOAHGEGDMMHBPPFO
         public GKFCJHMKPGBBEGEFBBBAOJBIACPKBBFEAPNE Host { get; set; }
 
         [JsonProperty("client")]
-        public ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE.GPANEDBCHEHKCFMDJAHGNLDBDLHHNNNDMGJC Client { get; set; }
+        public ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE.EcsClient Client { get; set; }
 
         [JsonProperty("platform")]
-        public ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE.GBJHFFFPCBNDPLPPEBCKOBKDMIDFEDLLMEPK Platform { get; set; }
+        public ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE.EcsPlatform Platform { get; set; }
 
         [JsonProperty("project_id")]
         public string ProjectId { get; set; }

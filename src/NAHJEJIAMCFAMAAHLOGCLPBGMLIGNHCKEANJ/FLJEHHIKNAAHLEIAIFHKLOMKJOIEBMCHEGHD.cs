@@ -11,13 +11,13 @@ namespace NAHJEJIAMCFAMAAHLOGCLPBGMLIGNHCKEANJ
     /// </summary>
     internal class FLJEHHIKNAAHLEIAIFHKLOMKJOIEBMCHEGHD : ADGKMKHMKMFDAIPHAHBALOJHDGMCJFCFKLEL
     {
-        private readonly GPANEDBCHEHKCFMDJAHGNLDBDLHHNNNDMGJC client;
-        private readonly GBJHFFFPCBNDPLPPEBCKOBKDMIDFEDLLMEPK platform;
+        private readonly EcsClient client;
+        private readonly EcsPlatform platform;
         private readonly Func<string> getProject;
         private readonly Func<string> getProjectName;
         private readonly Func<string> getYearOfLaunch;
 
-        public FLJEHHIKNAAHLEIAIFHKLOMKJOIEBMCHEGHD(GPANEDBCHEHKCFMDJAHGNLDBDLHHNNNDMGJC client, GBJHFFFPCBNDPLPPEBCKOBKDMIDFEDLLMEPK platform, Func<string> getProject, Func<string> getProjectName, Func<string> getYearOfLaunch)
+        public FLJEHHIKNAAHLEIAIFHKLOMKJOIEBMCHEGHD(EcsClient client, EcsPlatform platform, Func<string> getProject, Func<string> getProjectName, Func<string> getYearOfLaunch)
         {
             this.client = client;
             this.platform = platform;

@@ -3,7 +3,7 @@ namespace ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE
     /// <summary>
     /// A version of an analytics record.
     /// </summary>
-    public class JMKLICCMFBDKNAIMAFBMDPOFLGLIPNKKCHEP
+    public class EcsClientVersion
     {
         public int Major { get; set; }
 

@@ -3,10 +3,10 @@ namespace ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE
     /// <summary>
     /// The client application of an analytics record.
     /// </summary>
-    public class GPANEDBCHEHKCFMDJAHGNLDBDLHHNNNDMGJC
+    public class EcsClient
     {
         public string Id { get; set; }
 
-        public JMKLICCMFBDKNAIMAFBMDPOFLGLIPNKKCHEP Version { get; set; }
+        public EcsClientVersion Version { get; set; }
     }
 }

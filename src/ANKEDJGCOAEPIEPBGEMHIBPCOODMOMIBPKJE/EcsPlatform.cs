@@ -3,7 +3,7 @@ namespace ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE
     /// <summary>
     /// The host platform of an analytics record: its name as the enum member value, and its version.
     /// </summary>
-    public class GBJHFFFPCBNDPLPPEBCKOBKDMIDFEDLLMEPK
+    public class EcsPlatform
     {
         public string Name { get; set; }
 

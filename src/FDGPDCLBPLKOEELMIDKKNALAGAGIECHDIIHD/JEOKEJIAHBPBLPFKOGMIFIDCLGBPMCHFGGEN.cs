@@ -5,6 +5,6 @@ namespace FDGPDCLBPLKOEELMIDKKNALAGAGIECHDIIHD
     /// </summary>
     public class JEOKEJIAHBPBLPFKOGMIFIDCLGBPMCHFGGEN : FNAANKGJGIIEMEBEIGJKPOAHGEGDMMHBPPFO.EcsDocument
     {
-        public System.Collections.Generic.IList<ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE.IMGEPKBKMGOKDHFMOOFDFHFEEHBDFCOMHKEP> Parameters { get; set; }
+        public System.Collections.Generic.IList<ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE.EcsParameter> Parameters { get; set; }
     }
 }

@@ -131,7 +131,7 @@ namespace NAHJEJIAMCFAMAAHLOGCLPBGMLIGNHCKEANJ
                 // model, not from a single member.
                 EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE.ITypeMapExpression<Melvemex.DataAnalytics.Transmitter.Models.AppInstallerEventModel, FDGPDCLBPLKOEELMIDKKNALAGAGIECHDIIHD.LGPPCLHHDFHIMIOKCMPAEMFOOCCFBNLEDNHP> installerMap = ((EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE.IProfileExpression)cfg).CreateMap<Melvemex.DataAnalytics.Transmitter.Models.AppInstallerEventModel, FDGPDCLBPLKOEELMIDKKNALAGAGIECHDIIHD.LGPPCLHHDFHIMIOKCMPAEMFOOCCFBNLEDNHP>(AutoMapper.MemberList.None);
                 parameter = System.Linq.Expressions.Expression.Parameter(typeof(FDGPDCLBPLKOEELMIDKKNALAGAGIECHDIIHD.LGPPCLHHDFHIMIOKCMPAEMFOOCCFBNLEDNHP), CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(290820));
-                installerMap.ForMember<ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE.ONNFALABPPIFJOOBNAKODEPBOGADLAFIPMGI>(System.Linq.Expressions.Expression.Lambda<System.Func<FDGPDCLBPLKOEELMIDKKNALAGAGIECHDIIHD.LGPPCLHHDFHIMIOKCMPAEMFOOCCFBNLEDNHP, ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE.ONNFALABPPIFJOOBNAKODEPBOGADLAFIPMGI>>((System.Linq.Expressions.Expression)System.Linq.Expressions.Expression.Property((System.Linq.Expressions.Expression)parameter, typeof(FDGPDCLBPLKOEELMIDKKNALAGAGIECHDIIHD.LGPPCLHHDFHIMIOKCMPAEMFOOCCFBNLEDNHP).GetMethod("get_Installer", new System.Type[] {
+                installerMap.ForMember<ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE.EcsInstaller>(System.Linq.Expressions.Expression.Lambda<System.Func<FDGPDCLBPLKOEELMIDKKNALAGAGIECHDIIHD.LGPPCLHHDFHIMIOKCMPAEMFOOCCFBNLEDNHP, ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE.EcsInstaller>>((System.Linq.Expressions.Expression)System.Linq.Expressions.Expression.Property((System.Linq.Expressions.Expression)parameter, typeof(FDGPDCLBPLKOEELMIDKKNALAGAGIECHDIIHD.LGPPCLHHDFHIMIOKCMPAEMFOOCCFBNLEDNHP).GetMethod("get_Installer", new System.Type[] {
         })), new System.Linq.Expressions.ParameterExpression[]{parameter}), Instance.MapInstaller).IncludeBase<Melvemex.DataAnalytics.Transmitter.Models.AppEventModel, FDGPDCLBPLKOEELMIDKKNALAGAGIECHDIIHD.NPCLEPCDHHDNKNFMALIBOFFGCEFDDDBNOGAB>();
                 ((EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE.IProfileExpression)cfg).CreateMap<Melvemex.DataAnalytics.Transmitter.Models.ClientModel, ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE.EcsClient>(AutoMapper.MemberList.Source);
                 // The platform name is converted by a generic static method, not copied as it is.
@@ -143,8 +143,8 @@ namespace NAHJEJIAMCFAMAAHLOGCLPBGMLIGNHCKEANJ
                 ((EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE.IProfileExpression)cfg).CreateMap<Melvemex.DataAnalytics.Transmitter.Models.VersionModel, ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE.EcsClientVersion>(AutoMapper.MemberList.Source);
                 ((EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE.IProfileExpression)cfg).CreateMap<Melvemex.DataAnalytics.Transmitter.Models.ArticleModel, ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE.EcsArticle>(AutoMapper.MemberList.Source);
                 ((EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE.IProfileExpression)cfg).CreateMap<Melvemex.DataAnalytics.Transmitter.Models.MepContentArticleModel, ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE.EcsContentArticle>(AutoMapper.MemberList.Source);
-                ((EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE.IProfileExpression)cfg).CreateMap<Melvemex.DataAnalytics.Transmitter.Models.LocationModel, ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE.LOMHOJIEAICNOIJMEDNEKMFAGDEAEFDEKMFJ>(AutoMapper.MemberList.Source);
-                ((EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE.IProfileExpression)cfg).CreateMap<Melvemex.DataAnalytics.Transmitter.Models.ParameterModel, ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE.IMGEPKBKMGOKDHFMOOFDFHFEEHBDFCOMHKEP>(AutoMapper.MemberList.Source);
+                ((EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE.IProfileExpression)cfg).CreateMap<Melvemex.DataAnalytics.Transmitter.Models.LocationModel, ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE.EcsLocation>(AutoMapper.MemberList.Source);
+                ((EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE.IProfileExpression)cfg).CreateMap<Melvemex.DataAnalytics.Transmitter.Models.ParameterModel, ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE.EcsParameter>(AutoMapper.MemberList.Source);
             }
             /// <summary>
             /// Points the Event member at the non-public Event getter of EntityModel. The lookup
@@ -219,9 +219,9 @@ namespace NAHJEJIAMCFAMAAHLOGCLPBGMLIGNHCKEANJ
             /// Maps the whole installer event model into the Installer member. The source parameter
             /// itself is the lambda body, so no single member is read.
             /// </summary>
-            internal void MapInstaller(EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE.IMemberConfigurationExpression<Melvemex.DataAnalytics.Transmitter.Models.AppInstallerEventModel, FDGPDCLBPLKOEELMIDKKNALAGAGIECHDIIHD.LGPPCLHHDFHIMIOKCMPAEMFOOCCFBNLEDNHP, ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE.ONNFALABPPIFJOOBNAKODEPBOGADLAFIPMGI> opt)
+            internal void MapInstaller(EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE.IMemberConfigurationExpression<Melvemex.DataAnalytics.Transmitter.Models.AppInstallerEventModel, FDGPDCLBPLKOEELMIDKKNALAGAGIECHDIIHD.LGPPCLHHDFHIMIOKCMPAEMFOOCCFBNLEDNHP, ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE.EcsInstaller> opt)
             {
-                EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE.IMemberConfigurationExpression<Melvemex.DataAnalytics.Transmitter.Models.AppInstallerEventModel, FDGPDCLBPLKOEELMIDKKNALAGAGIECHDIIHD.LGPPCLHHDFHIMIOKCMPAEMFOOCCFBNLEDNHP, ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE.ONNFALABPPIFJOOBNAKODEPBOGADLAFIPMGI> member = opt;
+                EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE.IMemberConfigurationExpression<Melvemex.DataAnalytics.Transmitter.Models.AppInstallerEventModel, FDGPDCLBPLKOEELMIDKKNALAGAGIECHDIIHD.LGPPCLHHDFHIMIOKCMPAEMFOOCCFBNLEDNHP, ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE.EcsInstaller> member = opt;
                 System.Linq.Expressions.ParameterExpression source = System.Linq.Expressions.Expression.Parameter(typeof(Melvemex.DataAnalytics.Transmitter.Models.AppInstallerEventModel), CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(290832));
                 // Because the full model is passed on, the mapping of the Installer member decides
                 // which of its members reach the record.

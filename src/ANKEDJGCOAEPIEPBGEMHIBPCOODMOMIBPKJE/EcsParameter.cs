@@ -3,7 +3,7 @@ namespace ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE
     /// <summary>
     /// A project parameter of an analytics record.
     /// </summary>
-    public class IMGEPKBKMGOKDHFMOOFDFHFEEHBDFCOMHKEP
+    public class EcsParameter
     {
         public string Name { get; set; }
 

@@ -3,7 +3,7 @@ namespace ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE
     /// <summary>
     /// A location of an analytics record.
     /// </summary>
-    public class LOMHOJIEAICNOIJMEDNEKMFAGDEAEFDEKMFJ
+    public class EcsLocation
     {
         public int X { get; set; }
 

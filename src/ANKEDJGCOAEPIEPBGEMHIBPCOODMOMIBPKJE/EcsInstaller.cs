@@ -3,7 +3,7 @@ namespace ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE
     /// <summary>
     /// The installer run of an installer event record.
     /// </summary>
-    public class ONNFALABPPIFJOOBNAKODEPBOGADLAFIPMGI
+    public class EcsInstaller
     {
         public string InstallationType { get; set; }
 

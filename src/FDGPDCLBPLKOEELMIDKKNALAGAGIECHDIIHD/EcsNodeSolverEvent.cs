@@ -3,7 +3,7 @@ namespace FDGPDCLBPLKOEELMIDKKNALAGAGIECHDIIHD
     /// <summary>
     /// The record of a node solver event.
     /// </summary>
-    public class GJHEGKCODJKCMCIDEMJMDBMADOELLOPJKEIK : NPCLEPCDHHDNKNFMALIBOFFGCEFDDDBNOGAB
+    public class EcsNodeSolverEvent : EcsAppEvent
     {
         public System.Collections.Generic.IList<Melvemex.DataAnalytics.Transmitter.Models.ElementModel> Elements { get; set; }
 

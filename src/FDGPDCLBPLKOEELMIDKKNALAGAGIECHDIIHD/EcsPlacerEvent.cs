@@ -3,7 +3,7 @@ namespace FDGPDCLBPLKOEELMIDKKNALAGAGIECHDIIHD
     /// <summary>
     /// The record of a placer event.
     /// </summary>
-    public class GHKCCIJOLONAFLJFAFJBNKCJBLKJDKNKFOIN : NPCLEPCDHHDNKNFMALIBOFFGCEFDDDBNOGAB
+    public class EcsPlacerEvent : EcsAppEvent
     {
         public Melvemex.DataAnalytics.Transmitter.Models.ElementModel Element { get; set; }
     }

@@ -3,7 +3,7 @@ namespace FDGPDCLBPLKOEELMIDKKNALAGAGIECHDIIHD
     /// <summary>
     /// The record of an installer event.
     /// </summary>
-    public class LGPPCLHHDFHIMIOKCMPAEMFOOCCFBNLEDNHP : NPCLEPCDHHDNKNFMALIBOFFGCEFDDDBNOGAB
+    public class EcsInstallerEvent : EcsAppEvent
     {
         public ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE.EcsInstaller Installer { get; set; }
     }

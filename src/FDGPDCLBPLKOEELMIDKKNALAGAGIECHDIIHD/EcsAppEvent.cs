@@ -3,7 +3,7 @@ namespace FDGPDCLBPLKOEELMIDKKNALAGAGIECHDIIHD
     /// <summary>
     /// The record of an application event (index tsc-app-events).
     /// </summary>
-    public class NPCLEPCDHHDNKNFMALIBOFFGCEFDDDBNOGAB : FNAANKGJGIIEMEBEIGJKPOAHGEGDMMHBPPFO.EcsDocument
+    public class EcsAppEvent : FNAANKGJGIIEMEBEIGJKPOAHGEGDMMHBPPFO.EcsDocument
     {
     }
 }

@@ -3,7 +3,7 @@ namespace FDGPDCLBPLKOEELMIDKKNALAGAGIECHDIIHD
     /// <summary>
     /// The record of a project's details (index tsc-project-details).
     /// </summary>
-    public class JEOKEJIAHBPBLPFKOGMIFIDCLGBPMCHFGGEN : FNAANKGJGIIEMEBEIGJKPOAHGEGDMMHBPPFO.EcsDocument
+    public class EcsProjectDetails : FNAANKGJGIIEMEBEIGJKPOAHGEGDMMHBPPFO.EcsDocument
     {
         public System.Collections.Generic.IList<ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE.EcsParameter> Parameters { get; set; }
     }

@@ -3,7 +3,7 @@ namespace FDGPDCLBPLKOEELMIDKKNALAGAGIECHDIIHD
     /// <summary>
     /// The record of a content download (index tsc-mepcontent).
     /// </summary>
-    public class PKINOMAHOMDKBINCNIPFKDMIKPDIDONAGJIE : FNAANKGJGIIEMEBEIGJKPOAHGEGDMMHBPPFO.EcsDocument
+    public class EcsContentDownload : FNAANKGJGIIEMEBEIGJKPOAHGEGDMMHBPPFO.EcsDocument
     {
         public ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE.EcsContentArticle Article { get; set; }
 

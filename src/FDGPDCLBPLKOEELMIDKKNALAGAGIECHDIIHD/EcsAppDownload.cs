@@ -3,7 +3,7 @@ namespace FDGPDCLBPLKOEELMIDKKNALAGAGIECHDIIHD
     /// <summary>
     /// The record of an application download (index tsc-app-downloads).
     /// </summary>
-    public class LGANCBFMNDPNIMAHFJCOGOKBJIAAAGAHGMAK : FNAANKGJGIIEMEBEIGJKPOAHGEGDMMHBPPFO.EcsDocument
+    public class EcsAppDownload : FNAANKGJGIIEMEBEIGJKPOAHGEGDMMHBPPFO.EcsDocument
     {
     }
 }

@@ -24,7 +24,7 @@ namespace DataAnalyticsTransmission
         private readonly string indexUrl;
         private readonly HttpClient httpClient;
         private readonly Func<string> getTokenFunc;
-        private readonly ADGKMKHMKMFDAIPHAHBALOJHDGMCJFCFKLEL entityEnricher;
+        private readonly IEntityEnricher entityEnricher;
         /// <summary>
         /// The logger is looked up on each access and named after this assembly's file name without
         /// its extension.
@@ -44,7 +44,7 @@ namespace DataAnalyticsTransmission
                                                                    ? new HttpClient(messageHandler, disposeHandler: false)
                                                                    : new HttpClient());
             getTokenFunc = getToken;
-            entityEnricher = new FLJEHHIKNAAHLEIAIFHKLOMKJOIEBMCHEGHD(mapper.Map<ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE.EcsClient>(clientModel),
+            entityEnricher = new EntityEnricher(mapper.Map<ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE.EcsClient>(clientModel),
                                                                                             mapper.Map<ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE.EcsPlatform>(platformModel),
                                                                                             getProject, getProjectName, getYearOfLaunch);
         }
@@ -115,7 +115,7 @@ namespace DataAnalyticsTransmission
         private void Transmit(Melvemex.DataAnalytics.Transmitter.Models.EntityModel model, string index)
         {
             var entityModel = mapper.Map<FNAANKGJGIIEMEBEIGJKPOAHGEGDMMHBPPFO.EcsDocument>(model);
-            entityEnricher.BLEBBHNFCLDOJDNGKJHPGAKPODJLEJKCCGEN(entityModel);
+            entityEnricher.Enrich(entityModel);
             // The JSON is built from the original model, not the mapped entity. Its type name is
             // passed on below so processing can depend on the concrete model type.
             var jObject = JObject.FromObject(model, modelSerializer);

@@ -9,7 +9,7 @@ namespace NAHJEJIAMCFAMAAHLOGCLPBGMLIGNHCKEANJ
     /// platform where the record names none, and the current project, its name and the year of
     /// launch as the callbacks give them at that moment (a missing callback gives null).
     /// </summary>
-    internal class FLJEHHIKNAAHLEIAIFHKLOMKJOIEBMCHEGHD : ADGKMKHMKMFDAIPHAHBALOJHDGMCJFCFKLEL
+    internal class EntityEnricher : IEntityEnricher
     {
         private readonly EcsClient client;
         private readonly EcsPlatform platform;
@@ -17,7 +17,7 @@ namespace NAHJEJIAMCFAMAAHLOGCLPBGMLIGNHCKEANJ
         private readonly Func<string> getProjectName;
         private readonly Func<string> getYearOfLaunch;
 
-        public FLJEHHIKNAAHLEIAIFHKLOMKJOIEBMCHEGHD(EcsClient client, EcsPlatform platform, Func<string> getProject, Func<string> getProjectName, Func<string> getYearOfLaunch)
+        public EntityEnricher(EcsClient client, EcsPlatform platform, Func<string> getProject, Func<string> getProjectName, Func<string> getYearOfLaunch)
         {
             this.client = client;
             this.platform = platform;
@@ -26,7 +26,7 @@ namespace NAHJEJIAMCFAMAAHLOGCLPBGMLIGNHCKEANJ
             this.getYearOfLaunch = getYearOfLaunch;
         }
 
-        public void BLEBBHNFCLDOJDNGKJHPGAKPODJLEJKCCGEN(EcsDocument entity)
+        public void Enrich(EcsDocument entity)
         {
             entity.Event = entity.Event ?? new EcsEvent();
             entity.Event.Id = Guid.NewGuid().ToString();

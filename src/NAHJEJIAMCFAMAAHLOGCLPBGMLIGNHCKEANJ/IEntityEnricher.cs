@@ -3,8 +3,8 @@ namespace NAHJEJIAMCFAMAAHLOGCLPBGMLIGNHCKEANJ
     /// <summary>
     /// Fills in what every analytics record carries before it is sent.
     /// </summary>
-    public interface ADGKMKHMKMFDAIPHAHBALOJHDGMCJFCFKLEL
+    public interface IEntityEnricher
     {
-        void BLEBBHNFCLDOJDNGKJHPGAKPODJLEJKCCGEN(FNAANKGJGIIEMEBEIGJKPOAHGEGDMMHBPPFO.EcsDocument entity);
+        void Enrich(FNAANKGJGIIEMEBEIGJKPOAHGEGDMMHBPPFO.EcsDocument entity);
     }
 }

@@ -22,7 +22,7 @@ namespace NAHJEJIAMCFAMAAHLOGCLPBGMLIGNHCKEANJ
             {
                 // Each path is prefixed with the root name, e.g. root "cfg" and path "a.b" give
                 // "cfg.a.b".
-                throw new KGDHNACMLCAIEJKDOJDKLDBBELPLLNLJLODP($"{CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(288488)}{string.Join(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(23030), errors.Select(item => rootName + Type.Delimiter + item))}", rootName, errors);
+                throw new InvalidJsonKeysException($"{CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(288488)}{string.Join(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(23030), errors.Select(item => rootName + Type.Delimiter + item))}", rootName, errors);
             }
         }
 

@@ -7,9 +7,9 @@ namespace NAHJEJIAMCFAMAAHLOGCLPBGMLIGNHCKEANJ
     /// A JSON document whose keys do not all match the allowed pattern; carries the document name
     /// and the paths of the offending keys.
     /// </summary>
-    public class KGDHNACMLCAIEJKDOJDKLDBBELPLLNLJLODP : Exception
+    public class InvalidJsonKeysException : Exception
     {
-        public KGDHNACMLCAIEJKDOJDKLDBBELPLLNLJLODP(string message, string name, IReadOnlyList<string> invalidKeys) : base(message)
+        public InvalidJsonKeysException(string message, string name, IReadOnlyList<string> invalidKeys) : base(message)
         {
             Name = name;
             InvalidKeys = invalidKeys;

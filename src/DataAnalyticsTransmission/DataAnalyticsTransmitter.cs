@@ -12,7 +12,7 @@ namespace DataAnalyticsTransmission
 {
 
 
-    public class DataAnalyticsTransmitter : KHONOAACIGFAIOLCKOFGJCFFJJMLKOBKLCKK, Analytics.IAnalyticsTransmitter
+    public class DataAnalyticsTransmitter : IEventTransmitter, Analytics.IAnalyticsTransmitter
     {
         #region private Fields
 

@@ -6,7 +6,7 @@ using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models;
 
 namespace FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ {
     using ParameterModel = Melvemex.DataAnalytics.Transmitter.Models.ParameterModel;
-    using AppEventAppender = NAHJEJIAMCFAMAAHLOGCLPBGMLIGNHCKEANJ.KHONOAACIGFAIOLCKOFGJCFFJJMLKOBKLCKK;
+    using AppEventAppender = NAHJEJIAMCFAMAAHLOGCLPBGMLIGNHCKEANJ.IEventTransmitter;
     using ProjectContext = IProjectContext;
     using ProjectInformation = KODLGMKHFKHCIJPIFHLFNFONKEFMCAIHNEFL.ProjectInformation;
     using Strings = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP;

@@ -9,7 +9,7 @@ namespace Tests.P8
 {
     public class UsageTrackerTests
     {
-        private class Appender : KHONOAACIGFAIOLCKOFGJCFFJJMLKOBKLCKK
+        private class Appender : IEventTransmitter
         {
             public readonly List<EntityModel> Sent = new List<EntityModel>();
             public void Transmit(AppEventModel model) => Sent.Add(model);

@@ -5,7 +5,7 @@ namespace NAHJEJIAMCFAMAAHLOGCLPBGMLIGNHCKEANJ
     /// <summary>
     /// Sends analytics events; DataAnalyticsTransmission.DataAnalyticsTransmitter implements it.
     /// </summary>
-    public interface KHONOAACIGFAIOLCKOFGJCFFJJMLKOBKLCKK
+    public interface IEventTransmitter
     {
         void Transmit(AppEventModel model);
 

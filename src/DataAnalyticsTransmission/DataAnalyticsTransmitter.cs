@@ -211,7 +211,7 @@ namespace DataAnalyticsTransmission
         /// </summary>
         static DataAnalyticsTransmitter()
         {
-            mapper = new ELKPEBIALPCGLMDDLCPNIFMJMKKCEDJBHMFN();
+            mapper = new AnalyticsMapper();
             modelProcessor = new JsonKeyValidator();
             modelSerializer = new JsonSerializer { ContractResolver = new DorriZo.Transmitter.ModelPropertyFilterContractResolver() };
             serializerSettings = new JsonSerializerSettings { DefaultValueHandling = DefaultValueHandling.Ignore };

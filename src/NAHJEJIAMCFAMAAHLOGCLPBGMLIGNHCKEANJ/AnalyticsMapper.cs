@@ -4,9 +4,9 @@ using System.IO;
 using System.Linq;
 namespace NAHJEJIAMCFAMAAHLOGCLPBGMLIGNHCKEANJ
 {
-    internal class ELKPEBIALPCGLMDDLCPNIFMJMKKCEDJBHMFN : EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE.Mapper
+    internal class AnalyticsMapper : EBAHCDEEOGBHNPNEMLCJJCANJDOPJPIGJBFE.Mapper
     {
-        public ELKPEBIALPCGLMDDLCPNIFMJMKKCEDJBHMFN() : base(MappingActions.Instance.ConfigureMappings)
+        public AnalyticsMapper() : base(MappingActions.Instance.ConfigureMappings)
         {
         }
 
@@ -59,7 +59,7 @@ namespace NAHJEJIAMCFAMAAHLOGCLPBGMLIGNHCKEANJ
         [System.Serializable]
         private sealed class MappingActions
         {
-            public static readonly ELKPEBIALPCGLMDDLCPNIFMJMKKCEDJBHMFN.MappingActions Instance;
+            public static readonly AnalyticsMapper.MappingActions Instance;
             /// <summary>
             /// The static call runs before Instance is assigned. Anything it triggers must not read
             /// Instance, which is still null at that point.
@@ -70,7 +70,7 @@ namespace NAHJEJIAMCFAMAAHLOGCLPBGMLIGNHCKEANJ
                 // The single shared Instance supplies every member callback passed in
                 // ConfigureMappings. Those callbacks hold no state, so sharing one object is
                 // enough.
-                Instance = new ELKPEBIALPCGLMDDLCPNIFMJMKKCEDJBHMFN.MappingActions();
+                Instance = new AnalyticsMapper.MappingActions();
             }
             public MappingActions()
             {
@@ -169,7 +169,7 @@ namespace NAHJEJIAMCFAMAAHLOGCLPBGMLIGNHCKEANJ
                 // The helper is found by name and by a single string parameter, using NonPublic |
                 // Static. Renaming it or changing its signature makes GetMethod return null, and
                 // building the expression then throws.
-                member.MapFrom<FNAANKGJGIIEMEBEIGJKPOAHGEGDMMHBPPFO.EcsFile>(System.Linq.Expressions.Expression.Lambda<System.Func<Melvemex.DataAnalytics.Transmitter.Models.DownloadModel, FNAANKGJGIIEMEBEIGJKPOAHGEGDMMHBPPFO.EcsFile>>((System.Linq.Expressions.Expression)System.Linq.Expressions.Expression.Call((System.Linq.Expressions.Expression)null, typeof(ELKPEBIALPCGLMDDLCPNIFMJMKKCEDJBHMFN).GetMethod("HKLGHMPDHCFFMFNKHDFCHENNDCGCLFKLBMCM", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static, null, new System.Type[] {
+                member.MapFrom<FNAANKGJGIIEMEBEIGJKPOAHGEGDMMHBPPFO.EcsFile>(System.Linq.Expressions.Expression.Lambda<System.Func<Melvemex.DataAnalytics.Transmitter.Models.DownloadModel, FNAANKGJGIIEMEBEIGJKPOAHGEGDMMHBPPFO.EcsFile>>((System.Linq.Expressions.Expression)System.Linq.Expressions.Expression.Call((System.Linq.Expressions.Expression)null, typeof(AnalyticsMapper).GetMethod("HKLGHMPDHCFFMFNKHDFCHENNDCGCLFKLBMCM", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static, null, new System.Type[] {
         typeof(string)
         }, null), new System.Linq.Expressions.Expression[]{System.Linq.Expressions.Expression.Property((System.Linq.Expressions.Expression)source, typeof(Melvemex.DataAnalytics.Transmitter.Models.DownloadModel).GetMethod("get_FileName", new System.Type[] {
         }))}), new System.Linq.Expressions.ParameterExpression[]{source}));
@@ -210,7 +210,7 @@ namespace NAHJEJIAMCFAMAAHLOGCLPBGMLIGNHCKEANJ
                 System.Linq.Expressions.ParameterExpression source = System.Linq.Expressions.Expression.Parameter(typeof(Melvemex.DataAnalytics.Transmitter.Models.MepContentPliDownloadModel), CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(290832));
                 // The helper is found by name and by a single bool parameter. A changed signature
                 // leaves GetMethod returning null and fails at configuration.
-                member.MapFrom<System.Collections.Generic.IList<string>>(System.Linq.Expressions.Expression.Lambda<System.Func<Melvemex.DataAnalytics.Transmitter.Models.MepContentPliDownloadModel, System.Collections.Generic.IList<string>>>((System.Linq.Expressions.Expression)System.Linq.Expressions.Expression.Call((System.Linq.Expressions.Expression)null, typeof(ELKPEBIALPCGLMDDLCPNIFMJMKKCEDJBHMFN).GetMethod("FOIAAEMKFIABGDHOFJJNGHFALGJIMAKHGCLG", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static, null, new System.Type[] {
+                member.MapFrom<System.Collections.Generic.IList<string>>(System.Linq.Expressions.Expression.Lambda<System.Func<Melvemex.DataAnalytics.Transmitter.Models.MepContentPliDownloadModel, System.Collections.Generic.IList<string>>>((System.Linq.Expressions.Expression)System.Linq.Expressions.Expression.Call((System.Linq.Expressions.Expression)null, typeof(AnalyticsMapper).GetMethod("FOIAAEMKFIABGDHOFJJNGHFALGJIMAKHGCLG", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static, null, new System.Type[] {
         typeof(bool)
         }, null), new System.Linq.Expressions.Expression[]{System.Linq.Expressions.Expression.Property((System.Linq.Expressions.Expression)source, typeof(Melvemex.DataAnalytics.Transmitter.Models.MepContentPliDownloadModel).GetMethod("get_IsInternalUser", new System.Type[] {
         }))}), new System.Linq.Expressions.ParameterExpression[]{source}));
@@ -239,7 +239,7 @@ namespace NAHJEJIAMCFAMAAHLOGCLPBGMLIGNHCKEANJ
                 // filter requires one generic argument, one parameter of that generic type and a
                 // string return. Adding an overload that matches the same filter breaks
                 // configuration.
-                member.MapFrom<string>(System.Linq.Expressions.Expression.Lambda<System.Func<Melvemex.DataAnalytics.Transmitter.Models.PlatformModel, string>>((System.Linq.Expressions.Expression)System.Linq.Expressions.Expression.Call((System.Linq.Expressions.Expression)null, System.Linq.Enumerable.Single(typeof(NIGBFBFIHIDDPKAIEPOKHLCBJAAFLNOKNPDJ).GetMethods(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.DeclaredOnly), m => m.Name == "DLPANBCMJOLJMBEFKOLJCGPDNDOADAFDOHNI" && m.IsGenericMethodDefinition && m.IsStatic == true && m.GetGenericArguments().Length == 1 && m.GetParameters().Length == 1 && m.ReturnType == typeof(string) && System.Linq.Enumerable.SequenceEqual(System.Linq.Enumerable.Select(m.GetParameters(), p => p.ParameterType), new System.Type[] {
+                member.MapFrom<string>(System.Linq.Expressions.Expression.Lambda<System.Func<Melvemex.DataAnalytics.Transmitter.Models.PlatformModel, string>>((System.Linq.Expressions.Expression)System.Linq.Expressions.Expression.Call((System.Linq.Expressions.Expression)null, System.Linq.Enumerable.Single(typeof(EnumValueText).GetMethods(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.DeclaredOnly), m => m.Name == "DLPANBCMJOLJMBEFKOLJCGPDNDOADAFDOHNI" && m.IsGenericMethodDefinition && m.IsStatic == true && m.GetGenericArguments().Length == 1 && m.GetParameters().Length == 1 && m.ReturnType == typeof(string) && System.Linq.Enumerable.SequenceEqual(System.Linq.Enumerable.Select(m.GetParameters(), p => p.ParameterType), new System.Type[] {
         m.GetGenericArguments()[0]
         })).MakeGenericMethod(typeof(Melvemex.DataAnalytics.Transmitter.Models.PlatformNameModel)), new System.Linq.Expressions.Expression[]{System.Linq.Expressions.Expression.Property((System.Linq.Expressions.Expression)source, typeof(Melvemex.DataAnalytics.Transmitter.Models.PlatformModel).GetMethod("get_Name", new System.Type[] {
         }))}), new System.Linq.Expressions.ParameterExpression[]{source}));

@@ -19,10 +19,10 @@ namespace HDHJIDLFMJLDGNBMOABJLCDDBJJJACPBAOHD
     {
         private readonly MDGCHHPPLIHMCBLCPBKNDFFAGDPIGFPKIPAG _urlOpener;
         private readonly HttpListener _listener;
-        private readonly DMMIOEPOLFLGIOHOKHHEDBHBEHNLPEGCCAIF _statusView;
+        private readonly ILoginStatusWindow _statusView;
         private readonly SemaphoreSlim _closedSignal;
 
-        public AEFMHFAFLLBPPLDLMPNBKMPLALAIFNLIJPAN(IntPtr ownerHandle, HttpListener listener, DMMIOEPOLFLGIOHOKHHEDBHBEHNLPEGCCAIF statusView = null, MDGCHHPPLIHMCBLCPBKNDFFAGDPIGFPKIPAG urlOpener = null)
+        public AEFMHFAFLLBPPLDLMPNBKMPLALAIFNLIJPAN(IntPtr ownerHandle, HttpListener listener, ILoginStatusWindow statusView = null, MDGCHHPPLIHMCBLCPBKNDFFAGDPIGFPKIPAG urlOpener = null)
         {
             PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
             if (ownerHandle == IntPtr.Zero)
@@ -30,10 +30,10 @@ namespace HDHJIDLFMJLDGNBMOABJLCDDBJJJACPBAOHD
                 throw new ArgumentOutOfRangeException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(268844));
             }
 
-            _statusView = statusView ?? new LCMKPJGNPKBLEJAMNDKJFGJLOCMMKFDGFEHL(ownerHandle);
+            _statusView = statusView ?? new LoginStatusWindow(ownerHandle);
             // Subscribed before any listening starts, so closing the window always closes the
             // listener and ends a pending GetContextAsync.
-            _statusView.NOLKJFMFFABANBOJCEGGLEMJDFJLBFKECJIG += OnStatusViewClosed;
+            _statusView.ClosedByUser += OnStatusViewClosed;
             _urlOpener = urlOpener ?? new BrowserUrlOpener();
             _listener = listener ?? throw new ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(268866));
             // Starts at zero with a maximum of one, so only the first close is recorded; a second
@@ -48,7 +48,7 @@ namespace HDHJIDLFMJLDGNBMOABJLCDDBJJJACPBAOHD
                 throw new ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(66146));
             }
 
-            _statusView.EMMGHGJPFNJNKDHECHNHMEODDFBNFNMAHLOI();
+            _statusView.Show();
 
             try
             {
@@ -58,13 +58,13 @@ namespace HDHJIDLFMJLDGNBMOABJLCDDBJJJACPBAOHD
                 var completedTask = await Task.WhenAny(listenerTask, Task.Delay(options.Timeout));
                 if (completedTask == listenerTask)
                 {
-                    _statusView.LGNEEBLFCFGJNJKEBMEOPBFFKIMMPMLLKNBI();
+                    _statusView.Close();
                     return await listenerTask;
                 }
                 else
                 {
                     StopListener();
-                    _statusView.NLMKEACKPGOKJDGAMEPABCEHHGJBEDEHKJCF();
+                    _statusView.ShowFinished();
                     // On timeout this waits until the status window is closed by the user, and
                     // only then reports Timeout.
                     await _closedSignal.WaitAsync();

@@ -6,7 +6,7 @@ namespace HDHJIDLFMJLDGNBMOABJLCDDBJJJACPBAOHD;
 /// Hosts the sign-in status window as a WPF child of a native owner window, marshalling every
 /// window call onto the window's dispatcher.
 /// </summary>
-public class LoginWindowHost : DMMIOEPOLFLGIOHOKHHEDBHBEHNLPEGCCAIF
+public class LoginWindowHost : ILoginStatusWindow
 {
 	private readonly IntPtr ownerHandle;
 
@@ -32,9 +32,9 @@ public class LoginWindowHost : DMMIOEPOLFLGIOHOKHHEDBHBEHNLPEGCCAIF
 		new System.Windows.Interop.WindowInteropHelper(window).Owner = owner;
 	}
 
-	public event EventHandler NOLKJFMFFABANBOJCEGGLEMJDFJLBFKECJIG;
+	public event EventHandler ClosedByUser;
 
-	public void LGNEEBLFCFGJNJKEBMEOPBFFKIMMPMLLKNBI()
+	public void Close()
 	{
 		// The window is closed before the owner handle is passed on, so the call on the next line
 		// runs after the window is gone.
@@ -42,12 +42,12 @@ public class LoginWindowHost : DMMIOEPOLFLGIOHOKHHEDBHBEHNLPEGCCAIF
 		BGNECBBHPCHLFNPPKCCOLADDNCOLNLJJLCKD.IAMBKKJKMMBPECJOKAJOCINPHJLMANNKBJIM.MEHAHDJKGPJHNDEKLLAPAPHGJACNHKEEKGNM(ownerHandle);
 	}
 
-	public void NLMKEACKPGOKJDGAMEPABCEHHGJBEDEHKJCF()
+	public void ShowFinished()
 	{
 		window.Dispatcher.Invoke(new Action(UpdateViewModel));
 	}
 
-	public void EMMGHGJPFNJNKDHECHNHMEODDFBNFNMAHLOI()
+	public void Show()
 	{
 		// Skips the show when already visible so OnWindowClosed is not subscribed twice.
 		window.Dispatcher.Invoke(new Action(() =>
@@ -61,7 +61,7 @@ public class LoginWindowHost : DMMIOEPOLFLGIOHOKHHEDBHBEHNLPEGCCAIF
 
 	private void OnWindowClosed(object sender, EventArgs e)
 	{
-		NOLKJFMFFABANBOJCEGGLEMJDFJLBFKECJIG?.Invoke(this, new EventArgs());
+		ClosedByUser?.Invoke(this, new EventArgs());
 	}
 
 	private void CloseWindow()

@@ -21,15 +21,15 @@ namespace Tests.Net
     public class SignInTests
     {
         /// <summary>The window the sign-in shows: nothing to show here.</summary>
-        private class StatusView : DMMIOEPOLFLGIOHOKHHEDBHBEHNLPEGCCAIF
+        private class StatusView : ILoginStatusWindow
         {
-            public event EventHandler NOLKJFMFFABANBOJCEGGLEMJDFJLBFKECJIG;
+            public event EventHandler ClosedByUser;
 
-            public void LGNEEBLFCFGJNJKEBMEOPBFFKIMMPMLLKNBI() { }
+            public void Close() { }
 
-            public void NLMKEACKPGOKJDGAMEPABCEHHGJBEDEHKJCF() { }
+            public void ShowFinished() { }
 
-            public void EMMGHGJPFNJNKDHECHNHMEODDFBNFNMAHLOI() { }
+            public void Show() { }
         }
 
         /// <summary>Plays the user's browser: asks for the page and posts its form on.</summary>

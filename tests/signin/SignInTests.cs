@@ -41,13 +41,13 @@ namespace Tests.SignIn
         /// The sign-in's window, and the user's browser, which posts a stray reply before the
         /// provider's.
         /// </summary>
-        private class Window : DMMIOEPOLFLGIOHOKHHEDBHBEHNLPEGCCAIF, MDGCHHPPLIHMCBLCPBKNDFFAGDPIGFPKIPAG
+        private class Window : ILoginStatusWindow, MDGCHHPPLIHMCBLCPBKNDFFAGDPIGFPKIPAG
         {
             public string ReplyAddress;
-            public event EventHandler NOLKJFMFFABANBOJCEGGLEMJDFJLBFKECJIG { add { } remove { } }
-            public void LGNEEBLFCFGJNJKEBMEOPBFFKIMMPMLLKNBI() { }
-            public void NLMKEACKPGOKJDGAMEPABCEHHGJBEDEHKJCF() { }
-            public void EMMGHGJPFNJNKDHECHNHMEODDFBNFNMAHLOI() { }
+            public event EventHandler ClosedByUser { add { } remove { } }
+            public void Close() { }
+            public void ShowFinished() { }
+            public void Show() { }
 
             public void KGAHPMLGOHAMIFMOHDLEAOAGBGFLKPKDDJMG(string url)
             {

@@ -6,14 +6,14 @@ namespace HDHJIDLFMJLDGNBMOABJLCDDBJJJACPBAOHD
     /// The status window shown while the sign-in waits for the browser: shown, closed when done,
     /// switched to its finished state on a timeout, and raising the event when the user closes it.
     /// </summary>
-    public interface DMMIOEPOLFLGIOHOKHHEDBHBEHNLPEGCCAIF
+    public interface ILoginStatusWindow
     {
-        event EventHandler NOLKJFMFFABANBOJCEGGLEMJDFJLBFKECJIG;
+        event EventHandler ClosedByUser;
 
-        void LGNEEBLFCFGJNJKEBMEOPBFFKIMMPMLLKNBI();
+        void Close();
 
-        void NLMKEACKPGOKJDGAMEPABCEHHGJBEDEHKJCF();
+        void ShowFinished();
 
-        void EMMGHGJPFNJNKDHECHNHMEODDFBNFNMAHLOI();
+        void Show();
     }
 }

@@ -294,8 +294,8 @@ namespace GJJALHMJMKOKBGLDJNDBJJCGKMGDHBHPJKFM
                     uriBuilder.Query = query.ToString();
 
                     var endSessionEndpoint = uriBuilder.ToString();
-                    HDHJIDLFMJLDGNBMOABJLCDDBJJJACPBAOHD.MDGCHHPPLIHMCBLCPBKNDFFAGDPIGFPKIPAG launcher = new HDHJIDLFMJLDGNBMOABJLCDDBJJJACPBAOHD.BrowserUrlOpener();
-                    launcher.KGAHPMLGOHAMIFMOHDLEAOAGBGFLKPKDDJMG(endSessionEndpoint);
+                    HDHJIDLFMJLDGNBMOABJLCDDBJJJACPBAOHD.IUrlLauncher launcher = new HDHJIDLFMJLDGNBMOABJLCDDBJJJACPBAOHD.BrowserUrlOpener();
+                    launcher.Open(endSessionEndpoint);
                 }
 
                 identityToken = null;

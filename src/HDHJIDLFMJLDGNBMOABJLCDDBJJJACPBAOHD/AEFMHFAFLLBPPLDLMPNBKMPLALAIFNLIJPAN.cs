@@ -17,12 +17,12 @@ namespace HDHJIDLFMJLDGNBMOABJLCDDBJJJACPBAOHD
     /// </summary>
     public class AEFMHFAFLLBPPLDLMPNBKMPLALAIFNLIJPAN : PIPKAFNDLMEIPNCIHNDBBMAJEOLEMGEBCHDF
     {
-        private readonly MDGCHHPPLIHMCBLCPBKNDFFAGDPIGFPKIPAG _urlOpener;
+        private readonly IUrlLauncher _urlOpener;
         private readonly HttpListener _listener;
         private readonly ILoginStatusWindow _statusView;
         private readonly SemaphoreSlim _closedSignal;
 
-        public AEFMHFAFLLBPPLDLMPNBKMPLALAIFNLIJPAN(IntPtr ownerHandle, HttpListener listener, ILoginStatusWindow statusView = null, MDGCHHPPLIHMCBLCPBKNDFFAGDPIGFPKIPAG urlOpener = null)
+        public AEFMHFAFLLBPPLDLMPNBKMPLALAIFNLIJPAN(IntPtr ownerHandle, HttpListener listener, ILoginStatusWindow statusView = null, IUrlLauncher urlOpener = null)
         {
             PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
             if (ownerHandle == IntPtr.Zero)
@@ -102,7 +102,7 @@ namespace HDHJIDLFMJLDGNBMOABJLCDDBJJJACPBAOHD
 
         private async Task<BrowserResult> ListenAsync(string startUrl)
         {
-            _urlOpener.KGAHPMLGOHAMIFMOHDLEAOAGBGFLKPKDDJMG(startUrl);
+            _urlOpener.Open(startUrl);
             var startUri = new UriBuilder(startUrl);
             // The query parameter from the start URL is the value the posted reply must echo. If
             // the start URL lacks it, this is null and only replies without it will match.

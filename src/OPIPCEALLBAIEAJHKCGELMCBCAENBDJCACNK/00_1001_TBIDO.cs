@@ -315,14 +315,14 @@ namespace BFKLAODOIIIOGFHOELFEDCCIINEHKECHNGPO
 }
 namespace HDHJIDLFMJLDGNBMOABJLCDDBJJJACPBAOHD
 {
-	public class BrowserUrlOpener : MDGCHHPPLIHMCBLCPBKNDFFAGDPIGFPKIPAG
+	public class BrowserUrlOpener : IUrlLauncher
 	{
 		/// <summary>
 		/// Tries the registered default browser first, then two fallback launchers; any failure
 		/// that survives all of them is replaced by one general exception, and the original error
 		/// is lost.
 		/// </summary>
-		public void KGAHPMLGOHAMIFMOHDLEAOAGBGFLKPKDDJMG(string url)
+		public void Open(string url)
 		{
 			// Double quotes are encoded so the address cannot end the quoted argument early and
 			// split into extra command-line arguments.

@@ -33,9 +33,9 @@ namespace Tests.Net
         }
 
         /// <summary>Plays the user's browser: asks for the page and posts its form on.</summary>
-        private class Browser : MDGCHHPPLIHMCBLCPBKNDFFAGDPIGFPKIPAG
+        private class Browser : IUrlLauncher
         {
-            public void KGAHPMLGOHAMIFMOHDLEAOAGBGFLKPKDDJMG(string url)
+            public void Open(string url)
             {
                 Task.Run(async () =>
                 {
@@ -50,11 +50,11 @@ namespace Tests.Net
         }
 
         /// <summary>Posts a stray reply, then the provider's.</summary>
-        private class StrayThenReply : MDGCHHPPLIHMCBLCPBKNDFFAGDPIGFPKIPAG
+        private class StrayThenReply : IUrlLauncher
         {
             public string RedirectUri;
 
-            public void KGAHPMLGOHAMIFMOHDLEAOAGBGFLKPKDDJMG(string url)
+            public void Open(string url)
             {
                 Task.Run(async () =>
                 {

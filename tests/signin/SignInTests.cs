@@ -41,7 +41,7 @@ namespace Tests.SignIn
         /// The sign-in's window, and the user's browser, which posts a stray reply before the
         /// provider's.
         /// </summary>
-        private class Window : ILoginStatusWindow, MDGCHHPPLIHMCBLCPBKNDFFAGDPIGFPKIPAG
+        private class Window : ILoginStatusWindow, IUrlLauncher
         {
             public string ReplyAddress;
             public event EventHandler ClosedByUser { add { } remove { } }
@@ -49,7 +49,7 @@ namespace Tests.SignIn
             public void ShowFinished() { }
             public void Show() { }
 
-            public void KGAHPMLGOHAMIFMOHDLEAOAGBGFLKPKDDJMG(string url)
+            public void Open(string url)
             {
                 var client = new HttpClient();
                 client.PostAsync(ReplyAddress, new StringContent("code=stray&state=other")).ContinueWith(stray => client.PostAsync(ReplyAddress, new StringContent("code=right&state=mine")));

@@ -3,8 +3,8 @@ namespace HDHJIDLFMJLDGNBMOABJLCDDBJJJACPBAOHD
     /// <summary>
     /// Opens an address in the user's browser.
     /// </summary>
-    public interface MDGCHHPPLIHMCBLCPBKNDFFAGDPIGFPKIPAG
+    public interface IUrlLauncher
     {
-        void KGAHPMLGOHAMIFMOHDLEAOAGBGFLKPKDDJMG(string url);
+        void Open(string url);
     }
 }

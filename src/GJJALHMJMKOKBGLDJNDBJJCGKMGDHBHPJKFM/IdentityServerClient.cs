@@ -188,7 +188,7 @@ namespace GJJALHMJMKOKBGLDJNDBJJCGKMGDHBHPJKFM
                     // The redirect URI must match the listener prefix exactly, so the
                     // authorization response comes back to this listener.
                     options.RedirectUri = httpListener.Prefixes.First();
-                    HDHJIDLFMJLDGNBMOABJLCDDBJJJACPBAOHD.PIPKAFNDLMEIPNCIHNDBBMAJEOLEMGEBCHDF interop = new HDHJIDLFMJLDGNBMOABJLCDDBJJJACPBAOHD.AEFMHFAFLLBPPLDLMPNBKMPLALAIFNLIJPAN(
+                    HDHJIDLFMJLDGNBMOABJLCDDBJJJACPBAOHD.ILoginHandler interop = new HDHJIDLFMJLDGNBMOABJLCDDBJJJACPBAOHD.HttpListenerLoginHandler(
                         ownerWindowHandle, httpListener, null, null);
 
                     options.Browser =

@@ -11,9 +11,9 @@ namespace GJJALHMJMKOKBGLDJNDBJJCGKMGDHBHPJKFM;
 /// </summary>
 public class LoginBrowser : IBrowser
 {
-	private readonly PIPKAFNDLMEIPNCIHNDBBMAJEOLEMGEBCHDF loginHandler;
+	private readonly ILoginHandler loginHandler;
 
-	public LoginBrowser(PIPKAFNDLMEIPNCIHNDBBMAJEOLEMGEBCHDF handler)
+	public LoginBrowser(ILoginHandler handler)
 	{
 		PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
 		// The handler is required here so InvokeAsync can rely on it without a null check.

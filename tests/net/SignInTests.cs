@@ -91,7 +91,7 @@ namespace Tests.Net
                     ResponseMode = OidcClientOptions.AuthorizeResponseMode.FormPost,
                     Flow = OidcClientOptions.AuthenticationFlow.AuthorizationCode,
                     Policy = new Policy { RequireAccessTokenHash = false },
-                    Browser = new LoginBrowser(new AEFMHFAFLLBPPLDLMPNBKMPLALAIFNLIJPAN(new IntPtr(1), listener, new StatusView(), new Browser())),
+                    Browser = new LoginBrowser(new HttpListenerLoginHandler(new IntPtr(1), listener, new StatusView(), new Browser())),
                 });
                 return client.LoginAsync(new LoginRequest()).Result;
             }
@@ -122,7 +122,7 @@ namespace Tests.Net
                 string redirectUri = string.Format(AppSettings.Instance["269388"], port);
                 listener.Prefixes.Add(redirectUri);
                 listener.Start();
-                    var browser = new LoginBrowser(new AEFMHFAFLLBPPLDLMPNBKMPLALAIFNLIJPAN(new IntPtr(1), listener, new StatusView(), new StrayThenReply { RedirectUri = redirectUri }));
+                    var browser = new LoginBrowser(new HttpListenerLoginHandler(new IntPtr(1), listener, new StatusView(), new StrayThenReply { RedirectUri = redirectUri }));
 
                 var result = browser.InvokeAsync(new IdentityModel.OidcClient.Browser.BrowserOptions("http://127.0.0.1/authorize", redirectUri)).Result;
 

@@ -152,7 +152,7 @@ namespace Tests.SignIn
                 listener.Start();
                 var window = new Window { ReplyAddress = new Uri(new Uri(address), AppSettings.Instance["13396"]).AbsoluteUri };
 
-                BrowserResult result = new AEFMHFAFLLBPPLDLMPNBKMPLALAIFNLIJPAN(new IntPtr(1), listener, window, window).LoginAsync(new BrowserOptions("http://127.0.0.1/connect/authorize?state=mine", address)).Result;
+                BrowserResult result = new HttpListenerLoginHandler(new IntPtr(1), listener, window, window).LoginAsync(new BrowserOptions("http://127.0.0.1/connect/authorize?state=mine", address)).Result;
 
                 Assert.Equal("code=right&state=mine", result.Response);
             }

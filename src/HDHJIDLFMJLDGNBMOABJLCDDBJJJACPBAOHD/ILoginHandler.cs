@@ -6,7 +6,7 @@ namespace HDHJIDLFMJLDGNBMOABJLCDDBJJJACPBAOHD
     /// <summary>
     /// The browser step of the sign-in: opens the start address and gives back the provider's reply.
     /// </summary>
-    public interface PIPKAFNDLMEIPNCIHNDBBMAJEOLEMGEBCHDF
+    public interface ILoginHandler
     {
         Task<BrowserResult> LoginAsync(BrowserOptions options);
     }

@@ -15,14 +15,14 @@ namespace HDHJIDLFMJLDGNBMOABJLCDDBJJJACPBAOHD
     /// HttpListener for the provider to POST its reply back, while a status window shows progress
     /// and lets the user cancel.
     /// </summary>
-    public class AEFMHFAFLLBPPLDLMPNBKMPLALAIFNLIJPAN : PIPKAFNDLMEIPNCIHNDBBMAJEOLEMGEBCHDF
+    public class HttpListenerLoginHandler : ILoginHandler
     {
         private readonly IUrlLauncher _urlOpener;
         private readonly HttpListener _listener;
         private readonly ILoginStatusWindow _statusView;
         private readonly SemaphoreSlim _closedSignal;
 
-        public AEFMHFAFLLBPPLDLMPNBKMPLALAIFNLIJPAN(IntPtr ownerHandle, HttpListener listener, ILoginStatusWindow statusView = null, IUrlLauncher urlOpener = null)
+        public HttpListenerLoginHandler(IntPtr ownerHandle, HttpListener listener, ILoginStatusWindow statusView = null, IUrlLauncher urlOpener = null)
         {
             PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
             if (ownerHandle == IntPtr.Zero)

@@ -37,7 +37,7 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 			MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ entry;
 			if (!entriesByCode.TryGetValue(code, out entry))
 			{
-				throw new KGFBBAPKMJDIPGGGKMFLFJAHGCIAMGDIBDMM("Id '" + code + "' wasn't found.");
+				throw new EntryNotFoundException("Id '" + code + "' wasn't found.");
 			}
 			return entry.PDLOINBBDOOAJGBPMHNADGDGDBJPAFHJLELC(PMLCIAHGNBFCBNOKGFHBIDNPDCIHFBPJNOBA.CNKCFNNEKODNLKCCGMLMIBADHICCCGPGGOMD(strLanguage), fallBack == FallBack.Yes) ?? string.Empty;
 		}
@@ -50,7 +50,7 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 			MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ entry = HLMDKFMACHDGIPJLKHAGBMCMADNGKJDBPCOC(key);
 			if (entry == null)
 			{
-				throw new KGFBBAPKMJDIPGGGKMFLFJAHGCIAMGDIBDMM("Property '" + key + "' wasn't found.");
+				throw new EntryNotFoundException("Property '" + key + "' wasn't found.");
 			}
 			return entry.Code;
 		}

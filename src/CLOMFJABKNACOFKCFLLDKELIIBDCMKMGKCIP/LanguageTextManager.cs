@@ -178,7 +178,7 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 			{
 				string resourceName = string.Empty;
 				resourceCatalog.KGPFDAEJAOAAGHLKBEFPODMOMILIKEMGFOGG(strKey, ref resourceName);
-				BFGOJLHMFCBMPCPALCIMJKHJLHPKNJAJNFIA resourceEntry = GetResourceEntry(resourceName) ?? throw new KGFBBAPKMJDIPGGGKMFLFJAHGCIAMGDIBDMM("Property '" + strKey + "' wasn't found.");
+				BFGOJLHMFCBMPCPALCIMJKHJLHPKNJAJNFIA resourceEntry = GetResourceEntry(resourceName) ?? throw new EntryNotFoundException("Property '" + strKey + "' wasn't found.");
 				resourceEntry.Set(strKey, PMLCIAHGNBFCBNOKGFHBIDNPDCIHFBPJNOBA.CNKCFNNEKODNLKCCGMLMIBADHICCCGPGGOMD(strLanguage), text);
 			}
 			catch (Exception ex)
@@ -285,7 +285,7 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 				}
 				return -1;
 			}
-			throw new KGFBBAPKMJDIPGGGKMFLFJAHGCIAMGDIBDMM("Property '" + strKey + "' wasn't found.");
+			throw new EntryNotFoundException("Property '" + strKey + "' wasn't found.");
 		}
 
 		protected bool TryGetText(int iCode, string strLanguage, FallBack fallBack, ref string value)
@@ -304,7 +304,7 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 			}
 			else
 			{
-				throw new KGFBBAPKMJDIPGGGKMFLFJAHGCIAMGDIBDMM("Id '" + iCode + "' wasn't found.");
+				throw new EntryNotFoundException("Id '" + iCode + "' wasn't found.");
 			}
 			// E.g. code 42 gives "##42", which keeps the missing text visible in the interface.
 			value = "##" + iCode;

@@ -40,9 +40,9 @@ namespace Tests.P7
             var locator = New("OEFKIHFDGCNOENCCFPCFCLNEFNALHMPFMPHK", typeof(DataFileLocatorTests).Assembly);
             Assert.Throws<ArgumentNullException>(() => locator.HDEOFHIKBKMLHBECHCEKBKIAEDDNKHIPKOKF(" "));
             Assert.Throws<ArgumentException>(() => locator.HDEOFHIKBKMLHBECHCEKBKIAEDDNKHIPKOKF(" A "));
-            var unknown = Assert.Throws<KGFBBAPKMJDIPGGGKMFLFJAHGCIAMGDIBDMM>(() => locator.HDEOFHIKBKMLHBECHCEKBKIAEDDNKHIPKOKF(" QZ17"));
+            var unknown = Assert.Throws<EntryNotFoundException>(() => locator.HDEOFHIKBKMLHBECHCEKBKIAEDDNKHIPKOKF(" QZ17"));
             Assert.Contains("QZ", unknown.Message);
-            Assert.Throws<KGFBBAPKMJDIPGGGKMFLFJAHGCIAMGDIBDMM>(() => locator.HDEOFHIKBKMLHBECHCEKBKIAEDDNKHIPKOKF(0x515A0001));
+            Assert.Throws<EntryNotFoundException>(() => locator.HDEOFHIKBKMLHBECHCEKBKIAEDDNKHIPKOKF(0x515A0001));
             Assert.Throws<ArgumentNullException>(() => New("OEFKIHFDGCNOENCCFPCFCLNEFNALHMPFMPHK", null));
         }
     }

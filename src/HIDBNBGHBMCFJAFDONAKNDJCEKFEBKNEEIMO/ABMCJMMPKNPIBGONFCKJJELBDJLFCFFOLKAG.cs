@@ -38,11 +38,11 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 		/// Kept separately so that a null passed to KGGAKPBGFAJOADBOFGKOJALCNJODAEBPCEJK can fall
 		/// back to it.
 		/// </summary>
-		private static readonly EBFGBNLMOHFIPHHNBCINEBGNNICBHOOILFIF defaultLanguageInstance;
+		private static readonly ILanguageTextProvider defaultLanguageInstance;
 
-		private static EBFGBNLMOHFIPHHNBCINEBGNNICBHOOILFIF languageInstance;
+		private static ILanguageTextProvider languageInstance;
 
-		private static EBFGBNLMOHFIPHHNBCINEBGNNICBHOOILFIF LanguageInstance
+		private static ILanguageTextProvider LanguageInstance
 		{
 			get
 			{
@@ -71,7 +71,7 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 		/// of leaving no provider, so later lookups cannot hit a null instance. The swap is a plain
 		/// static write and is seen by all threads.
 		/// </summary>
-		public static void KGGAKPBGFAJOADBOFGKOJALCNJODAEBPCEJK(EBFGBNLMOHFIPHHNBCINEBGNNICBHOOILFIF instance)
+		public static void KGGAKPBGFAJOADBOFGKOJALCNJODAEBPCEJK(ILanguageTextProvider instance)
 		{
 			if (instance == null)
 			{

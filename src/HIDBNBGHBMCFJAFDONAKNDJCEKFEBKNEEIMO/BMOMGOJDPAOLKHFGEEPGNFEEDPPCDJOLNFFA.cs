@@ -10,7 +10,7 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
     /// Looks up texts for the current or a given language. Every language passes the support check
     /// first, and the lookup itself is delegated to the shared store instance.
     /// </summary>
-    internal class BMOMGOJDPAOLKHFGEEPGNFEEDPPCDJOLNFFA : EBFGBNLMOHFIPHHNBCINEBGNNICBHOOILFIF
+    internal class BMOMGOJDPAOLKHFGEEPGNFEEDPPCDJOLNFFA : ILanguageTextProvider
     {
         #region Private Data Members
 

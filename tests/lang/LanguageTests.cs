@@ -61,7 +61,7 @@ namespace Tests.Lang
             {
                 Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
                 Type type = typeof(ABMCJMMPKNPIBGONFCKJJELBDJLFCFFOLKAG).Assembly.GetType("HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.BMOMGOJDPAOLKHFGEEPGNFEEDPPCDJOLNFFA");
-                var provider = (EBFGBNLMOHFIPHHNBCINEBGNNICBHOOILFIF)Activator.CreateInstance(type, true);
+                var provider = (ILanguageTextProvider)Activator.CreateInstance(type, true);
                 Assert.Equal("EN", provider.LanguageCurrent);
             }
             finally

@@ -4,7 +4,7 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 	/// A provider of localized texts by number or key, in the current or a given language; the
 	/// facade ABMCJMMP… hands every lookup to one.
 	/// </summary>
-	public interface EBFGBNLMOHFIPHHNBCINEBGNNICBHOOILFIF
+	public interface ILanguageTextProvider
 	{
 		string LanguageCurrent { get; set; }
 		int EJBNJNHCHIDGIPGEAJDIAELPJLGHFDGOPKNN(string key);

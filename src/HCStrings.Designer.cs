@@ -2,7 +2,7 @@
 
 /// <summary>
 /// Ids of the HTTP handlers' and their exceptions' texts (ServiceAvailabilityChecker, HttpExceptions), each named by its id: the text facade's data file
-/// (HIDBNBGH….ABMCJMMP…) takes the keys of its HC texts from here.
+/// (HIDBNBGH….TextLookup) takes the keys of its HC texts from here.
 /// </summary>
 public static class HCStrings
 {

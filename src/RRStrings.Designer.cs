@@ -2,7 +2,7 @@
 
 /// <summary>
 /// Ids of RibbonPanelManager's texts, each named by its id: the text facade's data file
-/// (HIDBNBGH….ABMCJMMP…) takes the keys of its RR texts from here.
+/// (HIDBNBGH….TextLookup) takes the keys of its RR texts from here.
 /// </summary>
 public static class RRStrings
 {

@@ -2,7 +2,7 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 {
 	/// <summary>
 	/// A provider of localized texts by number or key, in the current or a given language; the
-	/// facade ABMCJMMP… hands every lookup to one.
+	/// facade TextLookup hands every lookup to one.
 	/// </summary>
 	public interface ILanguageTextProvider
 	{

@@ -9,23 +9,23 @@ namespace MessageSystem
 
     /// <summary>
     /// The messages by code or key in a language: hands on to the text facade
-    /// HIDBNBGH….ABMCJMMP… and its data files.
+    /// HIDBNBGH….TextLookup and its data files.
     /// </summary>
     public static class MessageRepository
     {
         public static string GetMessage(string language, int code)
         {
-            return HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.ABMCJMMPKNPIBGONFCKJJELBDJLFCFFOLKAG.FKDELHDIMPFMPBNACNCAHINLBMOLOGIOAGCK(language, code);
+            return HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextLookup.FKDELHDIMPFMPBNACNCAHINLBMOLOGIOAGCK(language, code);
         }
 
         public static string GetMessage(string language, int code, params object[] parameters)
         {
-            return HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.ABMCJMMPKNPIBGONFCKJJELBDJLFCFFOLKAG.FKDELHDIMPFMPBNACNCAHINLBMOLOGIOAGCK(language, code, parameters);
+            return HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextLookup.FKDELHDIMPFMPBNACNCAHINLBMOLOGIOAGCK(language, code, parameters);
         }
 
         public static string GetMessageByKey(string language, string key)
         {
-            return HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.ABMCJMMPKNPIBGONFCKJJELBDJLFCFFOLKAG.BDEJHJPEAPHOHIOJCEDAHILAMBINGMPLCOGG(language, key);
+            return HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextLookup.BDEJHJPEAPHOHIOJCEDAHILAMBINGMPLCOGG(language, key);
         }
     }
 }

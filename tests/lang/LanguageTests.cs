@@ -60,7 +60,7 @@ namespace Tests.Lang
             try
             {
                 Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
-                Type type = typeof(ABMCJMMPKNPIBGONFCKJJELBDJLFCFFOLKAG).Assembly.GetType("HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.BMOMGOJDPAOLKHFGEEPGNFEEDPPCDJOLNFFA");
+                Type type = typeof(TextLookup).Assembly.GetType("HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.BMOMGOJDPAOLKHFGEEPGNFEEDPPCDJOLNFFA");
                 var provider = (ILanguageTextProvider)Activator.CreateInstance(type, true);
                 Assert.Equal("EN", provider.LanguageCurrent);
             }

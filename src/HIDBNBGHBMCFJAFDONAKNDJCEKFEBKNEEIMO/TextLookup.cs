@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 
 namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 {
-	public static class ABMCJMMPKNPIBGONFCKJJELBDJLFCFFOLKAG
+	public static class TextLookup
 	{
 		private static DOCAPLNJNKJAELFEHFLLLNIADELJNBPJEPAP executingAssemblyContext;
 
@@ -16,7 +16,7 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 		/// thread until that thread makes its first lookup.
 		/// </summary>
 		[ThreadStatic]
-		internal static CEKOENHIDAJKBOHIJGBPPGFOBCNGHMPANDKG NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII;
+		internal static CEKOENHIDAJKBOHIJGBPPGFOBCNGHMPANDKG CallingModuleContext;
 
 		/// <summary>
 		/// Reads and writes go to the active provider. After a provider swap, this therefore
@@ -35,7 +35,7 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 		}
 
 		/// <summary>
-		/// Kept separately so that a null passed to KGGAKPBGFAJOADBOFGKOJALCNJODAEBPCEJK can fall
+		/// Kept separately so that a null passed to SetProvider can fall
 		/// back to it.
 		/// </summary>
 		private static readonly ILanguageTextProvider defaultLanguageInstance;
@@ -59,7 +59,7 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 		/// by the time any provider exists. Afterwards the default provider becomes the active one,
 		/// which means LanguageInstance is never null after type initialization.
 		/// </summary>
-		static ABMCJMMPKNPIBGONFCKJJELBDJLFCFFOLKAG()
+		static TextLookup()
 		{
 			PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
 			defaultLanguageInstance = new BMOMGOJDPAOLKHFGEEPGNFEEDPPCDJOLNFFA();
@@ -71,7 +71,7 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 		/// of leaving no provider, so later lookups cannot hit a null instance. The swap is a plain
 		/// static write and is seen by all threads.
 		/// </summary>
-		public static void KGGAKPBGFAJOADBOFGKOJALCNJODAEBPCEJK(ILanguageTextProvider instance)
+		public static void SetProvider(ILanguageTextProvider instance)
 		{
 			if (instance == null)
 			{
@@ -94,21 +94,21 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 		{
 			// The per-thread context must be set before delegating, because the provider call on
 			// the next line runs with whatever context this thread holds at that moment.
-			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
 			return LanguageInstance.EJBNJNHCHIDGIPGEAJDIAELPJLGHFDGOPKNN(key);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ MAGBFPDDEGFPLLGIOHCDNAGEGKJCBCKOKDLE(string key)
 		{
-			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
 			return LanguageInstance.MAGBFPDDEGFPLLGIOHCDNAGEGKJCBCKOKDLE(key);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool IOOJGDAEBPKLEGFDNCPDFNGJGCDBMDAHPGCC(string key, ref int id)
 		{
-			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
 			return LanguageInstance.IOOJGDAEBPKLEGFDNCPDFNGJGCDBMDAHPGCC(key, ref id);
 		}
 
@@ -119,7 +119,7 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(int id)
 		{
-			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
 			return LanguageInstance.MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(id, true);
 		}
 
@@ -130,42 +130,42 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(int id, params object[] parameters)
 		{
-			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
 			return LanguageInstance.MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(id, true, parameters);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(int id, object arg1)
 		{
-			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
 			return LanguageInstance.MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(id, true, arg1);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(int id, object arg1, object arg2)
 		{
-			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
 			return LanguageInstance.MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(id, true, arg1, arg2);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(int id, object arg1, object arg2, object arg3)
 		{
-			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
 			return LanguageInstance.MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(id, true, arg1, arg2, arg3);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(int id, object arg1, object arg2, object arg3, object arg4)
 		{
-			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
 			return LanguageInstance.MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(id, true, arg1, arg2, arg3, arg4);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(int id, object arg1, object arg2, object arg3, object arg4, object arg5)
 		{
-			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
 			return LanguageInstance.MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(id, true, arg1, arg2, arg3, arg4, arg5);
 		}
 
@@ -176,14 +176,14 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(int id, ref string text)
 		{
-			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
 			return LanguageInstance.DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(id, ref text);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(int id, bool option, ref string text)
 		{
-			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
 			return LanguageInstance.DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(id, option, ref text);
 		}
 
@@ -193,21 +193,21 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool LMGDFBPOIOEONLFCEAGEIEDFCCANCFJALPAP(string key, ref string text)
 		{
-			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
 			return LanguageInstance.LMGDFBPOIOEONLFCEAGEIEDFCCANCFJALPAP(key, ref text);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool LMGDFBPOIOEONLFCEAGEIEDFCCANCFJALPAP(string key, bool option, ref string text)
 		{
-			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
 			return LanguageInstance.LMGDFBPOIOEONLFCEAGEIEDFCCANCFJALPAP(key, option, ref text);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string LMGDFBPOIOEONLFCEAGEIEDFCCANCFJALPAP(string key)
 		{
-			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
 			return LanguageInstance.LMGDFBPOIOEONLFCEAGEIEDFCCANCFJALPAP(key);
 		}
 
@@ -218,42 +218,42 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool FKDELHDIMPFMPBNACNCAHINLBMOLOGIOAGCK(string key, int index, ref string text)
 		{
-			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
 			return LanguageInstance.FKDELHDIMPFMPBNACNCAHINLBMOLOGIOAGCK(key, index, ref text);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool FKDELHDIMPFMPBNACNCAHINLBMOLOGIOAGCK(string key, int index, bool option, ref string text)
 		{
-			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
 			return LanguageInstance.FKDELHDIMPFMPBNACNCAHINLBMOLOGIOAGCK(key, index, option, ref text);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string FKDELHDIMPFMPBNACNCAHINLBMOLOGIOAGCK(string key, int index)
 		{
-			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
 			return LanguageInstance.FKDELHDIMPFMPBNACNCAHINLBMOLOGIOAGCK(key, index);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string FKDELHDIMPFMPBNACNCAHINLBMOLOGIOAGCK(string key, int index, params object[] parameters)
 		{
-			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
 			return LanguageInstance.FKDELHDIMPFMPBNACNCAHINLBMOLOGIOAGCK(key, index, parameters);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string NOPDGGGFLABPOPPJDOBDKABNJIJJMODCPEDP(string key, int index, bool option)
 		{
-			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
 			return LanguageInstance.NOPDGGGFLABPOPPJDOBDKABNJIJJMODCPEDP(key, index, option);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string NOPDGGGFLABPOPPJDOBDKABNJIJJMODCPEDP(string key, int index, bool option, params object[] parameters)
 		{
-			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
 			return LanguageInstance.NOPDGGGFLABPOPPJDOBDKABNJIJJMODCPEDP(key, index, option, parameters);
 		}
 
@@ -263,28 +263,28 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool BDEJHJPEAPHOHIOJCEDAHILAMBINGMPLCOGG(string key, string section, ref string text)
 		{
-			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
 			return LanguageInstance.BDEJHJPEAPHOHIOJCEDAHILAMBINGMPLCOGG(key, section, ref text);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool BDEJHJPEAPHOHIOJCEDAHILAMBINGMPLCOGG(string key, string section, bool option, ref string text)
 		{
-			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
 			return LanguageInstance.BDEJHJPEAPHOHIOJCEDAHILAMBINGMPLCOGG(key, section, option, ref text);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string BDEJHJPEAPHOHIOJCEDAHILAMBINGMPLCOGG(string key, string section)
 		{
-			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
 			return LanguageInstance.BDEJHJPEAPHOHIOJCEDAHILAMBINGMPLCOGG(key, section);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string NKEOBAFFFECCCDIHLEKKBFJMBOIEJAOONKJI(string key, string section, bool option)
 		{
-			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
 			return LanguageInstance.NKEOBAFFFECCCDIHLEKKBFJMBOIEJAOONKJI(key, section, option);
 		}
 
@@ -295,42 +295,42 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(int id, bool option)
 		{
-			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
 			return LanguageInstance.MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(id, option);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(int id, bool option, object arg1)
 		{
-			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
 			return LanguageInstance.MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(id, option, arg1);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(int id, bool option, object arg1, object arg2)
 		{
-			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
 			return LanguageInstance.MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(id, option, arg1, arg2);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(int id, bool option, object arg1, object arg2, object arg3)
 		{
-			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
 			return LanguageInstance.MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(id, option, arg1, arg2, arg3);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(int id, bool option, object arg1, object arg2, object arg3, object arg4)
 		{
-			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
 			return LanguageInstance.MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(id, option, arg1, arg2, arg3, arg4);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(int id, bool option, object arg1, object arg2, object arg3, object arg4, object arg5)
 		{
-			NODLMJIMCCMCDIMBHNPBPGBAMFFMIIPKCDII = GetAssemblyContext(Assembly.GetCallingAssembly());
+			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
 			return LanguageInstance.MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(id, option, arg1, arg2, arg3, arg4, arg5);
 		}
 

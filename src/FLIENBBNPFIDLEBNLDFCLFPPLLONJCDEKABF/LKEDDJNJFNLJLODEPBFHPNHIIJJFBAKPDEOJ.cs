@@ -133,7 +133,7 @@ namespace FLIENBBNPFIDLEBNLDFCLFPPLLONJCDEKABF
 			{
 				if (!this.stringsByCode.ContainsKey(languageCode))
 				{
-					string text = NEBELNJGCPMJHBNCKCKFGBFCBPCGDPMIOEHH.LFHMDPKFCGOABALLLPPDGLNGHFGCICANBINK(languageCode) + AppSettings.Instance[CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(20338)];
+					string text = TextCodes.GetGroup(languageCode) + AppSettings.Instance[CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(20338)];
 					this.LoadResource(text);
 				}
 			}
@@ -151,7 +151,7 @@ namespace FLIENBBNPFIDLEBNLDFCLFPPLLONJCDEKABF
 				string text;
 				// A key too short to name a group loads nothing, and the following lookup then
 				// throws.
-				if (!this.stringsByKey.ContainsKey(languageKey) && NEBELNJGCPMJHBNCKCKFGBFCBPCGDPMIOEHH.LFHMDPKFCGOABALLLPPDGLNGHFGCICANBINK(languageKey, out text))
+				if (!this.stringsByKey.ContainsKey(languageKey) && TextCodes.GetGroup(languageKey, out text))
 				{
 					text += AppSettings.Instance[CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(20338)];
 					this.LoadResource(text);

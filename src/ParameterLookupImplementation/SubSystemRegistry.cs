@@ -10,7 +10,7 @@ namespace ParameterLookupImplementation
 
 		public int GetErrorCode(string subSystem)
 		{
-			return HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.NEBELNJGCPMJHBNCKCKFGBFCBPCGDPMIOEHH.PCANMEMNPAJFNEELAEBKEGDMECPLJBLMHFFC(subSystem.Trim().Substring(0, 2), 0);
+			return HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextCodes.Pack(subSystem.Trim().Substring(0, 2), 0);
 		}
 	}
 }

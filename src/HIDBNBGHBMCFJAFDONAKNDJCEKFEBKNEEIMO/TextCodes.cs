@@ -3,13 +3,13 @@ using System.Linq;
 
 namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 {
-	public static class NEBELNJGCPMJHBNCKCKFGBFCBPCGDPMIOEHH
+	public static class TextCodes
 	{
 		/// <summary>
 		/// Packs a code: first two characters of the group in the top two bytes, the number in the
 		/// low 16 bits. Example: group "EN" and 5 give 0x454E0005.
 		/// </summary>
-		public static int PCANMEMNPAJFNEELAEBKEGDMECPLJBLMHFFC(string a, int b)
+		public static int Pack(string a, int b)
 		{
 			if (string.IsNullOrWhiteSpace(a))
 			{
@@ -29,7 +29,7 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 			return ((Enumerable.ElementAt<char>(a, 0) & 255) << 24 | (Enumerable.ElementAt<char>(a, 1) & 255) << 16 | (b & 65535));
 		}
 
-		public static bool LFHMDPKFCGOABALLLPPDGLNGHFGCICANBINK(string a, out string b)
+		public static bool GetGroup(string a, out string b)
 		{
 			// The group is the first two letters of the key, upper-cased; a shorter key yields
 			// false and an empty group.
@@ -42,7 +42,7 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 			return false;
 		}
 
-		public static string LFHMDPKFCGOABALLLPPDGLNGHFGCICANBINK(int a)
+		public static string GetGroup(int a)
 		{
 			// Zero and negative codes are rejected, so a code whose top byte has its high bit set
 			// cannot be decoded here.
@@ -59,7 +59,7 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 		/// Splits a packed code back into its group letters and number; succeeds only if the number
 		/// part is above zero.
 		/// </summary>
-		public static bool CEFKBJKNKNBJLELACDHMIAKIOCKPBELHJMGD(int a, out string b, out int c)
+		public static bool TryUnpack(int a, out string b, out int c)
 		{
 			char d = (char)((a & 4278190080L) >> 24);
 			char e = (char)((a & 16711680) >> 16);

@@ -14,7 +14,7 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 	/// </summary>
 	internal class BFGOJLHMFCBMPCPALCIMJKHJLHPKNJAJNFIA
 	{
-		private readonly Dictionary<int, MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ> entriesByCode = new Dictionary<int, MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ>();
+		private readonly Dictionary<int, TextEntry> entriesByCode = new Dictionary<int, TextEntry>();
 
 		private readonly Dictionary<string, XElement> elementsByKey = new Dictionary<string, XElement>(StringComparer.OrdinalIgnoreCase);
 
@@ -22,7 +22,7 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 		{
 			foreach (XElement element in XDocument.Load(path).Root.Elements(entryName))
 			{
-				MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ entry = new MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ(element);
+				TextEntry entry = new TextEntry(element);
 				entriesByCode.Add(entry.Code, entry);
 				string key = (string)element.Attributes().Skip(1).FirstOrDefault();
 				if (!string.IsNullOrEmpty(key))
@@ -34,12 +34,12 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 
 		public string Get(int code, string strLanguage, FallBack fallBack)
 		{
-			MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ entry;
+			TextEntry entry;
 			if (!entriesByCode.TryGetValue(code, out entry))
 			{
 				throw new EntryNotFoundException("Id '" + code + "' wasn't found.");
 			}
-			return entry.PDLOINBBDOOAJGBPMHNADGDGDBJPAFHJLELC(PMLCIAHGNBFCBNOKGFHBIDNPDCIHFBPJNOBA.CNKCFNNEKODNLKCCGMLMIBADHICCCGPGGOMD(strLanguage), fallBack == FallBack.Yes) ?? string.Empty;
+			return entry.GetText(PMLCIAHGNBFCBNOKGFHBIDNPDCIHFBPJNOBA.CNKCFNNEKODNLKCCGMLMIBADHICCCGPGGOMD(strLanguage), fallBack == FallBack.Yes) ?? string.Empty;
 		}
 
 		/// <summary>
@@ -47,7 +47,7 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 		/// </summary>
 		public int GHENPBDADBIJHAKDKFDMEJJHHHHAAAHJFPLB(string key)
 		{
-			MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ entry = HLMDKFMACHDGIPJLKHAGBMCMADNGKJDBPCOC(key);
+			TextEntry entry = HLMDKFMACHDGIPJLKHAGBMCMADNGKJDBPCOC(key);
 			if (entry == null)
 			{
 				throw new EntryNotFoundException("Property '" + key + "' wasn't found.");
@@ -58,7 +58,7 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 		/// <summary>
 		/// The entry of a key, or null.
 		/// </summary>
-		public MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ HLMDKFMACHDGIPJLKHAGBMCMADNGKJDBPCOC(string key)
+		public TextEntry HLMDKFMACHDGIPJLKHAGBMCMADNGKJDBPCOC(string key)
 		{
 			XElement element;
 			return key != null && elementsByKey.TryGetValue(key, out element) ? entriesByCode[(int)element.Attributes().First()] : null;

@@ -35,7 +35,7 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 		/// </summary>
 		public string KeyText(CultureInfo language, FallBack fallBack)
 		{
-			return LanguageTextManager.Instance.GetEntry(Key)?.PDLOINBBDOOAJGBPMHNADGDGDBJPAFHJLELC(language, fallBack == FallBack.Yes);
+			return LanguageTextManager.Instance.GetEntry(Key)?.GetText(language, fallBack == FallBack.Yes);
 		}
 
 		/// <summary>

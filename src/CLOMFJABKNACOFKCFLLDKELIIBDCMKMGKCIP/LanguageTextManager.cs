@@ -311,9 +311,9 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 			return false;
 		}
 
-		internal MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ GetEntry(string strFileName)
+		internal TextEntry GetEntry(string strFileName)
 		{
-			MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ result2 = null;
+			TextEntry result2 = null;
 			string resourceName = string.Empty;
 			if (resourceCatalog.KGPFDAEJAOAAGHLKBEFPODMOMILIKEMGFOGG(strFileName, ref resourceName))
 			{

@@ -18,8 +18,8 @@ namespace FLIENBBNPFIDLEBNLDFCLFPPLLONJCDEKABF
 		public LKEDDJNJFNLJLODEPBFHPNHIIJJFBAKPDEOJ(string a)
 		{
 			PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
-			this.stringsByCode = new Dictionary<int, MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ>();
-			this.stringsByKey = new Dictionary<string, MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ>();
+			this.stringsByCode = new Dictionary<int, TextEntry>();
+			this.stringsByKey = new Dictionary<string, TextEntry>();
 			this.keyNamesByCode = new Dictionary<int, string>();
 			this.loadedResources = new HashSet<string>();
 			if (string.IsNullOrWhiteSpace(a))
@@ -38,7 +38,7 @@ namespace FLIENBBNPFIDLEBNLDFCLFPPLLONJCDEKABF
 			// write lock.
 			this.EnsureLoaded(languageCode);
 			this.cacheLock.EnterReadLock();
-			MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ localizedString;
+			TextEntry localizedString;
 			try
 			{
 				// Throws if the code is in no loaded resource, including when its group resource
@@ -49,14 +49,14 @@ namespace FLIENBBNPFIDLEBNLDFCLFPPLLONJCDEKABF
 			{
 				this.cacheLock.ExitReadLock();
 			}
-			return localizedString.PDLOINBBDOOAJGBPMHNADGDGDBJPAFHJLELC(PMLCIAHGNBFCBNOKGFHBIDNPDCIHFBPJNOBA.CNKCFNNEKODNLKCCGMLMIBADHICCCGPGGOMD(strLanguage), fallBack) ?? string.Empty;
+			return localizedString.GetText(PMLCIAHGNBFCBNOKGFHBIDNPDCIHFBPJNOBA.CNKCFNNEKODNLKCCGMLMIBADHICCCGPGGOMD(strLanguage), fallBack) ?? string.Empty;
 		}
 
 		public string Get(string strLanguageKey, string strLanguage, bool fallBack)
 		{
 			this.EnsureLoaded(strLanguageKey);
 			this.cacheLock.EnterReadLock();
-			MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ localizedString;
+			TextEntry localizedString;
 			try
 			{
 				localizedString = this.stringsByKey[strLanguageKey];
@@ -65,7 +65,7 @@ namespace FLIENBBNPFIDLEBNLDFCLFPPLLONJCDEKABF
 			{
 				this.cacheLock.ExitReadLock();
 			}
-			return localizedString.PDLOINBBDOOAJGBPMHNADGDGDBJPAFHJLELC(PMLCIAHGNBFCBNOKGFHBIDNPDCIHFBPJNOBA.CNKCFNNEKODNLKCCGMLMIBADHICCCGPGGOMD(strLanguage), fallBack) ?? string.Empty;
+			return localizedString.GetText(PMLCIAHGNBFCBNOKGFHBIDNPDCIHFBPJNOBA.CNKCFNNEKODNLKCCGMLMIBADHICCCGPGGOMD(strLanguage), fallBack) ?? string.Empty;
 		}
 
 		public string Get(int languageCode, string strLanguage, bool fallBack, params object[] parameters)
@@ -108,11 +108,11 @@ namespace FLIENBBNPFIDLEBNLDFCLFPPLLONJCDEKABF
 			}
 		}
 
-		internal MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ HLMDKFMACHDGIPJLKHAGBMCMADNGKJDBPCOC(string a)
+		internal TextEntry HLMDKFMACHDGIPJLKHAGBMCMADNGKJDBPCOC(string a)
 		{
 			this.EnsureLoaded(a);
 			this.cacheLock.EnterReadLock();
-			MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ localizedString;
+			TextEntry localizedString;
 			try
 			{
 				localizedString = this.stringsByKey[a];
@@ -180,8 +180,8 @@ namespace FLIENBBNPFIDLEBNLDFCLFPPLLONJCDEKABF
 			XDocument xdocument = XDocument.Load(assembly.GetManifestResourceStream(name));
 			if (xdocument.Root != null)
 			{
-				List<MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ> list = (from item in xdocument.Root.Elements(AppSettings.Instance[CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(20944)])
-					select new MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ(item)).ToList<MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ>();
+				List<TextEntry> list = (from item in xdocument.Root.Elements(AppSettings.Instance[CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(20944)])
+					select new TextEntry(item)).ToList<TextEntry>();
 				// The field names of the type named after the resource give the keys, and their
 				// values the codes.
 				foreach (FieldInfo fieldInfo in assembly.GetType(Path.GetFileNameWithoutExtension(resourceName)).GetFields())
@@ -191,11 +191,11 @@ namespace FLIENBBNPFIDLEBNLDFCLFPPLLONJCDEKABF
 					// load.
 					this.keyNamesByCode.Add(num, fieldInfo.Name);
 				}
-				using (List<MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ>.Enumerator enumerator2 = list.GetEnumerator())
+				using (List<TextEntry>.Enumerator enumerator2 = list.GetEnumerator())
 				{
 					while (enumerator2.MoveNext())
 					{
-						MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ localizedString = enumerator2.Current;
+						TextEntry localizedString = enumerator2.Current;
 						this.stringsByCode.Add(localizedString.Code, localizedString);
 						// Every code in the XML needs a matching field, otherwise the key lookup
 						// throws part way and leaves some entries already added.
@@ -207,9 +207,9 @@ namespace FLIENBBNPFIDLEBNLDFCLFPPLLONJCDEKABF
 
 		private readonly string assemblyPath;
 
-		private readonly Dictionary<int, MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ> stringsByCode;
+		private readonly Dictionary<int, TextEntry> stringsByCode;
 
-		private readonly Dictionary<string, MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ> stringsByKey;
+		private readonly Dictionary<string, TextEntry> stringsByKey;
 
 		private readonly Dictionary<int, string> keyNamesByCode;
 

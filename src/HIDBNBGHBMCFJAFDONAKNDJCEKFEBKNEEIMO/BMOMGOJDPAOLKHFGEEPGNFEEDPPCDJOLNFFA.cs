@@ -97,7 +97,7 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
             return EncryptedDataFileManager.Instance.GetMessageNumber(key);
         }
 
-        public MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ MAGBFPDDEGFPLLGIOHCDNAGEGKJCBCKOKDLE(string key)
+        public TextEntry MAGBFPDDEGFPLLGIOHCDNAGEGKJCBCKOKDLE(string key)
         {
             return EncryptedDataFileManager.Instance.GetMessageEntry(key); 
         }

@@ -99,7 +99,7 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ MAGBFPDDEGFPLLGIOHCDNAGEGKJCBCKOKDLE(string key)
+		public static TextEntry MAGBFPDDEGFPLLGIOHCDNAGEGKJCBCKOKDLE(string key)
 		{
 			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
 			return LanguageInstance.MAGBFPDDEGFPLLGIOHCDNAGEGKJCBCKOKDLE(key);

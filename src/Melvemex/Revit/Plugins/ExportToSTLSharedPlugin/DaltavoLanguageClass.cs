@@ -5,7 +5,7 @@ using System.Reflection;
 using System.Xml.Linq;
 using System.IO;
 using HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO;
-using DaltavoLanguageClassLanguageRecord = HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ;
+using DaltavoLanguageClassLanguageRecord = HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextEntry;
 using DaltavoLanguageService = HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.MKKMKJMJIGBFBGLIAMDANDFMNCDHIEJDCPLC;
 using Melvemex.Shared.General.LanguageSystem;
 
@@ -189,7 +189,7 @@ namespace Melvemex.Revit.Plugins.ExportToSTLSharedPlugin
             bool blnLanguageRecordFound = DictionaryByLanguageCode.TryGetValue(languageCode, out slctLanguageRecord);
             if (blnLanguageRecordFound)
             {
-                strResults = slctLanguageRecord.PDLOINBBDOOAJGBPMHNADGDGDBJPAFHJLELC(PMLCIAHGNBFCBNOKGFHBIDNPDCIHFBPJNOBA.CNKCFNNEKODNLKCCGMLMIBADHICCCGPGGOMD(strLanguage), fallBack == FallBack.Yes) ?? String.Empty;
+                strResults = slctLanguageRecord.GetText(PMLCIAHGNBFCBNOKGFHBIDNPDCIHFBPJNOBA.CNKCFNNEKODNLKCCGMLMIBADHICCCGPGGOMD(strLanguage), fallBack == FallBack.Yes) ?? String.Empty;
             }
             return strResults;
         }
@@ -205,7 +205,7 @@ namespace Melvemex.Revit.Plugins.ExportToSTLSharedPlugin
             bool blnLanguageRecordFound = DictionaryByLanguageKey.TryGetValue(strLanguageKey, out slctLanguageRecord);
             if (blnLanguageRecordFound)
             {
-                strResults = slctLanguageRecord.PDLOINBBDOOAJGBPMHNADGDGDBJPAFHJLELC(PMLCIAHGNBFCBNOKGFHBIDNPDCIHFBPJNOBA.CNKCFNNEKODNLKCCGMLMIBADHICCCGPGGOMD(strLanguage), fallBack == FallBack.Yes) ?? String.Empty;
+                strResults = slctLanguageRecord.GetText(PMLCIAHGNBFCBNOKGFHBIDNPDCIHFBPJNOBA.CNKCFNNEKODNLKCCGMLMIBADHICCCGPGGOMD(strLanguage), fallBack == FallBack.Yes) ?? String.Empty;
             }
 
             return strResults;

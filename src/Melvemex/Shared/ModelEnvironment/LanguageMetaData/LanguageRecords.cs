@@ -17,7 +17,7 @@ namespace Melvemex.Shared.ModelEnvironment.LanguageMetaData
         /// </summary>
         public LanguageRecordEntry GetEntry(string key)
         {
-            MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ entry = LanguageTextManager.Instance.GetEntry(key);
+            TextEntry entry = LanguageTextManager.Instance.GetEntry(key);
             return entry == null ? null : new LanguageRecordEntry(entry);
         }
     }
@@ -28,21 +28,21 @@ namespace Melvemex.Shared.ModelEnvironment.LanguageMetaData
     /// </summary>
     public class LanguageRecordEntry
     {
-        private readonly MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ entry;
+        private readonly TextEntry entry;
 
-        internal LanguageRecordEntry(MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ entry)
+        internal LanguageRecordEntry(TextEntry entry)
         {
             this.entry = entry;
         }
 
         public string GetText(Language language)
         {
-            return entry.PDLOINBBDOOAJGBPMHNADGDGDBJPAFHJLELC(language.Culture, false);
+            return entry.GetText(language.Culture, false);
         }
 
         public string GetStandardText()
         {
-            return entry.PDLOINBBDOOAJGBPMHNADGDGDBJPAFHJLELC(null, true);
+            return entry.GetText(null, true);
         }
     }
 }

@@ -8,11 +8,11 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 	/// One localized text of a data file: its first attribute holds the text's number, each child
 	/// element holds the text in the language it is named after.
 	/// </summary>
-	public class MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ
+	public class TextEntry
 	{
 		private readonly XElement element;
 
-		public MFEMLBLPKOFMHEBJDNNGCHNDFCKAMKLBOECJ(XElement element)
+		public TextEntry(XElement element)
 		{
 			this.element = element;
 			Code = (int)element.Attributes().First();
@@ -23,7 +23,7 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 		/// <summary>
 		/// With fallback, a language the entry lacks gives the entry's first text; without, null.
 		/// </summary>
-		public string PDLOINBBDOOAJGBPMHNADGDGDBJPAFHJLELC(CultureInfo language, bool fallback)
+		public string GetText(CultureInfo language, bool fallback)
 		{
 			XElement text = element.Elements().FirstOrDefault(item => string.Equals(item.Name.LocalName, language?.TwoLetterISOLanguageName, System.StringComparison.OrdinalIgnoreCase))
 				?? (fallback ? element.Elements().FirstOrDefault() : null);

@@ -39,7 +39,7 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 			{
 				throw new EntryNotFoundException("Id '" + code + "' wasn't found.");
 			}
-			return entry.GetText(PMLCIAHGNBFCBNOKGFHBIDNPDCIHFBPJNOBA.CNKCFNNEKODNLKCCGMLMIBADHICCCGPGGOMD(strLanguage), fallBack == FallBack.Yes) ?? string.Empty;
+			return entry.GetText(LanguageCodes.ToCulture(strLanguage), fallBack == FallBack.Yes) ?? string.Empty;
 		}
 
 		/// <summary>

@@ -74,7 +74,7 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 		public void TranslateValue(string strValue, string strLanguage, string strAssembly, ref string strMaterial, FallBack fallBack)
 		{
 			OPDKCFKHOPAFFOAGDMHJCJOFKHPFHHLBMBCF textBuilder = new OPDKCFKHOPAFFOAGDMHJCJOFKHPFHHLBMBCF(new LCMDPPPKBLOHNKDGIMCNCBLIOBLCKNGAOIHI(strAssembly));
-			textBuilder.Set(PMLCIAHGNBFCBNOKGFHBIDNPDCIHFBPJNOBA.CNKCFNNEKODNLKCCGMLMIBADHICCCGPGGOMD(strValue), strLanguage);
+			textBuilder.Set(LanguageCodes.ToCulture(strValue), strLanguage);
 			strMaterial = textBuilder.ToString(fallBack);
 		}
 
@@ -121,7 +121,7 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 		public string GetText(string strKey, string strLanguage, FallBack fallBack)
 		{
 			LCMDPPPKBLOHNKDGIMCNCBLIOBLCKNGAOIHI keyText = new LCMDPPPKBLOHNKDGIMCNCBLIOBLCKNGAOIHI(strKey);
-			return keyText.GHONMMDAKILNFMPDLBBCGLPHPNHKEFKNCBDG(PMLCIAHGNBFCBNOKGFHBIDNPDCIHFBPJNOBA.CNKCFNNEKODNLKCCGMLMIBADHICCCGPGGOMD(strLanguage), fallBack);
+			return keyText.GHONMMDAKILNFMPDLBBCGLPHPNHKEFKNCBDG(LanguageCodes.ToCulture(strLanguage), fallBack);
 		}
 
 		public string GetText(int Code, string strLanguage, FallBack fallBack, params object[] parameters)
@@ -179,7 +179,7 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 				string resourceName = string.Empty;
 				resourceCatalog.KGPFDAEJAOAAGHLKBEFPODMOMILIKEMGFOGG(strKey, ref resourceName);
 				BFGOJLHMFCBMPCPALCIMJKHJLHPKNJAJNFIA resourceEntry = GetResourceEntry(resourceName) ?? throw new EntryNotFoundException("Property '" + strKey + "' wasn't found.");
-				resourceEntry.Set(strKey, PMLCIAHGNBFCBNOKGFHBIDNPDCIHFBPJNOBA.CNKCFNNEKODNLKCCGMLMIBADHICCCGPGGOMD(strLanguage), text);
+				resourceEntry.Set(strKey, LanguageCodes.ToCulture(strLanguage), text);
 			}
 			catch (Exception ex)
 			{

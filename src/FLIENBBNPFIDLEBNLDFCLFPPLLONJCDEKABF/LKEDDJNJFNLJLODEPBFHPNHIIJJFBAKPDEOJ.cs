@@ -49,7 +49,7 @@ namespace FLIENBBNPFIDLEBNLDFCLFPPLLONJCDEKABF
 			{
 				this.cacheLock.ExitReadLock();
 			}
-			return localizedString.GetText(PMLCIAHGNBFCBNOKGFHBIDNPDCIHFBPJNOBA.CNKCFNNEKODNLKCCGMLMIBADHICCCGPGGOMD(strLanguage), fallBack) ?? string.Empty;
+			return localizedString.GetText(LanguageCodes.ToCulture(strLanguage), fallBack) ?? string.Empty;
 		}
 
 		public string Get(string strLanguageKey, string strLanguage, bool fallBack)
@@ -65,7 +65,7 @@ namespace FLIENBBNPFIDLEBNLDFCLFPPLLONJCDEKABF
 			{
 				this.cacheLock.ExitReadLock();
 			}
-			return localizedString.GetText(PMLCIAHGNBFCBNOKGFHBIDNPDCIHFBPJNOBA.CNKCFNNEKODNLKCCGMLMIBADHICCCGPGGOMD(strLanguage), fallBack) ?? string.Empty;
+			return localizedString.GetText(LanguageCodes.ToCulture(strLanguage), fallBack) ?? string.Empty;
 		}
 
 		public string Get(int languageCode, string strLanguage, bool fallBack, params object[] parameters)

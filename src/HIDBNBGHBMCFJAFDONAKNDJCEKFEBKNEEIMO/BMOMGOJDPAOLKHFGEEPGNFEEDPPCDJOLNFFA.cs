@@ -430,7 +430,7 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
                 // The support lookup is fed upper case only, so callers may pass a code in any
                 // case. Null or empty codes are reported as unsupported without a lookup.
                 languageCode = languageCode.ToUpper();
-                supported = PMLCIAHGNBFCBNOKGFHBIDNPDCIHFBPJNOBA.CNKCFNNEKODNLKCCGMLMIBADHICCCGPGGOMD(languageCode) != null;
+                supported = LanguageCodes.ToCulture(languageCode) != null;
             }
 
             return supported;

@@ -34,9 +34,9 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 	/// <summary>
 	/// The language of a language code; null for a code that names no language.
 	/// </summary>
-	public static class PMLCIAHGNBFCBNOKGFHBIDNPDCIHFBPJNOBA
+	public static class LanguageCodes
 	{
-		public static CultureInfo CNKCFNNEKODNLKCCGMLMIBADHICCCGPGGOMD(string languageCode)
+		public static CultureInfo ToCulture(string languageCode)
 		{
 			try
 			{
@@ -70,7 +70,7 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 		/// </summary>
 		public string KIKAGDCKGFOJGBNPKHNEHNFEPAEMPGDACHHK(bool fallback)
 		{
-			return text == null || Parameters == null || Parameters.Length == 0 ? text : string.Format(PMLCIAHGNBFCBNOKGFHBIDNPDCIHFBPJNOBA.CNKCFNNEKODNLKCCGMLMIBADHICCCGPGGOMD(language) ?? CultureInfo.InvariantCulture, text, Parameters);
+			return text == null || Parameters == null || Parameters.Length == 0 ? text : string.Format(LanguageCodes.ToCulture(language) ?? CultureInfo.InvariantCulture, text, Parameters);
 		}
 	}
 }

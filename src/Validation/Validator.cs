@@ -12,6 +12,6 @@ namespace Validation
         /// <summary>
         /// A language code must name a culture.
         /// </summary>
-        public static void CheckLanguage(string language) => Assertions.Assert.NotNull(HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.PMLCIAHGNBFCBNOKGFHBIDNPDCIHFBPJNOBA.CNKCFNNEKODNLKCCGMLMIBADHICCCGPGGOMD(language), language);
+        public static void CheckLanguage(string language) => Assertions.Assert.NotNull(HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.LanguageCodes.ToCulture(language), language);
     }
 }

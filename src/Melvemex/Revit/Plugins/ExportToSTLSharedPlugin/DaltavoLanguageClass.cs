@@ -189,7 +189,7 @@ namespace Melvemex.Revit.Plugins.ExportToSTLSharedPlugin
             bool blnLanguageRecordFound = DictionaryByLanguageCode.TryGetValue(languageCode, out slctLanguageRecord);
             if (blnLanguageRecordFound)
             {
-                strResults = slctLanguageRecord.GetText(PMLCIAHGNBFCBNOKGFHBIDNPDCIHFBPJNOBA.CNKCFNNEKODNLKCCGMLMIBADHICCCGPGGOMD(strLanguage), fallBack == FallBack.Yes) ?? String.Empty;
+                strResults = slctLanguageRecord.GetText(LanguageCodes.ToCulture(strLanguage), fallBack == FallBack.Yes) ?? String.Empty;
             }
             return strResults;
         }
@@ -205,7 +205,7 @@ namespace Melvemex.Revit.Plugins.ExportToSTLSharedPlugin
             bool blnLanguageRecordFound = DictionaryByLanguageKey.TryGetValue(strLanguageKey, out slctLanguageRecord);
             if (blnLanguageRecordFound)
             {
-                strResults = slctLanguageRecord.GetText(PMLCIAHGNBFCBNOKGFHBIDNPDCIHFBPJNOBA.CNKCFNNEKODNLKCCGMLMIBADHICCCGPGGOMD(strLanguage), fallBack == FallBack.Yes) ?? String.Empty;
+                strResults = slctLanguageRecord.GetText(LanguageCodes.ToCulture(strLanguage), fallBack == FallBack.Yes) ?? String.Empty;
             }
 
             return strResults;

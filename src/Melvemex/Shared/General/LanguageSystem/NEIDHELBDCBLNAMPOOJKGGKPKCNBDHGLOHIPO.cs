@@ -35,7 +35,7 @@ namespace Melvemex.Shared.General.LanguageSystem
         /// </summary>
         public static NEIDHELBDCBLNAMPOOJKGGKPKCNBDHGLOHIPO CNKCFNNEKODNLKCCGMLMIBADHICCCGPGGOMD(string code)
         {
-            CultureInfo culture = HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.PMLCIAHGNBFCBNOKGFHBIDNPDCIHFBPJNOBA.CNKCFNNEKODNLKCCGMLMIBADHICCCGPGGOMD(code);
+            CultureInfo culture = HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.LanguageCodes.ToCulture(code);
             if (culture == null || culture.IsNeutralCulture || culture.Equals(CultureInfo.InvariantCulture))
             {
                 return null;

@@ -128,18 +128,18 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 		{
 			// The text is resolved first, then the parameters are applied with the same fallback
 			// mode.
-			return new MKKMKJMJIGBFBGLIAMDANDFMNCDHIEJDCPLC(GetText(Code, strLanguage, fallBack), strLanguage)
+			return new FormattedText(GetText(Code, strLanguage, fallBack), strLanguage)
 			{
 				Parameters = parameters
-			}.KIKAGDCKGFOJGBNPKHNEHNFEPAEMPGDACHHK(fallBack == FallBack.Yes);
+			}.Format(fallBack == FallBack.Yes);
 		}
 
 		public string GetText(string strKey, string strLanguage, FallBack fallBack, params object[] parameters)
 		{
-			return new MKKMKJMJIGBFBGLIAMDANDFMNCDHIEJDCPLC(GetText(strKey, strLanguage, fallBack), strLanguage)
+			return new FormattedText(GetText(strKey, strLanguage, fallBack), strLanguage)
 			{
 				Parameters = parameters
-			}.KIKAGDCKGFOJGBNPKHNEHNFEPAEMPGDACHHK(fallBack == FallBack.Yes);
+			}.Format(fallBack == FallBack.Yes);
 		}
 
 		public int LanguageKey(string strKey)

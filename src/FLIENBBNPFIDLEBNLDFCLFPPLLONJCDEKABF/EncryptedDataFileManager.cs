@@ -100,10 +100,10 @@ namespace FLIENBBNPFIDLEBNLDFCLFPPLLONJCDEKABF
 		{
 			// The message is looked up first, and it throws if missing, before any formatting with
 			// the parameters.
-			return new HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.MKKMKJMJIGBFBGLIAMDANDFMNCDHIEJDCPLC(this.GetMessage(number, language, flag), language)
+			return new HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.FormattedText(this.GetMessage(number, language, flag), language)
 			{
 				Parameters = parameters
-			}.KIKAGDCKGFOJGBNPKHNEHNFEPAEMPGDACHHK(flag);
+			}.Format(flag);
 		}
 
 		/// <summary>
@@ -116,10 +116,10 @@ namespace FLIENBBNPFIDLEBNLDFCLFPPLLONJCDEKABF
 		/// <returns>The formatted message</returns>
 		public string GetMessage(string key, string language, bool flag, params object[] parameters)
 		{
-			return new HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.MKKMKJMJIGBFBGLIAMDANDFMNCDHIEJDCPLC(this.GetMessage(key, language, flag), language)
+			return new HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.FormattedText(this.GetMessage(key, language, flag), language)
 			{
 				Parameters = parameters
-			}.KIKAGDCKGFOJGBNPKHNEHNFEPAEMPGDACHHK(flag);
+			}.Format(flag);
 		}
 
 		/// <summary>

@@ -71,18 +71,18 @@ namespace FLIENBBNPFIDLEBNLDFCLFPPLLONJCDEKABF
 		public string Get(int languageCode, string strLanguage, bool fallBack, params object[] parameters)
 		{
 			// The text is fetched first, then its placeholders are filled from the parameters.
-			return new MKKMKJMJIGBFBGLIAMDANDFMNCDHIEJDCPLC(this.Get(languageCode, strLanguage, fallBack), strLanguage)
+			return new FormattedText(this.Get(languageCode, strLanguage, fallBack), strLanguage)
 			{
 				Parameters = parameters
-			}.KIKAGDCKGFOJGBNPKHNEHNFEPAEMPGDACHHK(fallBack);
+			}.Format(fallBack);
 		}
 
 		public string Get(string strLanguageKey, string strLanguage, bool fallBack, params object[] parameters)
 		{
-			return new MKKMKJMJIGBFBGLIAMDANDFMNCDHIEJDCPLC(this.Get(strLanguageKey, strLanguage, fallBack), strLanguage)
+			return new FormattedText(this.Get(strLanguageKey, strLanguage, fallBack), strLanguage)
 			{
 				Parameters = parameters
-			}.KIKAGDCKGFOJGBNPKHNEHNFEPAEMPGDACHHK(fallBack);
+			}.Format(fallBack);
 		}
 
 		public int GHENPBDADBIJHAKDKFDMEJJHHHHAAAHJFPLB(string a)

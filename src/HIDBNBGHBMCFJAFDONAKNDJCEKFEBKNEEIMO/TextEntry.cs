@@ -52,12 +52,12 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 	/// <summary>
 	/// A looked-up text with the values for its placeholders, filled in the text's language.
 	/// </summary>
-	public class MKKMKJMJIGBFBGLIAMDANDFMNCDHIEJDCPLC
+	public class FormattedText
 	{
 		private readonly string text;
 		private readonly string language;
 
-		public MKKMKJMJIGBFBGLIAMDANDFMNCDHIEJDCPLC(string text, string language)
+		public FormattedText(string text, string language)
 		{
 			this.text = text;
 			this.language = language;
@@ -68,7 +68,7 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 		/// <summary>
 		/// The fallback flag was already applied when the text was looked up.
 		/// </summary>
-		public string KIKAGDCKGFOJGBNPKHNEHNFEPAEMPGDACHHK(bool fallback)
+		public string Format(bool fallback)
 		{
 			return text == null || Parameters == null || Parameters.Length == 0 ? text : string.Format(LanguageCodes.ToCulture(language) ?? CultureInfo.InvariantCulture, text, Parameters);
 		}

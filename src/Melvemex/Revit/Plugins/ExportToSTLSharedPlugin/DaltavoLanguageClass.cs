@@ -6,7 +6,7 @@ using System.Xml.Linq;
 using System.IO;
 using HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO;
 using DaltavoLanguageClassLanguageRecord = HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextEntry;
-using DaltavoLanguageService = HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.MKKMKJMJIGBFBGLIAMDANDFMNCDHIEJDCPLC;
+using DaltavoLanguageService = HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.FormattedText;
 using Melvemex.Shared.General.LanguageSystem;
 
 namespace Melvemex.Revit.Plugins.ExportToSTLSharedPlugin
@@ -221,7 +221,7 @@ namespace Melvemex.Revit.Plugins.ExportToSTLSharedPlugin
             {
                 Parameters = parameters
             };
-            return languageService.KIKAGDCKGFOJGBNPKHNEHNFEPAEMPGDACHHK(fallBack == FallBack.Yes);
+            return languageService.Format(fallBack == FallBack.Yes);
         }
 
         public string Get(string strLanguageKey, string strLanguage, FallBack fallBack, params object[] parameters)
@@ -230,7 +230,7 @@ namespace Melvemex.Revit.Plugins.ExportToSTLSharedPlugin
             {
                 Parameters = parameters
             };
-            return languageService.KIKAGDCKGFOJGBNPKHNEHNFEPAEMPGDACHHK(fallBack == FallBack.Yes);
+            return languageService.Format(fallBack == FallBack.Yes);
         }
 
         /// <summary>

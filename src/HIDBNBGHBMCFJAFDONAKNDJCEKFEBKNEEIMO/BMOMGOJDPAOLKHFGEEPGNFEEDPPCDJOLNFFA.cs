@@ -92,17 +92,17 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
             }
         }
                 
-        public int EJBNJNHCHIDGIPGEAJDIAELPJLGHFDGOPKNN(string key)
+        public int GetMessageNumber(string key)
         {
             return EncryptedDataFileManager.Instance.GetMessageNumber(key);
         }
 
-        public TextEntry MAGBFPDDEGFPLLGIOHCDNAGEGKJCBCKOKDLE(string key)
+        public TextEntry GetMessageEntry(string key)
         {
             return EncryptedDataFileManager.Instance.GetMessageEntry(key); 
         }
 
-        public bool IOOJGDAEBPKLEGFDNCPDFNGJGCDBMDAHPGCC(string key, ref int id)
+        public bool TryGetMessageNumber(string key, ref int id)
         {
             return EncryptedDataFileManager.Instance.TryGetMessageNumber(key, ref id); 
         }

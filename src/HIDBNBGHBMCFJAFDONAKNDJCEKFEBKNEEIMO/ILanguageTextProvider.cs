@@ -7,9 +7,9 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 	public interface ILanguageTextProvider
 	{
 		string LanguageCurrent { get; set; }
-		int EJBNJNHCHIDGIPGEAJDIAELPJLGHFDGOPKNN(string key);
-		TextEntry MAGBFPDDEGFPLLGIOHCDNAGEGKJCBCKOKDLE(string key);
-		bool IOOJGDAEBPKLEGFDNCPDFNGJGCDBMDAHPGCC(string key, ref int id);
+		int GetMessageNumber(string key);
+		TextEntry GetMessageEntry(string key);
+		bool TryGetMessageNumber(string key, ref int id);
 		bool DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(int id, ref string text);
 		bool DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(int id, bool fallback, ref string text);
 		bool LMGDFBPOIOEONLFCEAGEIEDFCCANCFJALPAP(string key, ref string text);

@@ -90,26 +90,26 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 		/// reason.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static int EJBNJNHCHIDGIPGEAJDIAELPJLGHFDGOPKNN(string key)
+		public static int GetMessageNumber(string key)
 		{
 			// The per-thread context must be set before delegating, because the provider call on
 			// the next line runs with whatever context this thread holds at that moment.
 			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
-			return LanguageInstance.EJBNJNHCHIDGIPGEAJDIAELPJLGHFDGOPKNN(key);
+			return LanguageInstance.GetMessageNumber(key);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static TextEntry MAGBFPDDEGFPLLGIOHCDNAGEGKJCBCKOKDLE(string key)
+		public static TextEntry GetMessageEntry(string key)
 		{
 			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
-			return LanguageInstance.MAGBFPDDEGFPLLGIOHCDNAGEGKJCBCKOKDLE(key);
+			return LanguageInstance.GetMessageEntry(key);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static bool IOOJGDAEBPKLEGFDNCPDFNGJGCDBMDAHPGCC(string key, ref int id)
+		public static bool TryGetMessageNumber(string key, ref int id)
 		{
 			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
-			return LanguageInstance.IOOJGDAEBPKLEGFDNCPDFNGJGCDBMDAHPGCC(key, ref id);
+			return LanguageInstance.TryGetMessageNumber(key, ref id);
 		}
 
 		/// <summary>

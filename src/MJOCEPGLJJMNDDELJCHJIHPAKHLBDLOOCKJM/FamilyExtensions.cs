@@ -17,7 +17,7 @@ namespace MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM
             }
             // A missing or non-integer parameter yields None rather than throwing.
             FamilyHostingBehavior result = FamilyHostingBehavior.None;
-            Parameter parameter = ((Element)family).GetParameter(BuiltInParameter.FAMILY_HOSTING_BEHAVIOR);
+            Parameter parameter = family.GetParameter(BuiltInParameter.FAMILY_HOSTING_BEHAVIOR);
             if (parameter != null && parameter.StorageType == StorageType.Integer)
             {
                 // The stored integer is cast directly to the enum.
@@ -37,7 +37,7 @@ namespace MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM
             {
                 foreach (ElementId item in familySymbolIds)
                 {
-                    FamilySymbol item2 = ((Element)family).Document.GetElement(item) as FamilySymbol;
+                    FamilySymbol item2 = family.Document.GetElement(item) as FamilySymbol;
                     yield return item2;
                 }
             }
@@ -49,7 +49,7 @@ namespace MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM
             {
                 throw new ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(248482));
             }
-            return ((Element)family).get_Parameter(BuiltInParameter.FAMILY_ALWAYS_VERTICAL);
+            return family.get_Parameter(BuiltInParameter.FAMILY_ALWAYS_VERTICAL);
         }
 
         public static bool IsAlwaysVertical(this Family family)
@@ -89,7 +89,7 @@ namespace MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM
             }
             // Requires always-vertical plus a name ending in either of two suffixes, compared
             // without case.
-            return family.IsAlwaysVertical() && (((Element)family).Name.EndsWith(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(201876), StringComparison.OrdinalIgnoreCase) || ((Element)family).Name.EndsWith(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(201906), StringComparison.OrdinalIgnoreCase));
+            return family.IsAlwaysVertical() && (family.Name.EndsWith(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(201876), StringComparison.OrdinalIgnoreCase) || family.Name.EndsWith(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(201906), StringComparison.OrdinalIgnoreCase));
         }
 
         public static bool IsUnhostedAndNotWorkPlaneBased(this Family family)
@@ -125,7 +125,7 @@ namespace MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM
 
         private static Parameter GetWorkPlaneBasedParameter(this Family family)
         {
-            return ((Element)family).get_Parameter(BuiltInParameter.FAMILY_WORK_PLANE_BASED);
+            return family.get_Parameter(BuiltInParameter.FAMILY_WORK_PLANE_BASED);
         }
     }
 }

@@ -4,7 +4,7 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 {
 	/// <summary>
 	/// The catalogue of language resources: a text belongs to the resource named by the two group
-	/// letters its code is packed with (top two bytes, as NEBELNJG… packs them) or by the first two
+	/// letters its code is packed with (top two bytes, as TextCodes packs them) or by the first two
 	/// letters of its key. Each resource is a language file of that name, e.g. "AL.xml", whose
 	/// "Text" elements are the entries.
 	/// </summary>

@@ -2,7 +2,7 @@ namespace ParameterLookupImplementation
 {
 	/// <summary>
 	/// The error code of a sub system: its two group letters packed as message codes are
-	/// (HIDBNBGH….NEBELNJG…), with number 0.
+	/// (HIDBNBGH….TextCodes), with number 0.
 	/// </summary>
 	public class SubSystemRegistry
 	{

@@ -4,7 +4,7 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 {
 	public class EntryNotFoundException : Exception
 	{
-		public EntryNotFoundException(string a) : base(a)
+		public EntryNotFoundException(string message) : base(message)
 		{
 			PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
 		}

@@ -15,9 +15,8 @@ namespace MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM
         /// Returns an empty list, never null, when the element or the view is null; only tags
         /// placed in the given view are checked.
         /// </summary>
-        public static List<IndependentTag> GetTags(this Element taggedElement, View view)
+        public static List<IndependentTag> GetTags(this Element element, View view)
         {
-            Element element = taggedElement;
             List<IndependentTag> result = new List<IndependentTag>();
             if (element != null && view != null)
             {
@@ -240,38 +239,38 @@ namespace MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM
                 throw new ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(260986));
             }
             // Materialised once so counting and iterating do not enumerate the source twice.
-            IEnumerable<View> enumerable = views.ToList();
-            View view = enumerable.FirstOrDefault();
+            IEnumerable<View> candidates = views.ToList();
+            View view = candidates.FirstOrDefault();
             // With zero or one candidate the first or null is returned unchanged.
-            if (enumerable.Count() > 1)
+            if (candidates.Count() > 1)
             {
-                List<View> list = new List<View>();
+                List<View> levelViews = new List<View>();
                 Level level = element.GetAssociatedLevel();
                 if (level != null)
                 {
-                    foreach (View item in enumerable)
+                    foreach (View item in candidates)
                     {
                         // Assumes each candidate has a generating level, which
                         // GetVisibleLevelViews guarantees.
                         if (item.GenLevel.Id == level.Id)
                         {
-                            list.Add(item);
+                            levelViews.Add(item);
                         }
                     }
                 }
                 // A single level match wins outright; with several, the loop below prefers a view
                 // whose collector actually contains the element.
-                if (list.Count == 1)
+                if (levelViews.Count == 1)
                 {
-                    view = list[0];
+                    view = levelViews[0];
                 }
-                foreach (View item2 in list)
+                foreach (View levelView in levelViews)
                 {
                     // Scans each view's visible elements for this element's id; the first view
                     // that contains it is taken.
-                    if (new FilteredElementCollector(element.Document, item2.Id).Any((Element item) => item.Id.Equals(element.Id)))
+                    if (new FilteredElementCollector(element.Document, levelView.Id).Any((Element item) => item.Id.Equals(element.Id)))
                     {
-                        view = item2;
+                        view = levelView;
                         break;
                     }
                 }

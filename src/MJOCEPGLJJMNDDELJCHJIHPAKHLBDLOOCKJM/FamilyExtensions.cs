@@ -37,8 +37,7 @@ namespace MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM
             {
                 foreach (ElementId item in familySymbolIds)
                 {
-                    FamilySymbol item2 = family.Document.GetElement(item) as FamilySymbol;
-                    yield return item2;
+                    yield return family.Document.GetElement(item) as FamilySymbol;
                 }
             }
         }
@@ -98,10 +97,10 @@ namespace MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM
             if (family != null)
             {
                 FamilyHostingBehavior familyHostingBehavior = family.GetHostingBehavior();
-                bool? nullable = family.IsWorkPlaneBased();
+                bool? workPlaneBased = family.IsWorkPlaneBased();
                 // An unknown work-plane flag counts as not unhosted, so only an explicit false
                 // qualifies.
-                result = (familyHostingBehavior == FamilyHostingBehavior.None && nullable.HasValue && !nullable.Value);
+                result = (familyHostingBehavior == FamilyHostingBehavior.None && workPlaneBased.HasValue && !workPlaneBased.Value);
             }
             return result;
         }

@@ -312,20 +312,20 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 
         public string NKEOBAFFFECCCDIHLEKKBFJMBOIEJAOONKJI(string languageCode, string key, bool fallback)
         {
-            string CurrentCulture = string.Empty;
+            string text = string.Empty;
             
             // Unlike the other key lookups, this one does not validate the code. Any exception
             // from the store is swallowed, and an empty string is returned.
             try
             {
-                CurrentCulture = EncryptedDataFileManager.Instance.GetMessage(key, languageCode, fallback);
+                text = EncryptedDataFileManager.Instance.GetMessage(key, languageCode, fallback);
             }
             catch (Exception)
             {
                 
             }
 
-            return CurrentCulture;
+            return text;
         }
         
         public string MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(int id, bool fallback, params object[] parameters)

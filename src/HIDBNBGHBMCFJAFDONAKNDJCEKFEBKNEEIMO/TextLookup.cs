@@ -181,10 +181,10 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static bool DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(int id, bool option, ref string text)
+		public static bool DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(int id, bool fallback, ref string text)
 		{
 			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
-			return LanguageInstance.DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(id, option, ref text);
+			return LanguageInstance.DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(id, fallback, ref text);
 		}
 
 		/// <summary>
@@ -198,10 +198,10 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static bool LMGDFBPOIOEONLFCEAGEIEDFCCANCFJALPAP(string key, bool option, ref string text)
+		public static bool LMGDFBPOIOEONLFCEAGEIEDFCCANCFJALPAP(string key, bool fallback, ref string text)
 		{
 			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
-			return LanguageInstance.LMGDFBPOIOEONLFCEAGEIEDFCCANCFJALPAP(key, option, ref text);
+			return LanguageInstance.LMGDFBPOIOEONLFCEAGEIEDFCCANCFJALPAP(key, fallback, ref text);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -212,80 +212,80 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 		}
 
 		/// <summary>
-		/// Lookup by key together with an index. The key and index are passed through unchanged to
-		/// the provider.
+		/// Lookup by number in the given language. The language code and number are passed through
+		/// unchanged to the provider.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static bool FKDELHDIMPFMPBNACNCAHINLBMOLOGIOAGCK(string key, int index, ref string text)
+		public static bool FKDELHDIMPFMPBNACNCAHINLBMOLOGIOAGCK(string languageCode, int id, ref string text)
 		{
 			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
-			return LanguageInstance.FKDELHDIMPFMPBNACNCAHINLBMOLOGIOAGCK(key, index, ref text);
+			return LanguageInstance.FKDELHDIMPFMPBNACNCAHINLBMOLOGIOAGCK(languageCode, id, ref text);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static bool FKDELHDIMPFMPBNACNCAHINLBMOLOGIOAGCK(string key, int index, bool option, ref string text)
+		public static bool FKDELHDIMPFMPBNACNCAHINLBMOLOGIOAGCK(string languageCode, int id, bool fallback, ref string text)
 		{
 			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
-			return LanguageInstance.FKDELHDIMPFMPBNACNCAHINLBMOLOGIOAGCK(key, index, option, ref text);
+			return LanguageInstance.FKDELHDIMPFMPBNACNCAHINLBMOLOGIOAGCK(languageCode, id, fallback, ref text);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static string FKDELHDIMPFMPBNACNCAHINLBMOLOGIOAGCK(string key, int index)
+		public static string FKDELHDIMPFMPBNACNCAHINLBMOLOGIOAGCK(string languageCode, int id)
 		{
 			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
-			return LanguageInstance.FKDELHDIMPFMPBNACNCAHINLBMOLOGIOAGCK(key, index);
+			return LanguageInstance.FKDELHDIMPFMPBNACNCAHINLBMOLOGIOAGCK(languageCode, id);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static string FKDELHDIMPFMPBNACNCAHINLBMOLOGIOAGCK(string key, int index, params object[] parameters)
+		public static string FKDELHDIMPFMPBNACNCAHINLBMOLOGIOAGCK(string languageCode, int id, params object[] parameters)
 		{
 			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
-			return LanguageInstance.FKDELHDIMPFMPBNACNCAHINLBMOLOGIOAGCK(key, index, parameters);
+			return LanguageInstance.FKDELHDIMPFMPBNACNCAHINLBMOLOGIOAGCK(languageCode, id, parameters);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static string NOPDGGGFLABPOPPJDOBDKABNJIJJMODCPEDP(string key, int index, bool option)
+		public static string NOPDGGGFLABPOPPJDOBDKABNJIJJMODCPEDP(string languageCode, int id, bool fallback)
 		{
 			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
-			return LanguageInstance.NOPDGGGFLABPOPPJDOBDKABNJIJJMODCPEDP(key, index, option);
+			return LanguageInstance.NOPDGGGFLABPOPPJDOBDKABNJIJJMODCPEDP(languageCode, id, fallback);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static string NOPDGGGFLABPOPPJDOBDKABNJIJJMODCPEDP(string key, int index, bool option, params object[] parameters)
+		public static string NOPDGGGFLABPOPPJDOBDKABNJIJJMODCPEDP(string languageCode, int id, bool fallback, params object[] parameters)
 		{
 			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
-			return LanguageInstance.NOPDGGGFLABPOPPJDOBDKABNJIJJMODCPEDP(key, index, option, parameters);
+			return LanguageInstance.NOPDGGGFLABPOPPJDOBDKABNJIJJMODCPEDP(languageCode, id, fallback, parameters);
 		}
 
 		/// <summary>
-		/// Lookup by key within the given section, passed through unchanged to the provider.
+		/// Lookup by key in the given language, passed through unchanged to the provider.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static bool BDEJHJPEAPHOHIOJCEDAHILAMBINGMPLCOGG(string key, string section, ref string text)
+		public static bool BDEJHJPEAPHOHIOJCEDAHILAMBINGMPLCOGG(string languageCode, string key, ref string text)
 		{
 			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
-			return LanguageInstance.BDEJHJPEAPHOHIOJCEDAHILAMBINGMPLCOGG(key, section, ref text);
+			return LanguageInstance.BDEJHJPEAPHOHIOJCEDAHILAMBINGMPLCOGG(languageCode, key, ref text);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static bool BDEJHJPEAPHOHIOJCEDAHILAMBINGMPLCOGG(string key, string section, bool option, ref string text)
+		public static bool BDEJHJPEAPHOHIOJCEDAHILAMBINGMPLCOGG(string languageCode, string key, bool fallback, ref string text)
 		{
 			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
-			return LanguageInstance.BDEJHJPEAPHOHIOJCEDAHILAMBINGMPLCOGG(key, section, option, ref text);
+			return LanguageInstance.BDEJHJPEAPHOHIOJCEDAHILAMBINGMPLCOGG(languageCode, key, fallback, ref text);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static string BDEJHJPEAPHOHIOJCEDAHILAMBINGMPLCOGG(string key, string section)
+		public static string BDEJHJPEAPHOHIOJCEDAHILAMBINGMPLCOGG(string languageCode, string key)
 		{
 			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
-			return LanguageInstance.BDEJHJPEAPHOHIOJCEDAHILAMBINGMPLCOGG(key, section);
+			return LanguageInstance.BDEJHJPEAPHOHIOJCEDAHILAMBINGMPLCOGG(languageCode, key);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static string NKEOBAFFFECCCDIHLEKKBFJMBOIEJAOONKJI(string key, string section, bool option)
+		public static string NKEOBAFFFECCCDIHLEKKBFJMBOIEJAOONKJI(string languageCode, string key, bool fallback)
 		{
 			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
-			return LanguageInstance.NKEOBAFFFECCCDIHLEKKBFJMBOIEJAOONKJI(key, section, option);
+			return LanguageInstance.NKEOBAFFFECCCDIHLEKKBFJMBOIEJAOONKJI(languageCode, key, fallback);
 		}
 
 		/// <summary>
@@ -293,45 +293,45 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 		/// of it being fixed at true.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static string MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(int id, bool option)
+		public static string MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(int id, bool fallback)
 		{
 			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
-			return LanguageInstance.MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(id, option);
+			return LanguageInstance.MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(id, fallback);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static string MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(int id, bool option, object arg1)
+		public static string MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(int id, bool fallback, object arg1)
 		{
 			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
-			return LanguageInstance.MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(id, option, arg1);
+			return LanguageInstance.MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(id, fallback, arg1);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static string MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(int id, bool option, object arg1, object arg2)
+		public static string MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(int id, bool fallback, object arg1, object arg2)
 		{
 			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
-			return LanguageInstance.MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(id, option, arg1, arg2);
+			return LanguageInstance.MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(id, fallback, arg1, arg2);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static string MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(int id, bool option, object arg1, object arg2, object arg3)
+		public static string MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(int id, bool fallback, object arg1, object arg2, object arg3)
 		{
 			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
-			return LanguageInstance.MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(id, option, arg1, arg2, arg3);
+			return LanguageInstance.MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(id, fallback, arg1, arg2, arg3);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static string MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(int id, bool option, object arg1, object arg2, object arg3, object arg4)
+		public static string MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(int id, bool fallback, object arg1, object arg2, object arg3, object arg4)
 		{
 			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
-			return LanguageInstance.MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(id, option, arg1, arg2, arg3, arg4);
+			return LanguageInstance.MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(id, fallback, arg1, arg2, arg3, arg4);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static string MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(int id, bool option, object arg1, object arg2, object arg3, object arg4, object arg5)
+		public static string MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(int id, bool fallback, object arg1, object arg2, object arg3, object arg4, object arg5)
 		{
 			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
-			return LanguageInstance.MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(id, option, arg1, arg2, arg3, arg4, arg5);
+			return LanguageInstance.MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(id, fallback, arg1, arg2, arg3, arg4, arg5);
 		}
 
 		/// <summary>

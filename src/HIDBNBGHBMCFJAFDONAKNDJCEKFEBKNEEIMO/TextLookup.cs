@@ -117,7 +117,7 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 		/// MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP let the caller choose that flag.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static string FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(int id)
+		public static string GetMessage(int id)
 		{
 			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
 			return LanguageInstance.MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(id, true);
@@ -128,42 +128,42 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 		/// number.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static string FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(int id, params object[] parameters)
+		public static string GetMessage(int id, params object[] parameters)
 		{
 			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
 			return LanguageInstance.MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(id, true, parameters);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static string FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(int id, object arg1)
+		public static string GetMessage(int id, object arg1)
 		{
 			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
 			return LanguageInstance.MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(id, true, arg1);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static string FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(int id, object arg1, object arg2)
+		public static string GetMessage(int id, object arg1, object arg2)
 		{
 			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
 			return LanguageInstance.MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(id, true, arg1, arg2);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static string FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(int id, object arg1, object arg2, object arg3)
+		public static string GetMessage(int id, object arg1, object arg2, object arg3)
 		{
 			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
 			return LanguageInstance.MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(id, true, arg1, arg2, arg3);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static string FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(int id, object arg1, object arg2, object arg3, object arg4)
+		public static string GetMessage(int id, object arg1, object arg2, object arg3, object arg4)
 		{
 			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
 			return LanguageInstance.MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(id, true, arg1, arg2, arg3, arg4);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static string FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(int id, object arg1, object arg2, object arg3, object arg4, object arg5)
+		public static string GetMessage(int id, object arg1, object arg2, object arg3, object arg4, object arg5)
 		{
 			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
 			return LanguageInstance.MJCNHGCFEEHKBDOCDBIPNPIGFJAJNNIBHKPP(id, true, arg1, arg2, arg3, arg4, arg5);
@@ -289,7 +289,7 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 		}
 
 		/// <summary>
-		/// Same as FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK, but the caller supplies the flag instead
+		/// Same as GetMessage, but the caller supplies the flag instead
 		/// of it being fixed at true.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -33,9 +33,9 @@ namespace HttpExceptions
         /// <summary>
         /// These text resources are fixed for every instance and do not mention the URL.
         /// </summary>
-        public string Caption{get{ return HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextLookup.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1212350466);}}
+        public string Caption{get{ return HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextLookup.GetMessage(1212350466);}}
 
-        public string Description{get{ return HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextLookup.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1212350467);}}
+        public string Description{get{ return HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextLookup.GetMessage(1212350467);}}
 
         private readonly string urlValue;
 

@@ -46,9 +46,9 @@ namespace HttpExceptions
         /// <summary>
         /// These text resources are the same for every instance, whatever the message or status.
         /// </summary>
-        public string Caption{get{ return HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextLookup.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1212350468);}}
+        public string Caption{get{ return HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextLookup.GetMessage(1212350468);}}
 
-        public string Description{get{ return HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextLookup.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1212350469);}}
+        public string Description{get{ return HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextLookup.GetMessage(1212350469);}}
 
         private readonly HttpStatusCode statusCodeValue;
 

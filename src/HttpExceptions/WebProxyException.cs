@@ -40,11 +40,11 @@ namespace HttpExceptions
             {
                 case WebProxyErrorType.ConnectionRefused:
                 case WebProxyErrorType.ProxyServerRequired:
-                    return HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextLookup.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1212350473);
+                    return HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextLookup.GetMessage(1212350473);
                 case WebProxyErrorType.NetworkUnreachable:
-                    return HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextLookup.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1212350475);
+                    return HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextLookup.GetMessage(1212350475);
                 case WebProxyErrorType.ProxyAuthentication:
-                    return HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextLookup.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1212350471);
+                    return HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextLookup.GetMessage(1212350471);
                 default:
                     return CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE( 267630 );
             }
@@ -60,11 +60,11 @@ namespace HttpExceptions
             {
                 case WebProxyErrorType.ConnectionRefused:
                 case WebProxyErrorType.ProxyServerRequired:
-                    return HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextLookup.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1212350472);
+                    return HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextLookup.GetMessage(1212350472);
                 case WebProxyErrorType.NetworkUnreachable:
-                    return HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextLookup.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1212350474);
+                    return HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextLookup.GetMessage(1212350474);
                 case WebProxyErrorType.ProxyAuthentication:
-                    return HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextLookup.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1212350470);
+                    return HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextLookup.GetMessage(1212350470);
                 default:
                     return CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE( 267702 );
             }

@@ -82,13 +82,13 @@ namespace JHJONNDCFNPNFGLPNBCKDJNPGJKGOBCHPLJM
                 {
                     // The message ids and argument order differ per case; keep each id paired with
                     // its arguments.
-                    string message = HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextLookup.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1381105667, tabName, panelName, currentLanguage, redirectedTab?.Title);
+                    string message = HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextLookup.GetMessage(1381105667, tabName, panelName, currentLanguage, redirectedTab?.Title);
                     ReportMessage(message);
                     RaisePanelRedirected(panelName, tabName, redirectedTab?.Id);
                     ribbonPanel.Visible = true;
                     return ribbonPanel;
                 }
-                string message2 = HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextLookup.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1381105666, redirectedTab?.Title, tabName, panelName, currentLanguage);
+                string message2 = HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextLookup.GetMessage(1381105666, redirectedTab?.Title, tabName, panelName, currentLanguage);
                 ReportMessage(message2);
                 return null;
             }
@@ -101,13 +101,13 @@ namespace JHJONNDCFNPNFGLPNBCKDJNPGJKGOBCHPLJM
             RibbonPanel ribbonPanel2 = GetOrCreateAddInPanel(panelName);
             if (ribbonPanel2 != null)
             {
-                string message3 = HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextLookup.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1381105665, panelName, currentLanguage, redirectedTab2?.Title, tabName);
+                string message3 = HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextLookup.GetMessage(1381105665, panelName, currentLanguage, redirectedTab2?.Title, tabName);
                 ReportMessage(message3);
                 RaisePanelRedirected(panelName, tabName, redirectedTab2?.Id);
                 ribbonPanel2.Visible = true;
                 return ribbonPanel2;
             }
-            string message4 = HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextLookup.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1381105666, redirectedTab2?.Title, tabName, panelName, currentLanguage);
+            string message4 = HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextLookup.GetMessage(1381105666, redirectedTab2?.Title, tabName, panelName, currentLanguage);
             ReportMessage(message4);
             return null;
         }

@@ -12,7 +12,7 @@ namespace ServiceAvailability
 			{
 				// The request URI is put into the error. This assumes the response carries its
 				// request message.
-				throw new HttpExceptions.ServiceConnectionException(HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextLookup.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1212350467), httpResponseMessage.RequestMessage.RequestUri.ToString());
+				throw new HttpExceptions.ServiceConnectionException(HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextLookup.GetMessage(1212350467), httpResponseMessage.RequestMessage.RequestUri.ToString());
 			}
 		}
 	}

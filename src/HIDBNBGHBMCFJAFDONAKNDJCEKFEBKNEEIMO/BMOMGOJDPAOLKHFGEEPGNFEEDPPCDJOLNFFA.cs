@@ -107,14 +107,14 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
             return EncryptedDataFileManager.Instance.TryGetMessageNumber(key, ref id); 
         }
 
-        public bool DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(int id, ref string text)
+        public bool TryGetMessage(int id, ref string text)
         {
             // Uses the current language with fallback on. The overload below lets the caller turn
             // fallback off.
             return this.FKDELHDIMPFMPBNACNCAHINLBMOLOGIOAGCK(this.LanguageCurrent, id, true, ref text);
         }
 
-        public bool DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(int id, bool fallback, ref string text)
+        public bool TryGetMessage(int id, bool fallback, ref string text)
         {
             return this.FKDELHDIMPFMPBNACNCAHINLBMOLOGIOAGCK(this.LanguageCurrent, id, fallback, ref text);
         }

@@ -10,8 +10,8 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 		int GetMessageNumber(string key);
 		TextEntry GetMessageEntry(string key);
 		bool TryGetMessageNumber(string key, ref int id);
-		bool DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(int id, ref string text);
-		bool DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(int id, bool fallback, ref string text);
+		bool TryGetMessage(int id, ref string text);
+		bool TryGetMessage(int id, bool fallback, ref string text);
 		bool LMGDFBPOIOEONLFCEAGEIEDFCCANCFJALPAP(string key, ref string text);
 		bool LMGDFBPOIOEONLFCEAGEIEDFCCANCFJALPAP(string key, bool fallback, ref string text);
 		string LMGDFBPOIOEONLFCEAGEIEDFCCANCFJALPAP(string key);

@@ -174,17 +174,17 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 		/// the provider may write the text into the ref argument.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static bool DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(int id, ref string text)
+		public static bool TryGetMessage(int id, ref string text)
 		{
 			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
-			return LanguageInstance.DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(id, ref text);
+			return LanguageInstance.TryGetMessage(id, ref text);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static bool DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(int id, bool fallback, ref string text)
+		public static bool TryGetMessage(int id, bool fallback, ref string text)
 		{
 			CallingModuleContext = GetAssemblyContext(Assembly.GetCallingAssembly());
-			return LanguageInstance.DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(id, fallback, ref text);
+			return LanguageInstance.TryGetMessage(id, fallback, ref text);
 		}
 
 		/// <summary>

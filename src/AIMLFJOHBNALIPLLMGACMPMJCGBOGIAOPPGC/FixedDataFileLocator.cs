@@ -6,10 +6,10 @@ namespace AIMLFJOHBNALIPLLMGACMPMJCGBOGIAOPPGC
 	/// Locator that ignores the number or key and always names the same file, built from the given
 	/// base name plus a fixed suffix.
 	/// </summary>
-	internal class DOCAPLNJNKJAELFEHFLLLNIADELJNBPJEPAP : CEKOENHIDAJKBOHIJGBPPGFOBCNGHMPANDKG
+	internal class FixedDataFileLocator : IDataFileLocator
 	{
 		private readonly string baseName;
-		public DOCAPLNJNKJAELFEHFLLLNIADELJNBPJEPAP(string baseName)
+		public FixedDataFileLocator(string baseName)
 		{
 			PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
 			if (string.IsNullOrWhiteSpace(baseName))
@@ -24,7 +24,7 @@ namespace AIMLFJOHBNALIPLLMGACMPMJCGBOGIAOPPGC
 		/// </summary>
 		/// <param name="a">A message number</param>
 		/// <returns>The data file name</returns>
-		public string HDEOFHIKBKMLHBECHCEKBKIAEDDNKHIPKOKF(int a)
+		public string GetDataFileName(int a)
 		{
 			// The number is not used. Every message resolves to the one file.
 			return this.baseName + AppSettings.Instance[CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(278100)];
@@ -35,7 +35,7 @@ namespace AIMLFJOHBNALIPLLMGACMPMJCGBOGIAOPPGC
 		/// </summary>
 		/// <param name="a">A message key</param>
 		/// <returns>The data file name</returns>
-		public string HDEOFHIKBKMLHBECHCEKBKIAEDDNKHIPKOKF(string a)
+		public string GetDataFileName(string a)
 		{
 			return this.baseName + AppSettings.Instance[CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(278100)];
 		}

@@ -132,7 +132,7 @@ namespace FLIENBBNPFIDLEBNLDFCLFPPLLONJCDEKABF
 		{
 			// Set before any lookup, so the caller sees -1 whenever false is returned.
 			number = -1;
-			string fileName = HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextLookup.CallingModuleContext.HDEOFHIKBKMLHBECHCEKBKIAEDDNKHIPKOKF(key);
+			string fileName = HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextLookup.CallingModuleContext.GetDataFileName(key);
 			if (!string.IsNullOrWhiteSpace(fileName))
 			{
 				LKEDDJNJFNLJLODEPBFHPNHIIJJFBAKPDEOJ dataFile = this.GetDataFile(fileName);
@@ -179,7 +179,7 @@ namespace FLIENBBNPFIDLEBNLDFCLFPPLLONJCDEKABF
 
 		protected bool TryGetMessage(int number, string language, bool flag, ref string message)
 		{
-			string fileName = HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextLookup.CallingModuleContext.HDEOFHIKBKMLHBECHCEKBKIAEDDNKHIPKOKF(number);
+			string fileName = HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextLookup.CallingModuleContext.GetDataFileName(number);
 			if (string.IsNullOrWhiteSpace(fileName))
 			{
 				throw new HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.EntryNotFoundException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(277734));
@@ -197,7 +197,7 @@ namespace FLIENBBNPFIDLEBNLDFCLFPPLLONJCDEKABF
 
 		protected bool TryGetMessage(string key, string language, bool flag, ref string message)
 		{
-			string fileName = HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextLookup.CallingModuleContext.HDEOFHIKBKMLHBECHCEKBKIAEDDNKHIPKOKF(key);
+			string fileName = HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextLookup.CallingModuleContext.GetDataFileName(key);
 			if (string.IsNullOrWhiteSpace(fileName))
 			{
 				throw new HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.EntryNotFoundException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(277734));
@@ -214,7 +214,7 @@ namespace FLIENBBNPFIDLEBNLDFCLFPPLLONJCDEKABF
 		internal HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextEntry GetMessageEntry(string key)
 		{
 			HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextEntry entry = null;
-			string fileName = HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextLookup.CallingModuleContext.HDEOFHIKBKMLHBECHCEKBKIAEDDNKHIPKOKF(key);
+			string fileName = HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextLookup.CallingModuleContext.GetDataFileName(key);
 			if (!string.IsNullOrWhiteSpace(fileName))
 			{
 				LKEDDJNJFNLJLODEPBFHPNHIIJJFBAKPDEOJ dataFile = this.GetDataFile(fileName);
@@ -232,7 +232,7 @@ namespace FLIENBBNPFIDLEBNLDFCLFPPLLONJCDEKABF
 		/// </summary>
 		private int LookupMessageNumber(string key)
 		{
-			string fileName = HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextLookup.CallingModuleContext.HDEOFHIKBKMLHBECHCEKBKIAEDDNKHIPKOKF(key);
+			string fileName = HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextLookup.CallingModuleContext.GetDataFileName(key);
 			if (!string.IsNullOrWhiteSpace(fileName))
 			{
 				LKEDDJNJFNLJLODEPBFHPNHIIJJFBAKPDEOJ dataFile = this.GetDataFile(fileName);

@@ -8,7 +8,7 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 {
 	public static class TextLookup
 	{
-		private static DOCAPLNJNKJAELFEHFLLLNIADELJNBPJEPAP executingAssemblyContext;
+		private static FixedDataFileLocator executingAssemblyContext;
 
 		/// <summary>
 		/// ThreadStatic gives each thread its own slot. Threads that run lookups at the same time
@@ -16,7 +16,7 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 		/// thread until that thread makes its first lookup.
 		/// </summary>
 		[ThreadStatic]
-		internal static CEKOENHIDAJKBOHIJGBPPGFOBCNGHMPANDKG CallingModuleContext;
+		internal static IDataFileLocator CallingModuleContext;
 
 		/// <summary>
 		/// Reads and writes go to the active provider. After a provider swap, this therefore
@@ -337,9 +337,9 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 		/// <summary>
 		/// Picks the language context for the module that made the call. A module gets a
 		/// file-name-based context in two cases: it is this assembly itself, or it is marked with
-		/// IEBCACCKELKIFPENEHHDOFKDLHBAKDEJHJPC. Any other module is wrapped as an assembly object.
+		/// FixedDataFileAssemblyAttribute. Any other module is wrapped as an assembly object.
 		/// </summary>
-		private static CEKOENHIDAJKBOHIJGBPPGFOBCNGHMPANDKG GetAssemblyContext(Assembly assembly)
+		private static IDataFileLocator GetAssemblyContext(Assembly assembly)
 		{
 			// When a cached context exists and the caller is this assembly, the cached context is
 			// returned.
@@ -351,17 +351,17 @@ namespace HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO
 			// extension, so for example "Tools.dll" becomes "Tools".
 			if (assembly == Assembly.GetExecutingAssembly())
 			{
-				executingAssemblyContext = new DOCAPLNJNKJAELFEHFLLLNIADELJNBPJEPAP(Path.GetFileNameWithoutExtension(Assembly.GetExecutingAssembly().Location));
+				executingAssemblyContext = new FixedDataFileLocator(Path.GetFileNameWithoutExtension(Assembly.GetExecutingAssembly().Location));
 				return executingAssemblyContext;
 			}
-			else if (assembly.GetCustomAttribute<IEBCACCKELKIFPENEHHDOFKDLHBAKDEJHJPC>() != null)
+			else if (assembly.GetCustomAttribute<FixedDataFileAssemblyAttribute>() != null)
 			{
 				// Marked assemblies get a new context object on every call; it is not cached.
-				return new DOCAPLNJNKJAELFEHFLLLNIADELJNBPJEPAP(Path.GetFileNameWithoutExtension(assembly.Location));
+				return new FixedDataFileLocator(Path.GetFileNameWithoutExtension(assembly.Location));
 			}
 			else
 			{
-				return new OEFKIHFDGCNOENCCFPCFCLNEFNALHMPFMPHK(assembly);
+				return new AssemblyDataFileLocator(assembly);
 			}
 		}
 	}

@@ -12,12 +12,12 @@ namespace Tests.P7
     /// </summary>
     public class DataFileLocatorTests
     {
-        private static CEKOENHIDAJKBOHIJGBPPGFOBCNGHMPANDKG New(string name, object argument)
+        private static IDataFileLocator New(string name, object argument)
         {
-            Type type = typeof(CEKOENHIDAJKBOHIJGBPPGFOBCNGHMPANDKG).Assembly.GetType("AIMLFJOHBNALIPLLMGACMPMJCGBOGIAOPPGC." + name);
+            Type type = typeof(IDataFileLocator).Assembly.GetType("AIMLFJOHBNALIPLLMGACMPMJCGBOGIAOPPGC." + name);
             try
             {
-                return (CEKOENHIDAJKBOHIJGBPPGFOBCNGHMPANDKG)Activator.CreateInstance(type, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { argument }, null);
+                return (IDataFileLocator)Activator.CreateInstance(type, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { argument }, null);
             }
             catch (TargetInvocationException e)
             {
@@ -28,22 +28,22 @@ namespace Tests.P7
         [Fact]
         public void FixedLocatorNamesTheSameFileForEveryMessage()
         {
-            var locator = New("DOCAPLNJNKJAELFEHFLLLNIADELJNBPJEPAP", "Messages");
-            Assert.Equal(locator.HDEOFHIKBKMLHBECHCEKBKIAEDDNKHIPKOKF(7), locator.HDEOFHIKBKMLHBECHCEKBKIAEDDNKHIPKOKF("AB12"));
-            Assert.StartsWith("Messages", locator.HDEOFHIKBKMLHBECHCEKBKIAEDDNKHIPKOKF(7));
-            Assert.Throws<ArgumentNullException>(() => New("DOCAPLNJNKJAELFEHFLLLNIADELJNBPJEPAP", " "));
+            var locator = New("FixedDataFileLocator", "Messages");
+            Assert.Equal(locator.GetDataFileName(7), locator.GetDataFileName("AB12"));
+            Assert.StartsWith("Messages", locator.GetDataFileName(7));
+            Assert.Throws<ArgumentNullException>(() => New("FixedDataFileLocator", " "));
         }
 
         [Fact]
         public void AssemblyLocatorRejectsShortKeysAndUnknownPrefixes()
         {
-            var locator = New("OEFKIHFDGCNOENCCFPCFCLNEFNALHMPFMPHK", typeof(DataFileLocatorTests).Assembly);
-            Assert.Throws<ArgumentNullException>(() => locator.HDEOFHIKBKMLHBECHCEKBKIAEDDNKHIPKOKF(" "));
-            Assert.Throws<ArgumentException>(() => locator.HDEOFHIKBKMLHBECHCEKBKIAEDDNKHIPKOKF(" A "));
-            var unknown = Assert.Throws<EntryNotFoundException>(() => locator.HDEOFHIKBKMLHBECHCEKBKIAEDDNKHIPKOKF(" QZ17"));
+            var locator = New("AssemblyDataFileLocator", typeof(DataFileLocatorTests).Assembly);
+            Assert.Throws<ArgumentNullException>(() => locator.GetDataFileName(" "));
+            Assert.Throws<ArgumentException>(() => locator.GetDataFileName(" A "));
+            var unknown = Assert.Throws<EntryNotFoundException>(() => locator.GetDataFileName(" QZ17"));
             Assert.Contains("QZ", unknown.Message);
-            Assert.Throws<EntryNotFoundException>(() => locator.HDEOFHIKBKMLHBECHCEKBKIAEDDNKHIPKOKF(0x515A0001));
-            Assert.Throws<ArgumentNullException>(() => New("OEFKIHFDGCNOENCCFPCFCLNEFNALHMPFMPHK", null));
+            Assert.Throws<EntryNotFoundException>(() => locator.GetDataFileName(0x515A0001));
+            Assert.Throws<ArgumentNullException>(() => New("AssemblyDataFileLocator", null));
         }
     }
 }

@@ -11,26 +11,26 @@ namespace AIMLFJOHBNALIPLLMGACMPMJCGBOGIAOPPGC
 	/// Maps a two-character message prefix to the file name of an assembly in the same folder that
 	/// carries a matching manifest resource. The maps are shared across instances per folder.
 	/// </summary>
-	internal class OEFKIHFDGCNOENCCFPCFCLNEFNALHMPFMPHK : CEKOENHIDAJKBOHIJGBPPGFOBCNGHMPANDKG
+	internal class AssemblyDataFileLocator : IDataFileLocator
 	{
 		private readonly static object syncRoot;
 		private readonly static Dictionary<string, Dictionary<string, string>> dataFileNamesByFolder;
 		private readonly string assemblyFolder;
-		internal OEFKIHFDGCNOENCCFPCFCLNEFNALHMPFMPHK(Assembly assembly)
+		internal AssemblyDataFileLocator(Assembly assembly)
 		{
 			PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
 			if (assembly == null)
 			{
 				throw new ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(277886));
 			}
-			this.assemblyFolder = OEFKIHFDGCNOENCCFPCFCLNEFNALHMPFMPHK.GetAssemblyFolder(assembly);
+			this.assemblyFolder = AssemblyDataFileLocator.GetAssemblyFolder(assembly);
 			// The per-folder map is built only once under the lock. Later instances for the same
 			// folder reuse it.
-			lock (OEFKIHFDGCNOENCCFPCFCLNEFNALHMPFMPHK.syncRoot)
+			lock (AssemblyDataFileLocator.syncRoot)
 			{
-				if (!OEFKIHFDGCNOENCCFPCFCLNEFNALHMPFMPHK.dataFileNamesByFolder.ContainsKey(this.assemblyFolder))
+				if (!AssemblyDataFileLocator.dataFileNamesByFolder.ContainsKey(this.assemblyFolder))
 				{
-					OEFKIHFDGCNOENCCFPCFCLNEFNALHMPFMPHK.LoadDataFileNames(this.assemblyFolder);
+					AssemblyDataFileLocator.LoadDataFileNames(this.assemblyFolder);
 				}
 			}
 		}
@@ -40,7 +40,7 @@ namespace AIMLFJOHBNALIPLLMGACMPMJCGBOGIAOPPGC
 		/// </summary>
 		/// <param name="a">A message number</param>
 		/// <returns>The data file name</returns>
-		public string HDEOFHIKBKMLHBECHCEKBKIAEDDNKHIPKOKF(int a)
+		public string GetDataFileName(int a)
 		{
 			// The top byte of the number is the first prefix character and the next byte the
 			// second. For example 0x41420001 gives 'A' and 'B'.
@@ -50,7 +50,7 @@ namespace AIMLFJOHBNALIPLLMGACMPMJCGBOGIAOPPGC
 			string fileName;
 			// Lookup reads the shared map without the lock. This relies on each folder map being
 			// filled completely inside the constructor lock before it is returned.
-			if (!OEFKIHFDGCNOENCCFPCFCLNEFNALHMPFMPHK.dataFileNamesByFolder[this.assemblyFolder].TryGetValue(prefix, out fileName))
+			if (!AssemblyDataFileLocator.dataFileNamesByFolder[this.assemblyFolder].TryGetValue(prefix, out fileName))
 			{
 				throw new HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.EntryNotFoundException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(277920) + prefix + CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(277972));
 			}
@@ -62,7 +62,7 @@ namespace AIMLFJOHBNALIPLLMGACMPMJCGBOGIAOPPGC
 		/// </summary>
 		/// <param name="a">A message key</param>
 		/// <returns>The data file name</returns>
-		public string HDEOFHIKBKMLHBECHCEKBKIAEDDNKHIPKOKF(string a)
+		public string GetDataFileName(string a)
 		{
 			if (string.IsNullOrWhiteSpace(a))
 			{
@@ -75,7 +75,7 @@ namespace AIMLFJOHBNALIPLLMGACMPMJCGBOGIAOPPGC
 			// The prefix is the first two characters after trimming, so " AB12" maps by "AB".
 			string prefix = a.Trim().Substring(0, 2);
 			string fileName;
-			if (!OEFKIHFDGCNOENCCFPCFCLNEFNALHMPFMPHK.dataFileNamesByFolder[this.assemblyFolder].TryGetValue(prefix, out fileName))
+			if (!AssemblyDataFileLocator.dataFileNamesByFolder[this.assemblyFolder].TryGetValue(prefix, out fileName))
 			{
 				throw new HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.EntryNotFoundException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(277920) + prefix + CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(277972));
 			}
@@ -119,18 +119,18 @@ namespace AIMLFJOHBNALIPLLMGACMPMJCGBOGIAOPPGC
 				}
 			}
 		}
-		static OEFKIHFDGCNOENCCFPCFCLNEFNALHMPFMPHK()
+		static AssemblyDataFileLocator()
 		{
 			PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
-			OEFKIHFDGCNOENCCFPCFCLNEFNALHMPFMPHK.syncRoot = new object();
-			OEFKIHFDGCNOENCCFPCFCLNEFNALHMPFMPHK.dataFileNamesByFolder = new Dictionary<string, Dictionary<string, string>>();
+			AssemblyDataFileLocator.syncRoot = new object();
+			AssemblyDataFileLocator.dataFileNamesByFolder = new Dictionary<string, Dictionary<string, string>>();
 		}
 	}
 
 	[AttributeUsage(AttributeTargets.Assembly, AllowMultiple = false)]
-	public class IEBCACCKELKIFPENEHHDOFKDLHBAKDEJHJPC : Attribute
+	public class FixedDataFileAssemblyAttribute : Attribute
 	{
-		public IEBCACCKELKIFPENEHHDOFKDLHBAKDEJHJPC()
+		public FixedDataFileAssemblyAttribute()
 		{
 			PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
 		}

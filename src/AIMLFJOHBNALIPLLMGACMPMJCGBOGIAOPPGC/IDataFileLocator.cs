@@ -3,10 +3,10 @@ namespace AIMLFJOHBNALIPLLMGACMPMJCGBOGIAOPPGC
 	/// <summary>
 	/// Names the data file that holds a message, by message number or by message key.
 	/// </summary>
-	public interface CEKOENHIDAJKBOHIJGBPPGFOBCNGHMPANDKG
+	public interface IDataFileLocator
 	{
-		string HDEOFHIKBKMLHBECHCEKBKIAEDDNKHIPKOKF(int a);
+		string GetDataFileName(int a);
 
-		string HDEOFHIKBKMLHBECHCEKBKIAEDDNKHIPKOKF(string a);
+		string GetDataFileName(string a);
 	}
 }

@@ -36,7 +36,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             values.Clear();
             pairs.Clear();
 
-            BBPAHEAGLPNBDHCAOGCLCEHJKPDBILEKJCGL xmlHelper = new BBPAHEAGLPNBDHCAOGCLCEHJKPDBILEKJCGL();
+            XmlValueHelper xmlHelper = new XmlValueHelper();
             // The stored field holds several top-level elements with no single root, so it is
             // wrapped in opening and closing text before parsing; a missing field reads as empty.
             // Elements whose name matches the pair tag, compared ignoring case, become pairs; all
@@ -46,13 +46,13 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             // replaces what was read before.
             foreach (XElement pairElement in partition.True)
             {
-                XElement element = xmlHelper.EGKDDKAMGEGDPIPGLKPLKMDPAJIJGKDMJMBI(IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(181636), pairElement.Elements());
+                XElement element = xmlHelper.FindElement(IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(181636), pairElement.Elements());
                 NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(element, IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(203384));
 
-                string key = xmlHelper.FGHLNENPJMAKLFODHKLPJEHCICABIIFKDLJD(element);
-                element = xmlHelper.EGKDDKAMGEGDPIPGLKPLKMDPAJIJGKDMJMBI(IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(199498), pairElement.Elements());
+                string key = xmlHelper.GetValue(element);
+                element = xmlHelper.FindElement(IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(199498), pairElement.Elements());
                 // A pair with no value element keeps a null value instead of failing.
-                string value = element != null ? xmlHelper.FGHLNENPJMAKLFODHKLPJEHCICABIIFKDLJD(element) : null;
+                string value = element != null ? xmlHelper.GetValue(element) : null;
 
                 pairs.Add(new KeyValuePair<string, string>(key, value));
             }
@@ -142,20 +142,20 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         /// </summary>
         public void Write(NewTransaction newTransaction)
         {
-            BBPAHEAGLPNBDHCAOGCLCEHJKPDBILEKJCGL xmlHelper = new BBPAHEAGLPNBDHCAOGCLCEHJKPDBILEKJCGL();
+            XmlValueHelper xmlHelper = new XmlValueHelper();
             List<XElement> elements = new List<XElement>();
 
             foreach (KeyValuePair<string, string> pair in pairs)
             {
                 XElement pairElement = new XElement(IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(203174));
-                pairElement.Add(xmlHelper.BBIPBNHKDPFFLLAOOKDIKCPEDAGGMBLKGOJH(IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(181636), pair.Key, false, true));
-                pairElement.Add(xmlHelper.BBIPBNHKDPFFLLAOOKDIKCPEDAGGMBLKGOJH(IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(199498), pair.Value, false, true));
+                pairElement.Add(xmlHelper.CreateElement(IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(181636), pair.Key, false, true));
+                pairElement.Add(xmlHelper.CreateElement(IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(199498), pair.Value, false, true));
                 elements.Add(pairElement);
             }
 
             elements.AddRange(values
                 .Where(pair => pair.Value is string)
-                .Select(pair => xmlHelper.BBIPBNHKDPFFLLAOOKDIKCPEDAGGMBLKGOJH(pair.Key, pair.Value as string, false, true)));
+                .Select(pair => xmlHelper.CreateElement(pair.Key, pair.Value as string, false, true)));
             elements.AddRange(values
                 .Where(pair => pair.Value is List<XElement>)
                 .Select(pair =>

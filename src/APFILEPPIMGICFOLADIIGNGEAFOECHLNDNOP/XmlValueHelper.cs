@@ -8,19 +8,19 @@ namespace APFILEPPIMGICFOLADIIGNGEAFOECHLNDNOP
     /// Reads and writes named values as XML elements; a value is kept in the element's value
     /// attribute, or as its text.
     /// </summary>
-    public class BBPAHEAGLPNBDHCAOGCLCEHJKPDBILEKJCGL
+    public class XmlValueHelper
     {
         private static string ValueAttribute => CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(13382);
 
         /// <summary>
         /// The first of the elements with the name, or null.
         /// </summary>
-        public XElement EGKDDKAMGEGDPIPGLKPLKMDPAJIJGKDMJMBI(string name, IEnumerable<XElement> elements)
+        public XElement FindElement(string name, IEnumerable<XElement> elements)
         {
             return elements.FirstOrDefault(item => item.Name.ToString() == name);
         }
 
-        public string FGHLNENPJMAKLFODHKLPJEHCICABIIFKDLJD(XElement element)
+        public string GetValue(XElement element)
         {
             return element.Attribute(ValueAttribute)?.Value ?? element.Value;
         }
@@ -28,7 +28,7 @@ namespace APFILEPPIMGICFOLADIIGNGEAFOECHLNDNOP
         /// <summary>
         /// Null for a null value unless writeNull is set.
         /// </summary>
-        public XElement BBIPBNHKDPFFLLAOOKDIKCPEDAGGMBLKGOJH(string name, string value, bool writeNull, bool asAttribute)
+        public XElement CreateElement(string name, string value, bool writeNull, bool asAttribute)
         {
             if (value == null && !writeNull)
             {

@@ -221,13 +221,13 @@ namespace IPMOOCHDPDOOMJNPJEFBBNDAEDKJFFADEADO
 }
 namespace BFKLAODOIIIOGFHOELFEDCCIINEHKECHNGPO
 {
-	internal class AuthorizationHeaderBrowserHost : NLDCCOOMLGPJDPJICBENMBIPBOGEHOJMBIKP
+	internal class AuthorizationHeaderBrowserHost : IBrowserRegistry
 	{
-		private readonly HLONOFLAINAADBFKGGFDIHFOCPNAFMGOOEAJ _tokenProvider;
+		private readonly IAccessTokenProvider _tokenProvider;
 
 		private readonly IDictionary<System.Windows.Forms.WebBrowser, bool> _headerAddedByBrowser;
 
-		internal AuthorizationHeaderBrowserHost(HLONOFLAINAADBFKGGFDIHFOCPNAFMGOOEAJ tokenProvider)
+		internal AuthorizationHeaderBrowserHost(IAccessTokenProvider tokenProvider)
 		{
 			CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
 			_headerAddedByBrowser = new Dictionary<System.Windows.Forms.WebBrowser, bool>();
@@ -240,7 +240,7 @@ namespace BFKLAODOIIIOGFHOELFEDCCIINEHKECHNGPO
 			_tokenProvider = tokenProvider;
 		}
 
-		public void HCGJNHDFPLCEMMBCLBJKKCIGEAEJEODLKPNA(System.Windows.Forms.WebBrowser browser)
+		public void Register(System.Windows.Forms.WebBrowser browser)
 		{
 			if (browser == null)
 			{
@@ -252,7 +252,7 @@ namespace BFKLAODOIIIOGFHOELFEDCCIINEHKECHNGPO
 			_headerAddedByBrowser.Add(browser, false);
 		}
 
-		public void IGHENCDCDHGCFKIGMOIGPKNJMAAEFPFDIDMA(System.Windows.Forms.WebBrowser browser)
+		public void Unregister(System.Windows.Forms.WebBrowser browser)
 		{
 			if (browser == null)
 			{
@@ -263,13 +263,13 @@ namespace BFKLAODOIIIOGFHOELFEDCCIINEHKECHNGPO
 			_headerAddedByBrowser.Remove(browser);
 		}
 
-		public void DLHOLPJNPKKLDKNIBIGLMOFMDPKGCIOGCFAF()
+		public void UnregisterAll()
 		{
 			// The keys are copied first because unregistering removes entries, and changing the
 			// dictionary while enumerating it directly would throw.
 			foreach (System.Windows.Forms.WebBrowser item in _headerAddedByBrowser.Keys.ToList())
 			{
-				IGHENCDCDHGCFKIGMOIGPKNJMAAEFPFDIDMA(item);
+				Unregister(item);
 			}
 		}
 
@@ -296,7 +296,7 @@ namespace BFKLAODOIIIOGFHOELFEDCCIINEHKECHNGPO
 					// The original navigation is cancelled and sent again with an Authorization
 					// header, because a running navigation cannot take extra headers; the token is
 					// read anew for every navigation.
-					string extraHeaders = HttpRequestHeader.Authorization.ToString() + CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(268378) + _tokenProvider.ANBPPENJLDNIBECCGKLICIGLHCEPEODDDAMH();
+					string extraHeaders = HttpRequestHeader.Authorization.ToString() + CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(268378) + _tokenProvider.GetAccessToken();
 					// The flag is set before Navigate so the re-issued navigation, which raises
 					// this event again, goes through unchanged instead of being cancelled in a
 					// loop.

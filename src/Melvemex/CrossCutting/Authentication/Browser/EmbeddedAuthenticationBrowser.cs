@@ -7,11 +7,11 @@ namespace Melvemex.CrossCutting.Authentication.Browser
     /// The default browser host: each WebBrowser taken in sends the session's access token with its
     /// navigations.
     /// </summary>
-    internal class EmbeddedAuthenticationBrowser : AuthenticationBrowser, HLONOFLAINAADBFKGGFDIHFOCPNAFMGOOEAJ
+    internal class EmbeddedAuthenticationBrowser : AuthenticationBrowser, IAccessTokenProvider
     {
         private readonly IAuthenticationSession session;
 
-        private readonly NLDCCOOMLGPJDPJICBENMBIPBOGEHOJMBIKP host;
+        private readonly IBrowserRegistry host;
 
         public EmbeddedAuthenticationBrowser(IAuthenticationSession session)
         {
@@ -19,10 +19,10 @@ namespace Melvemex.CrossCutting.Authentication.Browser
             host = new AuthorizationHeaderBrowserHost(this);
         }
 
-        public void Attach(WebBrowser browser) => host.HCGJNHDFPLCEMMBCLBJKKCIGEAEJEODLKPNA(browser);
+        public void Attach(WebBrowser browser) => host.Register(browser);
 
-        public void Detach(WebBrowser browser) => host.IGHENCDCDHGCFKIGMOIGPKNJMAAEFPFDIDMA(browser);
+        public void Detach(WebBrowser browser) => host.Unregister(browser);
 
-        public string ANBPPENJLDNIBECCGKLICIGLHCEPEODDDAMH() => session.GetAccessToken();
+        public string GetAccessToken() => session.GetAccessToken();
     }
 }

@@ -3,8 +3,8 @@ namespace BFKLAODOIIIOGFHOELFEDCCIINEHKECHNGPO
     /// <summary>
     /// Gives the access token that the embedded browser sends with each navigation.
     /// </summary>
-    internal interface HLONOFLAINAADBFKGGFDIHFOCPNAFMGOOEAJ
+    internal interface IAccessTokenProvider
     {
-        string ANBPPENJLDNIBECCGKLICIGLHCEPEODDDAMH();
+        string GetAccessToken();
     }
 }

@@ -32,15 +32,15 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
       SwitchCoverSymbol symbol = new SwitchCoverSymbol(instance.Symbol);
       // Measured like the insert: with the position and symbol dimensions when the frame hosts
       // the cover, otherwise from the two locations.
-      if (BGCHKBECMEEPHEMDHAEJHPOMHNEILDFMGOPA.MPOMFIICJBAOPGOMFLAHELJCCOLKFBJMBDGM.ADJLJBJLAOOGJDDLLCABFLPKGEGEJKGBBCEC(
+      if (BGCHKBECMEEPHEMDHAEJHPOMHNEILDFMGOPA.PartGeometryHelper.IsHostOf(
             reference.FamilyInstance, instance)) {
-        distance = BGCHKBECMEEPHEMDHAEJHPOMHNEILDFMGOPA.MPOMFIICJBAOPGOMFLAHELJCCOLKFBJMBDGM
-        .AOKLNFCKBPMKJCHPLKILMCOEBCNAPGINKPHH(reference, instance, position ?? (Positions) PositionCondition,
+        distance = BGCHKBECMEEPHEMDHAEJHPOMHNEILDFMGOPA.PartGeometryHelper
+        .GetGangNumber(reference, instance, position ?? (Positions) PositionCondition,
           new System.Windows.Media.Color {
             G = 79, B = 79, R = 79
           }, symbol.JPKDDLGFMLOFNOJGBPOLBCOPAIPOEDHIBEEK(), symbol.DPFPCAAGKGECLKLBCJPCOIIMHIHEFCCFPCHA());
       } else {
-        distance = BGCHKBECMEEPHEMDHAEJHPOMHNEILDFMGOPA.MPOMFIICJBAOPGOMFLAHELJCCOLKFBJMBDGM.AGJIAKHJFDFEJJACCELGAHPHCGHHNODCJKBH(
+        distance = BGCHKBECMEEPHEMDHAEJHPOMHNEILDFMGOPA.PartGeometryHelper.GetOffset(
           MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.FamilyInstanceTools.GetLocationInMillimeters(
             reference.FamilyInstance),
           MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.FamilyInstanceTools.GetLocationInMillimeters(

@@ -27,7 +27,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
             233968));
       }
       floorProbeFamilySymbol = new SwitchFloorProbeSymbol(instance.Symbol);
-      distance = BGCHKBECMEEPHEMDHAEJHPOMHNEILDFMGOPA.MPOMFIICJBAOPGOMFLAHELJCCOLKFBJMBDGM.AOKLNFCKBPMKJCHPLKILMCOEBCNAPGINKPHH(reference,
+      distance = BGCHKBECMEEPHEMDHAEJHPOMHNEILDFMGOPA.PartGeometryHelper.GetGangNumber(reference,
         instance, Positions.Full,
         new System.Windows.Media.Color {
           G = 79, B = 79, R = 79

@@ -173,7 +173,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
             _mountingPlateFamilySymbol = new MountingPlateSymbol(revitFamilyInstance.Symbol);
             // The distance is computed once at construction with a full position and a fixed grey
             // colour of 79, 79, 79, so later moves of the plate or frame do not change it.
-            _distance = BGCHKBECMEEPHEMDHAEJHPOMHNEILDFMGOPA.MPOMFIICJBAOPGOMFLAHELJCCOLKFBJMBDGM.AOKLNFCKBPMKJCHPLKILMCOEBCNAPGINKPHH(parent, revitFamilyInstance, Melvemex.SwitchRangeConfigurator.Shared.Enums.Positions.Full, new System.Windows.Media.Color() { R = 79, G = 79, B = 79 }, MountingPlateFamilySymbol.JPKDDLGFMLOFNOJGBPOLBCOPAIPOEDHIBEEK(), MountingPlateFamilySymbol.DPFPCAAGKGECLKLBCJPCOIIMHIHEFCCFPCHA());
+            _distance = BGCHKBECMEEPHEMDHAEJHPOMHNEILDFMGOPA.PartGeometryHelper.GetGangNumber(parent, revitFamilyInstance, Melvemex.SwitchRangeConfigurator.Shared.Enums.Positions.Full, new System.Windows.Media.Color() { R = 79, G = 79, B = 79 }, MountingPlateFamilySymbol.JPKDDLGFMLOFNOJGBPOLBCOPAIPOEDHIBEEK(), MountingPlateFamilySymbol.DPFPCAAGKGECLKLBCJPCOIIMHIHEFCCFPCHA());
         }
 
         public double Distance => _distance;

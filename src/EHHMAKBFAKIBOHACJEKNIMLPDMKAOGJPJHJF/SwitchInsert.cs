@@ -35,17 +35,17 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
       // When the check on the reference and this instance holds, the distance is measured with the
       // position and symbol dimensions. Otherwise it is derived from the two locations with 1.0
       // and factor.
-      if (BGCHKBECMEEPHEMDHAEJHPOMHNEILDFMGOPA.MPOMFIICJBAOPGOMFLAHELJCCOLKFBJMBDGM.ADJLJBJLAOOGJDDLLCABFLPKGEGEJKGBBCEC(
+      if (BGCHKBECMEEPHEMDHAEJHPOMHNEILDFMGOPA.PartGeometryHelper.IsHostOf(
             reference.FamilyInstance, instance)) {
-        distance = BGCHKBECMEEPHEMDHAEJHPOMHNEILDFMGOPA.MPOMFIICJBAOPGOMFLAHELJCCOLKFBJMBDGM
-        .AOKLNFCKBPMKJCHPLKILMCOEBCNAPGINKPHH(reference, instance, (Positions) PositionCondition,
+        distance = BGCHKBECMEEPHEMDHAEJHPOMHNEILDFMGOPA.PartGeometryHelper
+        .GetGangNumber(reference, instance, (Positions) PositionCondition,
           new System.Windows.Media.Color {
             G = 79, B = 79, R = 79
           }, symbol
           .JPKDDLGFMLOFNOJGBPOLBCOPAIPOEDHIBEEK(), symbol
           .DPFPCAAGKGECLKLBCJPCOIIMHIHEFCCFPCHA());
       } else {
-        distance = BGCHKBECMEEPHEMDHAEJHPOMHNEILDFMGOPA.MPOMFIICJBAOPGOMFLAHELJCCOLKFBJMBDGM.AGJIAKHJFDFEJJACCELGAHPHCGHHNODCJKBH(
+        distance = BGCHKBECMEEPHEMDHAEJHPOMHNEILDFMGOPA.PartGeometryHelper.GetOffset(
           MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.FamilyInstanceTools.GetLocationInMillimeters(
             reference.FamilyInstance),
           MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.FamilyInstanceTools.GetLocationInMillimeters(
@@ -70,17 +70,17 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
       elementNumber = number;
       SwitchInsertSymbol symbol =
         new SwitchInsertSymbol(instance.Symbol);
-      if (BGCHKBECMEEPHEMDHAEJHPOMHNEILDFMGOPA.MPOMFIICJBAOPGOMFLAHELJCCOLKFBJMBDGM.ADJLJBJLAOOGJDDLLCABFLPKGEGEJKGBBCEC(
+      if (BGCHKBECMEEPHEMDHAEJHPOMHNEILDFMGOPA.PartGeometryHelper.IsHostOf(
             reference.FamilyInstance, instance)) {
-        distance = BGCHKBECMEEPHEMDHAEJHPOMHNEILDFMGOPA.MPOMFIICJBAOPGOMFLAHELJCCOLKFBJMBDGM
-        .AOKLNFCKBPMKJCHPLKILMCOEBCNAPGINKPHH(reference, instance, position,
+        distance = BGCHKBECMEEPHEMDHAEJHPOMHNEILDFMGOPA.PartGeometryHelper
+        .GetGangNumber(reference, instance, position,
           new System.Windows.Media.Color {
             G = 79, B = 79, R = 79
           }, symbol
           .JPKDDLGFMLOFNOJGBPOLBCOPAIPOEDHIBEEK(), symbol
           .DPFPCAAGKGECLKLBCJPCOIIMHIHEFCCFPCHA());
       } else {
-        distance = BGCHKBECMEEPHEMDHAEJHPOMHNEILDFMGOPA.MPOMFIICJBAOPGOMFLAHELJCCOLKFBJMBDGM.AGJIAKHJFDFEJJACCELGAHPHCGHHNODCJKBH(
+        distance = BGCHKBECMEEPHEMDHAEJHPOMHNEILDFMGOPA.PartGeometryHelper.GetOffset(
           MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.FamilyInstanceTools.GetLocationInMillimeters(
             reference.FamilyInstance),
           MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.FamilyInstanceTools.GetLocationInMillimeters(

@@ -33,7 +33,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
             var symbolInfo = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.FamilyInstanceTools.GetLocationInMillimeters(familyInstance);
             // Spacing is derived once here from the start point, symbol data, count and extent, so
             // later changes to the instance do not update it.
-            _distance = BGCHKBECMEEPHEMDHAEJHPOMHNEILDFMGOPA.MPOMFIICJBAOPGOMFLAHELJCCOLKFBJMBDGM.AGJIAKHJFDFEJJACCELGAHPHCGHHNODCJKBH(startPoint, symbolInfo, numberOfElements, extent);
+            _distance = BGCHKBECMEEPHEMDHAEJHPOMHNEILDFMGOPA.PartGeometryHelper.GetOffset(startPoint, symbolInfo, numberOfElements, extent);
         }
 
         public double Distance => _distance;

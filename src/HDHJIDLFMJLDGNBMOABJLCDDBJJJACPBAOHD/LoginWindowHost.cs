@@ -39,7 +39,7 @@ public class LoginWindowHost : ILoginStatusWindow
 		// The window is closed before the owner handle is passed on, so the call on the next line
 		// runs after the window is gone.
 		window.Dispatcher.Invoke(new Action(CloseWindow));
-		BGNECBBHPCHLFNPPKCCOLADDNCOLNLJJLCKD.IAMBKKJKMMBPECJOKAJOCINPHJLMANNKBJIM.MEHAHDJKGPJHNDEKLLAPAPHGJACNHKEEKGNM(ownerHandle);
+		BGNECBBHPCHLFNPPKCCOLADDNCOLNLJJLCKD.LoginWindowNativeMethods.RestoreOwnerFocus(ownerHandle);
 	}
 
 	public void ShowFinished()

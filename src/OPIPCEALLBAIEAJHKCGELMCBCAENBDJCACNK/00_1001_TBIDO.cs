@@ -215,7 +215,7 @@ namespace IPMOOCHDPDOOMJNPJEFBBNDAEDKJFFADEADO
 		/// </summary>
 		private void OnSourceInitialized(object sender, EventArgs e)
 		{
-			IAMBKKJKMMBPECJOKAJOCINPHJLMANNKBJIM.EAMFFMKGDHCELHNMKGHIIFMOPCDFKOOMLFAG(this);
+			LoginWindowNativeMethods.RemoveMinimizeMaximizeButtons(this);
 		}
 	}
 }

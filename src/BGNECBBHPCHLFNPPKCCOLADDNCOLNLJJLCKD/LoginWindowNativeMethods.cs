@@ -8,7 +8,7 @@ namespace BGNECBBHPCHLFNPPKCCOLADDNCOLNLJJLCKD
     /// <summary>
     /// Native window helpers of the sign-in status window.
     /// </summary>
-    public static class IAMBKKJKMMBPECJOKAJOCINPHJLMANNKBJIM
+    public static class LoginWindowNativeMethods
     {
         private const int GWL_STYLE = -16;
         private const int WS_MINIMIZEBOX = 0x20000;
@@ -17,7 +17,7 @@ namespace BGNECBBHPCHLFNPPKCCOLADDNCOLNLJJLCKD
         /// <summary>
         /// Gives the owner window the focus back once the status window is gone.
         /// </summary>
-        public static void MEHAHDJKGPJHNDEKLLAPAPHGJACNHKEEKGNM(IntPtr ownerHandle)
+        public static void RestoreOwnerFocus(IntPtr ownerHandle)
         {
             SetForegroundWindow(ownerHandle);
         }
@@ -25,7 +25,7 @@ namespace BGNECBBHPCHLFNPPKCCOLADDNCOLNLJJLCKD
         /// <summary>
         /// Takes the minimize and maximize buttons off the window, so it is only closed.
         /// </summary>
-        public static void EAMFFMKGDHCELHNMKGHIIFMOPCDFKOOMLFAG(Window window)
+        public static void RemoveMinimizeMaximizeButtons(Window window)
         {
             IntPtr handle = new WindowInteropHelper(window).Handle;
             SetWindowLong(handle, GWL_STYLE, GetWindowLong(handle, GWL_STYLE) & ~(WS_MINIMIZEBOX | WS_MAXIMIZEBOX));

@@ -5,7 +5,7 @@ namespace BMBLKNFPNJEOFLKBGOCPFNJEOLEBLHAMFMKN {
     /// Opens the about, settings and main dialogs as modal windows, each registered in a shared
     /// collection only while it is showing.
     /// </summary>
-    public sealed class WindowManager : HGMMGAHGIKLBKKNHBFLADBBLAEKKMGENOIFA.OwnerWindow, DDGPPHEIPIBCBCHMJMBEDJHKFCLCNKODFIKI, HGMMGAHGIKLBKKNHBFLADBBLAEKKMGENOIFA.IRegisteredService {
+    public sealed class WindowManager : HGMMGAHGIKLBKKNHBFLADBBLAEKKMGENOIFA.OwnerWindow, IWindowManager, HGMMGAHGIKLBKKNHBFLADBBLAEKKMGENOIFA.IRegisteredService {
     
         /// <summary>
         /// The handle is passed to the base type, and the application icon is set once here from

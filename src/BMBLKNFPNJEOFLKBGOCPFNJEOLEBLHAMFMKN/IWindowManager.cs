@@ -5,7 +5,7 @@ namespace BMBLKNFPNJEOFLKBGOCPFNJEOLEBLHAMFMKN
     /// <summary>
     /// The configurator's dialogs: about, settings and the main dialog, each shown modally.
     /// </summary>
-    public interface DDGPPHEIPIBCBCHMJMBEDJHKFCLCNKODFIKI
+    public interface IWindowManager
     {
         void ShowAboutDialog();
 

@@ -60,7 +60,7 @@ namespace GJJALHMJMKOKBGLDJNDBJJCGKMGDHBHPJKFM
             }
             // With no handler given, a new HttpClientHandler is used, so the backchannel always
             // has a terminal handler.
-            backchannelHandler = new EANEJGPKFNFMEMHPPKCELBDCDLGBLLBLANHL.KJMHCIHGDNFBDKJGLMIMEPFJLJNEKJGDBFDF(handler ?? new HttpClientHandler());
+            backchannelHandler = new EANEJGPKFNFMEMHPPKCELBDCDLGBLLBLANHL.BackchannelLoggingHandler(handler ?? new HttpClientHandler());
         }
 
         public IList<System.Security.Claims.Claim> GetUserClaims(

@@ -5,9 +5,9 @@ namespace EANEJGPKFNFMEMHPPKCELBDCDLGBLLBLANHL
     /// <summary>
     /// The sign-in client's back channel: logs any exception of the requests to the provider.
     /// </summary>
-    internal class KJMHCIHGDNFBDKJGLMIMEPFJLJNEKJGDBFDF : HttpHandlers.ExceptionLoggingHandler
+    internal class BackchannelLoggingHandler : HttpHandlers.ExceptionLoggingHandler
     {
-        public KJMHCIHGDNFBDKJGLMIMEPFJLJNEKJGDBFDF(HttpMessageHandler innerHandler) : base(innerHandler)
+        public BackchannelLoggingHandler(HttpMessageHandler innerHandler) : base(innerHandler)
         {
         }
     }

@@ -184,7 +184,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             // an exception instead of creating a part at an undefined spot.
             if (placement.HGINNDNJGDKEFJAGGNDNKNFMNKGKICOEJGKD == null)
             {
-                throw new FHBIMKPIINIIABMLIGBBMMDGFBJPGJABFIFC.ODGLIELJCNPFIHEBAMNKKPCIMFDALDCCIOOA(1397883132);
+                throw new FHBIMKPIINIIABMLIGBBMMDGFBJPGJABFIFC.MessageCodeException(1397883132);
             }
 
             placement.EIIDBMLOKPIHKOENPFJDMHDJLNHDCCMLCIIO = placement.HGINNDNJGDKEFJAGGNDNKNFMNKGKICOEJGKD.InsertionPoint;

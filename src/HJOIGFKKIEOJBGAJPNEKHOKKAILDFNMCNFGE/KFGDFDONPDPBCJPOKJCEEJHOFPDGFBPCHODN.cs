@@ -525,7 +525,7 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
                 frameCount++;
             // Loading stops as soon as a second valid frame is found among the related instances.
             if (frameCount > 1)
-                throw new FHBIMKPIINIIABMLIGBBMMDGFBJPGJABFIFC.ODGLIELJCNPFIHEBAMNKKPCIMFDALDCCIOOA(1397883045);
+                throw new FHBIMKPIINIIABMLIGBBMMDGFBJPGJABFIFC.MessageCodeException(1397883045);
         }
 
         string

@@ -62,7 +62,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
                         result.Add(candidate);
                     }
                 }
-                catch (FHBIMKPIINIIABMLIGBBMMDGFBJPGJABFIFC.ODGLIELJCNPFIHEBAMNKKPCIMFDALDCCIOOA exception)
+                catch (FHBIMKPIINIIABMLIGBBMMDGFBJPGJABFIFC.MessageCodeException exception)
                 {
                     // Only this message code is swallowed, so a candidate that cannot be built
                     // into a switch range is skipped while any other failure still stops the

@@ -3,7 +3,7 @@ namespace FHDAMBPDEBJOMLDPJBJENAKNHKDDNOLMFDAF
     /// <summary>
     /// How several elements are checked for editability.
     /// </summary>
-    public enum BFBBOHNOJOCNOIBBGPFJCNKMMMFBCNKEPCCG
+    public enum EditabilityCheckMode
     {
     }
 }

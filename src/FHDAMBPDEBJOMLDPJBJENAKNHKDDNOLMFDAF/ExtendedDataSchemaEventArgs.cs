@@ -3,7 +3,7 @@ namespace FHDAMBPDEBJOMLDPJBJENAKNHKDDNOLMFDAF
     /// <summary>
     /// Raised when an element's extended-data schema is met while checking editability.
     /// </summary>
-    public class IACGPEMHOAHCPIGLNGMEKHHNIONAGMDGMLEM : System.EventArgs
+    public class ExtendedDataSchemaEventArgs : System.EventArgs
     {
     }
 }

@@ -32,13 +32,13 @@ namespace FNAANKGJGIIEMEBEIGJKPOAHGEGDMMHBPPFO
         public EcsFile File { get; set; }
 
         [JsonProperty("source")]
-        public BPIFDDDIMFDJGBMLHBNPDAJKGCKGOIJIHNJA Source { get; set; }
+        public EcsSource Source { get; set; }
 
         [JsonProperty("user")]
-        public MOIFIPAJNHPLPDFOFMDMCBEEMDEMLNOMPKKD User { get; set; }
+        public EcsUser User { get; set; }
 
         [JsonProperty("host")]
-        public GKFCJHMKPGBBEGEFBBBAOJBIACPKBBFEAPNE Host { get; set; }
+        public EcsHost Host { get; set; }
 
         [JsonProperty("client")]
         public ANKEDJGCOAEPIEPBGEMHIBPCOODMOMIBPKJE.EcsClient Client { get; set; }

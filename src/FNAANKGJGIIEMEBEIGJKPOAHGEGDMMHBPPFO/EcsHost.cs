@@ -3,7 +3,7 @@ namespace FNAANKGJGIIEMEBEIGJKPOAHGEGDMMHBPPFO
     /// <summary>
     /// The "host" part of an ECS log document; no fields are filled in by this add-in.
     /// </summary>
-    public class GKFCJHMKPGBBEGEFBBBAOJBIACPKBBFEAPNE
+    public class EcsHost
     {
     }
 }

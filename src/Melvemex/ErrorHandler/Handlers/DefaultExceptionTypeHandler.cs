@@ -32,7 +32,7 @@ namespace Melvemex.ErrorHandler.Handlers
         {
             // The message comes from the message source combined with the handling instance id;
             // the original exception is not set as inner exception.
-            return CreateException(FDPKAOLLKLNMBAMDFFDLDPNIENFKPNMAPIEA.KJOHDCKACGFAMLIDFAHEEBNHGJIKNEDDNELI.GIJDOAIFMALJENNCMEBJBHBHGCBHIEMPJBBF(_messageSource.GetText(), handlingInstanceId));
+            return CreateException(FDPKAOLLKLNMBAMDFFDLDPNIENFKPNMAPIEA.ExceptionUtility.FormatExceptionMessage(_messageSource.GetText(), handlingInstanceId));
         }
         private System.Exception CreateException(string message)
         {

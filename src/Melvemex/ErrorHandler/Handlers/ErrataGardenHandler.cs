@@ -147,7 +147,7 @@ namespace Melvemex.ErrorHandler.Handlers
             sb.AppendLine();
             sb.AppendFormat(Strings.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(265854), DateTime.Now.ToString(CultureInfo.InvariantCulture));
             sb.AppendLine();
-            sb.AppendLine(KJOHDCKACGFAMLIDFAHEEBNHGJIKNEDDNELI.CGAMKGFFEGPPLNEOEEDIAEJGIJMNNCJHMCOJ(exception));
+            sb.AppendLine(ExceptionUtility.FormatExceptionDetails(exception));
             return sb.ToString();
         }
 

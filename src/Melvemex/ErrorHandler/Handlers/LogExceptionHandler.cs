@@ -34,7 +34,7 @@ namespace Melvemex.ErrorHandler.Handlers
             try
             {
                 var timestamp = string.Format(Strings.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(265854), DateTime.Now.ToString(CultureInfo.InvariantCulture));
-                _log(string.Format(Strings.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(266824), timestamp, KJOHDCKACGFAMLIDFAHEEBNHGJIKNEDDNELI.CGAMKGFFEGPPLNEOEEDIAEJGIJMNNCJHMCOJ(exception)));
+                _log(string.Format(Strings.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(266824), timestamp, ExceptionUtility.FormatExceptionDetails(exception)));
             }
             catch { }
         }

@@ -6,12 +6,12 @@ namespace FDPKAOLLKLNMBAMDFFDLDPNIENFKPNMAPIEA
     /// <summary>
     /// Texts of exceptions for logs and reports.
     /// </summary>
-    public static class KJOHDCKACGFAMLIDFAHEEBNHGJIKNEDDNELI
+    public static class ExceptionUtility
     {
         /// <summary>
         /// Type, message and stack trace of the exception and of every inner exception.
         /// </summary>
-        public static string CGAMKGFFEGPPLNEOEEDIAEJGIJMNNCJHMCOJ(Exception exception)
+        public static string FormatExceptionDetails(Exception exception)
         {
             var sb = new StringBuilder();
             for (Exception e = exception; e != null; e = e.InnerException)
@@ -28,7 +28,7 @@ namespace FDPKAOLLKLNMBAMDFFDLDPNIENFKPNMAPIEA
         /// <summary>
         /// The message with the handling instance id in place of its {handlingInstanceID} token.
         /// </summary>
-        public static string GIJDOAIFMALJENNCMEBJBHBHGCBHIEMPJBBF(string message, Guid handlingInstanceId)
+        public static string FormatExceptionMessage(string message, Guid handlingInstanceId)
         {
             return message?.Replace("{handlingInstanceID}", handlingInstanceId.ToString());
         }

@@ -1,12 +1,12 @@
 namespace GCPJLNFJPKIIKFJCGDHNOMFGCOCBHBLJGLFN
 {
-    public interface IMapperConfiguration : PCEEIJNJCFPINOOLMPOFEEIKKFAGIACMBDCI
+    public interface IMapperConfiguration : IProfileConfiguration
     {
         /// <summary>
         /// Factory that creates a service instance from a Type.
         /// </summary>
         System.Func<System.Type, object> ServiceCtor { get; }
-        System.Collections.Generic.IEnumerable<PCEEIJNJCFPINOOLMPOFEEIKKFAGIACMBDCI> Profiles { get; }
+        System.Collections.Generic.IEnumerable<IProfileConfiguration> Profiles { get; }
     }
 
     public interface ITypeMapConfiguration

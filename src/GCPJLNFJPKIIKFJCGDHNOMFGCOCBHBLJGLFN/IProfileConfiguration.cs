@@ -3,7 +3,7 @@ namespace GCPJLNFJPKIIKFJCGDHNOMFGCOCBHBLJGLFN
     /// <summary>
     /// A profile of mapping configurations.
     /// </summary>
-    public interface PCEEIJNJCFPINOOLMPOFEEIKKFAGIACMBDCI
+    public interface IProfileConfiguration
     {
     }
 }

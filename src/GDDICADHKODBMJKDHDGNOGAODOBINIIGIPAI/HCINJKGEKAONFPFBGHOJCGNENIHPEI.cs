@@ -8,11 +8,11 @@ namespace GDDICADHKODBMJKDHDGNOGAODOBINIIGIPAI
         /// <summary>
         /// Writes value to the supplied TextWriter using the given context.
         /// </summary>
-        void Write(IFEOPHPGALAFCMPFFHNMCDKKPNPAFKHHEOHJ context, object value, TextWriter writer);
+        void Write(ObjectWriterContext context, object value, TextWriter writer);
     }
 
     public interface IMemberWriter
     {
-        void Write(BIKHNKOPJPIINIGGHEHJKEAHOBIAPLMIMGBG context, object value, TextWriter writer);
+        void Write(MemberWriterContext context, object value, TextWriter writer);
     }
 }

@@ -1,9 +1,9 @@
 namespace GDDICADHKODBMJKDHDGNOGAODOBINIIGIPAI
 {
     /// <summary>
-    /// Context of writing a member.
+    /// Context of writing an object.
     /// </summary>
-    public class BIKHNKOPJPIINIGGHEHJKEAHOBIAPLMIMGBG
+    public class ObjectWriterContext
     {
     }
 }

@@ -1,9 +1,9 @@
 namespace GDDICADHKODBMJKDHDGNOGAODOBINIIGIPAI
 {
     /// <summary>
-    /// Context of writing an object.
+    /// Context of writing a member.
     /// </summary>
-    public class IFEOPHPGALAFCMPFFHNMCDKKPNPAFKHHEOHJ
+    public class MemberWriterContext
     {
     }
 }

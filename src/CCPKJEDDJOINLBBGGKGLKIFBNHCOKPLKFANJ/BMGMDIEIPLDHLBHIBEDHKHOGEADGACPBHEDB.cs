@@ -40,7 +40,7 @@ namespace CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ
                 // LoadFamily copies the family into the active project, so the returned Family
                 // stays valid after the file is closed.
                 return openedDocument.LoadFamily(Document,
-                    GEPMHJEMPOFKIBIHHEOCIFDKGDDCFBALPDFE.HGNCBAOIGLICOBOLIOMIDGAJJIEIGBLJDMOP.DKHGOLGEJKLOFKEOJCIHKPAGKOJLDBPGOBAB());
+                    GEPMHJEMPOFKIBIHHEOCIFDKGDDCFBALPDFE.PartFamilyLoadOptions.OverwriteAlways());
             }
             finally
             {

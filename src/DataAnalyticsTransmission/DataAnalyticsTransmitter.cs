@@ -29,7 +29,7 @@ namespace DataAnalyticsTransmission
         /// The logger is looked up on each access and named after this assembly's file name without
         /// its extension.
         /// </summary>
-        private DMANEMJDKPPEIACPIPKNFPLECBAKHGLHCBFN.ILog Log => DMANEMJDKPPEIACPIPKNFPLECBAKHGLHCBFN.PNOANDHDCOGOOJBEGGIGHEBLAGNAGGHEAMDA.GetLogger(System.IO.Path.GetFileNameWithoutExtension(System.Reflection.Assembly.GetAssembly(GetType()).Location));
+        private DMANEMJDKPPEIACPIPKNFPLECBAKHGLHCBFN.ILog Log => DMANEMJDKPPEIACPIPKNFPLECBAKHGLHCBFN.LogProvider.GetLogger(System.IO.Path.GetFileNameWithoutExtension(System.Reflection.Assembly.GetAssembly(GetType()).Location));
 
         #endregion
 

@@ -6,7 +6,7 @@ using Melvemex.DataAnalytics.Transmitter.Logging;
 /// <summary>
 /// Hands out loggers by name; each one writes through the log4net logger of that name.
 /// </summary>
-internal static class PNOANDHDCOGOOJBEGGIGHEBLAGNAGGHEAMDA
+internal static class LogProvider
 {
     public static ILog GetLogger(string name) => new Log4NetLog(log4net.LogManager.GetLogger(name));
 

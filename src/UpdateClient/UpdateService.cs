@@ -29,7 +29,7 @@ namespace UpdateClient
         {
             _parameters = parameters;
             _notifier = notifier;
-            _client = new IPMCBHHKGHMGLFHKAMHKBEKNNNCMNLDKPPHN(CreateMessageHandler(new HttpClientHandler()));
+            _client = new UpdateHttpClient(CreateMessageHandler(new HttpClientHandler()));
         }
 
         public event EventHandler UpdateAvailable;

@@ -18,7 +18,7 @@ namespace Tests.P7
     {
         private static IUpdateClient NewClient()
         {
-            Type type = typeof(IUpdateClient).Assembly.GetType("BFPADLGPCFNBPLJMCAEABGLAOEKMCMMFBCHK.IPMCBHHKGHMGLFHKAMHKBEKNNNCMNLDKPPHN");
+            Type type = typeof(IUpdateClient).Assembly.GetType("BFPADLGPCFNBPLJMCAEABGLAOEKMCMMFBCHK.UpdateHttpClient");
             return (IUpdateClient)Activator.CreateInstance(type, new object[] { null });
         }
 

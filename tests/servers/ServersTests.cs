@@ -58,7 +58,7 @@ namespace Tests.Servers
         {
             using (StandInServer server = new StandInServer().Start())
             {
-                Type type = typeof(IUpdateClient).Assembly.GetType("BFPADLGPCFNBPLJMCAEABGLAOEKMCMMFBCHK.IPMCBHHKGHMGLFHKAMHKBEKNNNCMNLDKPPHN");
+                Type type = typeof(IUpdateClient).Assembly.GetType("BFPADLGPCFNBPLJMCAEABGLAOEKMCMMFBCHK.UpdateHttpClient");
                 var client = (IUpdateClient)Activator.CreateInstance(type, new object[] { null });
                 DownloadUpdateCompletedEventArgs completed = null;
                 client.DownloadUpdateCompletedEvent += (sender, e) => completed = e;

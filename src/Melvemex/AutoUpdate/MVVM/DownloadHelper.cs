@@ -11,7 +11,7 @@ namespace Melvemex.AutoUpdate.MVVM
     /// </summary>
     internal class DownloadHelper
     {
-        private readonly IUpdateClient client = new IPMCBHHKGHMGLFHKAMHKBEKNNNCMNLDKPPHN();
+        private readonly IUpdateClient client = new UpdateHttpClient();
         private event EventHandler<DownloadFileCompletedEventArgs> DownloadFileCompleted;
 
         public DownloadHelper()

@@ -11,12 +11,12 @@ namespace BFPADLGPCFNBPLJMCAEABGLAOEKMCMMFBCHK
     using System.Threading.Tasks;
     using System.Web;
 
-    internal class IPMCBHHKGHMGLFHKAMHKBEKNNNCMNLDKPPHN : IUpdateClient
+    internal class UpdateHttpClient : IUpdateClient
     {
         private readonly HttpClient _httpClient;
         private int _lastProgressPercentage;
 
-        public IPMCBHHKGHMGLFHKAMHKBEKNNNCMNLDKPPHN(DelegatingHandler handler = null)
+        public UpdateHttpClient(DelegatingHandler handler = null)
         {
             PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
             var webHandler = new WebRequestHandler

@@ -20,9 +20,9 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 
 		private static LanguageTextManager instance;
 
-		private readonly CAJEFDFJBPKAJFMGKEOHEMHKAHAPGJDCFIFI resourceCatalog;
+		private readonly LanguageResourceCatalog resourceCatalog;
 
-		private readonly PEACMLJMCKPJADJNFIOFLDLHKAHNJFOHCKFG entryCache;
+		private readonly LanguageFileCache entryCache;
 
 		static LanguageTextManager()
 		{
@@ -35,8 +35,8 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 
 		public LanguageTextManager()
 		{
-			entryCache = new PEACMLJMCKPJADJNFIOFLDLHKAHNJFOHCKFG();
-			resourceCatalog = new CAJEFDFJBPKAJFMGKEOHEMHKAHAPGJDCFIFI();
+			entryCache = new LanguageFileCache();
+			resourceCatalog = new LanguageResourceCatalog();
 		}
 
 		[DllImport("kernel32", EntryPoint = "SearchPath", CharSet = CharSet.Auto, ExactSpelling = false, SetLastError = true)]
@@ -177,7 +177,7 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 			try
 			{
 				string resourceName = string.Empty;
-				resourceCatalog.KGPFDAEJAOAAGHLKBEFPODMOMILIKEMGFOGG(strKey, ref resourceName);
+				resourceCatalog.TryGetResourceName(strKey, ref resourceName);
 				BFGOJLHMFCBMPCPALCIMJKHJLHPKNJAJNFIA resourceEntry = GetResourceEntry(resourceName) ?? throw new EntryNotFoundException("Property '" + strKey + "' wasn't found.");
 				resourceEntry.Set(strKey, LanguageCodes.ToCulture(strLanguage), text);
 			}
@@ -222,7 +222,7 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 			// -1 stays as the result whenever this returns false.
 			maxReference = -1;
 			string resourceName = string.Empty;
-			if (resourceCatalog.KGPFDAEJAOAAGHLKBEFPODMOMILIKEMGFOGG(strFileName, ref resourceName))
+			if (resourceCatalog.TryGetResourceName(strFileName, ref resourceName))
 			{
 				BFGOJLHMFCBMPCPALCIMJKHJLHPKNJAJNFIA resourceEntry = GetResourceEntry(resourceName);
 				if (resourceEntry != null)
@@ -276,7 +276,7 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 			string resourceName = string.Empty;
 			// An unknown key throws, while a known key whose resource file cannot be loaded gives
 			// -1.
-			if (resourceCatalog.KGPFDAEJAOAAGHLKBEFPODMOMILIKEMGFOGG(strKey, ref resourceName))
+			if (resourceCatalog.TryGetResourceName(strKey, ref resourceName))
 			{
 				BFGOJLHMFCBMPCPALCIMJKHJLHPKNJAJNFIA resourceEntry = GetResourceEntry(resourceName);
 				if (resourceEntry != null)
@@ -293,7 +293,7 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 			string resourceName = string.Empty;
 			// An unknown code throws; a known code whose resource file cannot be loaded returns
 			// false with "##" plus the code as the value.
-			if (resourceCatalog.KGPFDAEJAOAAGHLKBEFPODMOMILIKEMGFOGG(iCode, ref resourceName))
+			if (resourceCatalog.TryGetResourceName(iCode, ref resourceName))
 			{
 				BFGOJLHMFCBMPCPALCIMJKHJLHPKNJAJNFIA resourceEntry = GetResourceEntry(resourceName);
 				if (resourceEntry != null)
@@ -315,7 +315,7 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 		{
 			TextEntry result2 = null;
 			string resourceName = string.Empty;
-			if (resourceCatalog.KGPFDAEJAOAAGHLKBEFPODMOMILIKEMGFOGG(strFileName, ref resourceName))
+			if (resourceCatalog.TryGetResourceName(strFileName, ref resourceName))
 			{
 				BFGOJLHMFCBMPCPALCIMJKHJLHPKNJAJNFIA resourceEntry = GetResourceEntry(resourceName);
 				if (resourceEntry != null)
@@ -337,7 +337,7 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 				string text = BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.LanguageAssembly;
 				if (string.IsNullOrEmpty(text))
 				{
-					text = resourceCatalog.FHDOJPGOHDCANBCCEGODNPHPCIKIOBFNLALF(languageResourceName);
+					text = resourceCatalog.GetFileName(languageResourceName);
 				}
 				if (!string.IsNullOrEmpty(text))
 				{
@@ -367,7 +367,7 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 					// again on every call.
 					if (File.Exists(text2))
 					{
-						entryItem = new BFGOJLHMFCBMPCPALCIMJKHJLHPKNJAJNFIA(text2, languageResourceName, resourceCatalog.DINPGHCHKAENPHCAAMCEMCEAFMLGGNLGKELN(languageResourceName));
+						entryItem = new BFGOJLHMFCBMPCPALCIMJKHJLHPKNJAJNFIA(text2, languageResourceName, resourceCatalog.GetEntryName(languageResourceName));
 						entryCache.Add(languageResourceName, entryItem);
 					}
 				}

@@ -8,9 +8,9 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 	/// letters of its key. Each resource is a language file of that name, e.g. "AL.xml", whose
 	/// "Text" elements are the entries.
 	/// </summary>
-	internal class CAJEFDFJBPKAJFMGKEOHEMHKAHAPGJDCFIFI
+	internal class LanguageResourceCatalog
 	{
-		public bool KGPFDAEJAOAAGHLKBEFPODMOMILIKEMGFOGG(int code, ref string resourceName)
+		public bool TryGetResourceName(int code, ref string resourceName)
 		{
 			char first = (char)((code >> 24) & 255);
 			char second = (char)((code >> 16) & 255);
@@ -18,7 +18,7 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 			return resourceName.Length > 0;
 		}
 
-		public bool KGPFDAEJAOAAGHLKBEFPODMOMILIKEMGFOGG(string key, ref string resourceName)
+		public bool TryGetResourceName(string key, ref string resourceName)
 		{
 			return HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextCodes.GetGroup(key, out resourceName);
 		}
@@ -26,7 +26,7 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 		/// <summary>
 		/// The name of the language file that holds the resource.
 		/// </summary>
-		public string FHDOJPGOHDCANBCCEGODNPHPCIKIOBFNLALF(string resourceName)
+		public string GetFileName(string resourceName)
 		{
 			return resourceName + ".xml";
 		}
@@ -34,7 +34,7 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 		/// <summary>
 		/// The name of the resource's entry elements.
 		/// </summary>
-		public string DINPGHCHKAENPHCAAMCEMCEAFMLGGNLGKELN(string resourceName)
+		public string GetEntryName(string resourceName)
 		{
 			return "Text";
 		}
@@ -43,7 +43,7 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 	/// <summary>
 	/// The language files read so far, by resource name.
 	/// </summary>
-	internal class PEACMLJMCKPJADJNFIOFLDLHKAHNJFOHCKFG : Dictionary<string, BFGOJLHMFCBMPCPALCIMJKHJLHPKNJAJNFIA>
+	internal class LanguageFileCache : Dictionary<string, BFGOJLHMFCBMPCPALCIMJKHJLHPKNJAJNFIA>
 	{
 	}
 }

@@ -43,7 +43,7 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 	/// <summary>
 	/// The language files read so far, by resource name.
 	/// </summary>
-	internal class LanguageFileCache : Dictionary<string, BFGOJLHMFCBMPCPALCIMJKHJLHPKNJAJNFIA>
+	internal class LanguageFileCache : Dictionary<string, LanguageFile>
 	{
 	}
 }

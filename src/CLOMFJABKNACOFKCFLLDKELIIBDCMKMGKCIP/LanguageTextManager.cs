@@ -178,7 +178,7 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 			{
 				string resourceName = string.Empty;
 				resourceCatalog.TryGetResourceName(strKey, ref resourceName);
-				BFGOJLHMFCBMPCPALCIMJKHJLHPKNJAJNFIA resourceEntry = GetResourceEntry(resourceName) ?? throw new EntryNotFoundException("Property '" + strKey + "' wasn't found.");
+				LanguageFile resourceEntry = GetResourceEntry(resourceName) ?? throw new EntryNotFoundException("Property '" + strKey + "' wasn't found.");
 				resourceEntry.Set(strKey, LanguageCodes.ToCulture(strLanguage), text);
 			}
 			catch (Exception ex)
@@ -224,10 +224,10 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 			string resourceName = string.Empty;
 			if (resourceCatalog.TryGetResourceName(strFileName, ref resourceName))
 			{
-				BFGOJLHMFCBMPCPALCIMJKHJLHPKNJAJNFIA resourceEntry = GetResourceEntry(resourceName);
+				LanguageFile resourceEntry = GetResourceEntry(resourceName);
 				if (resourceEntry != null)
 				{
-					maxReference = resourceEntry.GHENPBDADBIJHAKDKFDMEJJHHHHAAAHJFPLB(strFileName);
+					maxReference = resourceEntry.GetCode(strFileName);
 					return true;
 				}
 			}
@@ -278,10 +278,10 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 			// -1.
 			if (resourceCatalog.TryGetResourceName(strKey, ref resourceName))
 			{
-				BFGOJLHMFCBMPCPALCIMJKHJLHPKNJAJNFIA resourceEntry = GetResourceEntry(resourceName);
+				LanguageFile resourceEntry = GetResourceEntry(resourceName);
 				if (resourceEntry != null)
 				{
-					return resourceEntry.GHENPBDADBIJHAKDKFDMEJJHHHHAAAHJFPLB(strKey);
+					return resourceEntry.GetCode(strKey);
 				}
 				return -1;
 			}
@@ -295,7 +295,7 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 			// false with "##" plus the code as the value.
 			if (resourceCatalog.TryGetResourceName(iCode, ref resourceName))
 			{
-				BFGOJLHMFCBMPCPALCIMJKHJLHPKNJAJNFIA resourceEntry = GetResourceEntry(resourceName);
+				LanguageFile resourceEntry = GetResourceEntry(resourceName);
 				if (resourceEntry != null)
 				{
 					value = resourceEntry.Get(iCode, strLanguage, fallBack);
@@ -317,18 +317,18 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 			string resourceName = string.Empty;
 			if (resourceCatalog.TryGetResourceName(strFileName, ref resourceName))
 			{
-				BFGOJLHMFCBMPCPALCIMJKHJLHPKNJAJNFIA resourceEntry = GetResourceEntry(resourceName);
+				LanguageFile resourceEntry = GetResourceEntry(resourceName);
 				if (resourceEntry != null)
 				{
-					result2 = resourceEntry.HLMDKFMACHDGIPJLKHAGBMCMADNGKJDBPCOC(strFileName);
+					result2 = resourceEntry.GetEntry(strFileName);
 				}
 			}
 			return result2;
 		}
 
-		private BFGOJLHMFCBMPCPALCIMJKHJLHPKNJAJNFIA GetResourceEntry(string languageResourceName)
+		private LanguageFile GetResourceEntry(string languageResourceName)
 		{
-			BFGOJLHMFCBMPCPALCIMJKHJLHPKNJAJNFIA entryItem = null;
+			LanguageFile entryItem = null;
 			// Entries are cached per resource name for the lifetime of this instance.
 			if (!entryCache.TryGetValue(languageResourceName, out entryItem))
 			{
@@ -367,7 +367,7 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 					// again on every call.
 					if (File.Exists(text2))
 					{
-						entryItem = new BFGOJLHMFCBMPCPALCIMJKHJLHPKNJAJNFIA(text2, languageResourceName, resourceCatalog.GetEntryName(languageResourceName));
+						entryItem = new LanguageFile(text2, languageResourceName, resourceCatalog.GetEntryName(languageResourceName));
 						entryCache.Add(languageResourceName, entryItem);
 					}
 				}

@@ -19,11 +19,11 @@ namespace FLIENBBNPFIDLEBNLDFCLFPPLLONJCDEKABF
 	{
 		private static EncryptedDataFileManager instance;
 		private readonly static object syncRoot;
-		private readonly Dictionary<string, LKEDDJNJFNLJLODEPBFHPNHIIJJFBAKPDEOJ> dataFiles;
+		private readonly Dictionary<string, EncryptedDataFile> dataFiles;
 		private EncryptedDataFileManager()
 		{
 			PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
-			this.dataFiles = new Dictionary<string, LKEDDJNJFNLJLODEPBFHPNHIIJJFBAKPDEOJ>();
+			this.dataFiles = new Dictionary<string, EncryptedDataFile>();
 		}
 
 		public static EncryptedDataFileManager Instance
@@ -135,12 +135,12 @@ namespace FLIENBBNPFIDLEBNLDFCLFPPLLONJCDEKABF
 			string fileName = HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextLookup.CallingModuleContext.GetDataFileName(key);
 			if (!string.IsNullOrWhiteSpace(fileName))
 			{
-				LKEDDJNJFNLJLODEPBFHPNHIIJJFBAKPDEOJ dataFile = this.GetDataFile(fileName);
+				EncryptedDataFile dataFile = this.GetDataFile(fileName);
 				if (dataFile != null)
 				{
 					// Returns true once the data file exists, whatever number the file gives back
 					// for the key.
-					number = dataFile.GHENPBDADBIJHAKDKFDMEJJHHHHAAAHJFPLB(key);
+					number = dataFile.GetCode(key);
 					return true;
 				}
 			}
@@ -184,7 +184,7 @@ namespace FLIENBBNPFIDLEBNLDFCLFPPLLONJCDEKABF
 			{
 				throw new HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.EntryNotFoundException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(277734));
 			}
-			LKEDDJNJFNLJLODEPBFHPNHIIJJFBAKPDEOJ dataFile = this.GetDataFile(fileName);
+			EncryptedDataFile dataFile = this.GetDataFile(fileName);
 			if (dataFile == null)
 			{
 				throw new InvalidOperationException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(277812) + fileName + CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(277726));
@@ -202,7 +202,7 @@ namespace FLIENBBNPFIDLEBNLDFCLFPPLLONJCDEKABF
 			{
 				throw new HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.EntryNotFoundException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(277734));
 			}
-			LKEDDJNJFNLJLODEPBFHPNHIIJJFBAKPDEOJ dataFile = this.GetDataFile(fileName);
+			EncryptedDataFile dataFile = this.GetDataFile(fileName);
 			if (dataFile == null)
 			{
 				throw new InvalidOperationException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(277812) + fileName + CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(277726));
@@ -217,10 +217,10 @@ namespace FLIENBBNPFIDLEBNLDFCLFPPLLONJCDEKABF
 			string fileName = HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextLookup.CallingModuleContext.GetDataFileName(key);
 			if (!string.IsNullOrWhiteSpace(fileName))
 			{
-				LKEDDJNJFNLJLODEPBFHPNHIIJJFBAKPDEOJ dataFile = this.GetDataFile(fileName);
+				EncryptedDataFile dataFile = this.GetDataFile(fileName);
 				if (dataFile != null)
 				{
-					entry = dataFile.HLMDKFMACHDGIPJLKHAGBMCMADNGKJDBPCOC(key);
+					entry = dataFile.GetEntry(key);
 				}
 			}
 			return entry;
@@ -235,10 +235,10 @@ namespace FLIENBBNPFIDLEBNLDFCLFPPLLONJCDEKABF
 			string fileName = HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.TextLookup.CallingModuleContext.GetDataFileName(key);
 			if (!string.IsNullOrWhiteSpace(fileName))
 			{
-				LKEDDJNJFNLJLODEPBFHPNHIIJJFBAKPDEOJ dataFile = this.GetDataFile(fileName);
+				EncryptedDataFile dataFile = this.GetDataFile(fileName);
 				if (dataFile != null)
 				{
-					return dataFile.GHENPBDADBIJHAKDKFDMEJJHHHHAAAHJFPLB(key);
+					return dataFile.GetCode(key);
 				}
 			}
 			else
@@ -248,7 +248,7 @@ namespace FLIENBBNPFIDLEBNLDFCLFPPLLONJCDEKABF
 			return -1;
 		}
 
-		private LKEDDJNJFNLJLODEPBFHPNHIIJJFBAKPDEOJ GetDataFile(string fileName)
+		private EncryptedDataFile GetDataFile(string fileName)
 		{
 			if (string.IsNullOrWhiteSpace(fileName))
 			{
@@ -256,7 +256,7 @@ namespace FLIENBBNPFIDLEBNLDFCLFPPLLONJCDEKABF
 				// an exception whose parameter name is that same blank text.
 				throw new ArgumentNullException(fileName);
 			}
-			LKEDDJNJFNLJLODEPBFHPNHIIJJFBAKPDEOJ dataFile;
+			EncryptedDataFile dataFile;
 			// Every lookup and addition runs under the lock, so two threads that miss together
 			// load and add a file only once.
 			lock (syncRoot)
@@ -289,7 +289,7 @@ namespace FLIENBBNPFIDLEBNLDFCLFPPLLONJCDEKABF
 					// name searches again and returns null.
 					if (File.Exists(path))
 					{
-						dataFile = new LKEDDJNJFNLJLODEPBFHPNHIIJJFBAKPDEOJ(path);
+						dataFile = new EncryptedDataFile(path);
 						this.dataFiles.Add(fileName, dataFile);
 					}
 				}

@@ -12,13 +12,13 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 	/// One language file: each entry element holds the text's code in its first attribute and its
 	/// key in the second, and a child element per language named by the language's two letters.
 	/// </summary>
-	internal class BFGOJLHMFCBMPCPALCIMJKHJLHPKNJAJNFIA
+	internal class LanguageFile
 	{
 		private readonly Dictionary<int, TextEntry> entriesByCode = new Dictionary<int, TextEntry>();
 
 		private readonly Dictionary<string, XElement> elementsByKey = new Dictionary<string, XElement>(StringComparer.OrdinalIgnoreCase);
 
-		public BFGOJLHMFCBMPCPALCIMJKHJLHPKNJAJNFIA(string path, string resourceName, string entryName)
+		public LanguageFile(string path, string resourceName, string entryName)
 		{
 			foreach (XElement element in XDocument.Load(path).Root.Elements(entryName))
 			{
@@ -45,9 +45,9 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 		/// <summary>
 		/// The code of a key; an unknown key throws.
 		/// </summary>
-		public int GHENPBDADBIJHAKDKFDMEJJHHHHAAAHJFPLB(string key)
+		public int GetCode(string key)
 		{
-			TextEntry entry = HLMDKFMACHDGIPJLKHAGBMCMADNGKJDBPCOC(key);
+			TextEntry entry = GetEntry(key);
 			if (entry == null)
 			{
 				throw new EntryNotFoundException("Property '" + key + "' wasn't found.");
@@ -58,7 +58,7 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 		/// <summary>
 		/// The entry of a key, or null.
 		/// </summary>
-		public TextEntry HLMDKFMACHDGIPJLKHAGBMCMADNGKJDBPCOC(string key)
+		public TextEntry GetEntry(string key)
 		{
 			XElement element;
 			return key != null && elementsByKey.TryGetValue(key, out element) ? entriesByCode[(int)element.Attributes().First()] : null;
@@ -69,7 +69,7 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 		/// </summary>
 		public void Set(string key, CultureInfo language, string text)
 		{
-			GHENPBDADBIJHAKDKFDMEJJHHHHAAAHJFPLB(key);
+			GetCode(key);
 			XElement element = elementsByKey[key];
 			XElement languageText = element.Elements().FirstOrDefault(item => string.Equals(item.Name.LocalName, language.TwoLetterISOLanguageName, StringComparison.OrdinalIgnoreCase));
 			if (languageText == null)

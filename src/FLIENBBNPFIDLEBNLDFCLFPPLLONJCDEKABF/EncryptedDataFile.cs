@@ -13,9 +13,9 @@ namespace FLIENBBNPFIDLEBNLDFCLFPPLLONJCDEKABF
 	/// Cache of localized strings per group, filled one embedded XML resource at a time from the
 	/// assembly at the given path.
 	/// </summary>
-	internal class LKEDDJNJFNLJLODEPBFHPNHIIJJFBAKPDEOJ
+	internal class EncryptedDataFile
 	{
-		public LKEDDJNJFNLJLODEPBFHPNHIIJJFBAKPDEOJ(string a)
+		public EncryptedDataFile(string a)
 		{
 			PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
 			this.stringsByCode = new Dictionary<int, TextEntry>();
@@ -85,7 +85,7 @@ namespace FLIENBBNPFIDLEBNLDFCLFPPLLONJCDEKABF
 			}.Format(fallBack);
 		}
 
-		public int GHENPBDADBIJHAKDKFDMEJJHHHHAAAHJFPLB(string a)
+		public int GetCode(string a)
 		{
 			this.EnsureLoaded(a);
 			this.cacheLock.EnterReadLock();
@@ -108,7 +108,7 @@ namespace FLIENBBNPFIDLEBNLDFCLFPPLLONJCDEKABF
 			}
 		}
 
-		internal TextEntry HLMDKFMACHDGIPJLKHAGBMCMADNGKJDBPCOC(string a)
+		internal TextEntry GetEntry(string a)
 		{
 			this.EnsureLoaded(a);
 			this.cacheLock.EnterReadLock();

@@ -73,15 +73,15 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 
 		public void TranslateValue(string strValue, string strLanguage, string strAssembly, ref string strMaterial, FallBack fallBack)
 		{
-			OPDKCFKHOPAFFOAGDMHJCJOFKHPFHHLBMBCF textBuilder = new OPDKCFKHOPAFFOAGDMHJCJOFKHPFHHLBMBCF(new LCMDPPPKBLOHNKDGIMCNCBLIOBLCKNGAOIHI(strAssembly));
+			KeyWithTextsBuilder textBuilder = new KeyWithTextsBuilder(new KeyWithTexts(strAssembly));
 			textBuilder.Set(LanguageCodes.ToCulture(strValue), strLanguage);
 			strMaterial = textBuilder.ToString(fallBack);
 		}
 
 		public string ReadAssemblyText(string strAssembly)
 		{
-			OPDKCFKHOPAFFOAGDMHJCJOFKHPFHHLBMBCF textBuilder = new OPDKCFKHOPAFFOAGDMHJCJOFKHPFHHLBMBCF(new LCMDPPPKBLOHNKDGIMCNCBLIOBLCKNGAOIHI(strAssembly));
-			return textBuilder.GNMIPAPKIGJBCJEMOIJPLHNIDKGHHKMFOKEO();
+			KeyWithTextsBuilder textBuilder = new KeyWithTextsBuilder(new KeyWithTexts(strAssembly));
+			return textBuilder.ToFullString();
 		}
 
 		public virtual string Get(int iCode, string strLanguage)
@@ -120,8 +120,8 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 
 		public string GetText(string strKey, string strLanguage, FallBack fallBack)
 		{
-			LCMDPPPKBLOHNKDGIMCNCBLIOBLCKNGAOIHI keyText = new LCMDPPPKBLOHNKDGIMCNCBLIOBLCKNGAOIHI(strKey);
-			return keyText.GHONMMDAKILNFMPDLBBCGLPHPNHKEFKNCBDG(LanguageCodes.ToCulture(strLanguage), fallBack);
+			KeyWithTexts keyText = new KeyWithTexts(strKey);
+			return keyText.GetText(LanguageCodes.ToCulture(strLanguage), fallBack);
 		}
 
 		public string GetText(int Code, string strLanguage, FallBack fallBack, params object[] parameters)

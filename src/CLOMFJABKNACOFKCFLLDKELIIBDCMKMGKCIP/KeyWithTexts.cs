@@ -10,9 +10,9 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 	/// A key, alone or followed by texts of its own per language, each after the language's number
 	/// (its LCID): "KEY##1033##Text##1031##Text".
 	/// </summary>
-	internal class LCMDPPPKBLOHNKDGIMCNCBLIOBLCKNGAOIHI
+	internal class KeyWithTexts
 	{
-		public LCMDPPPKBLOHNKDGIMCNCBLIOBLCKNGAOIHI(string keyText)
+		public KeyWithTexts(string keyText)
 		{
 			string[] parts = (keyText ?? string.Empty).Split(new string[1] { "##" }, StringSplitOptions.None);
 			Key = parts[0];
@@ -42,7 +42,7 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 		/// A text of its own in the language comes first, then the key's text; with fallback, its
 		/// first own text.
 		/// </summary>
-		public string GHONMMDAKILNFMPDLBBCGLPHPNHKEFKNCBDG(CultureInfo language, FallBack fallBack)
+		public string GetText(CultureInfo language, FallBack fallBack)
 		{
 			string text;
 			if (language == null || !Texts.TryGetValue(language.LCID, out text))
@@ -56,11 +56,11 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 	/// <summary>
 	/// Builds a key text: sets a language's own text and writes the key with its texts back.
 	/// </summary>
-	internal class OPDKCFKHOPAFFOAGDMHJCJOFKHPFHHLBMBCF
+	internal class KeyWithTextsBuilder
 	{
-		private readonly LCMDPPPKBLOHNKDGIMCNCBLIOBLCKNGAOIHI keyText;
+		private readonly KeyWithTexts keyText;
 
-		public OPDKCFKHOPAFFOAGDMHJCJOFKHPFHHLBMBCF(LCMDPPPKBLOHNKDGIMCNCBLIOBLCKNGAOIHI keyText)
+		public KeyWithTextsBuilder(KeyWithTexts keyText)
 		{
 			this.keyText = keyText;
 		}
@@ -81,7 +81,7 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 		/// <summary>
 		/// The key with all its own texts.
 		/// </summary>
-		public string GNMIPAPKIGJBCJEMOIJPLHNIDKGHHKMFOKEO()
+		public string ToFullString()
 		{
 			return Write(keyText.Texts);
 		}

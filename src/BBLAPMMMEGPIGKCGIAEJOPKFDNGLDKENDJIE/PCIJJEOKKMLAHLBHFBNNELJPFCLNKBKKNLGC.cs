@@ -79,7 +79,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 			// The family name comes from the first failing family instance. It stays empty when
 			// none of the failing elements is a family instance.
 			string arg = list.Any() ? list.First().Symbol.Family.Name : string.Empty;
-			PBNAMHPNLGMLKOPBNGDLPCKHLPMMJMGKABNP.CurrentLogger.Error(string.Empty, text + CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(4182) + arg);
+			LogFacade.CurrentLogger.Error(string.Empty, text + CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(4182) + arg);
 		}
 
 		private bool IsSuppressedWarning(FailureMessageAccessor failureMessage)

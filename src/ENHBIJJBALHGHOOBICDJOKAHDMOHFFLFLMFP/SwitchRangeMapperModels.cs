@@ -89,7 +89,7 @@ namespace ENHBIJJBALHGHOOBICDJOKAHDMOHFFLFLMFP
     {
         public static void LogTask(string task)
         {
-            CNFCMFEDEKLKCACOPIGKBBPGMBHJEPDMNNEB.PBNAMHPNLGMLKOPBNGDLPCKHLPMMJMGKABNP.CurrentLogger.Info(string.Empty, task);
+            CNFCMFEDEKLKCACOPIGKBBPGMBHJEPDMNNEB.LogFacade.CurrentLogger.Info(string.Empty, task);
         }
     }
 

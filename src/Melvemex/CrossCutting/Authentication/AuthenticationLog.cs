@@ -5,6 +5,6 @@ namespace Melvemex.CrossCutting.Authentication
     /// </summary>
     internal static class AuthenticationLog
     {
-        public static CNFCMFEDEKLKCACOPIGKBBPGMBHJEPDMNNEB.IJLogger Logger => CNFCMFEDEKLKCACOPIGKBBPGMBHJEPDMNNEB.PBNAMHPNLGMLKOPBNGDLPCKHLPMMJMGKABNP.CurrentLogger;
+        public static CNFCMFEDEKLKCACOPIGKBBPGMBHJEPDMNNEB.IJLogger Logger => CNFCMFEDEKLKCACOPIGKBBPGMBHJEPDMNNEB.LogFacade.CurrentLogger;
     }
 }

@@ -24,7 +24,7 @@ namespace Melvemex.ErrorHandler.Handlers
         }
         private void LogError(System.Exception exception)
         {
-            CNFCMFEDEKLKCACOPIGKBBPGMBHJEPDMNNEB.PBNAMHPNLGMLKOPBNGDLPCKHLPMMJMGKABNP.Error(Assembly.GetExecutingAssembly().GetName().ToString(), LogMessages.ERROR_FOUND, ExceptionUtility.FormatExceptionDetails(exception));
+            CNFCMFEDEKLKCACOPIGKBBPGMBHJEPDMNNEB.LogFacade.Error(Assembly.GetExecutingAssembly().GetName().ToString(), LogMessages.ERROR_FOUND, ExceptionUtility.FormatExceptionDetails(exception));
         }
 
     }

@@ -5,7 +5,7 @@ namespace CNFCMFEDEKLKCACOPIGKBBPGMBHJEPDMNNEB
     /// <summary>
     /// The logging facade under the name its callers use; hands on to LogManager.
     /// </summary>
-    public static class PBNAMHPNLGMLKOPBNGDLPCKHLPMMJMGKABNP
+    public static class LogFacade
     {
         public static IJLogger CurrentLogger => LogManager.CurrentLogger;
 

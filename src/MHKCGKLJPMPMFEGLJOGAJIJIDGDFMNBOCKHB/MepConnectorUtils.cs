@@ -242,14 +242,14 @@ namespace MHKCGKLJPMPMFEGLJOGAJIJIDGDFMNBOCKHB
         // 使用默认筛选条件的连接件列表
         public static List<Connector> GetFilteredConnectors(Element element)
         {
-            DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.BJGKAOCDLFHFNKNLCMMOLDLAAEFKLEFBDBIN.FABFBPADJKFLNLOLBLIDDBHIGNKLIHEHFIBE(element, nameof(element));
+            DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.NullGuard.NotNull(element, nameof(element));
             return GetFilteredConnectors(element, (IConnectorFilter)new AllConnectorFilter());
         }
 
         // 按给定筛选条件的连接件列表，条件为空时使用默认条件
         public static List<Connector> GetFilteredConnectors(Element element, IConnectorFilter filter)
         {
-            DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.BJGKAOCDLFHFNKNLCMMOLDLAAEFKLEFBDBIN.FABFBPADJKFLNLOLBLIDDBHIGNKLIHEHFIBE(element, nameof(element));
+            DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.NullGuard.NotNull(element, nameof(element));
             var count = new List<Connector>();
             // A null filter falls back to the accept-all default, so callers can pass null.
             IConnectorFilter select = filter ?? new AllConnectorFilter();
@@ -280,8 +280,8 @@ namespace MHKCGKLJPMPMFEGLJOGAJIJIDGDFMNBOCKHB
         // MEP类构件的符合条件的连接件列表（委托函数版）
         public static List<Connector> GetFilteredConnectors(Element element, Func<Connector, bool> predicate)
         {
-            DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.BJGKAOCDLFHFNKNLCMMOLDLAAEFKLEFBDBIN.FABFBPADJKFLNLOLBLIDDBHIGNKLIHEHFIBE(element, nameof(element));
-            DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.BJGKAOCDLFHFNKNLCMMOLDLAAEFKLEFBDBIN.FABFBPADJKFLNLOLBLIDDBHIGNKLIHEHFIBE(predicate, nameof(predicate));
+            DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.NullGuard.NotNull(element, nameof(element));
+            DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.NullGuard.NotNull(predicate, nameof(predicate));
             // 委托包装为筛选条件
             IConnectorFilter c = new DelegateConnectorFilter(predicate);
             return GetFilteredConnectors(element, c);

@@ -192,7 +192,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             // The half width is converted before use. For a width of 80, a Left position shifts
             // the point by the converted value of 40 toward negative X and a Right position shifts
             // it toward positive X.
-            double offset = DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.KHBLKJLAJAECLKJOFPMFEFMAGJKBDGDPDFIB.MMJFIAPEGHDDLGIHIIGEBBBONPANEJJMCLCI(width / 2);
+            double offset = DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.LengthConverter.MillimetersToFeet(width / 2);
 
             // Left is tested first, so a value that has both the Left and Right flags is shifted
             // left. Positions with neither flag, such as Full, stay centred on the extrusion.
@@ -347,7 +347,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
                     placement.ILKJENBDBEJNFHIHEMMEEMGPKJHJDIOLLIAK.X,
                     placement.ILKJENBDBEJNFHIHEMMEEMGPKJHJDIOLLIAK.Y,
                     placement.ILKJENBDBEJNFHIHEMMEEMGPKJHJDIOLLIAK.Z-
-                    DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.KHBLKJLAJAECLKJOFPMFEFMAGJKBDGDPDFIB.DAAEIFPKBGGAILFNLOBKCAGMMJLNNHJFEAKL(
+                    DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.LengthConverter.FeetToMillimeters(
                         MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.ElementLookups.GetLevel(
                             MainSwitchRangeFamilyInstance).ProjectElevation));
 

@@ -24,12 +24,12 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
         {
             // A missing width parameter reads as 0 in internal units, and that 0 then goes through
             // the same conversion as a real value. Callers cannot tell "absent" from "zero width".
-            return DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.KHBLKJLAJAECLKJOFPMFEFMAGJKBDGDPDFIB.DAAEIFPKBGGAILFNLOBKCAGMMJLNNHJFEAKL(this.GetWidthParameter()?.AsDouble() ?? 0);
+            return DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.LengthConverter.FeetToMillimeters(this.GetWidthParameter()?.AsDouble() ?? 0);
         }
         /// <summary>获取高度、尺寸。</summary>
         public double LBEPECPNCGGCPPACEAABEKCNCAPNCBCNCICB()
         {
-            return DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.KHBLKJLAJAECLKJOFPMFEFMAGJKBDGDPDFIB.DAAEIFPKBGGAILFNLOBKCAGMMJLNNHJFEAKL(this.GetHeightParameter()?.AsDouble() ?? 0);
+            return DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.LengthConverter.FeetToMillimeters(this.GetHeightParameter()?.AsDouble() ?? 0);
         }
 
         /// <summary>获取具有多少条光源。</summary>
@@ -45,7 +45,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
         {
             // This is the power of one light source, not the fixture total. A missing parameter
             // reads as 0.
-            return DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.KHBLKJLAJAECLKJOFPMFEFMAGJKBDGDPDFIB.DAAEIFPKBGGAILFNLOBKCAGMMJLNNHJFEAKL(this.GetLightSourcePowerParameter()?.AsDouble() ?? 0);
+            return DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.LengthConverter.FeetToMillimeters(this.GetLightSourcePowerParameter()?.AsDouble() ?? 0);
         }
 
         /// <summary>获取一条光源的光通量。</summary>
@@ -53,7 +53,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
         {
             // This is the flux of one light source. A missing parameter reads as 0, the same as
             // for power.
-            return DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.KHBLKJLAJAECLKJOFPMFEFMAGJKBDGDPDFIB.DAAEIFPKBGGAILFNLOBKCAGMMJLNNHJFEAKL(this.GetLuminousFluxParameter()?.AsDouble() ?? 0);
+            return DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.LengthConverter.FeetToMillimeters(this.GetLuminousFluxParameter()?.AsDouble() ?? 0);
         }
 
         /// <summary>判断灯具是否有编码。</summary>
@@ -80,7 +80,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
             // The value is converted with the inverse of the helper the getter uses. The two
             // helpers must stay paired, or reading back a value just set gives a different number.
             MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.TransactionWrapperExtensions.Wrap(Document, transactionName, BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE.PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC.None,
-            () => parameter.Set(DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.KHBLKJLAJAECLKJOFPMFEFMAGJKBDGDPDFIB.MMJFIAPEGHDDLGIHIIGEBBBONPANEJJMCLCI(value)), null, null);
+            () => parameter.Set(DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.LengthConverter.MillimetersToFeet(value)), null, null);
         }
 
         /// <summary>设置高度、尺寸。</summary>
@@ -89,7 +89,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
             var parameter = GetHeightParameter();
             var transactionName = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(235314);
             MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.TransactionWrapperExtensions.Wrap(Document, transactionName, BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE.PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC.None,
-            () => parameter.Set(DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.KHBLKJLAJAECLKJOFPMFEFMAGJKBDGDPDFIB.MMJFIAPEGHDDLGIHIIGEBBBONPANEJJMCLCI(value)), null, null);
+            () => parameter.Set(DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.LengthConverter.MillimetersToFeet(value)), null, null);
         }
 
         /// <summary>设置光源的数量。</summary>
@@ -111,7 +111,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
             // The input is treated as the power of a single source, matching what the getter
             // returns.
             MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.TransactionWrapperExtensions.Wrap(Document, transactionName, BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE.PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC.None,
-            () => parameter.Set(DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.KHBLKJLAJAECLKJOFPMFEFMAGJKBDGDPDFIB.MMJFIAPEGHDDLGIHIIGEBBBONPANEJJMCLCI(value)), null, null);
+            () => parameter.Set(DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.LengthConverter.MillimetersToFeet(value)), null, null);
         }
 
         /// <summary>设置一条光源的光通量。</summary>
@@ -120,7 +120,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
             var parameter = GetLuminousFluxParameter();
             var transactionName = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(235444);
             MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.TransactionWrapperExtensions.Wrap(Document, transactionName, BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE.PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC.None,
-            () => parameter.Set(DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.KHBLKJLAJAECLKJOFPMFEFMAGJKBDGDPDFIB.MMJFIAPEGHDDLGIHIIGEBBBONPANEJJMCLCI(value)), null, null);
+            () => parameter.Set(DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.LengthConverter.MillimetersToFeet(value)), null, null);
         }
         /// <summary>The switch type the type carries, read by a key named after this member.</summary>
         public string KDCAAEJONNCPLMLAABDONNMJBGEBPINIAILO() => GEBEHEDLCMKAHOBJEJJCPBIALCFEMCDEIKHG.ElementParameters.GetParameter(FamilySymbol, new FNMDAHNGFEHOHAKFBMMPNFKJCCCMHALFOIGL.NamedParameterKey(nameof(KDCAAEJONNCPLMLAABDONNMJBGEBPINIAILO)))?.AsString();

@@ -131,7 +131,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
                 {
                     // The value is passed through a conversion before Set, so callers give it in
                     // the unit the conversion expects, not in the value's stored unit.
-                    frameGangWidthThickness.Set(DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.KHBLKJLAJAECLKJOFPMFEFMAGJKBDGDPDFIB.MMJFIAPEGHDDLGIHIIGEBBBONPANEJJMCLCI(frameGangWidthThicknessValue));
+                    frameGangWidthThickness.Set(DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.LengthConverter.MillimetersToFeet(frameGangWidthThicknessValue));
                 }, null, null);
             }
         }

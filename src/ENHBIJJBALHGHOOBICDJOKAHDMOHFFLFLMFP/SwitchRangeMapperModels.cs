@@ -65,7 +65,7 @@ namespace ENHBIJJBALHGHOOBICDJOKAHDMOHFFLFLMFP
         {
             FamilyInstance main = FamilyInstances[0];
             double elevation = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.ElementLookups.GetLevel(main)?.Elevation ?? 0;
-            double wanted = DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.KHBLKJLAJAECLKJOFPMFEFMAGJKBDGDPDFIB.MMJFIAPEGHDDLGIHIIGEBBBONPANEJJMCLCI(Trajectory.MountingHeight.Value) + (FloorThickness ?? 0);
+            double wanted = DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.LengthConverter.MillimetersToFeet(Trajectory.MountingHeight.Value) + (FloorThickness ?? 0);
             double offset = elevation + wanted - ((LocationPoint)main.Location).Point.Z;
             foreach (FamilyInstance instance in FamilyInstances)
             {

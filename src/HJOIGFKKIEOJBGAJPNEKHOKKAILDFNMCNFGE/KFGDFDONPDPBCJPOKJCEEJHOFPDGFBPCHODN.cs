@@ -597,7 +597,7 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
             parameter = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.ElementLookups.GetParameter(
                 familyInstance, (BuiltInParameter)(-1001364));
         // A missing parameter is not checked here before AsDouble is called.
-        return DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.KHBLKJLAJAECLKJOFPMFEFMAGJKBDGDPDFIB.DAAEIFPKBGGAILFNLOBKCAGMMJLNNHJFEAKL(parameter.AsDouble());
+        return DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.LengthConverter.FeetToMillimeters(parameter.AsDouble());
     }
 
     /// <summary>

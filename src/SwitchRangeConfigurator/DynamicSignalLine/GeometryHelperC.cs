@@ -77,7 +77,7 @@ namespace SwitchRangeConfigurator.DynamicSignalLine
                 var gangNumberInstanceGeometryInstance = GetGeometryInstance(crossSection.FamilyInstance);
                 if (gangNummersAreInsertedComplex)
                 {
-                    var distanceFromCenter = DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.KHBLKJLAJAECLKJOFPMFEFMAGJKBDGDPDFIB.MMJFIAPEGHDDLGIHIIGEBBBONPANEJJMCLCI(totalCountOfDescriptions / 2);
+                    var distanceFromCenter = DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.LengthConverter.MillimetersToFeet(totalCountOfDescriptions / 2);
                     if (positions == Positions.Left)
                     {
                         gangNumberCandidatePointXyz =

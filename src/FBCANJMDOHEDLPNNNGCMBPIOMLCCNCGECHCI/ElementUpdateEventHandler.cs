@@ -22,7 +22,7 @@ namespace FBCANJMDOHEDLPNNNGCMBPIOMLCCNCGECHCI
         private bool m_isReady;
 
         // Events for subscribing and unsubscribing
-        public event EADDJNJALHBPLMJNOJELKPMCNPFEKHOICDGP ElementUpdateHandler;
+        public event ElementUpdateCallback ElementUpdateHandler;
 
         // Constructor
         public ElementUpdateEventHandler(UIControlledApplication a)

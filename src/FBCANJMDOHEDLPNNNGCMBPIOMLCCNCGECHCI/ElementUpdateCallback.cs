@@ -3,5 +3,5 @@ namespace FBCANJMDOHEDLPNNNGCMBPIOMLCCNCGECHCI
     /// <summary>
     /// Receives the elements that ElementUpdateEventHandler passes on.
     /// </summary>
-    public delegate void EADDJNJALHBPLMJNOJELKPMCNPFEKHOICDGP(object sender, ElementUpdateEventArgs e);
+    public delegate void ElementUpdateCallback(object sender, ElementUpdateEventArgs e);
 }

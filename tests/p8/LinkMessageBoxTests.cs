@@ -28,7 +28,7 @@ namespace Tests.P8
             timer.Start();
 
             StabiMessageBoxResult result = LinkMessageBox.ShowMessage("Message", "Caption", StabiDialogButtons.YesNo, MessageBoxIcon.Question,
-                new FMBAGLBJPLKIBIBGOENMJEBBEPNNOBIJJOLE("Details", "http://127.0.0.1/"));
+                new UrlLink("Details", "http://127.0.0.1/"));
 
             Assert.Equal(StabiMessageBoxResult.No, result);
             Assert.True(shown.Width <= 800);

@@ -3,9 +3,9 @@ namespace FBCANJMDOHEDLPNNNGCMBPIOMLCCNCGECHCI
     /// <summary>
     /// The link shown in a LinkMessageBox: DorriZo's MessageLink that opens an address.
     /// </summary>
-    public class FMBAGLBJPLKIBIBGOENMJEBBEPNNOBIJJOLE : DorriZo.MessageLink
+    public class UrlLink : DorriZo.MessageLink
     {
-        public FMBAGLBJPLKIBIBGOENMJEBBEPNNOBIJJOLE(string text, string target)
+        public UrlLink(string text, string target)
         {
             DorriZo.MessageLink link = Create(text, target);
             Text = link.Text;

@@ -3,5 +3,5 @@ namespace FBCANJMDOHEDLPNNNGCMBPIOMLCCNCGECHCI
     /// <summary>
     /// Handler signature for double-click events; the second argument carries the event data.
     /// </summary>
-    public delegate void DoubleClickEventHandler(object sender, JAOGMEKEOMODCBPEGEMIMCIMHPJHPLBHKHAO doubleClickEventArgs);
+    public delegate void DoubleClickEventHandler(object sender, DoubleClickEventArgs doubleClickEventArgs);
 }

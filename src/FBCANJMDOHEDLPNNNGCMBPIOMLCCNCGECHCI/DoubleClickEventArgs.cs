@@ -5,7 +5,7 @@ namespace FBCANJMDOHEDLPNNNGCMBPIOMLCCNCGECHCI
     /// <summary>
     /// Event data of a double click.
     /// </summary>
-    public class JAOGMEKEOMODCBPEGEMIMCIMHPJHPLBHKHAO : EventArgs
+    public class DoubleClickEventArgs : EventArgs
     {
     }
 }

@@ -29,7 +29,7 @@ namespace FBCANJMDOHEDLPNNNGCMBPIOMLCCNCGECHCI
         {
             m_isReady = true;
             m_application = a;
-            m_revitWindow = new NativeOwnerWindow(LLBMPHKNBDELDCDCMPEPEHBMFAGOGFLHOIHM.Instance.Handle);
+            m_revitWindow = new NativeOwnerWindow(RevitMainWindow.Instance.Handle);
             // The ExternalEvent is created once, in the constructor, and reused for every raise.
             m_externalEvent = ExternalEvent.Create(this);
         }

@@ -65,7 +65,7 @@ namespace FBCANJMDOHEDLPNNNGCMBPIOMLCCNCGECHCI
             // The window handle is fetched once, on the first call, and reused afterwards.
             if (windowHandle == IntPtr.Zero)
             {
-                windowHandle = LLBMPHKNBDELDCDCMPEPEHBMFAGOGFLHOIHM.Instance.Handle;
+                windowHandle = RevitMainWindow.Instance.Handle;
             }
 
             string strCommandL = strCommand;

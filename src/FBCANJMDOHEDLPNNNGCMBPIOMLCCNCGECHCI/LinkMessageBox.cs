@@ -46,7 +46,7 @@ namespace FBCANJMDOHEDLPNNNGCMBPIOMLCCNCGECHCI
             // Must run after the link text is set, since the width depends on the measured text.
             dialog.UpdateSize();
 
-            dialog.ShowDialog(new NativeOwnerWindow(LLBMPHKNBDELDCDCMPEPEHBMFAGOGFLHOIHM.Instance.Handle));
+            dialog.ShowDialog(new NativeOwnerWindow(RevitMainWindow.Instance.Handle));
 
             return dialog.Result;
         }

@@ -126,7 +126,7 @@ namespace UserInterface
                 if (!visible)
                 {
                     // Owned by the main window so it stays above it.
-                    base.Show((IWin32Window)LLBMPHKNBDELDCDCMPEPEHBMFAGOGFLHOIHM.Instance);
+                    base.Show((IWin32Window)RevitMainWindow.Instance);
                 }
 
                 this.hideAfterSeconds = hideAfterSeconds;
@@ -218,7 +218,7 @@ namespace UserInterface
         {
             Screen screen =
                 Screen.FromRectangle(
-                    LLBMPHKNBDELDCDCMPEPEHBMFAGOGFLHOIHM.Instance.WindowRect);
+                    RevitMainWindow.Instance.WindowRect);
             base.Location = new System.Drawing.Point(screen.WorkingArea.Right - base.Width,
                 screen.WorkingArea.Bottom - base.Height);
         }

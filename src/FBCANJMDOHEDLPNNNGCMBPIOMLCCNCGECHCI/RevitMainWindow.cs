@@ -6,9 +6,9 @@ namespace FBCANJMDOHEDLPNNNGCMBPIOMLCCNCGECHCI
     /// <summary>
     /// Revit's main window, used as owner of the add-in's dialogs and as target of posted keys.
     /// </summary>
-    public class LLBMPHKNBDELDCDCMPEPEHBMFAGOGFLHOIHM : IWin32Window
+    public class RevitMainWindow : IWin32Window
     {
-        public static LLBMPHKNBDELDCDCMPEPEHBMFAGOGFLHOIHM Instance { get; } = new LLBMPHKNBDELDCDCMPEPEHBMFAGOGFLHOIHM();
+        public static RevitMainWindow Instance { get; } = new RevitMainWindow();
 
         public IntPtr Handle => Autodesk.Windows.ComponentManager.ApplicationWindow;
 

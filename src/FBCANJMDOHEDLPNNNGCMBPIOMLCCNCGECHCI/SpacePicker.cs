@@ -25,7 +25,7 @@ namespace FBCANJMDOHEDLPNNNGCMBPIOMLCCNCGECHCI
             MAMNALBDIJHFHNLFINAKGLKOIINJEAHPJFPP selection = new MAMNALBDIJHFHNLFINAKGLKOIINJEAHPJFPP(_uiDocument, true);
             // References that do not resolve to a Space are skipped, so the result may be shorter
             // than the pick or empty.
-            IList<Reference> list = selection.PickObjects(ObjectType.Element, new MBFGDDMGGPDCAMHPBEPMPLBLFCFEPHLEFNEG());
+            IList<Reference> list = selection.PickObjects(ObjectType.Element, new SpacePickFilter());
             List<Space> list2 = new List<Space>();
             foreach (Reference item in list)
             {
@@ -41,7 +41,7 @@ namespace FBCANJMDOHEDLPNNNGCMBPIOMLCCNCGECHCI
         public Space PickSpace()
         {
             MAMNALBDIJHFHNLFINAKGLKOIINJEAHPJFPP selection = new MAMNALBDIJHFHNLFINAKGLKOIINJEAHPJFPP(_uiDocument, true);
-            Reference reference = selection.PickObject(ObjectType.Element, new MBFGDDMGGPDCAMHPBEPMPLBLFCFEPHLEFNEG());
+            Reference reference = selection.PickObject(ObjectType.Element, new SpacePickFilter());
             // A null reference means nothing was picked, and the method returns null instead of
             // throwing.
             if (reference == null)

@@ -7,7 +7,7 @@ namespace FBCANJMDOHEDLPNNNGCMBPIOMLCCNCGECHCI
     /// <summary>
     /// Lets only spaces be picked.
     /// </summary>
-    public class MBFGDDMGGPDCAMHPBEPMPLBLFCFEPHLEFNEG : ISelectionFilter
+    public class SpacePickFilter : ISelectionFilter
     {
         public bool AllowElement(Element elem)
         {

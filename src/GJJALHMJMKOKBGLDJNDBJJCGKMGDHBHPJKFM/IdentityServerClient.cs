@@ -14,7 +14,7 @@ using Microsoft.IdentityModel.Tokens;
 
 namespace GJJALHMJMKOKBGLDJNDBJJCGKMGDHBHPJKFM
 {
-    internal class IdentityServerClient : BAEMOCGOLIFCJFALLJMNMOHOHCHKOMBOFADB
+    internal class IdentityServerClient : IIdentityServerClient
     {
         private static readonly IList<int> ListenerPorts;
 

@@ -3,7 +3,7 @@ namespace GJJALHMJMKOKBGLDJNDBJJCGKMGDHBHPJKFM
     /// <summary>
     /// The sign-in client, under the name the authentication manager knows it by.
     /// </summary>
-    internal interface BAEMOCGOLIFCJFALLJMNMOHOHCHKOMBOFADB : Melvemex.CrossCutting.Authentication.Oidc.OidcAuthenticationClient
+    internal interface IIdentityServerClient : Melvemex.CrossCutting.Authentication.Oidc.OidcAuthenticationClient
     {
     }
 }

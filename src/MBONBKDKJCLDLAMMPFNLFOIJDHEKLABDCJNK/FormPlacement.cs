@@ -57,7 +57,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			{
 				get
 				{
-					return string.Format(IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(180724), BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.NDPNNKCENEHFBIEPKBCIANCKJBMPNCADABEJ(BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.SystemMetric.SM_CXSCREEN), BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.NDPNNKCENEHFBIEPKBCIANCKJBMPNCADABEJ(BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.SystemMetric.SM_CYSCREEN));
+					return string.Format(IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(180724), NativeMethods.GetSystemMetrics(NativeMethods.SystemMetric.SM_CXSCREEN), NativeMethods.GetSystemMetrics(NativeMethods.SystemMetric.SM_CYSCREEN));
 				}
 			}
 
@@ -91,14 +91,14 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 				{
 					// The device context of the whole screen is released again right after
 					// reading, so each read costs one acquire and release pair.
-					IntPtr deviceContext = BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.FCEJOBELHJFFMOAOEHOCHOFDEAKIGPJEBAPF(IntPtr.Zero);
-					int pixelsPerInch = BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.NOCOFAOMMFOCIILJHHNKEAABFEHHPBHGINHJ(deviceContext, BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.DeviceCap.LOGPIXELSY);
-					BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.OGJLDEANNCDFEFGIDJKLKLBBIBJBONGDHNPP(IntPtr.Zero, deviceContext);
+					IntPtr deviceContext = NativeMethods.GetDC(IntPtr.Zero);
+					int pixelsPerInch = NativeMethods.GetDeviceCaps(deviceContext, NativeMethods.DeviceCap.LOGPIXELSY);
+					NativeMethods.ReleaseDC(IntPtr.Zero, deviceContext);
 					return pixelsPerInch;
 				}
 			}
 
-			private static bool IsVisibleOnScreen(BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.NFLBNJMOHJAGAOGMDMCNPOCOHAFJNNFNNGGL rectangle)
+			private static bool IsVisibleOnScreen(NativeMethods.RECT rectangle)
 			{
 				bool result = false;
 				Screen[] allScreens = Screen.AllScreens;
@@ -145,7 +145,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 				return result;
 			}
 
-			private static void RestorePosition(Form form, ref BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.WINDOWPLACEMENT placement, StringKeyValuePairs values)
+			private static void RestorePosition(Form form, ref NativeMethods.WINDOWPLACEMENT placement, StringKeyValuePairs values)
 			{
 				bool flag = false;
 				placement.Flags = GetInt(values, IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(180754), placement.Flags);
@@ -157,9 +157,9 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 				{
 					flag = true;
 					placement.MinPosition.X = int.Parse(array[0]);
-					placement.MinPosition.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ = int.Parse(array[1]);
+					placement.MinPosition.Y = int.Parse(array[1]);
 					placement.MaxPosition.X = int.Parse(array[2]);
-					placement.MaxPosition.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ = int.Parse(array[3]);
+					placement.MaxPosition.Y = int.Parse(array[3]);
 				}
 				array = GetScreenString(values, IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(180790)).Split(',');
 				if (array.Length >= 4)
@@ -209,11 +209,11 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 				}
 				else
 				{
-					BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.KJOIEDLINJCKKFAHBPJEJFGMNOOLJDGBMBPI(form.Handle, ref placement);
+					NativeMethods.SetWindowPlacement(form.Handle, ref placement);
 				}
 			}
 
-			private static void RestoreState(Form form, ref BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.WINDOWPLACEMENT placement, StringKeyValuePairs values)
+			private static void RestoreState(Form form, ref NativeMethods.WINDOWPLACEMENT placement, StringKeyValuePairs values)
 			{
 				FormWindowState formWindowState = FormWindowState.Normal;
 				// The main window defaults to maximized and other forms to normal when no
@@ -244,7 +244,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 				if (formWindowState == FormWindowState.Minimized && IsMainWindow(form))
 				{
 					form.WindowState = FormWindowState.Normal;
-					BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.EDLIBADAALEALBEONEGDKEPJCJHFPKNDBEDH(Process.GetCurrentProcess().MainWindowHandle, BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.WM.SYSCOMMAND, (IntPtr)61472, IntPtr.Zero);
+					NativeMethods.PostMessage(Process.GetCurrentProcess().MainWindowHandle, NativeMethods.WM.SYSCOMMAND, (IntPtr)61472, IntPtr.Zero);
 				}
 				else
 				{
@@ -264,11 +264,11 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 					NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(form);
 					StringKeyValuePairs stringKeyValuePairs = new StringKeyValuePairs();
 					stringKeyValuePairs.Text = text;
-					BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.WINDOWPLACEMENT placement = BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.WINDOWPLACEMENT.Default;
-					BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.LNEMBGMLJOEIJNHLJIBEFEPHCANEBBHFJHOJ(form.Handle, out placement);
+					NativeMethods.WINDOWPLACEMENT placement = NativeMethods.WINDOWPLACEMENT.Default;
+					NativeMethods.GetWindowPlacement(form.Handle, out placement);
 					// A main window found minimized is stored with show command 2 so the next
 					// restore maps it to minimized.
-					if (IsMainWindow(form) && BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.MGPIDNCKKFDMPKEAGNHEHFHEGOCCMMEJPPOC(form.Handle))
+					if (IsMainWindow(form) && NativeMethods.IsIconic(form.Handle))
 					{
 						placement.ShowCmd = 2;
 					}
@@ -281,7 +281,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 					SetInt(stringKeyValuePairs, IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(180754), placement.Flags);
 					SetInt(stringKeyValuePairs, IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(180838), placement.ShowCmd);
 					SetInt(stringKeyValuePairs, IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(180808), ScreenPixelsPerInch);
-					SetScreenString(stringKeyValuePairs, IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(180768), string.Format(IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(180856), placement.MinPosition.X, placement.MinPosition.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ, placement.MaxPosition.X, placement.MaxPosition.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ));
+					SetScreenString(stringKeyValuePairs, IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(180768), string.Format(IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(180856), placement.MinPosition.X, placement.MinPosition.Y, placement.MaxPosition.X, placement.MaxPosition.Y));
 					SetScreenString(stringKeyValuePairs, IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(180790), string.Format(IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(180856), placement.NormalPosition.Left, placement.NormalPosition.Top, placement.NormalPosition.Right, placement.NormalPosition.Bottom));
 					result = stringKeyValuePairs.Text;
 					((Dictionary<string, string>)(object)stringKeyValuePairs).Clear();
@@ -304,11 +304,11 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 				{
 					StringKeyValuePairs stringKeyValuePairs = new StringKeyValuePairs();
 					stringKeyValuePairs.Text = text;
-					BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.WINDOWPLACEMENT placement = BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.WINDOWPLACEMENT.Default;
-					BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.LNEMBGMLJOEIJNHLJIBEFEPHCANEBBHFJHOJ(form.Handle, out placement);
+					NativeMethods.WINDOWPLACEMENT placement = NativeMethods.WINDOWPLACEMENT.Default;
+					NativeMethods.GetWindowPlacement(form.Handle, out placement);
 					// When the check on the handle fails, the show command read from the window is
 					// cleared to 0 before restoring.
-					if (!BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.GEGADBLDBIBADLEJIEEPBKBDLMLPGIBCGOJA(form.Handle))
+					if (!NativeMethods.IsWindowVisible(form.Handle))
 					{
 						placement.ShowCmd = 0;
 					}

@@ -70,13 +70,13 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
                 // for before the handle exists or while hidden is ignored and not counted.
                 if (value && this.IsHandleCreated && this.Visible && freezePaintingCount++ == 0)
                 {
-                    GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(Handle, GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.WM.SETREDRAW, IntPtr.Zero, IntPtr.Zero);
+                    GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NativeMethods.SendMessage(Handle, GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NativeMethods.WM.SETREDRAW, IntPtr.Zero, IntPtr.Zero);
                 }
                 // Redraw resumes only when the last matching unfreeze brings the count back to
                 // zero; extra unfreezes at zero do nothing.
                 if (!value && freezePaintingCount != 0 && --freezePaintingCount == 0)
                 {
-                    GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(Handle, GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.WM.SETREDRAW, (IntPtr)1, IntPtr.Zero);
+                    GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NativeMethods.SendMessage(Handle, GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NativeMethods.WM.SETREDRAW, (IntPtr)1, IntPtr.Zero);
                     // Repaints the form and all its children, because updates made while frozen
                     // were never drawn.
                     Invalidate(true);

@@ -61,7 +61,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
       {
         // This passes the handle straight through, so it is not checked beforehand; a zero or
         // stale handle goes to the native call unchanged.
-        return GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.GEGADBLDBIBADLEJIEEPBKBDLMLPGIBCGOJA(Handle);
+        return GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NativeMethods.IsWindowVisible(Handle);
       }
     }
 
@@ -70,13 +70,13 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
     {
       get
       {
-        return GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.MGPIDNCKKFDMPKEAGNHEHFHEGOCCMMEJPPOC(Handle);
+        return GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NativeMethods.IsIconic(Handle);
       }
     }
 
     public System.IntPtr GetWindowThread()
     {
-      return GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.GIIAFPPAKOMNBGEHDAAGDDDBFHLGKMLDKIPD(Handle);
+      return GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NativeMethods.GetWindowThreadId(Handle);
     }
 
     /// <summary>Correspondant to WindowsAPI Info: GetForegroundWindow() == hWnd</summary>
@@ -84,14 +84,14 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
     {
       get
       {
-        return GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.NNGPGFAHCEJOOFAFDOAMBBPGLBCJINDKLLLH() == Handle;
+        return GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NativeMethods.GetForegroundWindow() == Handle;
       }
     }
 
     /// <summary>Correspondant to WindowsAPI Info: IsZoomed(hWnd)</summary>
     public bool IsZoomed()
     {
-      return GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.LHDDBHMLECGDDNICJGEGGELDLNEFFDCOMKLN(Handle);
+      return GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NativeMethods.IsZoomed(Handle);
     }
 
     /// <summary>Correspondant to WindowsAPI Info: IsWindowEnabled(hWnd)</summary>
@@ -99,20 +99,20 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
     {
       get
       {
-        return GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.HNHFOEEIMBFDLGMDMEILBPNGKICNHPODCHAP(Handle);
+        return GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NativeMethods.IsWindowEnabled(Handle);
       }
     }
 
     /// <summary>Correspondant to WindowsAPI Info: EnableWindow(hWnd, true)</summary>
     public bool EnableWindow()
     {
-      return GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.LADDCHAGCNPPABABACACDEMDBOIDIMCNEJJJ(Handle, true);
+      return GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NativeMethods.EnableWindow(Handle, true);
     }
 
     /// <summary>Correspondant to WindowsAPI Info: EnableWindow(hWnd, false)</summary>
     public bool DisableWindow()
     {
-      return GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.LADDCHAGCNPPABABACACDEMDBOIDIMCNEJJJ(Handle, false);
+      return GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NativeMethods.EnableWindow(Handle, false);
     }
 
     /// <summary>Correspondant to WindowsAPI Info: GetActiveWindow</summary>
@@ -120,14 +120,14 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
     {
       get
       {
-        return Handle.Equals(GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.EGDFCKMIDOFDCCICNDNKBFNPCHAELJGFDACC());
+        return Handle.Equals(GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NativeMethods.GetActiveWindow());
       }
     }
 
     /// <summary>Correspondant to WindowsAPI Info: GetParent(hWnd)</summary>
     public System.IntPtr GetParent()
     {
-      return GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.NEBBHNFONJMMCLPGFGELLFGDNKHBEOJGLMJH(Handle);
+      return GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NativeMethods.GetParent(Handle);
     }
 
     /// <summary>Correspondant to WindowsAPI Info: GetWindowRect(hWnd, rect)</summary>
@@ -135,10 +135,10 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
     {
       get
       {
-        GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.NFLBNJMOHJAGAOGMDMCNPOCOHAFJNNFNNGGL lpRect;
+        GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NativeMethods.RECT lpRect;
         // The returned value is not checked; if the call fails, the rectangle is built from
         // whatever the out struct holds.
-        GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.HIKDJOKLCJFNIEDCLKFCEEHBANMHPGPGKJCL(Handle, out lpRect);
+        GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NativeMethods.GetWindowRect(Handle, out lpRect);
 
         return new Rectangle(lpRect.Left, lpRect.Top, lpRect.Width, lpRect.Height);
       }
@@ -149,8 +149,8 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
     {
       get
       {
-        GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.NFLBNJMOHJAGAOGMDMCNPOCOHAFJNNFNNGGL lpRect;
-        GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.BCLHNNPHDPANLPHALELNMJLEDKOJEPBPOEDH(Handle, out lpRect);
+        GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NativeMethods.RECT lpRect;
+        GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NativeMethods.GetClientRect(Handle, out lpRect);
         return new Rectangle(lpRect.Left, lpRect.Top, lpRect.Width, lpRect.Height);
       }
     }
@@ -158,30 +158,30 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
     /// <summary>Correspondant to WindowsAPI Info: ScreenToClient(hWnd, lpPoint)</summary>
     public Point ScreenToClient(Point p)
     {
-      GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.PHGNIEJGDJHAGLANFANLLHJCNFOCIGLFOIAE lpPoint = new GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.PHGNIEJGDJHAGLANFANLLHJCNFOCIGLFOIAE(p.X, p.Y);
-      GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.BNDLGNOEHIJHAIIDGOCKDEGJDKHIGHKCHIHB(Handle, ref lpPoint);
+      GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NativeMethods.POINT lpPoint = new GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NativeMethods.POINT(p.X, p.Y);
+      GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NativeMethods.ScreenToClient(Handle, ref lpPoint);
       // The Y value comes back through the struct's second field, which is the one read here.
-      return new Point(lpPoint.X, lpPoint.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ);
+      return new Point(lpPoint.X, lpPoint.Y);
     }
 
     /// <summary>Correspondant to WindowsAPI Info: ClientToScreen(hWnd, lpPoint)</summary>
     public Point ClientToScreen(Point p)
     {
-      GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.PHGNIEJGDJHAGLANFANLLHJCNFOCIGLFOIAE lpPoint = new GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.PHGNIEJGDJHAGLANFANLLHJCNFOCIGLFOIAE(p.X, p.Y);
-      GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.GEIKELDPJAOLCBPHMIMFDIPAJFAJMPJBBOIH(Handle, ref lpPoint);
-      return new Point(lpPoint.X, lpPoint.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ);
+      GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NativeMethods.POINT lpPoint = new GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NativeMethods.POINT(p.X, p.Y);
+      GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NativeMethods.ClientToScreen(Handle, ref lpPoint);
+      return new Point(lpPoint.X, lpPoint.Y);
     }
 
     /// <summary>Correspondant to WindowsAPI Info: SendMessage(hWnd, wMsg, wParam, lParam)</summary>
-    public System.IntPtr SendMessage(GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.WM msg, System.IntPtr wParam, System.IntPtr lParam)
+    public System.IntPtr SendMessage(GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NativeMethods.WM msg, System.IntPtr wParam, System.IntPtr lParam)
     {
-      return GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(Handle, msg, wParam, lParam);
+      return GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NativeMethods.SendMessage(Handle, msg, wParam, lParam);
     }
 
     /// <summary>Correspondant to WindowsAPI Info: PostMessage(hWnd, wMsg, wParam, lParam)</summary>
-    public bool PostMessage(GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.WM msg, System.IntPtr wParam, System.IntPtr lParam)
+    public bool PostMessage(GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NativeMethods.WM msg, System.IntPtr wParam, System.IntPtr lParam)
     {
-      return GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.EDLIBADAALEALBEONEGDKEPJCJHFPKNDBEDH(Handle, msg, wParam, lParam);
+      return GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NativeMethods.PostMessage(Handle, msg, wParam, lParam);
     }
 
     public string ClassName
@@ -191,7 +191,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
         // 255 characters is the buffer limit; longer class names are cut at the capacity passed
         // in.
         StringBuilder className = new StringBuilder(255);
-        if (GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.NHMNPBIIFPFCEIMAMIIBAGGAALCLNPKLNALM(Handle, className, className.Capacity) == 0)
+        if (GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NativeMethods.GetClassName(Handle, className, className.Capacity) == 0)
         {
           // A zero return is turned into an empty string instead of an error, so IsIntelliCAD
           // simply reads false for a dead handle.

@@ -76,7 +76,7 @@ namespace SwiRaC.Controls
         /// </summary>
         public static System.IntPtr FindEditHandle(System.IntPtr handle)
         {
-            handle = GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.EOBHODOAJKCKHIGFCHBPMKLLGCGFLGNJEDHL(handle, System.IntPtr.Zero, CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(170938), CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(170950));
+            handle = GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NativeMethods.FindWindowEx(handle, System.IntPtr.Zero, CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(170938), CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(170950));
             return handle;
         }
         public void Attach(System.Windows.Forms.ComboBox comboBox)
@@ -194,15 +194,15 @@ namespace SwiRaC.Controls
             // Without a font (nothing attached yet) or a prompt, nothing is drawn.
             if (this.promptFont != null && !string.IsNullOrEmpty(this.Prompt))
             {
-                GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.NFLBNJMOHJAGAOGMDMCNPOCOHAFJNNFNNGGL clientRect = new GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.NFLBNJMOHJAGAOGMDMCNPOCOHAFJNNFNNGGL();
-                GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.BCLHNNPHDPANLPHALELNMJLEDKOJEPBPOEDH(this.Handle, out clientRect);
+                GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NativeMethods.RECT clientRect = new GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NativeMethods.RECT();
+                GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NativeMethods.GetClientRect(this.Handle, out clientRect);
                 System.IntPtr Handle = this.Handle;
-                System.IntPtr deviceContext = GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.FCEJOBELHJFFMOAOEHOCHOFDEAKIGPJEBAPF(Handle);
+                System.IntPtr deviceContext = GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NativeMethods.GetDC(Handle);
                 System.Drawing.Graphics graphics = System.Drawing.Graphics.FromHdc(deviceContext);
                 // One extra character is reserved for the terminating null, so text of length n
                 // fits in a buffer of n + 1.
-                System.Text.StringBuilder text = new System.Text.StringBuilder(GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.EIEFOMJKIGGIPLALHHOMHFEFOGNONGIDEEIC(this.Handle) + 1);
-                GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.HMEECKFMNCMAIBLCDBFIGKKMCPIJBPPPNKKO(this.Handle, text, text.Capacity);
+                System.Text.StringBuilder text = new System.Text.StringBuilder(GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NativeMethods.GetWindowTextLength(this.Handle) + 1);
+                GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NativeMethods.GetWindowText(this.Handle, text, text.Capacity);
                 // The prompt shows only while the control holds no text. Typed text is never
                 // overdrawn.
                 if (string.IsNullOrEmpty(text.ToString()))
@@ -217,7 +217,7 @@ namespace SwiRaC.Controls
                 // The Graphics is disposed before the device context it wraps is released. This
                 // order is required, because the Graphics must not outlive its HDC.
                 graphics.Dispose();
-                GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH.OGJLDEANNCDFEFGIDJKLKLBBIBJBONGDHNPP(Handle, deviceContext);
+                GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NativeMethods.ReleaseDC(Handle, deviceContext);
             }
         }
         public PromptWindow()

@@ -5,10 +5,10 @@ using System.Text;
 namespace GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP
 {
     /// <summary>
-    /// Win32 calls (user32, gdi32) under obfuscated names, with the messages, metrics, device caps
+    /// Win32 calls (user32, gdi32), with the messages, metrics, device caps
     /// and structures their callers pass.
     /// </summary>
-    public static class BOAICNKLCFGDOIBBCGBBEPNHGCIFGAGHGFMH
+    public static class NativeMethods
     {
         public enum WM
         {
@@ -29,7 +29,7 @@ namespace GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP
 
         /// <summary>RECT.</summary>
         [StructLayout(LayoutKind.Sequential)]
-        public struct NFLBNJMOHJAGAOGMDMCNPOCOHAFJNNFNNGGL
+        public struct RECT
         {
             public int Left;
             public int Top;
@@ -51,15 +51,15 @@ namespace GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP
 
         /// <summary>POINT; the second field is Y.</summary>
         [StructLayout(LayoutKind.Sequential)]
-        public struct PHGNIEJGDJHAGLANFANLLHJCNFOCIGLFOIAE
+        public struct POINT
         {
             public int X;
-            public int JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ;
+            public int Y;
 
-            public PHGNIEJGDJHAGLANFANLLHJCNFOCIGLFOIAE(int x, int y)
+            public POINT(int x, int y)
             {
                 X = x;
-                JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ = y;
+                Y = y;
             }
         }
 
@@ -69,9 +69,9 @@ namespace GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP
             public int Length;
             public int Flags;
             public int ShowCmd;
-            public PHGNIEJGDJHAGLANFANLLHJCNFOCIGLFOIAE MinPosition;
-            public PHGNIEJGDJHAGLANFANLLHJCNFOCIGLFOIAE MaxPosition;
-            public NFLBNJMOHJAGAOGMDMCNPOCOHAFJNNFNNGGL NormalPosition;
+            public POINT MinPosition;
+            public POINT MaxPosition;
+            public RECT NormalPosition;
 
             public static WINDOWPLACEMENT Default
             {
@@ -81,107 +81,107 @@ namespace GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP
 
         /// <summary>FindWindowEx.</summary>
         [DllImport("user32.dll", EntryPoint = "FindWindowEx", CharSet = CharSet.Auto)]
-        public static extern IntPtr EOBHODOAJKCKHIGFCHBPMKLLGCGFLGNJEDHL(IntPtr parent, IntPtr childAfter, string className, string windowTitle);
+        public static extern IntPtr FindWindowEx(IntPtr parent, IntPtr childAfter, string className, string windowTitle);
 
         /// <summary>GetClientRect.</summary>
         [DllImport("user32.dll", EntryPoint = "GetClientRect")]
-        public static extern bool BCLHNNPHDPANLPHALELNMJLEDKOJEPBPOEDH(IntPtr hWnd, out NFLBNJMOHJAGAOGMDMCNPOCOHAFJNNFNNGGL rect);
+        public static extern bool GetClientRect(IntPtr hWnd, out RECT rect);
 
         /// <summary>GetWindowRect.</summary>
         [DllImport("user32.dll", EntryPoint = "GetWindowRect")]
-        public static extern bool HIKDJOKLCJFNIEDCLKFCEEHBANMHPGPGKJCL(IntPtr hWnd, out NFLBNJMOHJAGAOGMDMCNPOCOHAFJNNFNNGGL rect);
+        public static extern bool GetWindowRect(IntPtr hWnd, out RECT rect);
 
         /// <summary>GetDC.</summary>
         [DllImport("user32.dll", EntryPoint = "GetDC")]
-        public static extern IntPtr FCEJOBELHJFFMOAOEHOCHOFDEAKIGPJEBAPF(IntPtr hWnd);
+        public static extern IntPtr GetDC(IntPtr hWnd);
 
         /// <summary>ReleaseDC.</summary>
         [DllImport("user32.dll", EntryPoint = "ReleaseDC")]
-        public static extern int OGJLDEANNCDFEFGIDJKLKLBBIBJBONGDHNPP(IntPtr hWnd, IntPtr deviceContext);
+        public static extern int ReleaseDC(IntPtr hWnd, IntPtr deviceContext);
 
         /// <summary>GetDeviceCaps.</summary>
         [DllImport("gdi32.dll", EntryPoint = "GetDeviceCaps")]
-        public static extern int NOCOFAOMMFOCIILJHHNKEAABFEHHPBHGINHJ(IntPtr deviceContext, DeviceCap index);
+        public static extern int GetDeviceCaps(IntPtr deviceContext, DeviceCap index);
 
         /// <summary>GetSystemMetrics.</summary>
         [DllImport("user32.dll", EntryPoint = "GetSystemMetrics")]
-        public static extern int NDPNNKCENEHFBIEPKBCIANCKJBMPNCADABEJ(SystemMetric metric);
+        public static extern int GetSystemMetrics(SystemMetric metric);
 
         /// <summary>GetWindowTextLength.</summary>
         [DllImport("user32.dll", EntryPoint = "GetWindowTextLength", CharSet = CharSet.Auto)]
-        public static extern int EIEFOMJKIGGIPLALHHOMHFEFOGNONGIDEEIC(IntPtr hWnd);
+        public static extern int GetWindowTextLength(IntPtr hWnd);
 
         /// <summary>GetWindowText.</summary>
         [DllImport("user32.dll", EntryPoint = "GetWindowText", CharSet = CharSet.Auto)]
-        public static extern int HMEECKFMNCMAIBLCDBFIGKKMCPIJBPPPNKKO(IntPtr hWnd, StringBuilder text, int maxCount);
+        public static extern int GetWindowText(IntPtr hWnd, StringBuilder text, int maxCount);
 
         /// <summary>GetClassName.</summary>
         [DllImport("user32.dll", EntryPoint = "GetClassName", CharSet = CharSet.Auto)]
-        public static extern int NHMNPBIIFPFCEIMAMIIBAGGAALCLNPKLNALM(IntPtr hWnd, StringBuilder className, int maxCount);
+        public static extern int GetClassName(IntPtr hWnd, StringBuilder className, int maxCount);
 
         /// <summary>IsWindowVisible.</summary>
         [DllImport("user32.dll", EntryPoint = "IsWindowVisible")]
-        public static extern bool GEGADBLDBIBADLEJIEEPBKBDLMLPGIBCGOJA(IntPtr hWnd);
+        public static extern bool IsWindowVisible(IntPtr hWnd);
 
         /// <summary>IsIconic.</summary>
         [DllImport("user32.dll", EntryPoint = "IsIconic")]
-        public static extern bool MGPIDNCKKFDMPKEAGNHEHFHEGOCCMMEJPPOC(IntPtr hWnd);
+        public static extern bool IsIconic(IntPtr hWnd);
 
         /// <summary>IsZoomed.</summary>
         [DllImport("user32.dll", EntryPoint = "IsZoomed")]
-        public static extern bool LHDDBHMLECGDDNICJGEGGELDLNEFFDCOMKLN(IntPtr hWnd);
+        public static extern bool IsZoomed(IntPtr hWnd);
 
         /// <summary>IsWindowEnabled.</summary>
         [DllImport("user32.dll", EntryPoint = "IsWindowEnabled")]
-        public static extern bool HNHFOEEIMBFDLGMDMEILBPNGKICNHPODCHAP(IntPtr hWnd);
+        public static extern bool IsWindowEnabled(IntPtr hWnd);
 
         /// <summary>EnableWindow.</summary>
         [DllImport("user32.dll", EntryPoint = "EnableWindow")]
-        public static extern bool LADDCHAGCNPPABABACACDEMDBOIDIMCNEJJJ(IntPtr hWnd, bool enable);
+        public static extern bool EnableWindow(IntPtr hWnd, bool enable);
 
         /// <summary>GetForegroundWindow.</summary>
         [DllImport("user32.dll", EntryPoint = "GetForegroundWindow")]
-        public static extern IntPtr NNGPGFAHCEJOOFAFDOAMBBPGLBCJINDKLLLH();
+        public static extern IntPtr GetForegroundWindow();
 
         /// <summary>GetActiveWindow.</summary>
         [DllImport("user32.dll", EntryPoint = "GetActiveWindow")]
-        public static extern IntPtr EGDFCKMIDOFDCCICNDNKBFNPCHAELJGFDACC();
+        public static extern IntPtr GetActiveWindow();
 
         /// <summary>GetParent.</summary>
         [DllImport("user32.dll", EntryPoint = "GetParent")]
-        public static extern IntPtr NEBBHNFONJMMCLPGFGELLFGDNKHBEOJGLMJH(IntPtr hWnd);
+        public static extern IntPtr GetParent(IntPtr hWnd);
 
         [DllImport("user32.dll")]
         private static extern uint GetWindowThreadProcessId(IntPtr hWnd, IntPtr processId);
 
         /// <summary>GetWindowThreadProcessId: the id of the thread that created the window.</summary>
-        public static IntPtr GIIAFPPAKOMNBGEHDAAGDDDBFHLGKMLDKIPD(IntPtr hWnd)
+        public static IntPtr GetWindowThreadId(IntPtr hWnd)
         {
             return (IntPtr)GetWindowThreadProcessId(hWnd, IntPtr.Zero);
         }
 
         /// <summary>ScreenToClient.</summary>
         [DllImport("user32.dll", EntryPoint = "ScreenToClient")]
-        public static extern bool BNDLGNOEHIJHAIIDGOCKDEGJDKHIGHKCHIHB(IntPtr hWnd, ref PHGNIEJGDJHAGLANFANLLHJCNFOCIGLFOIAE point);
+        public static extern bool ScreenToClient(IntPtr hWnd, ref POINT point);
 
         /// <summary>ClientToScreen.</summary>
         [DllImport("user32.dll", EntryPoint = "ClientToScreen")]
-        public static extern bool GEIKELDPJAOLCBPHMIMFDIPAJFAJMPJBBOIH(IntPtr hWnd, ref PHGNIEJGDJHAGLANFANLLHJCNFOCIGLFOIAE point);
+        public static extern bool ClientToScreen(IntPtr hWnd, ref POINT point);
 
         /// <summary>SendMessage.</summary>
         [DllImport("user32.dll", EntryPoint = "SendMessage")]
-        public static extern IntPtr BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(IntPtr hWnd, WM msg, IntPtr wParam, IntPtr lParam);
+        public static extern IntPtr SendMessage(IntPtr hWnd, WM msg, IntPtr wParam, IntPtr lParam);
 
         /// <summary>PostMessage.</summary>
         [DllImport("user32.dll", EntryPoint = "PostMessage")]
-        public static extern bool EDLIBADAALEALBEONEGDKEPJCJHFPKNDBEDH(IntPtr hWnd, WM msg, IntPtr wParam, IntPtr lParam);
+        public static extern bool PostMessage(IntPtr hWnd, WM msg, IntPtr wParam, IntPtr lParam);
 
         /// <summary>GetWindowPlacement.</summary>
         [DllImport("user32.dll", EntryPoint = "GetWindowPlacement")]
-        public static extern bool LNEMBGMLJOEIJNHLJIBEFEPHCANEBBHFJHOJ(IntPtr hWnd, out WINDOWPLACEMENT placement);
+        public static extern bool GetWindowPlacement(IntPtr hWnd, out WINDOWPLACEMENT placement);
 
         /// <summary>SetWindowPlacement.</summary>
         [DllImport("user32.dll", EntryPoint = "SetWindowPlacement")]
-        public static extern bool KJOIEDLINJCKKFAHBPJEJFGMNOOLJDGBMBPI(IntPtr hWnd, ref WINDOWPLACEMENT placement);
+        public static extern bool SetWindowPlacement(IntPtr hWnd, ref WINDOWPLACEMENT placement);
     }
 }

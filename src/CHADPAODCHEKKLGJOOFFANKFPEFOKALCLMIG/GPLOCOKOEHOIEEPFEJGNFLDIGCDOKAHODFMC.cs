@@ -11,7 +11,7 @@ namespace CHADPAODCHEKKLGJOOFFANKFPEFOKALCLMIG {
 	/// </summary>
 	public class GPLOCOKOEHOIEEPFEJGNFLDIGCDOKAHODFMC : ScriptHeaderReader {
 		public override void Load(string path) {
-			NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.IPCCCKOFDGPFLBHLNEPFGNMHLIONNCFICHJM(path);
+			Require.NotEmpty(path);
 			if (File.Exists(path)) {
 				StreamReader reader = File.OpenText(path);
 				string section = "";

@@ -58,7 +58,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
         private AnnotationSymbolInfo(string strFamilyName, string strFamilySymbolName, System.Nullable<bool> Visible, string ParameterVisibleName, System.Nullable<bool> ParameterVisisbleIsInstance, object linkedAnnotationFamilySymbol, List<AnnotationInstanceInfo> LstAnnotationInstanceInformation, Dictionary<string, bool> DictionaryAddonParameters)
         {
 
-            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.False(!Visible.HasValue && ParameterVisibleName == null);
+            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.False(!Visible.HasValue && ParameterVisibleName == null);
             this.m_familyName = strFamilyName;
             this.m_familySymbolName = strFamilySymbolName;
             this.m_visible = Visible;

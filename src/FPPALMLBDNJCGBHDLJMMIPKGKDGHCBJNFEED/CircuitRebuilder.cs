@@ -23,7 +23,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 
         public CircuitRebuilder(Document document, ICOMErrorAndWarningList errorAndWarningList, PIMNBFPDEAMMCBDIPACIJJPBAKAJKIKHJDIP progressMonitor)
         {
-            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(document, "181500");
+            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.NotNull(document, "181500");
 
             _document = document;
             _errorAndWarningList = errorAndWarningList;

@@ -69,7 +69,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 			var value = GetWorkPlaneBasedParameter(family);
 			// Guard on the looked-up parameter, taking a message built from a numeric key; if the
 			// guard lets null through, the AsInteger call below throws a NullReferenceException.
-			GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(value, CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(201650));
+			GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.NotNull(value, CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(201650));
 			// The stored integer is read as a flag: zero gives false and any other value gives
 			// true.
 			return System.Convert.ToBoolean(value.AsInteger());
@@ -87,7 +87,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 				Melvemex.MiriNor.Shared.Revit.BL.General.TransactionHelper.Do(family.Document,
 			transaction, () =>  {
 				var parameter = family.GetWorkPlaneBasedParameter();
-				GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(parameter, CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(201650));
+				GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.NotNull(parameter, CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(201650));
 				// The value is written only when it differs, which avoids a needless change to the
 				// document when it already holds the requested flag.
 				if (parameter.AsInteger() != System.Convert.ToInt32(workPlaneBased))
@@ -127,7 +127,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 		public static bool IsBreaker(this Autodesk.Revit.DB.Family family)
 		{
 			var value = GetBreakerParameter(family);
-			GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(value, CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(201684));
+			GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.NotNull(value, CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(201684));
 			return System.Convert.ToBoolean(value.AsInteger());
 		}
 
@@ -142,7 +142,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 			// transaction, and TransactionHelper.Do is called only when a change is actually
 			// needed.
 			var para=family.GetBreakerParameter();
-			GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(para, CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(201684));
+			GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.NotNull(para, CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(201684));
 			// true maps to 1 and false to 0 through Convert.ToInt32, matching how IsBreaker reads
 			// the value back.
 			if (para.AsInteger() != System.Convert.ToInt32(isBreaker))
@@ -182,7 +182,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 		public static Autodesk.Revit.DB.Electrical.PanelConfiguration GetPanelConfiguration(this Autodesk.Revit.DB.Family family)
 		{
 			var value = GetPanelConfigurationParameter(family);
-			GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(value, CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(201764));
+			GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.NotNull(value, CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(201764));
 			// The integer is cast straight to PanelConfiguration without a range check, so a value
 			// outside the enum comes back as an unnamed member.
 			return (Autodesk.Revit.DB.Electrical.PanelConfiguration)value.AsInteger();
@@ -198,7 +198,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 				Melvemex.MiriNor.Shared.Revit.BL.General.TransactionHelper.Do(family.Document,
 			transaction, () => {
 				var parameter = family.GetPanelConfigurationParameter();
-				GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(parameter, CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(201764));
+				GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.NotNull(parameter, CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(201764));
 				// The enum is compared through its integer value because the parameter stores an
 				// integer; equal values skip the Set call.
 				if (parameter.AsInteger() != System.Convert.ToInt32(panelConfiguration))
@@ -238,7 +238,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 		public static bool IsBidirectional(this Autodesk.Revit.DB.Family family)
 		{
 			var value = GetFlowDirectionParameter(family);
-			GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(value, CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(201822));
+			GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.NotNull(value, CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(201822));
 			return System.Convert.ToBoolean(value.AsInteger());
 		}
 
@@ -250,7 +250,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 		public static void SetBidirectional(this Autodesk.Revit.DB.Family family, bool isBidirectional, Melvemex.MiriNor.Shared.Revit.BL.General.NewTransaction transaction)
 		{
 			var para=family.GetFlowDirectionParameter();
-			GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(para, CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(201822));
+			GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.NotNull(para, CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(201822));
 			// Same pattern as SetBreaker: compare first, and open the transaction only when the
 			// stored flag differs.
 			if (para.AsInteger() != System.Convert.ToInt32(isBidirectional))

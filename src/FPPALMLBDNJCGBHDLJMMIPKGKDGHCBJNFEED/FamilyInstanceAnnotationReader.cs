@@ -19,8 +19,8 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 
         public FamilyInstanceAnnotationReader(Document revitDocument)
         {
-            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(revitDocument, nameof(revitDocument));
-            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.False(revitDocument.IsFamilyDocument);
+            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.NotNull(revitDocument, nameof(revitDocument));
+            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.False(revitDocument.IsFamilyDocument);
             _revitDocument = revitDocument;
         }
 
@@ -101,7 +101,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             }
             else
             {
-                GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.False(
+                GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.False(
                     annotationSymbolInformation.ParameterVisibleName == null && !annotationSymbolInformation.Visible.HasValue);
             }
 

@@ -302,7 +302,7 @@ public static class GenericDtoExtensions
 
     public static void SetPosition(this GenericDTO dto, double x, double y)
     {
-        GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(dto,
+        GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.NotNull(dto,
                                                                                       CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(205050));
         var xIndex = dto.get_IndexOf(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(199424));
         var yIndex = dto.get_IndexOf(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(199442));
@@ -315,7 +315,7 @@ public static class GenericDtoExtensions
 
     public static XYZ GetPosition(this GenericDTO dto)
     {
-        GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(dto,
+        GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.NotNull(dto,
                                                                                       CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(205050));
         var xIndex =
             dto.get_IndexOf(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(199424));
@@ -330,7 +330,7 @@ public static class GenericDtoExtensions
 
     private static double GetDoubleValue(GenericDTO dto, int index)
     {
-        GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(dto,
+        GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.NotNull(dto,
                                                                                       CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(205050));
         double result = 0;
         // get_IndexOf returns -1 for an absent property. That case is checked before the value is
@@ -374,7 +374,7 @@ public static class GenericDtoExtensions
         GenericDTO referenced = null;
         // The property at this index must be DTO-typed before its value is treated as a reference
         // collection.
-        GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.True(dto.GetPropertyDefinition(index)
+        GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.True(dto.GetPropertyDefinition(index)
                                                                                            .DataType == EDataType.DTO);
         DTOReferenceCollection references =
             dto.get_Values(index) as DTOReferenceCollection;

@@ -25,8 +25,8 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             this.revitDocument = revitDocument;
             // The collector works against a project document, which must not be null and must not
             // be a family document. Families and types are looked up and loaded into it.
-            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(revitDocument, "Argument-Revit-Document cannot be Null.");
-            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.False(revitDocument.IsFamilyDocument);
+            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.NotNull(revitDocument, "Argument-Revit-Document cannot be Null.");
+            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.False(revitDocument.IsFamilyDocument);
         }
 
         private View GetReferenceView(Document familyDocument)
@@ -397,7 +397,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
                 {
                     // Add-on parameters are expected to be integer (yes/no) parameters. Anything
                     // else fails this check.
-                    GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.True(parameter.StorageType == StorageType.Integer);
+                    GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.True(parameter.StorageType == StorageType.Integer);
                     result &= (Convert.ToBoolean(parameter.AsInteger())  == kvp.Value);
                 }
             }
@@ -412,7 +412,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
                 var parameter = familySymbol.LookupParameter(kvp.Key);
                 if (parameter != null)
                 {
-                    GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.True(parameter.StorageType == StorageType.Integer);
+                    GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.True(parameter.StorageType == StorageType.Integer);
                     TransactionHelper.Do(familySymbol.Document, NewTransaction.WithinFamilyDocument, () => parameter.Set(Convert.ToInt32(kvp.Value)));
                 }
             }

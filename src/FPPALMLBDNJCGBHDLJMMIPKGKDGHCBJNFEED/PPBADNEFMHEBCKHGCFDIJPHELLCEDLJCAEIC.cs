@@ -106,7 +106,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 
         // Each lookup step below runs only while no template has been found; templateFound is
         // false only when the last step, the first fill-region type in the document, was used.
-        GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(template,
+        GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.NotNull(template,
             CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(204612));
         TransactionHelper.Do(document,
             transaction,
@@ -116,7 +116,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
               // TransactionHelper.Do has run this delegate.
               regionType = template.Duplicate(typeName) as LineAndTextAttrSymbol;
             });
-        GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(regionType,
+        GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.NotNull(regionType,
             CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(181142));
         if (!templateFound)
         {
@@ -311,7 +311,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 
     public static bool IsSeparator(string str, int position)
     {
-      GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(str);
+      GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.NotNull(str);
       bool isSeparator = false;
       // Chars that are not letters or digits (delimiters)
       if (position < str.Length)
@@ -335,7 +335,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
     
     public static string CommonPrefix(this string text, string other, int startIndex, System.StringComparison comparison)
     {
-      GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.HOJCPNAFOLADJBPHKAHMOHLKOJENNKOCGDBF(0, startIndex);
+      GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.GreaterOrEqual(0, startIndex);
       string result = string.Empty;
 
       if (text != null && other != null)

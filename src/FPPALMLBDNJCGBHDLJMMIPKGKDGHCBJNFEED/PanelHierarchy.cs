@@ -66,7 +66,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED {
 
                     // Called with the entry count before and after ordering; the two counts differ
                     // only if ordering dropped or duplicated an entry.
-                    GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.GGKHLOACAEAGOOFBKHCJIGNFBEAPODCFDAMB(LstPanelsWithSubPanels.Count, _lstPanelsWithChildrenOrderedTopDown.Count);
+                    GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.AreEqual(LstPanelsWithSubPanels.Count, _lstPanelsWithChildrenOrderedTopDown.Count);
 
                 }
 
@@ -87,7 +87,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED {
                 if (_lstPanelsOrderedTopDown == null) {
                     _lstPanelsOrderedTopDown = (from item in LstPanelsWithChildrenOrderedTopDown select item.Parent).ToList();
 
-                    GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.GGKHLOACAEAGOOFBKHCJIGNFBEAPODCFDAMB(LstPanelsWithSubPanels.Count, _lstPanelsOrderedTopDown.Count);
+                    GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.AreEqual(LstPanelsWithSubPanels.Count, _lstPanelsOrderedTopDown.Count);
                 }
 
                 return _lstPanelsOrderedTopDown;
@@ -101,7 +101,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED {
                     // Reverses a copy so the cached top-down list keeps its order.
                     _lstPanelsOrderedBottomUp.Reverse();
 
-                    GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.GGKHLOACAEAGOOFBKHCJIGNFBEAPODCFDAMB(LstPanelsWithSubPanels.Count, _lstPanelsOrderedBottomUp.Count);
+                    GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.AreEqual(LstPanelsWithSubPanels.Count, _lstPanelsOrderedBottomUp.Count);
                 }
 
                 return _lstPanelsOrderedBottomUp;

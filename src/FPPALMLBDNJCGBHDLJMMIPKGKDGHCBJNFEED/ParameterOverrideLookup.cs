@@ -55,7 +55,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 
         private Dictionary<string, string> GetOverrideValueLookups(DTOClassDefinition classDefinition)
         {
-            NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF
+            Require.NotNull
                 (classDefinition, CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(203404));
             Dictionary<string, string> overrideValueLookups = null;
             // Built once per class id and then reused, so the mapping reflects the class hierarchy
@@ -110,7 +110,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             DTOClassDefinition classDefinition
             )
         {
-            NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF
+            Require.NotNull
                 (classDefinition, CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(203404));
             // These two entries are present for every class definition, before anything from the
             // class hierarchy is added.
@@ -149,7 +149,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
             // DTOClassDefinition; any other reference type yields null here, and dereferencing the
             // null reference throws NullReferenceException.
             var dtoClassDefinition = (propertyDefinition.ClassDefinitionReference as SoftDTOReference).DTOInstance as DTOClassDefinition;
-            NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF
+            Require.NotNull
                 (dtoClassDefinition);
 
             // Lookup is by exact, case-sensitive key, since the dictionaries use the default

@@ -236,7 +236,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 		{
 			// The constructor asserts that the instance qualifies as a panel. It fails early
 			// instead of leaving a wrapper around a non-panel element.
-			GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.True(FamilyInstanceTools.IsDistributionBoard(familyInstance));
+			GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.True(FamilyInstanceTools.IsDistributionBoard(familyInstance));
 			familyInstancePanel = familyInstance;
 		}
 

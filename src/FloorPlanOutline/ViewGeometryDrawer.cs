@@ -49,7 +49,7 @@ namespace FloorPlanOutline
         {
             // Only drafting, legend and section views are accepted. Any other view type fails this
             // check before the view is stored.
-            NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.True(view.ViewType == ViewType.DraftingView || view.ViewType == ViewType.Legend || view.ViewType == ViewType.Section);
+            Require.True(view.ViewType == ViewType.DraftingView || view.ViewType == ViewType.Legend || view.ViewType == ViewType.Section);
             this.m_view = view;
         }
 
@@ -75,7 +75,7 @@ namespace FloorPlanOutline
           double startParameter,
           double endParameter)
         {
-            NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.True(startParameter <= endParameter);
+            Require.True(startParameter <= endParameter);
             Curve curve = KLPDJPFGHKIBGAGAOLAIDKEDNJMNJFFHGFBH.Instance.IEllipse.CreateCurve(center.FromMmToFeet(), xRadius.MmToFeet(), yRadius.MmToFeet(), XYZ.BasisX, XYZ.BasisY, startParameter, endParameter);
             return this.Document.Create.NewDetailCurve(this.m_view, curve);
         }
@@ -104,9 +104,9 @@ namespace FloorPlanOutline
           string text,
           double size)
         {
-            NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.IPCCCKOFDGPFLBHLNEPFGNMHLIONNCFICHJM(text);
+            Require.NotEmpty(text);
             TextNote textNote = TextNoteHelper.Create(this.Document, this.m_view, position.FromMmToFeet(), baseDirection.FromMmToFeet(), upDirection.FromMmToFeet(), width.MmToFeet(), size.MmToFeet(), alignment, textNoteType, text);
-            NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF((object)textNote, IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(181142));
+            Require.NotNull((object)textNote, IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(181142));
             return textNote;
         }
 
@@ -117,9 +117,9 @@ namespace FloorPlanOutline
           string text,
           double size)
         {
-            NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.IPCCCKOFDGPFLBHLNEPFGNMHLIONNCFICHJM(text);
+            Require.NotEmpty(text);
             TextNote textNote = TextNoteHelper.Create(this.Document, this.m_view, position.FromMmToFeet(), alignment, textNoteType, text, size);
-            NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF((object)textNote, IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(181142));
+            Require.NotNull((object)textNote, IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(181142));
             return textNote;
         }
 
@@ -210,7 +210,7 @@ namespace FloorPlanOutline
           List<XYZ> points,
           NewTransaction newTransaction)
         {
-            NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF((object)regionType, IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(181206));
+            Require.NotNull((object)regionType, IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(181206));
             List<Curve> curves = new List<Curve>();
             // Each point is joined to the next one, and line 190 closes the polygon back to the
             // first point. For example, four corners give four edges. An empty list throws on
@@ -325,7 +325,7 @@ namespace FloorPlanOutline
           double scaleFactor,
           List<Element> drawnElements)
         {
-            NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF((object)curves, IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(181336));
+            Require.NotNull((object)curves, IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(181336));
             // Only the curves are scaled. The insertion point is not, because it is applied
             // afterwards.
             Transform scale = Transform.Identity.ScaleBasisAndOrigin(scaleFactor);
@@ -389,7 +389,7 @@ namespace FloorPlanOutline
           ref XYZ ptMin,
           ref XYZ ptMax)
         {
-            NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF((object)lstCurves, IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(181336));
+            Require.NotNull((object)lstCurves, IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(181336));
             XYZ minimum = ptMin;
             XYZ maximum = ptMax;
             Action<XYZ> expand = (Action<XYZ>)(point => this.ExpandExtents(point, ref minimum, ref maximum));

@@ -179,7 +179,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
         public static string DoubleToString(double value, int decimals)
         {
             // Math.Round accepts only 0 to 15 decimals, which matches the range checked here.
-            NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.GOFDNOBMMICADIOJNDEKOLHODMIBFCGCPKCB(0, 15, decimals);
+            Require.Between(0, 15, decimals);
             return DoubleToString(System.Math.Round(value, decimals));
         }
 
@@ -187,7 +187,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 
         public static void CheckLength(string value, int minLength, int maxLength)
         {
-            NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(value);
+            Require.NotNull(value);
             // The maximum length is checked first, so a string that breaks both limits reports the
             // maximum.
             if (value.Length > maxLength)

@@ -19,7 +19,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 		{
 			private static string GetString(StringKeyValuePairs values, string key, string defaultValue)
 			{
-				NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(values);
+				Require.NotNull(values);
 				// Missing and empty values both yield the default, so an empty string can never be
 				// stored meaningfully.
 				if (string.IsNullOrEmpty(values.get_Values(key)))
@@ -31,13 +31,13 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 
 			private static void SetString(StringKeyValuePairs values, string key, string value)
 			{
-				NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(values);
+				Require.NotNull(values);
 				values.set_Values(key, value);
 			}
 
 			private static int GetInt(StringKeyValuePairs values, string key, int defaultValue)
 			{
-				NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(values);
+				Require.NotNull(values);
 				int result = defaultValue;
 				// Unparsable or missing text falls back to the default rather than throwing.
 				if (!int.TryParse(values.get_Values(key), out result))
@@ -49,7 +49,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 
 			private static void SetInt(StringKeyValuePairs values, string key, int value)
 			{
-				NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(values);
+				Require.NotNull(values);
 				values.set_Values(key, value.ToString());
 			}
 
@@ -64,7 +64,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			private static string GetScreenString(StringKeyValuePairs values, string key)
 			{
 				string result = string.Empty;
-				NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(values);
+				Require.NotNull(values);
 				// The key suffixed with the current resolution is tried first and the plain key is
 				// the fallback, so a resolution never seen before still gets the last saved
 				// position.
@@ -78,7 +78,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 
 			private static void SetScreenString(StringKeyValuePairs values, string key, string value)
 			{
-				NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(values);
+				Require.NotNull(values);
 				// Both keys are written so the plain key always holds the most recent value for
 				// the fallback above.
 				SetString(values, key + ScreenResolutionString, value);
@@ -261,7 +261,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 				string result = string.Empty;
 				try
 				{
-					NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(form);
+					Require.NotNull(form);
 					StringKeyValuePairs stringKeyValuePairs = new StringKeyValuePairs();
 					stringKeyValuePairs.Text = text;
 					NativeMethods.WINDOWPLACEMENT placement = NativeMethods.WINDOWPLACEMENT.Default;
@@ -299,7 +299,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			/// </summary>
 			public static void SetPlacement(Form form, string text, bool restoreState, bool restorePosition)
 			{
-				NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(form);
+				Require.NotNull(form);
 				if (restoreState || restorePosition)
 				{
 					StringKeyValuePairs stringKeyValuePairs = new StringKeyValuePairs();
@@ -445,7 +445,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			active = true;
 			loadPosition = true;
 			loadState = true;
-			NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(owner);
+			Require.NotNull(owner);
 			Owner = owner;
 		}
 
@@ -455,7 +455,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 			this.active = true;
 			this.loadPosition = true;
 			this.loadState = true;
-			NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(owner);
+			Require.NotNull(owner);
 			Owner = owner;
 			this.active = active;
 			this.loadPosition = loadPosition;

@@ -63,8 +63,8 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 		/// </summary>
 		public int GetWeight(int index)
 		{
-			GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.GPKLAGNCFNIEPGCEGEBJHCADOENNNMMEBEPL(-1, index);
-			GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.Less(items.Count, index);
+			GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.Greater(-1, index);
+			GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.Less(items.Count, index);
 			return items[index].Weight;
 		}
 
@@ -74,7 +74,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 		/// </summary>
 		public LineWeightItem FindItem(int weight)
 		{
-			GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.HOJCPNAFOLADJBPHKAHMOHLKOJENNKOCGDBF((int)Enumerable.Min<CadLineWeight>(Enumerable.Cast<CadLineWeight>(Enum.GetValues(typeof(CadLineWeight)))), weight);
+			GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.GreaterOrEqual((int)Enumerable.Min<CadLineWeight>(Enumerable.Cast<CadLineWeight>(Enum.GetValues(typeof(CadLineWeight)))), weight);
 			LineWeightItem result = null;
 			foreach (LineWeightItem item in items)
 			{
@@ -92,7 +92,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 		/// </summary>
 		public int IndexOf(int weight)
 		{
-			GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.HOJCPNAFOLADJBPHKAHMOHLKOJENNKOCGDBF((int)Enumerable.Min<CadLineWeight>(Enumerable.Cast<CadLineWeight>(Enum.GetValues(typeof(CadLineWeight)))), weight);
+			GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.GreaterOrEqual((int)Enumerable.Min<CadLineWeight>(Enumerable.Cast<CadLineWeight>(Enum.GetValues(typeof(CadLineWeight)))), weight);
 			int result = -1;
 			for (int i = 0; i < items.Count; i++)
 			{

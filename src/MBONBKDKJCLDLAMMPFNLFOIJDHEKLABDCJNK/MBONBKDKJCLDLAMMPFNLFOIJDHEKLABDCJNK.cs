@@ -554,7 +554,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
                 this.Controls.Find(a, true);
 
             GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.
-               NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.
+               Require.
                True(found.Length == 1);
 
             // This goes through AddToCache, so an existing entry under the same name is not

@@ -97,10 +97,10 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 
         public virtual void LoadFromDTO(DTO dto)
         {
-            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(dto);
+            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.NotNull(dto);
             // Single-record loading and saving go through id and version; in multi-value mode they
             // go through the ids and versions lists instead.
-            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.False(this.MultiValueSupport);
+            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.False(this.MultiValueSupport);
 
             id = dto.Id;
             version = dto.Version;
@@ -108,8 +108,8 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 
         public virtual void SaveToDTO(DTO dto)
         {
-            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(dto);
-            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.False(this.MultiValueSupport);
+            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.NotNull(dto);
+            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.False(this.MultiValueSupport);
 
             dto.Id = id;
             dto.Version = version;
@@ -117,7 +117,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 
         public DTO GetDto(int pos)
         {
-            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.True(this.MultiValueSupport);
+            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.True(this.MultiValueSupport);
             DTO dto = this.CreateDto();
             this.SaveToDTO(dto, pos);
             return dto;
@@ -125,8 +125,8 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 
         public virtual void LoadFromDTOCollection(DTOCollection dtos)
         {
-            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(dtos);
-            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.True(this.MultiValueSupport);
+            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.NotNull(dtos);
+            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.True(this.MultiValueSupport);
 
             // Clearing first makes the lists mirror only the collection just loaded; an empty
             // collection leaves both empty and OK then saves nothing.
@@ -141,14 +141,14 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 
             // ids and versions are filled in step, one entry per DTO, so both counts stay equal
             // and a position indexes the same record in each.
-            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.GGKHLOACAEAGOOFBKHCJIGNFBEAPODCFDAMB(ids.Count, versions.Count);
+            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.AreEqual(ids.Count, versions.Count);
         }
 
         public virtual void SaveToDTO(DTO dto, int pos)
         {
-            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(dto);
+            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.NotNull(dto);
             // pos must lie in 0 to ids.Count - 1; with an empty list that range is 0 to -1.
-            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.GOFDNOBMMICADIOJNDEKOLHODMIBFCGCPKCB(0, ids.Count - 1, pos);
+            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.Between(0, ids.Count - 1, pos);
 
             dto.Id = ids[pos];
             dto.Version = versions[pos];
@@ -156,8 +156,8 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 
         public void SaveToDTOCollection(DTOCollection dtos)
         {
-            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(dtos);
-            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.True(this.MultiValueSupport);
+            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.NotNull(dtos);
+            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.True(this.MultiValueSupport);
 
             for (int dtoIndex = 0; dtoIndex < dtos.Count; dtoIndex++)
             {
@@ -256,10 +256,10 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
         protected void UpdateStringField(bool newControl, ref IDataItemString fieldComboBox,
             string value, int pos)
         {
-            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.True(this.MultiValueSupport);
+            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.True(this.MultiValueSupport);
             // pos may be -1, which updates the field value without placing any control in the
             // grid.
-            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.HOJCPNAFOLADJBPHKAHMOHLKOJENNKOCGDBF(-1, pos);
+            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.GreaterOrEqual(-1, pos);
 
             if (newControl)
             {
@@ -297,8 +297,8 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
         protected void UpdateDoubleField(bool newControl, ref IDataItemDouble fieldComboBox,
             System.Nullable<double> value, int pos)
         {
-            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.True(this.MultiValueSupport);
-            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.HOJCPNAFOLADJBPHKAHMOHLKOJENNKOCGDBF(-1, pos);
+            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.True(this.MultiValueSupport);
+            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.GreaterOrEqual(-1, pos);
 
             if (newControl)
             {
@@ -331,8 +331,8 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
         protected void UpdateIntegerField(bool newControl, ref IDataItemDouble fieldComboBox,
             System.Nullable<int> value, int pos)
         {
-            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.True(this.MultiValueSupport);
-            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.HOJCPNAFOLADJBPHKAHMOHLKOJENNKOCGDBF(-1, pos);
+            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.True(this.MultiValueSupport);
+            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.GreaterOrEqual(-1, pos);
 
             if (newControl)
             {

@@ -230,7 +230,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 
         public DorriZo_Interface.UiUtility.VirtualTreeItem GetObjectFromNode(TreeListNode pNode)
         {
-            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(pNode);
+            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.NotNull(pNode);
 
             return pNode.TreeList.GetDataRecordByNode(pNode) as DorriZo_Interface.UiUtility.VirtualTreeItem;
         }
@@ -246,14 +246,14 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
         public void cmdInsert_Click(Object sender, EventArgs e)
         {
             ObjectEditForm ObjectForm = this.GetFrmObjectProperties();
-            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(ObjectForm);
+            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.NotNull(ObjectForm);
 
             try
             {
                 if (ObjectForm.ShowDialog() == DialogResult.OK)
                 {
                     var LoadPresavedDto = ObjectForm.GetDto();
-                    GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(LoadPresavedDto);
+                    GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.NotNull(LoadPresavedDto);
 
                     var AbortColor = this.TreeListRoot.Add(LoadPresavedDto);
                     this.tlObjects.Selection.Clear();
@@ -297,10 +297,10 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
                 if (LoadSelectedNodeModel != null)
                 {
                     var SourcePresavedDto = GetDTOFromNode(LoadSelectedNodeModel);
-                    GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(SourcePresavedDto);
+                    GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.NotNull(SourcePresavedDto);
 
                     ObjectEditForm ObjectForm = this.GetFrmObjectProperties();
-                    GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(ObjectForm);
+                    GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.NotNull(ObjectForm);
 
                     try
                     {
@@ -376,9 +376,9 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
                 {
                     // Count is known to be 1 here, so the first element always exists.
                     var LoadSelectedNodeModel = (this.tlObjects.Selection.Count > 0 ? this.tlObjects.Selection[0] : null);
-                    GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(LoadSelectedNodeModel);
+                    GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.NotNull(LoadSelectedNodeModel);
                     var LoadExistingPresavedObject = this.GetObjectFromNode(LoadSelectedNodeModel);
-                    GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(LoadExistingPresavedObject);
+                    GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.NotNull(LoadExistingPresavedObject);
 
                     // The single-item prompt formats the object's Name, while the multi-item
                     // prompt above formats the selection count.
@@ -396,7 +396,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
                     try
                     {
                         var LoadPresavedObjectManager = this.BLObjectManager;
-                        GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(LoadPresavedObjectManager);
+                        GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.NotNull(LoadPresavedObjectManager);
 
                         // Deletes each selected object through the manager first and removes the
                         // rows afterwards. If one Delete throws, earlier objects are already
@@ -404,7 +404,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
                         foreach (TreeListNode LoadExistingNodeModel in this.tlObjects.Selection)
                         {
                             var TrafficPresavedDto = GetDTOFromNode(LoadExistingNodeModel);
-                            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(TrafficPresavedDto);
+                            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.NotNull(TrafficPresavedDto);
 
                             LoadPresavedObjectManager.Delete(TrafficPresavedDto);
                         }
@@ -515,7 +515,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
         {
             try
             {
-                GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(this.copiedObjects);
+                GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.NotNull(this.copiedObjects);
 
                 // Only objects whose Id is still in the grid reach PasteObject, so copies of rows
                 // deleted or filtered out of the source are skipped. The base PasteObject does

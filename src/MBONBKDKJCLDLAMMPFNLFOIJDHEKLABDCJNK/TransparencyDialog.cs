@@ -29,7 +29,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             topicID = "179228";
             try
             {
-                GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(target);
+                GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.NotNull(target);
                 transparencyTarget = target;
                 // Captured before any preview writes to the target, so Cancel and closing the
                 // window can put back the exact starting value.

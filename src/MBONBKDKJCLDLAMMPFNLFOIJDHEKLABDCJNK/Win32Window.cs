@@ -241,7 +241,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
           }
           // If the thread has not set the form within the wait, this check fails and no owner is
           // returned.
-          GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(replacingMainForm);
+          GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.NotNull(replacingMainForm);
         }
         return replacingMainForm;
       }

@@ -75,7 +75,7 @@ namespace OBIELBDLPIALGBAFMAANBECIHICOMKHNAHIO
 		{
 			if (base.EditedObjects != null && base.EditMemberPath != null)
 			{
-				GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.True(this.MultipleItems.NoValues || this.MultipleItems.HaveSameValue && this.MultipleItems.SameValue is bool || this.MultipleItems.HaveDifferentValues);
+				GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.True(this.MultipleItems.NoValues || this.MultipleItems.HaveSameValue && this.MultipleItems.SameValue is bool || this.MultipleItems.HaveDifferentValues);
 				this.ControlValue = (this.MultipleItems.NoValues ? false : (this.MultipleItems.HaveDifferentValues ? null : this.MultipleItems.SameValue));
 				this.checkBox.ThreeState = this.MultipleItems.HaveDifferentValues;
 			}

@@ -192,7 +192,7 @@ namespace OBIELBDLPIALGBAFMAANBECIHICOMKHNAHIO
                         (string item) => PropertyPathAccessor.ReflectionHelper
                                          .ParseIndexedName(item)
                     );
-                    GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.GPKLAGNCFNIEPGCEGEBJHCADOENNNMMEBEPL(
+                    GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.Greater(
                         0, propertyNamesAndIndices.Count
                     );
                 }
@@ -304,7 +304,7 @@ namespace OBIELBDLPIALGBAFMAANBECIHICOMKHNAHIO
                 // EditMemberPath must be set before this setter runs outside design mode.
                 if (this.DesignMode || MultipleItems.HaveSameValue)
                 {
-                    GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.FNMOOFCNFDHGPMCABLLAHIJMIFDOKEMGFJCO(
+                    GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.IsOfType(
                         typeof(string), value
                     );
                     this.textBox.Text = (value as string);

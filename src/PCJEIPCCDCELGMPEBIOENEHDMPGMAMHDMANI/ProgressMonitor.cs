@@ -40,7 +40,7 @@ namespace PCJEIPCCDCELGMPEBIOENEHDMPGMAMHDMANI
 		{
 			try
 			{
-				GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(this.progressForm);
+				GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.NotNull(this.progressForm);
 				if (!this.progressForm.Visible)
 				{
 					this.progressForm.ShowUtilityWindow();
@@ -57,7 +57,7 @@ namespace PCJEIPCCDCELGMPEBIOENEHDMPGMAMHDMANI
 		{
 			try
 			{
-				GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(this.progressForm);
+				GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.NotNull(this.progressForm);
 				// Each progress change re-runs the show-and-repaint step above.
 				this.progressForm.OnDoEvents += new EventHandler(this.OnProgressChanged);
 			}
@@ -71,7 +71,7 @@ namespace PCJEIPCCDCELGMPEBIOENEHDMPGMAMHDMANI
 		{
 			try
 			{
-				GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(this.progressForm);
+				GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.NotNull(this.progressForm);
 				this.progressForm.Hide();
 			}
 			catch (Exception ex)
@@ -84,7 +84,7 @@ namespace PCJEIPCCDCELGMPEBIOENEHDMPGMAMHDMANI
 		{
 			try
 			{
-				GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(this.progressForm);
+				GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.NotNull(this.progressForm);
 				// After this call progressForm is not reassigned, so later calls still act on the
 				// same form.
 				this.progressForm.Disperse();

@@ -36,11 +36,11 @@ namespace DorriZoRev.ReplaceRef {
         public virtual void SetDWordValue(string key, string subkey,
             String value) {
             GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.
-                NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.
-                IPCCCKOFDGPFLBHLNEPFGNMHLIONNCFICHJM(key);
+                Require.
+                NotEmpty(key);
             GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.
-                NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.
-                IPCCCKOFDGPFLBHLNEPFGNMHLIONNCFICHJM(subkey);
+                Require.
+                NotEmpty(subkey);
             // An empty value writes nothing, so an existing value is left as it is.
             if (value != "") {
                 Microsoft.Win32.RegistryKey RegKey = null;
@@ -57,8 +57,8 @@ namespace DorriZoRev.ReplaceRef {
                     key.Replace(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.
                         IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(7860), "");
                 GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.
-                    NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.
-                    DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(RegKey);
+                    Require.
+                    NotNull(RegKey);
                 Microsoft.Win32.RegistryKey SubKey_CTX = RegKey.CreateSubKey(Key1);
                 // HexNumber parsing reads the text as a two's-complement 32-bit value: "ff" gives
                 // 255 and "80000000" gives -2147483648. More than eight hex digits overflows and
@@ -66,8 +66,8 @@ namespace DorriZoRev.ReplaceRef {
                 int hexstring =
                     int.Parse(value, System.Globalization.NumberStyles.HexNumber);
                 GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.
-                    NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.
-                    DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(SubKey_CTX);
+                    Require.
+                    NotNull(SubKey_CTX);
                 SubKey_CTX.SetValue(subkey, hexstring,
                     Microsoft.Win32.RegistryValueKind.DWord);
             }
@@ -81,11 +81,11 @@ namespace DorriZoRev.ReplaceRef {
                     IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(7402),
                     "");
             GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.
-                NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.
-                IPCCCKOFDGPFLBHLNEPFGNMHLIONNCFICHJM(key);
+                Require.
+                NotEmpty(key);
             GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.
-                NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.
-                IPCCCKOFDGPFLBHLNEPFGNMHLIONNCFICHJM(subkey);
+                Require.
+                NotEmpty(subkey);
             Microsoft.Win32.RegistryKey RegKey = null;
             if (key.Contains(
                 CALVARA.
@@ -97,12 +97,12 @@ namespace DorriZoRev.ReplaceRef {
                 key.Replace(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.
                     IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(7860), "");
             GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.
-                NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.
-                DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(RegKey);
+                Require.
+                NotNull(RegKey);
             Microsoft.Win32.RegistryKey SubKey_CTX = RegKey.CreateSubKey(Key1);
             GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.
-                NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.
-                DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(SubKey_CTX);
+                Require.
+                NotNull(SubKey_CTX);
             // Each pair of hex digits becomes one byte in input order; for example "0a1b" gives
             // {0x0A, 0x1B}.
             byte[] Value = HexToBytes(value);
@@ -115,11 +115,11 @@ namespace DorriZoRev.ReplaceRef {
                     IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(7402),
                     "");
             GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.
-                NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.
-                IPCCCKOFDGPFLBHLNEPFGNMHLIONNCFICHJM(key);
+                Require.
+                NotEmpty(key);
             GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.
-                NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.
-                IPCCCKOFDGPFLBHLNEPFGNMHLIONNCFICHJM(subkey);
+                Require.
+                NotEmpty(subkey);
             Microsoft.Win32.RegistryKey RegKey = null;
             if (key.Contains(
                 CALVARA.
@@ -131,12 +131,12 @@ namespace DorriZoRev.ReplaceRef {
                 key.Replace(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.
                     IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(7860), "");
             GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.
-                NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.
-                DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(RegKey);
+                Require.
+                NotNull(RegKey);
             Microsoft.Win32.RegistryKey SubKey_CTX = RegKey.CreateSubKey(Key1);
             GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.
-                NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.
-                DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(SubKey_CTX);
+                Require.
+                NotNull(SubKey_CTX);
             byte[] Value = HexToBytes(value);
             // The decoded bytes are read as UTF-16 little-endian, two bytes per character. A
             // trailing 00 00 pair in the input stays in the string as a '\0' character.
@@ -150,11 +150,11 @@ namespace DorriZoRev.ReplaceRef {
                     IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(7402),
                     "");
             GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.
-                NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.
-                IPCCCKOFDGPFLBHLNEPFGNMHLIONNCFICHJM(key);
+                Require.
+                NotEmpty(key);
             GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.
-                NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.
-                IPCCCKOFDGPFLBHLNEPFGNMHLIONNCFICHJM(subkey);
+                Require.
+                NotEmpty(subkey);
             Microsoft.Win32.RegistryKey RegKey = null;
             if (key.Contains(
                 CALVARA.
@@ -166,12 +166,12 @@ namespace DorriZoRev.ReplaceRef {
                 key.Replace(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.
                     IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(7860), "");
             GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.
-                NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.
-                DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(RegKey);
+                Require.
+                NotNull(RegKey);
             Microsoft.Win32.RegistryKey SubKey_CTX = RegKey.CreateSubKey(Key1);
             GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.
-                NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.
-                DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(SubKey_CTX);
+                Require.
+                NotNull(SubKey_CTX);
             // The input is a series of UTF-16 strings, each ending in a 00 00 pair, in the style
             // of REG_MULTI_SZ data.
             byte[] Value = HexToBytes(value);
@@ -215,11 +215,11 @@ namespace DorriZoRev.ReplaceRef {
                     IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(7402),
                     "");
             GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.
-                NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.
-                IPCCCKOFDGPFLBHLNEPFGNMHLIONNCFICHJM(key);
+                Require.
+                NotEmpty(key);
             GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.
-                NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.
-                IPCCCKOFDGPFLBHLNEPFGNMHLIONNCFICHJM(subkey);
+                Require.
+                NotEmpty(subkey);
             Microsoft.Win32.RegistryKey RegKey = null;
             if (key.Contains(
                 CALVARA.
@@ -231,12 +231,12 @@ namespace DorriZoRev.ReplaceRef {
                 key.Replace(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.
                     IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(7860), "");
             GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.
-                NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.
-                DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(RegKey);
+                Require.
+                NotNull(RegKey);
             Microsoft.Win32.RegistryKey SubKey_CTX = RegKey.CreateSubKey(Key1);
             GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.
-                NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.
-                DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(SubKey_CTX);
+                Require.
+                NotNull(SubKey_CTX);
             byte[] Value = HexToBytes(value);
             // Pads with zeros or truncates to exactly eight bytes, as ToInt64 needs. For example
             // "01,00" gives 1, and bytes past the eighth are dropped.
@@ -249,11 +249,11 @@ namespace DorriZoRev.ReplaceRef {
         public virtual void SetStringValue(string key, string subkey, string value)
         {
             GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.
-                NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.
-                IPCCCKOFDGPFLBHLNEPFGNMHLIONNCFICHJM(key);
+                Require.
+                NotEmpty(key);
             GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.
-                NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.
-                IPCCCKOFDGPFLBHLNEPFGNMHLIONNCFICHJM(subkey);
+                Require.
+                NotEmpty(subkey);
             Microsoft.Win32.RegistryKey RegKey = null;
             if (key.Contains(
                 CALVARA.
@@ -272,12 +272,12 @@ namespace DorriZoRev.ReplaceRef {
                     CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.
                         IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(7908));
             GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.
-                NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.
-                DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(RegKey);
+                Require.
+                NotNull(RegKey);
             Microsoft.Win32.RegistryKey SubKey_CTX = RegKey.CreateSubKey(Key1);
             GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.
-                NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.
-                DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(SubKey_CTX);
+                Require.
+                NotNull(SubKey_CTX);
             SubKey_CTX.SetValue(subkey, value, Microsoft.Win32.RegistryValueKind.String);
         }
         /// <summary>

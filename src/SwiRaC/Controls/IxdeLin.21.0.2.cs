@@ -464,7 +464,7 @@ namespace SwiRaC.Controls
         }
         public static void FillList(System.Collections.IList list, bool sorted)
         {
-            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.NAKNNBMIBLKNGGNAAAAPJPFNLMMACELCGNCL.DKHFDIBDPFODEPGFPABIKBKNLCLHHHCOKDBF(list);
+            GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.Require.NotNull(list);
             // The target list is emptied before filling, so repeated calls do not add duplicates.
             list.Clear();
             StringList strings = SwiRaC.Controls.StringCatalog.GetAll();

@@ -334,7 +334,7 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 			{
 				// A configured language assembly overrides the name the catalog maps this resource
 				// to.
-				string text = BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.LanguageAssembly;
+				string text = SharedTranslator.LanguageAssembly;
 				if (string.IsNullOrEmpty(text))
 				{
 					text = resourceCatalog.GetFileName(languageResourceName);

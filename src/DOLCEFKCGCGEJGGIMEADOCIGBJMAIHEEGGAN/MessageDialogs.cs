@@ -61,41 +61,41 @@ namespace DOLCEFKCGCGEJGGIMEADOCIGBJMAIHEEGGAN
         /// localized id, and if that lookup fails it falls back to a built-in string. Once the
         /// cache is non-empty, no lookup happens again.
         /// </summary>
-        public static string MessageCaptionAbort => string.IsNullOrEmpty(messageCaptionAbort) && !CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(1095499777, ref messageCaptionAbort) ? (messageCaptionAbort = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(18470)) : messageCaptionAbort;
-        public static string MessageCaptionAll => string.IsNullOrEmpty(messageCaptionAll) && !CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(1095499786, ref messageCaptionAll) ? (messageCaptionAll = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(18484)) : messageCaptionAll;
+        public static string MessageCaptionAbort => string.IsNullOrEmpty(messageCaptionAbort) && !CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator.GetInstance().DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(1095499777, ref messageCaptionAbort) ? (messageCaptionAbort = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(18470)) : messageCaptionAbort;
+        public static string MessageCaptionAll => string.IsNullOrEmpty(messageCaptionAll) && !CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator.GetInstance().DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(1095499786, ref messageCaptionAll) ? (messageCaptionAll = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(18484)) : messageCaptionAll;
         /// <summary>
         /// Computed once and cached; if GetApplicationName returns an empty string, the lookup
         /// repeats on every access because the empty cache is treated as not loaded.
         /// </summary>
         public static string MessageCaptionApplicationName => string.IsNullOrEmpty(applicationName) ? (applicationName = GetApplicationName()) : applicationName;
-        public static string MessageCaptionCancel => string.IsNullOrEmpty(messageCaptionCancel) && !CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(1095499839, ref messageCaptionCancel) ? (messageCaptionCancel = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(18238)) : messageCaptionCancel;
-        public static string MessageCaptionConfirmation => string.IsNullOrEmpty(messageCaptionConfirmation) && !CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(1095499860, ref messageCaptionConfirmation) ? (messageCaptionConfirmation = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(18494)) : messageCaptionConfirmation;
+        public static string MessageCaptionCancel => string.IsNullOrEmpty(messageCaptionCancel) && !CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator.GetInstance().DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(1095499839, ref messageCaptionCancel) ? (messageCaptionCancel = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(18238)) : messageCaptionCancel;
+        public static string MessageCaptionConfirmation => string.IsNullOrEmpty(messageCaptionConfirmation) && !CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator.GetInstance().DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(1095499860, ref messageCaptionConfirmation) ? (messageCaptionConfirmation = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(18494)) : messageCaptionConfirmation;
         /// <summary>
         /// The message box helpers do not use this caption, because they title every box with
         /// MessageCaptionApplicationName. ShowMessageDialog uses it only when the caller passes no
         /// caption for an error dialog.
         /// </summary>
-        public static string MessageCaptionError => string.IsNullOrEmpty(messageCaptionError) && !CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(1095500320, ref messageCaptionError) ? (messageCaptionError = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(18522)) : messageCaptionError;
-        public static string MessageCaptionHelp => string.IsNullOrEmpty(messageCaptionHelp) && !CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(1095500358, ref messageCaptionHelp) ? (messageCaptionHelp = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(18536)) : messageCaptionHelp;
-        public static string MessageCaptionIgnore => string.IsNullOrEmpty(messageCaptionIgnore) && !CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(1095500360, ref messageCaptionIgnore) ? (messageCaptionIgnore = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(18390)) : messageCaptionIgnore;
-        public static string MessageCaptionInformation => string.IsNullOrEmpty(messageCaptionInformation) && !CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(1095500363, ref messageCaptionInformation) ? (messageCaptionInformation = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(18548)) : messageCaptionInformation;
+        public static string MessageCaptionError => string.IsNullOrEmpty(messageCaptionError) && !CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator.GetInstance().DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(1095500320, ref messageCaptionError) ? (messageCaptionError = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(18522)) : messageCaptionError;
+        public static string MessageCaptionHelp => string.IsNullOrEmpty(messageCaptionHelp) && !CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator.GetInstance().DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(1095500358, ref messageCaptionHelp) ? (messageCaptionHelp = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(18536)) : messageCaptionHelp;
+        public static string MessageCaptionIgnore => string.IsNullOrEmpty(messageCaptionIgnore) && !CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator.GetInstance().DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(1095500360, ref messageCaptionIgnore) ? (messageCaptionIgnore = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(18390)) : messageCaptionIgnore;
+        public static string MessageCaptionInformation => string.IsNullOrEmpty(messageCaptionInformation) && !CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator.GetInstance().DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(1095500363, ref messageCaptionInformation) ? (messageCaptionInformation = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(18548)) : messageCaptionInformation;
         /// <summary>
         /// AskYesNo with custom captions writes this cache directly and then resets it to null. The
         /// next access reloads the localized text, because IsNullOrEmpty treats null like the
         /// initial empty string.
         /// </summary>
-        public static string MessageCaptionNo => string.IsNullOrEmpty(messageCaptionNo) && !CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(1095500425, ref messageCaptionNo) ? (messageCaptionNo = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(18160)) : messageCaptionNo;
-        public static string MessageCaptionNoToAll => string.IsNullOrEmpty(messageCaptionNoToAll) && !CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(1095500433, ref messageCaptionNoToAll) ? (messageCaptionNoToAll = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(18574)) : messageCaptionNoToAll;
-        public static string MessageCaptionOK => string.IsNullOrEmpty(messageCaptionOK) && !CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(1095500434, ref messageCaptionOK) ? (messageCaptionOK = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(18322)) : messageCaptionOK;
-        public static string MessageCaptionRemove => string.IsNullOrEmpty(messageCaptionRemove) && !CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(1095500464, ref messageCaptionRemove) ? (messageCaptionRemove = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(18352)) : messageCaptionRemove;
-        public static string MessageCaptionRetry => string.IsNullOrEmpty(messageCaptionRetry) && !CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(1095500495, ref messageCaptionRetry) ? (messageCaptionRetry = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(18596)) : messageCaptionRetry;
-        public static string MessageCaptionWarning => string.IsNullOrEmpty(messageCaptionWarning) && !CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(1095500800, ref messageCaptionWarning) ? (messageCaptionWarning = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(18610)) : messageCaptionWarning;
+        public static string MessageCaptionNo => string.IsNullOrEmpty(messageCaptionNo) && !CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator.GetInstance().DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(1095500425, ref messageCaptionNo) ? (messageCaptionNo = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(18160)) : messageCaptionNo;
+        public static string MessageCaptionNoToAll => string.IsNullOrEmpty(messageCaptionNoToAll) && !CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator.GetInstance().DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(1095500433, ref messageCaptionNoToAll) ? (messageCaptionNoToAll = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(18574)) : messageCaptionNoToAll;
+        public static string MessageCaptionOK => string.IsNullOrEmpty(messageCaptionOK) && !CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator.GetInstance().DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(1095500434, ref messageCaptionOK) ? (messageCaptionOK = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(18322)) : messageCaptionOK;
+        public static string MessageCaptionRemove => string.IsNullOrEmpty(messageCaptionRemove) && !CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator.GetInstance().DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(1095500464, ref messageCaptionRemove) ? (messageCaptionRemove = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(18352)) : messageCaptionRemove;
+        public static string MessageCaptionRetry => string.IsNullOrEmpty(messageCaptionRetry) && !CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator.GetInstance().DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(1095500495, ref messageCaptionRetry) ? (messageCaptionRetry = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(18596)) : messageCaptionRetry;
+        public static string MessageCaptionWarning => string.IsNullOrEmpty(messageCaptionWarning) && !CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator.GetInstance().DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(1095500800, ref messageCaptionWarning) ? (messageCaptionWarning = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(18610)) : messageCaptionWarning;
         /// <summary>
         /// Same override-and-reset pattern as MessageCaptionNo; a custom Yes caption lasts only for
         /// one AskYesNo call.
         /// </summary>
-        public static string MessageCaptionYes => string.IsNullOrEmpty(messageCaptionYes) && !CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(1095500803, ref messageCaptionYes) ? (messageCaptionYes = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(18086)) : messageCaptionYes;
-        public static string MessageCaptionYesToAll => string.IsNullOrEmpty(messageCaptionYesToAll) && !CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(1095500804, ref messageCaptionYesToAll) ? (messageCaptionYesToAll = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(18628)) : messageCaptionYesToAll;
+        public static string MessageCaptionYes => string.IsNullOrEmpty(messageCaptionYes) && !CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator.GetInstance().DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(1095500803, ref messageCaptionYes) ? (messageCaptionYes = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(18086)) : messageCaptionYes;
+        public static string MessageCaptionYesToAll => string.IsNullOrEmpty(messageCaptionYesToAll) && !CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator.GetInstance().DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(1095500804, ref messageCaptionYesToAll) ? (messageCaptionYesToAll = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(18628)) : messageCaptionYesToAll;
 
         /// <summary>
         /// Instance methods in this class forward to the same static helpers, so the COM-visible
@@ -750,21 +750,21 @@ namespace DOLCEFKCGCGEJGGIMEADOCIGBJMAIHEEGGAN
         protected static string GetText(int textId)
         {
             string ret = string.Empty;
-            if (CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(textId, ref ret))
+            if (CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator.GetInstance().DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(textId, ref ret))
             {
                 return ret;
             }
-            throw new HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.EntryNotFoundException(CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().LastErrorMessage);
+            throw new HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.EntryNotFoundException(CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator.GetInstance().LastErrorMessage);
         }
 
         protected static string GetText(int textId, object arg1, object arg2, object arg3, object arg4, object arg5)
         {
             string ret = string.Empty;
-            if (CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().DCCDHGDPKKCOJMCBFFKOPMBKMGOCACAKJAPF(ref ret, textId, arg1, arg2, arg3, arg4, arg5))
+            if (CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator.GetInstance().DCCDHGDPKKCOJMCBFFKOPMBKMGOCACAKJAPF(ref ret, textId, arg1, arg2, arg3, arg4, arg5))
             {
                 return ret;
             }
-            throw new HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.EntryNotFoundException(CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().LastErrorMessage);
+            throw new HIDBNBGHBMCFJAFDONAKNDJCEKFEBKNEEIMO.EntryNotFoundException(CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator.GetInstance().LastErrorMessage);
         }
 
         /// <summary>

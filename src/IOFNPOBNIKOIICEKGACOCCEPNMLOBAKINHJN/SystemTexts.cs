@@ -44,7 +44,7 @@ namespace IOFNPOBNIKOIICEKGACOCCEPNMLOBAKINHJN
             string result;
             // Every lookup in this class goes through the shared instance returned here, so all
             // callers see the same current language.
-            if (CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().DCCDHGDPKKCOJMCBFFKOPMBKMGOCACAKJAPF(ref text, code, param1, param2, param3, param4, param5))
+            if (CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator.GetInstance().DCCDHGDPKKCOJMCBFFKOPMBKMGOCACAKJAPF(ref text, code, param1, param2, param3, param4, param5))
                 result = text;
             else
                 result = "";
@@ -54,7 +54,7 @@ namespace IOFNPOBNIKOIICEKGACOCCEPNMLOBAKINHJN
         {
             string text = "";
             string result;
-            if (CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().EPAJALEGJIFLACMCBLPLNKOICPFOCIDMLNDK(languageCode, ref text, code, param1, param2, param3, param4, param5, ref errorReferenceText))
+            if (CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator.GetInstance().EPAJALEGJIFLACMCBLPLNKOICPFOCIDMLNDK(languageCode, ref text, code, param1, param2, param3, param4, param5, ref errorReferenceText))
                 result = text;
             else
                 result = "";
@@ -93,7 +93,7 @@ namespace IOFNPOBNIKOIICEKGACOCCEPNMLOBAKINHJN
             SplitParameters(parameters, ref param1, ref param2, ref param3, ref param4, ref param5);
             string text = "";
             string result;
-            if (CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().DCCDHGDPKKCOJMCBFFKOPMBKMGOCACAKJAPF(ref text, code, param1, param2, param3, param4, param5))
+            if (CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator.GetInstance().DCCDHGDPKKCOJMCBFFKOPMBKMGOCACAKJAPF(ref text, code, param1, param2, param3, param4, param5))
                 result = text;
             else
                 result = "";
@@ -117,7 +117,7 @@ namespace IOFNPOBNIKOIICEKGACOCCEPNMLOBAKINHJN
         {
             string text = "";
             string result;
-            if (CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().LMGDFBPOIOEONLFCEAGEIEDFCCANCFJALPAP(key, ref text))
+            if (CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator.GetInstance().LMGDFBPOIOEONLFCEAGEIEDFCCANCFJALPAP(key, ref text))
                 result = text;
             else
                 result = "";
@@ -127,7 +127,7 @@ namespace IOFNPOBNIKOIICEKGACOCCEPNMLOBAKINHJN
         {
             string text = "";
             string result;
-            if (CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().BDEJHJPEAPHOHIOJCEDAHILAMBINGMPLCOGG(languageCode, key, ref text, ref errorReferenceText))
+            if (CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator.GetInstance().BDEJHJPEAPHOHIOJCEDAHILAMBINGMPLCOGG(languageCode, key, ref text, ref errorReferenceText))
                 result = text;
             else
                 result = "";
@@ -143,7 +143,7 @@ namespace IOFNPOBNIKOIICEKGACOCCEPNMLOBAKINHJN
             SplitParameters(parameterList, ref param1, ref param2, ref param3, ref param4, ref param5);
             string text = "";
             string res;
-            if (CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().EPAJALEGJIFLACMCBLPLNKOICPFOCIDMLNDK(languageCode, ref text, code, param1, param2, param3, param4, param5, ref errorReferenceText))
+            if (CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator.GetInstance().EPAJALEGJIFLACMCBLPLNKOICPFOCIDMLNDK(languageCode, ref text, code, param1, param2, param3, param4, param5, ref errorReferenceText))
                 res = text;
             else
                 res = "";
@@ -155,7 +155,7 @@ namespace IOFNPOBNIKOIICEKGACOCCEPNMLOBAKINHJN
             // res starts empty, so a failed lookup still yields an empty string without an else
             // branch.
             string res = "";
-            if (CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().FKDELHDIMPFMPBNACNCAHINLBMOLOGIOAGCK(languageCode, code, ref text, ref errorReferenceText))
+            if (CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator.GetInstance().FKDELHDIMPFMPBNACNCAHINLBMOLOGIOAGCK(languageCode, code, ref text, ref errorReferenceText))
                 res = text;
             return res;
         }
@@ -235,7 +235,7 @@ namespace IOFNPOBNIKOIICEKGACOCCEPNMLOBAKINHJN
 
             // The key is first turned into a code and then resolved like a numeric code with the
             // given severity.
-            string result = SystemTexts.ICCDCPPDBMPNPNALAINJAGKGBAHLEJGOAKKE(CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().EJBNJNHCHIDGIPGEAJDIAELPJLGHFDGOPKNN(key), severity, param1, param2, param3, param4, param5);
+            string result = SystemTexts.ICCDCPPDBMPNPNALAINJAGKGBAHLEJGOAKKE(CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator.GetInstance().EJBNJNHCHIDGIPGEAJDIAELPJLGHFDGOPKNN(key), severity, param1, param2, param3, param4, param5);
             return result;
 
 
@@ -245,7 +245,7 @@ namespace IOFNPOBNIKOIICEKGACOCCEPNMLOBAKINHJN
         /// </summary>
         public static void SetLanguage(string newLanguageCode, bool loadSystemDefaultLanguage)
         {
-            CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().LanguageCurrent = newLanguageCode;
+            CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator.GetInstance().LanguageCurrent = newLanguageCode;
         }
         /// <summary>
         /// Copies the first five entries into param1..param5. A null or short array leaves the rest
@@ -275,7 +275,7 @@ namespace IOFNPOBNIKOIICEKGACOCCEPNMLOBAKINHJN
         {
             string text = "";
             string result;
-            if (CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(code, ref text))
+            if (CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator.GetInstance().DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(code, ref text))
                 result = text;
             else
                 result = "";

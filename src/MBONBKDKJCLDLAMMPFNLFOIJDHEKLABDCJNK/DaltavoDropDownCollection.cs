@@ -316,7 +316,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
                 if (imageList == null || imageList.Images.Count == 0)
                 {
                     listBox.Items.Clear();
-                    listBox.Items.Add(CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1095500427));
+                    listBox.Items.Add(CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1095500427));
                 }
                 
                 // Rows hold the indices 0 to n-1 followed by the closing entry, so the last row is
@@ -330,7 +330,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
                     {
                         listBox.Items.Add(index);
                     }
-                    listBox.Items.Add(CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1095500427));
+                    listBox.Items.Add(CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1095500427));
                 }
             }
         }
@@ -397,9 +397,9 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             }
             // The closing entry is recognised by its text, not by its position. Any other row
             // stores its index, so picking the third image gives "2".
-            if (listBox.SelectedItem.ToString().CompareTo(CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1095500427)) == 0)
+            if (listBox.SelectedItem.ToString().CompareTo(CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1095500427)) == 0)
             {
-                SelectedItem = CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1095500427);
+                SelectedItem = CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1095500427);
             }
             else
             {

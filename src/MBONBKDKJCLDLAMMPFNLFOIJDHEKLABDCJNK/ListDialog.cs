@@ -45,8 +45,8 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 
 		private void ListDialog_Load(object sender, System.EventArgs e)
 		{
-            this.okButton.Text = CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1095500646);
-            this.cancelButton.Text = CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1095500645);
+            this.okButton.Text = CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1095500646);
+            this.cancelButton.Text = CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1095500645);
         }
 
 		protected bool Execute(ref string value, GOHLLIOHHFMFPPCDAFKKAGPLHHFFFELNLJIP.GGBFBEHGPHKBIHLFPJIIFBJIADIENIPCHBGL items)
@@ -67,7 +67,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
                 {
                     // The empty row goes in at index 0 after the items are added, so it is always
                     // the first choice.
-                    this.listBox.Items.Insert(0, CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1095500430));
+                    this.listBox.Items.Insert(0, CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1095500430));
                 }
                 // OK stays disabled when the list is empty, so double-click cannot confirm and
                 // Data_Value is never read with nothing selected.
@@ -90,7 +90,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
                 {
                     // This row is only added after OK has been disabled, so it shows text to the
                     // user but cannot be chosen.
-                    this.listBox.Items.Add(CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1095500428));
+                    this.listBox.Items.Add(CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1095500428));
                 }
                 // On Cancel or on an exception, value keeps what the caller passed in and the
                 // method returns false.
@@ -134,7 +134,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
                 string text = this.listBox.Items[this.listBox.SelectedIndex] as string;
                 // The empty-row text is mapped back to an empty string, so callers never get the
                 // display text for that row.
-                if (this.showEmptyRow && text == CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1095500430))
+                if (this.showEmptyRow && text == CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1095500430))
                 {
                     text = string.Empty;
                 }
@@ -161,7 +161,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             {
                 if (string.IsNullOrEmpty(caption))
                 {
-                    listDialog.Text = CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1095500647);
+                    listDialog.Text = CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1095500647);
                 }
                 else
                 {

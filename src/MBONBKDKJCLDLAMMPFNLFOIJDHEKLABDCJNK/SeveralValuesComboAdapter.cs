@@ -78,7 +78,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 				autoComboBox.Items.Clear();
 				// The first entry, index 0, is a fixed placeholder selected by default; the
 				// control's own items and the differing values follow it.
-				autoComboBox.SelectedIndex = autoComboBox.Items.Add(CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1095500422));
+				autoComboBox.SelectedIndex = autoComboBox.Items.Add(CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1095500422));
 				if (WinControlIsCombo)
 				{
 					foreach (object item in WinControlAsCombo.Items)

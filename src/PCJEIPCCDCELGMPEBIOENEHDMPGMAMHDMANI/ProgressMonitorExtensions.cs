@@ -23,7 +23,7 @@ namespace PCJEIPCCDCELGMPEBIOENEHDMPGMAMHDMANI
         {
             // The text looked up from textId acts both as the message shown and as the key for the
             // monitor action.
-            string actionName = CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(textId);
+            string actionName = CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(textId);
             bool hasMonitor = monitor != null;
             bool hasAction = false;
             if (hasMonitor)

@@ -14,7 +14,7 @@ namespace Translation
 		public bool Translate(int textId, ref string text)
 		{
 			string translated = string.Empty;
-			if (BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(textId, ref translated))
+			if (SharedTranslator.GetInstance().DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(textId, ref translated))
 			{
 				text = translated;
 				return true;

@@ -28,7 +28,7 @@ namespace TranslationSystem
 		{
 			string text = string.Empty;
 			string error = string.Empty;
-			if (!BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().FKDELHDIMPFMPBNACNCAHINLBMOLOGIOAGCK(languageCode, textId, ref text, ref error) && ifNoneDefault)
+			if (!SharedTranslator.GetInstance().FKDELHDIMPFMPBNACNCAHINLBMOLOGIOAGCK(languageCode, textId, ref text, ref error) && ifNoneDefault)
 			{
 				text = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(textId);
 			}
@@ -39,7 +39,7 @@ namespace TranslationSystem
 		{
 			string text = string.Empty;
 			string error = string.Empty;
-			if (!BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().BDEJHJPEAPHOHIOJCEDAHILAMBINGMPLCOGG(languageCode, key, ref text, ref error) && ifNoneDefault)
+			if (!SharedTranslator.GetInstance().BDEJHJPEAPHOHIOJCEDAHILAMBINGMPLCOGG(languageCode, key, ref text, ref error) && ifNoneDefault)
 			{
 				text = key;
 			}

@@ -119,7 +119,7 @@ namespace UserInterface
                 // hide it at once. It is hooked again after activation.
                 base.Deactivate -= this.MessagePopupForm_Deactivate;
                 base.Text =
-                    CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE
+                    CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator
                         .FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1396899846);
                 this.labelMessage.Text = message;
                 bool visible = base.Visible;

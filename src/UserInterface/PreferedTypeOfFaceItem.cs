@@ -99,24 +99,24 @@ namespace UserInterface
                                     .IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(220210);
                             }
 
-                            result = CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE
+                            result = CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator
                                 .FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1381369050);
                         }
                         else
                         {
-                            result = CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE
+                            result = CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator
                                 .FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1381369052);
                         }
                     }
                     else
                     {
-                        result = CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE
+                        result = CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator
                             .FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1381369051);
                     }
                 }
                 else
                 {
-                    result = CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE
+                    result = CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator
                         .FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1381369049);
                 }
             }

@@ -8,7 +8,7 @@ namespace MelveMex.CodeStyle.Resources
     {
         public static string f(string key, params object[] args)
         {
-            string text = CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().LMGDFBPOIOEONLFCEAGEIEDFCCANCFJALPAP(key);
+            string text = CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator.GetInstance().LMGDFBPOIOEONLFCEAGEIEDFCCANCFJALPAP(key);
             return args.Length == 0 ? text : string.Format(text, args);
         }
     }

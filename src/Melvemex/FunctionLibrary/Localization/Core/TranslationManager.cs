@@ -30,7 +30,7 @@ namespace Melvemex.FunctionLibrary.Localization.Core
 
         public string Get(string key, string language)
         {
-            return CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE.JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().LMGDFBPOIOEONLFCEAGEIEDFCCANCFJALPAP(key);
+            return CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator.GetInstance().LMGDFBPOIOEONLFCEAGEIEDFCCANCFJALPAP(key);
         }
     }
 }

@@ -6,9 +6,9 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 	/// The shared translator. Its texts are hidden-string lookups: a text id gives the id as
 	/// decimal text, a key gives the key itself.
 	/// </summary>
-	public class BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE
+	public class SharedTranslator
 	{
-		private static BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE instance;
+		private static SharedTranslator instance;
 
 		/// <summary>
 		/// A language assembly that overrides the one the resource catalog names.
@@ -19,11 +19,11 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 
 		public string LastErrorMessage { get; set; }
 
-		public static BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM()
+		public static SharedTranslator GetInstance()
 		{
 			if (instance == null)
 			{
-				instance = new BOHGEKMPFGLCOHAKNBOPHLFHBLCFMOJFBENE();
+				instance = new SharedTranslator();
 			}
 			return instance;
 		}
@@ -31,7 +31,7 @@ namespace CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP
 		public static string FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(int textId)
 		{
 			string text = string.Empty;
-			JIFODDCNEDPEIIFPGHFEKCGDICBNKMLKAEGM().DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(textId, ref text);
+			GetInstance().DNHAMNFCEPJGLLEDJMBPBMDOAMGMEHIOCMAI(textId, ref text);
 			return text;
 		}
 

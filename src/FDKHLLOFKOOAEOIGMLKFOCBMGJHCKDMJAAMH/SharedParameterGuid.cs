@@ -5,7 +5,7 @@ namespace FDKHLLOFKOOAEOIGMLKFOCBMGJHCKDMJAAMH
     /// <summary>
     /// Describes a shared parameter by the Guid it is found under.
     /// </summary>
-    public class EFOAIHGMGALIGJMCODCCMGFFDBILDDNKMCJO(Guid guid)
+    public class SharedParameterGuid(Guid guid)
     {
         public Guid Guid { get; } = guid;
     }

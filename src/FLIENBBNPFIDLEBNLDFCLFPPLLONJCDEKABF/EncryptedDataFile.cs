@@ -15,21 +15,21 @@ namespace FLIENBBNPFIDLEBNLDFCLFPPLLONJCDEKABF
 	/// </summary>
 	internal class EncryptedDataFile
 	{
-		public EncryptedDataFile(string a)
+		public EncryptedDataFile(string assemblyPath)
 		{
 			PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
 			this.stringsByCode = new Dictionary<int, TextEntry>();
 			this.stringsByKey = new Dictionary<string, TextEntry>();
 			this.keyNamesByCode = new Dictionary<int, string>();
 			this.loadedResources = new HashSet<string>();
-			if (string.IsNullOrWhiteSpace(a))
+			if (string.IsNullOrWhiteSpace(assemblyPath))
 			{
 				throw new ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(277608));
 			}
 			// Recursion is allowed because lookups enter the write lock in EnsureLoaded and then
 			// the read lock.
 			this.cacheLock = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
-			this.assemblyPath = a;
+			this.assemblyPath = assemblyPath;
 		}
 
 		public string Get(int languageCode, string strLanguage, bool fallBack)
@@ -85,9 +85,9 @@ namespace FLIENBBNPFIDLEBNLDFCLFPPLLONJCDEKABF
 			}.Format(fallBack);
 		}
 
-		public int GetCode(string a)
+		public int GetCode(string key)
 		{
-			this.EnsureLoaded(a);
+			this.EnsureLoaded(key);
 			this.cacheLock.EnterReadLock();
 			try
 			{
@@ -95,7 +95,7 @@ namespace FLIENBBNPFIDLEBNLDFCLFPPLLONJCDEKABF
 				// released by finally.
 				foreach (KeyValuePair<int, string> keyValuePair in this.keyNamesByCode)
 				{
-					if (keyValuePair.Value.Equals(a, StringComparison.InvariantCultureIgnoreCase))
+					if (keyValuePair.Value.Equals(key, StringComparison.InvariantCultureIgnoreCase))
 					{
 						return keyValuePair.Key;
 					}
@@ -110,12 +110,12 @@ namespace FLIENBBNPFIDLEBNLDFCLFPPLLONJCDEKABF
 
 		internal TextEntry GetEntry(string a)
 		{
-			this.EnsureLoaded(a);
+			this.EnsureLoaded(key);
 			this.cacheLock.EnterReadLock();
 			TextEntry localizedString;
 			try
 			{
-				localizedString = this.stringsByKey[a];
+				localizedString = this.stringsByKey[key];
 			}
 			finally
 			{

@@ -38,14 +38,14 @@ namespace AIMLFJOHBNALIPLLMGACMPMJCGBOGIAOPPGC
 		/// <summary>
 		/// Returns the data file name for the specified message number
 		/// </summary>
-		/// <param name="a">A message number</param>
+		/// <param name="number">A message number</param>
 		/// <returns>The data file name</returns>
-		public string GetDataFileName(int a)
+		public string GetDataFileName(int number)
 		{
 			// The top byte of the number is the first prefix character and the next byte the
 			// second. For example 0x41420001 gives 'A' and 'B'.
-			char lead = (char)((a & 4278190080L) >> 24);          // extract ASCII value in lead byte
-			char second = (char)((a & 16711680) >> 16);            // extract ASCII value in second byte
+			char lead = (char)((number & 4278190080L) >> 24);          // extract ASCII value in lead byte
+			char second = (char)((number & 16711680) >> 16);            // extract ASCII value in second byte
 			string prefix = string.Format(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(20322), lead, second);
 			string fileName;
 			// Lookup reads the shared map without the lock. This relies on each folder map being
@@ -60,20 +60,20 @@ namespace AIMLFJOHBNALIPLLMGACMPMJCGBOGIAOPPGC
 		/// <summary>
 		/// Returns the data file name for the specified message key
 		/// </summary>
-		/// <param name="a">A message key</param>
+		/// <param name="key">A message key</param>
 		/// <returns>The data file name</returns>
-		public string GetDataFileName(string a)
+		public string GetDataFileName(string key)
 		{
-			if (string.IsNullOrWhiteSpace(a))
+			if (string.IsNullOrWhiteSpace(key))
 			{
 				throw new ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(7610));
 			}
-			if (a.Trim().Length < 2)
+			if (key.Trim().Length < 2)
 			{
 				throw new ArgumentException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(7610));
 			}
 			// The prefix is the first two characters after trimming, so " AB12" maps by "AB".
-			string prefix = a.Trim().Substring(0, 2);
+			string prefix = key.Trim().Substring(0, 2);
 			string fileName;
 			if (!AssemblyDataFileLocator.dataFileNamesByFolder[this.assemblyFolder].TryGetValue(prefix, out fileName))
 			{

@@ -22,9 +22,9 @@ namespace AIMLFJOHBNALIPLLMGACMPMJCGBOGIAOPPGC
 		/// <summary>
 		/// Returns the data file name for the specified message number
 		/// </summary>
-		/// <param name="a">A message number</param>
+		/// <param name="number">A message number</param>
 		/// <returns>The data file name</returns>
-		public string GetDataFileName(int a)
+		public string GetDataFileName(int number)
 		{
 			// The number is not used. Every message resolves to the one file.
 			return this.baseName + AppSettings.Instance[CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(278100)];
@@ -33,9 +33,9 @@ namespace AIMLFJOHBNALIPLLMGACMPMJCGBOGIAOPPGC
 		/// <summary>
 		/// Returns the data file name for the specified message key
 		/// </summary>
-		/// <param name="a">A message key</param>
+		/// <param name="key">A message key</param>
 		/// <returns>The data file name</returns>
-		public string GetDataFileName(string a)
+		public string GetDataFileName(string key)
 		{
 			return this.baseName + AppSettings.Instance[CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(278100)];
 		}

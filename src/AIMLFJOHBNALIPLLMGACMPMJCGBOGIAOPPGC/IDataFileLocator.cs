@@ -5,8 +5,8 @@ namespace AIMLFJOHBNALIPLLMGACMPMJCGBOGIAOPPGC
 	/// </summary>
 	public interface IDataFileLocator
 	{
-		string GetDataFileName(int a);
+		string GetDataFileName(int number);
 
-		string GetDataFileName(string a);
+		string GetDataFileName(string key);
 	}
 }

@@ -25,7 +25,7 @@ namespace FBCANJMDOHEDLPNNNGCMBPIOMLCCNCGECHCI
         public event ElementUpdateCallback ElementUpdateHandler;
 
         // Constructor
-        public ElementUpdateEventHandler(UIControlledApplication a)
+        public ElementUpdateEventHandler(UIControlledApplication application)
         {
             m_isReady = true;
             m_application = a;
@@ -35,15 +35,15 @@ namespace FBCANJMDOHEDLPNNNGCMBPIOMLCCNCGECHCI
         }
 
         // Method to register a set of elements for next processing
-        public bool RegisterSelectedElements(UIDocument a)
+        public bool RegisterSelectedElements(UIDocument uiDocument)
         {
             bool value = false;
             try
             {
-                if (m_application != null && a != null)
+                if (m_application != null && uiDocument != null)
                 {
 					// Create a selection helper to get the selected elements
-                    var service = new MAMNALBDIJHFHNLFINAKGLKOIINJEAHPJFPP(a, true);
+                    var service = new MAMNALBDIJHFHNLFINAKGLKOIINJEAHPJFPP(uiDocument, true);
 					
                     var selectedElements = service.Elements;
 					
@@ -84,7 +84,7 @@ namespace FBCANJMDOHEDLPNNNGCMBPIOMLCCNCGECHCI
         }
 
         // Method to run when the user is in the API context
-        private void Run(UIApplication a)
+        private void Run(UIApplication uiApplication)
         {
             if (m_isReady)
             {
@@ -96,11 +96,11 @@ namespace FBCANJMDOHEDLPNNNGCMBPIOMLCCNCGECHCI
                     {
                         if (m_pendingElements != null) // There are pending selected objects which require Markers to be drawn etc, the Update event handler will need to know about this
                         {
-                            var eventArgs = new ElementUpdateEventArgs(){UiControlledApplication = this.m_application,RevitWindow = this.m_revitWindow,UiApplication = a,LstElements = m_pendingElements.ToList()};
+                            var eventArgs = new ElementUpdateEventArgs(){UiControlledApplication = this.m_application,RevitWindow = this.m_revitWindow,UiApplication = uiApplication,LstElements = m_pendingElements.ToList()};
 
                             // An empty document title makes Run show a message instead of
                             // notifying subscribers.
-                            if (string.IsNullOrEmpty(a.ActiveUIDocument.Document.Title))
+                            if (string.IsNullOrEmpty(uiApplication.ActiveUIDocument.Document.Title))
                             {
                                 DOLCEFKCGCGEJGGIMEADOCIGBJMAIHEEGGAN.EOMLIOCAKMFPLIJIOFOBFCOKDMLPIKMNKHHA.EPOEHAEPHAJNOBJPDJCOPCCJMMFOHDKEDHNL(CLOMFJABKNACOFKCFLLDKELIIBDCMKMGKCIP.SharedTranslator.FMAENODEEPBCFFEKLFOJIFKCNBKKNLMJMJNK(1396901244));
                             }

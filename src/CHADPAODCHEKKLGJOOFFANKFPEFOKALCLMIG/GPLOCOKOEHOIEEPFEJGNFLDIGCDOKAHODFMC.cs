@@ -114,21 +114,21 @@ namespace CHADPAODCHEKKLGJOOFFANKFPEFOKALCLMIG {
 	/// Lookup source that ignores its source argument and reports no results: counts are 0 and
 	/// texts are empty, never null.
 	/// </summary>
-	public class JJMPGODFIAPOEALDKKLBPKOJFIIGIODCEFIJ : IMPKEPNLCCHPCCDAICMHHHBHJLJPPBDGMILI {
+	public class EmptyLookupSource : LookupSource {
 		
-        public JJMPGODFIAPOEALDKKLBPKOJFIIGIODCEFIJ(string source) : base() {
+        public EmptyLookupSource(string source) : base() {
             PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
         }
-        public override int JEECLDHELKBOJAGDELILBBCOOELNDGMCNIMC(string text) {
+        public override int GetCount(string text) {
             return 0;
         }
-        public override string FMCNIKLKOMJKOCIDKMLBDBDLPHHBLDMEBDJO(string text, int index) {
+        public override string GetText(string text, int index) {
             return string.Empty;
         }
-        public override string FOMEINLCNCHKAPCAPCOBMGLBNKKOAOAHIIAI(string text) {
+        public override string GetText(string text) {
             return string.Empty;
         }
-        public override int AEEIHNEEMGGOKDICJGAHINFJPHFGGNEJKHOC() {
+        public override int GetTotalCount() {
             return 0;
         }
 	}

@@ -19,7 +19,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
 
         private readonly double _frameGangWidthThickness;
 
-        public SwitchFrame(FamilyInstance revitFamilyInstance, DIOPHPHBGDCKANOOBPBFILLFPDGABJMOOBHD revitDocument, FDNFFCJKPLLJKJANKDJEPDMINLENEMGBADJB resizedProperties)
+        public SwitchFrame(FamilyInstance revitFamilyInstance, ISwitchRangeLinkReader revitDocument, FDNFFCJKPLLJKJANKDJEPDMINLENEMGBADJB resizedProperties)
             : base(revitFamilyInstance, revitDocument)
         {
             // The resized properties are required because the extrusion list is produced from
@@ -161,7 +161,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
 
         private readonly MountingPlateSymbol _mountingPlateFamilySymbol;
 
-        public SwitchMountingPlate(FamilyInstance revitFamilyInstance, DIOPHPHBGDCKANOOBPBFILLFPDGABJMOOBHD revitDocument, SwitchFrame parent)
+        public SwitchMountingPlate(FamilyInstance revitFamilyInstance, ISwitchRangeLinkReader revitDocument, SwitchFrame parent)
             : base(revitFamilyInstance, revitDocument)
         {
             // The parent frame is checked before anything else because the distance below is
@@ -225,7 +225,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
         /// </summary>
         private int _extrusionNumber;
 
-        public SwitchExtrusion(FamilyInstance revitFamilyInstance, DIOPHPHBGDCKANOOBPBFILLFPDGABJMOOBHD revitDocument)
+        public SwitchExtrusion(FamilyInstance revitFamilyInstance, ISwitchRangeLinkReader revitDocument)
             : base(revitFamilyInstance, revitDocument)
         {
         }

@@ -18,7 +18,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
         private List<SwitchExtrusion> _spoutFamilyInstances;
 
 
-        public SwitchJunctionBox(FamilyInstance familyInstance, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.DIOPHPHBGDCKANOOBPBFILLFPDGABJMOOBHD kind, XYZ startPoint, double numberOfElements, double extent) : base(familyInstance, kind)
+        public SwitchJunctionBox(FamilyInstance familyInstance, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.ISwitchRangeLinkReader kind, XYZ startPoint, double numberOfElements, double extent) : base(familyInstance, kind)
         {
             _spoutFamilyInstances = new List<SwitchExtrusion>(0);
 

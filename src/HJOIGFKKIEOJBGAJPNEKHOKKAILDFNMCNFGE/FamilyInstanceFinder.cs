@@ -17,7 +17,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 
 		private readonly Document document;
 
-		private readonly DIOPHPHBGDCKANOOBPBFILLFPDGABJMOOBHD familyHelper;
+		private readonly ISwitchRangeLinkReader familyHelper;
 
 		private readonly IRevitSelection selection;
 
@@ -39,7 +39,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 			}
 		}
 
-		public FamilyInstanceFinder(Document document, IRevitSelection selection, DIOPHPHBGDCKANOOBPBFILLFPDGABJMOOBHD familyHelper, CNPCBLJCFEMOCEKNCJAGIDCCKPEDDDFAIFGE instanceSource, FDNFFCJKPLLJKJANKDJEPDMINLENEMGBADJB settings)
+		public FamilyInstanceFinder(Document document, IRevitSelection selection, ISwitchRangeLinkReader familyHelper, CNPCBLJCFEMOCEKNCJAGIDCCKPEDDDFAIFGE instanceSource, FDNFFCJKPLLJKJANKDJEPDMINLENEMGBADJB settings)
 		{
 			this.document = document ?? throw new ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(181500));
 			this.selection = selection ?? throw new ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(237898));

@@ -9,7 +9,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
     {
         #region Declarations
 
-        private readonly DIOPHPHBGDCKANOOBPBFILLFPDGABJMOOBHD familyParameters;
+        private readonly ISwitchRangeLinkReader familyParameters;
         private readonly FDNFFCJKPLLJKJANKDJEPDMINLENEMGBADJB familySettings;
 
         #endregion
@@ -17,7 +17,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 
 
         public HCMGPEIHEGOLPIOKALJJDEKOGCOMDMFINLFF(
-            DIOPHPHBGDCKANOOBPBFILLFPDGABJMOOBHD familyParameters,
+            ISwitchRangeLinkReader familyParameters,
             FDNFFCJKPLLJKJANKDJEPDMINLENEMGBADJB familySettings)
         {
             this.familyParameters = familyParameters ?? throw new ArgumentNullException(nameof(familyParameters));

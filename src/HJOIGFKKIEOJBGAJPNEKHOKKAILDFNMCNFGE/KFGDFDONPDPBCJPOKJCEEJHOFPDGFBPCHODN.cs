@@ -8,12 +8,12 @@ using Melvemex.SwitchRangeConfigurator.Shared.Enums;
 namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE;
 
 public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
-    DIOPHPHBGDCKANOOBPBFILLFPDGABJMOOBHD rotationSymbolComponentCreator,
+    ISwitchRangeLinkReader rotationSymbolComponentCreator,
     CNPCBLJCFEMOCEKNCJAGIDCCKPEDDDFAIFGE fasteningClipsSymbolComponentCreator,
     FDNFFCJKPLLJKJANKDJEPDMINLENEMGBADJB extrusionSymbolComponentCreator)
     : EAGKGFECODIEGAKMKAAGHECAEKIKKPAMAKMD
 {
-    private readonly DIOPHPHBGDCKANOOBPBFILLFPDGABJMOOBHD RotationSymbolComponentCreator =
+    private readonly ISwitchRangeLinkReader RotationSymbolComponentCreator =
         rotationSymbolComponentCreator ??
         throw new ArgumentNullException(nameof(rotationSymbolComponentCreator));
 

@@ -13,7 +13,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 
         private readonly EAGKGFECODIEGAKMKAAGHECAEKIKKPAMAKMD switchRangeFactory;
 
-        private readonly DIOPHPHBGDCKANOOBPBFILLFPDGABJMOOBHD familyParameters;
+        private readonly ISwitchRangeLinkReader familyParameters;
         private readonly FDNFFCJKPLLJKJANKDJEPDMINLENEMGBADJB familySettings;
 
         #endregion
@@ -21,7 +21,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
         public NBGIOBBJBHCPNLDBFHAPGEOOCGBAAMPCAALP(
             Document document,
             EAGKGFECODIEGAKMKAAGHECAEKIKKPAMAKMD switchRangeFactory,
-            DIOPHPHBGDCKANOOBPBFILLFPDGABJMOOBHD familyParameters,
+            ISwitchRangeLinkReader familyParameters,
             FDNFFCJKPLLJKJANKDJEPDMINLENEMGBADJB familySettings)
         {
             this.document = document ?? throw new ArgumentNullException(nameof(document));

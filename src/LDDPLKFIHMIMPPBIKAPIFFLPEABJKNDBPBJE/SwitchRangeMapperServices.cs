@@ -19,10 +19,10 @@ namespace LDDPLKFIHMIMPPBIKAPIFFLPEABJKNDBPBJE
     }
 
     /// <summary>
-    /// The parts' link records (see MGICCAMAACJGCAIEKAMFAOOLPBGCAOGLDMHN): what kind each part is,
+    /// The parts' link records (see SwitchRangeLinkRecords): what kind each part is,
     /// and the records a placed range writes.
     /// </summary>
-    public interface IModelRevitFamilyInstanceHelper : DIOPHPHBGDCKANOOBPBFILLFPDGABJMOOBHD
+    public interface IModelRevitFamilyInstanceHelper : ISwitchRangeLinkReader
     {
         void Write(SwitchRangeSubComponents switchRangeGroup);
     }

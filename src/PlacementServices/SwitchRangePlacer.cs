@@ -65,7 +65,7 @@ namespace PlacementServices
                 frame = document.Create.NewFamilyInstance(new XYZ(properties.X, properties.Y, properties.Z + (level?.Elevation ?? 0)), symbol, level, StructuralType.NonStructural);
                 SwitchRangeServices.SwitchRangePartMatcher.SetPart(frame, nameof(FrameProperties));
             });
-            var links = new MGICCAMAACJGCAIEKAMFAOOLPBGCAOGLDMHN(new ExtendedDataStorage());
+            var links = new SwitchRangeLinkRecords(new ExtendedDataStorage());
             FinalizerResult result = new SwitchRangeToRevitModelMapper(document, frame, properties, feedback, links, downloads, conversion, new RangeBoxGeometry(), localization, ServiceLocator.Instance.Resolve<IRevitSwitchRangeHelper>(key)).MapSwitchRangeElement(true);
             if (result != FinalizerResult.Succeeded)
             {

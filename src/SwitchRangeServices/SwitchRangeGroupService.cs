@@ -88,7 +88,7 @@ namespace SwitchRangeServices
     {
         public SwitchRangeGroupProperties GetProperties(SwitchRangeGroup switchRangeGroup)
         {
-            var converter = new KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(new MGICCAMAACJGCAIEKAMFAOOLPBGCAOGLDMHN(new ExtendedDataStorage()), new RangeBoxElementCollector(), new RangeBoxGeometry());
+            var converter = new KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(new SwitchRangeLinkRecords(new ExtendedDataStorage()), new RangeBoxElementCollector(), new RangeBoxGeometry());
             return converter.JNPIBKOOMNHKDJDFNHCIDGNAKJNKMCJDNCON(converter.INLAJGPOBCOOLFMPIKEOBGBBDHBPJENDAAEJ(switchRangeGroup.FrameFamilyInstance.FamilyInstance));
         }
     }

@@ -20,7 +20,7 @@ namespace Tests.Cover
         public void RangeWritesItsPartLinksAndFindsThemAgainByDistance()
         {
             var document = new Document();
-            var links = new MGICCAMAACJGCAIEKAMFAOOLPBGCAOGLDMHN(new ExtendedDataStorage());
+            var links = new SwitchRangeLinkRecords(new ExtendedDataStorage());
             var frame = new SwitchFrame(AddPart(document, "Frame", 0), links, new RangeBoxGeometry());
             var range = new SwitchRangeSubComponents(frame);
             var boxInstances = new[] { AddPart(document, "Box", 1.0), AddPart(document, "Box", 2.0) };
@@ -51,7 +51,7 @@ namespace Tests.Cover
         public void RangeWithAnUnlinkedJunctionBoxIsInvalid()
         {
             var document = new Document();
-            var links = new MGICCAMAACJGCAIEKAMFAOOLPBGCAOGLDMHN(new ExtendedDataStorage());
+            var links = new SwitchRangeLinkRecords(new ExtendedDataStorage());
             var frame = new SwitchFrame(AddPart(document, "Frame", 0), links, new RangeBoxGeometry());
             var range = new SwitchRangeSubComponents(frame);
             using (var transaction = new Transaction(document, "write"))

@@ -45,7 +45,7 @@ namespace Tests.Place
             var dtoFrame = new DTOFrame { ArticleNumber = "FR-2", FamilyName = "Frame", Manufacturer = new DTOManufacturer { Name = "M" }, ElementNumber = 2, Orientation = ElementOrientations.Horizontal, GangWidth = 71 };
             var gangs = Enumerable.Range(0, 2).Select(gang => new FunctionGroupProperties(null, null, new JunctionBoxProperties(new DTOJunctionBox { ArticleNumber = "JB", ElementNumber = 1 }, "Box", false), null, null) { GangNumber = gang }).ToList();
             var properties = new SwitchRangeGroupProperties(new FrameProperties(dtoFrame, "Aurora", "Classic", "White", false), gangs, 1050, false);
-            var links = new MGICCAMAACJGCAIEKAMFAOOLPBGCAOGLDMHN(new ExtendedDataStorage());
+            var links = new SwitchRangeLinkRecords(new ExtendedDataStorage());
             var components = new Components();
 
             var result = new SwitchRangeToRevitModelMapper(document, frame, properties, components, links, components, components, new RangeBoxGeometry(), "place", components).MapSwitchRangeElement(true);

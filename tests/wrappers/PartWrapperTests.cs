@@ -10,7 +10,7 @@ namespace Tests.Wrappers
     public class PartWrapperTests
     {
         /// <summary>Link records as the parts carry them: every part reads as the given kind.</summary>
-        private class Kind : DIOPHPHBGDCKANOOBPBFILLFPDGABJMOOBHD
+        private class Kind : ISwitchRangeLinkReader
         {
             private readonly string kind;
             public Kind(int id) { kind = id.ToString(); }

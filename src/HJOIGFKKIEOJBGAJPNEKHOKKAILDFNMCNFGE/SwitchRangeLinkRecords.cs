@@ -17,11 +17,11 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
     /// own record, and the frame's record lists the UniqueIds of all its parts, so a link can be
     /// followed from either side.
     /// </summary>
-    public class MGICCAMAACJGCAIEKAMFAOOLPBGCAOGLDMHN : DIOPHPHBGDCKANOOBPBFILLFPDGABJMOOBHD, LDDPLKFIHMIMPPBIKAPIFFLPEABJKNDBPBJE.IModelRevitFamilyInstanceHelper
+    public class SwitchRangeLinkRecords : ISwitchRangeLinkReader, LDDPLKFIHMIMPPBIKAPIFFLPEABJKNDBPBJE.IModelRevitFamilyInstanceHelper
     {
         private readonly JFNKOJEHMMOMNJMEHMKHMMEJLDLLJGIOOEGM extendedDataStore;
 
-        public MGICCAMAACJGCAIEKAMFAOOLPBGCAOGLDMHN(JFNKOJEHMMOMNJMEHMKHMMEJLDLLJGIOOEGM reader)
+        public SwitchRangeLinkRecords(JFNKOJEHMMOMNJMEHMKHMMEJLDLLJGIOOEGM reader)
         {
             PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
             // The reader is the only route to the stored records, so it is required up front

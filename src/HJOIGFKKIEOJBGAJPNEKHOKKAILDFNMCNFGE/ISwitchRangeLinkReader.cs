@@ -5,9 +5,9 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 
     /// <summary>
     /// Reads the link records stored on the parts of a switch or socket frame (see
-    /// MGICCAMAACJGCAIEKAMFAOOLPBGCAOGLDMHN).
+    /// SwitchRangeLinkRecords).
     /// </summary>
-    public interface DIOPHPHBGDCKANOOBPBFILLFPDGABJMOOBHD
+    public interface ISwitchRangeLinkReader
     {
         string OAKEKMLHFIFOOCHMODMGOLBHGNAGKCFIPLOD(FamilyInstance familyInstance);
 

@@ -59,7 +59,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
     /// </summary>
     public override bool IsValid {
       get {
-        return Classifier.OAKEKMLHFIFOOCHMODMGOLBHGNAGKCFIPLOD(FamilyInstance)
+        return Classifier.ReadPartKind(FamilyInstance)
                .Equals(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(
                 235616), StringComparison.Ordinal);
       }

@@ -45,7 +45,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF {
     /// </summary>
     public override bool IsValid {
       get {
-        return Classifier.OAKEKMLHFIFOOCHMODMGOLBHGNAGKCFIPLOD(FamilyInstance)
+        return Classifier.ReadPartKind(FamilyInstance)
         .Equals(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(234010),
           StringComparison.Ordinal);
       }

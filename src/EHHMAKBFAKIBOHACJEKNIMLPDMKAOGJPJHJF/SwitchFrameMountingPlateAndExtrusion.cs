@@ -86,7 +86,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
         /// Sealed so subclasses cannot loosen the rule; a frame is valid either by the ordinal name
         /// match or by the symbol's own check.
         /// </summary>
-        public sealed override bool IsValid => Classifier.OAKEKMLHFIFOOCHMODMGOLBHGNAGKCFIPLOD(FamilyInstance).Equals(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(236124), StringComparison.Ordinal) || FrameFamilySymbol.FGLOPBPOEFHJFDNOBPEICJCGPJOJJPABBDAM();
+        public sealed override bool IsValid => Classifier.ReadPartKind(FamilyInstance).Equals(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(236124), StringComparison.Ordinal) || FrameFamilySymbol.FGLOPBPOEFHJFDNOBPEICJCGPJOJJPABBDAM();
 
         public override bool Matches(SwitchPart other)
         {
@@ -178,7 +178,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
 
         public double Distance => _distance;
 
-        public override bool IsValid => Classifier.OAKEKMLHFIFOOCHMODMGOLBHGNAGKCFIPLOD(FamilyInstance).Equals(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(236212), StringComparison.Ordinal);
+        public override bool IsValid => Classifier.ReadPartKind(FamilyInstance).Equals(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(236212), StringComparison.Ordinal);
 
         private MountingPlateSymbol MountingPlateFamilySymbol => _mountingPlateFamilySymbol;
 
@@ -236,7 +236,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
             set => _extrusionNumber = value;
         }
 
-        public override bool IsValid => Classifier.OAKEKMLHFIFOOCHMODMGOLBHGNAGKCFIPLOD(FamilyInstance).Equals(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(236298), StringComparison.Ordinal);
+        public override bool IsValid => Classifier.ReadPartKind(FamilyInstance).Equals(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(236298), StringComparison.Ordinal);
 
         public override bool Matches(SwitchPart other)
         {

@@ -43,7 +43,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
         /// </summary>
         public int ElementNumberIntegralPart => (int)Math.Truncate(ElementNumber);
 
-        public override bool IsValid => Classifier.OAKEKMLHFIFOOCHMODMGOLBHGNAGKCFIPLOD(FamilyInstance).Equals(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(234220), StringComparison.Ordinal);
+        public override bool IsValid => Classifier.ReadPartKind(FamilyInstance).Equals(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(234220), StringComparison.Ordinal);
 
         private SwitchJunctionBoxSymbol JunctionBoxFamilySymbol => _junctionBoxFamilySymbol;
 

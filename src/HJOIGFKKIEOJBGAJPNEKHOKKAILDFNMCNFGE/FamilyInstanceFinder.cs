@@ -99,7 +99,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 				{
 					found[instance.UniqueId] = instance;
 				}
-				else if (familyHelper.LKHAELJGCHBBNLOJLANDCMHINMFPJKANJLGH(instance))
+				else if (familyHelper.LacksOwnLinkRecord(instance))
 				{
 					foreach (FamilyInstance related in GetRelatedInstances(instance))
 					{
@@ -108,17 +108,17 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 				}
 				else
 				{
-					string key = familyHelper.HNDKDHGCIJMGLLCGGFKBHHFAHJBEPNGGBEMG(instance);
+					string key = familyHelper.ReadFrameId(instance);
 					if (!string.IsNullOrWhiteSpace(key) && !found.ContainsKey(key))
 					{
 						// A null value marks a key whose element is looked up later, only if it
 						// turns out to be the sole entry.
 						found[key] = null;
 					}
-					string linkedId = familyHelper.HIDIEFMBKKBNKJPJLHFHDOHPGAGKGKKPFLEB(instance);
+					string linkedId = familyHelper.ReadParentJunctionBoxId(instance);
 					if (!string.IsNullOrWhiteSpace(linkedId) && !found.ContainsKey(linkedId) && document.GetElement(linkedId) is FamilyInstance linked)
 					{
-						key = familyHelper.HNDKDHGCIJMGLLCGGFKBHHFAHJBEPNGGBEMG(linked);
+						key = familyHelper.ReadFrameId(linked);
 						if (!string.IsNullOrWhiteSpace(key) && !found.ContainsKey(key))
 						{
 							found[key] = null;
@@ -191,7 +191,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 
 		private bool IsNotCompound(FamilyInstance instance)
 		{
-			return !familyHelper.LKHAELJGCHBBNLOJLANDCMHINMFPJKANJLGH(instance);
+			return !familyHelper.LacksOwnLinkRecord(instance);
 		}
 	}
 }

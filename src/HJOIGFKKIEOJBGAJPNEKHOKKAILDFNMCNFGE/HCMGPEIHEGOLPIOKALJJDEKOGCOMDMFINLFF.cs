@@ -57,8 +57,8 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
                 familyInstance,
                 familyParameters,
                 frame,
-                familyParameters.CPCOFLCMBNGPJPCNMIOLLNFLNABBCIIMGHGJ(familyInstance),
-                (CoverClassType)familyParameters.KOCDHBMKJDGKCCCBFBPAONOIJJDHBFKCFIEO(familyInstance),
+                familyParameters.ReadElementNumber(familyInstance),
+                (CoverClassType)familyParameters.ReadCoverClass(familyInstance),
                 frame.FrameGangWidthThickness).IsValid)
             {
                 return true;
@@ -68,7 +68,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
                 familyInstance,
                 familyParameters,
                 frame,
-                familyParameters.CPCOFLCMBNGPJPCNMIOLLNFLNABBCIIMGHGJ(familyInstance),
+                familyParameters.ReadElementNumber(familyInstance),
                 frame.FrameGangWidthThickness).IsValid)
             {
                 return true;
@@ -78,7 +78,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
                 familyInstance,
                 familyParameters,
                 origin,
-                familyParameters.CPCOFLCMBNGPJPCNMIOLLNFLNABBCIIMGHGJ(familyInstance),
+                familyParameters.ReadElementNumber(familyInstance),
                 frame.FrameGangWidthThickness).IsValid)
             {
                 return true;

@@ -9,34 +9,34 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
     /// </summary>
     public interface ISwitchRangeLinkReader
     {
-        string OAKEKMLHFIFOOCHMODMGOLBHGNAGKCFIPLOD(FamilyInstance familyInstance);
+        string ReadPartKind(FamilyInstance familyInstance);
 
-        bool LKHAELJGCHBBNLOJLANDCMHINMFPJKANJLGH(FamilyInstance familyInstance);
+        bool LacksOwnLinkRecord(FamilyInstance familyInstance);
 
-        int KOCDHBMKJDGKCCCBFBPAONOIJJDHBFKCFIEO(FamilyInstance familyInstance);
+        int ReadCoverClass(FamilyInstance familyInstance);
 
-        string[] PBCHMPLMGIGADKICHOJDFEBHGLNHKLNCDPEF(FamilyInstance familyInstance);
+        string[] ReadCoverIds(FamilyInstance familyInstance);
 
-        double CPCOFLCMBNGPJPCNMIOLLNFLNABBCIIMGHGJ(FamilyInstance familyInstance);
+        double ReadElementNumber(FamilyInstance familyInstance);
 
-        string[] MBMGGKJMPBFFCGINIDIDBIBJBHINMNJDAHPC(FamilyInstance familyInstance);
+        string[] ReadFloorProbeIds(FamilyInstance familyInstance);
 
-        string HNDKDHGCIJMGLLCGGFKBHHFAHJBEPNGGBEMG(FamilyInstance familyInstance);
+        string ReadFrameId(FamilyInstance familyInstance);
 
-        string[] HIDEIIMMONEFBHFEGGILNPCBJBMABACHONIE(FamilyInstance familyInstance);
+        string[] ReadInsertIds(FamilyInstance familyInstance);
 
-        string[] ANKJBIFAGAHECOJIBOLGCMLPPOALPKIGKLGD(FamilyInstance familyInstance);
+        string[] ReadJunctionBoxIds(FamilyInstance familyInstance);
 
-        string HIDIEFMBKKBNKJPJLHFHDOHPGAGKGKKPFLEB(FamilyInstance familyInstance);
+        string ReadParentJunctionBoxId(FamilyInstance familyInstance);
 
-        string[] DKJKLECLJMHDFALGMMLJKJGBECIDIIEEEDPJ(FamilyInstance familyInstance);
+        string[] ReadMountingPlateIds(FamilyInstance familyInstance);
 
-        string JLDDPJECFILGBFEBEEOKGHJPLFFEFGHDDHKI(FamilyInstance familyInstance);
+        string ReadRecordedUniqueId(FamilyInstance familyInstance);
 
-        int AIDFCOENHDDACDODDNLAMCKGIIIEDGOLFKKE(FamilyInstance familyInstance);
+        int ReadExtrusionNumber(FamilyInstance familyInstance);
 
-        string[] ACOLKCDLNNFMHLDIKMEMFMJKNFINPKIEJELC(FamilyInstance familyInstance);
+        string[] ReadSpoutIds(FamilyInstance familyInstance);
 
-        Version EAGKHDGNPKMIHIEALPJDNLBECNGNHBEIMMIA(FamilyInstance familyInstance);
+        Version ReadWriterVersion(FamilyInstance familyInstance);
     }
 }

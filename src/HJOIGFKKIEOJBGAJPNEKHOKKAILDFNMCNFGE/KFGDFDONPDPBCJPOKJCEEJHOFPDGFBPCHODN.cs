@@ -229,7 +229,7 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
         EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents levelInstance;
         // The instance is loaded from the instances related to it when this check passes.
         // Otherwise it is loaded from the element ids stored on it.
-        if (RotationSymbolComponentCreator.LKHAELJGCHBBNLOJLANDCMHINMFPJKANJLGH(familyInstance))
+        if (RotationSymbolComponentCreator.LacksOwnLinkRecord(familyInstance))
             levelInstance = LoadFromRelatedInstances(familyInstance);
         else
             levelInstance = LoadFromStoredIds(familyInstance);
@@ -237,7 +237,7 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
         // failing the load.
         try
         {
-            levelInstance.Version = RotationSymbolComponentCreator.EAGKHDGNPKMIHIEALPJDNLBECNGNHBEIMMIA(familyInstance);
+            levelInstance.Version = RotationSymbolComponentCreator.ReadWriterVersion(familyInstance);
         }
         catch
         {
@@ -271,8 +271,8 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
             var cover =
                 new
                     EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchCover(related, RotationSymbolComponentCreator, frameInstance,
-                        RotationSymbolComponentCreator.CPCOFLCMBNGPJPCNMIOLLNFLNABBCIIMGHGJ(related),
-                        (CoverClassType)RotationSymbolComponentCreator.KOCDHBMKJDGKCCCBFBPAONOIJJDHBFKCFIEO(related), frameInstance.FrameGangWidthThickness);
+                        RotationSymbolComponentCreator.ReadElementNumber(related),
+                        (CoverClassType)RotationSymbolComponentCreator.ReadCoverClass(related), frameInstance.FrameGangWidthThickness);
             if (cover.IsValid)
             {
                 levelInstance.CoverFamilyInstances.Add(cover);
@@ -282,7 +282,7 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
                 var insert =
                     new
                         EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchInsert(related, RotationSymbolComponentCreator, frameInstance,
-                            RotationSymbolComponentCreator.CPCOFLCMBNGPJPCNMIOLLNFLNABBCIIMGHGJ(related),
+                            RotationSymbolComponentCreator.ReadElementNumber(related),
                             frameInstance.FrameGangWidthThickness);
                 if (insert.IsValid)
                 {
@@ -295,7 +295,7 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
                     var junctionBox =
                         new
                             EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchJunctionBox(related, RotationSymbolComponentCreator, location,
-                                RotationSymbolComponentCreator.CPCOFLCMBNGPJPCNMIOLLNFLNABBCIIMGHGJ(related),
+                                RotationSymbolComponentCreator.ReadElementNumber(related),
                                 frameInstance.FrameGangWidthThickness);
                     if (junctionBox.IsValid)
                     {
@@ -311,7 +311,7 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
                                 if (spoutCandidate.Host?.UniqueId == related.UniqueId)
                                 {
                                     spout.ExtrusionNumber =
-                                        RotationSymbolComponentCreator.AIDFCOENHDDACDODDNLAMCKGIIIEDGOLFKKE(spoutCandidate);
+                                        RotationSymbolComponentCreator.ReadExtrusionNumber(spoutCandidate);
                                     junctionBox.SpoutFamilyInstances.Add(spout);
                                 }
                         }
@@ -346,11 +346,11 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
             EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFrame(familyInstance, RotationSymbolComponentCreator, RotationCounterClockwiseSymbolComponentCreator);
         var levelInstance = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents(frameInstance);
 
-        string[] insertIds = RotationSymbolComponentCreator.HIDEIIMMONEFBHFEGGILNPCBJBMABACHONIE(familyInstance);
-        string[] coverIds = RotationSymbolComponentCreator.PBCHMPLMGIGADKICHOJDFEBHGLNHKLNCDPEF(familyInstance);
-        string[] junctionBoxIds = RotationSymbolComponentCreator.ANKJBIFAGAHECOJIBOLGCMLPPOALPKIGKLGD(familyInstance);
-        string[] mountingPlateIds = RotationSymbolComponentCreator.DKJKLECLJMHDFALGMMLJKJGBECIDIIEEEDPJ(familyInstance);
-        string[] floorProbeIds = RotationSymbolComponentCreator.MBMGGKJMPBFFCGINIDIDBIBJBHINMNJDAHPC(familyInstance);
+        string[] insertIds = RotationSymbolComponentCreator.ReadInsertIds(familyInstance);
+        string[] coverIds = RotationSymbolComponentCreator.ReadCoverIds(familyInstance);
+        string[] junctionBoxIds = RotationSymbolComponentCreator.ReadJunctionBoxIds(familyInstance);
+        string[] mountingPlateIds = RotationSymbolComponentCreator.ReadMountingPlateIds(familyInstance);
+        string[] floorProbeIds = RotationSymbolComponentCreator.ReadFloorProbeIds(familyInstance);
         XYZ location = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.FamilyInstanceTools
             .GetLocationInMillimeters(familyInstance);
         // Ids that do not resolve to a FamilyInstance are skipped without error. The wrappers are
@@ -359,13 +359,13 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
             if (familyInstance.Document.GetElement(coverId) is FamilyInstance cover)
                 levelInstance.CoverFamilyInstances.Add(
                     new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchCover(cover, RotationSymbolComponentCreator, frameInstance,
-                        RotationSymbolComponentCreator.CPCOFLCMBNGPJPCNMIOLLNFLNABBCIIMGHGJ(cover),
-                        (CoverClassType)RotationSymbolComponentCreator.KOCDHBMKJDGKCCCBFBPAONOIJJDHBFKCFIEO(cover), frameInstance.FrameGangWidthThickness));
+                        RotationSymbolComponentCreator.ReadElementNumber(cover),
+                        (CoverClassType)RotationSymbolComponentCreator.ReadCoverClass(cover), frameInstance.FrameGangWidthThickness));
         foreach (var insertId in insertIds)
             if (familyInstance.Document.GetElement(insertId) is FamilyInstance insert)
                 levelInstance.InsertFamilyInstances.Add(
                     new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchInsert(insert, RotationSymbolComponentCreator, frameInstance,
-                        RotationSymbolComponentCreator.CPCOFLCMBNGPJPCNMIOLLNFLNABBCIIMGHGJ(insert),
+                        RotationSymbolComponentCreator.ReadElementNumber(insert),
                         frameInstance.FrameGangWidthThickness));
         foreach (var junctionBoxId in junctionBoxIds)
             if (familyInstance.Document.GetElement(junctionBoxId) is FamilyInstance junctionBox)
@@ -373,13 +373,13 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
                 var junctionBoxInstance =
                     new
                         EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchJunctionBox(junctionBox, RotationSymbolComponentCreator, location,
-                            RotationSymbolComponentCreator.CPCOFLCMBNGPJPCNMIOLLNFLNABBCIIMGHGJ(junctionBox),
+                            RotationSymbolComponentCreator.ReadElementNumber(junctionBox),
                             frameInstance.FrameGangWidthThickness);
-                foreach (var spoutId in RotationSymbolComponentCreator.ACOLKCDLNNFMHLDIKMEMFMJKNFINPKIEJELC(junctionBox))
+                foreach (var spoutId in RotationSymbolComponentCreator.ReadSpoutIds(junctionBox))
                     if (familyInstance.Document.GetElement(spoutId) is FamilyInstance spout)
                         junctionBoxInstance.SpoutFamilyInstances.Add(new
                             EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchExtrusion(spout, RotationSymbolComponentCreator)
-                            { ExtrusionNumber = RotationSymbolComponentCreator.AIDFCOENHDDACDODDNLAMCKGIIIEDGOLFKKE(spout) });
+                            { ExtrusionNumber = RotationSymbolComponentCreator.ReadExtrusionNumber(spout) });
                 levelInstance.JunctionBoxFamilyInstances.Add(junctionBoxInstance);
             }
 
@@ -515,7 +515,7 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
     {
         List<FamilyInstance> relatedInstances = ParallelStackingSymbolComponentCreator.PBEKCJPPJANOAHACDBGKDFEINCHJCIPFHADA(familyInstance).ToList();
         // Instances that fail the same check used on the switch range itself are dropped first.
-        relatedInstances.RemoveAll(item => !RotationSymbolComponentCreator.LKHAELJGCHBBNLOJLANDCMHINMFPJKANJLGH(item));
+        relatedInstances.RemoveAll(item => !RotationSymbolComponentCreator.LacksOwnLinkRecord(item));
         int frameCount = 0;
         foreach (var related in relatedInstances)
         {
@@ -529,11 +529,11 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
         }
 
         string
-            groupId = RotationSymbolComponentCreator.JLDDPJECFILGBFEBEEOKGHJPLFFEFGHDDHKI(familyInstance);
+            groupId = RotationSymbolComponentCreator.ReadRecordedUniqueId(familyInstance);
         // Only instances whose group id matches the switch range's own id are kept. The match
         // ignores case.
         relatedInstances.RemoveAll(item =>
-            !string.Equals(groupId, RotationSymbolComponentCreator.HNDKDHGCIJMGLLCGGFKBHHFAHJBEPNGGBEMG(item),
+            !string.Equals(groupId, RotationSymbolComponentCreator.ReadFrameId(item),
                 StringComparison.OrdinalIgnoreCase));
         return relatedInstances;
     }
@@ -547,14 +547,14 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
     private List<FamilyInstance> GetSpoutFamilyInstances(FamilyInstance familyInstance)
     {
         List<FamilyInstance> relatedInstances = ParallelStackingSymbolComponentCreator.PBEKCJPPJANOAHACDBGKDFEINCHJCIPFHADA(familyInstance).ToList();
-        relatedInstances.RemoveAll(item => !RotationSymbolComponentCreator.LKHAELJGCHBBNLOJLANDCMHINMFPJKANJLGH(item));
+        relatedInstances.RemoveAll(item => !RotationSymbolComponentCreator.LacksOwnLinkRecord(item));
         string
-            groupId = RotationSymbolComponentCreator.JLDDPJECFILGBFEBEEOKGHJPLFFEFGHDDHKI(familyInstance);
+            groupId = RotationSymbolComponentCreator.ReadRecordedUniqueId(familyInstance);
         // Spouts are matched by a different id read from each candidate, compared with the
         // junction box's group id. The match ignores case.
         relatedInstances.RemoveAll(item =>
             !string.Equals(groupId,
-                RotationSymbolComponentCreator.HIDIEFMBKKBNKJPJLHFHDOHPGAGKGKKPFLEB(item),
+                RotationSymbolComponentCreator.ReadParentJunctionBoxId(item),
                 StringComparison.OrdinalIgnoreCase));
         return relatedInstances;
     }

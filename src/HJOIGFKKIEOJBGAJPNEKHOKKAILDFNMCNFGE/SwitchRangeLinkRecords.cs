@@ -8,9 +8,6 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
     using Melvemex.Revit.Utils.ExtendedData;
     using FDCFKDOHPLJMHANEBOLEJFMFDBNLBKIJOMFI;
     using EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF;
-    using JFNKOJEHMMOMNJMEHMKHMMEJLDLLJGIOOEGM = FDCFKDOHPLJMHANEBOLEJFMFDBNLBKIJOMFI.IExtendedDataAccessor;
-    using OCHKFAGDFODAFINAFEFLNDDINJKGJJBMOMPK = EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchExtrusion;
-    using ODIFBFECLJNIGJDEIIACNGNDHPMDDNHAPLJE = EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchMountingPlate;
 
     /// <summary>
     /// Stores and reads link data on the parts of one switch or socket frame. Each part gets its
@@ -19,9 +16,9 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
     /// </summary>
     public class SwitchRangeLinkRecords : ISwitchRangeLinkReader, LDDPLKFIHMIMPPBIKAPIFFLPEABJKNDBPBJE.IModelRevitFamilyInstanceHelper
     {
-        private readonly JFNKOJEHMMOMNJMEHMKHMMEJLDLLJGIOOEGM extendedDataStore;
+        private readonly IExtendedDataAccessor extendedDataStore;
 
-        public SwitchRangeLinkRecords(JFNKOJEHMMOMNJMEHMKHMMEJLDLLJGIOOEGM reader)
+        public SwitchRangeLinkRecords(IExtendedDataAccessor reader)
         {
             PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
             // The reader is the only route to the stored records, so it is required up front
@@ -39,7 +36,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
         /// record or no tag. The writers below set this tag to a different constant per part kind
         /// (frame, cover, insert, junction box, spout, mounting plate, floor probe).
         /// </summary>
-        public string OAKEKMLHFIFOOCHMODMGOLBHGNAGKCFIPLOD(FamilyInstance familyInstance)
+        public string ReadPartKind(FamilyInstance familyInstance)
         {
             var result = string.Empty;
             var extendedData = extendedDataStore.GetExtendedData(familyInstance);
@@ -57,12 +54,12 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
         /// the stored value is then an empty string. Every writer stores the element's own UniqueId
         /// under this key, so a match means the record was written for this element.
         /// </summary>
-        public bool LKHAELJGCHBBNLOJLANDCMHINMFPJKANJLGH(FamilyInstance familyInstance)
+        public bool LacksOwnLinkRecord(FamilyInstance familyInstance)
         {
-            // Passing null throws from JLDDPJECFILGBFEBEEOKGHJPLFFEFGHDDHKI before UniqueId is
+            // Passing null throws from ReadRecordedUniqueId before UniqueId is
             // read.
             return !string.Equals(
-                JLDDPJECFILGBFEBEEOKGHJPLFFEFGHDDHKI(familyInstance),
+                ReadRecordedUniqueId(familyInstance),
                 familyInstance.UniqueId,
                 StringComparison.OrdinalIgnoreCase);
         }
@@ -71,7 +68,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
         /// Returns the cover class written by WriteCovers as an int cast of the enum, or 0 when
         /// absent. The 0 default cannot be told apart from a stored class whose value is 0.
         /// </summary>
-        public int KOCDHBMKJDGKCCCBFBPAONOIJJDHBFKCFIEO(FamilyInstance familyInstance)
+        public int ReadCoverClass(FamilyInstance familyInstance)
         {
             if (familyInstance == null)
             {
@@ -91,7 +88,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
         /// <summary>
         /// Cover UniqueIds listed on the frame record.
         /// </summary>
-        public string[] PBCHMPLMGIGADKICHOJDFEBHGLNHKLNCDPEF(FamilyInstance familyInstance)
+        public string[] ReadCoverIds(FamilyInstance familyInstance)
         {
             if (familyInstance == null)
             {
@@ -105,7 +102,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
         /// Defaults to 1.0, not 0, when no element number is stored. Covers, inserts and junction
         /// boxes store ElementNumber as a double under this key.
         /// </summary>
-        public double CPCOFLCMBNGPJPCNMIOLLNFLNABBCIIMGHGJ(FamilyInstance familyInstance)
+        public double ReadElementNumber(FamilyInstance familyInstance)
         {
             if (familyInstance == null)
             {
@@ -125,7 +122,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
         /// <summary>
         /// UniqueIds under key 234010. On a frame record this holds its floor probes.
         /// </summary>
-        public string[] MBMGGKJMPBFFCGINIDIDBIBJBHINMNJDAHPC(FamilyInstance familyInstance)
+        public string[] ReadFloorProbeIds(FamilyInstance familyInstance)
         {
             if (familyInstance == null)
             {
@@ -138,9 +135,9 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
         /// <summary>
         /// On a cover, insert, junction box, floor probe or mounting plate, this is the UniqueId of
         /// the owning frame. Spouts store their junction box under a different key; read it with
-        /// HIDIEFMBKKBNKJPJLHFHDOHPGAGKGKKPFLEB.
+        /// ReadParentJunctionBoxId.
         /// </summary>
-        public string HNDKDHGCIJMGLLCGGFKBHHFAHJBEPNGGBEMG(FamilyInstance familyInstance)
+        public string ReadFrameId(FamilyInstance familyInstance)
         {
             if (familyInstance == null)
             {
@@ -157,7 +154,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
             return result;
         }
 
-        public string[] HIDEIIMMONEFBHFEGGILNPCBJBMABACHONIE(FamilyInstance familyInstance)
+        public string[] ReadInsertIds(FamilyInstance familyInstance)
         {
             if (familyInstance == null)
             {
@@ -167,7 +164,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
             return this.ReadStringArray(familyInstance, CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(237020));
         }
 
-        public string[] ANKJBIFAGAHECOJIBOLGCMLPPOALPKIGKLGD(FamilyInstance familyInstance)
+        public string[] ReadJunctionBoxIds(FamilyInstance familyInstance)
         {
             if (familyInstance == null)
             {
@@ -181,7 +178,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
         /// On a spout, this is the UniqueId of the junction box it was written under. Returns empty
         /// when absent.
         /// </summary>
-        public string HIDIEFMBKKBNKJPJLHFHDOHPGAGKGKKPFLEB(FamilyInstance familyInstance)
+        public string ReadParentJunctionBoxId(FamilyInstance familyInstance)
         {
             if (familyInstance == null)
             {
@@ -201,7 +198,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
         /// <summary>
         /// Mounting plate UniqueIds listed on the frame record.
         /// </summary>
-        public string[] DKJKLECLJMHDFALGMMLJKJGBECIDIIEEEDPJ(FamilyInstance familyInstance)
+        public string[] ReadMountingPlateIds(FamilyInstance familyInstance)
         {
             if (familyInstance == null)
             {
@@ -214,7 +211,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
         /// <summary>
         /// The UniqueId the element had when its record was written, or empty.
         /// </summary>
-        public string JLDDPJECFILGBFEBEEOKGHJPLFFEFGHDDHKI(FamilyInstance familyInstance)
+        public string ReadRecordedUniqueId(FamilyInstance familyInstance)
         {
             if (familyInstance == null)
             {
@@ -234,7 +231,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
         /// <summary>
         /// Spout extrusion number, or 0 when absent.
         /// </summary>
-        public int AIDFCOENHDDACDODDNLAMCKGIIIEDGOLFKKE(FamilyInstance familyInstance)
+        public int ReadExtrusionNumber(FamilyInstance familyInstance)
         {
             if (familyInstance == null)
             {
@@ -254,7 +251,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
         /// <summary>
         /// Spout UniqueIds listed on a junction box record.
         /// </summary>
-        public string[] ACOLKCDLNNFMHLDIKMEMFMJKNFINPKIEJELC(FamilyInstance familyInstance)
+        public string[] ReadSpoutIds(FamilyInstance familyInstance)
         {
             if (familyInstance == null)
             {
@@ -269,7 +266,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
         /// the constant 237158 is parsed instead. The Version constructor throws on a string it
         /// cannot parse, so a malformed stored value surfaces as an exception here.
         /// </summary>
-        public Version EAGKHDGNPKMIHIEALPJDNLBECNGNHBEIMMIA(FamilyInstance familyInstance)
+        public Version ReadWriterVersion(FamilyInstance familyInstance)
         {
             if (familyInstance == null)
             {
@@ -348,7 +345,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
                 extendedData.WriteAsString(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(237070), item.FamilyInstance.UniqueId);
                 extendedData.WriteAsString(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(203544), CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(235616));
                 extendedData.WriteAsDouble(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(236988), item.ElementNumber);
-                // Stored as an int, and read back by KOCDHBMKJDGKCCCBFBPAONOIJJDHBFKCFIEO.
+                // Stored as an int, and read back by ReadCoverClass.
                 extendedData.WriteAsInt(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(236946), (int)item.CoverClass);
                 extendedDataStore.SetExtendedData(item.FamilyInstance, extendedData);
             }
@@ -392,10 +389,10 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
             // the same value.
             extendedData.WriteAsString(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(237202), dczSchalterTypParameter.KDCAAEJONNCPLMLAABDONNMJBGEBPINIAILO());
 
-            // This is the version read back by EAGKHDGNPKMIHIEALPJDNLBECNGNHBEIMMIA.
+            // This is the version read back by ReadWriterVersion.
             var version = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
             extendedData.WriteAsString(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(237176), version.ToString());
-            // Lets LKHAELJGCHBBNLOJLANDCMHINMFPJKANJLGH detect a record that does not belong to
+            // Lets LacksOwnLinkRecord detect a record that does not belong to
             // the element holding it.
             extendedData.WriteAsString(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(237070), familyInstance.UniqueId);
 
@@ -449,7 +446,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
         /// familyInstance here is the junction box. The parent link uses key 234220, not the frame
         /// key 236124 used by the other part kinds.
         /// </summary>
-        private void WriteSpouts(FamilyInstance familyInstance, IEnumerable<OCHKFAGDFODAFINAFEFLNDDINJKGJJBMOMPK> spoutList)
+        private void WriteSpouts(FamilyInstance familyInstance, IEnumerable<SwitchExtrusion> spoutList)
         {
             foreach (var item in spoutList)
             {
@@ -466,7 +463,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
         /// <summary>
         /// Mounting plates carry only the links and the type tag, with no number.
         /// </summary>
-        private void WriteMountingPlates(FamilyInstance familyInstance, List<ODIFBFECLJNIGJDEIIACNGNDHPMDDNHAPLJE> mountingPlateList)
+        private void WriteMountingPlates(FamilyInstance familyInstance, List<SwitchMountingPlate> mountingPlateList)
         {
             foreach (var item in mountingPlateList)
             {

@@ -78,11 +78,11 @@ namespace PlacementServices
                 var placed = new List<ElementId> { frame.Id };
                 foreach (var parts in new (Func<FamilyInstance, string[]> Read, string Part)[]
                 {
-                    (links.PBCHMPLMGIGADKICHOJDFEBHGLNHKLNCDPEF, nameof(CoverProperties)),
-                    (links.HIDEIIMMONEFBHFEGGILNPCBJBMABACHONIE, nameof(InsertProperties)),
-                    (links.ANKJBIFAGAHECOJIBOLGCMLPPOALPKIGKLGD, nameof(JunctionBoxProperties)),
-                    (links.DKJKLECLJMHDFALGMMLJKJGBECIDIIEEEDPJ, nameof(MountingPlateProperties)),
-                    (links.MBMGGKJMPBFFCGINIDIDBIBJBHINMNJDAHPC, nameof(FloorProbeProperties)),
+                    (links.ReadCoverIds, nameof(CoverProperties)),
+                    (links.ReadInsertIds, nameof(InsertProperties)),
+                    (links.ReadJunctionBoxIds, nameof(JunctionBoxProperties)),
+                    (links.ReadMountingPlateIds, nameof(MountingPlateProperties)),
+                    (links.ReadFloorProbeIds, nameof(FloorProbeProperties)),
                 })
                 {
                     foreach (FamilyInstance part in parts.Read(frame).Select(document.GetElement).OfType<FamilyInstance>())
@@ -90,7 +90,7 @@ namespace PlacementServices
                         SwitchRangeServices.SwitchRangePartMatcher.SetPart(part, parts.Part);
                         placed.Add(part.Id);
                         // A junction box's spouts go with it.
-                        placed.AddRange(links.ACOLKCDLNNFMHLDIKMEMFMJKNFINPKIEJELC(part).Select(document.GetElement).Where(spout => spout != null).Select(spout => spout.Id));
+                        placed.AddRange(links.ReadSpoutIds(part).Select(document.GetElement).Where(spout => spout != null).Select(spout => spout.Id));
                     }
                 }
                 document.Create.NewGroup(placed);

@@ -39,7 +39,7 @@ namespace Tests.Cover
                 transaction.Commit();
             }
 
-            Assert.Equal(new[] { boxInstances[0].UniqueId, boxInstances[1].UniqueId }, links.ANKJBIFAGAHECOJIBOLGCMLPPOALPKIGKLGD(frame.FamilyInstance));
+            Assert.Equal(new[] { boxInstances[0].UniqueId, boxInstances[1].UniqueId }, links.ReadJunctionBoxIds(frame.FamilyInstance));
             Assert.True(box.IsValid);
             Assert.True(frame.IsValid);
             Assert.True(range.IsValid);

@@ -54,7 +54,7 @@ namespace Tests.Place
             Assert.Equal(FinalizerResult.Succeeded, result);
             Assert.Equal(new[] { 10.0, System.Math.Round(10 + 71 / 304.8, 6) }, boxes.Select(b => System.Math.Round(((LocationPoint)b.Location).Point.X, 6)));
             Assert.All(boxes.Append(frame), i => Assert.Equal(1050 / 304.8, ((LocationPoint)i.Location).Point.Z, 6));
-            Assert.Equal(boxes.Select(b => b.UniqueId), links.ANKJBIFAGAHECOJIBOLGCMLPPOALPKIGKLGD(frame));
+            Assert.Equal(boxes.Select(b => b.UniqueId), links.ReadJunctionBoxIds(frame));
 
             // The placed range reads back as a configuration with a junction box in each gang.
             frame.Symbol.AddParameter(new ExternalDefinition(SwitchRangeSharedParameters.BMCCNIAAHHIHJPLCONCJAHADJNDFKNOHOBPH.Name, SwitchRangeSharedParameters.BMCCNIAAHHIHJPLCONCJAHADJNDFKNOHOBPH.Guid), StorageType.Integer, 2);

@@ -14,21 +14,21 @@ namespace Tests.Wrappers
         {
             private readonly string kind;
             public Kind(int id) { kind = id.ToString(); }
-            public string OAKEKMLHFIFOOCHMODMGOLBHGNAGKCFIPLOD(FamilyInstance familyInstance) => kind;
-            public bool LKHAELJGCHBBNLOJLANDCMHINMFPJKANJLGH(FamilyInstance familyInstance) => false;
-            public int KOCDHBMKJDGKCCCBFBPAONOIJJDHBFKCFIEO(FamilyInstance familyInstance) => 0;
-            public string[] PBCHMPLMGIGADKICHOJDFEBHGLNHKLNCDPEF(FamilyInstance familyInstance) => null;
-            public double CPCOFLCMBNGPJPCNMIOLLNFLNABBCIIMGHGJ(FamilyInstance familyInstance) => 0;
-            public string[] MBMGGKJMPBFFCGINIDIDBIBJBHINMNJDAHPC(FamilyInstance familyInstance) => null;
-            public string HNDKDHGCIJMGLLCGGFKBHHFAHJBEPNGGBEMG(FamilyInstance familyInstance) => null;
-            public string[] HIDEIIMMONEFBHFEGGILNPCBJBMABACHONIE(FamilyInstance familyInstance) => null;
-            public string[] ANKJBIFAGAHECOJIBOLGCMLPPOALPKIGKLGD(FamilyInstance familyInstance) => null;
-            public string HIDIEFMBKKBNKJPJLHFHDOHPGAGKGKKPFLEB(FamilyInstance familyInstance) => null;
-            public string[] DKJKLECLJMHDFALGMMLJKJGBECIDIIEEEDPJ(FamilyInstance familyInstance) => null;
-            public string JLDDPJECFILGBFEBEEOKGHJPLFFEFGHDDHKI(FamilyInstance familyInstance) => null;
-            public int AIDFCOENHDDACDODDNLAMCKGIIIEDGOLFKKE(FamilyInstance familyInstance) => 0;
-            public string[] ACOLKCDLNNFMHLDIKMEMFMJKNFINPKIEJELC(FamilyInstance familyInstance) => null;
-            public Version EAGKHDGNPKMIHIEALPJDNLBECNGNHBEIMMIA(FamilyInstance familyInstance) => null;
+            public string ReadPartKind(FamilyInstance familyInstance) => kind;
+            public bool LacksOwnLinkRecord(FamilyInstance familyInstance) => false;
+            public int ReadCoverClass(FamilyInstance familyInstance) => 0;
+            public string[] ReadCoverIds(FamilyInstance familyInstance) => null;
+            public double ReadElementNumber(FamilyInstance familyInstance) => 0;
+            public string[] ReadFloorProbeIds(FamilyInstance familyInstance) => null;
+            public string ReadFrameId(FamilyInstance familyInstance) => null;
+            public string[] ReadInsertIds(FamilyInstance familyInstance) => null;
+            public string[] ReadJunctionBoxIds(FamilyInstance familyInstance) => null;
+            public string ReadParentJunctionBoxId(FamilyInstance familyInstance) => null;
+            public string[] ReadMountingPlateIds(FamilyInstance familyInstance) => null;
+            public string ReadRecordedUniqueId(FamilyInstance familyInstance) => null;
+            public int ReadExtrusionNumber(FamilyInstance familyInstance) => 0;
+            public string[] ReadSpoutIds(FamilyInstance familyInstance) => null;
+            public Version ReadWriterVersion(FamilyInstance familyInstance) => null;
         }
 
         private const int Extrusion = 236298, Frame = 236124, Box = 234220;

@@ -93,8 +93,9 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 			Dictionary<string, FamilyInstance> found = new Dictionary<string, FamilyInstance>(StringComparer.OrdinalIgnoreCase);
 			foreach (FamilyInstance instance in instances)
 			{
-				// A valid instance is stored under its own id; a compound one is replaced by its
-				// valid components; any other contributes only a key with a null value.
+				// A valid instance is stored under its own id; one whose link record is not its own
+				// (copied, foreign or missing) is replaced by its valid related instances; any other
+				// contributes only a key with a null value.
 				if (new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFrame(instance, familyHelper, settings).IsValid)
 				{
 					found[instance.UniqueId] = instance;
@@ -153,8 +154,9 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 			}
 			List<FamilyInstance> result = new List<FamilyInstance>();
 			List<FamilyInstance> related = instanceSource.PBEKCJPPJANOAHACDBGKDFEINCHJCIPFHADA(root).ToList();
-			// Compound entries are dropped before validation so only leaf components are returned.
-			related.RemoveAll(IsNotCompound);
+			// Instances holding their own link record are dropped before validation, so only those
+			// whose record is copied, foreign or missing can be returned.
+			related.RemoveAll(HasOwnLinkRecord);
 			foreach (FamilyInstance item in related)
 			{
 				if (new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFrame(item, familyHelper, settings).IsValid)
@@ -189,7 +191,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 			return selection.SelectionFilter.AllowElement(element);
 		}
 
-		private bool IsNotCompound(FamilyInstance instance)
+		private bool HasOwnLinkRecord(FamilyInstance instance)
 		{
 			return !familyHelper.LacksOwnLinkRecord(instance);
 		}

@@ -2,9 +2,6 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 {
     using Autodesk.Revit.DB;
     using EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF;
-    using DDMLLOCAFMPLPIIFCPHAFNPKIIJEHGFNMNCJ = EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFrame;
-    using OCHKFAGDFODAFINAFEFLNDDINJKGJJBMOMPK = EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchExtrusion;
-    using ODIFBFECLJNIGJDEIIACNGNDHPMDDNHAPLJE = EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchMountingPlate;
     using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models;
     using System;
     using System.Collections.Generic;
@@ -12,9 +9,9 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
     
     public partial class SwitchRangeToRevitModelMapper
     {
-        private void HNHBKGPNABBBELFGMIBFBJLMEOPBNEKKDFKK(SwitchRangeSubComponents other)
+        private void CopyFrameSettingsFrom(SwitchRangeSubComponents other)
         {
-            DDMLLOCAFMPLPIIFCPHAFNPKIIJEHGFNMNCJ otherFrame = other.FrameFamilyInstance;
+            SwitchFrame otherFrame = other.FrameFamilyInstance;
             ElementId otherCategoryId;
             if (otherFrame == null)
             {
@@ -24,7 +21,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             {
                 otherCategoryId = otherFrame.FamilyInstance.Category.Id;
             }
-            DDMLLOCAFMPLPIIFCPHAFNPKIIJEHGFNMNCJ ownFrame = RevitSwitchRangeSubComponents.FrameFamilyInstance;
+            SwitchFrame ownFrame = RevitSwitchRangeSubComponents.FrameFamilyInstance;
             ElementId ownCategoryId;
             if (ownFrame == null)
             {
@@ -39,11 +36,11 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             // null frame.
             if (otherCategoryId == ownCategoryId)
             {
-                PICLAIHDFDDNGKGLDCFOCHFECEAAPEJJFIDG(other.FrameFamilyInstance);
+                CopyFrameParameters(other.FrameFamilyInstance);
             }
         }
 
-        private void AGJNNCAAPMOGEOEIHJDOIIPCJLAGGNPNPEPI(SwitchRangeSubComponents other)
+        private void CopyInsertSettingsFrom(SwitchRangeSubComponents other)
         {
             // The frame of the other configuration is read without a null check, so the other
             // configuration must have a frame when this runs.
@@ -57,13 +54,13 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
                     SwitchInsert ownInsert = RevitSwitchRangeSubComponents.GetInsertFamilyInstanceByDistanceAndPosition(index, (Melvemex.SwitchRangeConfigurator.Shared.Enums.Positions)otherInsert.PositionCondition);
                     if (ownInsert != null && otherInsert.FamilyInstance.Category.Id == ownInsert.FamilyInstance.Category.Id)
                     {
-                        PKMLOGHMAHIFGOBABKGAMPAFOJOJDBNAJBPG(otherInsert, ownInsert);
+                        CopyInsertParameters(otherInsert, ownInsert);
                     }
                 }
             }
         }
 
-        private void KPGJNILJOLFEMMAFMAPOLLHPBIFMKEANCJHE(SwitchRangeSubComponents other)
+        private void CopyJunctionBoxSettingsFrom(SwitchRangeSubComponents other)
         {
             // These closure objects hold the loop state and the box list, and the per-index lookup
             // below reads from them.
@@ -86,20 +83,20 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
                 SwitchJunctionBox otherBox = otherBoxes.FirstOrDefault(loopClosure.CBDNNPHONCJDLPCCAHFGHBLGPEPLNGEAPKPB);
                 if (otherBox != null)
                 {
-                    AJPDGICCELAJHBIOGAPHIOGIHAJAGJFHJHEB(otherBox, loopClosure.CDENIGMIMKFIEBGNPDHJAINJHMIANMJDLNKM);
+                    CopyJunctionBoxParameters(otherBox, loopClosure.CDENIGMIMKFIEBGNPDHJAINJHMIANMJDLNKM);
                     // This configuration's spouts at the same index are passed as the target and
                     // the other box's spouts as the source. Swapping them reverses which side
                     // is written.
-                    CNAEMKGIDKCOCAIIBMEHEFEAMMGPHHCAJCDB(loopClosure.HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.JLCGPEDMIEHDJHNGAPMDFNJFBDIBMCCDJLJD[loopClosure.CDENIGMIMKFIEBGNPDHJAINJHMIANMJDLNKM].SpoutFamilyInstances, otherBox.SpoutFamilyInstances);
+                    CopySpoutParameters(loopClosure.HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.JLCGPEDMIEHDJHNGAPMDFNJFBDIBMCCDJLJD[loopClosure.CDENIGMIMKFIEBGNPDHJAINJHMIANMJDLNKM].SpoutFamilyInstances, otherBox.SpoutFamilyInstances);
                 }
             }
         }
 
-        private void CNAEMKGIDKCOCAIIBMEHEFEAMMGPHHCAJCDB(List<OCHKFAGDFODAFINAFEFLNDDINJKGJJBMOMPK> targetSpouts, List<OCHKFAGDFODAFINAFEFLNDDINJKGJJBMOMPK> sourceSpouts)
+        private void CopySpoutParameters(List<SwitchExtrusion> targetSpouts, List<SwitchExtrusion> sourceSpouts)
         {
-            foreach (OCHKFAGDFODAFINAFEFLNDDINJKGJJBMOMPK sourceSpout in sourceSpouts)
+            foreach (SwitchExtrusion sourceSpout in sourceSpouts)
             {
-                foreach (OCHKFAGDFODAFINAFEFLNDDINJKGJJBMOMPK targetSpout in targetSpouts)
+                foreach (SwitchExtrusion targetSpout in targetSpouts)
                 {
                     // Spouts are paired by extrusion number, not by list position. Every pair with
                     // an equal number is processed, so duplicate numbers apply more than once.
@@ -107,7 +104,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
                     {
                         ParameterSet targetParameters = targetSpout.FamilyInstance.Parameters;
                         ParameterSet sourceParameters = sourceSpout.FamilyInstance.Parameters;
-                        PGAMOEDCPAFABJIIPNAIDACGDBFHDBNIOBNL(targetParameters, sourceParameters);
+                        CopyParameterValues(targetParameters, sourceParameters);
                     }
                 }
             }
@@ -148,7 +145,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             }
         }
 
-        private void GFJAIPNEJMENNGLIIHJBNDMDLJKMAGKBLJOA(List<FamilyInstance> instances, double mountingHeight, double? currentHeight)
+        private void MoveToMountingHeight(List<FamilyInstance> instances, double mountingHeight, double? currentHeight)
         {
             // Without a known current height there is no offset to apply, so nothing moves.
             if (!currentHeight.HasValue)
@@ -161,14 +158,14 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             double offset = mountingHeight - currentHeight.Value;
             // The main instance and every listed instance move by the same offset, which keeps
             // their positions relative to each other.
-            GFJAIPNEJMENNGLIIHJBNDMDLJKMAGKBLJOA(MainSwitchRangeFamilyInstance, offset);
+            MoveVertically(MainSwitchRangeFamilyInstance, offset);
             foreach (FamilyInstance instance in instances)
             {
-                GFJAIPNEJMENNGLIIHJBNDMDLJKMAGKBLJOA(instance, offset);
+                MoveVertically(instance, offset);
             }
         }
 
-        private void GFJAIPNEJMENNGLIIHJBNDMDLJKMAGKBLJOA(FamilyInstance familyInstance, double offset)
+        private void MoveVertically(FamilyInstance familyInstance, double offset)
         {
             ((Location)MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.ElementLookups.GetLocation(familyInstance)).Move(MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.PointUnits.MillimetersToFeet(new XYZ(0.0, 0.0, offset)));
         }
@@ -176,7 +173,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         /// <summary>
         /// All values go into the closure so the cover update runs inside one named transaction.
         /// </summary>
-        private void LLHNNLEJKBCKFDBMFAPDMJBBBNHKNNJHAFMF(SwitchCover cover, CoverProperties coverProperties, double firstValue, double secondValue, int? optionalNumber, double thirdValue, double fourthValue)
+        private void WriteCoverProperties(SwitchCover cover, CoverProperties coverProperties, double firstValue, double secondValue, int? optionalNumber, double thirdValue, double fourthValue)
         {
             ajk closure = new ajk();
             closure.PILGCLACPMHJFCBLNJOFDBKGNGPFGDNEIELO = cover;
@@ -190,7 +187,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.TransactionWrapperExtensions.Wrap(revitDocument, transactionName, FailurePreprocessorIgnoreDuplicates, closure.LLKEFDLMPPNNFADBFLBJIOJHOJEGDMIMIBBB);
         }
 
-        private void DBAEAHINKCIFANOFLNLJNOEIJJJIPJDOKFIK(SwitchCover cover, CoverProperties coverProperties)
+        private void WriteCoverPropertiesWithoutFunctionId(SwitchCover cover, CoverProperties coverProperties)
         {
             ajl closure = new ajl();
             closure.PILGCLACPMHJFCBLNJOFDBKGNGPFGDNEIELO = cover;
@@ -206,7 +203,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             return family == null || family.IsValidObject == false || family.Id == ElementId.InvalidElementId;
         }
 
-        private bool ELDGDEDOFPOMIBONEOMKGMNGGAFNAJCIMMHP(SwitchRangeSubComponents configuration, View view)
+        private bool HasNoTags(SwitchRangeSubComponents configuration, View view)
         {
             ajm closure = new ajm();
             closure.JMEJBCEABIHLNPCIPCEGCOLHNIDEPKLOFKGC = view;
@@ -216,7 +213,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             return ((MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.ElementLookups.GetTags(configuration.FrameFamilyInstance.FamilyInstance, closure.JMEJBCEABIHLNPCIPCEGCOLHNIDEPKLOFKGC).Count == 0 ? 1 : 0) & (configuration.CoverFamilyInstances.All(closure.FKPAJAMEOIELNPDDMHHAHILODEGMBPNBNLLF) ? 1 : 0) & (configuration.InsertFamilyInstances.All(closure.IOLBEHOIMELIGIKEEJFMPAKJDPNFOMPHOKIG) ? 1 : 0) & (configuration.JunctionBoxFamilyInstances.All(closure.PAOGJOIEPPDBMOHOGGGOPNFFPHIMOHCPLJND) ? 1 : 0)) != 0;
         }
 
-        private void GJPJJNGACEGEHMFIIDDKNEHDCNCKOBGPAKPC(FamilyInstance source, FamilyInstance target)
+        private void ReplaceInPowerCircuit(FamilyInstance source, FamilyInstance target)
         {
             ajn closure = new ajn();
             closure.JCABEDJNJPOANNIHFGBIHLNINCKCPPEBJNEE = target;
@@ -274,7 +271,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             {
                 // MountingHeight must have a value here; reading Value on an empty nullable throws
                 // InvalidOperationException.
-                HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC.GFJAIPNEJMENNGLIIHJBNDMDLJKMAGKBLJOA(HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.LHMDKGGHKAAPIPFAOFIKMOOPOGMOKOEHPMDE, HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC.trajectory.MountingHeight.Value, KOFPJFNCPABNBAFFPLLIAKAHHEMOJJMFGHBH);
+                HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC.MoveToMountingHeight(HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.LHMDKGGHKAAPIPFAOFIKMOOPOGMOKOEHPMDE, HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC.trajectory.MountingHeight.Value, KOFPJFNCPABNBAFFPLLIAKAHHEMOJJMFGHBH);
             }
         }
 
@@ -299,9 +296,9 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 
             public static Func<SwitchJunctionBox, FamilyInstance> eja;
 
-            public static Func<ODIFBFECLJNIGJDEIIACNGNDHPMDDNHAPLJE, bool> ejb;
+            public static Func<SwitchMountingPlate, bool> ejb;
 
-            public static Func<ODIFBFECLJNIGJDEIIACNGNDHPMDDNHAPLJE, FamilyInstance> ejc;
+            public static Func<SwitchMountingPlate, FamilyInstance> ejc;
 
             public static Func<SwitchFloorProbe, bool> ejd;
 

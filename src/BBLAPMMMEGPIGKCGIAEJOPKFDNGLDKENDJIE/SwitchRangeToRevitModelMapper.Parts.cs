@@ -56,7 +56,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
                 XYZ point = geometryInstance.Transform.OfPoint(dataBO.GetFaceCenter(face));
                 Family family = new CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ.FLCMGGOJNNJKOOEINOLBPIFDBNJKMJBHGLFF(revitDocument, spout, revitComponentManager, trajectoryMapper, trajectory.Hosted, gapManager).GetOrLoadFamily();
                 FamilySymbol symbol = new JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB.KKKFAIFCFODIHPKGGMEIFEDGFGPIFDLNEBIB(family, spout, gapManager).BGKOHEMKJJPBKEDGHOHGCCKNLMGKOGJKFADO();
-                spouts.Add(new SwitchExtrusion(OKGMDJDLJGCFKCNDNDDOGAHCOGKCGILBDAJO(symbol, point, face), revitFamilyInstanceHelper) { ExtrusionNumber = spout.ExtrusionNumber });
+                spouts.Add(new SwitchExtrusion(PlaceInstanceOnFace(symbol, point, face), revitFamilyInstanceHelper) { ExtrusionNumber = spout.ExtrusionNumber });
             }
             return spouts;
         }
@@ -74,7 +74,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
                     .Concat(RevitSwitchRangeSubComponents.MountingPlateFamilyInstances)
                     .Concat(RevitSwitchRangeSubComponents.FloorProbeFamilyInstances)
                     .Where(item => item != null).Select(item => item.FamilyInstance).Concat(junctionBoxes).ToList();
-                GFJAIPNEJMENNGLIIHJBNDMDLJKMAGKBLJOA(parts, trajectory.MountingHeight.Value, new JDPMOHAPDLJLBCMAAENCJMHPKDIEINIDMLEF(revitDocument).CELHLFBJPHOGLMMKDPBILDOGIFMCJCCDNGLM(MainSwitchRangeFamilyInstance));
+                MoveToMountingHeight(parts, trajectory.MountingHeight.Value, new JDPMOHAPDLJLBCMAAENCJMHPKDIEINIDMLEF(revitDocument).CELHLFBJPHOGLMMKDPBILDOGIFMCJCCDNGLM(MainSwitchRangeFamilyInstance));
             }
             revitFamilyInstanceHelper.Write(RevitSwitchRangeSubComponents);
         }
@@ -119,7 +119,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             });
         }
 
-        private void PICLAIHDFDDNGKGLDCFOCHFECEAAPEJJFIDG(SwitchFrame source)
+        private void CopyFrameParameters(SwitchFrame source)
         {
             if (source != null)
             {
@@ -127,31 +127,31 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             }
         }
 
-        private void CKBKAOCHHJAGGFIDCOGFAJIBMKICGFIHOBJK(SwitchCover source, SwitchCover target)
+        private void CopyCoverParameters(SwitchCover source, SwitchCover target)
         {
             CopyParameters(source.FamilyInstance, target.FamilyInstance);
         }
 
-        private void PKMLOGHMAHIFGOBABKGAMPAFOJOJDBNAJBPG(SwitchInsert source, SwitchInsert target)
+        private void CopyInsertParameters(SwitchInsert source, SwitchInsert target)
         {
             CopyParameters(source.FamilyInstance, target.FamilyInstance);
         }
 
-        private void AJPDGICCELAJHBIOGAPHIOGIHAJAGJFHJHEB(SwitchJunctionBox source, int index)
+        private void CopyJunctionBoxParameters(SwitchJunctionBox source, int index)
         {
             CopyParameters(source.FamilyInstance, RevitSwitchRangeSubComponents.JunctionBoxFamilyInstanceByDistances[index].FamilyInstance);
         }
 
         private void CopyParameters(FamilyInstance source, FamilyInstance target)
         {
-            MessageExceptionManager.Wrap(revitDocument, Messages.SwitchRangeToRevitModelMapper_MapSwitchRangeElement_Completing_changes, FailurePreprocessorIgnoreDuplicates, () => PGAMOEDCPAFABJIIPNAIDACGDBFHDBNIOBNL(target.Parameters, source.Parameters));
+            MessageExceptionManager.Wrap(revitDocument, Messages.SwitchRangeToRevitModelMapper_MapSwitchRangeElement_Completing_changes, FailurePreprocessorIgnoreDuplicates, () => CopyParameterValues(target.Parameters, source.Parameters));
         }
 
         /// <summary>
         /// Each writable target parameter takes the value of the source parameter of the same name
         /// and storage type.
         /// </summary>
-        private void PGAMOEDCPAFABJIIPNAIDACGDBFHDBNIOBNL(ParameterSet targetParameters, ParameterSet sourceParameters)
+        private void CopyParameterValues(ParameterSet targetParameters, ParameterSet sourceParameters)
         {
             foreach (Parameter target in targetParameters)
             {

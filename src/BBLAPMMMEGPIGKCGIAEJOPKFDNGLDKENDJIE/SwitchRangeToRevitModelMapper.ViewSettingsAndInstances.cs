@@ -8,7 +8,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         /// the same key, so differing parts are left alone. A position with no target item is
         /// skipped.
         /// </summary>
-        private void OEOKGCPCKFENOPFPHCBALMKJMLFOMKAEKPFG(int level, EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents source, Autodesk.Revit.DB.View view)
+        private void CopyCoverTags(int level, EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents source, Autodesk.Revit.DB.View view)
         {
             foreach (EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchCover sourceItem in source.GetCoverFamilyInstanceByDistance(System.Convert.ToDouble(level)))
             {
@@ -26,7 +26,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
                     // part types that share a position.
                     if (string.Equals(sourceKey, targetKey))
                     {
-                        ECAEBADNHPMHDHKLJNKFCFMIEGGHPODLONGO(sourceItem, targetItem, view);
+                        CopyTags(sourceItem, targetItem, view);
                     }
                 }
             }
@@ -36,7 +36,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         /// Copies the frame's view settings only when the source and target frames use the same
         /// symbol key; otherwise the frame is left unchanged.
         /// </summary>
-        private void GINCOGLJKKLMHHPCACEBAKJHFBEPHDMJPAFM(EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents source, Autodesk.Revit.DB.View view)
+        private void CopyFrameTags(EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents source, Autodesk.Revit.DB.View view)
         {
             string sourceKey = source.FrameFamilyInstance.FrameFamilySymbol.GetCode();
 
@@ -44,7 +44,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 
             if (string.Equals(sourceKey, targetKey))
             {
-                ECAEBADNHPMHDHKLJNKFCFMIEGGHPODLONGO(source.FrameFamilyInstance, RevitSwitchRangeSubComponents.FrameFamilyInstance, view);
+                CopyTags(source.FrameFamilyInstance, RevitSwitchRangeSubComponents.FrameFamilyInstance, view);
             }
         }
 
@@ -53,7 +53,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         /// item: a target is found by level and position, and a copy is made only when the symbol
         /// keys are equal.
         /// </summary>
-        private void HPLHOCKIAFALPAAEDBCOPJIOOINPOMCJJHDA(int level, EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents source, Autodesk.Revit.DB.View view)
+        private void CopyInsertTags(int level, EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents source, Autodesk.Revit.DB.View view)
         {
             foreach (EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchInsert sourceItem in source.GetInsertFamilyInstanceByDistance(System.Convert.ToDouble(level)))
             {
@@ -69,13 +69,13 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 
                     if (string.Equals(sourceKey, targetKey))
                     {
-                        ECAEBADNHPMHDHKLJNKFCFMIEGGHPODLONGO(sourceItem, targetItem, view);
+                        CopyTags(sourceItem, targetItem, view);
                     }
                 }
             }
         }
 
-        private void PJEDAKAHENLCKCJIOCEPNCHCCDJPDHOKJKAM(EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents source, Autodesk.Revit.DB.View view)
+        private void CopyJunctionBoxTags(EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents source, Autodesk.Revit.DB.View view)
         {
             // Holds the target combination's junction box list so the per-index lookup and the
             // predicate see the same list.
@@ -133,7 +133,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 
                     if (string.Equals(sourceKey, targetKey))
                     {
-                        ECAEBADNHPMHDHKLJNKFCFMIEGGHPODLONGO(matchingBox, loopState.HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.HHEMJNDBNOKBFPNAEOIOENAFAPIADHDPAEMF[loopState.CDENIGMIMKFIEBGNPDHJAINJHMIANMJDLNKM], view);
+                        CopyTags(matchingBox, loopState.HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.HHEMJNDBNOKBFPNAEOIOENAFAPIADHDPAEMF[loopState.CDENIGMIMKFIEBGNPDHJAINJHMIANMJDLNKM], view);
                     }
                 }
             }
@@ -145,7 +145,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         /// </summary>
         private Autodesk.Revit.DB.FamilyInstance PlaceCoverInstance(Autodesk.Revit.DB.FamilySymbol symbol, int level, Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.CoverProperties properties)
         {
-            return CIDKCNLJIAOKCEPLPAIDMNHMHOHEMDEPAFPH(symbol, level,
+            return PlaceInstanceInFrame(symbol, level,
                 new System.Windows.Media.Color
                 {
                     R = 80,
@@ -161,7 +161,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         /// left or right position. The point is then moved into model coordinates and the part is
         /// created in its own transaction that ignores duplicate warnings.
         /// </summary>
-        private Autodesk.Revit.DB.FamilyInstance CIDKCNLJIAOKCEPLPAIDMNHMHOHEMDEPAFPH(Autodesk.Revit.DB.FamilySymbol symbol, int level, System.Windows.Media.Color color, double width, Melvemex.SwitchRangeConfigurator.Shared.Enums.Positions position)
+        private Autodesk.Revit.DB.FamilyInstance PlaceInstanceInFrame(Autodesk.Revit.DB.FamilySymbol symbol, int level, System.Windows.Media.Color color, double width, Melvemex.SwitchRangeConfigurator.Shared.Enums.Positions position)
         {
             SwitchRangeToRevitModelMapper.ajb placement = new SwitchRangeToRevitModelMapper.ajb();
             placement.DEDFMHPAOJNILDCEGGHNLPIEIPHHCMMLGHPI = color;
@@ -238,7 +238,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         /// </summary>
         private Autodesk.Revit.DB.FamilyInstance PlaceFloorProbeInstance(Autodesk.Revit.DB.FamilySymbol symbol, int level, Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.FloorProbeProperties properties)
         {
-            return CIDKCNLJIAOKCEPLPAIDMNHMHOHEMDEPAFPH(symbol, level,
+            return PlaceInstanceInFrame(symbol, level,
                 new System.Windows.Media.Color
                 {
                     R = 79,
@@ -250,7 +250,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 
         private Autodesk.Revit.DB.FamilyInstance PlaceInsertInstance(Autodesk.Revit.DB.FamilySymbol symbol, int level, Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.InsertProperties properties)
         {
-            return CIDKCNLJIAOKCEPLPAIDMNHMHOHEMDEPAFPH(symbol, level,
+            return PlaceInstanceInFrame(symbol, level,
                 new System.Windows.Media.Color
                 {
                     R = 79,
@@ -375,7 +375,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         /// </summary>
         private Autodesk.Revit.DB.FamilyInstance PlaceMountingPlateInstance(Autodesk.Revit.DB.FamilySymbol symbol, int level, Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.MountingPlateProperties properties)
         {
-            return CIDKCNLJIAOKCEPLPAIDMNHMHOHEMDEPAFPH(symbol, level,
+            return PlaceInstanceInFrame(symbol, level,
                 new System.Windows.Media.Color
                 {
                     R = 79,
@@ -389,7 +389,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         /// Places a part directly on the given planar face at the given location, in its own
         /// transaction.
         /// </summary>
-        private Autodesk.Revit.DB.FamilyInstance OKGMDJDLJGCFKCNDNDDOGAHCOGKCGILBDAJO(Autodesk.Revit.DB.FamilySymbol symbol, Autodesk.Revit.DB.XYZ location, Autodesk.Revit.DB.PlanarFace face)
+        private Autodesk.Revit.DB.FamilyInstance PlaceInstanceOnFace(Autodesk.Revit.DB.FamilySymbol symbol, Autodesk.Revit.DB.XYZ location, Autodesk.Revit.DB.PlanarFace face)
         {
             SwitchRangeToRevitModelMapper.aje placement = new SwitchRangeToRevitModelMapper.aje();
             placement.GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC = this;
@@ -419,7 +419,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         /// source yields no settings, it returns before opening a transaction, so no empty
         /// transaction is committed.
         /// </summary>
-        private void ECAEBADNHPMHDHKLJNKFCFMIEGGHPODLONGO(EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchPart source, EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchPart target, Autodesk.Revit.DB.View view)
+        private void CopyTags(EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchPart source, EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchPart target, Autodesk.Revit.DB.View view)
         {
             SwitchRangeToRevitModelMapper.ajf copyState = new SwitchRangeToRevitModelMapper.ajf();
             copyState.ECNDMKDAOJJHFPECBGJKANJNMFDMDCBKFPHH = target;
@@ -459,7 +459,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         /// A pair is handed on only when both instances share a category, so a position filled by a
         /// different kind of part is skipped.
         /// </summary>
-        private void AEFHCJMDOALADEPJBDEEEIMLGFPCIGDCGCHE(EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents source)
+        private void CopyCoverSettingsFrom(EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents source)
         {
             for (int level = 0; level < source.FrameFamilyInstance.FrameFamilySymbol.JNCJJBCGOIBDEAHMLHJFIOPPCDNECKPDOBFP(); level++)
             {
@@ -472,7 +472,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
                     // match here.
                     if (targetItem != null && sourceItem.FamilyInstance.Category.Id == targetItem.FamilyInstance.Category.Id)
                     {
-                        CKBKAOCHHJAGGFIDCOGFAJIBMKICGFIHOBJK(sourceItem, targetItem);
+                        CopyCoverParameters(sourceItem, targetItem);
                     }
                 }
             }

@@ -13,27 +13,27 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 			/// Places an unhosted instance of the symbol at the converted point, flagged
 			/// non-structural so no structural behaviour is attached.
 			/// </summary>
-			internal Autodesk.Revit.DB.FamilyInstance LIDOBNDEBDENEBFLAFHJJPLNJLMLIMKLGBII()
+			internal Autodesk.Revit.DB.FamilyInstance PlaceUnhosted()
 			{
-				return GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC.revitDocument.Create.NewFamilyInstance((Autodesk.Revit.DB.XYZ)MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.PointUnits.MillimetersToFeet(ILKJENBDBEJNFHIHEMMEEMGPKJHJDIOLLIAK), FBAOBJGHLLBNJNECPODOJMFDICHBBILAGOEG, Autodesk.Revit.DB.Structure.StructuralType.NonStructural);
+				return Mapper.revitDocument.Create.NewFamilyInstance((Autodesk.Revit.DB.XYZ)MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.PointUnits.MillimetersToFeet(Point), Symbol, Autodesk.Revit.DB.Structure.StructuralType.NonStructural);
 			}
 
 			/// <summary>
 			/// Hosted variant: the instance is attached to the stored host element, and the symbol
 			/// is passed as the last argument in this overload.
 			/// </summary>
-			internal Autodesk.Revit.DB.FamilyInstance NEDLHKPJJANHNNBHFOJBANEAKOKJPOLLFALL()
+			internal Autodesk.Revit.DB.FamilyInstance PlaceOnHostFace()
 			{
-				return GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC.revitDocument.Create.NewFamilyInstance(FHCIKIGAAKEDHDADKOFDADMNDGHOKJLPALIF, (Autodesk.Revit.DB.XYZ)MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.PointUnits.MillimetersToFeet(ILKJENBDBEJNFHIHEMMEEMGPKJHJDIOLLIAK), NAOFMNHLFMMDKKGBOGGIEMHNHFAGKIOEJCFL, FBAOBJGHLLBNJNECPODOJMFDICHBBILAGOEG);
+				return Mapper.revitDocument.Create.NewFamilyInstance(HostFace, (Autodesk.Revit.DB.XYZ)MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.PointUnits.MillimetersToFeet(Point), HandOrientation, Symbol);
 			}
 
 			/// <summary>
 			/// Level-based variant: the level comes from a lookup on the document, and the cast
 			/// fails if that lookup returns a non-level element.
 			/// </summary>
-			internal Autodesk.Revit.DB.FamilyInstance JJJPCKMIBECOAGBGKGHCBKIMBCJCICDPADOO()
+			internal Autodesk.Revit.DB.FamilyInstance PlaceOnLevel()
 			{
-				return GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC.revitDocument.Create.NewFamilyInstance((Autodesk.Revit.DB.XYZ)MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.PointUnits.MillimetersToFeet(ILKJENBDBEJNFHIHEMMEEMGPKJHJDIOLLIAK), FBAOBJGHLLBNJNECPODOJMFDICHBBILAGOEG, (Autodesk.Revit.DB.Level)MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.ElementLookups.GetLevel(GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC.MainSwitchRangeFamilyInstance), Autodesk.Revit.DB.Structure.StructuralType.NonStructural);
+				return Mapper.revitDocument.Create.NewFamilyInstance((Autodesk.Revit.DB.XYZ)MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.PointUnits.MillimetersToFeet(Point), Symbol, (Autodesk.Revit.DB.Level)MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.ElementLookups.GetLevel(Mapper.MainSwitchRangeFamilyInstance), Autodesk.Revit.DB.Structure.StructuralType.NonStructural);
 			}
 		}
 
@@ -43,9 +43,9 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 		/// </summary>
 		private sealed class ajd
 		{
-			public Autodesk.Revit.DB.XYZ NGHCEMJCICECJNPCCDPJKKEAGMCBOPKMMHHK;
-			public Autodesk.Revit.DB.Element DMJHDHFPCLGMCFHJOCPHBCHOEJBLNEHHHDCF;
-			public ajc HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN;
+			public Autodesk.Revit.DB.XYZ ReferenceDirection;
+			public Autodesk.Revit.DB.Element Host;
+			public ajc Outer;
 
 			public ajd()
 			{
@@ -56,9 +56,9 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 			/// The family-wide call runs only after the instance exists, so it applies to the
 			/// family that was actually placed.
 			/// </summary>
-			internal Autodesk.Revit.DB.FamilyInstance FEGBFOIODKEEPMCEBEPEMIEBIPFLNEDLDCNN()
+			internal Autodesk.Revit.DB.FamilyInstance PlaceOnHost()
 			{
-				Autodesk.Revit.DB.FamilyInstance instance = HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC.revitDocument.Create.NewFamilyInstance((Autodesk.Revit.DB.XYZ)MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.PointUnits.MillimetersToFeet(HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.ILKJENBDBEJNFHIHEMMEEMGPKJHJDIOLLIAK), HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.FBAOBJGHLLBNJNECPODOJMFDICHBBILAGOEG, NGHCEMJCICECJNPCCDPJKKEAGMCBOPKMMHHK, DMJHDHFPCLGMCFHJOCPHBCHOEJBLNEHHHDCF, Autodesk.Revit.DB.Structure.StructuralType.NonStructural);
+				Autodesk.Revit.DB.FamilyInstance instance = Outer.Mapper.revitDocument.Create.NewFamilyInstance((Autodesk.Revit.DB.XYZ)MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.PointUnits.MillimetersToFeet(Outer.Point), Outer.Symbol, ReferenceDirection, Host, Autodesk.Revit.DB.Structure.StructuralType.NonStructural);
 				MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.FamilyTraits.SetWorkPlaneBased(instance.Symbol.Family, true);
 				return instance;
 			}
@@ -69,10 +69,10 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 		/// </summary>
 		private sealed class aje
 		{
-			public SwitchRangeToRevitModelMapper GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC;
-			public Autodesk.Revit.DB.PlanarFace CFOGHKLDMLCDICKGHLHLDLNIJBPBJLKGCEBA;
-			public Autodesk.Revit.DB.XYZ ILKJENBDBEJNFHIHEMMEEMGPKJHJDIOLLIAK;
-			public Autodesk.Revit.DB.FamilySymbol FBAOBJGHLLBNJNECPODOJMFDICHBBILAGOEG;
+			public SwitchRangeToRevitModelMapper Mapper;
+			public Autodesk.Revit.DB.PlanarFace Face;
+			public Autodesk.Revit.DB.XYZ Point;
+			public Autodesk.Revit.DB.FamilySymbol Symbol;
 
 			public aje()
 			{
@@ -83,9 +83,9 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 			/// Passes XYZ.Zero as the reference direction, so the instance orientation on the face
 			/// follows the API default and not the caller.
 			/// </summary>
-			internal Autodesk.Revit.DB.FamilyInstance CCOHILNFFPPHLPANMHEIEHKBNLJKNDCBEBBJ()
+			internal Autodesk.Revit.DB.FamilyInstance PlaceOnFace()
 			{
-				return GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC.revitDocument.Create.NewFamilyInstance(CFOGHKLDMLCDICKGHLHLDLNIJBPBJLKGCEBA, ILKJENBDBEJNFHIHEMMEEMGPKJHJDIOLLIAK, Autodesk.Revit.DB.XYZ.Zero, FBAOBJGHLLBNJNECPODOJMFDICHBBILAGOEG);
+				return Mapper.revitDocument.Create.NewFamilyInstance(Face, Point, Autodesk.Revit.DB.XYZ.Zero, Symbol);
 			}
 		}
 
@@ -94,10 +94,10 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 		/// </summary>
 		private sealed class ajf
 		{
-			public EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchPart ECNDMKDAOJJHFPECBGJKANJNMFDMDCBKFPHH;
-			public List<Autodesk.Revit.DB.IndependentTag> BDKABNPHAOGGNHNJOMDFFAIADJLNFMBFBCMB;
-			public SwitchRangeToRevitModelMapper GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC;
-			public Autodesk.Revit.DB.View JMEJBCEABIHLNPCIPCEGCOLHNIDEPKLOFKGC;
+			public EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchPart Target;
+			public List<Autodesk.Revit.DB.IndependentTag> Tags;
+			public SwitchRangeToRevitModelMapper Mapper;
+			public Autodesk.Revit.DB.View View;
 
 			public ajf()
 			{
@@ -108,12 +108,12 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 			/// Recreates each source tag on the new instance and keeps its leader, orientation, tag
 			/// mode, type and head position. Tags whose type is not a FamilySymbol are skipped.
 			/// </summary>
-			internal void PJEOOGPCIJFPPBEHDCBCKDABMCDMILAPIOKE()
+			internal void CopyTagsToTarget()
 			{
 				// One reference is shared by every recreated tag because all of them point at the
 				// same instance.
-				Autodesk.Revit.DB.Reference referenceParameter = new Autodesk.Revit.DB.Reference(ECNDMKDAOJJHFPECBGJKANJNMFDMDCBKFPHH.FamilyInstance);
-				foreach (Autodesk.Revit.DB.IndependentTag independentTag in BDKABNPHAOGGNHNJOMDFFAIADJLNFMBFBCMB)
+				Autodesk.Revit.DB.Reference referenceParameter = new Autodesk.Revit.DB.Reference(Target.FamilyInstance);
+				foreach (Autodesk.Revit.DB.IndependentTag independentTag in Tags)
 				{
 					if (independentTag.Document.GetElement(independentTag.GetTypeId()) is Autodesk.Revit.DB.FamilySymbol independentTagType)
 					{
@@ -132,7 +132,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 						{
 							tagMode = Autodesk.Revit.DB.TagMode.TM_ADDBY_CATEGORY;
 						}
-						Autodesk.Revit.DB.IndependentTag tag = Autodesk.Revit.DB.IndependentTag.Create(GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC.revitDocument, JMEJBCEABIHLNPCIPCEGCOLHNIDEPKLOFKGC.Id, referenceParameter, independentTag.HasLeader, tagMode, independentTag.TagOrientation, independentTag.TagHeadPosition);
+						Autodesk.Revit.DB.IndependentTag tag = Autodesk.Revit.DB.IndependentTag.Create(Mapper.revitDocument, View.Id, referenceParameter, independentTag.HasLeader, tagMode, independentTag.TagOrientation, independentTag.TagHeadPosition);
 						// Create picks the default tag type for the mode, so the original type is
 						// set afterwards.
 						tag.ChangeTypeId(independentTagType.Id);
@@ -146,7 +146,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 
 		private sealed class ajg
 		{
-			public List<EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchJunctionBox> JLCGPEDMIEHDJHNGAPMDFNJFBDIBMCCDJLJD;
+			public List<EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchJunctionBox> Boxes;
 
 			public ajg()
 			{
@@ -160,27 +160,27 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 		/// </summary>
 		private sealed class ajh
 		{
-			public int CDENIGMIMKFIEBGNPDHJAINJHMIANMJDLNKM;
-			public ajg HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN;
+			public int Index;
+			public ajg Outer;
 
 			public ajh()
 			{
 				PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
 			}
 
-			internal bool CBDNNPHONCJDLPCCAHFGHBLGPEPLNGEAPKPB(EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchJunctionBox candidate)
+			internal bool IsAtSameDistance(EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchJunctionBox candidate)
 			{
 				// Uses a tolerance of 0.01 in model units, because exact double comparison would
 				// miss equal distances that differ only by rounding. For example, 1.004 and 1.0
 				// match, while 1.02 and 1.0 do not.
-				return Math.Abs(candidate.Distance - HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.JLCGPEDMIEHDJHNGAPMDFNJFBDIBMCCDJLJD[CDENIGMIMKFIEBGNPDHJAINJHMIANMJDLNKM].Distance) < 0.01;
+				return Math.Abs(candidate.Distance - Outer.Boxes[Index].Distance) < 0.01;
 			}
 		}
 
 		private sealed class aji
 		{
-			public Autodesk.Revit.DB.FamilyInstance AHPKGHOPLMCBECBEEPOGIKDNPAKHDMJIBHOO;
-			public SwitchRangeToRevitModelMapper GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC;
+			public Autodesk.Revit.DB.FamilyInstance Instance;
+			public SwitchRangeToRevitModelMapper Mapper;
 
 			public aji()
 			{
@@ -191,16 +191,16 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 			/// Flips the work plane of the instance in place. Setting it to true again has no
 			/// further effect.
 			/// </summary>
-			internal void GGIBLAFCPALIFFFDBFLOLDFHAGBEDHNONOPH()
+			internal void FlipWorkPlane()
 			{
-				AHPKGHOPLMCBECBEEPOGIKDNPAKHDMJIBHOO.IsWorkPlaneFlipped = true;
+				Instance.IsWorkPlaneFlipped = true;
 			}
 		}
 
 		private sealed class ajj
 		{
-			public double KNMPJCEEGABDMKILOOIIIKFDOHKEHEGIPMEO;
-			public aji HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN;
+			public double Angle;
+			public aji Outer;
 
 			public ajj()
 			{
@@ -211,17 +211,17 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 			/// Rotates the instance by the stored angle in radians about a vertical axis through
 			/// its location point. A null location or one that is not a point makes this throw.
 			/// </summary>
-			internal void MBPMOCFOFCIMHKEMICMPJGAOCNGEEKJGOPME()
+			internal void Rotate()
 			{
-				Autodesk.Revit.DB.Line axis = Autodesk.Revit.DB.Line.CreateUnbound((HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.AHPKGHOPLMCBECBEEPOGIKDNPAKHDMJIBHOO.Location as Autodesk.Revit.DB.LocationPoint).Point, Autodesk.Revit.DB.XYZ.BasisZ);
-				Autodesk.Revit.DB.ElementTransformUtils.RotateElement(HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC.revitDocument, HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.AHPKGHOPLMCBECBEEPOGIKDNPAKHDMJIBHOO.Id, axis, KNMPJCEEGABDMKILOOIIIKFDOHKEHEGIPMEO);
+				Autodesk.Revit.DB.Line axis = Autodesk.Revit.DB.Line.CreateUnbound((Outer.Instance.Location as Autodesk.Revit.DB.LocationPoint).Point, Autodesk.Revit.DB.XYZ.BasisZ);
+				Autodesk.Revit.DB.ElementTransformUtils.RotateElement(Outer.Mapper.revitDocument, Outer.Instance.Id, axis, Angle);
 			}
 		}
 
 		private sealed class ajk
 		{
-			public EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchCover PILGCLACPMHJFCBLNJOFDBKGNGPFGDNEIELO;
-			public Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.CoverProperties CKAKALCMOFDIHAFCJNJINJOPGEHKHHCFAPCD;
+			public EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchCover Cover;
+			public Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.CoverProperties CoverProperties;
 			public double DAGNEAHPKMDOOGLHPEPGFPEJGKLMKLGNLOMK;
 			public double BOAFDBNBOACOECDAPAAGIMBOEFFGHBDOBIAD;
 			public int? MGHILICIOALBIHIJIEHPIACODMJAEKAGMKGB;
@@ -237,27 +237,27 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 			/// Writes the cover data to the wrapped item. The three trailing values are written
 			/// only when the nullable integer is set, so a null leaves those parameters untouched.
 			/// </summary>
-			internal void LLKEFDLMPPNNFADBFLBJIOJHOJEGDMIMIBBB()
+			internal void WriteProperties()
 			{
-				PILGCLACPMHJFCBLNJOFDBKGNGPFGDNEIELO.NOGIDOCLHCLLOIDNGIHEKNLLCALABAGBDCCA(CKAKALCMOFDIHAFCJNJINJOPGEHKHHCFAPCD.Power);
-				PILGCLACPMHJFCBLNJOFDBKGNGPFGDNEIELO.EINPHAPHMBAAJCBIHHGIKJDFHPDDMPJEFFAA(CKAKALCMOFDIHAFCJNJINJOPGEHKHHCFAPCD.FunctionId);
-				PILGCLACPMHJFCBLNJOFDBKGNGPFGDNEIELO.OJJIMDBHLMNBILCBMADBEBLNNJGEKLLGKFPC(CKAKALCMOFDIHAFCJNJINJOPGEHKHHCFAPCD.StabiCADFunctionCode);
-				PILGCLACPMHJFCBLNJOFDBKGNGPFGDNEIELO.SetElementNumber(CKAKALCMOFDIHAFCJNJINJOPGEHKHHCFAPCD.Position);
-				PILGCLACPMHJFCBLNJOFDBKGNGPFGDNEIELO.KNIBMHHMHFBKDMCDIKDLJLCJPFDMFJNFLBJJ(DAGNEAHPKMDOOGLHPEPGFPEJGKLMKLGNLOMK);
-				PILGCLACPMHJFCBLNJOFDBKGNGPFGDNEIELO.AAKGMMMHJOPDHFCELGPPPFNNAOBDBFAOOIMJ(BOAFDBNBOACOECDAPAAGIMBOEFFGHBDOBIAD);
+				Cover.NOGIDOCLHCLLOIDNGIHEKNLLCALABAGBDCCA(CoverProperties.Power);
+				Cover.EINPHAPHMBAAJCBIHHGIKJDFHPDDMPJEFFAA(CoverProperties.FunctionId);
+				Cover.OJJIMDBHLMNBILCBMADBEBLNNJGEKLLGKFPC(CoverProperties.StabiCADFunctionCode);
+				Cover.SetElementNumber(CoverProperties.Position);
+				Cover.KNIBMHHMHFBKDMCDIKDLJLCJPFDMFJNFLBJJ(DAGNEAHPKMDOOGLHPEPGFPEJGKLMKLGNLOMK);
+				Cover.AAKGMMMHJOPDHFCELGPPPFNNAOBDBFAOOIMJ(BOAFDBNBOACOECDAPAAGIMBOEFFGHBDOBIAD);
 				if (MGHILICIOALBIHIJIEHPIACODMJAEKAGMKGB.HasValue)
 				{
-					PILGCLACPMHJFCBLNJOFDBKGNGPFGDNEIELO.OLGOPFMHEEFKIDOFKHAPNGOJGPGPKHHMKHGJ(MGHILICIOALBIHIJIEHPIACODMJAEKAGMKGB.Value);
-					PILGCLACPMHJFCBLNJOFDBKGNGPFGDNEIELO.LKJDFLHMDBGEFBFHPIHGDGFAKPBLNBIEHOHG(CJGCOPPNLKPCKEGFIJEPJFPFFAAHIBJNHNNM);
-					PILGCLACPMHJFCBLNJOFDBKGNGPFGDNEIELO.HJCNPAIFJEPJPJGIGMCJEOHFDCBPMCLHBNLD(JKMMNPFPEHPJDFHPNDJDGHCKJANMKLJFJNKF);
+					Cover.OLGOPFMHEEFKIDOFKHAPNGOJGPGPKHHMKHGJ(MGHILICIOALBIHIJIEHPIACODMJAEKAGMKGB.Value);
+					Cover.LKJDFLHMDBGEFBFHPIHGDGFAKPBLNBIEHOHG(CJGCOPPNLKPCKEGFIJEPJFPFFAAHIBJNHNNM);
+					Cover.HJCNPAIFJEPJPJGIGMCJEOHFDCBPMCLHBNLD(JKMMNPFPEHPJDFHPNDJDGHCKJANMKLJFJNKF);
 				}
 			}
 		}
 
 		private sealed class ajl
 		{
-			public EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchCover PILGCLACPMHJFCBLNJOFDBKGNGPFGDNEIELO;
-			public Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.CoverProperties CKAKALCMOFDIHAFCJNJINJOPGEHKHHCFAPCD;
+			public EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchCover Cover;
+			public Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.CoverProperties CoverProperties;
 
 			public ajl()
 			{
@@ -268,18 +268,18 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 			/// Same as the cover copy above, except the function id is always written as 0 and no
 			/// size or offset values are written.
 			/// </summary>
-			internal void HENOEMHIEMALCAOBEGGIJBMOILFNLGBMBFCN()
+			internal void WriteProperties()
 			{
-				PILGCLACPMHJFCBLNJOFDBKGNGPFGDNEIELO.NOGIDOCLHCLLOIDNGIHEKNLLCALABAGBDCCA(CKAKALCMOFDIHAFCJNJINJOPGEHKHHCFAPCD.Power);
-				PILGCLACPMHJFCBLNJOFDBKGNGPFGDNEIELO.EINPHAPHMBAAJCBIHHGIKJDFHPDDMPJEFFAA(0);
-				PILGCLACPMHJFCBLNJOFDBKGNGPFGDNEIELO.OJJIMDBHLMNBILCBMADBEBLNNJGEKLLGKFPC(CKAKALCMOFDIHAFCJNJINJOPGEHKHHCFAPCD.StabiCADFunctionCode);
-				PILGCLACPMHJFCBLNJOFDBKGNGPFGDNEIELO.SetElementNumber(CKAKALCMOFDIHAFCJNJINJOPGEHKHHCFAPCD.Position);
+				Cover.NOGIDOCLHCLLOIDNGIHEKNLLCALABAGBDCCA(CoverProperties.Power);
+				Cover.EINPHAPHMBAAJCBIHHGIKJDFHPDDMPJEFFAA(0);
+				Cover.OJJIMDBHLMNBILCBMADBEBLNNJGEKLLGKFPC(CoverProperties.StabiCADFunctionCode);
+				Cover.SetElementNumber(CoverProperties.Position);
 			}
 		}
 
 		private sealed class ajm
 		{
-			public Autodesk.Revit.DB.View JMEJBCEABIHLNPCIPCEGCOLHNIDEPKLOFKGC;
+			public Autodesk.Revit.DB.View View;
 
 			public ajm()
 			{
@@ -291,27 +291,27 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 			/// instance in the stored view. They are used to filter items that are not yet handled
 			/// there.
 			/// </summary>
-			internal bool FKPAJAMEOIELNPDDMHHAHILODEGMBPNBNLLF(EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchCover item)
+			internal bool CoverHasNoTags(EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchCover item)
 			{
-				return MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.ElementLookups.GetTags(item.FamilyInstance, JMEJBCEABIHLNPCIPCEGCOLHNIDEPKLOFKGC).Count == 0;
+				return MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.ElementLookups.GetTags(item.FamilyInstance, View).Count == 0;
 			}
 
-			internal bool IOLBEHOIMELIGIKEEJFMPAKJDPNFOMPHOKIG(EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchInsert item)
+			internal bool InsertHasNoTags(EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchInsert item)
 			{
-				return MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.ElementLookups.GetTags(item.FamilyInstance, JMEJBCEABIHLNPCIPCEGCOLHNIDEPKLOFKGC).Count == 0;
+				return MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.ElementLookups.GetTags(item.FamilyInstance, View).Count == 0;
 			}
 
-			internal bool PAOGJOIEPPDBMOHOGGGOPNFFPHIMOHCPLJND(EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchJunctionBox item)
+			internal bool JunctionBoxHasNoTags(EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchJunctionBox item)
 			{
-				return MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.ElementLookups.GetTags(item.FamilyInstance, JMEJBCEABIHLNPCIPCEGCOLHNIDEPKLOFKGC).Count == 0;
+				return MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.ElementLookups.GetTags(item.FamilyInstance, View).Count == 0;
 			}
 		}
 
 		private sealed class ajn
 		{
-			public Autodesk.Revit.DB.Electrical.ElectricalSystem IHCIOFMDGBIJLFCNGODKGNOCEOMGBKGINLGF;
-			public Autodesk.Revit.DB.FamilyInstance JCABEDJNJPOANNIHFGBIHLNINCKCPPEBJNEE;
-			public Autodesk.Revit.DB.FamilyInstance MCGFHILMOLJCFKFLLEGMHGOLDLLFPCPHJKII;
+			public Autodesk.Revit.DB.Electrical.ElectricalSystem Circuit;
+			public Autodesk.Revit.DB.FamilyInstance Target;
+			public Autodesk.Revit.DB.FamilyInstance Source;
 
 			public ajn()
 			{
@@ -322,10 +322,10 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 			/// Moves a device between circuits: the first instance is added to the system before
 			/// the second is removed, so the system keeps a member while it changes.
 			/// </summary>
-			internal void LLHNHKKMCDJGFHGBGJHMBDFDJPAACHIBAFLG()
+			internal void ReplaceSourceWithTarget()
 			{
-				IHCIOFMDGBIJLFCNGODKGNOCEOMGBKGINLGF.AddToCircuit((Autodesk.Revit.DB.ElementSet)MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.FamilyInstanceTools.ToElementSet(JCABEDJNJPOANNIHFGBIHLNINCKCPPEBJNEE));
-				IHCIOFMDGBIJLFCNGODKGNOCEOMGBKGINLGF.RemoveFromCircuit((Autodesk.Revit.DB.ElementSet)MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.FamilyInstanceTools.ToElementSet(MCGFHILMOLJCFKFLLEGMHGOLDLLFPCPHJKII));
+				Circuit.AddToCircuit((Autodesk.Revit.DB.ElementSet)MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.FamilyInstanceTools.ToElementSet(Target));
+				Circuit.RemoveFromCircuit((Autodesk.Revit.DB.ElementSet)MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.FamilyInstanceTools.ToElementSet(Source));
 			}
 		}
 	}

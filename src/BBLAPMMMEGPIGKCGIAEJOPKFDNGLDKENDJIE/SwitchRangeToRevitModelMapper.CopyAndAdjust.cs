@@ -66,28 +66,28 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             // below reads from them.
             ajg boxClosure = new ajg();
             List<SwitchJunctionBox> otherBoxes = other.JunctionBoxFamilyInstanceByDistances;
-            boxClosure.JLCGPEDMIEHDJHNGAPMDFNJFBDIBMCCDJLJD = RevitSwitchRangeSubComponents.JunctionBoxFamilyInstanceByDistances;
-            int ownCount = boxClosure.JLCGPEDMIEHDJHNGAPMDFNJFBDIBMCCDJLJD.Count;
+            boxClosure.Boxes = RevitSwitchRangeSubComponents.JunctionBoxFamilyInstanceByDistances;
+            int ownCount = boxClosure.Boxes.Count;
             ajh loopClosure = new ajh();
-            loopClosure.HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN = boxClosure;
-            for (loopClosure.CDENIGMIMKFIEBGNPDHJAINJHMIANMJDLNKM = 0; loopClosure.CDENIGMIMKFIEBGNPDHJAINJHMIANMJDLNKM < ownCount; ++loopClosure.CDENIGMIMKFIEBGNPDHJAINJHMIANMJDLNKM)
+            loopClosure.Outer = boxClosure;
+            for (loopClosure.Index = 0; loopClosure.Index < ownCount; ++loopClosure.Index)
             {
                 int otherCount = otherBoxes.Count;
                 // Stop when the other list is empty, or when the counts differ and this index goes
                 // past the other list. For example, with 3 own boxes and 2 other boxes, only
                 // indices 0 and 1 are processed.
-                if (otherCount == 0 || ownCount != otherCount && loopClosure.CDENIGMIMKFIEBGNPDHJAINJHMIANMJDLNKM >= otherCount)
+                if (otherCount == 0 || ownCount != otherCount && loopClosure.Index >= otherCount)
                 {
                     break;
                 }
-                SwitchJunctionBox otherBox = otherBoxes.FirstOrDefault(loopClosure.CBDNNPHONCJDLPCCAHFGHBLGPEPLNGEAPKPB);
+                SwitchJunctionBox otherBox = otherBoxes.FirstOrDefault(loopClosure.IsAtSameDistance);
                 if (otherBox != null)
                 {
-                    CopyJunctionBoxParameters(otherBox, loopClosure.CDENIGMIMKFIEBGNPDHJAINJHMIANMJDLNKM);
+                    CopyJunctionBoxParameters(otherBox, loopClosure.Index);
                     // This configuration's spouts at the same index are passed as the target and
                     // the other box's spouts as the source. Swapping them reverses which side
                     // is written.
-                    CopySpoutParameters(loopClosure.HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.JLCGPEDMIEHDJHNGAPMDFNJFBDIBMCCDJLJD[loopClosure.CDENIGMIMKFIEBGNPDHJAINJHMIANMJDLNKM].SpoutFamilyInstances, otherBox.SpoutFamilyInstances);
+                    CopySpoutParameters(loopClosure.Outer.Boxes[loopClosure.Index].SpoutFamilyInstances, otherBox.SpoutFamilyInstances);
                 }
             }
         }
@@ -113,11 +113,11 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         private void AdjustInstance(FamilyInstance familyInstance)
         {
             aji closure = new aji();
-            closure.AHPKGHOPLMCBECBEEPOGIKDNPAKHDMJIBHOO = familyInstance;
-            closure.GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC = this;
+            closure.Instance = familyInstance;
+            closure.Mapper = this;
             // If this check on the instance passes, the method ends before any transaction is
             // opened.
-            if (MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.FamilyInstanceTools.IsOnWorkPlane(closure.AHPKGHOPLMCBECBEEPOGIKDNPAKHDMJIBHOO))
+            if (MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.FamilyInstanceTools.IsOnWorkPlane(closure.Instance))
             {
                 return;
             }
@@ -129,19 +129,19 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
                 if (MainSwitchRangeFamilyInstance.IsWorkPlaneFlipped)
                 {
                     transactionName = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(247898);
-                    MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.TransactionWrapperExtensions.Wrap(revitDocument, transactionName, FailurePreprocessorIgnoreDuplicates, closure.GGIBLAFCPALIFFFDBFLOLDFHAGBEDHNONOPH);
+                    MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.TransactionWrapperExtensions.Wrap(revitDocument, transactionName, FailurePreprocessorIgnoreDuplicates, closure.FlipWorkPlane);
                     return;
                 }
             }
-            else if (!MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.FamilyInstanceTools.IsHosted(closure.AHPKGHOPLMCBECBEEPOGIKDNPAKHDMJIBHOO))
+            else if (!MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.FamilyInstanceTools.IsHosted(closure.Instance))
             {
                 ajj innerClosure = new ajj();
-                innerClosure.HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN = closure;
+                innerClosure.Outer = closure;
                 transactionName = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(247936);
                 // The value is computed before the transaction is opened and stored in the
                 // closure, so the transaction body uses the value taken at that moment.
-                innerClosure.KNMPJCEEGABDMKILOOIIIKFDOHKEHEGIPMEO = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.FamilyInstanceTools.GetRotation(MainSwitchRangeFamilyInstance);
-                MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.TransactionWrapperExtensions.Wrap(revitDocument, transactionName, FailurePreprocessorIgnoreDuplicates, innerClosure.MBPMOCFOFCIMHKEMICMPJGAOCNGEEKJGOPME);
+                innerClosure.Angle = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.FamilyInstanceTools.GetRotation(MainSwitchRangeFamilyInstance);
+                MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.TransactionWrapperExtensions.Wrap(revitDocument, transactionName, FailurePreprocessorIgnoreDuplicates, innerClosure.Rotate);
             }
         }
 
@@ -176,24 +176,24 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         private void WriteCoverProperties(SwitchCover cover, CoverProperties coverProperties, double firstValue, double secondValue, int? optionalNumber, double thirdValue, double fourthValue)
         {
             ajk closure = new ajk();
-            closure.PILGCLACPMHJFCBLNJOFDBKGNGPFGDNEIELO = cover;
-            closure.CKAKALCMOFDIHAFCJNJINJOPGEHKHHCFAPCD = coverProperties;
+            closure.Cover = cover;
+            closure.CoverProperties = coverProperties;
             closure.DAGNEAHPKMDOOGLHPEPGFPEJGKLMKLGNLOMK = firstValue;
             closure.BOAFDBNBOACOECDAPAAGIMBOEFFGHBDOBIAD = secondValue;
             closure.MGHILICIOALBIHIJIEHPIACODMJAEKAGMKGB = optionalNumber;
             closure.CJGCOPPNLKPCKEGFIJEPJFPFFAAHIBJNHNNM = thirdValue;
             closure.JKMMNPFPEHPJDFHPNDJDGHCKJANMKLJFJNKF = fourthValue;
             string transactionName = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(247976);
-            MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.TransactionWrapperExtensions.Wrap(revitDocument, transactionName, FailurePreprocessorIgnoreDuplicates, closure.LLKEFDLMPPNNFADBFLBJIOJHOJEGDMIMIBBB);
+            MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.TransactionWrapperExtensions.Wrap(revitDocument, transactionName, FailurePreprocessorIgnoreDuplicates, closure.WriteProperties);
         }
 
         private void WriteCoverPropertiesWithoutFunctionId(SwitchCover cover, CoverProperties coverProperties)
         {
             ajl closure = new ajl();
-            closure.PILGCLACPMHJFCBLNJOFDBKGNGPFGDNEIELO = cover;
-            closure.CKAKALCMOFDIHAFCJNJINJOPGEHKHHCFAPCD = coverProperties;
+            closure.Cover = cover;
+            closure.CoverProperties = coverProperties;
             string transactionName = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(248064);
-            MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.TransactionWrapperExtensions.Wrap(revitDocument, transactionName, FailurePreprocessorIgnoreDuplicates, closure.HENOEMHIEMALCAOBEGGIJBMOILFNLGBMBFCN);
+            MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.TransactionWrapperExtensions.Wrap(revitDocument, transactionName, FailurePreprocessorIgnoreDuplicates, closure.WriteProperties);
         }
 
         private bool IsNullOrInvalid(Family family)
@@ -206,51 +206,51 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         private bool HasNoTags(SwitchRangeSubComponents configuration, View view)
         {
             ajm closure = new ajm();
-            closure.JMEJBCEABIHLNPCIPCEGCOLHNIDEPKLOFKGC = view;
+            closure.View = view;
             // The single & makes all four checks run even after one fails. The result is true only
             // when the frame lookup returns nothing and every cover, insert and junction box meets
             // its check. An empty collection counts as meeting its check.
-            return ((MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.ElementLookups.GetTags(configuration.FrameFamilyInstance.FamilyInstance, closure.JMEJBCEABIHLNPCIPCEGCOLHNIDEPKLOFKGC).Count == 0 ? 1 : 0) & (configuration.CoverFamilyInstances.All(closure.FKPAJAMEOIELNPDDMHHAHILODEGMBPNBNLLF) ? 1 : 0) & (configuration.InsertFamilyInstances.All(closure.IOLBEHOIMELIGIKEEJFMPAKJDPNFOMPHOKIG) ? 1 : 0) & (configuration.JunctionBoxFamilyInstances.All(closure.PAOGJOIEPPDBMOHOGGGOPNFFPHIMOHCPLJND) ? 1 : 0)) != 0;
+            return ((MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.ElementLookups.GetTags(configuration.FrameFamilyInstance.FamilyInstance, closure.View).Count == 0 ? 1 : 0) & (configuration.CoverFamilyInstances.All(closure.CoverHasNoTags) ? 1 : 0) & (configuration.InsertFamilyInstances.All(closure.InsertHasNoTags) ? 1 : 0) & (configuration.JunctionBoxFamilyInstances.All(closure.JunctionBoxHasNoTags) ? 1 : 0)) != 0;
         }
 
         private void ReplaceInPowerCircuit(FamilyInstance source, FamilyInstance target)
         {
             ajn closure = new ajn();
-            closure.JCABEDJNJPOANNIHFGBIHLNINCKCPPEBJNEE = target;
-            closure.MCGFHILMOLJCFKFLLEGMHGOLDLLFPCPHJKII = source;
+            closure.Target = target;
+            closure.Source = source;
             var transactionName = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(248158);
-            closure.IHCIOFMDGBIJLFCNGODKGNOCEOMGBKGINLGF = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.FamilyInstanceTools.GetPowerCircuit(closure.MCGFHILMOLJCFKFLLEGMHGOLDLLFPCPHJKII);
+            closure.Circuit = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.FamilyInstanceTools.GetPowerCircuit(closure.Source);
             // If the lookup on the source returns null, no transaction is opened and the target
             // stays unchanged.
-            if (closure.IHCIOFMDGBIJLFCNGODKGNOCEOMGBKGINLGF != null)
+            if (closure.Circuit != null)
             {
                 // This transaction passes None as its failure option, while the others here pass
                 // FailurePreprocessorIgnoreDuplicates.
-                MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.TransactionWrapperExtensions.Wrap(revitDocument, transactionName, PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC.None, closure.LLHNHKKMCDJGFHGBGJHMBDFDJPAACHIBAFLG);
+                MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.TransactionWrapperExtensions.Wrap(revitDocument, transactionName, PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC.None, closure.ReplaceSourceWithTarget);
             }
         }
 
         private sealed class aij
         {
-            public SwitchRangeToRevitModelMapper GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC;
+            public SwitchRangeToRevitModelMapper Mapper;
 
-            public List<FamilyInstance> LHMDKGGHKAAPIPFAOFIKMOOPOGMOKOEHPMDE;
+            public List<FamilyInstance> Parts;
 
-            public List<FamilyInstance> HKPNONLCGPJIGHGJAPNCAHCOGGEONOJDMEBL;
+            public List<FamilyInstance> InstancesToDelete;
 
             public aij()
             {
             }
 
-            internal void CCHCEOENKGNDKFFBBBGGJHCMNGMMDPJBFOPL()
+            internal void WriteLinkRecords()
             {
-                GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC.revitFamilyInstanceHelper.Write(GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC.RevitSwitchRangeSubComponents);
+                Mapper.revitFamilyInstanceHelper.Write(Mapper.RevitSwitchRangeSubComponents);
             }
 
-            internal void HDMMCLDABJPLCEHFEGPKJPHJDEDAJKACGPMI()
+            internal void DeleteInstances()
             {
                 // All listed instances are deleted in one call, by their element ids.
-                GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC.revitDocument.Delete(HKPNONLCGPJIGHGJAPNCAHCOGGEONOJDMEBL.Select(delegate (FamilyInstance item)
+                Mapper.revitDocument.Delete(InstancesToDelete.Select(delegate (FamilyInstance item)
                 {
                     return item.Id;
                 }).ToList());
@@ -259,19 +259,19 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 
         private sealed class aik
         {
-            public double? KOFPJFNCPABNBAFFPLLIAKAHHEMOJJMFGHBH;
+            public double? CurrentHeight;
 
-            public aij HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN;
+            public aij Outer;
 
             public aik()
             {
             }
 
-            internal void PIDGCBGEDDKPHGMPJJFAKHFGEOHAIHCEDMJN()
+            internal void MoveToMountingHeight()
             {
                 // MountingHeight must have a value here; reading Value on an empty nullable throws
                 // InvalidOperationException.
-                HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC.MoveToMountingHeight(HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.LHMDKGGHKAAPIPFAOFIKMOOPOGMOKOEHPMDE, HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC.trajectory.MountingHeight.Value, KOFPJFNCPABNBAFFPLLIAKAHHEMOJJMFGHBH);
+                Outer.Mapper.MoveToMountingHeight(Outer.Parts, Outer.Mapper.trajectory.MountingHeight.Value, CurrentHeight);
             }
         }
 

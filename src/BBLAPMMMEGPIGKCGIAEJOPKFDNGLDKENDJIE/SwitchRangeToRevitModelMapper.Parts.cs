@@ -180,17 +180,17 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 
         private sealed class aiy
         {
-            public List<SwitchJunctionBox> HHEMJNDBNOKBFPNAEOIOENAFAPIADHDPAEMF;
+            public List<SwitchJunctionBox> Boxes;
         }
 
         private sealed class aiz
         {
-            public int CDENIGMIMKFIEBGNPDHJAINJHMIANMJDLNKM;
-            public aiy HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN;
+            public int Index;
+            public aiy Outer;
 
-            internal bool EIDPOICNNCBNMKMHDHKNJDPCIBGHPOCIABKH(SwitchJunctionBox candidate)
+            internal bool IsAtSameDistance(SwitchJunctionBox candidate)
             {
-                return Math.Abs(candidate.Distance - HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.HHEMJNDBNOKBFPNAEOIOENAFAPIADHDPAEMF[CDENIGMIMKFIEBGNPDHJAINJHMIANMJDLNKM].Distance) < 0.01;
+                return Math.Abs(candidate.Distance - Outer.Boxes[Index].Distance) < 0.01;
             }
         }
 
@@ -199,34 +199,34 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         /// </summary>
         private sealed class ajb
         {
-            public System.Windows.Media.Color DEDFMHPAOJNILDCEGGHNLPIEIPHHCMMLGHPI;
-            public SwitchRangeToRevitModelMapper GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC;
-            public FamilySymbol FBAOBJGHLLBNJNECPODOJMFDICHBBILAGOEG;
-            public int DHGHNIMHEIJJNHAKGFJLFMODPCHMPNBCAOEI;
-            public GangFace HGINNDNJGDKEFJAGGNDNKNFMNKGKICOEJGKD;
-            public XYZ EIIDBMLOKPIHKOENPFJDMHDJLNHDCCMLCIIO;
+            public System.Windows.Media.Color Color;
+            public SwitchRangeToRevitModelMapper Mapper;
+            public FamilySymbol Symbol;
+            public int GangNumber;
+            public GangFace Extrusion;
+            public XYZ Point;
 
             /// <summary>
             /// The extrusion of the wanted gang whose material has the part kind's colour.
             /// </summary>
-            internal bool CCFGDJPMOPHEGENHEFLBBLMIPBPOBIHHEHKC(GangFace extrusion)
+            internal bool IsWantedExtrusion(GangFace extrusion)
             {
-                return extrusion.GangNumber == DHGHNIMHEIJJNHAKGFJLFMODPCHMPNBCAOEI && extrusion.Color.Red == DEDFMHPAOJNILDCEGGHNLPIEIPHHCMMLGHPI.R && extrusion.Color.Green == DEDFMHPAOJNILDCEGGHNLPIEIPHHCMMLGHPI.G && extrusion.Color.Blue == DEDFMHPAOJNILDCEGGHNLPIEIPHHCMMLGHPI.B;
+                return extrusion.GangNumber == GangNumber && extrusion.Color.Red == Color.R && extrusion.Color.Green == Color.G && extrusion.Color.Blue == Color.B;
             }
 
-            internal FamilyInstance ECGNFKNHOIFPLAJMFPFNHAADPLOKGEJDHGJB()
+            internal FamilyInstance Place()
             {
-                return GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC.revitDocument.Create.NewFamilyInstance(EIIDBMLOKPIHKOENPFJDMHDJLNHDCCMLCIIO, FBAOBJGHLLBNJNECPODOJMFDICHBBILAGOEG, Autodesk.Revit.DB.Structure.StructuralType.NonStructural);
+                return Mapper.revitDocument.Create.NewFamilyInstance(Point, Symbol, Autodesk.Revit.DB.Structure.StructuralType.NonStructural);
             }
         }
 
         private sealed partial class ajc
         {
-            public SwitchRangeToRevitModelMapper GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC;
-            public XYZ ILKJENBDBEJNFHIHEMMEEMGPKJHJDIOLLIAK;
-            public FamilySymbol FBAOBJGHLLBNJNECPODOJMFDICHBBILAGOEG;
-            public XYZ NAOFMNHLFMMDKKGBOGGIEMHNHFAGKIOEJCFL;
-            public Reference FHCIKIGAAKEDHDADKOFDADMNDGHOKJLPALIF;
+            public SwitchRangeToRevitModelMapper Mapper;
+            public XYZ Point;
+            public FamilySymbol Symbol;
+            public XYZ HandOrientation;
+            public Reference HostFace;
         }
     }
 }

@@ -83,11 +83,11 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 
             System.Collections.Generic.List<EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchJunctionBox> sourceBoxes = source.JunctionBoxFamilyInstanceByDistances;
 
-            targetState.HHEMJNDBNOKBFPNAEOIOENAFAPIADHDPAEMF =
+            targetState.Boxes =
                 RevitSwitchRangeSubComponents.JunctionBoxFamilyInstanceByDistances;
 
             int sourceCount = sourceBoxes.Count;
-            int targetCount = targetState.HHEMJNDBNOKBFPNAEOIOENAFAPIADHDPAEMF.Count;
+            int targetCount = targetState.Boxes.Count;
 
             // With no source boxes there is nothing to copy from, so the method returns before
             // building any loop state.
@@ -100,17 +100,17 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             // predicate reads it. The index must stay on that object or the predicate would test a
             // stale value.
             SwitchRangeToRevitModelMapper.aiz loopState = new SwitchRangeToRevitModelMapper.aiz();
-            loopState.HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN = targetState;
+            loopState.Outer = targetState;
 
             // Walks the target list, not the source list. When the counts differ, only the first
             // min(source, target) indices are visited: 3 source and 5 target boxes stop after
             // index 2, while 5 source and 3 target boxes stop after index 2 because the loop bound
             // is the target count.
-            for (loopState.CDENIGMIMKFIEBGNPDHJAINJHMIANMJDLNKM = 0; loopState.CDENIGMIMKFIEBGNPDHJAINJHMIANMJDLNKM < targetCount; loopState.CDENIGMIMKFIEBGNPDHJAINJHMIANMJDLNKM++)
+            for (loopState.Index = 0; loopState.Index < targetCount; loopState.Index++)
             {
                 // Only needed when the target list is longer; with equal counts the loop bound
                 // already keeps the index below the source count.
-                if (sourceCount != targetCount && loopState.CDENIGMIMKFIEBGNPDHJAINJHMIANMJDLNKM >= sourceCount)
+                if (sourceCount != targetCount && loopState.Index >= sourceCount)
                 {
                     break;
                 }
@@ -120,20 +120,20 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
                 // for that index and the loop moves on.
                 EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchJunctionBox matchingBox =
                     System.Linq.Enumerable.FirstOrDefault(sourceBoxes,
-                    loopState.EIDPOICNNCBNMKMHDHKNJDPCIBGHPOCIABKH);
+                    loopState.IsAtSameDistance);
 
                 if (matchingBox != null)
                 {
                     EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchPartSymbol sourceSymbol = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchPartSymbol(matchingBox.FamilyInstance.Symbol);
 
-                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchPartSymbol targetSymbol = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchPartSymbol(loopState.HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.HHEMJNDBNOKBFPNAEOIOENAFAPIADHDPAEMF[loopState.CDENIGMIMKFIEBGNPDHJAINJHMIANMJDLNKM].FamilyInstance.Symbol);
+                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchPartSymbol targetSymbol = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchPartSymbol(loopState.Outer.Boxes[loopState.Index].FamilyInstance.Symbol);
 
                     string sourceKey = sourceSymbol.GetCode();
                     string targetKey = targetSymbol.GetCode();
 
                     if (string.Equals(sourceKey, targetKey))
                     {
-                        CopyTags(matchingBox, loopState.HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.HHEMJNDBNOKBFPNAEOIOENAFAPIADHDPAEMF[loopState.CDENIGMIMKFIEBGNPDHJAINJHMIANMJDLNKM], view);
+                        CopyTags(matchingBox, loopState.Outer.Boxes[loopState.Index], view);
                     }
                 }
             }
@@ -164,30 +164,30 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         private Autodesk.Revit.DB.FamilyInstance PlaceInstanceInFrame(Autodesk.Revit.DB.FamilySymbol symbol, int level, System.Windows.Media.Color color, double width, Melvemex.SwitchRangeConfigurator.Shared.Enums.Positions position)
         {
             SwitchRangeToRevitModelMapper.ajb placement = new SwitchRangeToRevitModelMapper.ajb();
-            placement.DEDFMHPAOJNILDCEGGHNLPIEIPHHCMMLGHPI = color;
-            placement.GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC = this;
-            placement.FBAOBJGHLLBNJNECPODOJMFDICHBBILAGOEG = symbol;
+            placement.Color = color;
+            placement.Mapper = this;
+            placement.Symbol = symbol;
 
             EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFrame frame =
                 RevitSwitchRangeSubComponents.FrameFamilyInstance;
 
             // The level index is offset by a value derived from the frame's orientation, so the
             // same level number can pick a different extrusion in another orientation.
-            placement.DHGHNIMHEIJJNHAKGFJLFMODPCHMPNBCAOEI =
+            placement.GangNumber =
                 level + HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IBIDODEKJELBLKMACJBBJDLKEKOOFNLFLLKJ.NBOBFABIAAIJDDIJNFEHOGCIGCFCJHMNNHKN(trajectory.FrameProperties.Orientation);
 
-            placement.HGINNDNJGDKEFJAGGNDNKNFMNKGKICOEJGKD =
+            placement.Extrusion =
                 
-                System.Linq.Enumerable.FirstOrDefault(frame.FrameExtrusions, placement.CCFGDJPMOPHEGENHEFLBBLMIPBPOBIHHEHKC);
+                System.Linq.Enumerable.FirstOrDefault(frame.FrameExtrusions, placement.IsWantedExtrusion);
 
             // A frame without a matching extrusion has no insertion point, so placement stops with
             // an exception instead of creating a part at an undefined spot.
-            if (placement.HGINNDNJGDKEFJAGGNDNKNFMNKGKICOEJGKD == null)
+            if (placement.Extrusion == null)
             {
                 throw new FHBIMKPIINIIABMLIGBBMMDGFBJPGJABFIFC.MessageCodeException(1397883132);
             }
 
-            placement.EIIDBMLOKPIHKOENPFJDMHDJLNHDCCMLCIIO = placement.HGINNDNJGDKEFJAGGNDNKNFMNKGKICOEJGKD.InsertionPoint;
+            placement.Point = placement.Extrusion.InsertionPoint;
 
             // The half width is converted before use. For a width of 80, a Left position shifts
             // the point by the converted value of 40 toward negative X and a Right position shifts
@@ -198,13 +198,13 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             // left. Positions with neither flag, such as Full, stay centred on the extrusion.
             if (position.HasFlag(Melvemex.SwitchRangeConfigurator.Shared.Enums.Positions.Left))
             {
-                placement.EIIDBMLOKPIHKOENPFJDMHDJLNHDCCMLCIIO =
-                    placement.EIIDBMLOKPIHKOENPFJDMHDJLNHDCCMLCIIO.Add(new Autodesk.Revit.DB.XYZ(-offset, 0, 0));
+                placement.Point =
+                    placement.Point.Add(new Autodesk.Revit.DB.XYZ(-offset, 0, 0));
             }
             else if (position.HasFlag(Melvemex.SwitchRangeConfigurator.Shared.Enums.Positions.Right))
             {
-                placement.EIIDBMLOKPIHKOENPFJDMHDJLNHDCCMLCIIO =
-                    placement.EIIDBMLOKPIHKOENPFJDMHDJLNHDCCMLCIIO.Add(new Autodesk.Revit.DB.XYZ(offset, 0, 0));
+                placement.Point =
+                    placement.Point.Add(new Autodesk.Revit.DB.XYZ(offset, 0, 0));
             }
 
             Autodesk.Revit.DB.GeometryInstance geometryInstance =
@@ -213,7 +213,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             // The offset is applied in the frame family's own coordinates and only then
             // transformed. Reversing these two steps would shift along model X instead of along
             // the frame.
-            placement.EIIDBMLOKPIHKOENPFJDMHDJLNHDCCMLCIIO = geometryInstance.Transform.OfPoint(placement.EIIDBMLOKPIHKOENPFJDMHDJLNHDCCMLCIIO);
+            placement.Point = geometryInstance.Transform.OfPoint(placement.Point);
 
             string transactionName = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(247316);
 
@@ -225,7 +225,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
                 
                 FailurePreprocessorIgnoreDuplicates,
                 
-                placement.ECGNFKNHOIFPLAJMFPFNHAADPLOKGEJDHGJB,
+                placement.Place,
                 
                 null, 
                 
@@ -268,11 +268,11 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         private Autodesk.Revit.DB.FamilyInstance PlaceInstanceAtPosition(Autodesk.Revit.DB.FamilySymbol symbol, Autodesk.Revit.DB.XYZ location)
         {
             SwitchRangeToRevitModelMapper.ajc placement = new SwitchRangeToRevitModelMapper.ajc();
-            placement.GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC = this;
-            placement.ILKJENBDBEJNFHIHEMMEEMGPKJHJDIOLLIAK = location;
-            placement.FBAOBJGHLLBNJNECPODOJMFDICHBBILAGOEG = symbol;
-            placement.NAOFMNHLFMMDKKGBOGGIEMHNHFAGKIOEJCFL = MainSwitchRangeFamilyInstance.HandOrientation;
-            placement.FHCIKIGAAKEDHDADKOFDADMNDGHOKJLPALIF = MainSwitchRangeFamilyInstance.HostFace;
+            placement.Mapper = this;
+            placement.Point = location;
+            placement.Symbol = symbol;
+            placement.HandOrientation = MainSwitchRangeFamilyInstance.HandOrientation;
+            placement.HostFace = MainSwitchRangeFamilyInstance.HostFace;
 
             if (trajectory.Hosted)
             {
@@ -281,9 +281,9 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
                 if (MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.FamilyInstanceTools.IsOnWorkPlane(MainSwitchRangeFamilyInstance))
                 {
                     SwitchRangeToRevitModelMapper.ajd hostedPlacement = new SwitchRangeToRevitModelMapper.ajd();
-                    hostedPlacement.HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN = placement;
-                    hostedPlacement.DMJHDHFPCLGMCFHJOCPHBCHOEJBLNEHHHDCF = revitDocument.ActiveView.SketchPlane;
-                    hostedPlacement.NGHCEMJCICECJNPCCDPJKKEAGMCBOPKMMHHK = MainSwitchRangeFamilyInstance.HandOrientation;
+                    hostedPlacement.Outer = placement;
+                    hostedPlacement.Host = revitDocument.ActiveView.SketchPlane;
+                    hostedPlacement.ReferenceDirection = MainSwitchRangeFamilyInstance.HandOrientation;
 
                     string transactionName = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(247364);
 
@@ -295,12 +295,12 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
                         
                         FailurePreprocessorIgnoreDuplicates, 
                         
-                        hostedPlacement.FEGBFOIODKEEPMCEBEPEMIEBIPFLNEDLDCNN, 
+                        hostedPlacement.PlaceOnHost, 
                         
                         null, 
                         
                         null);
-                }else if (placement.FHCIKIGAAKEDHDADKOFDADMNDGHOKJLPALIF == null)
+                }else if (placement.HostFace == null)
                 {
                     string transactionName = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(247486);
 
@@ -312,7 +312,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
                         
                         FailurePreprocessorIgnoreDuplicates, 
                         
-                        placement.LIDOBNDEBDENEBFLAFHJJPLNJLMLIMKLGBII, 
+                        placement.PlaceUnhosted, 
                         
                         null, 
                         
@@ -330,7 +330,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
                         
                         FailurePreprocessorIgnoreDuplicates, 
                         
-                        placement.NEDLHKPJJANHNNBHFOJBANEAKOKJPOLLFALL, 
+                        placement.PlaceOnHostFace, 
                         
                         null, 
                         
@@ -343,10 +343,10 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
                 // In free-standing mode the Z value is reduced by the converted project elevation
                 // of the stored element's level, so the given location is treated as relative to
                 // that level.
-                placement.ILKJENBDBEJNFHIHEMMEEMGPKJHJDIOLLIAK = new Autodesk.Revit.DB.XYZ(
-                    placement.ILKJENBDBEJNFHIHEMMEEMGPKJHJDIOLLIAK.X,
-                    placement.ILKJENBDBEJNFHIHEMMEEMGPKJHJDIOLLIAK.Y,
-                    placement.ILKJENBDBEJNFHIHEMMEEMGPKJHJDIOLLIAK.Z-
+                placement.Point = new Autodesk.Revit.DB.XYZ(
+                    placement.Point.X,
+                    placement.Point.Y,
+                    placement.Point.Z-
                     DMMFBIGAIJHEPBDFKHMJPBCEFLDMHOBBLFOM.LengthConverter.FeetToMillimeters(
                         MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.ElementLookups.GetLevel(
                             MainSwitchRangeFamilyInstance).ProjectElevation));
@@ -361,7 +361,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
                     
                     FailurePreprocessorIgnoreDuplicates, 
                     
-                    placement.JJJPCKMIBECOAGBGKGHCBKIMBCJCICDPADOO, 
+                    placement.PlaceOnLevel, 
                     
                     null, 
                     
@@ -392,10 +392,10 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         private Autodesk.Revit.DB.FamilyInstance PlaceInstanceOnFace(Autodesk.Revit.DB.FamilySymbol symbol, Autodesk.Revit.DB.XYZ location, Autodesk.Revit.DB.PlanarFace face)
         {
             SwitchRangeToRevitModelMapper.aje placement = new SwitchRangeToRevitModelMapper.aje();
-            placement.GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC = this;
-            placement.CFOGHKLDMLCDICKGHLHLDLNIJBPBJLKGCEBA = face;
-            placement.ILKJENBDBEJNFHIHEMMEEMGPKJHJDIOLLIAK = location;
-            placement.FBAOBJGHLLBNJNECPODOJMFDICHBBILAGOEG = symbol;
+            placement.Mapper = this;
+            placement.Face = face;
+            placement.Point = location;
+            placement.Symbol = symbol;
 
             string transactionName = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(247838);
 
@@ -407,7 +407,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
                 
                 FailurePreprocessorIgnoreDuplicates,
                 
-                placement.CCOHILNFFPPHLPANMHEIEHKBNLJKNDCBEBBJ,
+                placement.PlaceOnFace,
                 
                 null, 
                 
@@ -422,15 +422,15 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
         private void CopyTags(EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchPart source, EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchPart target, Autodesk.Revit.DB.View view)
         {
             SwitchRangeToRevitModelMapper.ajf copyState = new SwitchRangeToRevitModelMapper.ajf();
-            copyState.ECNDMKDAOJJHFPECBGJKANJNMFDMDCBKFPHH = target;
-            copyState.GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC = this;
-            copyState.JMEJBCEABIHLNPCIPCEGCOLHNIDEPKLOFKGC = view;
+            copyState.Target = target;
+            copyState.Mapper = this;
+            copyState.View = view;
 
-            copyState.BDKABNPHAOGGNHNJOMDFFAIADJLNFMBFBCMB = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.ElementLookups.GetTags(
+            copyState.Tags = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.ElementLookups.GetTags(
                 source.FamilyInstance,
-                copyState.JMEJBCEABIHLNPCIPCEGCOLHNIDEPKLOFKGC);
+                copyState.View);
 
-            if (copyState.BDKABNPHAOGGNHNJOMDFFAIADJLNFMBFBCMB.Count == 0)
+            if (copyState.Tags.Count == 0)
             {
                 return;
             }
@@ -447,7 +447,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
                 
                 PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC.None,
                 
-                copyState.PJEOOGPCIJFPPBEHDCBCKDABMCDMILAPIOKE, 
+                copyState.CopyTagsToTarget, 
                 
                 null, 
                 

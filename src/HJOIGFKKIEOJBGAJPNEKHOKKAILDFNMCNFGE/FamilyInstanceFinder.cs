@@ -13,7 +13,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 	/// </summary>
 	public class FamilyInstanceFinder : LIDEHJEHIFPANGHLDHIOCCKPJKFOOHDGGCEP
 	{
-		private readonly CNPCBLJCFEMOCEKNCJAGIDCCKPEDDDFAIFGE instanceSource;
+		private readonly IRangeBoxElementCollector instanceSource;
 
 		private readonly Document document;
 
@@ -39,7 +39,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 			}
 		}
 
-		public FamilyInstanceFinder(Document document, IRevitSelection selection, ISwitchRangeLinkReader familyHelper, CNPCBLJCFEMOCEKNCJAGIDCCKPEDDDFAIFGE instanceSource, FDNFFCJKPLLJKJANKDJEPDMINLENEMGBADJB settings)
+		public FamilyInstanceFinder(Document document, IRevitSelection selection, ISwitchRangeLinkReader familyHelper, IRangeBoxElementCollector instanceSource, FDNFFCJKPLLJKJANKDJEPDMINLENEMGBADJB settings)
 		{
 			this.document = document ?? throw new ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(181500));
 			this.selection = selection ?? throw new ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(237898));
@@ -153,7 +153,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 				root = host;
 			}
 			List<FamilyInstance> result = new List<FamilyInstance>();
-			List<FamilyInstance> related = instanceSource.PBEKCJPPJANOAHACDBGKDFEINCHJCIPFHADA(root).ToList();
+			List<FamilyInstance> related = instanceSource.GetFamilyInstancesInRange(root).ToList();
 			// Instances holding their own link record are dropped before validation, so only those
 			// whose record is copied, foreign or missing can be returned.
 			related.RemoveAll(HasOwnLinkRecord);

@@ -9,7 +9,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE;
 
 public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
     ISwitchRangeLinkReader rotationSymbolComponentCreator,
-    CNPCBLJCFEMOCEKNCJAGIDCCKPEDDDFAIFGE fasteningClipsSymbolComponentCreator,
+    IRangeBoxElementCollector fasteningClipsSymbolComponentCreator,
     FDNFFCJKPLLJKJANKDJEPDMINLENEMGBADJB extrusionSymbolComponentCreator)
     : EAGKGFECODIEGAKMKAAGHECAEKIKKPAMAKMD
 {
@@ -17,7 +17,7 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
         rotationSymbolComponentCreator ??
         throw new ArgumentNullException(nameof(rotationSymbolComponentCreator));
 
-    private readonly CNPCBLJCFEMOCEKNCJAGIDCCKPEDDDFAIFGE
+    private readonly IRangeBoxElementCollector
         ParallelStackingSymbolComponentCreator =
             fasteningClipsSymbolComponentCreator ??
             throw new ArgumentNullException(nameof(fasteningClipsSymbolComponentCreator));
@@ -513,7 +513,7 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
     /// <exception>Raised when more than one frame is found</exception>
     private List<FamilyInstance> GetRelatedFamilyInstances(FamilyInstance familyInstance)
     {
-        List<FamilyInstance> relatedInstances = ParallelStackingSymbolComponentCreator.PBEKCJPPJANOAHACDBGKDFEINCHJCIPFHADA(familyInstance).ToList();
+        List<FamilyInstance> relatedInstances = ParallelStackingSymbolComponentCreator.GetFamilyInstancesInRange(familyInstance).ToList();
         // Instances that fail the same check used on the switch range itself are dropped first.
         relatedInstances.RemoveAll(item => !RotationSymbolComponentCreator.LacksOwnLinkRecord(item));
         int frameCount = 0;
@@ -546,7 +546,7 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
     /// <returns>List of FamilyInstance objects</returns>
     private List<FamilyInstance> GetSpoutFamilyInstances(FamilyInstance familyInstance)
     {
-        List<FamilyInstance> relatedInstances = ParallelStackingSymbolComponentCreator.PBEKCJPPJANOAHACDBGKDFEINCHJCIPFHADA(familyInstance).ToList();
+        List<FamilyInstance> relatedInstances = ParallelStackingSymbolComponentCreator.GetFamilyInstancesInRange(familyInstance).ToList();
         relatedInstances.RemoveAll(item => !RotationSymbolComponentCreator.LacksOwnLinkRecord(item));
         string
             groupId = RotationSymbolComponentCreator.ReadRecordedUniqueId(familyInstance);

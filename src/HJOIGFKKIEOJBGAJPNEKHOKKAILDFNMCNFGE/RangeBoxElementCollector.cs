@@ -8,15 +8,13 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
     /// Finds the family instances whose bounding boxes meet a range box's box in the document's
     /// active view.
     /// </summary>
-    public class RangeBoxElementCollector : CNPCBLJCFEMOCEKNCJAGIDCCKPEDDDFAIFGE
+    public class RangeBoxElementCollector : IRangeBoxElementCollector
     {
         /// <summary>
         /// Materialises the collector into a list, so the result can be enumerated more than once.
         /// Each element already passed a FamilyInstance class filter, so the cast does not yield
         /// null.
         /// </summary>
-        IEnumerable<global::Autodesk.Revit.DB.FamilyInstance> CNPCBLJCFEMOCEKNCJAGIDCCKPEDDDFAIFGE.PBEKCJPPJANOAHACDBGKDFEINCHJCIPFHADA(global::Autodesk.Revit.DB.FamilyInstance switchLocationElement) => GetFamilyInstancesInRange(switchLocationElement);
-
         public IEnumerable<global::Autodesk.Revit.DB.FamilyInstance> GetFamilyInstancesInRange(global::Autodesk.Revit.DB.FamilyInstance switchLocationElement)
         {
             IList<global::Autodesk.Revit.DB.FamilyInstance> list = new List<global::Autodesk.Revit.DB.FamilyInstance>();

@@ -22,9 +22,9 @@ namespace Tests.P5
             var inside = Box(document, 1, 1.5);
             Box(document, 5, 6);
 
-            CNPCBLJCFEMOCEKNCJAGIDCCKPEDDDFAIFGE collector = new RangeBoxElementCollector();
+            IRangeBoxElementCollector collector = new RangeBoxElementCollector();
 
-            Assert.Equal(new[] { rangeBox, inside }, collector.PBEKCJPPJANOAHACDBGKDFEINCHJCIPFHADA(rangeBox).ToArray());
+            Assert.Equal(new[] { rangeBox, inside }, collector.GetFamilyInstancesInRange(rangeBox).ToArray());
         }
     }
 }

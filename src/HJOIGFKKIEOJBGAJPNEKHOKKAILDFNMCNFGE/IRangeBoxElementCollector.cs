@@ -6,8 +6,8 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
     /// <summary>
     /// Finds the family instances inside a range box (see RangeBoxElementCollector).
     /// </summary>
-    public interface CNPCBLJCFEMOCEKNCJAGIDCCKPEDDDFAIFGE
+    public interface IRangeBoxElementCollector
     {
-        IEnumerable<FamilyInstance> PBEKCJPPJANOAHACDBGKDFEINCHJCIPFHADA(FamilyInstance switchLocationElement);
+        IEnumerable<FamilyInstance> GetFamilyInstancesInRange(FamilyInstance switchLocationElement);
     }
 }

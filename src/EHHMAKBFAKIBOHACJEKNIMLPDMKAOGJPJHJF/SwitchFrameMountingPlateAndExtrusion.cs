@@ -9,7 +9,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
 {
     public class SwitchFrame : SwitchPart
     {
-        private readonly FDNFFCJKPLLJKJANKDJEPDMINLENEMGBADJB _resizedProperties;
+        private readonly IRangeBoxGeometry _resizedProperties;
 
         private BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE.PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC _failurePreprocessorIgnoreWarningDuplicateInstances;
 
@@ -19,7 +19,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
 
         private readonly double _frameGangWidthThickness;
 
-        public SwitchFrame(FamilyInstance revitFamilyInstance, ISwitchRangeLinkReader revitDocument, FDNFFCJKPLLJKJANKDJEPDMINLENEMGBADJB resizedProperties)
+        public SwitchFrame(FamilyInstance revitFamilyInstance, ISwitchRangeLinkReader revitDocument, IRangeBoxGeometry resizedProperties)
             : base(revitFamilyInstance, revitDocument)
         {
             // The resized properties are required because the extrusion list is produced from
@@ -62,7 +62,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
                             // The angle is compared in radians: 90 / (180 / PI) is about 1.5708,
                             // so a frame angle within 0.01 of that counts as vertical and anything
                             // else, including 0 or 180 degrees, as horizontal.
-                            _frameExtrusions = this._resizedProperties.NIJAMBFKOJCFKDIAOBDGBHGJJLHFLOLKGPEL(FamilyInstance, FrameFamilySymbol.JNCJJBCGOIBDEAHMLHJFIOPPCDNECKPDOBFP(), FamilyInstance.Document, (Math.Abs(frameAngle - 90 / (180.0 / Math.PI)) < 0.01 ? Melvemex.SwitchRangeConfigurator.Shared.Enums.ElementOrientations.Vertical : Melvemex.SwitchRangeConfigurator.Shared.Enums.ElementOrientations.Horizontal));
+                            _frameExtrusions = this._resizedProperties.GetGangFaces(FamilyInstance, FrameFamilySymbol.JNCJJBCGOIBDEAHMLHJFIOPPCDNECKPDOBFP(), FamilyInstance.Document, (Math.Abs(frameAngle - 90 / (180.0 / Math.PI)) < 0.01 ? Melvemex.SwitchRangeConfigurator.Shared.Enums.ElementOrientations.Vertical : Melvemex.SwitchRangeConfigurator.Shared.Enums.ElementOrientations.Horizontal));
                         }
                         finally
                         {

@@ -11,7 +11,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 	/// Finds exactly one device family instance, checking the current selection first and falling
 	/// back to an interactive pick.
 	/// </summary>
-	public class FamilyInstanceFinder : LIDEHJEHIFPANGHLDHIOCCKPJKFOOHDGGCEP
+	public class FamilyInstanceFinder : IFamilyInstanceFinder
 	{
 		private readonly IRangeBoxElementCollector instanceSource;
 
@@ -21,7 +21,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 
 		private readonly IRevitSelection selection;
 
-		private readonly FDNFFCJKPLLJKJANKDJEPDMINLENEMGBADJB settings;
+		private readonly IRangeBoxGeometry settings;
 
 		private bool operationCanceled;
 
@@ -39,7 +39,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 			}
 		}
 
-		public FamilyInstanceFinder(Document document, IRevitSelection selection, ISwitchRangeLinkReader familyHelper, IRangeBoxElementCollector instanceSource, FDNFFCJKPLLJKJANKDJEPDMINLENEMGBADJB settings)
+		public FamilyInstanceFinder(Document document, IRevitSelection selection, ISwitchRangeLinkReader familyHelper, IRangeBoxElementCollector instanceSource, IRangeBoxGeometry settings)
 		{
 			this.document = document ?? throw new ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(181500));
 			this.selection = selection ?? throw new ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(237898));
@@ -52,7 +52,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 		/// Returns null when neither the selection nor the pick yields exactly one distinct
 		/// instance; a canceled pick also sets OperationCanceled.
 		/// </summary>
-		public FamilyInstance LIKGNJBFMKPJCIDDJKPACIDHOBBOLALCFBIH()
+		public FamilyInstance FindFamilyInstance()
 		{
 			FamilyInstance instance = FindInSelection();
 			if (instance == null)

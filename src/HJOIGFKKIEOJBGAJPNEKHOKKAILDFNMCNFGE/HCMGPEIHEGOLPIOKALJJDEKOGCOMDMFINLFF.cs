@@ -10,7 +10,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
         #region Declarations
 
         private readonly ISwitchRangeLinkReader familyParameters;
-        private readonly FDNFFCJKPLLJKJANKDJEPDMINLENEMGBADJB familySettings;
+        private readonly IRangeBoxGeometry familySettings;
 
         #endregion
         #region Constructors
@@ -18,7 +18,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 
         public HCMGPEIHEGOLPIOKALJJDEKOGCOMDMFINLFF(
             ISwitchRangeLinkReader familyParameters,
-            FDNFFCJKPLLJKJANKDJEPDMINLENEMGBADJB familySettings)
+            IRangeBoxGeometry familySettings)
         {
             this.familyParameters = familyParameters ?? throw new ArgumentNullException(nameof(familyParameters));
             this.familySettings = familySettings ?? throw new ArgumentNullException(nameof(familySettings));

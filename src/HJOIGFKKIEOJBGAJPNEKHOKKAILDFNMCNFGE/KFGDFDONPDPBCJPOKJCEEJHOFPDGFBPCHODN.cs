@@ -10,7 +10,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE;
 public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
     ISwitchRangeLinkReader rotationSymbolComponentCreator,
     IRangeBoxElementCollector fasteningClipsSymbolComponentCreator,
-    FDNFFCJKPLLJKJANKDJEPDMINLENEMGBADJB extrusionSymbolComponentCreator)
+    IRangeBoxGeometry extrusionSymbolComponentCreator)
     : EAGKGFECODIEGAKMKAAGHECAEKIKKPAMAKMD
 {
     private readonly ISwitchRangeLinkReader RotationSymbolComponentCreator =
@@ -22,7 +22,7 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
             fasteningClipsSymbolComponentCreator ??
             throw new ArgumentNullException(nameof(fasteningClipsSymbolComponentCreator));
 
-    private readonly FDNFFCJKPLLJKJANKDJEPDMINLENEMGBADJB
+    private readonly IRangeBoxGeometry
         RotationCounterClockwiseSymbolComponentCreator =
             extrusionSymbolComponentCreator ??
             throw new ArgumentNullException(nameof(extrusionSymbolComponentCreator));

@@ -14,7 +14,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
         private readonly EAGKGFECODIEGAKMKAAGHECAEKIKKPAMAKMD switchRangeFactory;
 
         private readonly ISwitchRangeLinkReader familyParameters;
-        private readonly FDNFFCJKPLLJKJANKDJEPDMINLENEMGBADJB familySettings;
+        private readonly IRangeBoxGeometry familySettings;
 
         #endregion
         #region Constructors
@@ -22,7 +22,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
             Document document,
             EAGKGFECODIEGAKMKAAGHECAEKIKKPAMAKMD switchRangeFactory,
             ISwitchRangeLinkReader familyParameters,
-            FDNFFCJKPLLJKJANKDJEPDMINLENEMGBADJB familySettings)
+            IRangeBoxGeometry familySettings)
         {
             this.document = document ?? throw new ArgumentNullException(nameof(document));
             this.switchRangeFactory = switchRangeFactory ?? throw new ArgumentNullException(nameof(switchRangeFactory));

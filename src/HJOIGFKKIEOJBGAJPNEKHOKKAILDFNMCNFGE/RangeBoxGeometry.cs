@@ -10,7 +10,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
     /// Reads a range box family's geometry, finding the faces of each gang by subcategory name and
     /// material.
     /// </summary>
-    public class RangeBoxGeometry : FDNFFCJKPLLJKJANKDJEPDMINLENEMGBADJB, LDDPLKFIHMIMPPBIKAPIFFLPEABJKNDBPBJE.IDataBO
+    public class RangeBoxGeometry : IRangeBoxGeometry, LDDPLKFIHMIMPPBIKAPIFFLPEABJKNDBPBJE.IDataBO
     {
         public global::Autodesk.Revit.DB.XYZ GetFaceCenter(global::Autodesk.Revit.DB.Face face)
         {
@@ -64,8 +64,6 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
         }
 
         global::Autodesk.Revit.DB.GeometryInstance LDDPLKFIHMIMPPBIKAPIFFLPEABJKNDBPBJE.IDataBO.HAOCJMDJFAHBMGJDPCHJHCCCFBBAEHJBGDHD(global::Autodesk.Revit.DB.FamilyInstance familyInstance) => GetGeometryInstance(familyInstance);
-
-        List<GangFace> FDNFFCJKPLLJKJANKDJEPDMINLENEMGBADJB.NIJAMBFKOJCFKDIAOBDGBHGJJLHFLOLKGPEL(global::Autodesk.Revit.DB.FamilyInstance rangeBox, int count, global::Autodesk.Revit.DB.Document doc, ElementOrientations elementOrientation) => GetGangFaces(rangeBox, count, doc, elementOrientation);
 
         public List<GangFace> GetGangFaces(global::Autodesk.Revit.DB.FamilyInstance rangeBox, int count, global::Autodesk.Revit.DB.Document doc, ElementOrientations elementOrientation)
         {

@@ -42,7 +42,7 @@ namespace LDDPLKFIHMIMPPBIKAPIFFLPEABJKNDBPBJE
     /// <summary>
     /// The range box's geometry (see RangeBoxGeometry): its gang faces and its geometry instance.
     /// </summary>
-    public interface IDataBO : FDNFFCJKPLLJKJANKDJEPDMINLENEMGBADJB
+    public interface IDataBO : IRangeBoxGeometry
     {
         GeometryInstance HAOCJMDJFAHBMGJDPCHJHCCCFBBAEHJBGDHD(FamilyInstance familyInstance);
 

@@ -18,7 +18,7 @@ namespace SwitchRangeConfigurator.DynamicSignalLine
         #endregion
 
         #region Constructors
-        public GeometryHelper(Transform transform, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.FDNFFCJKPLLJKJANKDJEPDMINLENEMGBADJB gepomCrHelper)
+        public GeometryHelper(Transform transform, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IRangeBoxGeometry gepomCrHelper)
         {
             if (gepomCrHelper == null)
             {
@@ -159,7 +159,7 @@ namespace SwitchRangeConfigurator.DynamicSignalLine
     {
         #region Constructors
         public DescriptionGeometryHelper(Transform transform, ElementOrientations orientation,
-            bool placeDescription, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.FDNFFCJKPLLJKJANKDJEPDMINLENEMGBADJB gepomCrHelper) : base(transform,
+            bool placeDescription, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IRangeBoxGeometry gepomCrHelper) : base(transform,
             gepomCrHelper)
         {
             if (placeDescription)

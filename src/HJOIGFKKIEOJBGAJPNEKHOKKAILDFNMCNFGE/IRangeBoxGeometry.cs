@@ -7,8 +7,8 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
     /// <summary>
     /// Geometry of a range box: the faces of its gangs (see RangeBoxGeometry).
     /// </summary>
-    public interface FDNFFCJKPLLJKJANKDJEPDMINLENEMGBADJB
+    public interface IRangeBoxGeometry
     {
-        List<GangFace> NIJAMBFKOJCFKDIAOBDGBHGJJLHFLOLKGPEL(FamilyInstance rangeBox, int count, Document doc, ElementOrientations elementOrientation);
+        List<GangFace> GetGangFaces(FamilyInstance rangeBox, int count, Document doc, ElementOrientations elementOrientation);
     }
 }

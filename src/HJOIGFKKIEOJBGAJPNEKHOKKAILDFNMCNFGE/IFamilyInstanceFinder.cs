@@ -5,10 +5,10 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
     /// <summary>
     /// Finds one device family instance (see FamilyInstanceFinder).
     /// </summary>
-    public interface LIDEHJEHIFPANGHLDHIOCCKPJKFOOHDGGCEP
+    public interface IFamilyInstanceFinder
     {
         bool OperationCanceled { get; set; }
 
-        FamilyInstance LIKGNJBFMKPJCIDDJKPACIDHOBBOLALCFBIH();
+        FamilyInstance FindFamilyInstance();
     }
 }

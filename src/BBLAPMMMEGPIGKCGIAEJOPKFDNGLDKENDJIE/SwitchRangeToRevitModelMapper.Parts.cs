@@ -74,7 +74,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
                     .Concat(RevitSwitchRangeSubComponents.MountingPlateFamilyInstances)
                     .Concat(RevitSwitchRangeSubComponents.FloorProbeFamilyInstances)
                     .Where(item => item != null).Select(item => item.FamilyInstance).Concat(junctionBoxes).ToList();
-                MoveToMountingHeight(parts, trajectory.MountingHeight.Value, new JDPMOHAPDLJLBCMAAENCJMHPKDIEINIDMLEF(revitDocument).CELHLFBJPHOGLMMKDPBILDOGIFMCJCCDNGLM(MainSwitchRangeFamilyInstance));
+                MoveToMountingHeight(parts, trajectory.MountingHeight.Value, new LevelHeightProvider(revitDocument).GetHeightAboveLevel(MainSwitchRangeFamilyInstance));
             }
             revitFamilyInstanceHelper.Write(RevitSwitchRangeSubComponents);
         }

@@ -15,7 +15,7 @@ namespace Tests.Place
             document.Add(new Level { Name = "Second", Elevation = 6000 / 304.8 });
             var instance = document.Add(new FamilyInstance { Location = new LocationPoint(new XYZ(0, 0, 4050 / 304.8)) });
 
-            Assert.Equal(1050, new JDPMOHAPDLJLBCMAAENCJMHPKDIEINIDMLEF(document).CELHLFBJPHOGLMMKDPBILDOGIFMCJCCDNGLM(instance), 6);
+            Assert.Equal(1050, new LevelHeightProvider(document).GetHeightAboveLevel(instance), 6);
         }
     }
 }

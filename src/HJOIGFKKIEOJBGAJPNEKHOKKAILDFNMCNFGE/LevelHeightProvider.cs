@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 {
-    public class JDPMOHAPDLJLBCMAAENCJMHPKDIEINIDMLEF : HDDLJNECDOHBFMBEBDKLNBMJGKAFCOFNIKII
+    public class LevelHeightProvider : ILevelHeightProvider
     {
         #region Declarations
 
@@ -17,7 +17,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
         #region Constructors
 
 
-        public JDPMOHAPDLJLBCMAAENCJMHPKDIEINIDMLEF(Document document)
+        public LevelHeightProvider(Document document)
         {
             this.document = document ?? throw new ArgumentNullException(nameof(document));
         }
@@ -31,7 +31,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
         /// location point, by subtracting the level's converted project elevation from the
         /// location's Z.
         /// </summary>
-        public double CELHLFBJPHOGLMMKDPBILDOGIFMCJCCDNGLM(FamilyInstance familyInstance)
+        public double GetHeightAboveLevel(FamilyInstance familyInstance)
         {
             var level = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.ElementLookups.GetLevel(familyInstance);
 

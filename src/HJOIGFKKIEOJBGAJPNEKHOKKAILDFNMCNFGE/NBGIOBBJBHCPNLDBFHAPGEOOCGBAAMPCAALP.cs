@@ -11,7 +11,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 
         private readonly Document document;
 
-        private readonly EAGKGFECODIEGAKMKAAGHECAEKIKKPAMAKMD switchRangeFactory;
+        private readonly ISwitchRangeModelReader switchRangeFactory;
 
         private readonly ISwitchRangeLinkReader familyParameters;
         private readonly IRangeBoxGeometry familySettings;
@@ -20,7 +20,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
         #region Constructors
         public NBGIOBBJBHCPNLDBFHAPGEOOCGBAAMPCAALP(
             Document document,
-            EAGKGFECODIEGAKMKAAGHECAEKIKKPAMAKMD switchRangeFactory,
+            ISwitchRangeModelReader switchRangeFactory,
             ISwitchRangeLinkReader familyParameters,
             IRangeBoxGeometry familySettings)
         {
@@ -55,7 +55,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
             {
                 try
                 {
-                    var candidate = switchRangeFactory.INLAJGPOBCOOLFMPIKEOBGBBDHBPJENDAAEJ(item);
+                    var candidate = switchRangeFactory.LoadSubComponents(item);
 
                     if (AreEqual(switchRange, candidate))
                     {

@@ -88,8 +88,8 @@ namespace SwitchRangeServices
     {
         public SwitchRangeGroupProperties GetProperties(SwitchRangeGroup switchRangeGroup)
         {
-            var converter = new KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(new SwitchRangeLinkRecords(new ExtendedDataStorage()), new RangeBoxElementCollector(), new RangeBoxGeometry());
-            return converter.JNPIBKOOMNHKDJDFNHCIDGNAKJNKMCJDNCON(converter.INLAJGPOBCOOLFMPIKEOBGBBDHBPJENDAAEJ(switchRangeGroup.FrameFamilyInstance.FamilyInstance));
+            var converter = new SwitchRangeModelReader(new SwitchRangeLinkRecords(new ExtendedDataStorage()), new RangeBoxElementCollector(), new RangeBoxGeometry());
+            return converter.ToGroupProperties(converter.LoadSubComponents(switchRangeGroup.FrameFamilyInstance.FamilyInstance));
         }
     }
 

@@ -59,8 +59,8 @@ namespace Tests.Place
             // The placed range reads back as a configuration with a junction box in each gang.
             frame.Symbol.AddParameter(new ExternalDefinition(SwitchRangeSharedParameters.BMCCNIAAHHIHJPLCONCJAHADJNDFKNOHOBPH.Name, SwitchRangeSharedParameters.BMCCNIAAHHIHJPLCONCJAHADJNDFKNOHOBPH.Guid), StorageType.Integer, 2);
             frame.AddParameter(new InternalDefinition("Elevation from Level", (BuiltInParameter)(-1001364)), StorageType.Double, 0.0);
-            var converter = new KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(links, new RangeBoxElementCollector(), new RangeBoxGeometry());
-            SwitchRangeGroupProperties readBack = converter.JNPIBKOOMNHKDJDFNHCIDGNAKJNKMCJDNCON(converter.INLAJGPOBCOOLFMPIKEOBGBBDHBPJENDAAEJ(frame));
+            var converter = new SwitchRangeModelReader(links, new RangeBoxElementCollector(), new RangeBoxGeometry());
+            SwitchRangeGroupProperties readBack = converter.ToGroupProperties(converter.LoadSubComponents(frame));
             Assert.Equal(new[] { 0, 1 }, readBack.FunctionGroupProperties.Where(gang => gang.JunctionBoxProperties?.FamilyName == "Box").Select(gang => gang.GangNumber).Distinct());
         }
     }

@@ -7,11 +7,11 @@ using Melvemex.SwitchRangeConfigurator.Shared.Enums;
 
 namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE;
 
-public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
+public class SwitchRangeModelReader(
     ISwitchRangeLinkReader rotationSymbolComponentCreator,
     IRangeBoxElementCollector fasteningClipsSymbolComponentCreator,
     IRangeBoxGeometry extrusionSymbolComponentCreator)
-    : EAGKGFECODIEGAKMKAAGHECAEKIKKPAMAKMD
+    : ISwitchRangeModelReader
 {
     private readonly ISwitchRangeLinkReader RotationSymbolComponentCreator =
         rotationSymbolComponentCreator ??
@@ -32,7 +32,7 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
     /// </summary>
     /// <param name="levelInstance">LevelInstance from model materialized as in-memory POCO</param>
     /// <returns>Model or null</returns>
-    public SwitchRangeGroupProperties JNPIBKOOMNHKDJDFNHCIDGNAKJNKMCJDNCON(
+    public SwitchRangeGroupProperties ToGroupProperties(
         EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents levelInstance)
     {
         if (levelInstance is null)
@@ -222,7 +222,7 @@ public class KFGDFDONPDPBCJPOKJCEEJHOFPDGFBPCHODN(
     /// <param name="familyInstance">Switch range FamilyInstance from Revit</param>
     /// <returns>LevelInstance object fully loaded</returns>
     /// <exception cref="ArgumentNullException">Raised when no family instance is given</exception>
-    public EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents INLAJGPOBCOOLFMPIKEOBGBBDHBPJENDAAEJ(FamilyInstance familyInstance)
+    public EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents LoadSubComponents(FamilyInstance familyInstance)
     {
         if (familyInstance is null)
             throw new ArgumentNullException(nameof(familyInstance));

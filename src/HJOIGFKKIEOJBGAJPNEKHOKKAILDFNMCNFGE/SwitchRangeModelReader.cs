@@ -8,24 +8,24 @@ using Melvemex.SwitchRangeConfigurator.Shared.Enums;
 namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE;
 
 public class SwitchRangeModelReader(
-    ISwitchRangeLinkReader rotationSymbolComponentCreator,
-    IRangeBoxElementCollector fasteningClipsSymbolComponentCreator,
-    IRangeBoxGeometry extrusionSymbolComponentCreator)
+    ISwitchRangeLinkReader linkReader,
+    IRangeBoxElementCollector rangeBoxCollector,
+    IRangeBoxGeometry geometry)
     : ISwitchRangeModelReader
 {
-    private readonly ISwitchRangeLinkReader RotationSymbolComponentCreator =
-        rotationSymbolComponentCreator ??
-        throw new ArgumentNullException(nameof(rotationSymbolComponentCreator));
+    private readonly ISwitchRangeLinkReader LinkReader =
+        linkReader ??
+        throw new ArgumentNullException(nameof(linkReader));
 
     private readonly IRangeBoxElementCollector
-        ParallelStackingSymbolComponentCreator =
-            fasteningClipsSymbolComponentCreator ??
-            throw new ArgumentNullException(nameof(fasteningClipsSymbolComponentCreator));
+        RangeBoxCollector =
+            rangeBoxCollector ??
+            throw new ArgumentNullException(nameof(rangeBoxCollector));
 
     private readonly IRangeBoxGeometry
-        RotationCounterClockwiseSymbolComponentCreator =
-            extrusionSymbolComponentCreator ??
-            throw new ArgumentNullException(nameof(extrusionSymbolComponentCreator));
+        Geometry =
+            geometry ??
+            throw new ArgumentNullException(nameof(geometry));
 
     /// <summary>
     /// Converts LevelInstance object to a SwitchRangeGroupProperties Model
@@ -229,7 +229,7 @@ public class SwitchRangeModelReader(
         EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents levelInstance;
         // The instance is loaded from the instances related to it when this check passes.
         // Otherwise it is loaded from the element ids stored on it.
-        if (RotationSymbolComponentCreator.LacksOwnLinkRecord(familyInstance))
+        if (LinkReader.LacksOwnLinkRecord(familyInstance))
             levelInstance = LoadFromRelatedInstances(familyInstance);
         else
             levelInstance = LoadFromStoredIds(familyInstance);
@@ -237,7 +237,7 @@ public class SwitchRangeModelReader(
         // failing the load.
         try
         {
-            levelInstance.Version = RotationSymbolComponentCreator.ReadWriterVersion(familyInstance);
+            levelInstance.Version = LinkReader.ReadWriterVersion(familyInstance);
         }
         catch
         {
@@ -257,8 +257,8 @@ public class SwitchRangeModelReader(
         FamilyInstance familyInstance)
     {
         var frameInstance = new
-            EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFrame(familyInstance, RotationSymbolComponentCreator,
-                RotationCounterClockwiseSymbolComponentCreator);
+            EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFrame(familyInstance, LinkReader,
+                Geometry);
         var levelInstance = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents(frameInstance);
         List<FamilyInstance>
             relatedInstances = GetRelatedFamilyInstances(familyInstance);
@@ -270,9 +270,9 @@ public class SwitchRangeModelReader(
         {
             var cover =
                 new
-                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchCover(related, RotationSymbolComponentCreator, frameInstance,
-                        RotationSymbolComponentCreator.ReadElementNumber(related),
-                        (CoverClassType)RotationSymbolComponentCreator.ReadCoverClass(related), frameInstance.FrameGangWidthThickness);
+                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchCover(related, LinkReader, frameInstance,
+                        LinkReader.ReadElementNumber(related),
+                        (CoverClassType)LinkReader.ReadCoverClass(related), frameInstance.FrameGangWidthThickness);
             if (cover.IsValid)
             {
                 levelInstance.CoverFamilyInstances.Add(cover);
@@ -281,8 +281,8 @@ public class SwitchRangeModelReader(
             {
                 var insert =
                     new
-                        EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchInsert(related, RotationSymbolComponentCreator, frameInstance,
-                            RotationSymbolComponentCreator.ReadElementNumber(related),
+                        EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchInsert(related, LinkReader, frameInstance,
+                            LinkReader.ReadElementNumber(related),
                             frameInstance.FrameGangWidthThickness);
                 if (insert.IsValid)
                 {
@@ -294,8 +294,8 @@ public class SwitchRangeModelReader(
                     // here. One instance may therefore be added as more than one of these.
                     var junctionBox =
                         new
-                            EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchJunctionBox(related, RotationSymbolComponentCreator, location,
-                                RotationSymbolComponentCreator.ReadElementNumber(related),
+                            EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchJunctionBox(related, LinkReader, location,
+                                LinkReader.ReadElementNumber(related),
                                 frameInstance.FrameGangWidthThickness);
                     if (junctionBox.IsValid)
                     {
@@ -304,14 +304,14 @@ public class SwitchRangeModelReader(
                             spoutCandidate in GetSpoutFamilyInstances(junctionBox.FamilyInstance))
                         {
                             var spout = new
-                                EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchExtrusion(spoutCandidate, RotationSymbolComponentCreator);
+                                EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchExtrusion(spoutCandidate, LinkReader);
                             // A spout is kept only when it is valid and hosted by this same
                             // junction box. Other spouts in the group are ignored.
                             if (spout.IsValid)
                                 if (spoutCandidate.Host?.UniqueId == related.UniqueId)
                                 {
                                     spout.ExtrusionNumber =
-                                        RotationSymbolComponentCreator.ReadExtrusionNumber(spoutCandidate);
+                                        LinkReader.ReadExtrusionNumber(spoutCandidate);
                                     junctionBox.SpoutFamilyInstances.Add(spout);
                                 }
                         }
@@ -319,12 +319,12 @@ public class SwitchRangeModelReader(
 
                     var mountingPlate =
                         new
-                            EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchMountingPlate(related, RotationSymbolComponentCreator, frameInstance);
+                            EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchMountingPlate(related, LinkReader, frameInstance);
                     if (mountingPlate.IsValid)
                         levelInstance.MountingPlateFamilyInstances.Add(mountingPlate);
                     var floorProbe =
                         new
-                            EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFloorProbe(related, RotationSymbolComponentCreator, frameInstance);
+                            EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFloorProbe(related, LinkReader, frameInstance);
                     if (floorProbe.IsValid)
                         levelInstance.FloorProbeFamilyInstanceByDistance.Add(floorProbe);
                 }
@@ -343,7 +343,7 @@ public class SwitchRangeModelReader(
     private EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents LoadFromStoredIds(FamilyInstance familyInstance)
     {
         var frameInstance = new
-            EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFrame(familyInstance, RotationSymbolComponentCreator, RotationCounterClockwiseSymbolComponentCreator);
+            EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFrame(familyInstance, LinkReader, Geometry);
         var levelInstance = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents(frameInstance);
 
         string[] insertIds = RotationSymbolComponentCreator.ReadInsertIds(familyInstance);
@@ -358,39 +358,39 @@ public class SwitchRangeModelReader(
         foreach (var coverId in coverIds)
             if (familyInstance.Document.GetElement(coverId) is FamilyInstance cover)
                 levelInstance.CoverFamilyInstances.Add(
-                    new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchCover(cover, RotationSymbolComponentCreator, frameInstance,
-                        RotationSymbolComponentCreator.ReadElementNumber(cover),
-                        (CoverClassType)RotationSymbolComponentCreator.ReadCoverClass(cover), frameInstance.FrameGangWidthThickness));
+                    new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchCover(cover, LinkReader, frameInstance,
+                        LinkReader.ReadElementNumber(cover),
+                        (CoverClassType)LinkReader.ReadCoverClass(cover), frameInstance.FrameGangWidthThickness));
         foreach (var insertId in insertIds)
             if (familyInstance.Document.GetElement(insertId) is FamilyInstance insert)
                 levelInstance.InsertFamilyInstances.Add(
-                    new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchInsert(insert, RotationSymbolComponentCreator, frameInstance,
-                        RotationSymbolComponentCreator.ReadElementNumber(insert),
+                    new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchInsert(insert, LinkReader, frameInstance,
+                        LinkReader.ReadElementNumber(insert),
                         frameInstance.FrameGangWidthThickness));
         foreach (var junctionBoxId in junctionBoxIds)
             if (familyInstance.Document.GetElement(junctionBoxId) is FamilyInstance junctionBox)
             {
                 var junctionBoxInstance =
                     new
-                        EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchJunctionBox(junctionBox, RotationSymbolComponentCreator, location,
-                            RotationSymbolComponentCreator.ReadElementNumber(junctionBox),
+                        EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchJunctionBox(junctionBox, LinkReader, location,
+                            LinkReader.ReadElementNumber(junctionBox),
                             frameInstance.FrameGangWidthThickness);
-                foreach (var spoutId in RotationSymbolComponentCreator.ReadSpoutIds(junctionBox))
+                foreach (var spoutId in LinkReader.ReadSpoutIds(junctionBox))
                     if (familyInstance.Document.GetElement(spoutId) is FamilyInstance spout)
                         junctionBoxInstance.SpoutFamilyInstances.Add(new
-                            EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchExtrusion(spout, RotationSymbolComponentCreator)
-                            { ExtrusionNumber = RotationSymbolComponentCreator.ReadExtrusionNumber(spout) });
+                            EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchExtrusion(spout, LinkReader)
+                            { ExtrusionNumber = LinkReader.ReadExtrusionNumber(spout) });
                 levelInstance.JunctionBoxFamilyInstances.Add(junctionBoxInstance);
             }
 
         foreach (var mountingPlateId in mountingPlateIds)
             if (familyInstance.Document.GetElement(mountingPlateId) is FamilyInstance mountingPlate)
                 levelInstance.MountingPlateFamilyInstances.Add(new
-                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchMountingPlate(mountingPlate, RotationSymbolComponentCreator, frameInstance));
+                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchMountingPlate(mountingPlate, LinkReader, frameInstance));
         foreach (var floorProbeId in floorProbeIds)
             if (familyInstance.Document.GetElement(floorProbeId) is FamilyInstance floorProbe)
                 levelInstance.FloorProbeFamilyInstances.Add(new
-                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFloorProbe(floorProbe, RotationSymbolComponentCreator, frameInstance));
+                    EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFloorProbe(floorProbe, LinkReader, frameInstance));
         return levelInstance;
     }
 
@@ -513,14 +513,14 @@ public class SwitchRangeModelReader(
     /// <exception>Raised when more than one frame is found</exception>
     private List<FamilyInstance> GetRelatedFamilyInstances(FamilyInstance familyInstance)
     {
-        List<FamilyInstance> relatedInstances = ParallelStackingSymbolComponentCreator.GetFamilyInstancesInRange(familyInstance).ToList();
+        List<FamilyInstance> relatedInstances = RangeBoxCollector.GetFamilyInstancesInRange(familyInstance).ToList();
         // Instances that fail the same check used on the switch range itself are dropped first.
-        relatedInstances.RemoveAll(item => !RotationSymbolComponentCreator.LacksOwnLinkRecord(item));
+        relatedInstances.RemoveAll(item => !LinkReader.LacksOwnLinkRecord(item));
         int frameCount = 0;
         foreach (var related in relatedInstances)
         {
             if (new
-                EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFrame(related, RotationSymbolComponentCreator, RotationCounterClockwiseSymbolComponentCreator)
+                EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFrame(related, LinkReader, Geometry)
                 .IsValid)
                 frameCount++;
             // Loading stops as soon as a second valid frame is found among the related instances.
@@ -529,11 +529,11 @@ public class SwitchRangeModelReader(
         }
 
         string
-            groupId = RotationSymbolComponentCreator.ReadRecordedUniqueId(familyInstance);
+            groupId = LinkReader.ReadRecordedUniqueId(familyInstance);
         // Only instances whose group id matches the switch range's own id are kept. The match
         // ignores case.
         relatedInstances.RemoveAll(item =>
-            !string.Equals(groupId, RotationSymbolComponentCreator.ReadFrameId(item),
+            !string.Equals(groupId, LinkReader.ReadFrameId(item),
                 StringComparison.OrdinalIgnoreCase));
         return relatedInstances;
     }
@@ -546,15 +546,15 @@ public class SwitchRangeModelReader(
     /// <returns>List of FamilyInstance objects</returns>
     private List<FamilyInstance> GetSpoutFamilyInstances(FamilyInstance familyInstance)
     {
-        List<FamilyInstance> relatedInstances = ParallelStackingSymbolComponentCreator.GetFamilyInstancesInRange(familyInstance).ToList();
-        relatedInstances.RemoveAll(item => !RotationSymbolComponentCreator.LacksOwnLinkRecord(item));
+        List<FamilyInstance> relatedInstances = RangeBoxCollector.GetFamilyInstancesInRange(familyInstance).ToList();
+        relatedInstances.RemoveAll(item => !LinkReader.LacksOwnLinkRecord(item));
         string
-            groupId = RotationSymbolComponentCreator.ReadRecordedUniqueId(familyInstance);
+            groupId = LinkReader.ReadRecordedUniqueId(familyInstance);
         // Spouts are matched by a different id read from each candidate, compared with the
         // junction box's group id. The match ignores case.
         relatedInstances.RemoveAll(item =>
             !string.Equals(groupId,
-                RotationSymbolComponentCreator.ReadParentJunctionBoxId(item),
+                LinkReader.ReadParentJunctionBoxId(item),
                 StringComparison.OrdinalIgnoreCase));
         return relatedInstances;
     }

@@ -21,7 +21,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 
 		private readonly IRevitSelection selection;
 
-		private readonly IRangeBoxGeometry settings;
+		private readonly IRangeBoxGeometry rangeBoxGeometry;
 
 		private bool operationCanceled;
 
@@ -45,7 +45,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 			this.selection = selection ?? throw new ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(237898));
 			this.familyHelper = familyHelper ?? throw new ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(233872));
 			this.instanceSource = instanceSource ?? throw new ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(237858));
-			this.settings = settings ?? throw new ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(236088));
+			this.rangeBoxGeometry = rangeBoxGeometry ?? throw new ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(236088));
 		}
 
 		/// <summary>
@@ -96,7 +96,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 				// A valid instance is stored under its own id; one whose link record is not its own
 				// (copied, foreign or missing) is replaced by its valid related instances; any other
 				// contributes only a key with a null value.
-				if (new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFrame(instance, familyHelper, settings).IsValid)
+				if (new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFrame(instance, familyHelper, rangeBoxGeometry).IsValid)
 				{
 					found[instance.UniqueId] = instance;
 				}
@@ -159,7 +159,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 			related.RemoveAll(HasOwnLinkRecord);
 			foreach (FamilyInstance item in related)
 			{
-				if (new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFrame(item, familyHelper, settings).IsValid)
+				if (new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFrame(item, familyHelper, rangeBoxGeometry).IsValid)
 				{
 					result.Add(item);
 				}

@@ -9,7 +9,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
 {
     public class SwitchFrame : SwitchPart
     {
-        private readonly IRangeBoxGeometry _resizedProperties;
+        private readonly IRangeBoxGeometry _rangeBoxGeometry;
 
         private BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE.PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC _failurePreprocessorIgnoreWarningDuplicateInstances;
 
@@ -19,12 +19,12 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
 
         private readonly double _frameGangWidthThickness;
 
-        public SwitchFrame(FamilyInstance revitFamilyInstance, ISwitchRangeLinkReader revitDocument, IRangeBoxGeometry resizedProperties)
-            : base(revitFamilyInstance, revitDocument)
+        public SwitchFrame(FamilyInstance revitFamilyInstance, ISwitchRangeLinkReader classifier, IRangeBoxGeometry rangeBoxGeometry)
+            : base(revitFamilyInstance, classifier)
         {
-            // The resized properties are required because the extrusion list is produced from
+            // The range box geometry is required because the extrusion list is produced from
             // them.
-            _resizedProperties = resizedProperties ?? throw new ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(236088));
+            _rangeBoxGeometry = rangeBoxGeometry ?? throw new ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(236088));
             _frameFamilySymbol = new PNLDDNOBBHPCNKHHHJJAHAFNGFJMKCHHHJKO(revitFamilyInstance.Symbol);
             var floorBase = FrameFamilySymbol.BHGFPPELJJDKMIAJHLLLPFHLPFLPPAAHBOFL() + FrameFamilySymbol.LBEPECPNCGGCPPACEAABEKCNCAPNCBCNCICB();
             // A summed base within 0.01 of zero falls back to 71, so a symbol reporting 0 and 0
@@ -62,7 +62,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
                             // The angle is compared in radians: 90 / (180 / PI) is about 1.5708,
                             // so a frame angle within 0.01 of that counts as vertical and anything
                             // else, including 0 or 180 degrees, as horizontal.
-                            _frameExtrusions = this._resizedProperties.GetGangFaces(FamilyInstance, FrameFamilySymbol.JNCJJBCGOIBDEAHMLHJFIOPPCDNECKPDOBFP(), FamilyInstance.Document, (Math.Abs(frameAngle - 90 / (180.0 / Math.PI)) < 0.01 ? Melvemex.SwitchRangeConfigurator.Shared.Enums.ElementOrientations.Vertical : Melvemex.SwitchRangeConfigurator.Shared.Enums.ElementOrientations.Horizontal));
+                            _frameExtrusions = this._rangeBoxGeometry.GetGangFaces(FamilyInstance, FrameFamilySymbol.JNCJJBCGOIBDEAHMLHJFIOPPCDNECKPDOBFP(), FamilyInstance.Document, (Math.Abs(frameAngle - 90 / (180.0 / Math.PI)) < 0.01 ? Melvemex.SwitchRangeConfigurator.Shared.Enums.ElementOrientations.Vertical : Melvemex.SwitchRangeConfigurator.Shared.Enums.ElementOrientations.Horizontal));
                         }
                         finally
                         {
@@ -161,8 +161,8 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
 
         private readonly MountingPlateSymbol _mountingPlateFamilySymbol;
 
-        public SwitchMountingPlate(FamilyInstance revitFamilyInstance, ISwitchRangeLinkReader revitDocument, SwitchFrame parent)
-            : base(revitFamilyInstance, revitDocument)
+        public SwitchMountingPlate(FamilyInstance revitFamilyInstance, ISwitchRangeLinkReader classifier, SwitchFrame parent)
+            : base(revitFamilyInstance, classifier)
         {
             // The parent frame is checked before anything else because the distance below is
             // measured from it.
@@ -225,8 +225,8 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
         /// </summary>
         private int _extrusionNumber;
 
-        public SwitchExtrusion(FamilyInstance revitFamilyInstance, ISwitchRangeLinkReader revitDocument)
-            : base(revitFamilyInstance, revitDocument)
+        public SwitchExtrusion(FamilyInstance revitFamilyInstance, ISwitchRangeLinkReader classifier)
+            : base(revitFamilyInstance, classifier)
         {
         }
 

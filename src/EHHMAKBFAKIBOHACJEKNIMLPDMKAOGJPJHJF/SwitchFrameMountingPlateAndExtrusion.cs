@@ -15,7 +15,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
 
         private List<GangFace> _frameExtrusions;
 
-        private readonly PNLDDNOBBHPCNKHHHJJAHAFNGFJMKCHHHJKO _frameFamilySymbol;
+        private readonly SwitchFrameSymbol _frameFamilySymbol;
 
         private readonly double _frameGangWidthThickness;
 
@@ -25,7 +25,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
             // The range box geometry is required because the extrusion list is produced from
             // them.
             _rangeBoxGeometry = rangeBoxGeometry ?? throw new ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(236088));
-            _frameFamilySymbol = new PNLDDNOBBHPCNKHHHJJAHAFNGFJMKCHHHJKO(revitFamilyInstance.Symbol);
+            _frameFamilySymbol = new SwitchFrameSymbol(revitFamilyInstance.Symbol);
             var floorBase = FrameFamilySymbol.BHGFPPELJJDKMIAJHLLLPFHLPFLPPAAHBOFL() + FrameFamilySymbol.LBEPECPNCGGCPPACEAABEKCNCAPNCBCNCICB();
             // A summed base within 0.01 of zero falls back to 71, so a symbol reporting 0 and 0
             // gives a thickness of 71, while 30 and 41 also give 71 but 30 and 20 give 50. A
@@ -78,7 +78,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
             }
         }
 
-        public PNLDDNOBBHPCNKHHHJJAHAFNGFJMKCHHHJKO FrameFamilySymbol => _frameFamilySymbol;
+        public SwitchFrameSymbol FrameFamilySymbol => _frameFamilySymbol;
 
         public double FrameGangWidthThickness => _frameGangWidthThickness;
 

@@ -384,7 +384,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
             // store the frame's UniqueId.
             extendedData.WriteAsString(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(203544), CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(236124));
 
-            var dczSchalterTypParameter = new PNLDDNOBBHPCNKHHHJJAHAFNGFJMKCHHHJKO(familyInstance.Symbol);
+            var dczSchalterTypParameter = new SwitchFrameSymbol(familyInstance.Symbol);
             // Taken from the type (Symbol), not the instance, so every frame of one type stores
             // the same value.
             extendedData.WriteAsString(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(237202), dczSchalterTypParameter.KDCAAEJONNCPLMLAABDONNMJBGEBPINIAILO());

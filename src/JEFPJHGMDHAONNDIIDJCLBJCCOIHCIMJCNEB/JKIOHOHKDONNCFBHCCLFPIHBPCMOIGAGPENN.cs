@@ -41,7 +41,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
         /// </summary>
         public override void DOHIDLIPBHFAMACKPJPIBCBDHLNMEPKOJANB(Autodesk.Revit.DB.FamilySymbol familySymbol)
         {
-            var frameParameters = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.PNLDDNOBBHPCNKHHHJJAHAFNGFJMKCHHHJKO(familySymbol);
+            var frameParameters = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFrameSymbol(familySymbol);
             
             string transactionName = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(248222);
             
@@ -92,7 +92,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
         /// the first angle is pi/2, the second is 0, and the third is pi/2 for vertical, else 0.
         /// </summary>
         protected void HCGKHJKFAGMGEIPLGICLGPCKPMNLOBEPIOKH(
-            EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.PNLDDNOBBHPCNKHHHJJAHAFNGFJMKCHHHJKO parameters,
+            EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFrameSymbol parameters,
             bool isHosted,
             Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.FrameProperties frameProperties,
             double defaultRotation

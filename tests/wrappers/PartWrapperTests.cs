@@ -64,7 +64,7 @@ namespace Tests.Wrappers
             var symbol = AddPart(document, "Lamp").Symbol;
             var width = symbol.AddParameter(new InternalDefinition(LampTypeKeys.OENEAANAODAIHNELANCPPOFIDOOAEBNECCPE.Name, (BuiltInParameter)(-2)), StorageType.Double, 0.0);
             var code = Shared(symbol, SwitchRangeSharedParameters.LJAPDBANKFKBPIGOHJNMNJGNALBOONCIOFDB, StorageType.String, null);
-            var lamp = new PNLDDNOBBHPCNKHHHJJAHAFNGFJMKCHHHJKO(symbol);
+            var lamp = new SwitchFrameSymbol(symbol);
 
             lamp.OAOEIMAIIJCGEMBANMJMOCLLNBLILHGAHBOD(609.6);
             lamp.OMHIGBBCGKOJOKMOPEBOKHOJGHAIPALCONIL("L1");

@@ -1,12 +1,12 @@
 namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
 {
     /// <summary>代表灯具。</summary>
-    public class PNLDDNOBBHPCNKHHHJJAHAFNGFJMKCHHHJKO : SwitchPartSymbol
+    public class SwitchFrameSymbol : SwitchPartSymbol
     {
         /// <summary>The configurator's models read the same type through their own reader.</summary>
-        public static implicit operator Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.FamilySymbols.FrameFamilySymbol(PNLDDNOBBHPCNKHHHJJAHAFNGFJMKCHHHJKO symbol) => new Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.FamilySymbols.FrameFamilySymbol(symbol.FamilySymbol);
+        public static implicit operator Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.FamilySymbols.FrameFamilySymbol(SwitchFrameSymbol symbol) => new Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.FamilySymbols.FrameFamilySymbol(symbol.FamilySymbol);
 
-        public PNLDDNOBBHPCNKHHHJJAHAFNGFJMKCHHHJKO(Autodesk.Revit.DB.FamilySymbol symbol) : base(symbol)
+        public SwitchFrameSymbol(Autodesk.Revit.DB.FamilySymbol symbol) : base(symbol)
         {
             PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
         }

@@ -5,43 +5,40 @@ using System.Collections.Generic;
 
 namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 {
-    public class NBGIOBBJBHCPNLDBFHAPGEOOCGBAAMPCAALP : IRelatedElementFinder
+    public class RelatedSwitchRangeFinder : IRelatedElementFinder
     {
         #region Declarations
 
         private readonly Document document;
 
-        private readonly ISwitchRangeModelReader switchRangeFactory;
+        private readonly ISwitchRangeModelReader modelReader;
 
-        private readonly ISwitchRangeLinkReader familyParameters;
-        private readonly IRangeBoxGeometry familySettings;
+        private readonly ISwitchRangeLinkReader linkReader;
+        private readonly IRangeBoxGeometry rangeBoxGeometry;
 
         #endregion
         #region Constructors
-        public NBGIOBBJBHCPNLDBFHAPGEOOCGBAAMPCAALP(
+        public RelatedSwitchRangeFinder(
             Document document,
-            ISwitchRangeModelReader switchRangeFactory,
-            ISwitchRangeLinkReader familyParameters,
-            IRangeBoxGeometry familySettings)
+            ISwitchRangeModelReader modelReader,
+            ISwitchRangeLinkReader linkReader,
+            IRangeBoxGeometry rangeBoxGeometry)
         {
             this.document = document ?? throw new ArgumentNullException(nameof(document));
-            this.switchRangeFactory = switchRangeFactory ?? throw new ArgumentNullException(nameof(switchRangeFactory));
-            this.familyParameters = familyParameters ?? throw new ArgumentNullException(nameof(familyParameters));
-            this.familySettings = familySettings ?? throw new ArgumentNullException(nameof(familySettings));
+            this.modelReader = modelReader ?? throw new ArgumentNullException(nameof(modelReader));
+            this.linkReader = linkReader ?? throw new ArgumentNullException(nameof(linkReader));
+            this.rangeBoxGeometry = rangeBoxGeometry ?? throw new ArgumentNullException(nameof(rangeBoxGeometry));
         }
 
         #endregion
         #region Public methods
-
-        List<EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents> IRelatedElementFinder.GetRelatedElements(EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents element) => DGBJMACEBOIOAEPAANHBBKHNHAHMNDLLBDGN(element);
-
 
         /// <summary>
         /// Returns every other switch range in the document whose frame matches and whose covers,
         /// inserts and boxes pair up in order; the given range itself is excluded, and the result
         /// is empty when there are none.
         /// </summary>
-        public List<EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents> DGBJMACEBOIOAEPAANHBBKHNHAHMNDLLBDGN(
+        public List<EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents> GetRelatedElements(
             EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents switchRange)
         {
             if (switchRange == null)
@@ -55,7 +52,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
             {
                 try
                 {
-                    var candidate = switchRangeFactory.LoadSubComponents(item);
+                    var candidate = modelReader.LoadSubComponents(item);
 
                     if (AreEqual(switchRange, candidate))
                     {
@@ -81,8 +78,8 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
         {
             var frame = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFrame(
                 familyInstance, 
-                familyParameters,
-                familySettings);
+                linkReader,
+                rangeBoxGeometry);
 
             // The source instance is compared by integer id so it is never returned as its own
             // match.
@@ -93,8 +90,8 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
                     item.Id.IntegerValue != familyInstance.Id.IntegerValue &&
                     frame.Matches(
                         new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFrame(
-                            item, familyParameters,
-                            familySettings)))
+                            item, linkReader,
+                            rangeBoxGeometry)))
                 .ToList();
         }
 

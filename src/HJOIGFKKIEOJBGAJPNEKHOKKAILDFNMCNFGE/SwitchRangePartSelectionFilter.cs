@@ -5,23 +5,23 @@ using System;
 
 namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 {
-    public class HCMGPEIHEGOLPIOKALJJDEKOGCOMDMFINLFF : ISelectionFilter
+    public class SwitchRangePartSelectionFilter : ISelectionFilter
     {
         #region Declarations
 
-        private readonly ISwitchRangeLinkReader familyParameters;
-        private readonly IRangeBoxGeometry familySettings;
+        private readonly ISwitchRangeLinkReader linkReader;
+        private readonly IRangeBoxGeometry rangeBoxGeometry;
 
         #endregion
         #region Constructors
 
 
-        public HCMGPEIHEGOLPIOKALJJDEKOGCOMDMFINLFF(
-            ISwitchRangeLinkReader familyParameters,
-            IRangeBoxGeometry familySettings)
+        public SwitchRangePartSelectionFilter(
+            ISwitchRangeLinkReader linkReader,
+            IRangeBoxGeometry rangeBoxGeometry)
         {
-            this.familyParameters = familyParameters ?? throw new ArgumentNullException(nameof(familyParameters));
-            this.familySettings = familySettings ?? throw new ArgumentNullException(nameof(familySettings));
+            this.linkReader = linkReader ?? throw new ArgumentNullException(nameof(linkReader));
+            this.rangeBoxGeometry = rangeBoxGeometry ?? throw new ArgumentNullException(nameof(rangeBoxGeometry));
         }
 
         #endregion
@@ -41,8 +41,8 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 
             var frame = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFrame(
                 familyInstance,
-                familyParameters,
-                familySettings);
+                linkReader,
+                rangeBoxGeometry);
 
             if (frame.IsValid)
             {
@@ -55,10 +55,10 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 
             if (new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchCover(
                 familyInstance,
-                familyParameters,
+                linkReader,
                 frame,
-                familyParameters.ReadElementNumber(familyInstance),
-                (CoverClassType)familyParameters.ReadCoverClass(familyInstance),
+                linkReader.ReadElementNumber(familyInstance),
+                (CoverClassType)linkReader.ReadCoverClass(familyInstance),
                 frame.FrameGangWidthThickness).IsValid)
             {
                 return true;
@@ -66,9 +66,9 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 
             if (new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchInsert(
                 familyInstance,
-                familyParameters,
+                linkReader,
                 frame,
-                familyParameters.ReadElementNumber(familyInstance),
+                linkReader.ReadElementNumber(familyInstance),
                 frame.FrameGangWidthThickness).IsValid)
             {
                 return true;
@@ -76,9 +76,9 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 
             if (new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchJunctionBox(
                 familyInstance,
-                familyParameters,
+                linkReader,
                 origin,
-                familyParameters.ReadElementNumber(familyInstance),
+                linkReader.ReadElementNumber(familyInstance),
                 frame.FrameGangWidthThickness).IsValid)
             {
                 return true;
@@ -86,7 +86,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 
             if (new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchExtrusion(
                 familyInstance,
-                familyParameters).IsValid)
+                linkReader).IsValid)
             {
                 return true;
             }

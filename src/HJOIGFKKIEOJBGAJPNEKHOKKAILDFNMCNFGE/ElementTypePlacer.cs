@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 {
-    public class PECCIDAMCIHMAGIICEEDGMJHEHHJDGIFONHC : ABDEDENJGBMLCFLMPDJOEEMMKFMKFGCMJIEH
+    public class ElementTypePlacer : IElementTypePlacer
     {
         #region Declarations
 
@@ -17,7 +17,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
         #endregion
         #region Constructors
 
-        public PECCIDAMCIHMAGIICEEDGMJHEHHJDGIFONHC(
+        public ElementTypePlacer(
             UIApplication uiApplication)
         {
             if (uiApplication == null)
@@ -35,7 +35,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
         /// Stores both callbacks and starts a placement; the callbacks are replaced on each call,
         /// so a later call overrides the callbacks of one still running.
         /// </summary>
-        public void NEDCILKFNNIJDPGGGHOINHPGHKBPAHNMNDLH(
+        public void PlaceElementType(
             ElementType elementType,
             bool option,
             object data,

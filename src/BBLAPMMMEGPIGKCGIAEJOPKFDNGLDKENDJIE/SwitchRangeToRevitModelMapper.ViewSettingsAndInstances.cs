@@ -174,7 +174,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             // The level index is offset by a value derived from the frame's orientation, so the
             // same level number can pick a different extrusion in another orientation.
             placement.GangNumber =
-                level + HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IBIDODEKJELBLKMACJBBJDLKEKOOFNLFLLKJ.NBOBFABIAAIJDDIJNFEHOGCIGCFCJHMNNHKN(trajectory.FrameProperties.Orientation);
+                level + HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.GangNumbering.GetFirstGangNumber(trajectory.FrameProperties.Orientation);
 
             placement.Extrusion =
                 

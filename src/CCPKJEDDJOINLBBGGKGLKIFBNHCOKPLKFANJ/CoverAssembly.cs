@@ -22,7 +22,7 @@ namespace CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ
         readonly string selectedLocalization;
 
         public CoverAssembly(Document document, CoverProperties coverProperties, EHJAONBLLHEGEOOCANBFCAOAOKOGCAPHNNBN familySettings,
-            bool forceReload, EFIIODLPNKMIPEHDOLHBINFPAOHOMAMFLDKL versionProvider, string localization, APLABDKMHFPAAKNMMLPEABKDALOFGNPHENJK reporter) : base(document, familySettings, versionProvider, forceReload, reporter)
+            bool forceReload, EFIIODLPNKMIPEHDOLHBINFPAOHOMAMFLDKL versionProvider, string localization, IScadFamilyConverter reporter) : base(document, familySettings, versionProvider, forceReload, reporter)
         {
             // A missing cover is rejected here because the family name, version and category all
             // come from it.

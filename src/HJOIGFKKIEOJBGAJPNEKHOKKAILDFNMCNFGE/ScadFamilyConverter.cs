@@ -9,7 +9,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
     /// Hands a family type to a separately loaded design add-in by reflection, so no compile-time
     /// reference to it exists.
     /// </summary>
-    public class ScadFamilyConverter : APLABDKMHFPAAKNMMLPEABKDALOFGNPHENJK, LDDPLKFIHMIMPPBIKAPIFFLPEABJKNDBPBJE.IGapManager
+    public class ScadFamilyConverter : IScadFamilyConverter, LDDPLKFIHMIMPPBIKAPIFFLPEABJKNDBPBJE.IGapManager
     {
         private readonly global::Autodesk.Revit.UI.UIApplication _uiApplication;
 

@@ -8,7 +8,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
     {
         private readonly Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.CoverProperties coverProperties;
 
-        public CDFOKKPHJDHIPDINFHMCLOLHIPMKMBKHKDAD(Autodesk.Revit.DB.Family family, Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.CoverProperties coverProperties, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.APLABDKMHFPAAKNMMLPEABKDALOFGNPHENJK options) : base(family, options)
+        public CDFOKKPHJDHIPDINFHMCLOLHIPMKMBKHKDAD(Autodesk.Revit.DB.Family family, Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.CoverProperties coverProperties, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IScadFamilyConverter options) : base(family, options)
         {
             PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
             

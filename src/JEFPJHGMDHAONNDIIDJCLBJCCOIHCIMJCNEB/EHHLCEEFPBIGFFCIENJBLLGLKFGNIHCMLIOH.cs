@@ -10,14 +10,14 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
     /// </summary>
     public abstract class EHHLCEEFPBIGFFCIENJBLLGLKFGNIHCMLIOH : ISymbolProvider
     {
-        private readonly HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.APLABDKMHFPAAKNMMLPEABKDALOFGNPHENJK scadElConverter;
+        private readonly HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IScadFamilyConverter scadElConverter;
         private IEnumerable<Autodesk.Revit.DB.FamilySymbol> existingFamilySymbols;
         private readonly Autodesk.Revit.DB.Family family;
 
         protected abstract string FamilySymbolName { get; }
         public abstract void DOHIDLIPBHFAMACKPJPIBCBDHLNMEPKOJANB(Autodesk.Revit.DB.FamilySymbol familySymbol);
 
-        protected EHHLCEEFPBIGFFCIENJBLLGLKFGNIHCMLIOH(Autodesk.Revit.DB.Family family, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.APLABDKMHFPAAKNMMLPEABKDALOFGNPHENJK converter)
+        protected EHHLCEEFPBIGFFCIENJBLLGLKFGNIHCMLIOH(Autodesk.Revit.DB.Family family, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IScadFamilyConverter converter)
         {
             this.family = family ?? throw new ArgumentNullException("BHGPCGAFNNJMIKOKINB");
             this.scadElConverter = converter ?? throw new ArgumentNullException("BJHCELAHJJEDLCDPMOA");

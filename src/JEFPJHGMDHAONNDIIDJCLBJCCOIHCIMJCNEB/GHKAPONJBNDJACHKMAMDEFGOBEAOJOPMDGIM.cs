@@ -9,7 +9,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
 {
     public class GHKAPONJBNDJACHKMAMDEFGOBEAOJOPMDGIM : JKIOHOHKDONNCFBHCCLFPIHBPCMOIGAGPENN
     {
-		public GHKAPONJBNDJACHKMAMDEFGOBEAOJOPMDGIM(Autodesk.Revit.DB.Family family, Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.FrameProperties properties, bool flag, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.APLABDKMHFPAAKNMMLPEABKDALOFGNPHENJK settings) : base(family, properties, flag, settings)
+		public GHKAPONJBNDJACHKMAMDEFGOBEAOJOPMDGIM(Autodesk.Revit.DB.Family family, Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.FrameProperties properties, bool flag, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IScadFamilyConverter settings) : base(family, properties, flag, settings)
 		{
 			PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
 		}

@@ -14,7 +14,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
         /// frameProperties must not be null; isHosted picks which angle set the placement step
         /// writes.
         /// </summary>
-        public JKIOHOHKDONNCFBHCCLFPIHBPCMOIGAGPENN(Autodesk.Revit.DB.Family family, Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.FrameProperties frameProperties, bool isHosted, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.APLABDKMHFPAAKNMMLPEABKDALOFGNPHENJK options) : base(family, options) {
+        public JKIOHOHKDONNCFBHCCLFPIHBPCMOIGAGPENN(Autodesk.Revit.DB.Family family, Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.FrameProperties frameProperties, bool isHosted, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IScadFamilyConverter options) : base(family, options) {
             PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
             
             // Checked here so a missing model fails at construction, not later inside the

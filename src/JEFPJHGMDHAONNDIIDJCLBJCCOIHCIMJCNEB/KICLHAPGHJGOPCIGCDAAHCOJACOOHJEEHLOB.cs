@@ -18,7 +18,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
         public KICLHAPGHJGOPCIGCDAAHCOJACOOHJEEHLOB(Autodesk.Revit.DB.Family family,
                 Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.JunctionBoxProperties properties,
                 bool isFlat,
-                HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.APLABDKMHFPAAKNMMLPEABKDALOFGNPHENJK converter)
+                HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IScadFamilyConverter converter)
             : base(family, converter)
         {
             if (properties == null)

@@ -9,7 +9,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
     public class KKKFAIFCFODIHPKGGMEIFEDGFGPIFDLNEBIB : EHHLCEEFPBIGFFCIENJBLLGLKFGNIHCMLIOH
     {
         private readonly Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.SpoutProperties spoutProperties;
-        public KKKFAIFCFODIHPKGGMEIFEDGFGPIFDLNEBIB(Autodesk.Revit.DB.Family family, Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.SpoutProperties properties, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.APLABDKMHFPAAKNMMLPEABKDALOFGNPHENJK converter)
+        public KKKFAIFCFODIHPKGGMEIFEDGFGPIFDLNEBIB(Autodesk.Revit.DB.Family family, Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.SpoutProperties properties, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IScadFamilyConverter converter)
             : base(family, converter)
         {
             if (properties == null)

@@ -35,7 +35,7 @@ namespace LDDPLKFIHMIMPPBIKAPIFFLPEABJKNDBPBJE
     /// <summary>
     /// The design add-in's conversion of loaded part types (APLABD…).
     /// </summary>
-    public interface IGapManager : APLABDKMHFPAAKNMMLPEABKDALOFGNPHENJK
+    public interface IGapManager : IScadFamilyConverter
     {
     }
 

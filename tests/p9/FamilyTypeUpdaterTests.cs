@@ -12,7 +12,7 @@ namespace Tests.P9
     /// </summary>
     public class FamilyTypeUpdaterTests
     {
-        private sealed class Converter : APLABDKMHFPAAKNMMLPEABKDALOFGNPHENJK
+        private sealed class Converter : IScadFamilyConverter
         {
             public readonly List<FamilySymbol> Converted = new List<FamilySymbol>();
 

@@ -10,7 +10,7 @@ namespace Tests.Place
 {
     public class TypeUpdaterTests
     {
-        private sealed class Converter : HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.APLABDKMHFPAAKNMMLPEABKDALOFGNPHENJK
+        private sealed class Converter : HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IScadFamilyConverter
         {
             public bool NeedStabiCADConversion => false;
             public void ConvertToScadEL(ref FamilySymbol familySymbol) { }

@@ -6,7 +6,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
     /// Hands a family type to the design add-in when it is loaded (see ScadFamilyConverter); the
     /// part loaders take it as their application settings.
     /// </summary>
-    public interface APLABDKMHFPAAKNMMLPEABKDALOFGNPHENJK : AllreadyRevitAddInConfiguration.FamilyHandling.IApplicationSettings
+    public interface IScadFamilyConverter : AllreadyRevitAddInConfiguration.FamilyHandling.IApplicationSettings
     {
         new void ConvertToScadEL(ref FamilySymbol familySymbol);
     }

@@ -226,7 +226,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             {
                 // This transaction passes None as its failure option, while the others here pass
                 // FailurePreprocessorIgnoreDuplicates.
-                MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.TransactionWrapperExtensions.Wrap(revitDocument, transactionName, PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC.None, closure.ReplaceSourceWithTarget);
+                MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.TransactionWrapperExtensions.Wrap(revitDocument, transactionName, FailuresPreprocessor.None, closure.ReplaceSourceWithTarget);
             }
         }
 

@@ -445,7 +445,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
                 
                 transactionName,
                 
-                PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC.None,
+                FailuresPreprocessor.None,
                 
                 copyState.CopyTagsToTarget, 
                 

@@ -11,7 +11,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
     {
         private readonly IRangeBoxGeometry _rangeBoxGeometry;
 
-        private BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE.PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC _failurePreprocessorIgnoreWarningDuplicateInstances;
+        private BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE.FailuresPreprocessor _failurePreprocessorIgnoreWarningDuplicateInstances;
 
         private List<GangFace> _frameExtrusions;
 
@@ -38,8 +38,8 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
         /// Created on first use and then shared by every parameter write on this frame, so
         /// duplicate-instance overlap warnings are handled the same way each time.
         /// </summary>
-        private BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE.PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC FailurePreprocessorIgnoreWarningDuplicateInstances
-            => _failurePreprocessorIgnoreWarningDuplicateInstances ?? (_failurePreprocessorIgnoreWarningDuplicateInstances = new BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE.PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC(new[] { Autodesk.Revit.DB.BuiltInFailures.OverlapFailures.DuplicateInstances }));
+        private BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE.FailuresPreprocessor FailurePreprocessorIgnoreWarningDuplicateInstances
+            => _failurePreprocessorIgnoreWarningDuplicateInstances ?? (_failurePreprocessorIgnoreWarningDuplicateInstances = new BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE.FailuresPreprocessor(new[] { Autodesk.Revit.DB.BuiltInFailures.OverlapFailures.DuplicateInstances }));
 
         public List<GangFace> FrameExtrusions
         {

@@ -72,7 +72,7 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
       Parameter numberParameter = GetNumberingParameter(FamilyInstance);
       if (numberParameter != null && !numberParameter.IsReadOnly) {
         MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.TransactionWrapperExtensions.Wrap(FamilyInstance.Document, text,
-          new BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE.PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC(new FailureDefinitionId[] {
+          new BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE.FailuresPreprocessor(new FailureDefinitionId[] {
             BuiltInFailures.OverlapFailures.DuplicateInstances
           }), delegate()
           {

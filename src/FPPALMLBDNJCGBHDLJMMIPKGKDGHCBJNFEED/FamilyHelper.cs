@@ -18,7 +18,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 				// Only the shared-parameter-replaced-by-built-in warning is named here, so that
 				// warning alone is handled by the preprocessor; any other failure raised by the
 				// category change still reaches the transaction.
-				Autodesk.Revit.DB.IFailuresPreprocessor failuresPreprocessor = new PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC(new Autodesk.Revit.DB.FailureDefinitionId[] { Autodesk.Revit.DB.BuiltInFailures.FamilyFailures.SharedParameterReplacedByBuiltInOne });
+				Autodesk.Revit.DB.IFailuresPreprocessor failuresPreprocessor = new FailuresPreprocessor(new Autodesk.Revit.DB.FailureDefinitionId[] { Autodesk.Revit.DB.BuiltInFailures.FamilyFailures.SharedParameterReplacedByBuiltInOne });
 				// The category is looked up in the family document's own settings, because a
 				// category object from the project document does not belong to the family
 				// document.

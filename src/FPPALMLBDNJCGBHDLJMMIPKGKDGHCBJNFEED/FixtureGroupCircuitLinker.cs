@@ -79,7 +79,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED {
 					UserFriendlyCircuitValueComposer.SplitCircuit(strCircuit, out var strCircuitPanel, out var _);
 					// Suppresses the failure raised when a circuit loses all its elements, which
 					// the moves below can cause.
-					var failureOptions = new PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC(new[] { BuiltInFailures.ConnectorFailures.AllElementsRemovedFromCircuitGroup });
+					var failureOptions = new FailuresPreprocessor(new[] { BuiltInFailures.ConnectorFailures.AllElementsRemovedFromCircuitGroup });
 					if (es != null)
 					{
 						// The circuit name is written to every fixture before the add, and in its
@@ -170,7 +170,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED {
 			{
 				if (es != null)
 				{
-					var failureOptions = new PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC(new[] { BuiltInFailures.ConnectorFailures.AllElementsRemovedFromCircuitGroup });
+					var failureOptions = new FailuresPreprocessor(new[] { BuiltInFailures.ConnectorFailures.AllElementsRemovedFromCircuitGroup });
 					TransactionHelper.Do(document, NewTransaction.SuccessOrClear, failureOptions, () =>
 					{
 						CircuitHelper.RemoveFromDirectDistribution(es, dic[es], NewTransaction.NoAction);

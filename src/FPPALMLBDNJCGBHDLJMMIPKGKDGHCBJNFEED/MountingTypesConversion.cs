@@ -10,7 +10,7 @@ using FFGLPJNJMBJHAHCCNIJDCEOMDPBMJMNJIEHJ = Melvemex.MiriNor.Shared.Revit.BL.Ge
 using GFDLECHCBNGLODBLPIIEOJCJAACBAOJDJKAB = Melvemex.MiriNor.Shared.Revit.BL.ErrorHandling.FailureMessageHelper;
 using JAIAKPLKGNJPKNKJGBONHNEPDPPCEILMHNIO = DorriZo.Handlers.FamilyTypeHandler;
 using JLCOJAOLHFEJDPKMIADMGLDDCIJBMHJNDNIG = Melvemex.MiriNor.EL.Revit.BL.Bureau.FamilySymbolBureauExtensions;
-using PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC = FailurePreprocessing.WarningSuppressionPreprocessor;
+using FailuresPreprocessor = FailurePreprocessing.WarningSuppressionPreprocessor;
 using PNEJIIJCJLPHBNPNEJGHOEGHPDNBPHJHAADJ = ElectricalPhaseColoring.ElectricalCategoryExtensions;
 
 namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
@@ -123,7 +123,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 					// linking that follow.
 					FamilyType newType = TransactionHelper.Do<FamilyType>(document, NewTransaction.Yes, () => document.FamilyManager.NewType(item.AsTypeName));
 					FamilyParameter familyParameter = FFGLPJNJMBJHAHCCNIJDCEOMDPBMJMNJIEHJ.GetFamilyParameterNestedInstance(document.FamilyManager, document);
-					IFailuresPreprocessor preprocessor = new PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC(new FailureDefinitionId[]
+					IFailuresPreprocessor preprocessor = new FailuresPreprocessor(new FailureDefinitionId[]
 					{
 						BuiltInFailures.FamilyFailures.CannotConvertInstWorkPlaneToHost
 					}, true);

@@ -42,7 +42,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
             MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.TransactionWrapperExtensions.Wrap(
                 ((Autodesk.Revit.DB.Element)familySymbol).Document,
                 transactionName,
-                BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE.PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC.None,
+                BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE.FailuresPreprocessor.None,
                 () => {
                     coverParameters.DCAMLGPNEIEMCODAILEHKLBKOMMFCNFOIEAL(CoverProperties.Manufacturer);
                     coverParameters.NALFFKEAIMPNBLBLHIPKKPBBEOKJNODDHENF(CoverProperties.Series);

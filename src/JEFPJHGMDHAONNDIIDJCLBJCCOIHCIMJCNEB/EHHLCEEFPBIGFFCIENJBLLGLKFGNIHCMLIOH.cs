@@ -86,7 +86,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
             var familySymbol = MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.TransactionWrapperExtensions.Wrap<Autodesk.Revit.DB.FamilySymbol>(
                 this.Family.Document,
                 transactionName,
-                BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE.PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC.None,
+                BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE.FailuresPreprocessor.None,
                 () => templateSymbol.Duplicate(FamilySymbolName) as Autodesk.Revit.DB.FamilySymbol,
                 null,
                 null);

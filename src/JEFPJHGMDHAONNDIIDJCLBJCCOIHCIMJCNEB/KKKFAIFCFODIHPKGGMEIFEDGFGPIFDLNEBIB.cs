@@ -40,7 +40,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
             MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.TransactionWrapperExtensions.Wrap(
                familySymbol.Document,
                "HLAKGBLCNEEHHDALOPP",
-               BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE.PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC.None,
+               BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE.FailuresPreprocessor.None,
                () =>
                {
                    parameters.DCAMLGPNEIEMCODAILEHKLBKOMMFCNFOIEAL(this.spoutProperties.Manufacturer);

@@ -55,7 +55,7 @@ namespace MaterialSystem
             string name = "Create material";
             Material material = null;
             // Material.Create modifies the document, so it has to run inside a transaction.
-            MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.TransactionWrapperExtensions.Wrap(document, name, BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE.PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC.None, () =>
+            MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.TransactionWrapperExtensions.Wrap(document, name, BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE.FailuresPreprocessor.None, () =>
             {
                 ElementId materialId = Material.Create(this.document, materialName);
                 material = this.document.GetElement(materialId) as Material;

@@ -28,7 +28,7 @@ namespace Tests.P7
         public void ListedWarningsAreDeletedAndTheChangeCommits()
         {
             var document = new Document();
-            var preprocessor = new PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC(new[] { BuiltInFailures.OverlapFailures.DuplicateInstances });
+            var preprocessor = new FailuresPreprocessor(new[] { BuiltInFailures.OverlapFailures.DuplicateInstances });
             Element element = null;
 
             Run(document, preprocessor, () =>
@@ -45,7 +45,7 @@ namespace Tests.P7
         public void InstanceOutsideItsFaceRollsTheTransactionBack()
         {
             var document = new Document();
-            var preprocessor = new PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC(new[] { BuiltInFailures.FamilyFailures.InstOutsideFaceBoundary });
+            var preprocessor = new FailuresPreprocessor(new[] { BuiltInFailures.FamilyFailures.InstOutsideFaceBoundary });
             Element element = null;
 
             Run(document, preprocessor, () =>
@@ -68,8 +68,8 @@ namespace Tests.P7
                 new FailureMessage(BuiltInFailures.OverlapFailures.DuplicateInstances) { Severity = FailureSeverity.Error }
             }, "place");
 
-            Assert.Equal(FailureProcessingResult.Continue, PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC.None.PreprocessFailures(accessor));
-            Assert.Equal(FailureProcessingResult.Continue, new PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC(new[] { BuiltInFailures.OverlapFailures.DuplicateInstances }).PreprocessFailures(accessor));
+            Assert.Equal(FailureProcessingResult.Continue, FailuresPreprocessor.None.PreprocessFailures(accessor));
+            Assert.Equal(FailureProcessingResult.Continue, new FailuresPreprocessor(new[] { BuiltInFailures.OverlapFailures.DuplicateInstances }).PreprocessFailures(accessor));
             Assert.Equal(2, accessor.GetFailureMessages().Count);
         }
     }

@@ -203,7 +203,7 @@ namespace AllreadyRevitAddInConfiguration.FamilyHandling.Switches
         /// </summary>
         private void CopyParameterValues(List<ParameterValue> valueTypesCustomFamilyParameters, ParameterSet parameterSet)
         {
-            IFailuresPreprocessor failureIsriginalFailureDefiniationServicePreprocessor = new BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE.PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC(new FailureDefinitionId[] { BuiltInFailures.OverlapFailures.DuplicateInstances });
+            IFailuresPreprocessor failureIsriginalFailureDefiniationServicePreprocessor = new BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE.FailuresPreprocessor(new FailureDefinitionId[] { BuiltInFailures.OverlapFailures.DuplicateInstances });
 
             var name = nameof(SwitchFamilyLoader);
 

@@ -61,7 +61,7 @@ namespace IBCAImp.Modelling.ModelElements.Families {
             var parameter = GetModelingCodeParameter();
             // Each setter commits its own transaction, so setting coding, function and number
             // means three separate undo steps.
-            MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.TransactionWrapperExtensions.Wrap(Document, transactionName, BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE.PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC.None, delegate {
+            MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.TransactionWrapperExtensions.Wrap(Document, transactionName, BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE.FailuresPreprocessor.None, delegate {
                 parameter.Set(a);
             });
         }
@@ -69,7 +69,7 @@ namespace IBCAImp.Modelling.ModelElements.Families {
         public void SetFunction(int a) {
             var transactionName = IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(235516);
             var parameter = GetFunctionParameter();
-            MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.TransactionWrapperExtensions.Wrap(Document, transactionName, BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE.PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC.None, delegate {
+            MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.TransactionWrapperExtensions.Wrap(Document, transactionName, BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE.FailuresPreprocessor.None, delegate {
                 parameter.Set(a);
             });
         }
@@ -77,7 +77,7 @@ namespace IBCAImp.Modelling.ModelElements.Families {
         public void SetNumber(int a) {
             var transactionName = IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(235550);
             var parameter = GetNumberParameter();
-            MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.TransactionWrapperExtensions.Wrap(Document, transactionName, BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE.PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC.None, delegate {
+            MAJPCNDDPHHJDIFHCHFBGOEJKPEBEMKEDJGL.TransactionWrapperExtensions.Wrap(Document, transactionName, BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE.FailuresPreprocessor.None, delegate {
                 parameter.Set(a);
             });
         }

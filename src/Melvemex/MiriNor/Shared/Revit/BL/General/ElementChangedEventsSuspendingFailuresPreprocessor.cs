@@ -6,7 +6,7 @@ namespace Melvemex.MiriNor.Shared.Revit.BL.General
     /// <summary>
     /// Under the name its callers use: the preprocessor that deletes the listed warnings.
     /// </summary>
-    public class ElementChangedEventsSuspendingFailuresPreprocessor : BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE.PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC
+    public class ElementChangedEventsSuspendingFailuresPreprocessor : BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE.FailuresPreprocessor
     {
         public ElementChangedEventsSuspendingFailuresPreprocessor(IEnumerable<FailureDefinitionId> failureIds) : base(failureIds) { }
     }

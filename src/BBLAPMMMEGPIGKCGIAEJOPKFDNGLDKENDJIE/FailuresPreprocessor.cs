@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 {
-	public class PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC : IFailuresPreprocessor
+	public class FailuresPreprocessor : IFailuresPreprocessor
 	{
 		private readonly IEnumerable<FailureDefinitionId> suppressedFailureIds;
 
@@ -23,17 +23,17 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 			}
 		}
 
-		public static PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC None
+		public static FailuresPreprocessor None
 		{
 			get
 			{
 				// A new instance with an empty id list suppresses nothing and always returns
 				// Continue.
-				return new PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC(new List<FailureDefinitionId>(0));
+				return new FailuresPreprocessor(new List<FailureDefinitionId>(0));
 			}
 		}
 
-		public PCIJJEOKKMLAHLBHFBNNELJPFCLNKBKKNLGC(IEnumerable<FailureDefinitionId> failureIds)
+		public FailuresPreprocessor(IEnumerable<FailureDefinitionId> failureIds)
 		{
 			// The ids are copied once here, so later changes to the caller's collection have no
 			// effect. A null argument throws.

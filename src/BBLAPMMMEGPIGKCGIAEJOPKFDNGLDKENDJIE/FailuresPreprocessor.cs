@@ -71,7 +71,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
 			}
 			catch
 			{
-				text = LKEMGHLFOBBIHBNBCJEKCFPMGMGBBHMPJDEI.EJJCCBBIAIMMEOBIFKCAHOEKEPHPOAFHPPMD(failureMessage.GetFailureDefinitionId());
+				text = FailureDefinitionNames.GetBuiltInFailureName(failureMessage.GetFailureDefinitionId());
 			}
 			text = string.Format(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(7494), failuresAccessor.GetSeverity(), text);
 			List<FamilyInstance> list = (from item in failureMessage.GetFailingElementIds()

@@ -66,7 +66,7 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
                     }
                     else
                     {
-                        Logger.write_error(GetType().Name + "No group restored from failure: " + LKEMGHLFOBBIHBNBCJEKCFPMGMGBBHMPJDEI.EJJCCBBIAIMMEOBIFKCAHOEKEPHPOAFHPPMD(failureMessage.GetFailureDefinitionId()));
+                        Logger.write_error(GetType().Name + "No group restored from failure: " + FailureDefinitionNames.GetBuiltInFailureName(failureMessage.GetFailureDefinitionId()));
                     }
                 }
                 else if (failureMessage.GetSeverity() == FailureSeverity.Warning)

@@ -4,9 +4,9 @@ using SwitchRangeConfigurator.FailureHandling;
 /// <summary>
 /// Names a failure definition for the log; hands on to FailureDefinitionIdExtensions.
 /// </summary>
-public static class LKEMGHLFOBBIHBNBCJEKCFPMGMGBBHMPJDEI
+public static class FailureDefinitionNames
 {
-	public static string EJJCCBBIAIMMEOBIFKCAHOEKEPHPOAFHPPMD(FailureDefinitionId failureDefinitionId)
+	public static string GetBuiltInFailureName(FailureDefinitionId failureDefinitionId)
 	{
 		return failureDefinitionId.GetBuiltInFailureName();
 	}

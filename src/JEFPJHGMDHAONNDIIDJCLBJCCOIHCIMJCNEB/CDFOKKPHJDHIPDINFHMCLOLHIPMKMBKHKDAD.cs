@@ -4,7 +4,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
     /// Fills a cover family type from one CoverProperties object. Unlike frames, it writes no
     /// placement angles.
     /// </summary>
-    public class CDFOKKPHJDHIPDINFHMCLOLHIPMKMBKHKDAD : EHHLCEEFPBIGFFCIENJBLLGLKFGNIHCMLIOH
+    public class CDFOKKPHJDHIPDINFHMCLOLHIPMKMBKHKDAD : FamilyTypeUpdater
     {
         private readonly Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.CoverProperties coverProperties;
 
@@ -34,7 +34,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
         /// Applies all cover parameters inside one Wrap transaction on the symbol's document,
         /// passing the None option and two null trailing arguments.
         /// </summary>
-        public override void DOHIDLIPBHFAMACKPJPIBCBDHLNMEPKOJANB(Autodesk.Revit.DB.FamilySymbol familySymbol)
+        public override void ApplyProperties(Autodesk.Revit.DB.FamilySymbol familySymbol)
         {
             var coverParameters = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchCoverSymbol(familySymbol);
             

@@ -15,7 +15,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
 	/// through FamilySymbolName. The properties object is required; a null one stops construction
 	/// with ArgumentNullException.
 	/// </summary>
-	internal class FloorProbeTypeUpdater : EHHLCEEFPBIGFFCIENJBLLGLKFGNIHCMLIOH
+	internal class FloorProbeTypeUpdater : FamilyTypeUpdater
 	{
 		private readonly Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.FloorProbeProperties floorProbeProperties;
 		public FloorProbeTypeUpdater(Autodesk.Revit.DB.Family family, Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.FloorProbeProperties properties, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IScadFamilyConverter context) : base(family, context)
@@ -36,7 +36,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
 			}
 		}
 
-		public override void DOHIDLIPBHFAMACKPJPIBCBDHLNMEPKOJANB(Autodesk.Revit.DB.FamilySymbol familySymbol)
+		public override void ApplyProperties(Autodesk.Revit.DB.FamilySymbol familySymbol)
 		{
 			FloorProbeTypeUpdater.ParameterAssignment assignment = new FloorProbeTypeUpdater.ParameterAssignment();
 			assignment.owner = this;

@@ -18,7 +18,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
 		/// Sets up a frame symbol inside a wrapped document operation: it rotates the frame
 		/// geometry by pi, then writes the gang count and the GTIN.
 		/// </summary>
-		public override void DOHIDLIPBHFAMACKPJPIBCBDHLNMEPKOJANB(Autodesk.Revit.DB.FamilySymbol symbol)
+		public override void ApplyProperties(Autodesk.Revit.DB.FamilySymbol symbol)
 		{
 			EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFrameSymbol symbolEditor = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFrameSymbol(symbol);
 			// The message text is looked up by numeric id and is used as the label for the wrapped

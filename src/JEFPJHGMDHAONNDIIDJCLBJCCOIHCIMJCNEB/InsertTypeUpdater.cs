@@ -14,7 +14,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
 	/// Writes an insert's catalogue data into the component type named by FamilySymbolName. A null
 	/// properties object throws ArgumentNullException in the constructor.
 	/// </summary>
-	public class InsertTypeUpdater : EHHLCEEFPBIGFFCIENJBLLGLKFGNIHCMLIOH
+	public class InsertTypeUpdater : FamilyTypeUpdater
 	{
 		private readonly Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.InsertProperties insertProperties;
 		public InsertTypeUpdater(Autodesk.Revit.DB.Family family, Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.InsertProperties properties, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IScadFamilyConverter context) : base(family, context)
@@ -34,7 +34,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
 			}
 		}
 
-		public override void DOHIDLIPBHFAMACKPJPIBCBDHLNMEPKOJANB(Autodesk.Revit.DB.FamilySymbol familySymbol)
+		public override void ApplyProperties(Autodesk.Revit.DB.FamilySymbol familySymbol)
 		{
 			InsertTypeUpdater.ParameterAssignment assignment = new InsertTypeUpdater.ParameterAssignment();
 			assignment.owner = this;

@@ -4,7 +4,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
     /// Fills a frame family type with product data, dimensions and placement angles taken from one
     /// FrameProperties object, which is fixed at construction.
     /// </summary>
-    public class JKIOHOHKDONNCFBHCCLFPIHBPCMOIGAGPENN : EHHLCEEFPBIGFFCIENJBLLGLKFGNIHCMLIOH
+    public class JKIOHOHKDONNCFBHCCLFPIHBPCMOIGAGPENN : FamilyTypeUpdater
     {
         protected readonly Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.FrameProperties JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL;
 
@@ -39,7 +39,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
         /// Runs every write for this symbol through a single Wrap call, so the angles and the
         /// product data are applied as one named change to the symbol's document.
         /// </summary>
-        public override void DOHIDLIPBHFAMACKPJPIBCBDHLNMEPKOJANB(Autodesk.Revit.DB.FamilySymbol familySymbol)
+        public override void ApplyProperties(Autodesk.Revit.DB.FamilySymbol familySymbol)
         {
             var frameParameters = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFrameSymbol(familySymbol);
             

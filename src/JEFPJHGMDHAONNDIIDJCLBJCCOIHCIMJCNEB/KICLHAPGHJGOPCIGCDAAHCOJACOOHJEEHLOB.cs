@@ -7,7 +7,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
     /// Configures a junction box family type from its properties. The flat flag decides how the
     /// type is tilted.
     /// </summary>
-    public class KICLHAPGHJGOPCIGCDAAHCOJACOOHJEEHLOB : EHHLCEEFPBIGFFCIENJBLLGLKFGNIHCMLIOH
+    public class KICLHAPGHJGOPCIGCDAAHCOJACOOHJEEHLOB : FamilyTypeUpdater
     {
         private readonly Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.JunctionBoxProperties junctionBoxProperties;
         private readonly bool isFlat;
@@ -38,7 +38,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
             }
         }
 
-        public override void DOHIDLIPBHFAMACKPJPIBCBDHLNMEPKOJANB(Autodesk.Revit.DB.FamilySymbol familySymbol)
+        public override void ApplyProperties(Autodesk.Revit.DB.FamilySymbol familySymbol)
         {
             var parameters =
                  new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchJunctionBoxSymbol(familySymbol);

@@ -6,7 +6,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
     /// Configures a spout family type. Spouts carry no orientation and add the series that junction
     /// boxes do not write.
     /// </summary>
-    public class KKKFAIFCFODIHPKGGMEIFEDGFGPIFDLNEBIB : EHHLCEEFPBIGFFCIENJBLLGLKFGNIHCMLIOH
+    public class KKKFAIFCFODIHPKGGMEIFEDGFGPIFDLNEBIB : FamilyTypeUpdater
     {
         private readonly Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.SpoutProperties spoutProperties;
         public KKKFAIFCFODIHPKGGMEIFEDGFGPIFDLNEBIB(Autodesk.Revit.DB.Family family, Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.SpoutProperties properties, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IScadFamilyConverter converter)
@@ -32,7 +32,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
         /// All parameter writes run inside one wrapped call on the symbol's document, so they are
         /// applied together.
         /// </summary>
-        public override void DOHIDLIPBHFAMACKPJPIBCBDHLNMEPKOJANB(Autodesk.Revit.DB.FamilySymbol familySymbol)
+        public override void ApplyProperties(Autodesk.Revit.DB.FamilySymbol familySymbol)
         {
             var parameters =
                 new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.ExtrusionFamilySymbol(familySymbol);

@@ -15,7 +15,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
 	/// The properties object is required; a null one throws ArgumentNullException when the updater
 	/// is built.
 	/// </summary>
-	public class MountingPlateTypeUpdater : EHHLCEEFPBIGFFCIENJBLLGLKFGNIHCMLIOH
+	public class MountingPlateTypeUpdater : FamilyTypeUpdater
 	{
 		private readonly Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.MountingPlateProperties mountingPlateProperties;
 		public MountingPlateTypeUpdater(Autodesk.Revit.DB.Family family, Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.MountingPlateProperties properties, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IScadFamilyConverter context) : base(family, context)
@@ -36,7 +36,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
 			}
 		}
 
-		public override void DOHIDLIPBHFAMACKPJPIBCBDHLNMEPKOJANB(Autodesk.Revit.DB.FamilySymbol familySymbol)
+		public override void ApplyProperties(Autodesk.Revit.DB.FamilySymbol familySymbol)
 		{
 			MountingPlateTypeUpdater.ParameterAssignment assignment = new MountingPlateTypeUpdater.ParameterAssignment();
 			assignment.owner = this;

@@ -21,13 +21,13 @@ namespace Tests.P9
             public void ConvertToScadEL(ref FamilySymbol familySymbol) => Converted.Add(familySymbol);
         }
 
-        private sealed class Updater(Family family, Converter converter) : EHHLCEEFPBIGFFCIENJBLLGLKFGNIHCMLIOH(family, converter)
+        private sealed class Updater(Family family, Converter converter) : FamilyTypeUpdater(family, converter)
         {
             public readonly List<FamilySymbol> Filled = new List<FamilySymbol>();
 
             protected override string FamilySymbolName => "Frame 1";
 
-            public override void DOHIDLIPBHFAMACKPJPIBCBDHLNMEPKOJANB(FamilySymbol familySymbol) => Filled.Add(familySymbol);
+            public override void ApplyProperties(FamilySymbol familySymbol) => Filled.Add(familySymbol);
         }
 
         [Fact]

@@ -13,7 +13,7 @@ namespace DorriZo.Framework.Extensions
     {
         public static Family GetOrCreateFamily(this SwitchFamilyLoader loader) => loader.GetOrLoadFamily();
 
-        public static FamilySymbol GetOrCreateFamilySymbol(this EHHLCEEFPBIGFFCIENJBLLGLKFGNIHCMLIOH typeUpdater) => typeUpdater.BGKOHEMKJJPBKEDGHOHGCCKNLMGKOGJKFADO();
+        public static FamilySymbol GetOrCreateFamilySymbol(this FamilyTypeUpdater typeUpdater) => typeUpdater.LoadSymbol();
 
         public static void Wrap(this Document document, string transactionName, IFailuresPreprocessor failuresPreprocessor, Action action) => Transactions.TransactionWrapper.Wrap(document, transactionName, failuresPreprocessor, action);
     }

@@ -8,16 +8,16 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
     /// Finds or creates a named family type in a family, fills it via the subclass and converts it
     /// for the electrical planning extension.
     /// </summary>
-    public abstract class EHHLCEEFPBIGFFCIENJBLLGLKFGNIHCMLIOH : ISymbolProvider
+    public abstract class FamilyTypeUpdater : ISymbolProvider
     {
         private readonly HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IScadFamilyConverter scadElConverter;
         private IEnumerable<Autodesk.Revit.DB.FamilySymbol> existingFamilySymbols;
         private readonly Autodesk.Revit.DB.Family family;
 
         protected abstract string FamilySymbolName { get; }
-        public abstract void DOHIDLIPBHFAMACKPJPIBCBDHLNMEPKOJANB(Autodesk.Revit.DB.FamilySymbol familySymbol);
+        public abstract void ApplyProperties(Autodesk.Revit.DB.FamilySymbol familySymbol);
 
-        protected EHHLCEEFPBIGFFCIENJBLLGLKFGNIHCMLIOH(Autodesk.Revit.DB.Family family, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IScadFamilyConverter converter)
+        protected FamilyTypeUpdater(Autodesk.Revit.DB.Family family, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IScadFamilyConverter converter)
         {
             this.family = family ?? throw new ArgumentNullException("BHGPCGAFNNJMIKOKINB");
             this.scadElConverter = converter ?? throw new ArgumentNullException("BJHCELAHJJEDLCDPMOA");
@@ -33,7 +33,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
             this.existingFamilySymbols ??
             (this.existingFamilySymbols = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.FamilyExtensions.GetSymbols(this.Family));
 
-        public bool LJHAMAJFHENJMHKCMANOMFBDPCAHBDGPLMCM(Autodesk.Revit.DB.FamilySymbol familySymbol)
+        public bool IsSupported(Autodesk.Revit.DB.FamilySymbol familySymbol)
         {
             if (familySymbol == null)
             {
@@ -44,20 +44,20 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
             return String.Equals(familySymbol.Name, this.FamilySymbolName, StringComparison.OrdinalIgnoreCase);
         }
 
-        public Autodesk.Revit.DB.FamilySymbol CEHJELLAAFPPLCIAOGIAOBDMDLIFHEDNMDFB()
+        public Autodesk.Revit.DB.FamilySymbol GetDefaultSymbol()
         {
             // SingleOrDefault returns null when nothing matches and throws when two types match
             // the name ignoring case.
-            return this.LstExistingFamilySymbols.SingleOrDefault(this.LJHAMAJFHENJMHKCMANOMFBDPCAHBDGPLMCM);
+            return this.LstExistingFamilySymbols.SingleOrDefault(this.IsSupported);
         }
 
         /// <summary>
         /// This returns the existing type unchanged when one matches. Only a newly created type
         /// gets the subclass parameters and the conversion.
         /// </summary>
-        public Autodesk.Revit.DB.FamilySymbol BGKOHEMKJJPBKEDGHOHGCCKNLMGKOGJKFADO()
+        public Autodesk.Revit.DB.FamilySymbol LoadSymbol()
         {
-            var familySymbol = this.CEHJELLAAFPPLCIAOGIAOBDMDLIFHEDNMDFB();
+            var familySymbol = this.GetDefaultSymbol();
             if (familySymbol == null)
             {
                 familySymbol = this.CreateFamilySymbol();
@@ -65,12 +65,6 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
 
             return familySymbol;
         }
-
-        bool ISymbolProvider.IsSupported(Autodesk.Revit.DB.FamilySymbol symbol) => this.LJHAMAJFHENJMHKCMANOMFBDPCAHBDGPLMCM(symbol);
-
-        Autodesk.Revit.DB.FamilySymbol ISymbolProvider.GetDefaultSymbol() => this.CEHJELLAAFPPLCIAOGIAOBDMDLIFHEDNMDFB();
-
-        Autodesk.Revit.DB.FamilySymbol ISymbolProvider.LoadSymbol() => this.BGKOHEMKJJPBKEDGHOHGCCKNLMGKOGJKFADO();
 
         private Autodesk.Revit.DB.FamilySymbol CreateFamilySymbol()
         {
@@ -92,7 +86,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
                 null);
 
             // Parameters are written before conversion so the converter sees the filled type.
-            this.DOHIDLIPBHFAMACKPJPIBCBDHLNMEPKOJANB(familySymbol);
+            this.ApplyProperties(familySymbol);
 
             try
             {

@@ -55,7 +55,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
                 PlanarFace face = dataBO.GetFirstPlanarFace(revitDocument, geometryInstance, spout.ExtrusionNumber.ToString());
                 XYZ point = geometryInstance.Transform.OfPoint(dataBO.GetFaceCenter(face));
                 Family family = new CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ.FLCMGGOJNNJKOOEINOLBPIFDBNJKMJBHGLFF(revitDocument, spout, revitComponentManager, trajectoryMapper, trajectory.Hosted, gapManager).GetOrLoadFamily();
-                FamilySymbol symbol = new JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB.KKKFAIFCFODIHPKGGMEIFEDGFGPIFDLNEBIB(family, spout, gapManager).LoadSymbol();
+                FamilySymbol symbol = new JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB.SpoutTypeUpdater(family, spout, gapManager).LoadSymbol();
                 spouts.Add(new SwitchExtrusion(PlaceInstanceOnFace(symbol, point, face), revitFamilyInstanceHelper) { ExtrusionNumber = spout.ExtrusionNumber });
             }
             return spouts;

@@ -7,7 +7,7 @@ using Autodesk.Revit.Attributes;
 
 namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
 {
-    public class GHKAPONJBNDJACHKMAMDEFGOBEAOJOPMDGIM : JKIOHOHKDONNCFBHCCLFPIHBPCMOIGAGPENN
+    public class GHKAPONJBNDJACHKMAMDEFGOBEAOJOPMDGIM : FrameTypeUpdater
     {
 		public GHKAPONJBNDJACHKMAMDEFGOBEAOJOPMDGIM(Autodesk.Revit.DB.Family family, Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.FrameProperties properties, bool flag, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IScadFamilyConverter settings) : base(family, properties, flag, settings)
 		{

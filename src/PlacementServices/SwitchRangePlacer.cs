@@ -53,7 +53,7 @@ namespace PlacementServices
             var conversion = ServiceLocator.Instance.Resolve<IGapManager>(key);
             FrameProperties frameProperties = properties.FrameProperties;
             Family family = new FrameSwitchFamilyLoader(document, frameProperties, feedback, properties.Hosted, downloads, conversion).GetOrLoadFamily();
-            FamilySymbol symbol = new JKIOHOHKDONNCFBHCCLFPIHBPCMOIGAGPENN(family, frameProperties, properties.Hosted, conversion).LoadSymbol();
+            FamilySymbol symbol = new FrameTypeUpdater(family, frameProperties, properties.Hosted, conversion).LoadSymbol();
             FamilyInstance frame = null;
             Transactions.TransactionWrapper.Wrap(document, nameof(SwitchRangePlacer), () =>
             {

@@ -26,7 +26,7 @@ namespace Tests.Place
             template.AddParameter(new ExternalDefinition("CoverTypeParameterName", System.Guid.NewGuid()), StorageType.String);
             var cover = Tests.Commands.PlacementTests.Gang(0, "Switch", Functions.Push, "4199").CoverProperties;
 
-            FamilySymbol created = ((ISymbolProvider)new CDFOKKPHJDHIPDINFHMCLOLHIPMKMBKHKDAD(family, cover, new Converter())).LoadSymbol();
+            FamilySymbol created = ((ISymbolProvider)new CoverTypeUpdater(family, cover, new Converter())).LoadSymbol();
 
             Assert.Equal(cover.FamilySymbolName, created.Name);
             Assert.Equal("4199", new CoverFamilySymbol(created).GetGTIN());
@@ -43,8 +43,8 @@ namespace Tests.Place
             var first = new SpoutProperties(new DTOSpout { Series = "S", ArticleType = "A1" }, "Spout");
             var second = new SpoutProperties(new DTOSpout { Series = "S", ArticleType = "A2" }, "Spout");
 
-            FamilySymbol one = ((ISymbolProvider)new KKKFAIFCFODIHPKGGMEIFEDGFGPIFDLNEBIB(family, first, new Converter())).LoadSymbol();
-            FamilySymbol two = ((ISymbolProvider)new KKKFAIFCFODIHPKGGMEIFEDGFGPIFDLNEBIB(family, second, new Converter())).LoadSymbol();
+            FamilySymbol one = ((ISymbolProvider)new SpoutTypeUpdater(family, first, new Converter())).LoadSymbol();
+            FamilySymbol two = ((ISymbolProvider)new SpoutTypeUpdater(family, second, new Converter())).LoadSymbol();
 
             Assert.NotSame(one, two);
         }

@@ -4,11 +4,11 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
     /// Fills a cover family type from one CoverProperties object. Unlike frames, it writes no
     /// placement angles.
     /// </summary>
-    public class CDFOKKPHJDHIPDINFHMCLOLHIPMKMBKHKDAD : FamilyTypeUpdater
+    public class CoverTypeUpdater : FamilyTypeUpdater
     {
         private readonly Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.CoverProperties coverProperties;
 
-        public CDFOKKPHJDHIPDINFHMCLOLHIPMKMBKHKDAD(Autodesk.Revit.DB.Family family, Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.CoverProperties coverProperties, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IScadFamilyConverter options) : base(family, options)
+        public CoverTypeUpdater(Autodesk.Revit.DB.Family family, Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.CoverProperties coverProperties, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IScadFamilyConverter options) : base(family, options)
         {
             PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
             

@@ -6,10 +6,10 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
     /// Configures a spout family type. Spouts carry no orientation and add the series that junction
     /// boxes do not write.
     /// </summary>
-    public class KKKFAIFCFODIHPKGGMEIFEDGFGPIFDLNEBIB : FamilyTypeUpdater
+    public class SpoutTypeUpdater : FamilyTypeUpdater
     {
         private readonly Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.SpoutProperties spoutProperties;
-        public KKKFAIFCFODIHPKGGMEIFEDGFGPIFDLNEBIB(Autodesk.Revit.DB.Family family, Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.SpoutProperties properties, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IScadFamilyConverter converter)
+        public SpoutTypeUpdater(Autodesk.Revit.DB.Family family, Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.SpoutProperties properties, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IScadFamilyConverter converter)
             : base(family, converter)
         {
             if (properties == null)

@@ -7,7 +7,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
     /// Configures a junction box family type from its properties. The flat flag decides how the
     /// type is tilted.
     /// </summary>
-    public class KICLHAPGHJGOPCIGCDAAHCOJACOOHJEEHLOB : FamilyTypeUpdater
+    public class JunctionBoxTypeUpdater : FamilyTypeUpdater
     {
         private readonly Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.JunctionBoxProperties junctionBoxProperties;
         private readonly bool isFlat;
@@ -15,7 +15,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
         /// The properties must not be null. The family and converter are checked by the base
         /// constructor.
         /// </summary>
-        public KICLHAPGHJGOPCIGCDAAHCOJACOOHJEEHLOB(Autodesk.Revit.DB.Family family,
+        public JunctionBoxTypeUpdater(Autodesk.Revit.DB.Family family,
                 Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.JunctionBoxProperties properties,
                 bool isFlat,
                 HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IScadFamilyConverter converter)

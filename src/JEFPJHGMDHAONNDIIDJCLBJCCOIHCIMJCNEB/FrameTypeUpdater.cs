@@ -4,7 +4,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
     /// Fills a frame family type with product data, dimensions and placement angles taken from one
     /// FrameProperties object, which is fixed at construction.
     /// </summary>
-    public class JKIOHOHKDONNCFBHCCLFPIHBPCMOIGAGPENN : FamilyTypeUpdater
+    public class FrameTypeUpdater : FamilyTypeUpdater
     {
         protected readonly Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.FrameProperties JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL;
 
@@ -14,7 +14,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
         /// frameProperties must not be null; isHosted picks which angle set the placement step
         /// writes.
         /// </summary>
-        public JKIOHOHKDONNCFBHCCLFPIHBPCMOIGAGPENN(Autodesk.Revit.DB.Family family, Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.FrameProperties frameProperties, bool isHosted, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IScadFamilyConverter options) : base(family, options) {
+        public FrameTypeUpdater(Autodesk.Revit.DB.Family family, Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.FrameProperties frameProperties, bool isHosted, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IScadFamilyConverter options) : base(family, options) {
             PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
             
             // Checked here so a missing model fails at construction, not later inside the

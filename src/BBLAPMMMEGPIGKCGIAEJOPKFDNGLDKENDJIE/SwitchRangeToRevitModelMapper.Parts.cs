@@ -54,7 +54,7 @@ namespace BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE
             {
                 PlanarFace face = dataBO.GetFirstPlanarFace(revitDocument, geometryInstance, spout.ExtrusionNumber.ToString());
                 XYZ point = geometryInstance.Transform.OfPoint(dataBO.GetFaceCenter(face));
-                Family family = new CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ.FLCMGGOJNNJKOOEINOLBPIFDBNJKMJBHGLFF(revitDocument, spout, revitComponentManager, trajectoryMapper, trajectory.Hosted, gapManager).GetOrLoadFamily();
+                Family family = new CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ.SpoutFamilyLoader(revitDocument, spout, revitComponentManager, trajectoryMapper, trajectory.Hosted, gapManager).GetOrLoadFamily();
                 FamilySymbol symbol = new JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB.SpoutTypeUpdater(family, spout, gapManager).LoadSymbol();
                 spouts.Add(new SwitchExtrusion(PlaceInstanceOnFace(symbol, point, face), revitFamilyInstanceHelper) { ExtrusionNumber = spout.ExtrusionNumber });
             }

@@ -16,7 +16,7 @@ namespace CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ
     /// Loads the cover plate family into the project from its downloaded family file, keeping only
     /// the nested families of the selected localization.
     /// </summary>
-    public class CoverAssembly : FIBMPAFLCCOINMIBDFKDOBBKFIKFOPPEFNHH
+    public class CoverAssembly : PartFamilyLoader
     {
         readonly CoverProperties coverProperties;
         readonly string selectedLocalization;
@@ -34,7 +34,7 @@ namespace CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ
 
         protected override string FamilyName => coverProperties.FamilyName;
 
-        protected override Family MIDMBOFBGGGKBJHFMHPKGAHLPGPDHLBAJFME()
+        protected override Family DownloadAndLoadPartFamily()
         {
             var localFilePath = DownloadManager.EMIDHHPMGECEBMCJHLNECPPDCIKALKKPDMLD((int)coverProperties.CoverClass, FamilyName);
             // The family file is opened as its own document, so edits here change only that copy

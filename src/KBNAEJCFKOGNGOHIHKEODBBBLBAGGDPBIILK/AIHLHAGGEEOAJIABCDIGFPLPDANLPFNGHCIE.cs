@@ -73,7 +73,7 @@ namespace KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK
             // Only the first function group that has insert properties is used, so every insert is
             // loaded through that one set. insertLoader stays null unless shouldLoadInsert can
             // become true.
-            FPPMMIEPAFBACCKIMDNLKFKOMKOICMCMJBIF insertLoader = null;
+            InsertFamilyLoader insertLoader = null;
             bool shouldLoadInsert = false;
             // The pattern match only succeeds for a non-null group. If no group has an insert,
             // FirstOrDefault returns null and the block is skipped.
@@ -82,7 +82,7 @@ namespace KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK
                         return item.InsertProperties != null;
                     }) is Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.FunctionGroupProperties functionGroupProperties)
             {
-                insertLoader = new FPPMMIEPAFBACCKIMDNLKFKOMKOICMCMJBIF(_document, functionGroupProperties.InsertProperties, _symbolManager, _switchRange.Hosted, _familyManager, _log);
+                insertLoader = new InsertFamilyLoader(_document, functionGroupProperties.InsertProperties, _symbolManager, _switchRange.Hosted, _familyManager, _log);
                 shouldLoadInsert = insertLoader.ShouldLoadFamily;
             }
 
@@ -104,8 +104,8 @@ namespace KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK
                                                                                                          {
                                                                                                              return item.First();
                                                                                                          })
-                                                                                                     .Select((Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.JunctionBoxProperties junctionBox) => new BMGMDIEIPLDHLBHIBEDHKHOGEADGACPBHEDB(_document, junctionBox, _symbolManager, _familyManager, _switchRange.Hosted, _log))
-                        .Where(delegate(BMGMDIEIPLDHLBHIBEDHKHOGEADGACPBHEDB item)
+                                                                                                     .Select((Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.JunctionBoxProperties junctionBox) => new JunctionBoxFamilyLoader(_document, junctionBox, _symbolManager, _familyManager, _switchRange.Hosted, _log))
+                        .Where(delegate(JunctionBoxFamilyLoader item)
                             {
                                 return item.ShouldLoadFamily;
                             });
@@ -139,8 +139,8 @@ namespace KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK
                                                                                                   {
                                                                                                       return item.First();
                                                                                                   })
-                                                                                              .Select((Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.SpoutProperties spout) => new FLCMGGOJNNJKOOEINOLBPIFDBNJKMJBHGLFF(_document, spout, _symbolManager, _familyManager, _switchRange.Hosted, _log))
-                        .Where(delegate(FLCMGGOJNNJKOOEINOLBPIFDBNJKMJBHGLFF item)
+                                                                                              .Select((Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.SpoutProperties spout) => new SpoutFamilyLoader(_document, spout, _symbolManager, _familyManager, _switchRange.Hosted, _log))
+                        .Where(delegate(SpoutFamilyLoader item)
                             {
                                 return item.ShouldLoadFamily;
                             });
@@ -148,7 +148,7 @@ namespace KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK
             // ShouldLoadFamily.
             HMNGFFKGDDNHPPDMIDEPIKLAPAKNKAHCGMHN frameLoader = new HMNGFFKGDDNHPPDMIDEPIKLAPAKNKAHCGMHN(_document, _switchRange.FrameProperties, _symbolManager, _switchRange.Hosted, _familyManager, _log);
             bool shouldLoadFamily = frameLoader.ShouldLoadFamily;
-            JFPPKMJAPKFDMOFLPCJBLDPBBLPAGFOFPNGI mountingPlateLoader = null;
+            MountingPlateFamilyLoader mountingPlateLoader = null;
             bool shouldLoadMountingPlate = false;
             // The null-conditional operator makes this false when no group has a mounting plate,
             // which leaves mountingPlateLoader null and shouldLoadMountingPlate false.
@@ -157,11 +157,11 @@ namespace KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK
                         return item.MountingPlateProperties != null;
                     })?.MountingPlateProperties is Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.MountingPlateProperties mountingPlateProperties)
             {
-                mountingPlateLoader = new JFPPKMJAPKFDMOFLPCJBLDPBBLPAGFOFPNGI(_document, mountingPlateProperties, _symbolManager, _familyManager, _switchRange.Hosted, _log);
+                mountingPlateLoader = new MountingPlateFamilyLoader(_document, mountingPlateProperties, _symbolManager, _familyManager, _switchRange.Hosted, _log);
                 shouldLoadMountingPlate = mountingPlateLoader.ShouldLoadFamily;
             }
 
-            FBBCBGBBKKAIGLJONEJIMFOFPLFDLIIKDFOP floorProbeLoader = null;
+            FloorProbeFamilyLoader floorProbeLoader = null;
             bool shouldLoadFloorProbe = false;
             // Same rule as the mounting plate: the first group with floor probe properties
             // supplies them, and the others are ignored.
@@ -170,7 +170,7 @@ namespace KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK
                         return item.FloorProbeProperties != null;
                     })?.FloorProbeProperties is Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.FloorProbeProperties floorProbeProperties)
             {
-                floorProbeLoader = new FBBCBGBBKKAIGLJONEJIMFOFPLFDLIIKDFOP(_document, floorProbeProperties, _symbolManager, _familyManager, _switchRange.Hosted, _log);
+                floorProbeLoader = new FloorProbeFamilyLoader(_document, floorProbeProperties, _symbolManager, _familyManager, _switchRange.Hosted, _log);
                 shouldLoadFloorProbe = floorProbeLoader.ShouldLoadFamily;
             }
 
@@ -195,10 +195,10 @@ namespace KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK
             foreach (NBNNJONJBEBLKDAELAIPKHLFECEJAAOKNFNB coverLoader in coverLoaders)
                 coverLoader.LIPPDMPCKPALODIOBMDBBOMKDCPBDFBJCCLL(++step, totalLoadingSteps);
 
-            foreach (BMGMDIEIPLDHLBHIBEDHKHOGEADGACPBHEDB junctionBoxLoader in junctionBoxLoaders)
+            foreach (JunctionBoxFamilyLoader junctionBoxLoader in junctionBoxLoaders)
                 junctionBoxLoader.LIPPDMPCKPALODIOBMDBBOMKDCPBDFBJCCLL(++step, totalLoadingSteps);
 
-            foreach (FLCMGGOJNNJKOOEINOLBPIFDBNJKMJBHGLFF spoutLoader in spoutLoaders)
+            foreach (SpoutFamilyLoader spoutLoader in spoutLoaders)
                 spoutLoader.LIPPDMPCKPALODIOBMDBBOMKDCPBDFBJCCLL(++step, totalLoadingSteps);
         }
     }

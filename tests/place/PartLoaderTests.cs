@@ -33,14 +33,14 @@ namespace Tests.Place
             var document = new Document(new Autodesk.Revit.ApplicationServices.Application());
             var downloads = new Downloads();
             var box = new JunctionBoxProperties(new DTOJunctionBox { Id = 7, ArticleNumber = "JB" }, "Box", true);
-            var loader = new BMGMDIEIPLDHLBHIBEDHKHOGEADGACPBHEDB(document, box, downloads, downloads, true, downloads);
+            var loader = new JunctionBoxFamilyLoader(document, box, downloads, downloads, true, downloads);
 
             Family family = loader.LIPPDMPCKPALODIOBMDBBOMKDCPBDFBJCCLL(2, 5);
 
             Assert.Equal("Box", family.Name);
             Assert.Equal("7 True", downloads.Asked);
             Assert.EndsWith(" (2.5)", downloads.Step);
-            Assert.False(new BMGMDIEIPLDHLBHIBEDHKHOGEADGACPBHEDB(document, box, downloads, downloads, true, downloads).ShouldLoadFamily);
+            Assert.False(new JunctionBoxFamilyLoader(document, box, downloads, downloads, true, downloads).ShouldLoadFamily);
         }
     }
 }

@@ -3,11 +3,11 @@ namespace CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ
     /// <summary>
     /// Loads the floor-probe family from a downloaded file into the target document.
     /// </summary>
-    public class FBBCBGBBKKAIGLJONEJIMFOFPLFDLIIKDFOP : FIBMPAFLCCOINMIBDFKDOBBKFIKFOPPEFNHH
+    public class FloorProbeFamilyLoader : PartFamilyLoader
     {
         private readonly Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.FloorProbeProperties floorProbeProperties;
 
-        public FBBCBGBBKKAIGLJONEJIMFOFPLFDLIIKDFOP(
+        public FloorProbeFamilyLoader(
             Autodesk.Revit.DB.Document document,
             Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.FloorProbeProperties floorProbeProperties,
             KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK.EHJAONBLLHEGEOOCANBFCAOAOKOGCAPHNNBN familyProvider,
@@ -36,7 +36,7 @@ namespace CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ
         /// The path is resolved by family name alone; the hosted flag is not passed, unlike for
         /// inserts.
         /// </summary>
-        protected override Autodesk.Revit.DB.Family MIDMBOFBGGGKBJHFMHPKGAHLPGPDHLBAJFME()
+        protected override Autodesk.Revit.DB.Family DownloadAndLoadPartFamily()
         {
             string familyPath = DownloadManager.LCFIKIBIJAANEILBBLEFAGIILCPKPPHKOICN(FamilyName);
 

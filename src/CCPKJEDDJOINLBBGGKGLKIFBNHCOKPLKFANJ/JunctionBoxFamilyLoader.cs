@@ -8,11 +8,11 @@ namespace CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ
     /// Places a junction box family. The base class drives placement and calls the loader override
     /// below.
     /// </summary>
-    public class BMGMDIEIPLDHLBHIBEDHKHOGEADGACPBHEDB : FIBMPAFLCCOINMIBDFKDOBBKFIKFOPPEFNHH
+    public class JunctionBoxFamilyLoader : PartFamilyLoader
     {
         private readonly JunctionBoxProperties junctionBoxProperties;
 
-        public BMGMDIEIPLDHLBHIBEDHKHOGEADGACPBHEDB(Document document, JunctionBoxProperties properties,
+        public JunctionBoxFamilyLoader(Document document, JunctionBoxProperties properties,
     KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK.EHJAONBLLHEGEOOCANBFCAOAOKOGCAPHNNBN context,
     FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.EFIIODLPNKMIPEHDOLHBINFPAOHOMAMFLDKL options, bool hosted,
     HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IScadFamilyConverter handler) : base(document, context, options, hosted, handler)
@@ -27,7 +27,7 @@ namespace CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ
 
         protected override string FamilyName => junctionBoxProperties.FamilyName;
 
-        protected override Family MIDMBOFBGGGKBJHFMHPKGAHLPGPDHLBAJFME()
+        protected override Family DownloadAndLoadPartFamily()
         {
             // Only the junction box download passes the hosted flag, so hosted and unhosted boxes
             // can come from different files.

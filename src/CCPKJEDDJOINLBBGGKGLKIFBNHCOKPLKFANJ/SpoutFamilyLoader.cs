@@ -1,34 +1,32 @@
+using System;
 using Autodesk.Revit.DB;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models;
 
 namespace CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ
 {
     /// <summary>
-    /// Places a mounting plate family using the same open, load and close steps as the other
-    /// component kinds.
+    /// Places a spout family. Its file is fetched by the spout Id and the family name only.
     /// </summary>
-    public class JFPPKMJAPKFDMOFLPCJBLDPBBLPAGFOFPNGI : FIBMPAFLCCOINMIBDFKDOBBKFIKFOPPEFNHH
+    public class SpoutFamilyLoader : PartFamilyLoader
     {
-        private readonly MountingPlateProperties mountingPlateProperties;
+        private readonly SpoutProperties spoutProperties;
 
-        public JFPPKMJAPKFDMOFLPCJBLDPBBLPAGFOFPNGI(Document document, MountingPlateProperties properties,
+        public SpoutFamilyLoader(Document document, SpoutProperties properties,
     KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK.EHJAONBLLHEGEOOCANBFCAOAOKOGCAPHNNBN context,
     FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.EFIIODLPNKMIPEHDOLHBINFPAOHOMAMFLDKL options, bool hosted,
     HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IScadFamilyConverter handler) : base(document, context, options, hosted, handler)
         {
             PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
-            // Unlike the other two kinds, a null properties object is not rejected here, so the
-            // next line throws NullReferenceException instead.
-            mountingPlateProperties = properties;
+            // A null properties object is rejected before BaseFamilyVersion is read.
+            spoutProperties = properties ?? throw new ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(248448));
             BaseFamilyVersion = properties.BaseFamilyVersion;
         }
 
-        protected override string FamilyName => mountingPlateProperties.FamilyName;
+        protected override string FamilyName => spoutProperties.FamilyName;
 
-        protected override Family MIDMBOFBGGGKBJHFMHPKGAHLPGPDHLBAJFME()
+        protected override Family DownloadAndLoadPartFamily()
         {
-            // Plates are fetched by MountingPlateId rather than Id, and with no hosted flag.
-            var filePath = DownloadManager.HPJLACKJBCMCLHJIACCBCDACONOFINHOBMPL(mountingPlateProperties.MountingPlateId, FamilyName);
+            var filePath = DownloadManager.NGLIIPPPOCMDIBBHPHKPONANFILENMPJEFIL(spoutProperties.Id, FamilyName);
 
             var openedDocument = Document.Application.OpenDocumentFile(filePath);
 
@@ -39,6 +37,8 @@ namespace CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ
             }
             finally
             {
+                // The family document is closed unsaved in every case, and any exception from the
+                // load still reaches the caller.
                 openedDocument.Close(false);
             }
         }

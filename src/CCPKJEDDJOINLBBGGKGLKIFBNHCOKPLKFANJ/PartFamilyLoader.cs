@@ -7,17 +7,17 @@ namespace CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ
     /// The part loaders' base under the name they use: SwitchFamilyLoader, which reloads a family
     /// that is missing or older than BaseFamilyVersion through the loader's download.
     /// </summary>
-    public abstract class FIBMPAFLCCOINMIBDFKDOBBKFIKFOPPEFNHH : SwitchFamilyLoader
+    public abstract class PartFamilyLoader : SwitchFamilyLoader
     {
-        protected FIBMPAFLCCOINMIBDFKDOBBKFIKFOPPEFNHH(Document document, KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK.EHJAONBLLHEGEOOCANBFCAOAOKOGCAPHNNBN feedback, FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.EFIIODLPNKMIPEHDOLHBINFPAOHOMAMFLDKL downloadManager, bool hosted, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IScadFamilyConverter applicationSettings)
+        protected PartFamilyLoader(Document document, KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK.EHJAONBLLHEGEOOCANBFCAOAOKOGCAPHNNBN feedback, FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.EFIIODLPNKMIPEHDOLHBINFPAOHOMAMFLDKL downloadManager, bool hosted, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IScadFamilyConverter applicationSettings)
             : base(document, feedback, downloadManager, hosted, applicationSettings)
         {
         }
 
         protected new FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.EFIIODLPNKMIPEHDOLHBINFPAOHOMAMFLDKL DownloadManager => (FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.EFIIODLPNKMIPEHDOLHBINFPAOHOMAMFLDKL)base.DownloadManager;
 
-        protected abstract Family MIDMBOFBGGGKBJHFMHPKGAHLPGPDHLBAJFME();
+        protected abstract Family DownloadAndLoadPartFamily();
 
-        protected override Family DownloadAndLoadFamily() => MIDMBOFBGGGKBJHFMHPKGAHLPGPDHLBAJFME();
+        protected override Family DownloadAndLoadFamily() => DownloadAndLoadPartFamily();
     }
 }

@@ -3,11 +3,11 @@ namespace CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ
     /// <summary>
     /// Loads the insert family from a downloaded file into the target document.
     /// </summary>
-    public class FPPMMIEPAFBACCKIMDNLKFKOMKOICMCMJBIF : FIBMPAFLCCOINMIBDFKDOBBKFIKFOPPEFNHH
+    public class InsertFamilyLoader : PartFamilyLoader
     {
         private readonly Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.InsertProperties insertProperties;
 
-        public FPPMMIEPAFBACCKIMDNLKFKOMKOICMCMJBIF(
+        public InsertFamilyLoader(
             Autodesk.Revit.DB.Document document,
             Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.InsertProperties insertProperties,
             KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK.EHJAONBLLHEGEOOCANBFCAOAOKOGCAPHNNBN familyProvider,
@@ -31,7 +31,7 @@ namespace CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ
             }
         }
 
-        protected override Autodesk.Revit.DB.Family MIDMBOFBGGGKBJHFMHPKGAHLPGPDHLBAJFME()
+        protected override Autodesk.Revit.DB.Family DownloadAndLoadPartFamily()
         {
             // The downloaded path depends on Hosted as well as the family name, so hosted and free
             // inserts can resolve to different files.

@@ -1,32 +1,34 @@
-using System;
 using Autodesk.Revit.DB;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models;
 
 namespace CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ
 {
     /// <summary>
-    /// Places a spout family. Its file is fetched by the spout Id and the family name only.
+    /// Places a mounting plate family using the same open, load and close steps as the other
+    /// component kinds.
     /// </summary>
-    public class FLCMGGOJNNJKOOEINOLBPIFDBNJKMJBHGLFF : FIBMPAFLCCOINMIBDFKDOBBKFIKFOPPEFNHH
+    public class MountingPlateFamilyLoader : PartFamilyLoader
     {
-        private readonly SpoutProperties spoutProperties;
+        private readonly MountingPlateProperties mountingPlateProperties;
 
-        public FLCMGGOJNNJKOOEINOLBPIFDBNJKMJBHGLFF(Document document, SpoutProperties properties,
+        public MountingPlateFamilyLoader(Document document, MountingPlateProperties properties,
     KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK.EHJAONBLLHEGEOOCANBFCAOAOKOGCAPHNNBN context,
     FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.EFIIODLPNKMIPEHDOLHBINFPAOHOMAMFLDKL options, bool hosted,
     HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IScadFamilyConverter handler) : base(document, context, options, hosted, handler)
         {
             PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
-            // A null properties object is rejected before BaseFamilyVersion is read.
-            spoutProperties = properties ?? throw new ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(248448));
+            // Unlike the other two kinds, a null properties object is not rejected here, so the
+            // next line throws NullReferenceException instead.
+            mountingPlateProperties = properties;
             BaseFamilyVersion = properties.BaseFamilyVersion;
         }
 
-        protected override string FamilyName => spoutProperties.FamilyName;
+        protected override string FamilyName => mountingPlateProperties.FamilyName;
 
-        protected override Family MIDMBOFBGGGKBJHFMHPKGAHLPGPDHLBAJFME()
+        protected override Family DownloadAndLoadPartFamily()
         {
-            var filePath = DownloadManager.NGLIIPPPOCMDIBBHPHKPONANFILENMPJEFIL(spoutProperties.Id, FamilyName);
+            // Plates are fetched by MountingPlateId rather than Id, and with no hosted flag.
+            var filePath = DownloadManager.HPJLACKJBCMCLHJIACCBCDACONOFINHOBMPL(mountingPlateProperties.MountingPlateId, FamilyName);
 
             var openedDocument = Document.Application.OpenDocumentFile(filePath);
 
@@ -37,8 +39,6 @@ namespace CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ
             }
             finally
             {
-                // The family document is closed unsaved in every case, and any exception from the
-                // load still reaches the caller.
                 openedDocument.Close(false);
             }
         }

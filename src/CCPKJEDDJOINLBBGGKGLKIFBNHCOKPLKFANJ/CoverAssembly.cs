@@ -22,7 +22,7 @@ namespace CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ
         readonly string selectedLocalization;
 
         public CoverAssembly(Document document, CoverProperties coverProperties, EHJAONBLLHEGEOOCANBFCAOAOKOGCAPHNNBN familySettings,
-            bool forceReload, EFIIODLPNKMIPEHDOLHBINFPAOHOMAMFLDKL versionProvider, string localization, IScadFamilyConverter reporter) : base(document, familySettings, versionProvider, forceReload, reporter)
+            bool forceReload, IPartFamilyDownloads versionProvider, string localization, IScadFamilyConverter reporter) : base(document, familySettings, versionProvider, forceReload, reporter)
         {
             // A missing cover is rejected here because the family name, version and category all
             // come from it.
@@ -36,7 +36,7 @@ namespace CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ
 
         protected override Family DownloadAndLoadPartFamily()
         {
-            var localFilePath = DownloadManager.EMIDHHPMGECEBMCJHLNECPPDCIKALKKPDMLD((int)coverProperties.CoverClass, FamilyName);
+            var localFilePath = DownloadManager.GetCoverFamilyPath((int)coverProperties.CoverClass, FamilyName);
             // The family file is opened as its own document, so edits here change only that copy
             // until it is loaded.
             var cwDocument = Document.Application.OpenDocumentFile(localFilePath);

@@ -11,7 +11,7 @@ namespace CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ
             Autodesk.Revit.DB.Document document,
             Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.FloorProbeProperties floorProbeProperties,
             KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK.EHJAONBLLHEGEOOCANBFCAOAOKOGCAPHNNBN familyProvider,
-            FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.EFIIODLPNKMIPEHDOLHBINFPAOHOMAMFLDKL downloadManager,
+            FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.IPartFamilyDownloads downloadManager,
             bool hosted,
             HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IScadFamilyConverter options
         ) : base(document, familyProvider, downloadManager, hosted, options)
@@ -38,7 +38,7 @@ namespace CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ
         /// </summary>
         protected override Autodesk.Revit.DB.Family DownloadAndLoadPartFamily()
         {
-            string familyPath = DownloadManager.LCFIKIBIJAANEILBBLEFAGIILCPKPPHKOICN(FamilyName);
+            string familyPath = DownloadManager.GetFloorProbeFamilyPath(FamilyName);
 
             // The family file is opened as a separate document and has to be closed whether or not
             // loading succeeds.

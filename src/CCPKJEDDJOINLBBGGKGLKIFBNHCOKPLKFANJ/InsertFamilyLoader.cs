@@ -12,7 +12,7 @@ namespace CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ
             Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.InsertProperties insertProperties,
             KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK.EHJAONBLLHEGEOOCANBFCAOAOKOGCAPHNNBN familyProvider,
             bool hosted,
-            FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.EFIIODLPNKMIPEHDOLHBINFPAOHOMAMFLDKL downloadManager,
+            FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.IPartFamilyDownloads downloadManager,
             HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IScadFamilyConverter options
         ) : base(document, familyProvider, downloadManager, hosted, options)
         {
@@ -35,7 +35,7 @@ namespace CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ
         {
             // The downloaded path depends on Hosted as well as the family name, so hosted and free
             // inserts can resolve to different files.
-            string familyPath = DownloadManager.DJCDIPNLLBNEDGEAOJNMFFFDHBKEPJLMPFIK(Hosted, FamilyName);
+            string familyPath = DownloadManager.GetInsertFamilyPath(Hosted, FamilyName);
 
             // The opened family document must be closed in every case, so the load sits in
             // try/finally.

@@ -14,7 +14,7 @@ namespace CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ
 
         public JunctionBoxFamilyLoader(Document document, JunctionBoxProperties properties,
     KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK.EHJAONBLLHEGEOOCANBFCAOAOKOGCAPHNNBN context,
-    FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.EFIIODLPNKMIPEHDOLHBINFPAOHOMAMFLDKL options, bool hosted,
+    FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.IPartFamilyDownloads options, bool hosted,
     HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IScadFamilyConverter handler) : base(document, context, options, hosted, handler)
         {
             PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
@@ -31,7 +31,7 @@ namespace CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ
         {
             // Only the junction box download passes the hosted flag, so hosted and unhosted boxes
             // can come from different files.
-            var filePath = DownloadManager.KPBPGMCIELALCLHPKDOMOAOGIMCACPKJHDFM(junctionBoxProperties.Id, Hosted, FamilyName);
+            var filePath = DownloadManager.GetJunctionBoxFamilyPath(junctionBoxProperties.Id, Hosted, FamilyName);
 
             var openedDocument = Document.Application.OpenDocumentFile(filePath);
 

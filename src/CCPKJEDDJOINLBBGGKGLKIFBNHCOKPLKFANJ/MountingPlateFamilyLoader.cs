@@ -13,7 +13,7 @@ namespace CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ
 
         public MountingPlateFamilyLoader(Document document, MountingPlateProperties properties,
     KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK.EHJAONBLLHEGEOOCANBFCAOAOKOGCAPHNNBN context,
-    FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.EFIIODLPNKMIPEHDOLHBINFPAOHOMAMFLDKL options, bool hosted,
+    FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.IPartFamilyDownloads options, bool hosted,
     HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IScadFamilyConverter handler) : base(document, context, options, hosted, handler)
         {
             PIMIKFBEJHBHCHOJNBEGFFAANKBKAJOFNIHA.CHEEFPNGJOAELDPJAOFCKPKMMOIOCCGIAGJK.ILIBGCDCJGAFCPFEKJDDEDHCOGGGPMGDKPKC();
@@ -28,7 +28,7 @@ namespace CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ
         protected override Family DownloadAndLoadPartFamily()
         {
             // Plates are fetched by MountingPlateId rather than Id, and with no hosted flag.
-            var filePath = DownloadManager.HPJLACKJBCMCLHJIACCBCDACONOFINHOBMPL(mountingPlateProperties.MountingPlateId, FamilyName);
+            var filePath = DownloadManager.GetMountingPlateFamilyPath(mountingPlateProperties.MountingPlateId, FamilyName);
 
             var openedDocument = Document.Application.OpenDocumentFile(filePath);
 

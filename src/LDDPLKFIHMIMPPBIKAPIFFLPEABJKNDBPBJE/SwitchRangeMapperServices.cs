@@ -14,7 +14,7 @@ namespace LDDPLKFIHMIMPPBIKAPIFFLPEABJKNDBPBJE
     /// <summary>
     /// The catalogue downloads of the parts' family files (the part loaders' EFIIOD…).
     /// </summary>
-    public interface ISwitchRangeTrajectoryMapper : FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.EFIIODLPNKMIPEHDOLHBINFPAOHOMAMFLDKL
+    public interface ISwitchRangeTrajectoryMapper : FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.IPartFamilyDownloads
     {
     }
 

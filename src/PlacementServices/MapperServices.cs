@@ -13,17 +13,17 @@ namespace PlacementServices
     {
         public string GetConnectionFilePathInExportDirectory(int id, bool hosted, string familyName) => Path.Combine(Path.GetTempPath(), familyName + ".rfa");
 
-        public string KPBPGMCIELALCLHPKDOMOAOGIMCACPKJHDFM(int id, bool hosted, string familyName) => GetConnectionFilePathInExportDirectory(id, hosted, familyName);
+        public string GetJunctionBoxFamilyPath(int id, bool hosted, string familyName) => GetConnectionFilePathInExportDirectory(id, hosted, familyName);
 
-        public string EMIDHHPMGECEBMCJHLNECPPDCIKALKKPDMLD(int coverClass, string familyName) => GetConnectionFilePathInExportDirectory(coverClass, false, familyName);
+        public string GetCoverFamilyPath(int coverClass, string familyName) => GetConnectionFilePathInExportDirectory(coverClass, false, familyName);
 
-        public string DJCDIPNLLBNEDGEAOJNMFFFDHBKEPJLMPFIK(bool hosted, string familyName) => GetConnectionFilePathInExportDirectory(0, hosted, familyName);
+        public string GetInsertFamilyPath(bool hosted, string familyName) => GetConnectionFilePathInExportDirectory(0, hosted, familyName);
 
-        public string LCFIKIBIJAANEILBBLEFAGIILCPKPPHKOICN(string familyName) => GetConnectionFilePathInExportDirectory(0, false, familyName);
+        public string GetFloorProbeFamilyPath(string familyName) => GetConnectionFilePathInExportDirectory(0, false, familyName);
 
-        public string NGLIIPPPOCMDIBBHPHKPONANFILENMPJEFIL(int spoutId, string familyName) => GetConnectionFilePathInExportDirectory(spoutId, false, familyName);
+        public string GetSpoutFamilyPath(int spoutId, string familyName) => GetConnectionFilePathInExportDirectory(spoutId, false, familyName);
 
-        public string HPJLACKJBCMCLHJIACCBCDACONOFINHOBMPL(int mountingPlateId, string familyName) => GetConnectionFilePathInExportDirectory(mountingPlateId, false, familyName);
+        public string GetMountingPlateFamilyPath(int mountingPlateId, string familyName) => GetConnectionFilePathInExportDirectory(mountingPlateId, false, familyName);
     }
 
     /// <summary>

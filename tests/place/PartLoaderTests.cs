@@ -11,16 +11,16 @@ namespace Tests.Place
     public class PartLoaderTests
     {
         /// <summary>Downloads name a family file after the part; the steps run as they come.</summary>
-        internal class Downloads : FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.EFIIODLPNKMIPEHDOLHBINFPAOHOMAMFLDKL, EHJAONBLLHEGEOOCANBFCAOAOKOGCAPHNNBN, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IScadFamilyConverter
+        internal class Downloads : FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.IPartFamilyDownloads, EHJAONBLLHEGEOOCANBFCAOAOKOGCAPHNNBN, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IScadFamilyConverter
         {
             public string Asked;
             public string Step;
-            public string KPBPGMCIELALCLHPKDOMOAOGIMCACPKJHDFM(int id, bool hosted, string familyName) { Asked = $"{id} {hosted}"; return familyName + ".rfa"; }
-            public string EMIDHHPMGECEBMCJHLNECPPDCIKALKKPDMLD(int coverClass, string familyName) => throw new NotSupportedException();
-            public string DJCDIPNLLBNEDGEAOJNMFFFDHBKEPJLMPFIK(bool hosted, string familyName) => throw new NotSupportedException();
-            public string LCFIKIBIJAANEILBBLEFAGIILCPKPPHKOICN(string familyName) => throw new NotSupportedException();
-            public string NGLIIPPPOCMDIBBHPHKPONANFILENMPJEFIL(int spoutId, string familyName) => throw new NotSupportedException();
-            public string HPJLACKJBCMCLHJIACCBCDACONOFINHOBMPL(int mountingPlateId, string familyName) => throw new NotSupportedException();
+            public string GetJunctionBoxFamilyPath(int id, bool hosted, string familyName) { Asked = $"{id} {hosted}"; return familyName + ".rfa"; }
+            public string GetCoverFamilyPath(int coverClass, string familyName) => throw new NotSupportedException();
+            public string GetInsertFamilyPath(bool hosted, string familyName) => throw new NotSupportedException();
+            public string GetFloorProbeFamilyPath(string familyName) => throw new NotSupportedException();
+            public string GetSpoutFamilyPath(int spoutId, string familyName) => throw new NotSupportedException();
+            public string GetMountingPlateFamilyPath(int mountingPlateId, string familyName) => throw new NotSupportedException();
             public string GetConnectionFilePathInExportDirectory(int id, bool hosted, string familyName) => throw new NotSupportedException();
             public T Execute<T>(string text, Func<T> action) { Step = text; return action(); }
             public bool NeedStabiCADConversion => false;

@@ -58,7 +58,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
                     coverParameters.LPEBOCPLNENMPPAHBNGDIOOJJENBNMGNJLOG(CoverProperties.ManufacturerArticleNumber);
                     coverParameters.MHHIENHCFBMEJMOIHIGAOADKAALKMPJDFGIF(CoverProperties.ETIM);
                     // Material is resolved against the family's document before it is written.
-                    var material = new KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK.ECCEOMEGGBIMBDIIHIDBFNONCNOPCMLBGCGI(((Autodesk.Revit.DB.Element)Family).Document).GBHOKONJLIFEICGDPEFGLDONACNEECDEOFCO(CoverProperties.Material);
+                    var material = new KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK.MaterialFinder(((Autodesk.Revit.DB.Element)Family).Document).FindMaterial(CoverProperties.Material);
                     coverParameters.KECEHKFLHNBHCDDHJOCPMGNJMCKDPGIMFEPE(material);
                     coverParameters.EEAPFBGIBHKNJCLOPAMMDODKKAGLPBBPBDIL(CoverProperties.ManufacturerURL);
                     coverParameters.PEJHPIKMHJOILCBJJFIPIACDGDOOLJBIENMD(CoverProperties.ManufacturerType);

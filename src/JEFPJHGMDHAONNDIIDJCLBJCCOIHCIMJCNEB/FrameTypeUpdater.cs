@@ -71,7 +71,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
                     frameParameters.PEJHPIKMHJOILCBJJFIPIACDGDOOLJBIENMD(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.ManufacturerType);
                     // The material value is first resolved against the family's document, and that
                     // result is written rather than the raw model value.
-                    var material = new KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK.ECCEOMEGGBIMBDIIHIDBFNONCNOPCMLBGCGI(((Autodesk.Revit.DB.Element)Family).Document).GBHOKONJLIFEICGDPEFGLDONACNEECDEOFCO(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.Material);
+                    var material = new KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK.MaterialFinder(((Autodesk.Revit.DB.Element)Family).Document).FindMaterial(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.Material);
                     frameParameters.KECEHKFLHNBHCDDHJOCPMGNJMCKDPGIMFEPE(material);
                     frameParameters.EEAPFBGIBHKNJCLOPAMMDODKKAGLPBBPBDIL(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.ManufacturerURL);
                     frameParameters.APKBAKEGBIEPIDNGHBINPFDGMPEKKHFOBNOO(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.NumberOfGangs);

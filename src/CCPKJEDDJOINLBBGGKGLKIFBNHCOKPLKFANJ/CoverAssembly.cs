@@ -21,7 +21,7 @@ namespace CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ
         readonly CoverProperties coverProperties;
         readonly string selectedLocalization;
 
-        public CoverAssembly(Document document, CoverProperties coverProperties, EHJAONBLLHEGEOOCANBFCAOAOKOGCAPHNNBN familySettings,
+        public CoverAssembly(Document document, CoverProperties coverProperties, IPartLoaderFeedback familySettings,
             bool forceReload, IPartFamilyDownloads versionProvider, string localization, IScadFamilyConverter reporter) : base(document, familySettings, versionProvider, forceReload, reporter)
         {
             // A missing cover is rejected here because the family name, version and category all

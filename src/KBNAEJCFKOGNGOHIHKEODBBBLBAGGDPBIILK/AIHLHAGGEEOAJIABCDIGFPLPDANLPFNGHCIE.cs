@@ -23,7 +23,7 @@ namespace KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK
 
         private readonly FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.IPartFamilyDownloads _familyManager;
 
-        private readonly EHJAONBLLHEGEOOCANBFCAOAOKOGCAPHNNBN _symbolManager;
+        private readonly IPartLoaderFeedback _symbolManager;
 
         private readonly string _familyFolder;
 
@@ -31,7 +31,7 @@ namespace KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK
         /// Every argument except familyFolder is rejected when null with ArgumentNullException.
         /// familyFolder is first passed to the call on the next line and then stored unchanged.
         /// </summary>
-        public AIHLHAGGEEOAJIABCDIGFPLPDANLPFNGHCIE(Autodesk.Revit.DB.Document document, Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.SwitchRangeGroupProperties switchRange, EHJAONBLLHEGEOOCANBFCAOAOKOGCAPHNNBN symbolManager, FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.IPartFamilyDownloads familyManager, string familyFolder, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IScadFamilyConverter log)
+        public AIHLHAGGEEOAJIABCDIGFPLPDANLPFNGHCIE(Autodesk.Revit.DB.Document document, Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.SwitchRangeGroupProperties switchRange, IPartLoaderFeedback symbolManager, FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.IPartFamilyDownloads familyManager, string familyFolder, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IScadFamilyConverter log)
         {
             JHMGDDPNINMDPHEOPJJJMAHLHLCIMCAKFJIA.PathPartChecks.CheckLocalization(familyFolder);
             _document = document ?? throw new System.ArgumentNullException("document");

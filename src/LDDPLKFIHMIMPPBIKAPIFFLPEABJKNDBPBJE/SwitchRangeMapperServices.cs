@@ -7,7 +7,7 @@ namespace LDDPLKFIHMIMPPBIKAPIFFLPEABJKNDBPBJE
     /// <summary>
     /// The feedback shown while the parts' families load (the part loaders' EHJAON…).
     /// </summary>
-    public interface IRevitComponentManager : KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK.EHJAONBLLHEGEOOCANBFCAOAOKOGCAPHNNBN
+    public interface IRevitComponentManager : KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK.IPartLoaderFeedback
     {
     }
 

@@ -11,7 +11,7 @@ namespace Tests.Place
     public class PartLoaderTests
     {
         /// <summary>Downloads name a family file after the part; the steps run as they come.</summary>
-        internal class Downloads : FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.IPartFamilyDownloads, EHJAONBLLHEGEOOCANBFCAOAOKOGCAPHNNBN, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IScadFamilyConverter
+        internal class Downloads : FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.IPartFamilyDownloads, IPartLoaderFeedback, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IScadFamilyConverter
         {
             public string Asked;
             public string Step;

@@ -3,7 +3,7 @@ namespace KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK
     /// <summary>
     /// Shows a long step, such as a family download, while it runs (the part loaders' feedback).
     /// </summary>
-    public interface EHJAONBLLHEGEOOCANBFCAOAOKOGCAPHNNBN : STLL.PreCommitted.UserInteraction.Abstraction.Interfaces.IPrioritizedMonitorFeedback
+    public interface IPartLoaderFeedback : STLL.PreCommitted.UserInteraction.Abstraction.Interfaces.IPrioritizedMonitorFeedback
     {
     }
 }

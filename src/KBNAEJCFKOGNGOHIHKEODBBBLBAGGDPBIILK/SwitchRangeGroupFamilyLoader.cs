@@ -4,8 +4,7 @@ using CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using NBNNJONJBEBLKDAELAIPKHLFECEJAAOKNFNB = CCPKJEDDJOINLBBGGKGLKIFBNHCOKPLKFANJ.CoverAssembly;
-using HMNGFFKGDDNHPPDMIDEPIKLAPAKNKAHCGMHN = AllreadyRevitAddInConfiguration.FamilyHandling.Switches.FrameSwitchFamilyLoader;
+using FrameSwitchFamilyLoader = AllreadyRevitAddInConfiguration.FamilyHandling.Switches.FrameSwitchFamilyLoader;
 
 namespace KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK
 {
@@ -13,7 +12,7 @@ namespace KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK
     /// Loads each family needed by one switch range group, at most once per distinct family name,
     /// and numbers each load against the total.
     /// </summary>
-    public class AIHLHAGGEEOAJIABCDIGFPLPDANLPFNGHCIE
+    public class SwitchRangeGroupFamilyLoader
     {
         private readonly Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.SwitchRangeGroupProperties _switchRange;
 
@@ -31,7 +30,7 @@ namespace KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK
         /// Every argument except familyFolder is rejected when null with ArgumentNullException.
         /// familyFolder is first passed to the call on the next line and then stored unchanged.
         /// </summary>
-        public AIHLHAGGEEOAJIABCDIGFPLPDANLPFNGHCIE(Autodesk.Revit.DB.Document document, Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.SwitchRangeGroupProperties switchRange, IPartLoaderFeedback symbolManager, FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.IPartFamilyDownloads familyManager, string familyFolder, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IScadFamilyConverter log)
+        public SwitchRangeGroupFamilyLoader(Autodesk.Revit.DB.Document document, Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.SwitchRangeGroupProperties switchRange, IPartLoaderFeedback symbolManager, FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ.IPartFamilyDownloads familyManager, string familyFolder, HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE.IScadFamilyConverter log)
         {
             JHMGDDPNINMDPHEOPJJJMAHLHLCIMCAKFJIA.PathPartChecks.CheckLocalization(familyFolder);
             _document = document ?? throw new System.ArgumentNullException("document");
@@ -65,8 +64,8 @@ namespace KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK
                                                                                                  {
                                                                                                      return item.First();
                                                                                                  })
-                                                                                             .Select((Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.CoverProperties cover) => new NBNNJONJBEBLKDAELAIPKHLFECEJAAOKNFNB(_document, cover, _symbolManager, _switchRange.Hosted, _familyManager, _familyFolder, _log))
-                       .Where(delegate(NBNNJONJBEBLKDAELAIPKHLFECEJAAOKNFNB item)
+                                                                                             .Select((Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.CoverProperties cover) => new CoverAssembly(_document, cover, _symbolManager, _switchRange.Hosted, _familyManager, _familyFolder, _log))
+                       .Where(delegate(CoverAssembly item)
                            {
                                return item.ShouldLoadFamily;
                            });
@@ -146,7 +145,7 @@ namespace KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK
                             });
             // The frame loader is always built. Whether it loads depends only on its
             // ShouldLoadFamily.
-            HMNGFFKGDDNHPPDMIDEPIKLAPAKNKAHCGMHN frameLoader = new HMNGFFKGDDNHPPDMIDEPIKLAPAKNKAHCGMHN(_document, _switchRange.FrameProperties, _symbolManager, _switchRange.Hosted, _familyManager, _log);
+            FrameSwitchFamilyLoader frameLoader = new FrameSwitchFamilyLoader(_document, _switchRange.FrameProperties, _symbolManager, _switchRange.Hosted, _familyManager, _log);
             bool shouldLoadFamily = frameLoader.ShouldLoadFamily;
             MountingPlateFamilyLoader mountingPlateLoader = null;
             bool shouldLoadMountingPlate = false;
@@ -192,7 +191,7 @@ namespace KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK
             if (shouldLoadInsert) insertLoader.LIPPDMPCKPALODIOBMDBBOMKDCPBDFBJCCLL(++step, totalLoadingSteps);
             // This enumeration creates new cover loaders and reads ShouldLoadFamily again after
             // the earlier loads, so the set of loads is decided at this point.
-            foreach (NBNNJONJBEBLKDAELAIPKHLFECEJAAOKNFNB coverLoader in coverLoaders)
+            foreach (CoverAssembly coverLoader in coverLoaders)
                 coverLoader.LIPPDMPCKPALODIOBMDBBOMKDCPBDFBJCCLL(++step, totalLoadingSteps);
 
             foreach (JunctionBoxFamilyLoader junctionBoxLoader in junctionBoxLoaders)

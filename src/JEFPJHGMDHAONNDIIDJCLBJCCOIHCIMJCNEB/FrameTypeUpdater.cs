@@ -6,9 +6,9 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
     /// </summary>
     public class FrameTypeUpdater : FamilyTypeUpdater
     {
-        protected readonly Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.FrameProperties JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL;
+        protected readonly Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.FrameProperties FrameProperties;
 
-        protected readonly bool LMFEHIAHFEDBOBPJBKJMGBPODCBHAOGDJMHD;
+        protected readonly bool IsHosted;
 
         /// <summary>
         /// frameProperties must not be null; isHosted picks which angle set the placement step
@@ -24,14 +24,14 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
                 throw new System.ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(245272));
             }
             
-            JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL = frameProperties;
-            LMFEHIAHFEDBOBPJBKJMGBPODCBHAOGDJMHD = isHosted;
+            FrameProperties = frameProperties;
+            IsHosted = isHosted;
         }
 
         protected override string FamilySymbolName
         {
             get {
-                return JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.FamilySymbolName;
+                return FrameProperties.FamilySymbolName;
             }
         }
 
@@ -53,36 +53,36 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
                 () => {
                     // Angles go in first; 0.0 is the rotation a hosted frame keeps when it is not
                     // vertical.
-                    HCGKHJKFAGMGEIPLGICLGPCKPMNLOBEPIOKH(frameParameters, LMFEHIAHFEDBOBPJBKJMGBPODCBHAOGDJMHD, JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL, 0.0);
+                    SetPlacementAngles(frameParameters, IsHosted, FrameProperties, 0.0);
 
-                    frameParameters.DCAMLGPNEIEMCODAILEHKLBKOMMFCNFOIEAL(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.Manufacturer);
-                    frameParameters.NALFFKEAIMPNBLBLHIPKKPBBEOKJNODDHENF(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.Series);
-                    frameParameters.OMHIGBBCGKOJOKMOPEBOKHOJGHAIPALCONIL(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.FrameType);
+                    frameParameters.DCAMLGPNEIEMCODAILEHKLBKOMMFCNFOIEAL(FrameProperties.Manufacturer);
+                    frameParameters.NALFFKEAIMPNBLBLHIPKKPBBEOKJNODDHENF(FrameProperties.Series);
+                    frameParameters.OMHIGBBCGKOJOKMOPEBOKHOJGHAIPALCONIL(FrameProperties.FrameType);
                     // ArticleType feeds two setters and ArticleDescription feeds two, so both
                     // parameters of each pair stay equal.
-                    frameParameters.OMEPLCJLOBBKIMOHFHMGPFJNAHJBCJFHMKKL(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.ArticleType);
-                    frameParameters.IIODGPCDDKAKAPGJOKHFFGEAMBMKHPPAIHMI(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.ArticleType);
-                    frameParameters.BEIKNFPHHEADEJCLFKBFIPEJCBOBBKGGKOLE(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.ArticleDescription);
-                    frameParameters.BOPIDMIBDNIFHAAAPKKNHHFKICNDOLPLEHEA(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.ArticleDescription);
-                    frameParameters.IEAKLLBEFOCDBDDLMHOFNPEIEEHGGAGHGNIH(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.GTIN);
-                    frameParameters.EENJNFDBEPPFPMAIJDCDHFFCINJANGFDACMN(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.GLN);
-                    frameParameters.MHHIENHCFBMEJMOIHIGAOADKAALKMPJDFGIF(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.ETIM);
-                    frameParameters.LPEBOCPLNENMPPAHBNGDIOOJJENBNMGNJLOG(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.ManufacturerArticleNumber);
-                    frameParameters.PEJHPIKMHJOILCBJJFIPIACDGDOOLJBIENMD(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.ManufacturerType);
+                    frameParameters.OMEPLCJLOBBKIMOHFHMGPFJNAHJBCJFHMKKL(FrameProperties.ArticleType);
+                    frameParameters.IIODGPCDDKAKAPGJOKHFFGEAMBMKHPPAIHMI(FrameProperties.ArticleType);
+                    frameParameters.BEIKNFPHHEADEJCLFKBFIPEJCBOBBKGGKOLE(FrameProperties.ArticleDescription);
+                    frameParameters.BOPIDMIBDNIFHAAAPKKNHHFKICNDOLPLEHEA(FrameProperties.ArticleDescription);
+                    frameParameters.IEAKLLBEFOCDBDDLMHOFNPEIEEHGGAGHGNIH(FrameProperties.GTIN);
+                    frameParameters.EENJNFDBEPPFPMAIJDCDHFFCINJANGFDACMN(FrameProperties.GLN);
+                    frameParameters.MHHIENHCFBMEJMOIHIGAOADKAALKMPJDFGIF(FrameProperties.ETIM);
+                    frameParameters.LPEBOCPLNENMPPAHBNGDIOOJJENBNMGNJLOG(FrameProperties.ManufacturerArticleNumber);
+                    frameParameters.PEJHPIKMHJOILCBJJFIPIACDGDOOLJBIENMD(FrameProperties.ManufacturerType);
                     // The material value is first resolved against the family's document, and that
                     // result is written rather than the raw model value.
-                    var material = new KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK.MaterialFinder(((Autodesk.Revit.DB.Element)Family).Document).FindMaterial(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.Material);
+                    var material = new KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK.MaterialFinder(((Autodesk.Revit.DB.Element)Family).Document).FindMaterial(FrameProperties.Material);
                     frameParameters.KECEHKFLHNBHCDDHJOCPMGNJMCKDPGIMFEPE(material);
-                    frameParameters.EEAPFBGIBHKNJCLOPAMMDODKKAGLPBBPBDIL(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.ManufacturerURL);
-                    frameParameters.APKBAKEGBIEPIDNGHBINPFDGMPEKKHFOBNOO(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.NumberOfGangs);
-                    frameParameters.KGOMBMMACFIIKMHKFCDCLOAOPPMLGICJMMOJ(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.Width);
-                    frameParameters.OEOJNKKHKFGDLECDGPFOBNODIPDMIOAGLKDH(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.Height);
-                    frameParameters.BOIEKKJNHPLELPIILHJFFENECDHBGEGCAHMB(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.Depth);
-                    frameParameters.IPBJHJFKMEAMOEKLKINHIDNPNIFCENKINDMD(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.RoundingRadius);
-                    frameParameters.KNBCALKMNEOHLIILOJCLHKCEHDCELJFIHHLN(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.GangWidth);
-                    frameParameters.OAOEIMAIIJCGEMBANMJMOCLLNBLILHGAHBOD(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.GangHeight);
-                    frameParameters.MKBNCGDBEPILJLBEHILENKKABDGMIMBCLNKL(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.RoundingGang);
-                    frameParameters.FPLKEDIAIILNMHGOAKDNEEMKKJPHBOBBHAMN(JAIJJAIGKIBKNIKFOLOANAFNOHBABJKEFJLL.Thickness);
+                    frameParameters.EEAPFBGIBHKNJCLOPAMMDODKKAGLPBBPBDIL(FrameProperties.ManufacturerURL);
+                    frameParameters.APKBAKEGBIEPIDNGHBINPFDGMPEKKHFOBNOO(FrameProperties.NumberOfGangs);
+                    frameParameters.KGOMBMMACFIIKMHKFCDCLOAOPPMLGICJMMOJ(FrameProperties.Width);
+                    frameParameters.OEOJNKKHKFGDLECDGPFOBNODIPDMIOAGLKDH(FrameProperties.Height);
+                    frameParameters.BOIEKKJNHPLELPIILHJFFENECDHBGEGCAHMB(FrameProperties.Depth);
+                    frameParameters.IPBJHJFKMEAMOEKLKINHIDNPNIFCENKINDMD(FrameProperties.RoundingRadius);
+                    frameParameters.KNBCALKMNEOHLIILOJCLHKCEHDCELJFIHHLN(FrameProperties.GangWidth);
+                    frameParameters.OAOEIMAIIJCGEMBANMJMOCLLNBLILHGAHBOD(FrameProperties.GangHeight);
+                    frameParameters.MKBNCGDBEPILJLBEHILENKKABDGMIMBCLNKL(FrameProperties.RoundingGang);
+                    frameParameters.FPLKEDIAIILNMHGOAKDNEEMKKJPHBOBBHAMN(FrameProperties.Thickness);
                 });
         }
 
@@ -91,7 +91,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
         /// first two angles are 0 and the third is pi/2 for vertical, else defaultRotation. Free:
         /// the first angle is pi/2, the second is 0, and the third is pi/2 for vertical, else 0.
         /// </summary>
-        protected void HCGKHJKFAGMGEIPLGICLGPCKPMNLOBEPIOKH(
+        protected void SetPlacementAngles(
             EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFrameSymbol parameters,
             bool isHosted,
             Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models.FrameProperties frameProperties,

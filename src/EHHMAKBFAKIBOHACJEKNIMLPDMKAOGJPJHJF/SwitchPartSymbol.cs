@@ -50,46 +50,46 @@ namespace EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF
         /// models read back (ArticleFamilySymbol); lengths go in Revit's internal unit. A parameter
         /// the type lacks is skipped.
         /// </summary>
-        public void DCAMLGPNEIEMCODAILEHKLBKOMMFCNFOIEAL(string manufacturer) => Set(ApplicationParametersNames.Manufacturer, manufacturer);
+        public void SetManufacturer(string manufacturer) => Set(ApplicationParametersNames.Manufacturer, manufacturer);
 
-        public void NALFFKEAIMPNBLBLHIPKKPBBEOKJNODDHENF(string series) => Set(ApplicationParametersNames.Series, series);
+        public void SetSeries(string series) => Set(ApplicationParametersNames.Series, series);
 
         public void OMEPLCJLOBBKIMOHFHMGPFJNAHJBCJFHMKKL(string articleType) => Set(ApplicationParametersNames.ArticleType, articleType);
 
         public void IIODGPCDDKAKAPGJOKHFFGEAMBMKHPPAIHMI(string articleType) => Set(ApplicationParametersNames.ArticleType, articleType);
 
-        public void BEIKNFPHHEADEJCLFKBFIPEJCBOBBKGGKOLE(string articleDescription) => Set(ApplicationParametersNames.ArticleDescription, articleDescription);
+        public void SetArticleDescription(string articleDescription) => Set(ApplicationParametersNames.ArticleDescription, articleDescription);
 
         /// <summary>The description the switch type's own reader takes (its description parameter).</summary>
-        public void BOPIDMIBDNIFHAAAPKKNHHFKICNDOLPLEHEA(string description) => FamilySymbol.get_Parameter(SwitchRangeSharedParameters.JFIHKOIBBDFJEGBAIFOHJHPPGHLIPNCDLALL.Guid)?.Set(description);
+        public void SetTypeDescription(string description) => FamilySymbol.get_Parameter(SwitchRangeSharedParameters.JFIHKOIBBDFJEGBAIFOHJHPPGHLIPNCDLALL.Guid)?.Set(description);
 
-        public void IEAKLLBEFOCDBDDLMHOFNPEIEEHGGAGHGNIH(string gtin) => Set(ApplicationParametersNames.GTIN, gtin);
+        public void SetGtin(string gtin) => Set(ApplicationParametersNames.GTIN, gtin);
 
-        public void EENJNFDBEPPFPMAIJDCDHFFCINJANGFDACMN(string gln) => Set(ApplicationParametersNames.GLN, gln);
+        public void SetGln(string gln) => Set(ApplicationParametersNames.GLN, gln);
 
-        public void MHHIENHCFBMEJMOIHIGAOADKAALKMPJDFGIF(string etim) => Set(ApplicationParametersNames.ETIM, etim);
+        public void SetEtim(string etim) => Set(ApplicationParametersNames.ETIM, etim);
 
-        public void LPEBOCPLNENMPPAHBNGDIOOJJENBNMGNJLOG(string manufacturerArticleNumber) => Set(ApplicationParametersNames.ManufacturerArticleNo, manufacturerArticleNumber);
+        public void SetManufacturerArticleNumber(string manufacturerArticleNumber) => Set(ApplicationParametersNames.ManufacturerArticleNo, manufacturerArticleNumber);
 
-        public void EEAPFBGIBHKNJCLOPAMMDODKKAGLPBBPBDIL(string manufacturerUrl) => Set(ApplicationParametersNames.ManufacturerURL, manufacturerUrl);
+        public void SetManufacturerUrl(string manufacturerUrl) => Set(ApplicationParametersNames.ManufacturerURL, manufacturerUrl);
 
-        public void PEJHPIKMHJOILCBJJFIPIACDGDOOLJBIENMD(string manufacturerType) => Set(ApplicationParametersNames.ManufacturerType, manufacturerType);
+        public void SetManufacturerType(string manufacturerType) => Set(ApplicationParametersNames.ManufacturerType, manufacturerType);
 
-        public void FFICLDJDCKFJKOFKMAJPCBADBBALEGAIDHLE(string coverType) => Set(ApplicationParametersNames.CoverType, coverType);
+        public void SetCoverType(string coverType) => Set(ApplicationParametersNames.CoverType, coverType);
 
-        public void EEJOFAILJACKBPJGDMHLJDHPGCEJEGHBJACL(int function) => FamilySymbol.LookupParameter(ApplicationParametersNames.Function.Text)?.Set(function);
+        public void SetFunctionParameter(int function) => FamilySymbol.LookupParameter(ApplicationParametersNames.Function.Text)?.Set(function);
 
-        public void EEPGJLBKDIELAPBPDJBPHOAFDMFOPEDDCGIP(int numberOfRepresentation) => FamilySymbol.LookupParameter(ApplicationParametersNames.NumberOfRepresentation.Text)?.Set(numberOfRepresentation);
+        public void SetNumberOfRepresentation(int numberOfRepresentation) => FamilySymbol.LookupParameter(ApplicationParametersNames.NumberOfRepresentation.Text)?.Set(numberOfRepresentation);
 
-        public void KECEHKFLHNBHCDDHJOCPMGNJMCKDPGIMFEPE(Material material) => FamilySymbol.LookupParameter(ApplicationParametersNames.Material.Text)?.Set(material?.Id ?? ElementId.InvalidElementId);
+        public void SetMaterial(Material material) => FamilySymbol.LookupParameter(ApplicationParametersNames.Material.Text)?.Set(material?.Id ?? ElementId.InvalidElementId);
 
-        public void KGOMBMMACFIIKMHKFCDCLOAOPPMLGICJMMOJ(double width) => SetLength(ApplicationParametersNames.Width, width);
+        public void SetWidth(double width) => SetLength(ApplicationParametersNames.Width, width);
 
-        public void OEOJNKKHKFGDLECDGPFOBNODIPDMIOAGLKDH(double height) => SetLength(ApplicationParametersNames.Height, height);
+        public void SetHeight(double height) => SetLength(ApplicationParametersNames.Height, height);
 
-        public void BOIEKKJNHPLELPIILHJFFENECDHBGEGCAHMB(double depth) => SetLength(ApplicationParametersNames.Depth, depth);
+        public void SetDepth(double depth) => SetLength(ApplicationParametersNames.Depth, depth);
 
-        public void IPBJHJFKMEAMOEKLKINHIDNPNIFCENKINDMD(double roundingRadius) => SetLength(ApplicationParametersNames.RoundingRadius, roundingRadius);
+        public void SetRoundingRadius(double roundingRadius) => SetLength(ApplicationParametersNames.RoundingRadius, roundingRadius);
 
         /// <summary>The type's turns in radians; the last is the angle read above.</summary>
         public void GMLIBPHAHJOKNLFEPFMFFOPCIIDKCKHLONLN(double angle) => ElementParameters.GetParameter(FamilySymbol, RotationUKey)?.Set(angle);

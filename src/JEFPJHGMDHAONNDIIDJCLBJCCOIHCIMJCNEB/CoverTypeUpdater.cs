@@ -44,32 +44,32 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
                 transactionName,
                 BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE.FailuresPreprocessor.None,
                 () => {
-                    coverParameters.DCAMLGPNEIEMCODAILEHKLBKOMMFCNFOIEAL(CoverProperties.Manufacturer);
-                    coverParameters.NALFFKEAIMPNBLBLHIPKKPBBEOKJNODDHENF(CoverProperties.Series);
-                    coverParameters.FFICLDJDCKFJKOFKMAJPCBADBBALEGAIDHLE(CoverProperties.CoverType);
+                    coverParameters.SetManufacturer(CoverProperties.Manufacturer);
+                    coverParameters.SetSeries(CoverProperties.Series);
+                    coverParameters.SetCoverType(CoverProperties.CoverType);
                     // ArticleType and ArticleDescription are each written to two parameters, the
                     // same as for frames.
                     coverParameters.OMEPLCJLOBBKIMOHFHMGPFJNAHJBCJFHMKKL(CoverProperties.ArticleType);
                     coverParameters.IIODGPCDDKAKAPGJOKHFFGEAMBMKHPPAIHMI(CoverProperties.ArticleType);
-                    coverParameters.BEIKNFPHHEADEJCLFKBFIPEJCBOBBKGGKOLE(CoverProperties.ArticleDescription);
-                    coverParameters.BOPIDMIBDNIFHAAAPKKNHHFKICNDOLPLEHEA(CoverProperties.ArticleDescription);
-                    coverParameters.IEAKLLBEFOCDBDDLMHOFNPEIEEHGGAGHGNIH(CoverProperties.GTIN);
-                    coverParameters.EENJNFDBEPPFPMAIJDCDHFFCINJANGFDACMN(CoverProperties.GLN);
-                    coverParameters.LPEBOCPLNENMPPAHBNGDIOOJJENBNMGNJLOG(CoverProperties.ManufacturerArticleNumber);
-                    coverParameters.MHHIENHCFBMEJMOIHIGAOADKAALKMPJDFGIF(CoverProperties.ETIM);
+                    coverParameters.SetArticleDescription(CoverProperties.ArticleDescription);
+                    coverParameters.SetTypeDescription(CoverProperties.ArticleDescription);
+                    coverParameters.SetGtin(CoverProperties.GTIN);
+                    coverParameters.SetGln(CoverProperties.GLN);
+                    coverParameters.SetManufacturerArticleNumber(CoverProperties.ManufacturerArticleNumber);
+                    coverParameters.SetEtim(CoverProperties.ETIM);
                     // Material is resolved against the family's document before it is written.
                     var material = new KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK.MaterialFinder(((Autodesk.Revit.DB.Element)Family).Document).FindMaterial(CoverProperties.Material);
-                    coverParameters.KECEHKFLHNBHCDDHJOCPMGNJMCKDPGIMFEPE(material);
-                    coverParameters.EEAPFBGIBHKNJCLOPAMMDODKKAGLPBBPBDIL(CoverProperties.ManufacturerURL);
-                    coverParameters.PEJHPIKMHJOILCBJJFIPIACDGDOOLJBIENMD(CoverProperties.ManufacturerType);
-                    coverParameters.EEJOFAILJACKBPJGDMHLJDHPGCEJEGHBJACL(CoverProperties.FunctionId);
-                    coverParameters.KGOMBMMACFIIKMHKFCDCLOAOPPMLGICJMMOJ(CoverProperties.Width);
-                    coverParameters.OEOJNKKHKFGDLECDGPFOBNODIPDMIOAGLKDH(CoverProperties.Height);
-                    coverParameters.BOIEKKJNHPLELPIILHJFFENECDHBGEGCAHMB(CoverProperties.Depth);
-                    coverParameters.IPBJHJFKMEAMOEKLKINHIDNPNIFCENKINDMD(CoverProperties.RoundingRadius);
+                    coverParameters.SetMaterial(material);
+                    coverParameters.SetManufacturerUrl(CoverProperties.ManufacturerURL);
+                    coverParameters.SetManufacturerType(CoverProperties.ManufacturerType);
+                    coverParameters.SetFunctionParameter(CoverProperties.FunctionId);
+                    coverParameters.SetWidth(CoverProperties.Width);
+                    coverParameters.SetHeight(CoverProperties.Height);
+                    coverParameters.SetDepth(CoverProperties.Depth);
+                    coverParameters.SetRoundingRadius(CoverProperties.RoundingRadius);
                     // Covers also carry FunctionId and NumberOfRepresentation, but have no gang
                     // sizes or thickness.
-                    coverParameters.EEPGJLBKDIELAPBPDJBPHOAFDMFOPEDDCGIP(CoverProperties.NumberOfRepresentation);
+                    coverParameters.SetNumberOfRepresentation(CoverProperties.NumberOfRepresentation);
                 },
                 null,
                 null

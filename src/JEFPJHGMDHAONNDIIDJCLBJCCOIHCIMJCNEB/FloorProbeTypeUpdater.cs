@@ -61,22 +61,22 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
 				// The floor probe is the only one of the three updaters that also writes Series
 				// and ArticleType. Every updater writes ArticleDescription twice, through two
 				// different writer members.
-				this.writer.DCAMLGPNEIEMCODAILEHKLBKOMMFCNFOIEAL(this.owner.floorProbeProperties.Manufacturer);
-				this.writer.NALFFKEAIMPNBLBLHIPKKPBBEOKJNODDHENF(this.owner.floorProbeProperties.Series);
+				this.writer.SetManufacturer(this.owner.floorProbeProperties.Manufacturer);
+				this.writer.SetSeries(this.owner.floorProbeProperties.Series);
 				this.writer.OMEPLCJLOBBKIMOHFHMGPFJNAHJBCJFHMKKL(this.owner.floorProbeProperties.ArticleType);
-				this.writer.BEIKNFPHHEADEJCLFKBFIPEJCBOBBKGGKOLE(this.owner.floorProbeProperties.ArticleDescription);
-				this.writer.BOPIDMIBDNIFHAAAPKKNHHFKICNDOLPLEHEA(this.owner.floorProbeProperties.ArticleDescription);
-				this.writer.IEAKLLBEFOCDBDDLMHOFNPEIEEHGGAGHGNIH(this.owner.floorProbeProperties.GTIN);
-				this.writer.EENJNFDBEPPFPMAIJDCDHFFCINJANGFDACMN(this.owner.floorProbeProperties.GLN);
-				this.writer.MHHIENHCFBMEJMOIHIGAOADKAALKMPJDFGIF(this.owner.floorProbeProperties.ETIM);
-				this.writer.LPEBOCPLNENMPPAHBNGDIOOJJENBNMGNJLOG(this.owner.floorProbeProperties.ManufacturerArticleNumber);
-				this.writer.EEAPFBGIBHKNJCLOPAMMDODKKAGLPBBPBDIL(this.owner.floorProbeProperties.ManufacturerURL);
-				this.writer.PEJHPIKMHJOILCBJJFIPIACDGDOOLJBIENMD(this.owner.floorProbeProperties.ManufacturerType);
+				this.writer.SetArticleDescription(this.owner.floorProbeProperties.ArticleDescription);
+				this.writer.SetTypeDescription(this.owner.floorProbeProperties.ArticleDescription);
+				this.writer.SetGtin(this.owner.floorProbeProperties.GTIN);
+				this.writer.SetGln(this.owner.floorProbeProperties.GLN);
+				this.writer.SetEtim(this.owner.floorProbeProperties.ETIM);
+				this.writer.SetManufacturerArticleNumber(this.owner.floorProbeProperties.ManufacturerArticleNumber);
+				this.writer.SetManufacturerUrl(this.owner.floorProbeProperties.ManufacturerURL);
+				this.writer.SetManufacturerType(this.owner.floorProbeProperties.ManufacturerType);
 				// Width, Height and Depth come last in every updater, after the text and code
 				// values.
-				this.writer.KGOMBMMACFIIKMHKFCDCLOAOPPMLGICJMMOJ(this.owner.floorProbeProperties.Width);
-				this.writer.OEOJNKKHKFGDLECDGPFOBNODIPDMIOAGLKDH(this.owner.floorProbeProperties.Height);
-				this.writer.BOIEKKJNHPLELPIILHJFFENECDHBGEGCAHMB(this.owner.floorProbeProperties.Depth);
+				this.writer.SetWidth(this.owner.floorProbeProperties.Width);
+				this.writer.SetHeight(this.owner.floorProbeProperties.Height);
+				this.writer.SetDepth(this.owner.floorProbeProperties.Depth);
 			}
 		}
 	}

@@ -55,30 +55,30 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
                     // vertical.
                     SetPlacementAngles(frameParameters, IsHosted, FrameProperties, 0.0);
 
-                    frameParameters.DCAMLGPNEIEMCODAILEHKLBKOMMFCNFOIEAL(FrameProperties.Manufacturer);
-                    frameParameters.NALFFKEAIMPNBLBLHIPKKPBBEOKJNODDHENF(FrameProperties.Series);
+                    frameParameters.SetManufacturer(FrameProperties.Manufacturer);
+                    frameParameters.SetSeries(FrameProperties.Series);
                     frameParameters.OMHIGBBCGKOJOKMOPEBOKHOJGHAIPALCONIL(FrameProperties.FrameType);
                     // ArticleType feeds two setters and ArticleDescription feeds two, so both
                     // parameters of each pair stay equal.
                     frameParameters.OMEPLCJLOBBKIMOHFHMGPFJNAHJBCJFHMKKL(FrameProperties.ArticleType);
                     frameParameters.IIODGPCDDKAKAPGJOKHFFGEAMBMKHPPAIHMI(FrameProperties.ArticleType);
-                    frameParameters.BEIKNFPHHEADEJCLFKBFIPEJCBOBBKGGKOLE(FrameProperties.ArticleDescription);
-                    frameParameters.BOPIDMIBDNIFHAAAPKKNHHFKICNDOLPLEHEA(FrameProperties.ArticleDescription);
-                    frameParameters.IEAKLLBEFOCDBDDLMHOFNPEIEEHGGAGHGNIH(FrameProperties.GTIN);
-                    frameParameters.EENJNFDBEPPFPMAIJDCDHFFCINJANGFDACMN(FrameProperties.GLN);
-                    frameParameters.MHHIENHCFBMEJMOIHIGAOADKAALKMPJDFGIF(FrameProperties.ETIM);
-                    frameParameters.LPEBOCPLNENMPPAHBNGDIOOJJENBNMGNJLOG(FrameProperties.ManufacturerArticleNumber);
-                    frameParameters.PEJHPIKMHJOILCBJJFIPIACDGDOOLJBIENMD(FrameProperties.ManufacturerType);
+                    frameParameters.SetArticleDescription(FrameProperties.ArticleDescription);
+                    frameParameters.SetTypeDescription(FrameProperties.ArticleDescription);
+                    frameParameters.SetGtin(FrameProperties.GTIN);
+                    frameParameters.SetGln(FrameProperties.GLN);
+                    frameParameters.SetEtim(FrameProperties.ETIM);
+                    frameParameters.SetManufacturerArticleNumber(FrameProperties.ManufacturerArticleNumber);
+                    frameParameters.SetManufacturerType(FrameProperties.ManufacturerType);
                     // The material value is first resolved against the family's document, and that
                     // result is written rather than the raw model value.
                     var material = new KBNAEJCFKOGNGOHIHKEODBBBLBAGGDPBIILK.MaterialFinder(((Autodesk.Revit.DB.Element)Family).Document).FindMaterial(FrameProperties.Material);
-                    frameParameters.KECEHKFLHNBHCDDHJOCPMGNJMCKDPGIMFEPE(material);
-                    frameParameters.EEAPFBGIBHKNJCLOPAMMDODKKAGLPBBPBDIL(FrameProperties.ManufacturerURL);
+                    frameParameters.SetMaterial(material);
+                    frameParameters.SetManufacturerUrl(FrameProperties.ManufacturerURL);
                     frameParameters.APKBAKEGBIEPIDNGHBINPFDGMPEKKHFOBNOO(FrameProperties.NumberOfGangs);
-                    frameParameters.KGOMBMMACFIIKMHKFCDCLOAOPPMLGICJMMOJ(FrameProperties.Width);
-                    frameParameters.OEOJNKKHKFGDLECDGPFOBNODIPDMIOAGLKDH(FrameProperties.Height);
-                    frameParameters.BOIEKKJNHPLELPIILHJFFENECDHBGEGCAHMB(FrameProperties.Depth);
-                    frameParameters.IPBJHJFKMEAMOEKLKINHIDNPNIFCENKINDMD(FrameProperties.RoundingRadius);
+                    frameParameters.SetWidth(FrameProperties.Width);
+                    frameParameters.SetHeight(FrameProperties.Height);
+                    frameParameters.SetDepth(FrameProperties.Depth);
+                    frameParameters.SetRoundingRadius(FrameProperties.RoundingRadius);
                     frameParameters.KNBCALKMNEOHLIILOJCLHKCEHDCELJFIHHLN(FrameProperties.GangWidth);
                     frameParameters.OAOEIMAIIJCGEMBANMJMOCLLNBLILHGAHBOD(FrameProperties.GangHeight);
                     frameParameters.MKBNCGDBEPILJLBEHILENKKABDGMIMBCLNKL(FrameProperties.RoundingGang);

@@ -30,7 +30,7 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
 				// other variant.
 				SetPlacementAngles(symbolEditor, IsHosted, FrameProperties, Math.PI);
 				symbolEditor.APKBAKEGBIEPIDNGHBINPFDGMPEKKHFOBNOO(FrameProperties.NumberOfGangs);
-				symbolEditor.IEAKLLBEFOCDBDDLMHOFNPEIEEHGGAGHGNIH(FrameProperties.GTIN);
+				symbolEditor.SetGtin(FrameProperties.GTIN);
 			}, null, null);
 		}
 	}

@@ -56,21 +56,21 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
 
 			internal void Apply()
 			{
-				this.writer.DCAMLGPNEIEMCODAILEHKLBKOMMFCNFOIEAL(this.owner.insertProperties.Manufacturer);
-				this.writer.BEIKNFPHHEADEJCLFKBFIPEJCBOBBKGGKOLE(this.owner.insertProperties.ArticleDescription);
-				this.writer.BOPIDMIBDNIFHAAAPKKNHHFKICNDOLPLEHEA(this.owner.insertProperties.ArticleDescription);
-				this.writer.IEAKLLBEFOCDBDDLMHOFNPEIEEHGGAGHGNIH(this.owner.insertProperties.GTIN);
-				this.writer.EENJNFDBEPPFPMAIJDCDHFFCINJANGFDACMN(this.owner.insertProperties.GLN);
-				this.writer.MHHIENHCFBMEJMOIHIGAOADKAALKMPJDFGIF(this.owner.insertProperties.ETIM);
-				this.writer.LPEBOCPLNENMPPAHBNGDIOOJJENBNMGNJLOG(this.owner.insertProperties.ManufacturerArticleNumber);
-				this.writer.EEAPFBGIBHKNJCLOPAMMDODKKAGLPBBPBDIL(this.owner.insertProperties.ManufacturerURL);
-				this.writer.PEJHPIKMHJOILCBJJFIPIACDGDOOLJBIENMD(this.owner.insertProperties.ManufacturerType);
-				this.writer.KGOMBMMACFIIKMHKFCDCLOAOPPMLGICJMMOJ(this.owner.insertProperties.Width);
-				this.writer.OEOJNKKHKFGDLECDGPFOBNODIPDMIOAGLKDH(this.owner.insertProperties.Height);
-				this.writer.BOIEKKJNHPLELPIILHJFFENECDHBGEGCAHMB(this.owner.insertProperties.Depth);
+				this.writer.SetManufacturer(this.owner.insertProperties.Manufacturer);
+				this.writer.SetArticleDescription(this.owner.insertProperties.ArticleDescription);
+				this.writer.SetTypeDescription(this.owner.insertProperties.ArticleDescription);
+				this.writer.SetGtin(this.owner.insertProperties.GTIN);
+				this.writer.SetGln(this.owner.insertProperties.GLN);
+				this.writer.SetEtim(this.owner.insertProperties.ETIM);
+				this.writer.SetManufacturerArticleNumber(this.owner.insertProperties.ManufacturerArticleNumber);
+				this.writer.SetManufacturerUrl(this.owner.insertProperties.ManufacturerURL);
+				this.writer.SetManufacturerType(this.owner.insertProperties.ManufacturerType);
+				this.writer.SetWidth(this.owner.insertProperties.Width);
+				this.writer.SetHeight(this.owner.insertProperties.Height);
+				this.writer.SetDepth(this.owner.insertProperties.Depth);
 				// Only the insert writes a rounding radius, as the last value after Width, Height
 				// and Depth.
-				this.writer.IPBJHJFKMEAMOEKLKINHIDNPNIFCENKINDMD(this.owner.insertProperties.RoundingRadius);
+				this.writer.SetRoundingRadius(this.owner.insertProperties.RoundingRadius);
 			}
 		}
 	}

@@ -74,17 +74,17 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
 
                    // The article type and description are each written to two parameters, so both
                    // stay in step with the properties.
-                   parameters.DCAMLGPNEIEMCODAILEHKLBKOMMFCNFOIEAL(this.junctionBoxProperties.Manufacturer);
+                   parameters.SetManufacturer(this.junctionBoxProperties.Manufacturer);
                    parameters.IIODGPCDDKAKAPGJOKHFFGEAMBMKHPPAIHMI(this.junctionBoxProperties.ArticleType);
                    parameters.OMEPLCJLOBBKIMOHFHMGPFJNAHJBCJFHMKKL(this.junctionBoxProperties.ArticleType);
-                   parameters.BEIKNFPHHEADEJCLFKBFIPEJCBOBBKGGKOLE(this.junctionBoxProperties.ArticleDescription);
-                   parameters.BOPIDMIBDNIFHAAAPKKNHHFKICNDOLPLEHEA(this.junctionBoxProperties.ArticleDescription);
+                   parameters.SetArticleDescription(this.junctionBoxProperties.ArticleDescription);
+                   parameters.SetTypeDescription(this.junctionBoxProperties.ArticleDescription);
                    
-                   parameters.IEAKLLBEFOCDBDDLMHOFNPEIEEHGGAGHGNIH(this.junctionBoxProperties.GTIN);
-                   parameters.EENJNFDBEPPFPMAIJDCDHFFCINJANGFDACMN(this.junctionBoxProperties.GLN);
-                   parameters.MHHIENHCFBMEJMOIHIGAOADKAALKMPJDFGIF(this.junctionBoxProperties.ETIM);
-                   parameters.LPEBOCPLNENMPPAHBNGDIOOJJENBNMGNJLOG(this.junctionBoxProperties.ManufacturerArticleNumber);
-                   parameters.EEAPFBGIBHKNJCLOPAMMDODKKAGLPBBPBDIL(this.junctionBoxProperties.ManufacturerURL);
+                   parameters.SetGtin(this.junctionBoxProperties.GTIN);
+                   parameters.SetGln(this.junctionBoxProperties.GLN);
+                   parameters.SetEtim(this.junctionBoxProperties.ETIM);
+                   parameters.SetManufacturerArticleNumber(this.junctionBoxProperties.ManufacturerArticleNumber);
+                   parameters.SetManufacturerUrl(this.junctionBoxProperties.ManufacturerURL);
                },
                null,
                null);

@@ -61,20 +61,20 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
 			{
 				// Unlike the floor probe, the plate writes neither Series nor ArticleType.
 				// ArticleDescription is still passed to two separate writer members.
-				this.writer.DCAMLGPNEIEMCODAILEHKLBKOMMFCNFOIEAL(this.owner.mountingPlateProperties.Manufacturer);
-				this.writer.BEIKNFPHHEADEJCLFKBFIPEJCBOBBKGGKOLE(this.owner.mountingPlateProperties.ArticleDescription);
-				this.writer.BOPIDMIBDNIFHAAAPKKNHHFKICNDOLPLEHEA(this.owner.mountingPlateProperties.ArticleDescription);
-				this.writer.IEAKLLBEFOCDBDDLMHOFNPEIEEHGGAGHGNIH(this.owner.mountingPlateProperties.GTIN);
-				this.writer.EENJNFDBEPPFPMAIJDCDHFFCINJANGFDACMN(this.owner.mountingPlateProperties.GLN);
-				this.writer.MHHIENHCFBMEJMOIHIGAOADKAALKMPJDFGIF(this.owner.mountingPlateProperties.ETIM);
-				this.writer.LPEBOCPLNENMPPAHBNGDIOOJJENBNMGNJLOG(this.owner.mountingPlateProperties.ManufacturerArticleNumber);
-				this.writer.EEAPFBGIBHKNJCLOPAMMDODKKAGLPBBPBDIL(this.owner.mountingPlateProperties.ManufacturerURL);
-				this.writer.PEJHPIKMHJOILCBJJFIPIACDGDOOLJBIENMD(this.owner.mountingPlateProperties.ManufacturerType);
+				this.writer.SetManufacturer(this.owner.mountingPlateProperties.Manufacturer);
+				this.writer.SetArticleDescription(this.owner.mountingPlateProperties.ArticleDescription);
+				this.writer.SetTypeDescription(this.owner.mountingPlateProperties.ArticleDescription);
+				this.writer.SetGtin(this.owner.mountingPlateProperties.GTIN);
+				this.writer.SetGln(this.owner.mountingPlateProperties.GLN);
+				this.writer.SetEtim(this.owner.mountingPlateProperties.ETIM);
+				this.writer.SetManufacturerArticleNumber(this.owner.mountingPlateProperties.ManufacturerArticleNumber);
+				this.writer.SetManufacturerUrl(this.owner.mountingPlateProperties.ManufacturerURL);
+				this.writer.SetManufacturerType(this.owner.mountingPlateProperties.ManufacturerType);
 				// The dimensions are written after the text and code values, in the same order as
 				// the other updaters.
-				this.writer.KGOMBMMACFIIKMHKFCDCLOAOPPMLGICJMMOJ(this.owner.mountingPlateProperties.Width);
-				this.writer.OEOJNKKHKFGDLECDGPFOBNODIPDMIOAGLKDH(this.owner.mountingPlateProperties.Height);
-				this.writer.BOIEKKJNHPLELPIILHJFFENECDHBGEGCAHMB(this.owner.mountingPlateProperties.Depth);
+				this.writer.SetWidth(this.owner.mountingPlateProperties.Width);
+				this.writer.SetHeight(this.owner.mountingPlateProperties.Height);
+				this.writer.SetDepth(this.owner.mountingPlateProperties.Depth);
 			}
 		}
 	}

@@ -43,17 +43,17 @@ namespace JEFPJHGMDHAONNDIIDJCLBJCCOIHCIMJCNEB
                BBLAPMMMEGPIGKCGIAEJOPKFDNGLDKENDJIE.FailuresPreprocessor.None,
                () =>
                {
-                   parameters.DCAMLGPNEIEMCODAILEHKLBKOMMFCNFOIEAL(this.spoutProperties.Manufacturer);
+                   parameters.SetManufacturer(this.spoutProperties.Manufacturer);
                    parameters.OMEPLCJLOBBKIMOHFHMGPFJNAHJBCJFHMKKL(this.spoutProperties.ArticleType);
                    parameters.IIODGPCDDKAKAPGJOKHFFGEAMBMKHPPAIHMI(this.spoutProperties.ArticleType);
-                   parameters.BEIKNFPHHEADEJCLFKBFIPEJCBOBBKGGKOLE(this.spoutProperties.ArticleDescription);
-                   parameters.BOPIDMIBDNIFHAAAPKKNHHFKICNDOLPLEHEA(this.spoutProperties.ArticleDescription);
+                   parameters.SetArticleDescription(this.spoutProperties.ArticleDescription);
+                   parameters.SetTypeDescription(this.spoutProperties.ArticleDescription);
 
-                   parameters.IEAKLLBEFOCDBDDLMHOFNPEIEEHGGAGHGNIH(this.spoutProperties.GTIN);
-                   parameters.EENJNFDBEPPFPMAIJDCDHFFCINJANGFDACMN(this.spoutProperties.GLN);
-                   parameters.MHHIENHCFBMEJMOIHIGAOADKAALKMPJDFGIF(this.spoutProperties.ETIM);
-                   parameters.EEAPFBGIBHKNJCLOPAMMDODKKAGLPBBPBDIL(this.spoutProperties.ManufacturerURL);
-                   parameters.NALFFKEAIMPNBLBLHIPKKPBBEOKJNODDHENF(this.spoutProperties.Series);
+                   parameters.SetGtin(this.spoutProperties.GTIN);
+                   parameters.SetGln(this.spoutProperties.GLN);
+                   parameters.SetEtim(this.spoutProperties.ETIM);
+                   parameters.SetManufacturerUrl(this.spoutProperties.ManufacturerURL);
+                   parameters.SetSeries(this.spoutProperties.Series);
                },
                null,
                null);

@@ -29,16 +29,16 @@ namespace Tests.P8
             var appender = new Appender();
             var information = new ProjectInformation { ProjectId = "P1", CanBeSent = true };
             information.Parameters.Add(new ProjectInformationParameter { Name = "Area", Value = "12", ElementId = 5 });
-            var tracker = new CJHCOADJPGKHFFLOLGEFJANODPDKJAPAIJFH(appender, new Project { Information = information });
+            var tracker = new SwitchRangeUsageTracker(appender, new Project { Information = information });
 
-            tracker.AFEEHHFMKINLPKGIKCAFNIOCBODDCOINEIKF();
+            tracker.TrackStart();
             Assert.Equal("P1", ((AppEventModel)appender.Sent[0]).ProjectId);
 
-            tracker.JEEDLHKIDFKNBGDFCPODFPCBKFACCHHBDPGI();
+            tracker.TrackProjectInformation();
             var sent = Assert.IsType<ProjectInformationModel>(appender.Sent[1]);
             Assert.Equal("5", sent.Parameters[0].ElementId);
             // The information of a project is sent once per session.
-            tracker.JEEDLHKIDFKNBGDFCPODFPCBKFACCHHBDPGI();
+            tracker.TrackProjectInformation();
             Assert.Equal(2, appender.Sent.Count);
         }
     }

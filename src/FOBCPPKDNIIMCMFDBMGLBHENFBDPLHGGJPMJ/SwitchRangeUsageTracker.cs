@@ -16,11 +16,11 @@ namespace FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ {
     /// argument has and the second lacks. Project information is sent at most once per project id
     /// for the life of this instance.
     /// </summary>
-    public class CJHCOADJPGKHFFLOLGEFJANODPDKJAPAIJFH : NLBGKDJLFHHLPLNBDOKFMIEOJCHFDENBDBGP {
+    public class SwitchRangeUsageTracker : NLBGKDJLFHHLPLNBDOKFMIEOJCHFDENBDBGP {
         readonly AppEventAppender _appEventAppender;
         readonly List<string> _sentProjectIds;
         readonly ProjectContext _projectContext;
-        public CJHCOADJPGKHFFLOLGEFJANODPDKJAPAIJFH(AppEventAppender appEventAppender, ProjectContext projectContext) {
+        public SwitchRangeUsageTracker(AppEventAppender appEventAppender, ProjectContext projectContext) {
             // Created before the argument checks; a failed check discards the whole instance
             // anyway.
             _sentProjectIds = new List<string>();
@@ -33,7 +33,7 @@ namespace FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ {
             _appEventAppender = appEventAppender;
             _projectContext = projectContext;
         }
-        public void NJKBPLABCHGGIAMECPCOHGOOMFBODKFBOIDE(SwitchRangeGroupProperties swrConfigurator) {
+        public void TrackConfiguration(SwitchRangeGroupProperties swrConfigurator) {
             if (swrConfigurator == null) {
                 throw new ArgumentNullException(Strings.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(245950));
             }
@@ -43,7 +43,7 @@ namespace FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ {
         /// The first argument is treated as the current state and the second as the previous one:
         /// "new" sets come from the first and "previous" sets from the second.
         /// </summary>
-        public void NJKBPLABCHGGIAMECPCOHGOOMFBODKFBOIDE(SwitchRangeGroupProperties fromSwrConfigurator, SwitchRangeGroupProperties toSwrConfigurator) {
+        public void TrackConfiguration(SwitchRangeGroupProperties fromSwrConfigurator, SwitchRangeGroupProperties toSwrConfigurator) {
             if (fromSwrConfigurator == null) {
                 throw new ArgumentNullException(Strings.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(237450));
             }
@@ -52,7 +52,7 @@ namespace FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ {
             }
             SendConfiguration(fromSwrConfigurator, toSwrConfigurator);
         }
-        public void JEEDLHKIDFKNBGDFCPODFPCBKFACCHHBDPGI() {
+        public void TrackProjectInformation() {
             string projectUniqueId = _projectContext.ProjectUniqueIdentifier;
             // The id is recorded before the information is fetched. A null result or an unset flag
             // therefore still counts as sent, and this is not retried for the project. Contains is
@@ -71,10 +71,10 @@ namespace FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ {
                 SendProjectInformation(projectInformation);
             }
         }
-        public void AFEEHHFMKINLPKGIKCAFNIOCBODDCOINEIKF() {
+        public void TrackStart() {
             _appEventAppender.Transmit(new AppEventModel(AppEventType.Start) { ProjectId = _projectContext.ProjectUniqueIdentifier });
         }
-        public void EHKBLIJFOOEPIKJLCINGKODMNDFPOBPJNCAM(AppEventType type, string customProperty) {
+        public void TrackEvent(AppEventType type, string customProperty) {
             // Any value not defined in AppEventType is rejected. The exception type is
             // ArgumentNullException even though the value is not null.
             if (!Enum.IsDefined(typeof(AppEventType), type)) {
@@ -83,7 +83,7 @@ namespace FOBCPPKDNIIMCMFDBMGLBHENFBDPLHGGJPMJ {
             // The event is stamped with the current project id, read at send time.
             _appEventAppender.Transmit(new AppEventModel(type) { ProjectId = _projectContext.ProjectUniqueIdentifier });
         }
-        public void NFHOCNGDFBGAKFDNPDFJEABEPPLBOCIACLMC() {
+        public void TrackLogout() {
             _appEventAppender.Transmit(new AppEventModel(AppEventType.Logout) { ProjectId = _projectContext.ProjectUniqueIdentifier });
         }
         void SendCovers(SwitchRangeGroupProperties currentConfigurator) {

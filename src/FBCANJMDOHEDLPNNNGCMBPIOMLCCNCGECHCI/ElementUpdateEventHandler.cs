@@ -28,7 +28,7 @@ namespace FBCANJMDOHEDLPNNNGCMBPIOMLCCNCGECHCI
         public ElementUpdateEventHandler(UIControlledApplication application)
         {
             m_isReady = true;
-            m_application = a;
+            m_application = application;
             m_revitWindow = new NativeOwnerWindow(RevitMainWindow.Instance.Handle);
             // The ExternalEvent is created once, in the constructor, and reused for every raise.
             m_externalEvent = ExternalEvent.Create(this);

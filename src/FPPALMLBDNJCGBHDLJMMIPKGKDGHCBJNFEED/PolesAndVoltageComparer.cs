@@ -11,11 +11,11 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
     {
         public bool Equals(FamilyInstance familyInstance1,FamilyInstance familyInstance2)
         {
-            int? poleCount1 = OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.CDPJDCCKFGIJHDALJJKIPAJPMEDPLCFKBIOM(familyInstance1);
-            double? voltage1 = OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.FGNIIGEIECKIJEJFKMDMEAEGHKICBFLFCLNO(familyInstance1);
+            int? poleCount1 = FamilyInstanceTools.GetNumberOfPoles(familyInstance1);
+            double? voltage1 = FamilyInstanceTools.GetVoltage(familyInstance1);
 
-            int? poleCount2 = OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.CDPJDCCKFGIJHDALJJKIPAJPMEDPLCFKBIOM(familyInstance2);
-            double? voltage2 = OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.FGNIIGEIECKIJEJFKMDMEAEGHKICBFLFCLNO(familyInstance2);
+            int? poleCount2 = FamilyInstanceTools.GetNumberOfPoles(familyInstance2);
+            double? voltage2 = FamilyInstanceTools.GetVoltage(familyInstance2);
 
             // Nullable equality treats two missing values as equal, so two instances that both
             // lack a pole count and a voltage compare equal.
@@ -24,8 +24,8 @@ namespace FPPALMLBDNJCGBHDLJMMIPKGKDGHCBJNFEED
 
         public int GetHashCode(FamilyInstance familyInstance)
         {
-            int? poleCount = OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.CDPJDCCKFGIJHDALJJKIPAJPMEDPLCFKBIOM(familyInstance);
-            double? voltage = OFENMIFMEIOBNHIFDDPBACIFAOEGJKNAFPLL.FGNIIGEIECKIJEJFKMDMEAEGHKICBFLFCLNO(familyInstance);
+            int? poleCount = FamilyInstanceTools.GetNumberOfPoles(familyInstance);
+            double? voltage = FamilyInstanceTools.GetVoltage(familyInstance);
 
             // A missing value hashes as zero, and the sum keeps equal pairs on equal hashes, as a
             // hash set or Distinct needs.

@@ -10,7 +10,7 @@ namespace GEBEHEDLCMKAHOBJEJJCPBIALCFEMCDEIKHG
     /// </summary>
     public static class ElementParameters
     {
-        public static Parameter GetParameter(Element element, MBGOBBBLELKJEMPIGJOAEKDMJGJDEFFBOHPG key) => element?.LookupParameter(key.Name);
+        public static Parameter GetParameter(Element element, NamedParameterKey key) => element?.LookupParameter(key.Name);
 
         public static Parameter GetParameter(Element element, SharedParameterDefinition definition) => element?.get_Parameter(definition.Guid);
 

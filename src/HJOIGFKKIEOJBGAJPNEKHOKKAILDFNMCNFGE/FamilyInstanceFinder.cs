@@ -39,7 +39,7 @@ namespace HJOIGFKKIEOJBGAJPNEKHOKKAILDFNMCNFGE
 			}
 		}
 
-		public FamilyInstanceFinder(Document document, IRevitSelection selection, ISwitchRangeLinkReader familyHelper, IRangeBoxElementCollector instanceSource, IRangeBoxGeometry settings)
+		public FamilyInstanceFinder(Document document, IRevitSelection selection, ISwitchRangeLinkReader familyHelper, IRangeBoxElementCollector instanceSource, IRangeBoxGeometry rangeBoxGeometry)
 		{
 			this.document = document ?? throw new ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(181500));
 			this.selection = selection ?? throw new ArgumentNullException(CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(237898));

@@ -346,11 +346,11 @@ public class SwitchRangeModelReader(
             EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchFrame(familyInstance, LinkReader, Geometry);
         var levelInstance = new EHHMAKBFAKIBOHACJEKNIMLPDMKAOGJPJHJF.SwitchRangeSubComponents(frameInstance);
 
-        string[] insertIds = RotationSymbolComponentCreator.ReadInsertIds(familyInstance);
-        string[] coverIds = RotationSymbolComponentCreator.ReadCoverIds(familyInstance);
-        string[] junctionBoxIds = RotationSymbolComponentCreator.ReadJunctionBoxIds(familyInstance);
-        string[] mountingPlateIds = RotationSymbolComponentCreator.ReadMountingPlateIds(familyInstance);
-        string[] floorProbeIds = RotationSymbolComponentCreator.ReadFloorProbeIds(familyInstance);
+        string[] insertIds = LinkReader.ReadInsertIds(familyInstance);
+        string[] coverIds = LinkReader.ReadCoverIds(familyInstance);
+        string[] junctionBoxIds = LinkReader.ReadJunctionBoxIds(familyInstance);
+        string[] mountingPlateIds = LinkReader.ReadMountingPlateIds(familyInstance);
+        string[] floorProbeIds = LinkReader.ReadFloorProbeIds(familyInstance);
         XYZ location = MJOCEPGLJJMNDDELJCHJIHPAKHLBDLOOCKJM.FamilyInstanceTools
             .GetLocationInMillimeters(familyInstance);
         // Ids that do not resolve to a FamilyInstance are skipped without error. The wrappers are

@@ -63,14 +63,6 @@ namespace Melvemex.Shared.General.WebExceptions
                         {
                             this.Parameters.Add(expectedException.Parameter(iLoop));
                         }
-                        // The inner cause is added here; the check after the branch skips this
-                        // type, so the cause is listed once.
-                        if (expectedException.InnerException != null)
-                        {
-                            // Nested causes get DtoId -1 so they are not tied to the caller's
-                            // object.
-                            InnerExceptions.Add(new EStabiWebException(expectedException.InnerException, -1));
-                        }
                     }
                 }
 
@@ -88,7 +80,9 @@ namespace Melvemex.Shared.General.WebExceptions
                     InnerExceptions.Add(innerEx);
                 }
 
-                if (exception.InnerException != null && exception.GetType() != typeof(EStabiException))
+                // The inner cause is added once, for both kinds; nested causes get DtoId -1 so
+                // they are not tied to the caller's object.
+                if (exception.InnerException != null)
                 {
                     var inner = new EStabiWebException(exception.InnerException, -1);
                     InnerExceptions.Add(inner);

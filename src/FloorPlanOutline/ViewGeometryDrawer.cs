@@ -167,11 +167,11 @@ namespace FloorPlanOutline
                             Logger.write_error(IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(181158) + ex.Message, Array.Empty<object>());
                         }
                     }
+                    // The line style is applied in the same transaction, and only when a region
+                    // was actually created.
+                    if (lineStyle != null && filledRegion != null)
+                        filledRegion.SetLineStyleId(lineStyle.Id);
                 }));
-                // The line style is applied after the transaction has returned, so it only runs
-                // when a region was actually created.
-                if (lineStyle != null && filledRegion != null)
-                    filledRegion.SetLineStyleId(lineStyle.Id);
             }
             return filledRegion;
         }

@@ -4,6 +4,7 @@ using DorriZo.Handlers;
 using FloorPlanOutline;
 using Melvemex.EL.InterfaceLayer;
 using Melvemex.MiriNor.EL.Revit.BL.General;
+using Melvemex.MiriNor.Shared.Revit.BL.General;
 using Melvemex.MiriNor.Shared.Revit.BL.SharedParameterSystem;
 using Xunit;
 
@@ -57,6 +58,20 @@ namespace Tests.Fppalm4
             var line = Assert.IsAssignableFrom<DetailCurve>(Assert.Single(drawn));
             Assert.Equal(1.0, ((LocationCurve)line.Location).Curve.Length, 6);
             Assert.Equal(255, view.GetElementOverrides(line.Id).ProjectionLineColor.Red);
+        }
+
+        [Fact]
+        public void AFilledRegionDrawnInItsOwnTransactionTakesItsLineStyle()
+        {
+            var document = new Document();
+            var view = document.Add(new View { ViewType = ViewType.DraftingView });
+            var regionType = document.Add(new FilledRegionType());
+            var lineStyle = document.Add(new GraphicsStyle());
+            var points = new List<XYZ> { XYZ.Zero, new XYZ(1000, 0, 0), new XYZ(1000, 1000, 0) };
+
+            FilledRegion region = new ViewGeometryDrawer(view).DrawFilledRegion(regionType, lineStyle, points, NewTransaction.Yes);
+
+            Assert.Equal(lineStyle.Id, region.LineStyleId);
         }
     }
 }

@@ -118,7 +118,7 @@ namespace FloorPlanOutline
           double size)
         {
             Require.NotEmpty(text);
-            TextNote textNote = TextNoteHelper.Create(this.Document, this.m_view, position.FromMmToFeet(), alignment, textNoteType, text, size);
+            TextNote textNote = TextNoteHelper.Create(this.Document, this.m_view, position.FromMmToFeet(), alignment, textNoteType, text, size.MmToFeet());
             Require.NotNull((object)textNote, IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(181142));
             return textNote;
         }

@@ -17,5 +17,17 @@ namespace Tests.Biz
             Assert.Equal(TransactionStatus.Uninitialized, element.SetExtendedData("Circuit", "C1", NewTransaction.Yes));
             Assert.Equal("C1", element.GetExtendedData()["Circuit"]);
         }
+
+        [Fact]
+        public void TheMarkFlagIsWrittenToAndReadFromTheTextMark()
+        {
+            var document = new Document();
+            var element = document.Add(new FamilyInstance());
+            element.AddParameter(new InternalDefinition("Mark", BuiltInParameter.ALL_MODEL_MARK), StorageType.String, "");
+
+            element.SetIsAMark(true, NewTransaction.Yes);
+
+            Assert.True(element.IsAMark());
+        }
     }
 }

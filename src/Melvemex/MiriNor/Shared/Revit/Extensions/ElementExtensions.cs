@@ -125,11 +125,11 @@ namespace Melvemex.MiriNor.Shared.Revit.Extensions
 
             if (parameter != null)
             {
-                Assert.True(Autodesk.Revit.DB.StorageType.Integer == parameter.StorageType);
+                Assert.True(Autodesk.Revit.DB.StorageType.String == parameter.StorageType);
 
-                // Any non-zero integer reads as true. The setter writes 1 for true and 0 for
-                // false.
-                result = Convert.ToBoolean(parameter.AsInteger());
+                // The mark is text. Any non-zero integer in it reads as true, any other text as
+                // false. The setter writes 1 for true and 0 for false.
+                result = int.TryParse(parameter.AsString(), out int mark) && Convert.ToBoolean(mark);
             }
             return result;
         }
@@ -144,9 +144,9 @@ namespace Melvemex.MiriNor.Shared.Revit.Extensions
                     var parameter = element.GetMarkParameter();
                     Assert.NotNull(parameter);
 
-                    Assert.True(Autodesk.Revit.DB.StorageType.Integer == parameter.StorageType);
+                    Assert.True(Autodesk.Revit.DB.StorageType.String == parameter.StorageType);
 
-                    parameter.Set(Convert.ToInt32(value));
+                    parameter.Set(Convert.ToInt32(value).ToString());
                 }
                 );
         }

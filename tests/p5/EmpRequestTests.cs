@@ -11,6 +11,7 @@ namespace Tests.P5
         class Repository : IEmpRepository
         {
             public string Name = "\"ranges.xml\"";
+            public int RangesId;
 
             Task<EmpStreamResponse> Reply() => Task.FromResult(new EmpStreamResponse { Name = Name, Stream = new MemoryStream(Encoding.UTF8.GetBytes("<Ranges/>")) });
 
@@ -19,7 +20,7 @@ namespace Tests.P5
             public Task<EmpStreamResponse> GetFacilitiesAsync(int id, bool userFlag) => Reply();
             public Task<EmpStreamResponse> GetGroupsAsync() => Reply();
             public Task<EmpStreamResponse> GetProductsAsync(int id, bool userFlag) => Reply();
-            public Task<EmpStreamResponse> GetRangesAsync() => Reply();
+            public Task<EmpStreamResponse> GetRangesAsync(int id) { RangesId = id; return Reply(); }
             public Task<EmpStreamResponse> GetVariantsAsync(int id) => Reply();
         }
 
@@ -38,6 +39,17 @@ namespace Tests.P5
             {
                 File.Delete(path);
             }
+        }
+
+        [Fact]
+        public void RangesAreAskedForTheGivenId()
+        {
+            var repository = new Repository();
+            var request = new EmpRequest(repository, "p5-test", "Ranges");
+
+            File.Delete(request.GetRanges(7, "de-DE"));
+
+            Assert.Equal(7, repository.RangesId);
         }
 
         [Fact]

@@ -122,7 +122,7 @@ namespace DorriZo.Requests
                 throw new ArgumentNullException(nameof(language));
             }
 
-            EmpStreamResponse stream = Task.Run(() => _empRepository.GetRangesAsync()).Result;
+            EmpStreamResponse stream = Task.Run(() => _empRepository.GetRangesAsync(id)).Result;
 
             return SaveXMLFileToDisk(stream, language);
         }

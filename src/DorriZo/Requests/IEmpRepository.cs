@@ -17,7 +17,7 @@ namespace DorriZo.Requests
 
         Task<EmpStreamResponse> GetProductsAsync(int id, bool userFlag);
 
-        Task<EmpStreamResponse> GetRangesAsync();
+        Task<EmpStreamResponse> GetRangesAsync(int id);
 
         Task<EmpStreamResponse> GetVariantsAsync(int id);
     }

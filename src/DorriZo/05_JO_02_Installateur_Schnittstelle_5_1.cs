@@ -239,9 +239,9 @@ namespace DorriZo
         {
             // Types are sorted ordinally and concatenated with no separator, so the same set gives
             // the same name in any order. For example, family "Lamp" with types ["B","A"] gives
-            // "Lamp_AB", and with no types it gives "Lamp". Path.ChangeExtension treats anything
-            // after the last dot as an extension and replaces it.
-            return Path.ChangeExtension(lstTypes.Any() ? string.Join(@"_", new string[] { sFamilyName, string.Join("", lstTypes.OrderBy(item => item, StringComparer.Ordinal)) }) : sFamilyName, FileExtension.Empty);
+            // "Lamp_AB", and with no types it gives "Lamp". Dots in the names are kept, so
+            // "Cable" with types ["1.5"] gives "Cable_1.5".
+            return lstTypes.Any() ? string.Join(@"_", new string[] { sFamilyName, string.Join("", lstTypes.OrderBy(item => item, StringComparer.Ordinal)) }) : sFamilyName;
         }
     }
 }

@@ -74,16 +74,16 @@ namespace ItemCollections
             base.OnCollectionChanged(e);
         }
 
-        protected virtual void OnItemPropertyChanged(System.ComponentModel.PropertyChangedEventArgs e)
+        protected virtual void OnItemPropertyChanged(object item, System.ComponentModel.PropertyChangedEventArgs e)
         {
-            // The source passed on is the collection, not the item that changed, so listeners
-            // cannot tell which item raised it.
-            itemPropertyChanged?.Invoke(this, e);
+            // The source passed on is the item that changed, so listeners can tell which item
+            // raised it.
+            itemPropertyChanged?.Invoke(item, e);
         }
 
         private void Item_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
-            OnItemPropertyChanged(e);
+            OnItemPropertyChanged(sender, e);
         }
 
         /// <summary>

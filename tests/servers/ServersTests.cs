@@ -93,6 +93,14 @@ namespace Tests.Servers
         }
 
         [Fact]
+        public void WithTheReportServerDownTheErrorIsHandedBack()
+        {
+            var error = new InvalidOperationException("boom");
+
+            Assert.Same(error, new ErrataGardenHandler("Switch Range", "1.0").HandleException(error, Guid.NewGuid()));
+        }
+
+        [Fact]
         public void AfterSignInTheNewsAreFetchedWithTheToken()
         {
             var branding = new BrandingManagerSettedEvent("DorriZo", new Dictionary<string, int> { { "xx-XX", 1 } }, new Dictionary<string, string> { { "xx-XX", "nl-BE" } }, false);

@@ -22,8 +22,8 @@ namespace Melvemex.ErrorHandler.Handlers
 {
     /// <summary>
     /// Builds a zip holding an error log and a user/system profile in a fresh temp folder and posts
-    /// it as multipart form data; every failure except AggregateException is swallowed so the
-    /// caller always gets the original exception back.
+    /// it as multipart form data; every failure, a failed post too, is swallowed so the caller
+    /// always gets the original exception back.
     /// </summary>
     public class ErrataGardenHandler : DGBAFPDDFCECEMPOCNGDKFIMPCNJLDELANOC
     {
@@ -115,10 +115,6 @@ namespace Melvemex.ErrorHandler.Handlers
             {
                 var strZipFile = BuildErrorReportInternal(exception);
                 PostErrorReport(strZipFile);
-            }
-            catch (AggregateException)
-            {
-                throw;
             }
             catch
             {

@@ -315,13 +315,13 @@ namespace CHADPAODCHEKKLGJOOFFANKFPEFOKALCLMIG
                         switch (operatingSystem.Version.Minor)
                         {
                             case 0:
-                                result = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(15162);
+                                result = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(15110);
                                 break;
                             case 1:
                                 result = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(15138);
                                 break;
                             case 2:
-                                result = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(15110);
+                                result = CALVARA.IINOELJGMKNPEJLHLPENHEGKMDOIAODCCMMP.IJNPANGFJAOJIECLPMEAGPENGNDJLOINLIDE(15162);
                                 break;
                         }
                         break;

@@ -4,6 +4,7 @@ using System.IO;
 using Melvemex.FunctionLibrary.Localization.Core;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Managers;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models;
+using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Tools;
 using Melvemex.SwitchRangeConfigurator.Shared.Enums;
 using Melvemex.SwitchRangeConfigurator.TransferLayer;
 using Xunit;
@@ -51,6 +52,17 @@ namespace Tests.Commands
             Assert.Equal(ElementOrientations.Vertical, loaded.SwitchRangeConfiguration.FrameProperties.Orientation);
             Assert.Equal("4100000000011", loaded.SwitchRangeConfiguration.FunctionGroupProperties[0].CoverProperties.GTIN);
             Assert.Equal(1200, loaded.SwitchRangeConfiguration.MountingHeight);
+        }
+
+        [Fact]
+        public void TheSavedProxyPasswordIsNotWrittenAsTypedAndLoadsAgain()
+        {
+            SettingsManager settings = Open();
+            settings.ProxyPassword = SecureStringHelper.ConvertToSecureString("Proxy-Secret-7");
+            settings.Save();
+
+            Assert.DoesNotContain("Proxy-Secret-7", File.ReadAllText(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), StringTable.Get(2116), applicationName, StringTable.Get(4192))));
+            Assert.Equal("Proxy-Secret-7", SecureStringHelper.ConvertToUnsecureString(Open().ProxyPassword));
         }
 
         [Fact]

@@ -4,6 +4,8 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Security;
+using System.Security.Cryptography;
+using System.Text;
 using System.Xml.Serialization;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.EventSystem;
 using Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models;
@@ -322,7 +324,8 @@ namespace Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Managers
                         Localization = Localization,
 
                         ProxyUserName = ProxyUserName,
-                        ProxyPassword = SecureStringHelper.ConvertToUnsecureString(ProxyPassword),
+                        // The password is kept encrypted for the current Windows user, not as typed.
+                        ProxyPassword = ProxyPassword == null ? null : Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(SecureStringHelper.ConvertToUnsecureString(ProxyPassword)), null, DataProtectionScope.CurrentUser)),
 
                         SwitchRangeConfiguration = SwitchRangeConfiguration,
                         LastSelectedCoverType = LastSelectedCoverType,
@@ -420,10 +423,12 @@ namespace Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Managers
 
                         try
                         {
-                            ProxyPassword = SecureStringHelper.ConvertToSecureString(settings.ProxyPassword); 
+                            ProxyPassword = SecureStringHelper.ConvertToSecureString(settings.ProxyPassword == null ? null : Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(settings.ProxyPassword), null, DataProtectionScope.CurrentUser))); 
                         }
                         catch (Exception e)
                         {
+                            // A file saved before the password was encrypted holds it as typed.
+                            ProxyPassword = SecureStringHelper.ConvertToSecureString(settings.ProxyPassword);
                             LogMessage.Error(EncryptedStrings.Get(2766), e);
                         }
 

@@ -197,7 +197,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
             for (int gangNumber = 0; gangNumber < numberOfGangs; gangNumber++)
             {
                 FunctionGroupProperties? functionGroupProperties = switchRangeGroupProperties.FunctionGroupProperties.FirstOrDefault(functionGroupProp => functionGroupProp?.GangNumber == gangNumber);
-                if (functionGroupProperties != null)
+                if (functionGroupProperties?.JunctionBoxProperties != null)
                 {
                     GangViewModel gang = SwitchRangeViewModel.Items[gangNumber];
                     // A box is matched by width and depth. SingleOrDefault throws if two boxes in

@@ -86,9 +86,9 @@ namespace Melvemex.SwitchRangeConfigurator.Client.BusinessLayer.Models
             Height = Convert.ToDouble(mountingPlate.Height);
             Depth = Convert.ToDouble(mountingPlate.Depth);
             ProductLineName = mountingPlate.ProductLineName;
-            // Uses the same name pattern as the floor probe, e.g. family "P" from manufacturer "M"
-            // gives "ABBECK_BLE_Soffit probe_P_M". With no manufacturer it ends in "_".
-            FamilyName = $"ABBECK_BLE_Soffit probe_{mountingPlate.FamilyName}_{Manufacturer}";
+            // The manufacturer is appended without the floor probe's prefix, e.g. family "P" from
+            // manufacturer "M" gives "P_M". With no manufacturer it ends in "_".
+            FamilyName = $"{mountingPlate.FamilyName}_{Manufacturer}";
             BaseFamilyVersion = mountingPlate.BaseFamilyVersion;
             MountingPlateId = mountingPlate.Id;
             // A plate built from a DTO always starts unmapped to a frame.

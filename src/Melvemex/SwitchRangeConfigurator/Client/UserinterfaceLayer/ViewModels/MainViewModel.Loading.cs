@@ -251,8 +251,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
         }
 
         /// <summary>
-        /// The function group is picked by its position in the list, not by GangNumber as in the
-        /// other loaders.
+        /// The function group is picked by its GangNumber, as in the other loaders.
         /// </summary>
         private void LoadSpouts(SwitchRangeGroupProperties switchRangeGroupProperties)
         {
@@ -260,7 +259,7 @@ namespace Melvemex.SwitchRangeConfigurator.Client.UserinterfaceLayer.ViewModels
 
             for (int gangNumber = 0; gangNumber < numberOfGangs; gangNumber++)
             {
-                FunctionGroupProperties? functionGroupProperties = switchRangeGroupProperties.FunctionGroupProperties.ElementAtOrDefault(gangNumber);
+                FunctionGroupProperties? functionGroupProperties = switchRangeGroupProperties.FunctionGroupProperties.FirstOrDefault(functionGroupProp => functionGroupProp?.GangNumber == gangNumber);
                 if (functionGroupProperties != null)
                 {
                     GangViewModel gang = SwitchRangeViewModel.Items[gangNumber];

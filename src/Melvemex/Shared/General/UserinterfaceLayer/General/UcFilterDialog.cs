@@ -265,13 +265,10 @@ namespace Melvemex.Shared.General.UserinterfaceLayer.General
 			if (performLogic) {
                 DataValidation.GetString(FNameTextBox,1,250,ref FFilterName);
 				FilterType = rbPersonalFilter.Checked ? GeneralFilterType.Personal : GeneralFilterType.Shared;
-                // Item controls are copied back and the base save logic runs only when the items
-                // changed. Otherwise the result stays true and name and sharing are kept only in
-                // the fields.
-                if (FilterPropertiesChanged) {
-                    UpdateFilterItems();
-                    result=base.UpdateData(performLogic);
-                }
+                // Item controls are copied back and the base save logic runs on every OK, so a new
+                // name or sharing and edits not yet in the items are saved too.
+                UpdateFilterItems();
+                result=base.UpdateData(performLogic);
 			}
 			else {
                 DataAssignment.SetString(FNameTextBox,Translator.Instance().Translate(FFilterName));
@@ -557,7 +554,7 @@ namespace Melvemex.Shared.General.UserinterfaceLayer.General
 				ExpressionReferenceVersion = 0;
 			}
 			// Loading fills FilterItems, which may mark it changed. Resetting the flag here means
-			// UpdateData only saves after a real edit.
+			// the loaded table starts unchanged.
 			FilterPropertiesChanged = false;
 		}
 

@@ -72,13 +72,12 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 					string text = (obj == null) ? string.Empty : obj.ToString();
 					if (text.StartsWith(searchText, ignoreCase ? StringComparison.InvariantCultureIgnoreCase : StringComparison.InvariantCulture) && lookUpEdit.ItemIndex != num)
 					{
-						break;
+						lookUpEdit.ItemIndex = num;
+						return;
 					}
 				}
 			}
-			// When nothing matches the loop finishes with num at Count - 1, so the last item gets
-			// selected.
-			lookUpEdit.ItemIndex = num;
+			// When nothing matches, the selection stays as it was.
 		}
 
 		protected override void MoveNext()

@@ -44,5 +44,19 @@ namespace Tests.JobTests
                 Assert.Equal("25", Convert.ToString(edit.Properties.Items[edit.SelectedIndex]));
             }
         }
+
+        [Fact]
+        public void LookUpSearchTextThatNoItemStartsWithKeepsTheSelection()
+        {
+            using (var edit = new DevExpress.XtraEditors.LookUpEdit())
+            {
+                edit.Properties.DataSource = new[] { new { Name = "Lamp" }, new { Name = "Socket" } };
+                edit.Properties.DisplayMember = "Name";
+                edit.ItemIndex = 0;
+
+                new LookUpEditAutoSearchHelper(edit).HandleKeyDown(new KeyEventArgs(Keys.X), true);
+                Assert.Equal(0, edit.ItemIndex);
+            }
+        }
     }
 }

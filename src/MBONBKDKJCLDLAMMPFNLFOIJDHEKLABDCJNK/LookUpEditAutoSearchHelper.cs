@@ -70,7 +70,7 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
 				{
 					object obj = GetPropertyValue(o, ((RepositoryItemLookUpEditBase)lookUpEdit.Properties).DisplayMember);
 					string text = (obj == null) ? string.Empty : obj.ToString();
-					if (text.StartsWith(searchText, ignoreCase ? StringComparison.InvariantCultureIgnoreCase : StringComparison.InvariantCulture) && lookUpEdit.ItemIndex != num)
+					if (text.StartsWith(this.searchText, ignoreCase ? StringComparison.InvariantCultureIgnoreCase : StringComparison.InvariantCulture) && lookUpEdit.ItemIndex != num)
 					{
 						lookUpEdit.ItemIndex = num;
 						return;

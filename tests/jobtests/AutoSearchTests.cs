@@ -58,5 +58,20 @@ namespace Tests.JobTests
                 Assert.Equal(0, edit.ItemIndex);
             }
         }
+
+        [Fact]
+        public void LookUpKeysTypedTogetherSearchAsOneText()
+        {
+            using (var edit = new DevExpress.XtraEditors.LookUpEdit())
+            {
+                edit.Properties.DataSource = new[] { new { Name = "Lamp" }, new { Name = "Oven" }, new { Name = "Socket" } };
+                edit.Properties.DisplayMember = "Name";
+                var helper = new LookUpEditAutoSearchHelper(edit);
+
+                helper.HandleKeyDown(new KeyEventArgs(Keys.S), true);
+                helper.HandleKeyDown(new KeyEventArgs(Keys.O), true);
+                Assert.Equal(2, edit.ItemIndex);
+            }
+        }
     }
 }

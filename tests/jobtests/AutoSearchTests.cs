@@ -44,5 +44,34 @@ namespace Tests.JobTests
                 Assert.Equal("25", Convert.ToString(edit.Properties.Items[edit.SelectedIndex]));
             }
         }
+
+        [Fact]
+        public void LookUpSearchTextThatNoItemStartsWithKeepsTheSelection()
+        {
+            using (var edit = new DevExpress.XtraEditors.LookUpEdit())
+            {
+                edit.Properties.DataSource = new[] { new { Name = "Lamp" }, new { Name = "Socket" } };
+                edit.Properties.DisplayMember = "Name";
+                edit.ItemIndex = 0;
+
+                new LookUpEditAutoSearchHelper(edit).HandleKeyDown(new KeyEventArgs(Keys.X), true);
+                Assert.Equal(0, edit.ItemIndex);
+            }
+        }
+
+        [Fact]
+        public void LookUpKeysTypedTogetherSearchAsOneText()
+        {
+            using (var edit = new DevExpress.XtraEditors.LookUpEdit())
+            {
+                edit.Properties.DataSource = new[] { new { Name = "Lamp" }, new { Name = "Oven" }, new { Name = "Socket" } };
+                edit.Properties.DisplayMember = "Name";
+                var helper = new LookUpEditAutoSearchHelper(edit);
+
+                helper.HandleKeyDown(new KeyEventArgs(Keys.S), true);
+                helper.HandleKeyDown(new KeyEventArgs(Keys.O), true);
+                Assert.Equal(2, edit.ItemIndex);
+            }
+        }
     }
 }

@@ -22,11 +22,14 @@ namespace MBONBKDKJCLDLAMMPFNLFOIJDHEKLABDCJNK
             if (comboBoxEdit == null)
                 return;
             // In Standard style the editor text is used as the search text; in other styles the
-            // typed text is handed to the base helper.
+            // typed text is added to the base helper's search text, and that is searched.
             if (comboBoxEdit.Properties.TextEditStyle == TextEditStyles.Standard)
                 searchText = editor.Text;
             else
+            {
                 AppendSearchText(searchText);
+                searchText = this.searchText;
+            }
             // -1 means no match yet; the selection stays as it was when nothing matches.
             var num = -1;
             // The loop keeps going past a match that is already selected, so a repeated prefix

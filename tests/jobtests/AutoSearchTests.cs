@@ -73,5 +73,20 @@ namespace Tests.JobTests
                 Assert.Equal(2, edit.ItemIndex);
             }
         }
+
+        [Fact]
+        public void ComboBoxKeysTypedTogetherSearchAsOneText()
+        {
+            using (var edit = new DevExpress.XtraEditors.ComboBoxEdit())
+            {
+                edit.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+                edit.Properties.Items.AddRange(new object[] { "Lamp", "Oven", "Socket" });
+                var helper = new ComboBoxEditAutoSearchHelper(edit);
+
+                helper.HandleKeyDown(new KeyEventArgs(Keys.S), true);
+                helper.HandleKeyDown(new KeyEventArgs(Keys.O), true);
+                Assert.Equal(2, edit.SelectedIndex);
+            }
+        }
     }
 }

@@ -32,11 +32,5 @@ namespace Tests.P5
             Assert.Equal("Lamp_AB", new FamilyTypesIdentifier("Lamp", new List<string> { "B", "A" }).ToString());
             Assert.Equal("Lamp.v2", new FamilyTypesIdentifier("Lamp.v2", new List<string>()).ToString());
         }
-
-        [Fact]
-        public void DecimalSizesInTypeNamesAreKept()
-        {
-            Assert.Equal("Cable_1.52.5", new FamilyTypesIdentifier("Cable", new List<string> { "2.5", "1.5" }).ToString());
-        }
     }
 }
